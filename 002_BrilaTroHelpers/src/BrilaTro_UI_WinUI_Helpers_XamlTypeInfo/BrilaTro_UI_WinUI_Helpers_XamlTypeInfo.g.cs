@@ -1,0 +1,635 @@
+#pragma warning disable 108 // new keyword hiding
+#pragma warning disable 114 // new keyword hiding
+namespace BrilaTro.Helpers.BrilaTro_UI_WinUI_Helpers_XamlTypeInfo
+{
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.UI.Xaml.Markup.Compiler"," 3.0.0.2506")]
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    internal partial class XamlTypeInfoProvider
+    {
+        private object get_59_DataGridColumn_ActualWidth (object instance)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.DataGridColumn)instance;
+            return that.ActualWidth;
+        }
+        private object get_60_DataGridColumn_CanUserReorder (object instance)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.DataGridColumn)instance;
+            return that.CanUserReorder;
+        }
+        private void set_60_DataGridColumn_CanUserReorder (object instance, object Value)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.DataGridColumn)instance;
+            that.CanUserReorder = (bool)Value;
+        }
+        private object get_61_DataGridColumn_CanUserResize (object instance)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.DataGridColumn)instance;
+            return that.CanUserResize;
+        }
+        private void set_61_DataGridColumn_CanUserResize (object instance, object Value)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.DataGridColumn)instance;
+            that.CanUserResize = (bool)Value;
+        }
+        private object get_62_DataGridColumn_CanUserSort (object instance)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.DataGridColumn)instance;
+            return that.CanUserSort;
+        }
+        private void set_62_DataGridColumn_CanUserSort (object instance, object Value)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.DataGridColumn)instance;
+            that.CanUserSort = (bool)Value;
+        }
+        private object get_63_DataGridColumn_CellStyle (object instance)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.DataGridColumn)instance;
+            return that.CellStyle;
+        }
+        private void set_63_DataGridColumn_CellStyle (object instance, object Value)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.DataGridColumn)instance;
+            that.CellStyle = (global::Microsoft.UI.Xaml.Style)Value;
+        }
+        private object get_64_DataGridColumn_ClipboardContentBinding (object instance)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.DataGridColumn)instance;
+            return that.ClipboardContentBinding;
+        }
+        private void set_64_DataGridColumn_ClipboardContentBinding (object instance, object Value)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.DataGridColumn)instance;
+            that.ClipboardContentBinding = (global::Microsoft.UI.Xaml.Data.Binding)Value;
+        }
+        private object get_65_DataGridColumn_DisplayIndex (object instance)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.DataGridColumn)instance;
+            return that.DisplayIndex;
+        }
+        private void set_65_DataGridColumn_DisplayIndex (object instance, object Value)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.DataGridColumn)instance;
+            that.DisplayIndex = (int)Value;
+        }
+        private object get_66_DataGridColumn_DragIndicatorStyle (object instance)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.DataGridColumn)instance;
+            return that.DragIndicatorStyle;
+        }
+        private void set_66_DataGridColumn_DragIndicatorStyle (object instance, object Value)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.DataGridColumn)instance;
+            that.DragIndicatorStyle = (global::Microsoft.UI.Xaml.Style)Value;
+        }
+        private object get_67_DataGridColumn_HeaderStyle (object instance)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.DataGridColumn)instance;
+            return that.HeaderStyle;
+        }
+        private void set_67_DataGridColumn_HeaderStyle (object instance, object Value)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.DataGridColumn)instance;
+            that.HeaderStyle = (global::Microsoft.UI.Xaml.Style)Value;
+        }
+        private object get_68_DataGridColumn_Header (object instance)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.DataGridColumn)instance;
+            return that.Header;
+        }
+        private void set_68_DataGridColumn_Header (object instance, object Value)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.DataGridColumn)instance;
+            that.Header = Value;
+        }
+        private object get_69_DataGridColumn_IsAutoGenerated (object instance)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.DataGridColumn)instance;
+            return that.IsAutoGenerated;
+        }
+        private object get_70_DataGridColumn_IsFrozen (object instance)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.DataGridColumn)instance;
+            return that.IsFrozen;
+        }
+        private object get_71_DataGridColumn_IsReadOnly (object instance)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.DataGridColumn)instance;
+            return that.IsReadOnly;
+        }
+        private void set_71_DataGridColumn_IsReadOnly (object instance, object Value)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.DataGridColumn)instance;
+            that.IsReadOnly = (bool)Value;
+        }
+        private object get_72_DataGridColumn_MaxWidth (object instance)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.DataGridColumn)instance;
+            return that.MaxWidth;
+        }
+        private void set_72_DataGridColumn_MaxWidth (object instance, object Value)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.DataGridColumn)instance;
+            that.MaxWidth = (double)Value;
+        }
+        private object get_73_DataGridColumn_MinWidth (object instance)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.DataGridColumn)instance;
+            return that.MinWidth;
+        }
+        private void set_73_DataGridColumn_MinWidth (object instance, object Value)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.DataGridColumn)instance;
+            that.MinWidth = (double)Value;
+        }
+        private object get_74_DataGridColumn_SortDirection (object instance)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.DataGridColumn)instance;
+            return that.SortDirection;
+        }
+        private void set_74_DataGridColumn_SortDirection (object instance, object Value)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.DataGridColumn)instance;
+            that.SortDirection = (global::System.Nullable<global::BrilaTro.Helpers.Controls.DataGridSortDirection>)Value;
+        }
+        private object get_75_DataGridColumn_Tag (object instance)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.DataGridColumn)instance;
+            return that.Tag;
+        }
+        private void set_75_DataGridColumn_Tag (object instance, object Value)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.DataGridColumn)instance;
+            that.Tag = Value;
+        }
+        private object get_76_DataGridColumn_Visibility (object instance)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.DataGridColumn)instance;
+            return that.Visibility;
+        }
+        private void set_76_DataGridColumn_Visibility (object instance, object Value)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.DataGridColumn)instance;
+            that.Visibility = (global::Microsoft.UI.Xaml.Visibility)Value;
+        }
+        private object get_77_DataGridColumn_Width (object instance)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.DataGridColumn)instance;
+            return that.Width;
+        }
+        private void set_77_DataGridColumn_Width (object instance, object Value)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.DataGridColumn)instance;
+            that.Width = (global::BrilaTro.Helpers.Controls.DataGridLength)Value;
+        }
+        private object get_78_DataGrid_CurrentColumn (object instance)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.DataGrid)instance;
+            return that.CurrentColumn;
+        }
+        private void set_78_DataGrid_CurrentColumn (object instance, object Value)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.DataGrid)instance;
+            that.CurrentColumn = (global::BrilaTro.Helpers.Controls.DataGridColumn)Value;
+        }
+        private object get_79_DataGrid_RowGroupHeaderPropertyNameAlternative (object instance)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.DataGrid)instance;
+            return that.RowGroupHeaderPropertyNameAlternative;
+        }
+        private void set_79_DataGrid_RowGroupHeaderPropertyNameAlternative (object instance, object Value)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.DataGrid)instance;
+            that.RowGroupHeaderPropertyNameAlternative = (string)Value;
+        }
+        private object get_80_DataGrid_RowGroupHeaderStyles (object instance)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.DataGrid)instance;
+            return that.RowGroupHeaderStyles;
+        }
+        private object get_81_DataGrid_SelectedItems (object instance)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.DataGrid)instance;
+            return that.SelectedItems;
+        }
+        private object get_82_DataGridCell_IsValid (object instance)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.DataGridCell)instance;
+            return that.IsValid;
+        }
+        private object get_83_DataGridColumnHeader_SeparatorBrush (object instance)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.Primitives.DataGridColumnHeader)instance;
+            return that.SeparatorBrush;
+        }
+        private void set_83_DataGridColumnHeader_SeparatorBrush (object instance, object Value)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.Primitives.DataGridColumnHeader)instance;
+            that.SeparatorBrush = (global::Microsoft.UI.Xaml.Media.Brush)Value;
+        }
+        private object get_84_DataGridColumnHeader_SeparatorVisibility (object instance)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.Primitives.DataGridColumnHeader)instance;
+            return that.SeparatorVisibility;
+        }
+        private void set_84_DataGridColumnHeader_SeparatorVisibility (object instance, object Value)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.Primitives.DataGridColumnHeader)instance;
+            that.SeparatorVisibility = (global::Microsoft.UI.Xaml.Visibility)Value;
+        }
+        private object get_85_DataGridRow_DetailsTemplate (object instance)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.DataGridRow)instance;
+            return that.DetailsTemplate;
+        }
+        private void set_85_DataGridRow_DetailsTemplate (object instance, object Value)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.DataGridRow)instance;
+            that.DetailsTemplate = (global::Microsoft.UI.Xaml.DataTemplate)Value;
+        }
+        private object get_86_DataGridRow_DetailsVisibility (object instance)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.DataGridRow)instance;
+            return that.DetailsVisibility;
+        }
+        private void set_86_DataGridRow_DetailsVisibility (object instance, object Value)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.DataGridRow)instance;
+            that.DetailsVisibility = (global::Microsoft.UI.Xaml.Visibility)Value;
+        }
+        private object get_87_DataGridRow_Header (object instance)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.DataGridRow)instance;
+            return that.Header;
+        }
+        private void set_87_DataGridRow_Header (object instance, object Value)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.DataGridRow)instance;
+            that.Header = Value;
+        }
+        private object get_88_DataGridRow_HeaderStyle (object instance)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.DataGridRow)instance;
+            return that.HeaderStyle;
+        }
+        private void set_88_DataGridRow_HeaderStyle (object instance, object Value)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.DataGridRow)instance;
+            that.HeaderStyle = (global::Microsoft.UI.Xaml.Style)Value;
+        }
+        private object get_89_DataGridRow_IsValid (object instance)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.DataGridRow)instance;
+            return that.IsValid;
+        }
+        private object get_90_DataGridRowHeader_SeparatorBrush (object instance)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.Primitives.DataGridRowHeader)instance;
+            return that.SeparatorBrush;
+        }
+        private void set_90_DataGridRowHeader_SeparatorBrush (object instance, object Value)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.Primitives.DataGridRowHeader)instance;
+            that.SeparatorBrush = (global::Microsoft.UI.Xaml.Media.Brush)Value;
+        }
+        private object get_91_DataGridRowHeader_SeparatorVisibility (object instance)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.Primitives.DataGridRowHeader)instance;
+            return that.SeparatorVisibility;
+        }
+        private void set_91_DataGridRowHeader_SeparatorVisibility (object instance, object Value)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.Primitives.DataGridRowHeader)instance;
+            that.SeparatorVisibility = (global::Microsoft.UI.Xaml.Visibility)Value;
+        }
+        private object get_92_DataGridRowGroupHeader_HeaderStyle (object instance)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.DataGridRowGroupHeader)instance;
+            return that.HeaderStyle;
+        }
+        private void set_92_DataGridRowGroupHeader_HeaderStyle (object instance, object Value)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.DataGridRowGroupHeader)instance;
+            that.HeaderStyle = (global::Microsoft.UI.Xaml.Style)Value;
+        }
+        private object get_93_DataGridRowGroupHeader_ItemCountVisibility (object instance)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.DataGridRowGroupHeader)instance;
+            return that.ItemCountVisibility;
+        }
+        private void set_93_DataGridRowGroupHeader_ItemCountVisibility (object instance, object Value)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.DataGridRowGroupHeader)instance;
+            that.ItemCountVisibility = (global::Microsoft.UI.Xaml.Visibility)Value;
+        }
+        private object get_94_DataGridRowGroupHeader_Level (object instance)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.DataGridRowGroupHeader)instance;
+            return that.Level;
+        }
+        private object get_95_DataGridRowGroupHeader_PropertyName (object instance)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.DataGridRowGroupHeader)instance;
+            return that.PropertyName;
+        }
+        private void set_95_DataGridRowGroupHeader_PropertyName (object instance, object Value)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.DataGridRowGroupHeader)instance;
+            that.PropertyName = (string)Value;
+        }
+        private object get_96_DataGridRowGroupHeader_PropertyNameVisibility (object instance)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.DataGridRowGroupHeader)instance;
+            return that.PropertyNameVisibility;
+        }
+        private void set_96_DataGridRowGroupHeader_PropertyNameVisibility (object instance, object Value)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.DataGridRowGroupHeader)instance;
+            that.PropertyNameVisibility = (global::Microsoft.UI.Xaml.Visibility)Value;
+        }
+        private object get_97_DataGridRowGroupHeader_PropertyValue (object instance)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.DataGridRowGroupHeader)instance;
+            return that.PropertyValue;
+        }
+        private void set_97_DataGridRowGroupHeader_PropertyValue (object instance, object Value)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.DataGridRowGroupHeader)instance;
+            that.PropertyValue = (string)Value;
+        }
+        private object get_98_DataGridRowGroupHeader_SublevelIndent (object instance)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.DataGridRowGroupHeader)instance;
+            return that.SublevelIndent;
+        }
+        private void set_98_DataGridRowGroupHeader_SublevelIndent (object instance, object Value)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.DataGridRowGroupHeader)instance;
+            that.SublevelIndent = (double)Value;
+        }
+        private object get_99_DataGridRowGroupHeader_CollectionViewGroup (object instance)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.DataGridRowGroupHeader)instance;
+            return that.CollectionViewGroup;
+        }
+        private object get_100_DataGridFrozenGrid_IsFrozen (object instance)
+        {
+            var that = (global::Microsoft.UI.Xaml.DependencyObject)instance;
+            return global::BrilaTro.Helpers.Controls.Primitives.DataGridFrozenGrid.GetIsFrozen(that);
+        }
+        private void set_100_DataGridFrozenGrid_IsFrozen (object instance, object Value)
+        {
+            var that = (global::Microsoft.UI.Xaml.DependencyObject)instance;
+            global::BrilaTro.Helpers.Controls.Primitives.DataGridFrozenGrid.SetIsFrozen(that, (bool)Value);
+        }
+        private object get_101_DataGridDetailsPresenter_ContentHeight (object instance)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.Primitives.DataGridDetailsPresenter)instance;
+            return that.ContentHeight;
+        }
+        private void set_101_DataGridDetailsPresenter_ContentHeight (object instance, object Value)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.Primitives.DataGridDetailsPresenter)instance;
+            that.ContentHeight = (double)Value;
+        }
+        private object get_102_Thickness_Left (object instance)
+        {
+            var that = (global::Microsoft.UI.Xaml.Thickness)instance;
+            return that.Left;
+        }
+        private void set_102_Thickness_Left (object instance, object Value)
+        {
+            var that = (global::Microsoft.UI.Xaml.Thickness)instance;
+            that.Left = (double)Value;
+        }
+        private object get_103_Thickness_Top (object instance)
+        {
+            var that = (global::Microsoft.UI.Xaml.Thickness)instance;
+            return that.Top;
+        }
+        private void set_103_Thickness_Top (object instance, object Value)
+        {
+            var that = (global::Microsoft.UI.Xaml.Thickness)instance;
+            that.Top = (double)Value;
+        }
+        private object get_104_Thickness_Right (object instance)
+        {
+            var that = (global::Microsoft.UI.Xaml.Thickness)instance;
+            return that.Right;
+        }
+        private void set_104_Thickness_Right (object instance, object Value)
+        {
+            var that = (global::Microsoft.UI.Xaml.Thickness)instance;
+            that.Right = (double)Value;
+        }
+        private object get_105_Thickness_Bottom (object instance)
+        {
+            var that = (global::Microsoft.UI.Xaml.Thickness)instance;
+            return that.Bottom;
+        }
+        private void set_105_Thickness_Bottom (object instance, object Value)
+        {
+            var that = (global::Microsoft.UI.Xaml.Thickness)instance;
+            that.Bottom = (double)Value;
+        }
+        private object get_106_LayoutTransformControl_Child (object instance)
+        {
+            var that = (global::CommunityToolkit.WinUI.Controls.LayoutTransformControl)instance;
+            return that.Child;
+        }
+        private void set_106_LayoutTransformControl_Child (object instance, object Value)
+        {
+            var that = (global::CommunityToolkit.WinUI.Controls.LayoutTransformControl)instance;
+            that.Child = (global::Microsoft.UI.Xaml.FrameworkElement)Value;
+        }
+        private object get_107_LayoutTransformControl_Transform (object instance)
+        {
+            var that = (global::CommunityToolkit.WinUI.Controls.LayoutTransformControl)instance;
+            return that.Transform;
+        }
+        private void set_107_LayoutTransformControl_Transform (object instance, object Value)
+        {
+            var that = (global::CommunityToolkit.WinUI.Controls.LayoutTransformControl)instance;
+            that.Transform = (global::Microsoft.UI.Xaml.Media.Transform)Value;
+        }
+        private object get_108_AnimatedIcon_Source (object instance)
+        {
+            var that = (global::Microsoft.UI.Xaml.Controls.AnimatedIcon)instance;
+            return that.Source;
+        }
+        private void set_108_AnimatedIcon_Source (object instance, object Value)
+        {
+            var that = (global::Microsoft.UI.Xaml.Controls.AnimatedIcon)instance;
+            that.Source = (global::Microsoft.UI.Xaml.Controls.IAnimatedVisualSource2)Value;
+        }
+        private object get_109_AnimatedIcon_FallbackIconSource (object instance)
+        {
+            var that = (global::Microsoft.UI.Xaml.Controls.AnimatedIcon)instance;
+            return that.FallbackIconSource;
+        }
+        private void set_109_AnimatedIcon_FallbackIconSource (object instance, object Value)
+        {
+            var that = (global::Microsoft.UI.Xaml.Controls.AnimatedIcon)instance;
+            that.FallbackIconSource = (global::Microsoft.UI.Xaml.Controls.IconSource)Value;
+        }
+        private object get_110_AnimatedIcon_MirroredWhenRightToLeft (object instance)
+        {
+            var that = (global::Microsoft.UI.Xaml.Controls.AnimatedIcon)instance;
+            return that.MirroredWhenRightToLeft;
+        }
+        private void set_110_AnimatedIcon_MirroredWhenRightToLeft (object instance, object Value)
+        {
+            var that = (global::Microsoft.UI.Xaml.Controls.AnimatedIcon)instance;
+            that.MirroredWhenRightToLeft = (bool)Value;
+        }
+        private object get_111_AnimatedIcon_State (object instance)
+        {
+            var that = (global::Microsoft.UI.Xaml.DependencyObject)instance;
+            return global::Microsoft.UI.Xaml.Controls.AnimatedIcon.GetState(that);
+        }
+        private void set_111_AnimatedIcon_State (object instance, object Value)
+        {
+            var that = (global::Microsoft.UI.Xaml.DependencyObject)instance;
+            global::Microsoft.UI.Xaml.Controls.AnimatedIcon.SetState(that, (string)Value);
+        }
+        private object get_112_AnimatedChevronUpDownSmallVisualSource_Markers (object instance)
+        {
+            var that = (global::Microsoft.UI.Xaml.Controls.AnimatedVisuals.AnimatedChevronUpDownSmallVisualSource)instance;
+            return that.Markers;
+        }
+        private object get_113_InAppNotification_AnimationDuration (object instance)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.InAppNotification)instance;
+            return that.AnimationDuration;
+        }
+        private void set_113_InAppNotification_AnimationDuration (object instance, object Value)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.InAppNotification)instance;
+            that.AnimationDuration = (global::System.TimeSpan)Value;
+        }
+        private object get_114_InAppNotification_VerticalOffset (object instance)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.InAppNotification)instance;
+            return that.VerticalOffset;
+        }
+        private void set_114_InAppNotification_VerticalOffset (object instance, object Value)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.InAppNotification)instance;
+            that.VerticalOffset = (double)Value;
+        }
+        private object get_115_InAppNotification_HorizontalOffset (object instance)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.InAppNotification)instance;
+            return that.HorizontalOffset;
+        }
+        private void set_115_InAppNotification_HorizontalOffset (object instance, object Value)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.InAppNotification)instance;
+            that.HorizontalOffset = (double)Value;
+        }
+        private object get_116_InAppNotification_ShowDismissButton (object instance)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.InAppNotification)instance;
+            return that.ShowDismissButton;
+        }
+        private void set_116_InAppNotification_ShowDismissButton (object instance, object Value)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.InAppNotification)instance;
+            that.ShowDismissButton = (bool)Value;
+        }
+        private object get_117_InAppNotification_StackMode (object instance)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.InAppNotification)instance;
+            return that.StackMode;
+        }
+        private void set_117_InAppNotification_StackMode (object instance, object Value)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.InAppNotification)instance;
+            that.StackMode = (global::BrilaTro.Helpers.Controls.StackMode)Value;
+        }
+        private object get_118_InAppNotification_KeyFrameDuration (object instance)
+        {
+            var that = (global::Microsoft.UI.Xaml.DependencyObject)instance;
+            return global::BrilaTro.Helpers.Controls.InAppNotification.GetKeyFrameDuration(that);
+        }
+        private void set_118_InAppNotification_KeyFrameDuration (object instance, object Value)
+        {
+            var that = (global::Microsoft.UI.Xaml.DependencyObject)instance;
+            global::BrilaTro.Helpers.Controls.InAppNotification.SetKeyFrameDuration(that, (global::System.TimeSpan)Value);
+        }
+        private object get_119_InfoBadge_Value (object instance)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.InfoBadge)instance;
+            return that.Value;
+        }
+        private void set_119_InfoBadge_Value (object instance, object Value)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.InfoBadge)instance;
+            that.Value = (string)Value;
+        }
+        private object get_120_InfoBadge_IconSource (object instance)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.InfoBadge)instance;
+            return that.IconSource;
+        }
+        private void set_120_InfoBadge_IconSource (object instance, object Value)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.InfoBadge)instance;
+            that.IconSource = (global::Microsoft.UI.Xaml.Controls.IconSource)Value;
+        }
+        private object get_121_InfoBadge_Padding (object instance)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.InfoBadge)instance;
+            return that.Padding;
+        }
+        private void set_121_InfoBadge_Padding (object instance, object Value)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.InfoBadge)instance;
+            that.Padding = (global::Microsoft.UI.Xaml.Thickness)Value;
+        }
+        private object get_122_InfoBadge_FontSize (object instance)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.InfoBadge)instance;
+            return that.FontSize;
+        }
+        private void set_122_InfoBadge_FontSize (object instance, object Value)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.InfoBadge)instance;
+            that.FontSize = (double)Value;
+        }
+        private object get_123_InlineEditBox_CanEdit (object instance)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.InlineEditBox)instance;
+            return that.CanEdit;
+        }
+        private void set_123_InlineEditBox_CanEdit (object instance, object Value)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.InlineEditBox)instance;
+            that.CanEdit = (bool)Value;
+        }
+        private object get_124_InlineEditBox_Text (object instance)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.InlineEditBox)instance;
+            return that.Text;
+        }
+        private void set_124_InlineEditBox_Text (object instance, object Value)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.InlineEditBox)instance;
+            that.Text = (string)Value;
+        }
+        private object get_125_InlineEditBox_IsEditing (object instance)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.InlineEditBox)instance;
+            return that.IsEditing;
+        }
+        private void set_125_InlineEditBox_IsEditing (object instance, object Value)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.InlineEditBox)instance;
+            that.IsEditing = (bool)Value;
+        }
+        private object get_126_ListDetailsView_SelectedIndex (object instance)
+        {
+            var that = (global::BrilaTro.Helpers.Controls.ListDetailsView)instance;
+            return that.SelectedIndex;
+        }
+    }
+}

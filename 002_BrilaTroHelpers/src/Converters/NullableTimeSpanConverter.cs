@@ -1,0 +1,55 @@
+using Microsoft.UI.Xaml.Data;
+using System;
+
+namespace BrilaTro.Helpers.Converters
+{
+    public class NullableTimeSpanConverter : IValueConverter
+    {
+        public object Convert(
+            object value,
+            Type targetType,
+            object parameter,
+            string language)
+        {
+            // Null or a non-TimeSpan value yields TimeSpan.Zero, not null.
+            TimeSpan timeSpan = TimeSpan.Zero;
+
+            string stringValue = value as string;
+            if (stringValue != null)
+            {
+                // TimeSpan.Parse throws on malformed text, unlike the TryParse in ConvertBack.
+                value = TimeSpan.Parse(stringValue);
+            }
+
+            TimeSpan? ts1 = value as TimeSpan?;
+            if (ts1 != null)
+            {
+                timeSpan = ts1.Value;
+            }
+
+            return timeSpan;
+        }
+
+        public object ConvertBack(
+            object value,
+            Type targetType,
+            object parameter,
+            string language)
+        {
+            if (value is TimeSpan)
+            {
+                TimeSpan timeSpanValue = (TimeSpan)value;
+                return timeSpanValue;
+            }
+
+            TimeSpan? timeSpan = null;
+            var stringValue = value as string;
+            if (stringValue != null && TimeSpan.TryParse(stringValue, out TimeSpan parsedTimeSpan))
+            {
+                timeSpan = parsedTimeSpan;
+            }
+
+            return timeSpan;
+        }
+    }
+}

@@ -1,0 +1,145 @@
+using CommunityToolkit.WinUI.Extensions;
+using CommunityToolkit.WinUI.Helpers;
+using Microsoft.UI.Composition.SystemBackdrops;
+using Microsoft.UI.Shapes;
+using Microsoft.UI.Windowing;
+using Microsoft.UI.Xaml.Media;
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.IO;
+using System.Net.NetworkInformation;
+using System.Text.Json;
+using System.Threading.Tasks;
+using Windows.ApplicationModel.DataTransfer;
+using Windows.Storage;
+using Windows.Storage.Pickers;
+using Windows.UI.StartScreen;
+using WinRT.Interop;
+using WinUIEx;
+
+namespace BrilaTro.Helpers {
+    public static partial class Tools {
+        /// <summary>
+        /// async void: the caller cannot await this or observe its exceptions, so all outcomes must
+        /// be reported through the callbacks. The awaited result is discarded and onComplete
+        /// receives no value.
+        /// </summary>
+        public static async void OnUIThreadAsync<TResult>(this Windows.Foundation.IAsyncOperation<TResult> task, Action onComplete, Action<Exception> onError = null, Action onFinally = null) {
+            try {
+                var result = await task;
+                onComplete?.Invoke();
+            }
+            catch (Exception ex) {
+                // An exception thrown by onComplete also lands here, so onError may run after
+                // onComplete.
+                onError?.Invoke(ex);
+            }
+            finally {
+                // Runs after either onComplete or onError, including when onError is null.
+                onFinally?.Invoke();
+            }
+        }
+        public static IEnumerable<TSource> DistinctBy<TSource,TKey>(this IEnumerable<TSource> source, Func<TSource,TKey> keySelector) {
+            // A null source or selector yields an empty sequence instead of throwing.
+            if (source == null || keySelector == null) yield break;
+            var seenKeys = new HashSet<TKey>();
+            foreach (var element in source) {
+                // Keeps the first element for each key and preserves source order. Keys are
+                // compared with the default equality comparer.
+                if (seenKeys.Add(keySelector(element))) {
+                    yield return element;
+                }
+            }
+        }
+        public static async Task ResetDocs(int? docId = null) {
+            // A null id means nothing to delete.
+            if (docId == null) return;
+            var local = await StorageFolder.GetFolderFromPathAsync(GetLocalCacheFolder());
+            try {
+                var docs = await local.GetFolderAsync("Documents");
+                var doc = await docs.GetFolderAsync($"{docId}");
+                // If "Documents" or the document folder is missing, GetFolderAsync throws
+                // FileNotFoundException, which is swallowed below.
+                if(doc != null) await doc.DeleteAsync(StorageDeleteOption.PermanentDelete);
+            }
+            catch (FileNotFoundException e) {
+
+            }
+        }
+        public static async Task ResetDocsHistory() {
+            var local = await StorageFolder.GetFolderFromPathAsync(GetLocalCacheFolder());
+            try {
+                var docs = await local.GetFolderAsync("Documents");
+                var subs = await docs.GetFoldersAsync();
+                // Each subfolder is deleted independently, so one locked or failing folder does
+                // not stop the rest.
+                foreach (var sub in subs) {
+                    try {
+                        await sub.DeleteAsync(StorageDeleteOption.PermanentDelete);
+                    }
+                    catch {
+                        //ignored
+                    }
+                }
+            }
+            catch (FileNotFoundException e) {
+
+            }
+        }
+        public static async Task<StorageFolder> EnsureDocs(int docId) {
+            var local = await StorageFolder.GetFolderFromPathAsync(GetLocalCacheFolder());
+            StorageFolder folderDocs = null, folderDoc = null;
+            try {
+                // Checking for existence first avoids a throw on the common path. The catch still
+                // covers a folder removed between the check and the open.
+                if (Directory.Exists(Path.Combine(local.Path, "Documents")))
+                    folderDocs = await local.GetFolderAsync("Documents");
+                else
+                    folderDocs = await local.CreateFolderAsync("Documents");
+            }
+            catch (FileNotFoundException e) {
+                folderDocs = await local.CreateFolderAsync("Documents");
+            }
+            try {
+                if (Directory.Exists(Path.Combine(folderDocs.Path, $"{docId}")))
+                    folderDoc = await folderDocs.GetFolderAsync($"{docId}");
+                else
+                    folderDoc = await folderDocs.CreateFolderAsync($"{docId}");
+            }
+            catch (FileNotFoundException e) {
+                folderDoc = await folderDocs.CreateFolderAsync($"{docId}");
+            }
+            return folderDoc;
+        }
+        public static async Task<StorageFile> SaveFileAsync(PickerLocationId location, Dictionary<string,List<string>> choices, string suggestedfilename) {
+            var savePicker = new Windows.Storage.Pickers.FileSavePicker() {
+                SuggestedStartLocation = location
+            };
+            foreach (var choice in choices)
+                savePicker.FileTypeChoices.Add(choice.Key, choice.Value);
+            savePicker.SuggestedFileName = suggestedfilename;
+            // The desktop picker needs an owner window handle before it is shown, or
+            // PickSaveFileAsync fails.
+            var hWnd = WindowNative.GetWindowHandle(MainWindow);
+            WinRT.Interop.InitializeWithWindow.Initialize(savePicker, hWnd);
+            // Returns null when the user cancels.
+            var file = await savePicker.PickSaveFileAsync();
+            return file;
+        }
+        public static async Task<string> CaptureClipboardAsync(){
+            var data = Clipboard.GetContent();
+            var result = (await data.GetTextAsync());
+            return result;
+        }
+        public static async Task<(string, string)> CaptureClipboard(){
+            var data = Clipboard.GetContent();
+            // Indexing Properties with a key that is not present throws, so clipboard content
+            // without "additional" faults this call rather than returning null for the second
+            // item.
+            var result = (await data.GetTextAsync(), (data.Properties["additional"])?.ToString());
+            return result;
+        }
+
+    }
+}

@@ -1,0 +1,8 @@
+namespace BrilaTro.Common.Controls;
+/// <summary>
+/// A plain WebView2 subclass with no added members or behavior.
+/// </summary>
+public class AFWebView : Microsoft.UI.Xaml.Controls.WebView2
+{
+    public AFWebView() { }
+}

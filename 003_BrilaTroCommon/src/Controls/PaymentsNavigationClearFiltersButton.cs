@@ -1,0 +1,11 @@
+using BrilaTro.Common.ViewModels;
+
+namespace BrilaTro.Common.Controls
+{
+    /// <summary>
+    /// Non-generic subclass so XAML can use the button with PaymentsNavigation.
+    /// </summary>
+    public class PaymentsNavigationClearFiltersButton : ClearNavigationFiltersButton<PaymentsNavigation>
+    {
+    }
+}

@@ -1,0 +1,28 @@
+using BrilaTro.API;
+
+using Microsoft.UI.Xaml.Data;
+
+namespace BrilaTro.Common.Converters;
+
+public partial class DocumentCanAnalyzeConverter : IValueConverter
+{
+    /// <summary>
+    /// True only for Reference documents in Training or Trained status. Null returns null rather
+    /// than false, and other types give false.
+    /// </summary>
+    public object Convert(object value, System.Type targetType, object parameter, string language)
+    {
+        if (value == null) return value;
+        if (value is DocumentViewModel doc)
+        {
+            return doc.Usage == UsageType.Reference && (doc.Status == DocumentStatus.Training || doc.Status == DocumentStatus.Trained);
+        }
+        return false;
+    }
+
+
+    public object ConvertBack(object value, System.Type targetType, object parameter, string language)
+    {
+        throw new System.NotImplementedException();
+    }
+}

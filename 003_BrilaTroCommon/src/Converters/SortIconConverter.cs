@@ -1,0 +1,201 @@
+using BrilaTro.Helpers.Controls;
+using Microsoft.UI.Xaml.Data;
+
+namespace BrilaTro.Common.Converters;
+
+/// <summary>
+/// Each value pairs a column with a direction. The arrow appears only when the converter parameter
+/// names that column.
+/// </summary>
+public enum SortIconState
+{
+    None,
+    IdAscending,
+    IdDescending,
+    NameAscending,
+    NameDescending,
+    DescriptionAscending,
+    DescriptionDescending,
+    DateAscending,
+    DateDescending,
+    StatusAscending,
+    StatusDescending,
+    CategoryAscending,
+    CategoryDescending
+}
+
+/// <summary>
+/// Shows a sort icon for the column named by the lowercase parameter (id, name, description, date,
+/// status, category) when that column holds the current sort. Every other column, None, and any
+/// state without a case get the filter icon.
+/// </summary>
+public class SortIconConverter : IValueConverter
+{
+    public object Convert(object value, Type targetType, object parameter, string language)
+    {
+        // The cast throws when the value is null or is neither the enum nor its underlying int.
+        var state = (SortIconState)value;
+        FontAwesomeIconSolid icon = FontAwesomeIconSolid.filter;
+        // Compared with ==, so column names are case-sensitive.
+        var p = parameter as string;
+        switch (state)
+        {
+            case SortIconState.None:
+                {
+                    icon = FontAwesomeIconSolid.filter;
+                    break;
+                }
+            case SortIconState.IdAscending:
+                {
+                    if (p == "id")
+                    {
+                        icon = FontAwesomeIconSolid.arrow_up_9_1;
+                    }
+                    else
+                    {
+                        icon = FontAwesomeIconSolid.filter;
+                    }
+                    break;
+                }
+            case SortIconState.IdDescending:
+                {
+                    if (p == "id")
+                    {
+                        icon = FontAwesomeIconSolid.arrow_up_1_9;
+                    }
+                    else
+                    {
+                        icon = FontAwesomeIconSolid.filter;
+                    }
+                    break;
+                }
+            // Name and Description share the a_z and z_a icons.
+            case SortIconState.NameAscending:
+                {
+                    if (p == "name")
+                    {
+                        icon = FontAwesomeIconSolid.arrow_up_a_z;
+                    }
+                    else
+                    {
+                        icon = FontAwesomeIconSolid.filter;
+                    }
+                    break;
+                }
+            case SortIconState.NameDescending:
+                {
+                    if (p == "name")
+                    {
+                        icon = FontAwesomeIconSolid.arrow_up_z_a;
+                    }
+                    else
+                    {
+                        icon = FontAwesomeIconSolid.filter;
+                    }
+                    break;
+                }
+            // Date and Category share the wide_short and short_wide icons.
+            case SortIconState.DateAscending:
+                {
+                    if (p == "date")
+                    {
+                        icon = FontAwesomeIconSolid.arrow_up_wide_short;
+                    }
+                    else
+                    {
+                        icon = FontAwesomeIconSolid.filter;
+                    }
+                    break;
+                }
+            case SortIconState.DateDescending:
+                {
+                    if (p == "date")
+                    {
+                        icon = FontAwesomeIconSolid.arrow_up_short_wide;
+                    }
+                    else
+                    {
+                        icon = FontAwesomeIconSolid.filter;
+                    }
+                    break;
+                }
+            case SortIconState.DescriptionAscending:
+                {
+                    if (p == "description")
+                    {
+                        icon = FontAwesomeIconSolid.arrow_up_a_z;
+                    }
+                    else
+                    {
+                        icon = FontAwesomeIconSolid.filter;
+                    }
+                    break;
+                }
+            case SortIconState.DescriptionDescending:
+                {
+                    if (p == "description")
+                    {
+                        icon = FontAwesomeIconSolid.arrow_up_z_a;
+                    }
+                    else
+                    {
+                        icon = FontAwesomeIconSolid.filter;
+                    }
+                    break;
+                }
+            case SortIconState.CategoryAscending:
+                {
+                    if (p == "category")
+                    {
+                        icon = FontAwesomeIconSolid.arrow_up_wide_short;
+                    }
+                    else
+                    {
+                        icon = FontAwesomeIconSolid.filter;
+                    }
+                    break;
+                }
+            case SortIconState.CategoryDescending:
+                {
+                    if (p == "category")
+                    {
+                        icon = FontAwesomeIconSolid.arrow_up_short_wide;
+                    }
+                    else
+                    {
+                        icon = FontAwesomeIconSolid.filter;
+                    }
+                    break;
+                }
+            // Status uses play and pause rather than arrows, matching SortPDIconConverter.
+            case SortIconState.StatusAscending:
+                {
+                    if (p == "status")
+                    {
+                        icon = FontAwesomeIconSolid.play;
+                    }
+                    else
+                    {
+                        icon = FontAwesomeIconSolid.filter;
+                    }
+                    break;
+                }
+            case SortIconState.StatusDescending:
+                {
+                    if (p == "status")
+                    {
+                        icon = FontAwesomeIconSolid.pause;
+                    }
+                    else
+                    {
+                        icon = FontAwesomeIconSolid.filter;
+                    }
+                    break;
+                }
+        }
+        return icon;
+    }
+
+    public object ConvertBack(object value, Type targetType, object parameter, string language)
+        => throw new NotImplementedException();
+}

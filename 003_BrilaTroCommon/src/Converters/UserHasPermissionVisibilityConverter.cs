@@ -1,0 +1,17 @@
+using BrilaTro.Helpers;
+using Microsoft.UI.Xaml;
+
+namespace BrilaTro.Common.Converters;
+/// <summary>
+/// Parameter(s) to pass to the method are all given as sparated by a comma, colon, or semicolon by the parameter
+/// </summary>
+public class UserHasPermissionVisibilityConverter : UserHasPermissionConverter
+{
+    /// <summary>
+    /// Maps the base permission result to Visibility; parameter rules are those of the base.
+    /// </summary>
+    public override object Convert(object value, Type targetType, object parameter, string language)
+    {
+        return Tools.MakeVisibility(base.Convert(value, targetType, parameter, language));
+    }
+}

@@ -1,0 +1,16 @@
+using BrilaTro.Helpers;
+
+namespace BrilaTro.Common.Converters
+{
+	/// <summary>
+	/// Visibility form of WorkItemActionConverter, via MakeVisibility.
+	/// </summary>
+	public class WorkItemActionVisibilityConverter : WorkItemActionConverter
+	{
+		public override object Convert(object value, Type targetType, object parameter, string language)
+		{
+			object _Temp = base.Convert(value, targetType, parameter, language);
+			return _Temp.MakeVisibility();
+		}
+	}
+}

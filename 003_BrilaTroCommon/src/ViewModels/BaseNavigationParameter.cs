@@ -1,0 +1,82 @@
+using Syncfusion.UI.Xaml.Grids;
+using Syncfusion.UI.Xaml.Grids.Helpers;
+using System.Collections.Specialized;
+using System.Xml.Serialization;
+
+namespace BrilaTro.Common.ViewModels;
+
+public partial class BaseNavigationParameter : CoreNavigationParameter, IBaseNavigationParameter
+{
+    /// <summary>
+    /// Starts empty, so reading the sort descriptions before any are assigned never yields null.
+    /// </summary>
+    private SortColumnDescriptions _sortColumnDescriptions = [];
+
+    public BaseNavigationParameter() : base()
+    {
+        // Every constructor chains here, so each parameter starts with the full list of page
+        // sizes.
+        PageSizes = BrilaTro.Tools.AllPageSizes.ToObservableCollection();
+    }
+
+    public BaseNavigationParameter(string userId) : this()
+    {
+        UserId = userId;
+    }
+
+    public BaseNavigationParameter(UserViewModel user) : this()
+    {
+        // A null user leaves UserId null instead of throwing.
+        UserId = user?.Id;
+        User = user;
+    }
+
+    public BaseNavigationParameter(LaunchUri launchUri) : this()
+    {
+        LaunchUri = launchUri;
+    }
+
+    /// <summary>
+    /// Copies only the user, launch link and title. Filters, sorting and paging start fresh, and
+    /// the user object is shared rather than cloned.
+    /// </summary>
+    public BaseNavigationParameter(BaseNavigationParameter basenav) : this()
+    {
+        UserId = basenav.UserId;
+        User = basenav.User;
+        LaunchUri = basenav.LaunchUri;
+        Title = basenav.Title;
+    }
+    public SortColumnDescriptions SortColumnDescriptions
+    {
+        get { return _sortColumnDescriptions; }
+        set { SetProperty(ref _sortColumnDescriptions, value); }
+    }
+    public event EventHandler<NotifyCollectionChangedEventArgs> OnSortColumsChanged;
+    public void InvokeOnSortColumsChanged(object sender, NotifyCollectionChangedEventArgs e)
+    {
+        if (e.NewItems != null && e.NewItems.Count > 0)
+        {
+            SortColumnDescription sd = (e.NewItems as List<SortColumnDescription>)?.FirstOrDefault();
+            if (sd != null)
+            {
+                switch (sd.SortDirection)
+                {
+                    case SortDirection.Ascending:
+                        SortByDirection = BrilaTro.API.SortDirection.Descending;
+                        break;
+                    case SortDirection.Descending:
+                        SortByDirection = BrilaTro.API.SortDirection.Ascending;
+                        break;
+                    default: SortByDirection = BrilaTro.API.SortDirection.Descending; break;
+                }
+            }
+        }
+        // Raised for every collection change, including removals with no new items.
+        OnSortColumsChanged?.Invoke(this, e);
+    }
+    public override async ValueTask DisposeAsync()
+    {
+        await base.DisposeAsync();
+    }
+}

@@ -1,0 +1,16 @@
+using BrilaTro.API;
+using BrilaTro.Common.Controls;
+
+namespace BrilaTro.Common.Views
+{
+    /// <summary>
+    /// Uses the same ValueType enum as ValueTypeSelectionControl; both pickers list identical
+    /// items.
+    /// </summary>
+    public class DataTypeSelectionControl : EnumSelectionControl<ValueType>
+    {
+        public DataTypeSelectionControl()
+        {
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using Microsoft.UI.Xaml;
+using Microsoft.UI.Xaml.Controls;
+using BrilaTro.UI.WinUI.Core.Views;
+
+namespace BrilaTro.Common.Views;
+
+public sealed partial class ErrorsPage : ErrorsPageX
+{
+    public ErrorsPage()
+    {
+        // The generated InitializeComponent goes to the base's Initialize instead of being called
+        // here.
+        Initialize(InitializeComponent);
+    }
+}

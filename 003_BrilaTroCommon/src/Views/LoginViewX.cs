@@ -1,0 +1,35 @@
+using BrilaTro.Common.Controls;
+using BrilaTro.Core.Resources;
+using BrilaTro.Models;
+using BrilaTro.Common.ViewModels;
+using TinyIoC;
+using Microsoft.UI.Xaml.Navigation;
+using Windows.Foundation;
+using Microsoft.UI.Input;
+using Microsoft.UI.Xaml.Input;
+using Microsoft.UI.Xaml.Media;
+using Windows.Foundation.Collections;
+using BrilaTro.Models.Document;
+using System.Net.Mail;
+using System.Text.Json;
+using BrilaTro.Helpers;
+
+namespace BrilaTro.Common.Views
+{
+    public class LoginViewX : BaseContentView<LoginViewModel, BaseNavigationParameter>
+    {
+        /// <summary>
+        /// Always passes false for checkLogin, whatever the caller gives, so this view is reachable
+        /// without a prior login.
+        /// </summary>
+        public override (bool, string) CanNavigate(NavigationEventArgs e, BaseNavigationParameter n, bool checkLogin = true) => base.CanNavigate(e, n, false);
+
+        /// <summary>
+        /// Refresh is never allowed for this view.
+        /// </summary>
+        public override bool CanRefresh(NavigationEventArgs e, BaseNavigationParameter n)
+        {
+            return false;
+        }
+    }
+}

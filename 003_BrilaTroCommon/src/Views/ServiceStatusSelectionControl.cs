@@ -1,0 +1,15 @@
+using BrilaTro.API;
+using BrilaTro.Common.Controls;
+
+namespace BrilaTro.Common.Views
+{
+    /// <summary>
+    /// Single-choice picker for ServiceTypeStatus, built on EnumSelectionControl.
+    /// </summary>
+    public class ServiceStatusSelectionControl : EnumSelectionControl<ServiceTypeStatus>
+    {
+		public ServiceStatusSelectionControl()
+		{
+		}
+	}
+}

@@ -1,0 +1,13 @@
+using BrilaTro.Common.UI.WinUI.Common;
+using BrilaTro.Common.ViewModels;
+using BrilaTro.UI.WinUI.Core.Services;
+
+namespace BrilaTro.Common.Views
+{
+    /// <summary>
+    /// Closes the generic view type so a XAML view can derive from it.
+    /// </summary>
+    public class ServiceTypesSelectViewX : BaseContentView<ServiceTypesViewModel, ServiceTypesNavigation>
+    {
+    }
+}

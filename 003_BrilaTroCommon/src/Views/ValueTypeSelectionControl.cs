@@ -1,0 +1,15 @@
+using BrilaTro.API;
+using BrilaTro.Common.Controls;
+
+namespace BrilaTro.Common.Views
+{
+    /// <summary>
+    /// Picker over ValueType, the same enum that DataTypeSelectionControl wraps.
+    /// </summary>
+    public class ValueTypeSelectionControl : EnumSelectionControl<ValueType>
+    {
+        public ValueTypeSelectionControl()
+        {
+        }
+    }
+}

@@ -1,0 +1,8 @@
+namespace BrilaTro.UI.AssistantPlugins;
+
+/// <summary>
+/// Declares no members.
+/// </summary>
+internal class WizardPlugins
+{
+}

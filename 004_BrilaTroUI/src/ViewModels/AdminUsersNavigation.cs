@@ -1,0 +1,17 @@
+using BrilaTro.API;
+using BrilaTro.Common.ViewModels;
+using Microsoft.UI.Xaml.Data;
+
+namespace BrilaTro.UI.ViewModels;
+
+[Bindable(true)]
+public class AdminUsersNavigation : BaseNavigationParameter
+{
+
+    public AdminUsersNavigation() : base() { }
+
+    public AdminUsersNavigation(string userId) : base(userId)
+    {}
+
+    public AdminUsersNavigation(UserViewModel user) : base(user) { }
+}

@@ -1,0 +1,119 @@
+using System.Text.Json;
+using System.Text.Json.Nodes;
+using BrilaTro.API;
+using BrilaTro.Common;
+using BrilaTro.Common.ViewModels;
+using CommunityToolkit.Mvvm.Input;
+using DorsaFen;
+
+namespace BrilaTro.UI.ViewModels;
+
+public class DocumentsAuditTrailViewModel : BasePersistenceDataViewModel<DocumentsAuditTrailDataViewModel, DocumentsAuditTrailNavigation>
+{
+    public DocumentsAuditTrailViewModel()
+    {
+        Title = "Service Documents Audit Trail";
+    }
+    
+    /// <summary>
+    /// Reload only when no unsaved changes remain after the base refresh, so pending edits are not
+    /// replaced.
+    /// </summary>
+    public override async Task RefreshAsync(bool checkUnsaved = true)
+    {
+        await base.RefreshAsync(checkUnsaved);
+
+        if (UnsavedChanges)
+            return;
+
+        await LoadAsync(NavigationParameter);
+    }
+
+    public override async Task LoadAsync(DocumentsAuditTrailNavigation n)
+    {
+        await base.LoadAsync(n);
+        await LoadDataAsync();
+    }
+
+    public async Task LoadDataAsync()
+    {
+        SetBusy("Loading Documents Audit Trail...");
+        
+        var data = new List<DocumentsAuditTrailDataViewModel>();
+        
+        // Only the first sort column is sent to the server; any further columns are ignored.
+        var sortColumn = NavigationParameter.SortColumnDescriptions.FirstOrDefault();
+        var sortField = Tools.ConvertSortField(sortColumn);
+        var sortDirection = Tools.ConvertSortDirection(sortColumn);
+        
+        var from = NavigationParameter.FilterStart;
+        var to = NavigationParameter.FilterEnd;
+        
+        // Any document, master or text filter clears the date range so matches outside it are
+        // still found. File type, usage, category and doc id filters keep it.
+        if (NavigationParameter.Doc is not null || 
+            NavigationParameter.FilterMasterId is not null || 
+            !string.IsNullOrWhiteSpace(NavigationParameter.FilterFilename) || 
+            !string.IsNullOrWhiteSpace(NavigationParameter.FilterExternalId) || 
+            !string.IsNullOrWhiteSpace(NavigationParameter.FilterResultId) || 
+            !string.IsNullOrWhiteSpace(NavigationParameter.FilterResult) || 
+            !string.IsNullOrWhiteSpace(NavigationParameter.FilterComment))
+            from = to = null;
+            
+        // The selected Doc's id takes precedence over FilterMasterId. IncludeAllLinkedDocs passes
+        // null to drop the service restriction.
+        var result = await Context.DocumentClient.GetExtendedAsync(
+            UserId ?? CurrentUserId,
+            NavigationParameter.Project?.Id,
+            NavigationParameter.IncludeAllLinkedDocs ? null : NavigationParameter.ServiceId,
+            NavigationParameter.FilterUsage,
+            NavigationParameter.FilterStatuses,
+            filterFilename: NavigationParameter.FilterFilename,
+            filterFiletype: NavigationParameter.FilterFileType,
+            filterStart: from,
+            filterEnd: to,
+            filterMasterId: NavigationParameter.Doc?.Id ?? NavigationParameter.FilterMasterId,
+            parameterCategories: NavigationParameter.ParameterCategories,
+            pageIndex: NavigationParameter.PageIndex, 
+            pageSize: NavigationParameter.PageSize,
+            sortBy: sortField,
+            sortDirection: sortDirection,
+            filterComment: NavigationParameter.FilterComment,
+            filterResult: NavigationParameter.FilterResult,
+            filterResultID: NavigationParameter.FilterResultId,
+            excludeResult: null,
+            filterExternalId: NavigationParameter.FilterExternalId,
+            categoryId: NavigationParameter.FilterCategory?.Id,
+            docId: NavigationParameter.FilterDocId
+        );
+        
+        var users = await Context.RolesClient.GetAllAsync();
+        var roles =DorsaFen.Utilities.Join(users.Result, "|", r => r.Name);
+        var marketUsers = await Context.MarketPlaceClient.GetProjectUsersAsync(NavigationParameter.Project?.Id, roles);
+
+        // A user can appear under several roles, so duplicates are removed first, because
+        // ToDictionary throws on a repeated key.
+        var availableUsers = marketUsers.Result
+            .SelectMany(r => r.Users)
+            .DistinctBy(u => u.UserId)
+            .ToDictionary(k => k.UserId, v => v.DisplayName);
+        
+        // TryAdd keeps any existing entry and adds the current user when the project list lacks
+        // them.
+        availableUsers.TryAdd(CurrentUserId, CurrentUser.DisplayName);
+        
+        var classes = await Context.GetClassesAsync(NavigationParameter.Project?.Id);
+        
+        result.Result.ToList().ForEach(d => data.Add(new DocumentsAuditTrailDataViewModel(d)
+        {
+            Name = d.Filename,
+            UserName = availableUsers.FirstOrDefault(p => p.Key == d.UserId).Value,
+            Category = classes.FirstOrDefault(c => c.Id == d.ClassId)?.Name,
+        }));
+
+        Data = data.ToObservableCollection();
+
+        HideBusy();
+    }
+    
+}

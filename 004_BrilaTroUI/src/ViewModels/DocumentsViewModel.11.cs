@@ -1,0 +1,661 @@
+using BrilaTro.Common.ViewModels;
+using BrilaTro.UI.Views;
+using DorsaFen;
+using Microsoft.UI.Xaml.Controls;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using ClassType = BrilaTro.API.ClassType;
+using DocumentStatus = BrilaTro.API.DocumentStatus;
+using Task = System.Threading.Tasks.Task;
+using UsageType = BrilaTro.API.UsageType;
+
+namespace BrilaTro.UI.ViewModels
+{
+    public partial class DocumentsViewModel : BasePersistenceDataViewModel<DocumentViewModel, DocumentsNavigation>
+    {
+        /// <summary>
+        /// Runs one screen command named by p. Each case checks its own preconditions and leaves
+        /// with a toast or a plain break when they fail. Any name not matched here falls through to
+        /// the base class, so a new case whose name equals a base command hides the base behaviour.
+        /// </summary>
+        public async Task cms(string p)
+        {
+            switch (p)
+            {
+                case "InvertSelection":
+                    InvertSelection();
+                    break;
+                case "Upload":
+                    await UploadDocumentsAsync();
+                    break;
+                case "Download":
+                    // Download, flagging, work items and verification reruns act on the checked
+                    // rows. The called methods handle the case where nothing is checked.
+                    await SaveDocumentsToDiskAsync(GetChecked());
+                    break;
+                case "Export":
+                    var exportNav = NavigationParameter;
+                    // The navigation parameter is deep cloned, so the export tab can change its
+                    // own copy of the filters without touching this screen's state.
+                    PushTab<ExportPage, ExportNavigation>(new ExportNavigation(BrilaTro.Helpers.Tools.DeepClone(ref exportNav))
+                    {
+                        FilterUsage = UsageType.Outbound,
+                        IsVerification = true
+                    },
+                                                          isSimpleView: NavigationParameter.IsSimpleView);
+                    break;
+                case "ExportResults":
+                    await ExportVerificationResultsAsync();
+                    break;
+                case "Delete":
+                    // Single delete acts on SelectedItem only. Checked rows are handled by
+                    // DeleteChecked.
+                    if (SelectedItem == null)
+                    {
+                        SendToast("Delete", "Please select a document to delete.");
+                        break;
+                    }
+                    if (await DisplayAlertAsync("Delete", $"Are you sure you want to delete document {SelectedItem.Filename}?", "Yes", "No"))
+                    {
+                        // The busy indicator covers the delete call. The checked variant below
+                        // only shows a toast and has no busy state.
+                        SetBusy($"Delete {SelectedItem.Filename}...");
+                        await DeleteDocumentAsync(SelectedItem);
+                        HideBusy();
+                    }
+                    break;
+                case "DeleteChecked":
+                    var dfc = GetChecked();
+                    if (dfc == null || dfc.Count == 0)
+                    {
+                        SendToast("Delete", "Please check documents to delete.");
+                        break;
+                    }
+                    if (await DisplayAlertAsync("Delete", $"Are you sure you want to delete {dfc.Count} document(s)?", "Yes", "No"))
+                    {
+                        SendToast("Delete", $"Deleting {dfc.Count} documents...");
+                        await DeleteDocumentsAsync(dfc);
+                    }
+                    break;
+                case "UnDelete":
+                    if (SelectedItem == null &&
+                        NavigationParameter.Doc == null)
+                    {
+                        SendToast("Restore", "Please select a document to restore.");
+                        break;
+                    }
+                    // The guard above lets this run when only one of SelectedItem and
+                    // NavigationParameter.Doc is set, so the filename falls back from one to the
+                    // other.
+                    if (await DisplayAlertAsync("Restore", $"Are you sure you want to restore child documents for document {SelectedItem?.Filename ?? NavigationParameter.Doc.Filename}?", "Yes", "No"))
+                    {
+                        SetBusy($"Restore {SelectedItem?.Filename ?? NavigationParameter.Doc.Filename}...");
+                        // The document from NavigationParameter takes priority over the grid
+                        // selection. SelectedItem is used only when the conversion of
+                        // NavigationParameter.Doc yields null. This order matches the Filename
+                        // fallback in the prompt, where SelectedItem is named first.
+                        await RestoreDocumentsAsync(new List<DocumentViewModel> { BrilaTro.Common.Tools.GetDocumentViewModel(NavigationParameter.Doc) ?? SelectedItem });
+                        // This forces a refresh, because restored child documents are not added to
+                        // the list by the restore call.
+                        await RefreshAsync(true);
+                        HideBusy();
+                    }
+                    break;
+                case "UnDeleteChecked":
+                    var udfc = GetChecked();
+                    if (udfc == null || udfc.Count == 0)
+                    {
+                        SendToast("Delete", "Please check documents to delete.");
+                        break;
+                    }
+                    if (await DisplayAlertAsync("Restore", $"Are you sure you want to attempt to restore child documents for {udfc.Count} document(s)?", "Yes", "No"))
+                    {
+                        SendToast("Restore", $"Restoring {udfc.Count} documents...");
+                        await RestoreDocumentsAsync(udfc);
+                        // As with single restore, the list is reloaded so the restored children
+                        // appear.
+                        await RefreshAsync(true);
+                    }
+                    break;
+                case "ConvertRichToRaw":
+                    // When no rich-edit reader is attached, the command does nothing and
+                    // RawTextPreview keeps its old value.
+                    if (getRichEditData == null)
+                        break;
+                    // The rich editor content is decoded into text, and the encoding it found is
+                    // kept in _rawTextEncoding. ConvertRawToRich and UpdateRaw encode back with
+                    // that same encoding, so the bytes round-trip in the original encoding.
+                    var richToRaw = BrilaTro.Helpers.Tools.GetEncodedString(await getRichEditData(SelectedPreview.Preview.ContentType));
+                    RawTextPreview = richToRaw.Item1;
+                    _rawTextEncoding = richToRaw.Item2;
+                    break;
+                case "ConvertRawToRich":
+                    SelectedPreview.Preview.Data = BrilaTro.Helpers.Tools.GetEncodedBytes(RawTextPreview, _rawTextEncoding);
+                    await setRichEditData(SelectedPreview.Preview.Data, SelectedPreview.Preview.ContentType);
+                    break;
+                case "UpdateRaw":
+                    if (NavigationParameter.Doc == null)
+                    {
+                        SendToast(p, "Please select a document to update");
+                        // This uses return, not break, so the method ends at once. The effect is
+                        // the same because nothing follows the switch.
+                        return;
+                    }
+                    if (await DisplayAlertAsync("Update", $"Are you sure you want to update {NavigationParameter.Doc.Filename} via plain text?", "Yes", "No"))
+                    {
+                        SetBusy($"Updating {NavigationParameter.Doc.Filename}...");
+                        // The raw text is encoded with the encoding saved by ConvertRichToRaw and
+                        // written to the preview before the upload. Only the blob is sent here,
+                        // and the document record is not updated.
+                        SelectedPreview.Preview.Data = BrilaTro.Helpers.Tools.GetEncodedBytes(RawTextPreview, _rawTextEncoding);
+                        await Context.DocumentClient.UpdateBlobAsync(UserId ?? CurrentUserId, SelectedPreview.Preview);
+                        HideBusy();
+                    }
+                    break;
+                case "Update":
+                    if (NavigationParameter.Doc == null)
+                    {
+                        SendToast(p, "Please select a document to update");
+                        return;
+                    }
+                    if (await DisplayAlertAsync("Update", $"Are you sure you want to update {NavigationParameter.Doc.Filename}?", "Yes", "No"))
+                    {
+                        SetBusy($"Updating {NavigationParameter.Doc.Filename}...");
+                        // The document record is saved first. The editor blob is uploaded only
+                        // when a preview exists and the simple editor is in use, and it is read
+                        // fresh from the rich editor just before the upload.
+                        await UpdateDocumentAsync(NavigationParameter.Doc, false);
+                        if (SelectedPreview is not null &&
+                            IsSimpleDocumentEditor())
+                        {
+                            SelectedPreview.Preview.Data = await getRichEditData(SelectedPreview.Preview.ContentType);
+                            await Context.DocumentClient.UpdateBlobAsync(UserId ?? CurrentUserId, SelectedPreview.Preview);
+                        }
+                        SendToast("Update", "Completed");
+                        HideBusy();
+                    }
+                    break;
+                case "SetStatus":
+                    var checkStatus = GetChecked();
+                    if (checkStatus == null || checkStatus.Count == 0)
+                    {
+                        SendToast("Set Status", "Please select documents to set status.");
+                        break;
+                    }
+                    var pfd1 = await BrilaTro.Common.Tools.PickEnumAsync<DocumentStatus>("Please select a target status", "Cancel");
+                    if (pfd1 is not null)
+                    {
+                        if (await DisplayAlertAsync("Set Status", $"Are you sure you want to update {checkStatus.Count} document(s) to {pfd1.Key}?", "Yes", "No"))
+                        {
+                            // Documents are updated one at a time, in order, and each shows its
+                            // own busy text. The status is set on the item before the save, so the
+                            // item already holds the new status when UpdateDocumentAsync runs. If
+                            // a save throws partway through, the remaining items keep their old
+                            // status.
+                            await foreach (var d in checkStatus.ToAsyncEnumerable())
+                            {
+                                d.Status = pfd1.Key;
+                                SetBusy($"Updating {d.Filename}...");
+                                await UpdateDocumentAsync(d, false);
+                            }
+                            SendToast("Update", "Completed");
+                        }
+                    }
+                    // HideBusy runs on every path that gets past the empty-check, including cancel
+                    // and No. This clears any busy text that the loop left showing.
+                    HideBusy();
+                    // The locals are cleared after use. This has no effect on behaviour, because
+                    // they go out of scope at the break.
+                    checkStatus = null;
+                    pfd1 = null;
+                    break;
+                case "SetCategory":
+                    var checkClass = GetChecked();
+                    if (checkClass == null || checkClass.Count == 0)
+                    {
+                        SendToast("Set Category", "Please check documents to set category.");
+                        break;
+                    }
+                    var pcc = await BrilaTro.Common.Tools.PickClassAsync(Categories, "Please select a category", "Cancel", "No Selection");
+                    // Only the Cancel answer stops here. "No Selection" goes on with a null cls,
+                    // and that null Id is passed on to clear the category of each document.
+                    if (pcc.clsCategory == "Cancel") break;
+                    if (await DisplayAlertAsync("Set Category", $"Are you sure you want to update {checkClass.Count} document(s) to {pcc.cls?.Name ?? "No selection"}?", "Yes", "No"))
+                    {
+                        // Each document's category is updated in sequence, so a failure stops the
+                        // loop with the earlier documents already changed.
+                        await foreach (var d in checkClass.ToAsyncEnumerable())
+                        {
+                            SetBusy($"Updating {d.Filename}...");
+                            await UpdateDocumentClassAsync(d, pcc.cls?.Id);
+                        }
+                        SendToast("Update", "Completed");
+                    }
+                    HideBusy();
+                    checkClass = null;
+                    pcc = default;
+                    break;
+                case "SetStatusBulk":
+                    // All four pickers must return a value, and cancelling any one of them ends
+                    // the command with nothing changed.
+                    var pfd2 = await BrilaTro.Common.Tools.PickEnumAsync<DocumentStatus>("Please select a source status", "Cancel");
+                    if (pfd2 is null) break;
+                    var pfd3 = await BrilaTro.Common.Tools.PickEnumAsync<DocumentStatus>("Please select a target status", "Cancel");
+                    if (pfd3 is null) break;
+                    var pfd4 = await BrilaTro.Common.Tools.PickEnumAsync<UsageType>("Please select a source usage", "Cancel");
+                    if (pfd4 is null) break;
+                    var pfd5 = await BrilaTro.Common.Tools.PickEnumAsync<UsageType>("Please select a target usage", "Cancel");
+                    if (pfd5 is null) break;
+                    if (await DisplayAlertAsync("Set Status", $"Are you sure you want to bulk update document(s) to {pfd3.Key}?", "Yes", "No"))
+                    {
+                        SetBusy("Please wait...");
+                        // The filter works on the server for the whole current project and
+                        // service. Checked rows play no part. The argument order is source status,
+                        // source usage, target status, target usage, which differs from the order
+                        // the pickers ask in.
+                        await Context.DocumentClient.BulkUpdateAsync(NavigationParameter.Project.Id,
+                                                                     NavigationParameter.ServiceId,
+                                                                     pfd2.Key,
+                                                                     pfd4.Key,
+                                                                     pfd3.Key,
+                                                                     pfd5.Key);
+                        // This reloads the list, because the server may have changed documents
+                        // that are not loaded here.
+                        await LoadDocumentsAsync();
+                        HideBusy();
+                    }
+                    pfd2 = null;
+                    pfd3 = null;
+                    pfd4 = null;
+                    pfd5 = null;
+                    break;
+                case "Move":
+                    var movecheck = GetChecked();
+                    if (movecheck == null || movecheck.Count == 0)
+                    {
+                        SendToast("Move", "Please select documents to move.");
+                        break;
+                    }
+                    var movepnp = await BrilaTro.Common.Tools.PickProjectAsync(Context.Projects, "Please select a destination project");
+                    if (movepnp.pnv == null) break;
+                    // Services are made distinct before they go into the dialog, so a service
+                    // listed more than once in the project shows only once.
+                    var movesrv = Tools.GetServices(movepnp.pnv.Services).Distinct().ToObservableCollection();
+                    var movesrvdlg = new ServiceSelectDialog("Please select a target service", "Ok", "Cancel");
+                    movesrvdlg.VM.LoadServices(NavigationParameter.Project, movesrv);
+                    var moveSelDlg = await movesrvdlg.ShowAsync(null, 0);
+                    if (moveSelDlg != ContentDialogResult.Primary) break;
+                    var movepdfd1 = await BrilaTro.Common.Tools.PickEnumAsync<DocumentStatus>("Please select a target status", "Cancel");
+                    if (movepdfd1 is null) break;
+                    var movepdfd2 = await BrilaTro.Common.Tools.PickEnumAsync<UsageType>("Please select a target usage", "Cancel");
+                    if (movepdfd2 is null) break;
+                    // The confirmation names the target status and usage that will be applied to
+                    // the checked documents after the move.
+                    if (await DisplayAlertAsync("Move", $"Are you sure you want to move {movecheck.Count} {movepdfd1.Key}/{movepdfd2.Key} document(s) to {movesrvdlg.VM.SelectedItem.Name}?", "Yes", "No"))
+                    {
+                        SendToast("Move", $"Moving documents");
+                        var resp = await Context.DocumentClient.MoveAsync(movepnp.pnv.Id,
+                                                                          movesrvdlg.VM.SelectedItem.Id,
+                                                                          movepdfd1.Key,
+                                                                          movepdfd2.Key,
+                                                                          [.. movecheck.Select(d => d.Id)]);
+                        // Only a 2xx response removes the moved documents from Data. The move goes
+                        // to another project or service, so they no longer belong in this list. On
+                        // any other status the rows stay, because the server may not have moved
+                        // them.
+                        if (resp.StatusCode < 300 && resp.StatusCode >= 200)
+                        {
+                            // Data is changed in place for each moved item, so no reload is
+                            // needed. Every entry in movecheck came from GetChecked, so each one
+                            // is expected to be in Data.
+                            movecheck.ForEach(f => Data.Remove(f));
+                            SendToast("Move", "Complete");
+                        }
+                        else
+                        {
+                            SendToast("Move", "Move failed, please try again later.");
+                        }
+                    }
+                    movecheck = null;
+                    movepnp = default;
+                    movesrvdlg = null;
+                    movepdfd1 = null;
+                    movepdfd2 = null;
+                    break;
+                case "MoveBulk":
+                    var movePnp = await BrilaTro.Common.Tools.PickProjectAsync(Context.Projects, "Please select a destination project");
+                    if (movePnp.pnv == null) break;
+                    var moveServices = Tools.GetServices(movePnp.pnv.Services);
+                    var moveSrvDlg = new ServiceSelectDialog("Please select a target service", "Ok", "Cancel");
+                    // Bulk move passes the current ServiceId and a true flag to the dialog, unlike
+                    // the per-item move. The Id of the chosen target service is used as the
+                    // destination.
+                    moveSrvDlg.VM.LoadServices(NavigationParameter.Project, moveServices, NavigationParameter.ServiceId, true);
+                    var moveSrvSelDlg = await moveSrvDlg.ShowAsync(null, 0);
+                    if (moveSrvSelDlg != ContentDialogResult.Primary) break;
+                    var moveSDfd1 = await BrilaTro.Common.Tools.PickEnumAsync<DocumentStatus>("Please select a source status", "Cancel");
+                    if (moveSDfd1 is null) break;
+                    var moveSDfd2 = await BrilaTro.Common.Tools.PickEnumAsync<DocumentStatus>("Please select a target status", "Cancel");
+                    if (moveSDfd2 is null) break;
+                    var moveSDfd3 = await BrilaTro.Common.Tools.PickEnumAsync<UsageType>("Please select a source usage", "Cancel");
+                    if (moveSDfd3 is null) break;
+                    var moveSDfd4 = await BrilaTro.Common.Tools.PickEnumAsync<UsageType>("Please select a target usage", "Cancel");
+                    if (moveSDfd4 is null) break;
+                    if (await DisplayAlertAsync("Bulk Move", $"Are you sure you want to bulk move documents from {moveSDfd1.Key}/{moveSDfd3.Key} to {moveSrvDlg.VM.SelectedItem.Name} {moveSDfd2.Key}/{moveSDfd4.Key}?", "Yes", "No"))
+                    {
+                        SendToast("Move", $"Moving documents");
+                        // Arguments are given in the order source project, source service, source
+                        // status, source usage, then destination project, destination service,
+                        // target status, target usage.
+                        await Context.DocumentClient.BulkMoveAsync(NavigationParameter.Project.Id,
+                                                                   NavigationParameter.ServiceId,
+                                                                   moveSDfd1.Key,
+                                                                   moveSDfd3.Key,
+                                                                   movePnp.pnv.Id,
+                                                                   moveSrvDlg.VM.SelectedItem.Id,
+                                                                   moveSDfd2.Key,
+                                                                   moveSDfd4.Key);
+                        SendToast("Move", "Complete");
+                        // Documents matching the source filter leave this list on the server, so
+                        // the list is reloaded and not edited in place.
+                        await LoadDocumentsAsync();
+                    }
+                    movePnp = default;
+                    moveSrvDlg = null;
+                    moveSDfd1 = null;
+                    moveSDfd2 = null;
+                    moveSDfd3 = null;
+                    moveSDfd4 = null;
+                    break;
+                case "CopyTraining":
+                    await CopySelectedDocsToTrainingAsync();
+                    break;
+                case "Copy":
+                    var copycheck = GetChecked();
+                    if (copycheck == null || copycheck.Count == 0)
+                    {
+                        SendToast("Copy", "Please check documents to copy.");
+                        break;
+                    }
+                    var copypnp = await BrilaTro.Common.Tools.PickProjectAsync(Context.Projects, "Please select a destination project");
+                    if (copypnp.pnv == null) break;
+                    var copysrv = Tools.GetServices(copypnp.pnv.Services).Distinct().ToObservableCollection();
+                    var copysrvdlg = new ServiceSelectDialog("Please select a target service", "Ok", "Cancel");
+                    copysrvdlg.VM.LoadServices(NavigationParameter.Project, copysrv);
+                    var copySelDlg = await copysrvdlg.ShowAsync(null, 0);
+                    if (copySelDlg != ContentDialogResult.Primary) break;
+                    var copypdfd1 = await BrilaTro.Common.Tools.PickEnumAsync<DocumentStatus>("Please select a target status", "Cancel");
+                    if (copypdfd1 is null) break;
+                    var copypdfd2 = await BrilaTro.Common.Tools.PickEnumAsync<UsageType>("Please select a target usage", "Cancel");
+                    if (copypdfd2 is null) break;
+                    if (await DisplayAlertAsync("Copy", $"Are you sure you want to copy {copycheck.Count} {copypdfd1.Key}/{copypdfd2.Key} document(s) to {copysrvdlg.VM.SelectedItem.Name}?", "Yes", "No"))
+                    {
+                        SendToast("Copy", $"Copy documents");
+                        var resp = await Context.DocumentClient.CopyAsync(copypnp.pnv.Id,
+                                                                          copysrvdlg.VM.SelectedItem.Id,
+                                                                          copypdfd1.Key,
+                                                                          copypdfd2.Key,
+                                                                          true,
+                                                                          [.. copycheck.Select(d => d.Id)]);
+                        // Copy leaves the source documents where they are, so Data is not touched
+                        // on either branch. The status code only selects which toast is shown.
+                        if (resp.StatusCode < 300 && resp.StatusCode >= 200)
+                        {
+                            SendToast("Copy", "Copy completed");
+                        }
+                        else
+                        {
+                            SendToast("Copy", "Copy failed, please try again later.");
+                        }
+                    }
+                    copycheck = null;
+                    copypnp = default;
+                    copysrvdlg = null;
+                    copypdfd1 = null;
+                    copypdfd2 = null;
+                    break;
+                case "CopyBulk":
+                    // Bulk copy needs a current service because its Id is the source of the copy.
+                    var cbSelSrv = Service;
+                    if(cbSelSrv is null)
+                    {
+                        SendToast("Bulk Copy", "Please select a service.");
+                        break;
+                    }
+                    var copyBpnp = await BrilaTro.Common.Tools.PickProjectAsync(Context.Projects, "Please select a destination project");
+                    if (copyBpnp.pnv == null) break;
+                    var copyBsrv = Tools.GetServices(copyBpnp.pnv.Services);
+                    var copyBsrvDlg = new ServiceSelectDialog("Please select a destination service", "Ok", "Cancel");
+                    copyBsrvDlg.VM.LoadServices(NavigationParameter.Project, copyBsrv, null, true);
+                    var copyBSelDlg = await copyBsrvDlg.ShowAsync(null, 0);
+                    if (copyBSelDlg != ContentDialogResult.Primary) break;
+                    var copyBPdfd1 = await BrilaTro.Common.Tools.PickEnumAsync<DocumentStatus>("Please select a source status", "Cancel");
+                    if (copyBPdfd1 is null) break;
+                    var copyBPdfd2 = await BrilaTro.Common.Tools.PickEnumAsync<DocumentStatus>("Please select a target status", "Cancel");
+                    if (copyBPdfd2 is null) break;
+                    var copyBPdfd3 = await BrilaTro.Common.Tools.PickEnumAsync<UsageType>("Please select a source usage", "Cancel");
+                    if (copyBPdfd3 is null) break;
+                    var copyBPdfd4 = await BrilaTro.Common.Tools.PickEnumAsync<UsageType>("Please select a target usage", "Cancel");
+                    if (copyBPdfd4 is null) break;
+                    if (await DisplayAlertAsync("Bulk Copy", $"Are you sure you want to bulk copy documents from {copyBPdfd1.Key}/{copyBPdfd3.Key} to {copyBsrvDlg.VM.SelectedItem.Name} {copyBPdfd2.Key}/{copyBPdfd4.Key}?", "Yes", "No"))
+                    {
+                        SendToast("Copy", $"Copy documents");
+                        // Arguments are given in the order source project and service, source
+                        // status and usage, then destination project and service, target status
+                        // and usage. The trailing flag is true, as in the per-item copy.
+                        await Context.DocumentClient.BulkCopyAsync(NavigationParameter.Project.Id,
+                                                                   Service.Id,
+                                                                   copyBPdfd1.Key,
+                                                                   copyBPdfd3.Key,
+                                                                   copyBpnp.pnv.Id,
+                                                                   copyBsrvDlg.VM.SelectedItem.Id,
+                                                                   copyBPdfd2.Key,
+                                                                   copyBPdfd4.Key,
+                                                                   true);
+                        SendToast("Copy", "Completed");
+                        await LoadDocumentsAsync();
+                    }
+                    copyBsrvDlg = null;
+                    copyBPdfd1 = null;
+                    copyBPdfd2 = null;
+                    copyBPdfd3 = null;
+                    copyBPdfd4 = null;
+                    break;
+                case "BulkClassChange":
+                    var bPfd1 = await BrilaTro.Common.Tools.PickEnumAsync<DocumentStatus>("Please select a source status", "Cancel");
+                    if (bPfd1 is null) break;
+                    var bPfd2 = await BrilaTro.Common.Tools.PickEnumAsync<UsageType>("Please select a source usage", "Cancel");
+                    if (bPfd2 is null) break;
+                    // Category classes can always be chosen. Training classes are added only when
+                    // the source usage is Training, and the same list is used for both source and
+                    // target.
+                    List<ClassType?> list = new List<ClassType?> { ClassType.Category };
+                    if (bPfd2.Key == UsageType.Training)
+                    {
+                        list.Add(ClassType.Training);
+                    }
+                    var bpccSource = await BrilaTro.Common.Tools.PickClassAsync(Categories, $"Please select a source category for {bPfd2.Key}.", "Cancel", "No selection", list.ToArray());
+                    string bPccSourceAction = bpccSource.clsCategory;
+                    var bSourceCls = bpccSource.cls;
+                    // A missing source or target class ends the command. Unlike SetCategory, a
+                    // bulk change to "No selection" is not possible.
+                    if (bSourceCls is null) break;
+                    var bpccTarget = await BrilaTro.Common.Tools.PickClassAsync(Categories, $"Please select a target category for {bPfd2.Key}.", "Cancel", "No selection", list.ToArray());
+                    string bPccTargetAction = bpccTarget.clsCategory;
+                    var bTargetCls = bpccTarget.cls;
+                    if (bTargetCls is null) break;
+                    if (await DisplayAlertAsync("Bulk Category Update", $"Are you sure you want to bulk update documents from {bPfd1.Key}/{bPfd2.Key} category {bSourceCls.Name} to {bTargetCls.Name}?", "Yes", "No"))
+                    {
+                        await Context.DocumentClient.BulkClassChangeAsync(NavigationParameter.Project.Id,
+                                                                          Service.Id,
+                                                                          bPfd1.Key,
+                                                                          bPfd2.Key,
+                                                                          bSourceCls.Id,
+                                                                          bTargetCls.Id);
+                        await LoadDocumentsAsync();
+                    }
+                    bPfd1 = null;
+                    bPfd2 = null;
+                    list = null;
+                    bpccSource = default;
+                    bSourceCls = null;
+                    bpccTarget = default;
+                    bTargetCls = null;
+                    break;
+                case "Parameters":
+                    if (NavigationParameter.Doc == null)
+                    {
+                        SendToast(p, "Please select a document");
+                        break;
+                    }
+                    SetBusy($"Open {Service.Name} document {NavigationParameter.Doc.Filename} values");
+                    var userId = UserId ?? CurrentUserId;
+                    var paramsProject = NavigationParameter.Project;
+                    var paramsDoc = NavigationParameter.Doc;
+                    // Project and Doc are deep cloned for the same reason. The parameters tab
+                    // edits its own copies, and this page keeps its own.
+                    PushTab<DocumentsParamsPage, DocumentsParamsNavigation>(new DocumentsParamsNavigation(userId) { Project = BrilaTro.Helpers.Tools.DeepClone(ref paramsProject), ServiceId = NavigationParameter.ServiceId, Doc = BrilaTro.Helpers.Tools.DeepClone(ref paramsDoc) },
+                                                                            isSimpleView: NavigationParameter.IsSimpleView);
+                    HideBusy();
+                    break;
+                case "View":
+                    if (NavigationParameter.Doc == null)
+                    {
+                        SendToast(p, "Please select a document to view");
+                        break;
+                    }
+                    await ViewDocumentAsync(NavigationParameter.Doc);
+                    break;
+                case "Edit":
+                    if (NavigationParameter.Doc == null)
+                    {
+                        SendToast(p, "Please select a document to edit");
+                        break;
+                    }
+                    await EditDocumentAsync(NavigationParameter.Doc);
+                    break;
+                case "ShowHierarchy":
+                    await CommandShowDocumentHierarchyActionAsync(NavigationParameter.Doc);
+                    break;
+                case "ShowNodeResults":
+                    await ShowResultsAsync(SelectedNode);
+                    break;
+                case "ViewNode":
+                    // With no node selected, the first node of the hierarchy is viewed. If the
+                    // hierarchy is null or empty, null is passed.
+                    await ViewDocumentNodeAsync(SelectedNode ?? DocHierarchy?.FirstOrDefault());
+                    break;
+                case "Parent":
+                    // The open document's MasterId wins over the grid selection. When neither one
+                    // has a parent, nothing opens.
+                    int? parentId = null;
+                    if (NavigationParameter.Doc?.MasterId is not null)
+                    {
+                        parentId = NavigationParameter.Doc.MasterId;
+                    }
+                    else if (SelectedItem?.MasterId is not null)
+                    {
+                        parentId = SelectedItem.MasterId;
+                    }
+                    if (!parentId.HasValue)
+                        break;
+                    SetBusy($"Find {Service.Name} document {parentId}");
+                    var pr = await Context.DocumentClient.GetDocumentAsync(parentId);
+                    SetBusy($"Open {Service.Name} document {pr.Result?.Filename}");
+                    var parentProject = NavigationParameter.Project;
+                    var parentCategories = NavigationParameter.ParameterCategories;
+                    // The parent opens as a new DocumentsPage tab. It keeps this project, service
+                    // and parameter categories, and only Doc is swapped for the parent. If
+                    // pr.Result is null, Doc is whatever GetDocumentViewModel returns for null.
+                    var doc = new DocumentsNavigation(UserId ?? CurrentUserId) 
+                    { 
+                        Project = BrilaTro.Helpers.Tools.DeepClone(ref parentProject), 
+                        ServiceId = NavigationParameter.ServiceId, 
+                        Doc = BrilaTro.Common.Tools.GetDocumentViewModel(pr.Result), 
+                        ParameterCategories = BrilaTro.Helpers.Tools.DeepClone(ref parentCategories) 
+                    };
+                    PushTab<DocumentsPage, DocumentsNavigation>(doc,
+                                                                isSimpleView: NavigationParameter.IsSimpleView);
+                    HideBusy();
+                    break;
+                case "ShowParentHierarchy":
+                    await ShowDocumentParentHierarchyAsync(NavigationParameter.Doc);
+                    break;
+                case "Process":
+                    // Only Recording documents are processed. The open document is preferred, and
+                    // then the selection. If neither is a Recording document, ProcessDocument gets
+                    // null.
+                    BrilaTro.API.DocumentViewModel target = null;
+                    if (NavigationParameter.Doc is not null && NavigationParameter.Doc.Usage == UsageType.Recording)
+                    {
+                        target = NavigationParameter.Doc;
+                    }
+                    else if(SelectedItem is not null && SelectedItem.Usage == UsageType.Recording)
+                    {
+                        target = SelectedItem;
+                    }
+                    ProcessDocument(in target);
+                    // The list is refreshed right after ProcessDocument returns. This call is not
+                    // awaited, so the refresh does not wait for processing to end.
+                    await RefreshAsync(true);
+                    break;
+                case "PreProcessing":
+                    await ProcessPrePostServiceAsync("ExecuteBeforeProcess", "Please select a pre-processing sevice to execute");
+                    break;
+                case "PostProcessing":
+                    await ProcessPrePostServiceAsync("ExecuteAfterProcess", "Please select a post-processing sevice to execute");
+                    break;
+                case "ProcessChecked":
+                    await ProcessCheckedDocumentsAsync();
+                    break;
+                case "ProcessStandalone":
+                    await ProcessStandaloneAsync();
+                    break;
+                case "Train":
+                    // Training and layout analysis both need a service type. Without one, a toast
+                    // names the project, and nothing runs.
+                    if (Service is null)
+                    {
+                        SendToast("Service Type", $"Service type not set for training {NavigationParameter.Project.Name}");
+                        break;
+                    }
+                    await TrainAsync();
+                    break;
+                case "AnalyzeLayout":
+                    if (Service is null)
+                    {
+                        SendToast("Service Type", $"Service type not set for pre-training {NavigationParameter.Project.Name}");
+                        break;
+                    }
+                    await AnalyzeLayoutAsync(false);
+                    break;
+                case "Verify":
+                    await VerifyDocumentAsync(SelectedItem);
+                    break;
+                case "Record":
+                    await ProcessRecordingAsync();
+                    break;
+                case "ExportToExcel":
+                    await ExportToExcelAsync();
+                    break;
+                case "FlagTesting":
+                    await FlagForTestingAsync(GetChecked());
+                    break;
+                case "UnflagTesting":
+                    await UnflagForTestingAsync(GetChecked());
+                    break;
+                case "CreateWorkItem":
+                    await CreateWorkItemAsync(GetChecked());
+                    break;
+                case "RerunAllVerifcations":
+                    await RerunAllVerificationsAsync(GetChecked());
+                    break;
+                default:
+                    await base.cms(p);
+                    break;
+            }
+        }
+    }
+}

@@ -1,0 +1,160 @@
+using BrilaTro.API;
+using BrilaTro.Common;
+using BrilaTro.Common.ViewModels;
+using BrilaTro.Core.Views;
+using BrilaTro.SDK.Exceptions;
+using BrilaTro.SDK.Models;
+using BrilaTro.UI.WinUI.Common;
+using BrilaTro.UI.WinUI.Core;
+using BrilaTro.UI.WinUI.Globals;
+using IdentityModel.Client;
+using DorsaFen;
+using Microsoft.CSharp.RuntimeBinder;
+using Microsoft.UI.Xaml.Data;
+using Newtonsoft.Json.Linq;
+using Syncfusion.UI.Xaml.DataGrid;
+using System.ComponentModel;
+using System.Data;
+
+namespace BrilaTro.UI.ViewModels
+{
+    public partial class ExportViewModel : BasePersistenceDataViewModel<DocumentExtraction, ExportNavigation>
+    {
+        #region command
+        /// <summary>
+        /// LoadAll stays enabled only while fewer records are held than MaxItemCount; with no
+        /// DataSet both sides are 0, so it is disabled.
+        /// </summary>
+        public override bool CanCommandAction(in string p) => p switch
+        {
+            "LoadAll" => (DataSet?.Count ?? 0) < (DataSet?.MaxItemCount ?? 0),
+            _ => base.CanCommandAction(in p),
+        };
+
+        /// <summary>
+        /// The base handler always runs after any case here, so a command named here still reaches
+        /// the base class as well.
+        /// </summary>
+        public override async Task CommandActionAsync(string p)
+        {
+            switch (p)
+            {
+                case "LoadAll":
+                    await LoadAllRecordsAsync();
+                    break;
+                case "ExportCSV":
+                    await ExportToCSV();
+                    break;
+                case "ExportJSON":
+                    await ExportToJSON();
+                    break;
+                default:
+                    break;                    
+            }
+
+            await base.CommandActionAsync(p);
+        }
+        #endregion
+
+        #region range notification/property changed
+        public override async Task NavigationPropertyChangedAsync(PropertyChangedEventArgs args)
+        {
+            await base.NavigationPropertyChangedAsync(args);
+        }
+        #endregion
+
+        #region helpers
+        private async Task ExportToCSV()
+        {
+            // Each extra column binds through the indexer Extras[key] and takes its header from
+            // the dictionary value.
+            var columns = _columns.Select(c => (ColumnName: c.Value, DataField: $"Extras[{c.Key}]")).ToList();
+            // The fixed document fields go in front, so the spreadsheet always starts with File,
+            // DocType, Status, Usage, Category, Effective before the extras.
+            columns.InsertRange(0, new List<(string ColumnName, string DataField)>
+            {
+                ("File", nameof(API.DocumentExtraction.FileName)),
+                ("DocType", nameof(API.DocumentExtraction.DTC)),
+                ("Status", nameof(API.DocumentExtraction.Status)),
+                ("Usage", nameof(API.DocumentExtraction.Usage)),
+                ("Category", nameof(API.DocumentExtraction.Category)),
+                ("Effective", nameof(API.DocumentExtraction.Effective))
+            });
+
+            await ExportToCsv.ExportToCsvAsync(columns, RawData);
+        }
+
+        private async Task ExportToJSON()
+        {
+            SetBusy("Preparing to export to JSON...");
+            try
+            {
+                // These names are passed to the export as a list of members to leave out, so
+                // view-state and identifier members stay out of the JSON file.
+                await Tools.ExportDictionaryToFileAsync(Genset, true, [
+                    nameof(Background),
+                    nameof(Tooltip),
+                    nameof(UX),
+                    nameof(PropertyChangeTriggerEditorChange),
+                    nameof(OnValidateProperty),
+                    nameof(EditableValueState),
+                    nameof(HasErrors),
+                    nameof(Data.Id),
+                    nameof(DocumentParameterViewModel.PDId)
+                ]);
+                SendToast("Export to JSON", "Export to JSON completed successfully");
+            }
+            catch (Exception ex)
+            {
+                AddError(ex);
+                SendToast("Export to JSON", "Export to JSON failed. Please try again later.");
+            }
+            // Runs after both success and a caught failure, so the busy indicator is cleared
+            // either way.
+            HideBusy();
+        }
+        #endregion
+
+        #region page operations
+        public override async ValueTask ResetAsync(bool disposed = false)
+        {
+            try
+            {
+            }
+            finally
+            {
+                await base.ResetAsync(disposed);
+            }
+        }
+        
+        public override async ValueTask DisposeAsync(bool forceGC = false)
+        {
+            // Disposal of the definitions' bindable state happens before the list is cleared, so
+            // every item is still reachable when it is disposed.
+            await _definitions.DisposeBindableBaseAsync().ConfigureAwait(false);
+            _definitions?.Clear();
+            _definitions = null;
+            _dataset?.Clear();
+            _dataset = null;
+            Genset?.Clear();
+            Genset = null;
+            _columns?.Clear();
+            _columns = null;
+            if (_extractions is not null)
+            {
+                // Each extraction is disposed before the list is cleared and dropped.
+                foreach (var extractions in _extractions)
+                    await extractions.DisposeBindableBaseAsync().ConfigureAwait(false);
+                _extractions.Clear();
+                _extractions = null;
+            }
+
+            _pdHierarchy?.Dispose();
+            _pdHierarchy = null;
+            // The base class is disposed last, after this view model's own collections are
+            // released.
+            await base.DisposeAsync(forceGC).ConfigureAwait(false);
+        }
+        #endregion
+    }
+}

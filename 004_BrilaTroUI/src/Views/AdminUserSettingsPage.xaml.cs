@@ -1,0 +1,16 @@
+using BrilaTro.Helpers;
+using Microsoft.UI.Xaml.Controls;
+
+namespace BrilaTro.UI.Views;
+
+public sealed partial class AdminUserSettingsPage
+{
+    public AdminUserSettingsPage()
+    {
+        InitializeComponent();
+
+        // The page icon is built from a code point via Tools.Glyph rather than a literal glyph
+        // string.
+        Icon = new FontIconSource { Glyph = Tools.Glyph(0xE80A) };
+    }
+}

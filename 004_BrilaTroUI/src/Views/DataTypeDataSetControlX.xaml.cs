@@ -1,0 +1,13 @@
+using BrilaTro.UI.ViewModels;
+using BrilaTro.UI.WinUI.ViewModels;
+
+namespace BrilaTro.UI.Views;
+/// <summary>
+/// All behaviour comes from BaseDataTypeControl, typed to DataSetDataTypeViewModel.
+/// </summary>
+public class DataTypeDataSetControlX : BaseDataTypeControl<DataSetDataTypeViewModel>
+{
+   public DataTypeDataSetControlX()
+   { 
+   }
+}

@@ -1,0 +1,14 @@
+using System.ComponentModel.DataAnnotations;
+using BrilaTro.UI.ViewModels;
+
+namespace BrilaTro.UI.Views;
+
+/// <summary>
+/// Binds the shared typed-value editor to an address view model.
+/// </summary>
+public class DataTypeAddressControlX : BaseDataTypeControl<AddressDataTypeViewModel>
+{
+    public DataTypeAddressControlX()
+    {
+    }
+}

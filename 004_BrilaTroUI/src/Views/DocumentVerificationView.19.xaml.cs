@@ -1,0 +1,245 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using BrilaTro.API;
+using BrilaTro.Common;
+using BrilaTro.UI.Models;
+using BrilaTro.UI.ViewModels;
+using DorsaFen;
+using Windows.Foundation;
+using BasicPoly = BrilaTro.Common.BasicPoly;
+
+namespace BrilaTro.UI.Views;
+
+public sealed partial class DocumentVerificationView : DocumentVerificationViewX
+{
+	/// <summary>
+	/// Handles one field-menu action by its action name and returns true when the action edits
+	/// data; an unknown action name edits nothing and returns false.
+	/// </summary>
+	private async Task<bool> OnFieldMenuClicked(FieldInfoHierarchy field, string action, Rect rect, Rect? originalRect = null)
+    {
+        bool dataLoaded = false;
+        // The table's parameter definition is looked up from the table definitions first, then the
+        // view model, then the field's own parameter, so later cases may still get null.
+        var tableparamdef = GetTableParamDef(field, VM.UseableCustomTrainingDefinitions, VM.Service.ServiceTypeId, VM.FieldDefinitions) ?? VM.GetParameterDefinition(field) ?? field?.Rec?.Parameter?.ParamDef;
+		switch (action)
+		{
+			case "DeleteColumn":
+                dataLoaded = true;
+				var deletedFields = DeleteTableColumn(field);
+				break;
+			case "UndeleteColumn":
+                dataLoaded = true;
+				var undeletedFields = DeleteTableColumn(field, true);
+				break;
+			case "ChangeColumnDef":
+			{
+				dataLoaded = true;
+				var table = VM.Fields.Find(field.Parent.Rec);
+				if (docCanvas != null)
+				{
+					var location = field.Rec.BlockInfo.Shape;
+					var options = GetUnusedColumns(table, VM.UseableCustomTrainingDefinitions, tableparamdef.Id);
+					var def = options.Distinct().ToObservableCollection();
+					ShowFieldFlyout(in docCanvas, in location, null, null, def, VM.NavigationParameter.VerificationDoc.ClassId,
+						null, async (item, loc, width, options) =>
+						{
+							table.Rec.ClearChanges();
+							table.Rec.BlockInfo.Shape = loc;
+							// The table width is kept at 40 or more, and is 40 when the new shape
+							// is null.
+							table.Rec.BlockInfo.Width = (float)Math.Max(40, loc?.Rect.Width ?? 40);
+							var rows = table.Rows;
+							// With rows, the table height is the sum of row heights plus 23,
+							// rounded up; for example rows of 20.5 and 30 give 74. With no rows,
+							// it is 14 plus 0.2 cm in pixels at the current scale.
+							table.Rec.BlockInfo.Height = rows?.Count > 0 ? (int)Math.Ceiling(rows.Sum(a => a.Rec.BlockInfo?.Height ?? 0) + 23) : (float)(14 + DorsaFen.Utilities.ConvertCMToPixels(VM.DocScale, 0.2f));
+							table.Body.Location = table.Rec.BlockInfo.Shape;
+							var classid = item is DocumentParameterViewModel dp ? dp.ClassId : item.ClassId;
+							var paramdef = VM.UseableCustomTrainingDefinitions.FirstOrDefault(a => a.ClassId == classid) ?? item;
+							await AutoRedactFieldAsync(table.Rec.BlockInfo.ActiveContext, table, paramdef, true, true, true);
+						}, true, false, false);
+				}
+				break;
+			}
+			case "DeleteTable":
+				dataLoaded = true;
+				var table1 = VM.Fields.Find(field.Rec);
+				var deleted = DeleteTable(table1);
+				break;
+			case "UndeleteTable":
+				dataLoaded = true;
+				var table2 = VM.Fields.Find(field.Rec);
+				var undeleted = DeleteTable(table2, true);
+				break;
+			case "FillTableCells":
+				dataLoaded = true;
+				var table3 = VM.Fields.Find(field.Rec);
+				var filled = FillTableCells(table3, tableparamdef, 0);
+				DrawNewCells(filled, table3, null);
+				break;
+			case "FixTableIndexes":
+				var table4 = VM.Fields.Find(field.Rec);
+				FixTableIndexesAsync(tableparamdef, startRowIndex: 0);
+				break;
+			case "AddColumn":
+			{
+				dataLoaded = true;
+				var table = VM.Fields.Find(field.Rec);
+				if (docCanvas != null)
+				{
+					var loc = rect.Left;
+					// The new column starts at the clicked left edge, 20 below the table top, 200
+					// wide and 25 shorter than the table.
+					var location = new BasicPoly(new Rect(loc, table.Rec.BlockInfo.Shape.Rect.Top + 20, 200, table.Rec.BlockInfo.Shape.Rect.Height - 25));
+					var options = GetUnusedColumns(table, VM.FieldDefinitions, tableparamdef.Id);
+					var def = options?.Distinct()?.ToObservableCollection();
+					ShowFieldFlyout(in docCanvas, in location, null, null, def, VM.NavigationParameter.VerificationDoc.ClassId,
+					CanCreateNewColumn(VM.Service.ServiceTypeId, tableparamdef) ? async (loc, width, text, options) => await ShowCreateNewColumnFlyout(loc, width, text, options) : null, async (item, loc, width, options) =>
+					{
+						var classid = item is DocumentParameterViewModel dp ? dp.ClassId : item.ClassId;
+						var paramdef = VM.UseableCustomTrainingDefinitions.FirstOrDefault(a => a.ClassId == classid) ?? item;
+						await AddColumnToTableAsync(location, table, paramdef);
+					}, true, false, false);
+				}
+				break;
+			}
+			case "FillColumnRows":
+				dataLoaded = true;
+				var table5 = VM.Fields.Find(field.Rec);
+				var table6 = VM.Fields.Find(table5.Parent.Rec);
+				var firstRowIndex = await GetFirstRowIndexAsync(table6);
+				var finalcolumn = FillColumnRows(table6, tableparamdef, field: table5, firstRowIndex: firstRowIndex);
+				DrawNewCells(finalcolumn, table6);
+				table5 = null;
+				table6 = null;
+				break;
+			case "DeleteRow":
+                dataLoaded = true;
+                var table51 = VM.Fields.Find(field.Parent.Rec);
+                var table61 = VM.Fields.Find(table51.Parent.Rec);
+                // Row deletion works on the grandparent of the cell's row, and the indexes are
+                // then fixed for that one row index only.
+                var deletedrow = DeleteTableRow(table61, field.Index, restore: false);
+                FixTableIndexesAsync(tableparamdef, startRowIndex: field.Index, endRowIndex: field.Index);
+                break;
+			case "UndeleteRow":
+                dataLoaded = true;
+                var table52 = VM.Fields.Find(field.Parent.Rec);
+				var table62 = VM.Fields.Find(table52.Parent.Rec);
+				var undeletedrow = DeleteTableRow(table62, field.Index, restore: true);
+				FixTableIndexesAsync(tableparamdef, startRowIndex: field.Index, endRowIndex: field.Index);
+				break;
+			case "AddRow":
+				dataLoaded = true;
+				FieldInfoHierarchy tableh2;
+				if (field.Rec.Layout == Layout.Table)
+				{
+					tableh2 = field;
+				}
+				else
+				{
+					// A field that is not itself a table uses its nearest table ancestor; with
+					// none, nothing is added, though the action still counts as an edit.
+					tableh2 = field.FindParentByLayoutRecursively(Layout.Table);
+				}
+				if (tableh2 == null)
+				{
+					break;
+				}
+				var sizes = tableh2.GetRowSizes();
+				var avg = tableh2.GetAverageSpacing(sizes);
+				// The average row height falls back to 25 when the table has no row sizes.
+				var avg2 = sizes?.Count > 0 ? sizes?.Average(r => r.Item4.Height) ?? 25 : 25;
+				// With no rows, twice the average spacing is passed, since there is no existing
+				// row to space from.
+				var addedrow = AppendRowToBottom(tableh2, tableparamdef, VM.NavigationParameter.VerificationDoc.Id, sizes.Count > 0 ? avg : avg * 2, avg2);
+                DrawNewCells(addedrow, tableh2);
+				ShiftExistingTableRowIndexesAsync(tableh2);
+				break;
+            case "InsertRowAbove":
+            {
+                dataLoaded = true;
+                var table2 = VM.Fields.Find(field.Parent.Rec);
+                var parentrow2 = VM.Fields.Find(table2.Parent.Rec);
+                // The insert index is kept at zero or above so a row above the first one lands at
+                // the top.
+                var rows = InsertRow(parentrow2, tableparamdef, VM.NavigationParameter.VerificationDoc.Id, Math.Max(0, field.Index));
+				DrawNewCells(rows, parentrow2, table2);
+                break;
+            }
+            case "InsertRowBelow":
+                dataLoaded = true;
+                var parentrow3 = VM.Fields.Find(field.Parent.Rec);
+                var parentrow4 = VM.Fields.Find(parentrow3.Parent.Rec);
+                var insertedrows = InsertRow(parentrow4, tableparamdef, VM.NavigationParameter.VerificationDoc.Id, field.Index, previous: false);
+				DrawNewCells(insertedrows, parentrow4, parentrow3);
+				break;
+			case "TableChanged":
+				dataLoaded = true;
+				await OnTableChangedAsync(field, rect, originalRect);
+				break;
+			case "ColumnChanged":
+				dataLoaded = true;
+				// While table events are ignored, the action still counts as an edit and marks the
+				// document as changed.
+				if (VM.IgnoreTableEvents) break;
+				// The differences are null when no original rectangle is passed, which sends the
+				// action to the final resize branch.
+				double? rowHeightDiff = rect.Height - originalRect?.Height;
+				double? rowWidthDiff = rect.Width - originalRect?.Width;
+				double? rowPosXDiff = rect.Left - originalRect?.Left;
+				double? rowPosYDiff = rect.Top - originalRect?.Top;
+				// A change in size takes priority over a move: the column is resized and redrawn
+				// even if its position also changed.
+				if (rowHeightDiff != null && rowWidthDiff != null && (Math.Abs(rowHeightDiff.Value) != 0 || Math.Abs(rowWidthDiff.Value) != 0))
+				{
+					var texts = ResizeColumn(field, new BasicPoly(rect));
+					var texts2 = texts.resizedFields;
+					DrawNewCells(texts2, null, field);
+				}
+				else if (rowPosXDiff != null && rowPosYDiff != null && (Math.Abs(rowPosYDiff.Value) != 0 || Math.Abs(rowPosXDiff.Value) != 0))
+				{
+					await ShiftColumn(field, rowPosYDiff.Value, rowPosXDiff.Value);
+					field.Rec.RaiseChanges(true);
+				}
+				else
+				{
+					var texts = ResizeColumn(field, new BasicPoly(rect));
+					var texts2 = texts.resizedFields;
+					DrawNewCells(texts2, null, field);
+				}
+				break;
+			// Copying does not set the edit flag, so the document stays unchanged.
+			case "CopyTable":
+				var copiedTable = VM.Fields.Find(field.Rec);
+                // The table is cloned before copying, so the clipboard holds a copy rather than
+                // the live parameter.
+                var docParam = copiedTable.Rec.CloneParameter(true, false, true, null, null, null, true, VM.FieldDefinitions);
+				_ = CopyParametersToClipboardAsync(new List<DocumentParameterViewModel> { docParam }, VM.NavigationParameter.VerificationDoc);
+				break;
+            case "DeleteCell":
+                dataLoaded = true;
+                // A cell whose parameter has an id of zero or less is removed from the hierarchy
+                // outright; other cells are only toggled as deleted, so the same action can
+                // restore them.
+                if (field.Rec?.Parameter is {} && field.Rec?.Parameter?.Id <= 0)
+                {
+                    VM.RemoveFieldFromHierarchy(field, false);
+                }
+                else
+                {
+                    field.Rec.ToggleDeleteVerificationTraining();
+                }
+                break;
+		}
+
+		// Any editing action marks the document as changed here, once, after the switch; the check
+		// skips re-setting the flag when it is already set.
+		if (dataLoaded && !VM.UnsavedChanges)
+            VM.SetUnsavedChanges();
+        return dataLoaded;
+	}
+}

@@ -1,0 +1,30 @@
+using BrilaTro.Common.Views;
+using BrilaTro.Core.Helpers;
+using BrilaTro.SDK.Enums;
+using BrilaTro.UI.Properties;
+using BrilaTro.UI.ViewModels;
+using Microsoft.Extensions.DependencyInjection;
+
+namespace BrilaTro.UI.Views;
+
+/// <summary>
+/// Non-generic intermediate base, needed because the XAML root element cannot state
+/// BaseContentView's generic arguments.
+/// </summary>
+public class DocumentVerificationViewX :
+    BaseContentView<DocumentVerificationViewModel, VerificationNavigation>
+{
+}
+
+public sealed partial class DocumentVerificationView : DocumentVerificationViewX
+{
+    public DocumentVerificationView()
+    {
+        InitializeComponent();
+    }
+
+    /// <summary>
+    /// Exposed as a property so the view's XAML bindings can reference this converter instance.
+    /// </summary>
+    public VisibilityConverter VisibilityConverter { get; set; } = new VisibilityConverter();
+}

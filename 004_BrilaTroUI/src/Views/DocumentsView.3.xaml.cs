@@ -1,0 +1,5 @@
+namespace BrilaTro.UI.Views;
+
+public sealed partial class DocumentsView : DocumentsViewX
+{
+}

@@ -1,0 +1,7 @@
+using BrilaTro.Core.Views;
+using BrilaTro.UI.ViewModels;
+
+namespace BrilaTro.UI.Views
+{
+    public class TransactionDetailsViewX : CoreContentView<TransactionDetailsViewModel, TransactionDetailsNavigation> { }
+}

@@ -1,0 +1,15 @@
+using BrilaTro.Helpers;
+using Microsoft.UI.Xaml.Controls;
+
+namespace BrilaTro.UI.Views;
+
+public sealed partial class TransactionsPage : TransactionsPageX
+{
+    public TransactionsPage()
+    {
+        InitializeComponent();
+        // Tools.Glyph turns the code point into glyph text, and this icon marks the page in the
+        // app's navigation menu.
+        Icon = new FontIconSource { Glyph = Tools.Glyph(0xe9f2) };
+    }
+}

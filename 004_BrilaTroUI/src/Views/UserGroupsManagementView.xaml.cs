@@ -1,0 +1,128 @@
+using BrilaTro.API;
+using BrilaTro.Core;
+using BrilaTro.Core.ViewModels;
+using BrilaTro.SDK;
+using BrilaTro.UI.ViewModels;
+using CommunityToolkit.Mvvm.ComponentModel;
+using ColorCode;
+using Microsoft.Extensions.DependencyInjection;
+using Microsoft.UI.Xaml;
+using Microsoft.UI.Xaml.Controls;
+using Microsoft.UI.Xaml.Navigation;
+using System;
+using System.Linq;
+using System.Threading.Tasks;
+
+namespace BrilaTro.UI.Views
+{
+    public sealed partial class UserGroupsManagementView
+    {
+        /// <summary>
+        /// Each child view is created on first selection and kept, so switching tabs back shows the
+        /// same instance and state.
+        /// </summary>
+        private UserGroupRolesManagementView _rolesManagementView;
+        private UserGroupMembersManagementView _membersManagementView;
+
+        public UserGroupsManagementView()
+        {
+            this.Initialize(InitializeComponent);
+        }
+        
+        public override async Task DoNavigateToAsync(IGenericPage p, NavigationEventArgs e, UserGroupsNavigation n)
+        {
+            await base.DoNavigateToAsync(p, e, n);
+
+            // Selects the first menu item, which fires SelectionChanged and loads its panel; when
+            // a role is set, the first item is still Roles even though it is collapsed.
+            navManage.SelectedItem =  navManage.MenuItems.FirstOrDefault();
+        }
+
+        private void navManage_SelectionChanged(NavigationView sender, NavigationViewSelectionChangedEventArgs args)
+        {
+            // The container's Tag matches the XAML values "roles" and "members"; any other tag
+            // leaves the content unchanged.
+            var item = ((FrameworkElement)args.SelectedItemContainer).Tag;
+
+            switch (item as string)
+            {
+                case "roles":
+                    {
+                        ShowRoleManagementView();
+                        break;
+                    }
+
+                case "members":
+                    {
+                        ShowMembersManagementView();
+                        break;
+                    }
+            }
+        }
+
+        private void ShowRoleManagementView()
+        {
+            if (_rolesManagementView is not null)
+            {
+                SetContent(_rolesManagementView);
+
+                return;
+            }
+
+            // Nested views hide their own header rows, since this view already shows the title and
+            // info message.
+            _rolesManagementView = new()
+            {
+                IsNested = true,
+                Margin = new(0, 5, 0, 0)
+            };
+
+            // The child shares this view's VM rather than getting its own.
+            _rolesManagementView.SetVM(VM);
+
+            SetContent(_rolesManagementView);
+        }
+
+        private void ShowMembersManagementView()
+        {
+            if (_membersManagementView is not null)
+            {
+                SetContent(_membersManagementView);
+
+                return;
+            }
+
+            _membersManagementView = new()
+            {
+                IsNested = true,
+                Margin = new(0, 5, 0, 0)
+            };
+
+            _membersManagementView.SetVM(VM);
+
+            SetContent(_membersManagementView);
+        }
+
+        private void SetContent(UIElement contentView)
+        {
+            // Clearing first keeps at most one child in the grid, so the cached views are never
+            // shown together.
+            grdContent.Children.Clear();
+            grdContent.Children.Add(contentView);
+        }
+
+
+        /// <summary>
+        /// Roles tab is shown only when navigation carries no GroupRole.
+        /// </summary>
+        public Visibility IsUserGroupRoleEmpty()
+        {
+            if (VM.NavigationParameter.GroupRole == null)
+            {
+                return Visibility.Visible;
+            }
+
+            return Visibility.Collapsed;
+        }
+    }
+}

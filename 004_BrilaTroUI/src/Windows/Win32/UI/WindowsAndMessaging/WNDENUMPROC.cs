@@ -1,0 +1,11 @@
+using System.CodeDom.Compiler;
+using System.Runtime.InteropServices;
+using Windows.Win32.Foundation;
+
+namespace Windows.Win32.UI.WindowsAndMessaging;
+
+[GeneratedCode("Microsoft.Windows.CsWin32", "0.3.183+73e6125f79.RR")]
+[UnmanagedFunctionPointer(CallingConvention.Winapi)]
+internal delegate BOOL WNDENUMPROC(
+    HWND param0,
+    LPARAM param1);
