@@ -1,0 +1,261 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.ComponentModel.DataAnnotations;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using System.Text.Json.Serialization;
+using DorsaFen;
+
+namespace BrilaTro.API;
+
+/// <summary>
+/// Base of the DTOs, options and view models: property change notification with UX state
+/// (BindableBaseUX), an edit state (EditableValueState), validation errors (INotifyDataErrorInfo)
+/// and edit tracking (IEditableObject).
+/// While editing (BeginEdit) or while PropertyChangeTriggerEditorChange is on, each changed
+/// property keeps its value from before the change. OnEditorValuesChanged then gets those
+/// property names with their earlier values; a property set back to its earlier value drops out.
+/// CancelEdit puts the earlier values back.
+/// </summary>
+public class BindableBase : BindableBaseUX, INotifyDataErrorInfo, IEditableObject
+{
+    private static readonly HashSet<string> UntrackedProperties = [nameof(EditableValueState), nameof(HasErrors), nameof(UX)];
+
+    private EditableState _editableValueState;
+    private readonly Dictionary<string, List<ValidationResult>> _errors = [];
+    private readonly Dictionary<string, object> _editorChanges = [];
+    private bool _restoring;
+
+    [JsonIgnore]
+    [Newtonsoft.Json.JsonIgnore]
+    public EditableState EditableValueState
+    {
+        get => _editableValueState;
+        set => SetProperty(ref _editableValueState, value);
+    }
+
+    /// <summary>
+    /// When on, property changes are tracked and reported through OnEditorValuesChanged.
+    /// </summary>
+    [JsonIgnore]
+    [Newtonsoft.Json.JsonIgnore]
+    public bool PropertyChangeTriggerEditorChange { get; set; }
+
+    /// <summary>
+    /// Extra validation (sender, property name) that RaisePropertyValidation runs after ValidateProperty passes.
+    /// </summary>
+    [JsonIgnore]
+    [Newtonsoft.Json.JsonIgnore]
+    public Func<object, string, ValidationResult> OnValidateProperty { get; set; }
+
+    public event EventHandler<Dictionary<string, object>> OnEditorValuesChanged;
+
+    public event EventHandler<DataErrorsChangedEventArgs> ErrorsChanged;
+
+    [JsonIgnore]
+    [Newtonsoft.Json.JsonIgnore]
+    public bool HasErrors => _errors.Count > 0;
+
+    public void RaisePropertyChanged([CallerMemberName] string propertyName = null)
+    {
+        OnPropertyChanged(propertyName);
+    }
+
+    #region Validation
+
+    /// <summary>
+    /// Checks value against the validation attributes of the property. Returns the first failure,
+    /// or ValidationResult.Success (null).
+    /// </summary>
+    public virtual ValidationResult ValidateProperty(string propertyName, object value)
+    {
+        if (string.IsNullOrEmpty(propertyName) || GetType().GetProperty(propertyName) == null)
+        {
+            return ValidationResult.Success;
+        }
+
+        var results = new List<ValidationResult>();
+        var context = new ValidationContext(this) { MemberName = propertyName };
+        return Validator.TryValidateProperty(value, context, results) ? ValidationResult.Success : results.FirstOrDefault();
+    }
+
+    /// <summary>
+    /// Validates the current value of the property (ValidateProperty, then OnValidateProperty)
+    /// and replaces the property's errors with the result.
+    /// </summary>
+    public void RaisePropertyValidation(string propertyName)
+    {
+        var value = GetType().GetProperty(propertyName)?.GetValue(this);
+        var result = ValidateProperty(propertyName, value);
+        if (result == ValidationResult.Success && OnValidateProperty != null)
+        {
+            result = OnValidateProperty(this, propertyName);
+        }
+
+        _errors.Remove(propertyName);
+        AddValidationError(propertyName, result);
+        if (result == ValidationResult.Success)
+        {
+            OnErrorsChanged(propertyName);
+        }
+    }
+
+    /// <summary>
+    /// Adds an error to the property. A null (successful) result adds nothing.
+    /// </summary>
+    public void AddValidationError(string propertyName, ValidationResult result)
+    {
+        if (result == ValidationResult.Success)
+        {
+            return;
+        }
+
+        propertyName ??= string.Empty;
+        if (!_errors.TryGetValue(propertyName, out var list))
+        {
+            list = [];
+            _errors[propertyName] = list;
+        }
+
+        list.Add(result);
+        OnErrorsChanged(propertyName);
+    }
+
+    public void ClearValidationErrors(string propertyName)
+    {
+        if (_errors.Remove(propertyName ?? string.Empty))
+        {
+            OnErrorsChanged(propertyName);
+        }
+    }
+
+    /// <summary>
+    /// Clears the errors of one property, or of all properties when propertyName is null or empty.
+    /// </summary>
+    public void ClearErrors(string propertyName = null)
+    {
+        if (!string.IsNullOrEmpty(propertyName))
+        {
+            ClearValidationErrors(propertyName);
+            return;
+        }
+
+        var names = _errors.Keys.ToList();
+        _errors.Clear();
+        names.ForEach(OnErrorsChanged);
+    }
+
+    /// <summary>
+    /// The errors of one property, or of all properties when propertyName is null or empty.
+    /// </summary>
+    public IEnumerable<ValidationResult> GetErrors(string propertyName = null)
+    {
+        if (string.IsNullOrEmpty(propertyName))
+        {
+            return _errors.Values.SelectMany(e => e).ToList();
+        }
+
+        return _errors.TryGetValue(propertyName, out var list) ? list.ToList() : [];
+    }
+
+    IEnumerable INotifyDataErrorInfo.GetErrors(string propertyName) => GetErrors(propertyName);
+
+    private void OnErrorsChanged(string propertyName)
+    {
+        ErrorsChanged?.Invoke(this, new DataErrorsChangedEventArgs(propertyName));
+        OnPropertyChanged(nameof(HasErrors));
+    }
+
+    #endregion
+
+    #region Editing
+
+    public virtual void BeginEdit()
+    {
+        EditableValueState |= EditableState.Editing;
+    }
+
+    /// <summary>
+    /// Keeps the changes and forgets the earlier values.
+    /// </summary>
+    public virtual void EndEdit()
+    {
+        _editorChanges.Clear();
+        EditableValueState &= ~EditableState.Editing;
+    }
+
+    /// <summary>
+    /// Puts the earlier values of the changed properties back.
+    /// </summary>
+    public virtual void CancelEdit()
+    {
+        var changes = _editorChanges.ToList();
+        _editorChanges.Clear();
+        _restoring = true;
+        try
+        {
+            foreach (var change in changes)
+            {
+                var property = GetType().GetProperty(change.Key);
+                if (property?.CanWrite == true)
+                {
+                    property.SetValue(this, change.Value);
+                }
+            }
+        }
+        finally
+        {
+            _restoring = false;
+        }
+
+        EditableValueState &= ~(EditableState.Editing | EditableState.Changed);
+    }
+
+    protected override void OnPropertyChanging(PropertyChangingEventArgs e)
+    {
+        if (!_restoring && (PropertyChangeTriggerEditorChange || EditableValueState.HasFlag(EditableState.Editing))
+            && e.PropertyName != null && !UntrackedProperties.Contains(e.PropertyName) && !_editorChanges.ContainsKey(e.PropertyName))
+        {
+            var property = GetType().GetProperty(e.PropertyName);
+            if (property?.CanRead == true && property.GetIndexParameters().Length == 0)
+            {
+                _editorChanges[e.PropertyName] = property.GetValue(this);
+            }
+        }
+
+        base.OnPropertyChanging(e);
+    }
+
+    protected override void OnPropertyChanged(PropertyChangedEventArgs e)
+    {
+        base.OnPropertyChanged(e);
+
+        if (_restoring || e.PropertyName == null || !_editorChanges.TryGetValue(e.PropertyName, out var before))
+        {
+            return;
+        }
+
+        if (Equals(before, GetType().GetProperty(e.PropertyName)?.GetValue(this)))
+        {
+            _editorChanges.Remove(e.PropertyName);
+        }
+
+        if (PropertyChangeTriggerEditorChange)
+        {
+            if (_editorChanges.Count > 0)
+            {
+                EditableValueState |= EditableState.Changed;
+            }
+            else
+            {
+                EditableValueState &= ~EditableState.Changed;
+            }
+
+            OnEditorValuesChanged?.Invoke(this, new Dictionary<string, object>(_editorChanges));
+        }
+    }
+
+    #endregion
+}
