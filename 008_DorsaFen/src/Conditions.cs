@@ -1,3 +1,4 @@
+using BrilaTro.API;
 using CommunityToolkit.Mvvm.ComponentModel;
 using System.Collections.ObjectModel;
 using System.ComponentModel.DataAnnotations;

@@ -1,3 +1,4 @@
+using BrilaTro.API;
 namespace DorsaFen
 {
     public class DatabaseSetting : BindableBase

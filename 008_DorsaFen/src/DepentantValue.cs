@@ -1,3 +1,4 @@
+using BrilaTro.API;
 using System.ComponentModel.DataAnnotations;
 using CommunityToolkit.Mvvm.ComponentModel;
 

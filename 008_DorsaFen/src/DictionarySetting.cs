@@ -1,3 +1,4 @@
+using BrilaTro.API;
 using System.Collections.Generic;
 using System.Linq;
 using DorsaFen;

@@ -12,6 +12,10 @@ public class KeyValueCheckPair<TKey, TValue> : BindableBase, IKeyValueCheckPair<
     private TValue _value;
     private bool _checked;
 
+    public KeyValueCheckPair()
+    {
+    }
+
     public KeyValueCheckPair(TKey key, TValue value)
     {
         _key = key;
