@@ -345,6 +345,14 @@ public static class Utilities
         }
 
 
+        /// <summary>
+        /// Centimetres to pixels at 96 pixels per inch, times the view scale.
+        /// </summary>
+        public static double ConvertCMToPixels(double scale, double cm)
+        {
+            return cm / 2.54 * 96 * scale;
+        }
+
         public static TimeSpan Multiply(int x, TimeSpan t)
         {
             return TimeSpan.FromTicks(x * t.Ticks);
