@@ -456,10 +456,10 @@ namespace DorsaFen
                     res = 1 - (opt.Value / Math.Max(value.Length, opt.Key?.Length??0));
                     break;
                 case DictionaryLookupMethod.RegEx:
-                    res = opt.Value > 0.5f ? 0.9f : 0.1f;
+                    res = opt.Value < 0.5f ? 0.9f : 0.1f;
                     break;
                 case DictionaryLookupMethod.Exact:
-                    res = opt.Value > 0.5f ? 0.9f : 0.1f;
+                    res = opt.Value < 0.5f ? 0.9f : 0.1f;
                     break;
                 default:
                     throw new MissingFieldException($"Invalid method {Dictionary.Method}");

@@ -29,14 +29,14 @@ public static class Utilities
         {
             if (values == null) return null;
             Type enumtype = typeof(T);
-            return values.Select(r => (T)Convert.ChangeType(r, enumtype)).ToList();
+            return values.Select(r => (T)Enum.ToObject(enumtype, r)).ToList();
         }
 
         public static List<T> ConvertToEnums<T>(IEnumerable<int?> values) where T : Enum
         {
             if (values == null) return null;
             Type enumtype = typeof(T);
-            return values?.Where(v => v != null).Select(r => (T)Convert.ChangeType(r, enumtype)).ToList();
+            return values?.Where(v => v != null).Select(r => (T)Enum.ToObject(enumtype, r.Value)).ToList();
         }
 
         public static List<T> GetEnumValues<T>()
@@ -2075,7 +2075,8 @@ public static class Utilities
         }
         public static float? RegexConfidence(string option, float? distance, string value)
         {
-            return distance > 0.5f ? 0.9f : 0.1f;
+            // A match has distance 0.
+            return distance < 0.5f ? 0.9f : 0.1f;
         }
 
         public static float? ExactDistance(string s, string t)
@@ -2086,7 +2087,8 @@ public static class Utilities
         }
         public static float? ExactConfidence(string option, float? distance, string value)
         {
-            return distance > 0.5f ? 0.9f : 0.1f;
+            // A match has distance 0.
+            return distance < 0.5f ? 0.9f : 0.1f;
         }
 
 

@@ -1,0 +1,156 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Xunit;
+
+namespace DorsaFen.Tests;
+
+/// <summary>
+/// The DorsaFen helpers that option cleanup, dictionary lookup and enum pickers rest on.
+/// </summary>
+public class UtilitiesTests
+{
+    [Flags]
+    private enum Access
+    {
+        Read = 1,
+        Write = 2,
+        Delete = 4,
+    }
+
+    [Fact]
+    public void EnumPairs_CheckedFlagsCombineAndSplit()
+    {
+        var options = Utilities.GetEnumKeyValues<Access>();
+
+        Utilities.SetCheckedFlag(options, Access.Read | Access.Delete);
+
+        Assert.Equal([Access.Read, Access.Delete], Utilities.GetCheckedKeys(options));
+        Assert.Equal(Access.Read | Access.Delete, Utilities.GetCheckedFlag(options));
+        Assert.Equal("Read, Delete", Utilities.GetCheckedInfo(options));
+
+        Utilities.ClearChecked(options);
+        Assert.Equal("Any", Utilities.GetCheckedInfo(options));
+    }
+
+    [Fact]
+    public void EnumPairs_ConvertToPairAndBack()
+    {
+        var options = Utilities.GetEnumKeyValues<Access>();
+
+        var pair = Utilities.EnumConvertToPair(Access.Write, options);
+
+        Assert.Same(options.Single(o => o.Key == Access.Write), pair);
+        Assert.Equal(Access.Write, Utilities.EnumConvertBack(pair));
+        Assert.Null(Utilities.EnumConvertToPair(Access.Write | Access.Read, options));
+    }
+
+    [Fact]
+    public void EnumCsv_RoundTripsThroughInts()
+    {
+        var csv = Utilities.EnumsToCSV(Access.Read, Access.Delete);
+
+        Assert.Equal("1,4", csv);
+        Assert.Equal([Access.Read, Access.Delete], Utilities.ConvertToEnums<Access>(csv));
+        Assert.Equal([Access.Write, Access.Delete], Utilities.ConvertNamesToEnums<Access>("Write;Delete"));
+        Assert.Equal("Read, Write", Utilities.EnumsFlagsToCSVNames(Access.Read | Access.Write));
+    }
+
+    [Fact]
+    public void ReplaceByDictionary_ReplacesEveryOccurrence()
+    {
+        var map = new Dictionary<string, string> { { "O", "0" }, { "I", "1" }, { " ", "" } };
+
+        Assert.Equal("1001", Utilities.ReplaceByDictionary("I O O I", map));
+    }
+
+    [Theory]
+    [InlineData("kitten", "sitting", 3f)]
+    [InlineData("flaw", "lawn", 2f)]
+    [InlineData("", "abc", 3f)]
+    [InlineData("same", "same", 0f)]
+    public void LevenshteinDistance_CountsEdits(string s, string t, float expected)
+    {
+        Assert.Equal(expected, Utilities.LevenshteinDistance(s, t));
+    }
+
+    [Fact]
+    public void HammingDistance_PadsTheShorterString()
+    {
+        Assert.Equal(3f, Utilities.HammingDistance("karolin", "kathrin"));
+        Assert.Equal(2f, Utilities.HammingDistance("abc", "a"));
+    }
+
+    [Fact]
+    public void GetBestOption_PicksTheClosestEntryIgnoringCase()
+    {
+        var best = Utilities.GetBestOption("JOHANESBURG", ["Cape Town", "Johannesburg", "Durban"]);
+
+        Assert.Equal("Johannesburg", best?.record);
+        Assert.Equal(1f, best?.distance);
+    }
+
+    [Fact]
+    public void ExactAndRegexLookups_GiveTheMatchTheHighConfidence()
+    {
+        var exact = Utilities.GetBestOption("pear", ["apple", "PEAR", "plum"], Utilities.ExactDistance, Utilities.ExactConfidence);
+        Assert.Equal("PEAR", exact?.record);
+
+        // The dictionary entries are the patterns; the value is matched against each.
+        var regex = Utilities.GetBestOption("abbbc", ["^x", "^ab+c$", "^c"], Utilities.RegExDistance, Utilities.RegexConfidence, false);
+        Assert.Equal("^ab+c$", regex?.record);
+    }
+
+    [Fact]
+    public void MakeNumeric_KeepsDigitsSignsAndSeparators()
+    {
+        Assert.Equal("-1 234,50", Utilities.MakeNumeric("R-1 234,50c"));
+        Assert.Equal("+27215551234", Utilities.MakeTelehoneNo("+27 (21) 555-1234"));
+        Assert.Equal("10:30.5", Utilities.MakeTimeSpan("10h:30.5s"));
+        Assert.Equal("2024/01-31", Utilities.MakeDateTime("2024y/01m-31d"));
+    }
+
+    [Theory]
+    [InlineData("yes", true)]
+    [InlineData("0", false)]
+    [InlineData("n/a", null)]
+    [InlineData("maybe", null)]
+    public void ToBool_ReadsCommonWords(string text, bool? expected)
+    {
+        Assert.Equal(expected, Utilities.ToBool(text));
+    }
+
+    [Fact]
+    public void Cast_ConvertsToNullableAndPlainTypes()
+    {
+        Assert.Equal(42, Utilities.Cast<int?>("42"));
+        Assert.Null(Utilities.Cast<int?>(" "));
+        Assert.Equal(15L, Utilities.Cast(typeof(long), "15", null));
+        Assert.Equal(7, Utilities.Cast(typeof(int), "", 7));
+    }
+
+    [Fact]
+    public void PeriodBoundaries_FollowTheCalendarAndFinancialYear()
+    {
+        var date = new DateTime(2024, 5, 15, 13, 0, 0);
+
+        Assert.Equal(new DateTime(2024, 4, 1), date.StartOfTheQuater());
+        Assert.Equal(new DateTime(2024, 6, 30, 23, 59, 59), date.EndOfTheQuater());
+        Assert.Equal(new DateTime(2024, 3, 1), date.StartOfTheFinYear(3));
+        Assert.Equal(new DateTime(2023, 7, 1), date.StartOfTheFinYear(7));
+        Assert.Equal(new DateTime(2024, 6, 30, 23, 59, 59), date.EndOfTheFinYear(7));
+        Assert.Equal(new DateTime(2025, 2, 28, 23, 59, 59), date.EndOfTheFinYear(3));
+        Assert.Equal(new DateTime(2024, 2, 29, 23, 59, 59), new DateTime(2024, 2, 3).EndOfTheMonth());
+    }
+
+    [Fact]
+    public void EasterAndWorkingDays()
+    {
+        Assert.Equal(new DateTime(2024, 3, 31), Utilities.EasterSunday(2024));
+        Assert.Equal(new DateTime(2025, 4, 20), Utilities.EasterSunday(2025));
+        // Monday 1 to Friday 12 January 2024, both days counted.
+        Assert.Equal(10, Utilities.WorkingDays(new DateTime(2024, 1, 1), new DateTime(2024, 1, 12)));
+        // Saturday to Sunday.
+        Assert.Equal(0, Utilities.WorkingDays(new DateTime(2024, 1, 6), new DateTime(2024, 1, 7)));
+    }
+}
