@@ -17,6 +17,7 @@ namespace BrilaTro.API;
 /// While editing (BeginEdit) or while PropertyChangeTriggerEditorChange is on, each changed
 /// property keeps its value from before the change. OnEditorValuesChanged then gets those
 /// property names with their earlier values; a property set back to its earlier value drops out.
+/// While such changes are pending, EditableValueState carries BindableValueChanged.
 /// CancelEdit puts the earlier values back.
 /// </summary>
 public class BindableBase : BindableBaseUX, INotifyDataErrorInfo, IEditableObject
@@ -210,7 +211,7 @@ public class BindableBase : BindableBaseUX, INotifyDataErrorInfo, IEditableObjec
             _restoring = false;
         }
 
-        EditableValueState &= ~(EditableState.Editing | EditableState.Changed);
+        EditableValueState &= ~(EditableState.Editing | EditableState.BindableValueChanged);
     }
 
     protected override void OnPropertyChanging(PropertyChangingEventArgs e)
@@ -246,11 +247,11 @@ public class BindableBase : BindableBaseUX, INotifyDataErrorInfo, IEditableObjec
         {
             if (_editorChanges.Count > 0)
             {
-                EditableValueState |= EditableState.Changed;
+                EditableValueState |= EditableState.BindableValueChanged;
             }
             else
             {
-                EditableValueState &= ~EditableState.Changed;
+                EditableValueState &= ~EditableState.BindableValueChanged;
             }
 
             OnEditorValuesChanged?.Invoke(this, new Dictionary<string, object>(_editorChanges));
