@@ -620,7 +620,7 @@ public static class Utilities
             return data;
         }
 
-        public static ICollection<T> SafeAddRange<T>(ICollection<T> data, IEnumerable<T> childdata)
+        public static ICollection<T> SafeAddRange<T>(this ICollection<T> data, IEnumerable<T> childdata)
         {
             if (childdata != null && childdata.Any())
             {
