@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Text.Json.Serialization;
 using DorsaFen;
@@ -72,7 +73,7 @@ public class BindableBase : BindableBaseUX, INotifyDataErrorInfo, IEditableObjec
     /// </summary>
     public virtual ValidationResult ValidateProperty(string propertyName, object value)
     {
-        if (string.IsNullOrEmpty(propertyName) || GetType().GetProperty(propertyName) == null)
+        if (FindProperty(propertyName) == null)
         {
             return ValidationResult.Success;
         }
@@ -88,7 +89,8 @@ public class BindableBase : BindableBaseUX, INotifyDataErrorInfo, IEditableObjec
     /// </summary>
     public void RaisePropertyValidation(string propertyName)
     {
-        var value = GetType().GetProperty(propertyName)?.GetValue(this);
+        propertyName ??= string.Empty;
+        var value = FindProperty(propertyName)?.GetValue(this);
         var result = ValidateProperty(propertyName, value);
         if (result == ValidationResult.Success && OnValidateProperty != null)
         {
@@ -199,7 +201,7 @@ public class BindableBase : BindableBaseUX, INotifyDataErrorInfo, IEditableObjec
         {
             foreach (var change in changes)
             {
-                var property = GetType().GetProperty(change.Key);
+                var property = FindProperty(change.Key);
                 if (property?.CanWrite == true)
                 {
                     property.SetValue(this, change.Value);
@@ -219,7 +221,7 @@ public class BindableBase : BindableBaseUX, INotifyDataErrorInfo, IEditableObjec
         if (!_restoring && (PropertyChangeTriggerEditorChange || EditableValueState.HasFlag(EditableState.Editing))
             && e.PropertyName != null && !UntrackedProperties.Contains(e.PropertyName) && !_editorChanges.ContainsKey(e.PropertyName))
         {
-            var property = GetType().GetProperty(e.PropertyName);
+            var property = FindProperty(e.PropertyName);
             if (property?.CanRead == true && property.GetIndexParameters().Length == 0)
             {
                 _editorChanges[e.PropertyName] = property.GetValue(this);
@@ -238,7 +240,7 @@ public class BindableBase : BindableBaseUX, INotifyDataErrorInfo, IEditableObjec
             return;
         }
 
-        if (Equals(before, GetType().GetProperty(e.PropertyName)?.GetValue(this)))
+        if (Equals(before, FindProperty(e.PropertyName)?.GetValue(this)))
         {
             _editorChanges.Remove(e.PropertyName);
         }
@@ -259,4 +261,27 @@ public class BindableBase : BindableBaseUX, INotifyDataErrorInfo, IEditableObjec
     }
 
     #endregion
+
+    /// <summary>
+    /// The public instance property of that name, from the most derived type that declares one
+    /// (a property hidden with new is not ambiguous here).
+    /// </summary>
+    private PropertyInfo FindProperty(string propertyName)
+    {
+        if (string.IsNullOrEmpty(propertyName))
+        {
+            return null;
+        }
+
+        for (var type = GetType(); type != null; type = type.BaseType)
+        {
+            var property = type.GetProperty(propertyName, BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+            if (property != null)
+            {
+                return property;
+            }
+        }
+
+        return null;
+    }
 }
