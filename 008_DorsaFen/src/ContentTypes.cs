@@ -10,8 +10,6 @@ namespace DorsaFen;
 /// </summary>
 public static class ContentTypes
 {
-    public const string Default = "application/octet-stream";
-
     // The first extension of a content type is the one GetFileExtension gives.
     private static readonly (string ext, string type)[] Map =
     [
@@ -71,13 +69,13 @@ public static class ContentTypes
 
     /// <summary>
     /// Content type of a file name, path or extension ("a.pdf", ".pdf" or "pdf"). Unknown or empty
-    /// gives application/octet-stream.
+    /// gives null, so callers can fall back to a type of their own.
     /// </summary>
     public static string GetContentType(string fileName)
     {
         if (string.IsNullOrWhiteSpace(fileName))
         {
-            return Default;
+            return null;
         }
 
         var ext = Path.GetExtension(fileName);
@@ -86,7 +84,7 @@ public static class ContentTypes
             ext = "." + fileName.Trim().TrimStart('.');
         }
 
-        return TypeByExt.TryGetValue(ext, out var type) ? type : Default;
+        return TypeByExt.TryGetValue(ext, out var type) ? type : null;
     }
 
     /// <summary>
