@@ -2,7 +2,6 @@ using Windows.UI;
 using Microsoft.UI;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Media;
-using WinUIEx;
 using Windows.Graphics;
 using Microsoft.Windows.ApplicationModel.Resources;
 
