@@ -1,9 +1,6 @@
 using BrilaTro.Helpers.Extensions;
 using BrilaTro.SDK.Enums;
 using BrilaTro.Services;
-using BrilaTro.Services.Interfaces;
-using BrilaTro.UI.WinUI.Pages;
-using BrilaTro.UI.WinUI.Windows;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.UI.Xaml;
 using System;

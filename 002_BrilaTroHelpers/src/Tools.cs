@@ -12,7 +12,6 @@ using Windows.UI;
 using Application = Microsoft.UI.Xaml.Application;
 using Convert = System.Convert;
 using Debug = System.Diagnostics.Debug;
-using MARGINS = BrilaTro.Helpers.Common.MARGINS;
 
 namespace BrilaTro.Helpers;
 
