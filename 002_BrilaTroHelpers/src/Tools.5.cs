@@ -1,5 +1,3 @@
-using ColorCode.Core;
-using ColorCode.WinUI;
 
 using CommunityToolkit.WinUI;
 

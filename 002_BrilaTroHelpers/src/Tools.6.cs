@@ -1,7 +1,6 @@
 using CommunityToolkit.WinUI.Extensions;
 using CommunityToolkit.WinUI.Helpers;
 using Microsoft.UI.Composition.SystemBackdrops;
-using Microsoft.UI.Shapes;
 using Microsoft.UI.Windowing;
 using Microsoft.UI.Xaml.Media;
 using System;
@@ -38,18 +37,6 @@ namespace BrilaTro.Helpers {
             finally {
                 // Runs after either onComplete or onError, including when onError is null.
                 onFinally?.Invoke();
-            }
-        }
-        public static IEnumerable<TSource> DistinctBy<TSource,TKey>(this IEnumerable<TSource> source, Func<TSource,TKey> keySelector) {
-            // A null source or selector yields an empty sequence instead of throwing.
-            if (source == null || keySelector == null) yield break;
-            var seenKeys = new HashSet<TKey>();
-            foreach (var element in source) {
-                // Keeps the first element for each key and preserves source order. Keys are
-                // compared with the default equality comparer.
-                if (seenKeys.Add(keySelector(element))) {
-                    yield return element;
-                }
             }
         }
         public static async Task ResetDocs(int? docId = null) {

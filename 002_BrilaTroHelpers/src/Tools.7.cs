@@ -71,11 +71,6 @@ public static partial class Tools
         await OsOpenFileAsync(file);
     }
 
-    public static async Task OsOpenFileAsync(StorageFile file)
-    {
-        await Launcher.LaunchFileAsync(file);
-    }
-
     /// <summary>
     /// Shows a multi-select picker and wraps each chosen file as FileData.
     /// </summary>

@@ -23,7 +23,7 @@ namespace BrilaTro.Helpers.Converters
             // ObservableCollection is converted.
             if (type.Name.ToLower().Contains("observablecollection"))
             {
-                return BrilaTro.Tools.ConvertObservableCollection(
+                return Tools.ConvertObservableCollection(
                     System.Convert.ChangeType(value, type), type, typeof(object), true);
             }
 
@@ -58,7 +58,7 @@ namespace BrilaTro.Helpers.Converters
 
             if (type.Name.ToLower().Contains("observablecollection"))
             {
-                return BrilaTro.Tools.ConvertObservableCollection(
+                return Tools.ConvertObservableCollection(
                     System.Convert.ChangeType(value, type), type, typeObs, true);
             }
 
