@@ -19,7 +19,6 @@ using System.Net.Http;
 using System.Text;
 using System.Threading.Tasks;
 using Microsoft.UI.Dispatching;
-using DorsaFen.Common.Models;
 using System.ClientModel;
 using Azure.AI.OpenAI;
 using System.Collections.ObjectModel;
