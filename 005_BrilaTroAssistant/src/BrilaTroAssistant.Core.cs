@@ -185,7 +185,7 @@ You are knowledgeable about BrilaTro.</message>
             HttpClient httpClient = new HttpClient { Timeout = new TimeSpan(0, 60, 0) };
             AzureOpenAIClient openAIClient = new(
                        endpoint: new Uri(_azureOpenAIEndpoint), new ApiKeyCredential(_azureOpenAIApiKey),
-                       new AzureOpenAIClientOptions(AzureOpenAIClientOptions.ServiceVersion.V2024_02_01)
+                       new AzureOpenAIClientOptions(AzureOpenAIClientOptions.ServiceVersion.V2024_06_01)
                        {
                            RetryPolicy = new ClientRetryPolicy(3),
                            NetworkTimeout = TimeSpan.FromMinutes(60),
@@ -237,7 +237,7 @@ You are knowledgeable about BrilaTro.</message>
             HttpClient httpClient = new HttpClient { Timeout = new TimeSpan(0, 60, 0) };
             AzureOpenAIClient openAIClient = new(
                        endpoint: new Uri(_azureOpenAIEndpoint), new ApiKeyCredential(_azureOpenAIApiKey),
-                       new AzureOpenAIClientOptions(AzureOpenAIClientOptions.ServiceVersion.V2024_02_01)
+                       new AzureOpenAIClientOptions(AzureOpenAIClientOptions.ServiceVersion.V2024_06_01)
                        {
                            RetryPolicy = new ClientRetryPolicy(3),
                            NetworkTimeout = TimeSpan.FromMinutes(60),

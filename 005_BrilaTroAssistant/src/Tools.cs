@@ -1,3 +1,4 @@
+using Microsoft.UI.Dispatching;
 using Microsoft.UI.Xaml;
 using System;
 
@@ -39,6 +40,20 @@ namespace BrilaTro.Assistant
         public static BrilaTroAssistant GetAssistant()
         {
             return global::BrilaTro.Helpers.Tools.GetService<BrilaTroAssistant>();
+        }
+
+        public static void Debug(string msg) => global::BrilaTro.Core.Tools.Debug(msg, global::BrilaTro.API.NotificationArea.None, global::BrilaTro.API.NotificationEvent.MethodCall, global::BrilaTro.API.NotificationLevel.Debug);
+
+        public static T GetResource<T>(string resourceName) => global::BrilaTro.Helpers.Tools.GetResource<T>(resourceName);
+
+        public static T FindChildOfType<T>(DependencyObject element, int depth = -1, int level = 0) where T : DependencyObject => global::BrilaTro.Helpers.Tools.FindChildOfType<T>(element, depth, level);
+
+        /// <summary>
+        /// Queues the task on the given dispatcher; false when it could not be queued.
+        /// </summary>
+        public static bool RunInUIThread(DispatcherQueue dispatcherQueue, Action task, DispatcherQueuePriority priority = DispatcherQueuePriority.Low)
+        {
+            return dispatcherQueue.TryEnqueue(priority, () => task());
         }
     }
 }
