@@ -1,3 +1,5 @@
+using BrilaTro.API;
+using BrilaTro.Portal;
 using DorsaFen;
 using System.ComponentModel;
 

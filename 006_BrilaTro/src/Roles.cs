@@ -1,4 +1,4 @@
-using BrilaTro.DAL;
+using BrilaTro.API;
 
 namespace BrilaTro
 {

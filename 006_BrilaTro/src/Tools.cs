@@ -19,7 +19,7 @@ using ValueType = BrilaTro.API.ValueType;
 
 namespace BrilaTro;
 
-public static class Tools
+public static partial class Tools
 {
     private static readonly Dictionary<Type, List<KeyValueCheckPair<Enum, string>>> EnumDict = new();
 
@@ -362,142 +362,6 @@ public static class Tools
 
 
 
-    public static (SortField, SortDirection) Convert(SortIconState sortstate)
-    {
-        switch (sortstate)
-        {
-            case SortIconState.IdAscending:
-                return (SortField.Id, SortDirection.Ascending);
-
-            case SortIconState.IdDescending:
-                return (SortField.Id, SortDirection.Descending);
-
-            case SortIconState.NameAscending:
-                return (SortField.Name, SortDirection.Ascending);
-
-            case SortIconState.NameDescending:
-                return (SortField.Name, SortDirection.Descending);
-
-            case SortIconState.DescriptionAscending:
-                return (SortField.Description, SortDirection.Ascending);
-
-            case SortIconState.DescriptionDescending:
-                return (SortField.Description, SortDirection.Descending);
-
-            case SortIconState.DateAscending:
-                return (SortField.Date, SortDirection.Ascending);
-
-            case SortIconState.DateDescending:
-                return (SortField.Date, SortDirection.Descending);
-
-            case SortIconState.StatusAscending:
-                return (SortField.Status, SortDirection.Ascending);
-
-            case SortIconState.StatusDescending:
-                return (SortField.Status, SortDirection.Descending);
-
-            case SortIconState.CategoryAscending:
-                return (SortField.Category, SortDirection.Ascending);
-
-            case SortIconState.CategoryDescending:
-                return (SortField.Category, SortDirection.Descending);
-
-            // None and unknown states fall back to newest first by date.
-            default:
-                return (SortField.Date, SortDirection.Descending);
-        }
-    }
-
-    /// <summary>
-    /// Each column cycles ascending, then descending, then none. Any other starting state,
-    /// including another column's sort, restarts at ascending. An unknown command clears the sort.
-    /// </summary>
-    public static SortIconState ToggleSortState(string command, SortIconState sortstate)
-    {
-        switch (command)
-        {
-            case "SortById":
-                switch (sortstate)
-                {
-                    case SortIconState.IdAscending:
-                        return SortIconState.IdDescending;
-
-                    case SortIconState.IdDescending:
-                        return SortIconState.None;
-
-                    default:
-                        return SortIconState.IdAscending;
-                }
-
-            case "SortByName":
-                switch (sortstate)
-                {
-                    case SortIconState.NameAscending:
-                        return SortIconState.NameDescending;
-
-                    case SortIconState.NameDescending:
-                        return SortIconState.None;
-
-                    default:
-                        return SortIconState.NameAscending;
-                }
-
-            case "SortByDescription":
-                switch (sortstate)
-                {
-                    case SortIconState.DescriptionAscending:
-                        return SortIconState.DescriptionDescending;
-
-                    case SortIconState.DescriptionDescending:
-                        return SortIconState.None;
-
-                    default:
-                        return SortIconState.DescriptionAscending;
-                }
-
-            case "SortByDate":
-                switch (sortstate)
-                {
-                    case SortIconState.DateAscending:
-                        return SortIconState.DateDescending;
-
-                    case SortIconState.DateDescending:
-                        return SortIconState.None;
-
-                    default:
-                        return SortIconState.DateAscending;
-                }
-
-            case "SortByCategory":
-                switch (sortstate)
-                {
-                    case SortIconState.CategoryAscending:
-                        return SortIconState.CategoryDescending;
-
-                    case SortIconState.CategoryDescending:
-                        return SortIconState.None;
-
-                    default:
-                        return SortIconState.CategoryAscending;
-                }
-
-            case "SortByStatus":
-                switch (sortstate)
-                {
-                    case SortIconState.StatusAscending:
-                        return SortIconState.StatusDescending;
-
-                    case SortIconState.StatusDescending:
-                        return SortIconState.None;
-
-                    default:
-                        return SortIconState.StatusAscending;
-                }
-
-            default:
-                return SortIconState.None;
-        }
-    }
 
     /// <summary>
     /// ServiceType defaults to "0". An Enum defaults to its first option, taken from the JSON data
@@ -809,7 +673,7 @@ public static class Tools
         if (item == null)
             return constdict;
 
-        BuildConstantDictionary(constdict, item, null, null);
+        BuildConstantDictionary(constdict, item, (ParameterDefViewModel)null, null);
 
         return constdict;
     }
@@ -1253,7 +1117,7 @@ public static class Tools
 
     public static async Task<ParameterDefViewModel> LoadServiceAsync(IContext ctx, ProjectViewModel project, int stpdId, int? groupId, bool includeCount, bool onlyServices, bool includeSettings, bool includechildren = false)
     {
-        var stpdvms = await ctx.GetProjectsParamDefHierarchiesAsync(user: project.UserId, project: project.Id, serviceid: stpdId, groupid: groupId, includecount: includeCount, onlyServices: onlyServices, includeSettings: includeSettings, includechildren: includechildren);
+        var stpdvms = await ctx.GetProjectsParamDefHierarchiesAsync(userId: project.UserId, projectId: project.Id, stpdId: stpdId, groupId: groupId, includeCounts: includeCount, onlyServices: onlyServices, includeSettings: includeSettings, includeChildren: includechildren);
         // GetServices flattens the returned hierarchies into their service nodes, and the node
         // with stpdId is then searched for among them and their descendants.
         return GetChild(GetServices(stpdvms), stpdId); // services return only one item as the root service, but will contain the parameter hierarchy

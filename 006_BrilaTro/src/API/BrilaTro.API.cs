@@ -5,7 +5,6 @@
 // </auto-generated>
 //------------------------------------------------------------------------------
 
-using System = global::System;
 using T = global::System.Text.Json.Serialization.JsonPropertyNameAttribute;
 
 #pragma warning disable 1591

@@ -4,6 +4,7 @@
 namespace BrilaTro.API
 {
     using System = global::System;
+    using DorsaFen;
 
     public interface IBase
     {

@@ -12,6 +12,7 @@ using System.Text.Json;
 using System.Text.Json.Nodes;
 using System.Threading.Tasks;
 using System.Collections.Generic;
+using BrilaTro.Services;
 using System;
 
 namespace BrilaTro.API

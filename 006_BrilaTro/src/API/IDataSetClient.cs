@@ -6,7 +6,6 @@
 
 using BrilaTro.API;
 using BrilaTro.Portal;
-using System = global::System;
 namespace BrilaTro.API
 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("NSwag", "14.4.0.0 (NJsonSchema v11.3.2.0 (Newtonsoft.Json v13.0.0.0))")]

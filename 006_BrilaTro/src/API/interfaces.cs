@@ -187,8 +187,8 @@ public interface IContext : INotifyPropertyChanged, INotifyPropertyChanging
         Task<ObservableCollection<ParameterDefViewModel>> GetMarketPlaceAsync(string filter=null);
         Task<ParameterDefViewModel> GetServiceAsync(int? id);
         Task<ParameterDefViewModel> GetProjectsParamDefHierarchyAsync(int projectId, int stpdId, bool includeCount, bool includeSettings, bool includeChildren, List<ParameterDefinitionCategory?> categories = null, List<GroupingType?> groupings = null, List<ValueType?> vts = null);
-        Task<ObservableCollection<ParameterDefViewModel>> GetProjectsParamDefHierarchiesAsync(string userId, int projectId, int? stpdId, int? groupId,
-                                                                                              bool includeCount, bool onlyServices, bool includeSettings, bool includeChildren);
+        Task<ObservableCollection<ParameterDefViewModel>> GetProjectsParamDefHierarchiesAsync(string userId, int projectId, int? stpdId = null, int? groupId = null,
+                                                                                              bool includeCounts = false, bool onlyServices = false, bool includeSettings = false, bool includeChildren = true);
 
         Task<ObservableCollection<ServiceChargeViewModel>> GetServiceChargesAsync(int stpdId);
                       

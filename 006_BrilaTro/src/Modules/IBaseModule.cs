@@ -1,5 +1,4 @@
-using BrilaTro.DAL;
-using BrilaTro.DAL.IdentityModel;
+using BrilaTro.API;
 using BrilaTro.DAL.Models;
 using BrilaTro.ViewModels;
 using CommunityToolkit.Mvvm.ComponentModel;
@@ -188,13 +187,13 @@ public interface IBaseModule
     /// </summary>
     /// <param name="id">Parameter id</param>
     /// <returns>Named parameter or null if not found</returns>
-    IParameterDef? FindParameterDef(string name, int? parentId = null, int? classId = null, List<ParameterDefinitionCategory?>? categories = null, List<GroupingType?>? grouping = null, List<DAL.ValueType?>? vtypes = null);
+    IParameterDef? FindParameterDef(string name, int? parentId = null, int? classId = null, List<ParameterDefinitionCategory?>? categories = null, List<GroupingType?>? grouping = null, List<API.ValueType?>? vtypes = null);
     /// <summary>
     /// Find parameter definition in service tree
     /// </summary>
     /// <param name="id">Parameter id</param>
     /// <returns>Named parameter or null if not found</returns>
-    IParameterDef? FindParameterDef(string name, int stpdId, int? parentId = null, int? classId = null, List<ParameterDefinitionCategory?> ?categories = null, List<GroupingType?>? grouping = null, List<DAL.ValueType?>? vtypes = null);
+    IParameterDef? FindParameterDef(string name, int stpdId, int? parentId = null, int? classId = null, List<ParameterDefinitionCategory?> ?categories = null, List<GroupingType?>? grouping = null, List<API.ValueType?>? vtypes = null);
     /// <summary>
     /// Creates a definition from a prepared object. The result is nullable, so creation can come
     /// back empty, and callers should use the returned object rather than the one they passed in.
@@ -205,7 +204,7 @@ public interface IBaseModule
     /// requiredOption are required; parentId and classId may be null to leave the definition
     /// unattached.
     /// </summary>
-    IParameterDef? CreateParameterDef(string name, int? parentId, int? classId, int stl, DAL.ValueType valueType, string valuetypeName, ParameterDefinitionStatus status, RequiredOption requiredOption, ParameterDefinitionCategory? category, GroupingType? grouping, Availability? availability, string? defaultValue, string? info, string? label, string? description);
+    IParameterDef? CreateParameterDef(string name, int? parentId, int? classId, int stl, API.ValueType valueType, string valuetypeName, ParameterDefinitionStatus status, RequiredOption requiredOption, ParameterDefinitionCategory? category, GroupingType? grouping, Availability? availability, string? defaultValue, string? info, string? label, string? description);
     /// <summary>
     /// Update counterpart of CreateParameterDef. Null comes back when the update yields nothing, so
     /// keep the returned instance.
@@ -215,7 +214,7 @@ public interface IBaseModule
     /// Field-by-field update that addresses the definition by pdId. All fields are passed, so
     /// values left out are sent as given rather than skipped.
     /// </summary>
-    IParameterDef? UpdateParameterDef(int pdId, string name, int? parentId, int? classId, int stl, DAL.ValueType valueType, string valuetypeName, ParameterDefinitionStatus status, RequiredOption requiredOption, ParameterDefinitionCategory? category, GroupingType? grouping, Availability? availability, string? defaultValue, string? info, string? label, string? description);
+    IParameterDef? UpdateParameterDef(int pdId, string name, int? parentId, int? classId, int stl, API.ValueType valueType, string valuetypeName, ParameterDefinitionStatus status, RequiredOption requiredOption, ParameterDefinitionCategory? category, GroupingType? grouping, Availability? availability, string? defaultValue, string? info, string? label, string? description);
     /// <summary>
     /// Returns a bool success flag instead of throwing, so check it.
     /// </summary>

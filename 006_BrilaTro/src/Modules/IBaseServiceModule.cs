@@ -1,4 +1,5 @@
 using BrilaTro.DAL.Models;
+using BrilaTro.Portal;
 using System.Collections.Generic;
 
 namespace BrilaTro.Modules

@@ -1,4 +1,3 @@
-using BrilaTro.DAL;
 using BrilaTro.DAL.Models;
 
 namespace BrilaTro.Modules

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using System.Net.Http.Json;
 using System;
-using BrilaTro.DAL;
+using BrilaTro.API;
 using BrilaTro.DAL.Models;
 
 namespace BrilaTro.Modules;

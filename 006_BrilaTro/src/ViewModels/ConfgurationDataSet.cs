@@ -48,7 +48,7 @@ namespace BrilaTro.ViewModels
 		/// Defines a field without adding it; AddField is the step that attaches a definition to
 		/// the set.
 		/// </summary>
-		ParameterDefViewModel CreateNewField(string name, DAL.ValueType vt, string description = null);
+		ParameterDefViewModel CreateNewField(string name, API.ValueType vt, string description = null);
 		/// <summary>
 		/// Builds a record for the key value without adding it; the overload of AddRecord that
 		/// takes a key value returns the added record.
