@@ -1,0 +1,118 @@
+using System.Collections.ObjectModel;
+using System.Globalization;
+using System.Net.Http.Headers;
+using System.Text;
+
+namespace BrilaTro.API
+{
+    [System.CodeDom.Compiler.GeneratedCode("NSwag", "14.4.0.0 (NJsonSchema v11.3.2.0 (Newtonsoft.Json v13.0.0.0))")]
+    public class PaymentClient : Base, IPaymentClient
+    {
+        private System.Net.Http.HttpClient _httpClient;
+        public PaymentClient(Config configuration, System.Net.Http.HttpClient httpClient): base (configuration)
+        {
+            _httpClient = httpClient;
+        }
+
+        /// <returns>Success</returns>
+        /// <exception cref="SwaggerException">A server side error occurred.</exception>
+        public virtual System.Threading.Tasks.Task<BrilaTro.API.PortalResponse<System.Collections.ObjectModel.ObservableCollection<BrilaTro.API.PaymentViewModel>>> GetPaymentsAsync(string? userId, System.Nullable<System.DateTime> fromDate, System.Nullable<System.DateTime> toDate)
+        {
+            return GetPaymentsAsync(userId, fromDate, toDate, System.Threading.CancellationToken.None);
+        }
+
+        public virtual async System.Threading.Tasks.Task<BrilaTro.API.PortalResponse<System.Collections.ObjectModel.ObservableCollection<BrilaTro.API.PaymentViewModel>>> GetPaymentsAsync(string? userId, System.Nullable<System.DateTime> fromDate, System.Nullable<System.DateTime> toDate, System.Threading.CancellationToken cancellationToken)
+        {
+            using (var request = await CreateHttpRequestMessageAsync(cancellationToken).ConfigureAwait(false))
+            {
+                byte[] _requestBytes = null;
+                request.Method = new HttpMethod("GET");
+                request.Headers.Accept.Add(MediaTypeWithQualityHeaderValue.Parse("application/json"));
+                var trb = new StringBuilder();
+                if (!string.IsNullOrEmpty(BaseUrl)) trb.Append(BaseUrl);
+                trb.Append("api/Payment/GetPayments");
+                trb.Append('?');
+                if (userId != null)
+                    trb.Append("userId=").Append(System.Uri.EscapeDataString(ConvertToString(userId, CultureInfo.InvariantCulture))).Append('&');
+                if (fromDate != null)
+                    trb.Append("fromDate=").Append(System.Uri.EscapeDataString(fromDate.Value.ToString("s", CultureInfo.InvariantCulture))).Append('&');
+                if (toDate != null)
+                    trb.Append("toDate=").Append(System.Uri.EscapeDataString(toDate.Value.ToString("s", CultureInfo.InvariantCulture))).Append('&');
+                trb.Length--;
+                PrepareRequest(_httpClient, request, trb);
+                var url_ = trb.ToString();
+                request.RequestUri = new System.Uri(url_, System.UriKind.RelativeOrAbsolute);
+                PrepareRequest(_httpClient, request, url_, _requestBytes);
+                using (var response_ = await _httpClient.SendAsync(request, HttpCompletionOption.ResponseHeadersRead, cancellationToken).ConfigureAwait(false))
+                {
+                    var headers_ = new Dictionary<string, IEnumerable<string>>();
+                    foreach (var item_ in response_.Headers)
+                        headers_[item_.Key] = item_.Value;
+                    if (response_.Content != null)
+                        foreach (var item_ in response_.Content.Headers)
+                            headers_[item_.Key] = item_.Value;
+                    ProcessResponse(_httpClient, response_);
+                    var status_ = (int)response_.StatusCode;
+                    if (status_ == 200)
+                    {
+                        var objectResponse_ = await ReadObjectResponseAsync<System.Collections.ObjectModel.ObservableCollection<BrilaTro.API.PaymentViewModel>>(response_, headers_, cancellationToken).ConfigureAwait(false);
+                        if (objectResponse_.Object == null)
+                            throw new SwaggerException("Response was null which was not expected.", status_, objectResponse_.Text, headers_, null);
+                        return new PortalResponse<System.Collections.ObjectModel.ObservableCollection<BrilaTro.API.PaymentViewModel>>(status_, headers_, objectResponse_.Object);
+                    }
+                    var responseData_ = response_.Content == null ? null : await response_.Content.ReadAsStringAsync().ConfigureAwait(false);
+                    throw new SwaggerException("The HTTP status code of the response was not expected (" + status_ + ").", status_, responseData_, headers_, null);
+                }
+            }
+        }
+
+        /// <returns>Success</returns>
+        /// <exception cref="SwaggerException">A server side error occurred.</exception>
+        public virtual System.Threading.Tasks.Task<BrilaTro.API.PortalResponse<BrilaTro.API.PaymentViewModel>> ProcessPaymentAsync(System.Nullable<int> paymentId)
+        {
+            return ProcessPaymentAsync(paymentId, System.Threading.CancellationToken.None);
+        }
+
+        public virtual async System.Threading.Tasks.Task<BrilaTro.API.PortalResponse<BrilaTro.API.PaymentViewModel>> ProcessPaymentAsync(System.Nullable<int> paymentId, System.Threading.CancellationToken cancellationToken)
+        {
+            using (var request = await CreateHttpRequestMessageAsync(cancellationToken).ConfigureAwait(false))
+            {
+                byte[] _requestBytes = null;
+                request.Content = new StringContent(string.Empty, Encoding.UTF8, "application/json");
+                request.Method = new HttpMethod("POST");
+                request.Headers.Accept.Add(MediaTypeWithQualityHeaderValue.Parse("application/json"));
+                var trb = new StringBuilder();
+                if (!string.IsNullOrEmpty(BaseUrl)) trb.Append(BaseUrl);
+                trb.Append("api/Payment/ProcessPayment");
+                trb.Append('?');
+                if (paymentId != null)
+                    trb.Append("paymentId=").Append(System.Uri.EscapeDataString(ConvertToString(paymentId, CultureInfo.InvariantCulture))).Append('&');
+                trb.Length--;
+                PrepareRequest(_httpClient, request, trb);
+                var url_ = trb.ToString();
+                request.RequestUri = new System.Uri(url_, System.UriKind.RelativeOrAbsolute);
+                PrepareRequest(_httpClient, request, url_, _requestBytes);
+                using (var response_ = await _httpClient.SendAsync(request, HttpCompletionOption.ResponseHeadersRead, cancellationToken).ConfigureAwait(false))
+                {
+                    var headers_ = new Dictionary<string, IEnumerable<string>>();
+                    foreach (var item_ in response_.Headers)
+                        headers_[item_.Key] = item_.Value;
+                    if (response_.Content != null)
+                        foreach (var item_ in response_.Content.Headers)
+                            headers_[item_.Key] = item_.Value;
+                    ProcessResponse(_httpClient, response_);
+                    var status_ = (int)response_.StatusCode;
+                    if (status_ == 200)
+                    {
+                        var objectResponse_ = await ReadObjectResponseAsync<BrilaTro.API.PaymentViewModel>(response_, headers_, cancellationToken).ConfigureAwait(false);
+                        if (objectResponse_.Object == null)
+                            throw new SwaggerException("Response was null which was not expected.", status_, objectResponse_.Text, headers_, null);
+                        return new PortalResponse<BrilaTro.API.PaymentViewModel>(status_, headers_, objectResponse_.Object);
+                    }
+                    var responseData_ = response_.Content == null ? null : await response_.Content.ReadAsStringAsync().ConfigureAwait(false);
+                    throw new SwaggerException("The HTTP status code of the response was not expected (" + status_ + ").", status_, responseData_, headers_, null);
+                }
+            }
+        }
+    }
+}
