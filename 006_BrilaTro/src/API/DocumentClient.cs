@@ -2867,5 +2867,313 @@ namespace BrilaTro.API
                 }
             }
         }
+
+        /// <returns>Success</returns>
+        /// <exception cref="SwaggerException">A server side error occurred.</exception>
+        public virtual System.Threading.Tasks.Task<PortalResponse<System.Collections.Generic.List<DocumentExtraction>>> GetExtendedExportAsync(string userId, System.Nullable<int> projectId, System.Nullable<int> stpdId, System.Nullable<UsageType> usage, System.Collections.Generic.List<DocumentStatus> statuses, string classname, string filename, string filetype, System.Nullable<System.DateTime> start, System.Nullable<System.DateTime> end, System.Nullable<int> masterid, System.Nullable<int> page, System.Nullable<int> page_size, System.Nullable<SortField> sort_field, System.Nullable<SortDirection> sort_dir, string comment)
+        {
+            return GetExtendedExportAsync(userId, projectId, stpdId, usage, statuses, classname, filename, filetype, start, end, masterid, page, page_size, sort_field, sort_dir, comment, System.Threading.CancellationToken.None);
+        }
+
+        public virtual async System.Threading.Tasks.Task<PortalResponse<System.Collections.Generic.List<DocumentExtraction>>> GetExtendedExportAsync(string userId, System.Nullable<int> projectId, System.Nullable<int> stpdId, System.Nullable<UsageType> usage, System.Collections.Generic.List<DocumentStatus> statuses, string classname, string filename, string filetype, System.Nullable<System.DateTime> start, System.Nullable<System.DateTime> end, System.Nullable<int> masterid, System.Nullable<int> page, System.Nullable<int> page_size, System.Nullable<SortField> sort_field, System.Nullable<SortDirection> sort_dir, string comment, System.Threading.CancellationToken cancellationToken)
+        {
+            using (var request = await CreateHttpRequestMessageAsync(cancellationToken).ConfigureAwait(false))
+            {
+                byte[] _requestBytes = null;
+                request.Method = new HttpMethod("GET");
+                request.Headers.Accept.Add(MediaTypeWithQualityHeaderValue.Parse("application/json"));
+                var trb = new StringBuilder();
+                if (!string.IsNullOrEmpty(BaseUrl)) trb.Append(BaseUrl);
+                trb.Append("api/Document/GetExtendedExport");
+                trb.Append('?');
+                if (userId != null)
+                    trb.Append("userId=").Append(System.Uri.EscapeDataString(ConvertToString(userId, CultureInfo.InvariantCulture))).Append('&');
+                if (projectId != null)
+                    trb.Append("projectId=").Append(System.Uri.EscapeDataString(ConvertToString(projectId, CultureInfo.InvariantCulture))).Append('&');
+                if (stpdId != null)
+                    trb.Append("stpdId=").Append(System.Uri.EscapeDataString(ConvertToString(stpdId, CultureInfo.InvariantCulture))).Append('&');
+                if (usage != null)
+                    trb.Append("usage=").Append(System.Uri.EscapeDataString(ConvertToString(usage, CultureInfo.InvariantCulture))).Append('&');
+                if (statuses != null)
+                    foreach (var item_ in statuses)
+                        trb.Append("statuses=").Append(System.Uri.EscapeDataString(ConvertToString(item_, CultureInfo.InvariantCulture))).Append('&');
+                if (classname != null)
+                    trb.Append("classname=").Append(System.Uri.EscapeDataString(ConvertToString(classname, CultureInfo.InvariantCulture))).Append('&');
+                if (filename != null)
+                    trb.Append("filename=").Append(System.Uri.EscapeDataString(ConvertToString(filename, CultureInfo.InvariantCulture))).Append('&');
+                if (filetype != null)
+                    trb.Append("filetype=").Append(System.Uri.EscapeDataString(ConvertToString(filetype, CultureInfo.InvariantCulture))).Append('&');
+                if (start != null)
+                    trb.Append("start=").Append(System.Uri.EscapeDataString(start.Value.ToString("s", CultureInfo.InvariantCulture))).Append('&');
+                if (end != null)
+                    trb.Append("end=").Append(System.Uri.EscapeDataString(end.Value.ToString("s", CultureInfo.InvariantCulture))).Append('&');
+                if (masterid != null)
+                    trb.Append("masterid=").Append(System.Uri.EscapeDataString(ConvertToString(masterid, CultureInfo.InvariantCulture))).Append('&');
+                if (page != null)
+                    trb.Append("page=").Append(System.Uri.EscapeDataString(ConvertToString(page, CultureInfo.InvariantCulture))).Append('&');
+                if (page_size != null)
+                    trb.Append("page_size=").Append(System.Uri.EscapeDataString(ConvertToString(page_size, CultureInfo.InvariantCulture))).Append('&');
+                if (sort_field != null)
+                    trb.Append("sort_field=").Append(System.Uri.EscapeDataString(ConvertToString(sort_field, CultureInfo.InvariantCulture))).Append('&');
+                if (sort_dir != null)
+                    trb.Append("sort_dir=").Append(System.Uri.EscapeDataString(ConvertToString(sort_dir, CultureInfo.InvariantCulture))).Append('&');
+                if (comment != null)
+                    trb.Append("comment=").Append(System.Uri.EscapeDataString(ConvertToString(comment, CultureInfo.InvariantCulture))).Append('&');
+                trb.Length--;
+                PrepareRequest(_httpClient, request, trb);
+                var url_ = trb.ToString();
+                request.RequestUri = new System.Uri(url_, System.UriKind.RelativeOrAbsolute);
+                PrepareRequest(_httpClient, request, url_, _requestBytes);
+                using (var response_ = await _httpClient.SendAsync(request, HttpCompletionOption.ResponseHeadersRead, cancellationToken).ConfigureAwait(false))
+                {
+                    var headers_ = new Dictionary<string, IEnumerable<string>>();
+                    foreach (var item_ in response_.Headers)
+                        headers_[item_.Key] = item_.Value;
+                    if (response_.Content != null)
+                        foreach (var item_ in response_.Content.Headers)
+                            headers_[item_.Key] = item_.Value;
+                    ProcessResponse(_httpClient, response_);
+                    var status_ = (int)response_.StatusCode;
+                    if (status_ == 200)
+                    {
+                        var objectResponse_ = await ReadObjectResponseAsync<System.Collections.Generic.List<DocumentExtraction>>(response_, headers_, cancellationToken).ConfigureAwait(false);
+                        if (objectResponse_.Object == null)
+                            throw new SwaggerException("Response was null which was not expected.", status_, objectResponse_.Text, headers_, null);
+                        return new PortalResponse<System.Collections.Generic.List<DocumentExtraction>>(status_, headers_, objectResponse_.Object);
+                    }
+                    var responseData_ = response_.Content == null ? null : await response_.Content.ReadAsStringAsync().ConfigureAwait(false);
+                    throw new SwaggerException("The HTTP status code of the response was not expected (" + status_ + ").", status_, responseData_, headers_, null);
+                }
+            }
+        }
+
+        /// <returns>Success</returns>
+        /// <exception cref="SwaggerException">A server side error occurred.</exception>
+        public virtual System.Threading.Tasks.Task<PortalResponse<System.Collections.Generic.List<VerificationSummary>>> GetExtendedVerificationExportAsync(string userId, System.Nullable<int> projectId, System.Nullable<int> stpdId, System.Collections.Generic.List<DocumentStatus> statuses, string classname, string filename, string filetype, System.Nullable<System.DateTime> start, System.Nullable<System.DateTime> end, System.Nullable<int> masterid, System.Nullable<int> page, System.Nullable<int> page_size, System.Nullable<SortField> sort_field, System.Nullable<SortDirection> sort_dir, string comment, string result)
+        {
+            return GetExtendedVerificationExportAsync(userId, projectId, stpdId, statuses, classname, filename, filetype, start, end, masterid, page, page_size, sort_field, sort_dir, comment, result, System.Threading.CancellationToken.None);
+        }
+
+        public virtual async System.Threading.Tasks.Task<PortalResponse<System.Collections.Generic.List<VerificationSummary>>> GetExtendedVerificationExportAsync(string userId, System.Nullable<int> projectId, System.Nullable<int> stpdId, System.Collections.Generic.List<DocumentStatus> statuses, string classname, string filename, string filetype, System.Nullable<System.DateTime> start, System.Nullable<System.DateTime> end, System.Nullable<int> masterid, System.Nullable<int> page, System.Nullable<int> page_size, System.Nullable<SortField> sort_field, System.Nullable<SortDirection> sort_dir, string comment, string result, System.Threading.CancellationToken cancellationToken)
+        {
+            using (var request = await CreateHttpRequestMessageAsync(cancellationToken).ConfigureAwait(false))
+            {
+                byte[] _requestBytes = null;
+                request.Method = new HttpMethod("GET");
+                request.Headers.Accept.Add(MediaTypeWithQualityHeaderValue.Parse("application/json"));
+                var trb = new StringBuilder();
+                if (!string.IsNullOrEmpty(BaseUrl)) trb.Append(BaseUrl);
+                trb.Append("api/Document/GetExtendedVerificationExport");
+                trb.Append('?');
+                if (userId != null)
+                    trb.Append("userId=").Append(System.Uri.EscapeDataString(ConvertToString(userId, CultureInfo.InvariantCulture))).Append('&');
+                if (projectId != null)
+                    trb.Append("projectId=").Append(System.Uri.EscapeDataString(ConvertToString(projectId, CultureInfo.InvariantCulture))).Append('&');
+                if (stpdId != null)
+                    trb.Append("stpdId=").Append(System.Uri.EscapeDataString(ConvertToString(stpdId, CultureInfo.InvariantCulture))).Append('&');
+                if (statuses != null)
+                    foreach (var item_ in statuses)
+                        trb.Append("statuses=").Append(System.Uri.EscapeDataString(ConvertToString(item_, CultureInfo.InvariantCulture))).Append('&');
+                if (classname != null)
+                    trb.Append("classname=").Append(System.Uri.EscapeDataString(ConvertToString(classname, CultureInfo.InvariantCulture))).Append('&');
+                if (filename != null)
+                    trb.Append("filename=").Append(System.Uri.EscapeDataString(ConvertToString(filename, CultureInfo.InvariantCulture))).Append('&');
+                if (filetype != null)
+                    trb.Append("filetype=").Append(System.Uri.EscapeDataString(ConvertToString(filetype, CultureInfo.InvariantCulture))).Append('&');
+                if (start != null)
+                    trb.Append("start=").Append(System.Uri.EscapeDataString(start.Value.ToString("s", CultureInfo.InvariantCulture))).Append('&');
+                if (end != null)
+                    trb.Append("end=").Append(System.Uri.EscapeDataString(end.Value.ToString("s", CultureInfo.InvariantCulture))).Append('&');
+                if (masterid != null)
+                    trb.Append("masterid=").Append(System.Uri.EscapeDataString(ConvertToString(masterid, CultureInfo.InvariantCulture))).Append('&');
+                if (page != null)
+                    trb.Append("page=").Append(System.Uri.EscapeDataString(ConvertToString(page, CultureInfo.InvariantCulture))).Append('&');
+                if (page_size != null)
+                    trb.Append("page_size=").Append(System.Uri.EscapeDataString(ConvertToString(page_size, CultureInfo.InvariantCulture))).Append('&');
+                if (sort_field != null)
+                    trb.Append("sort_field=").Append(System.Uri.EscapeDataString(ConvertToString(sort_field, CultureInfo.InvariantCulture))).Append('&');
+                if (sort_dir != null)
+                    trb.Append("sort_dir=").Append(System.Uri.EscapeDataString(ConvertToString(sort_dir, CultureInfo.InvariantCulture))).Append('&');
+                if (comment != null)
+                    trb.Append("comment=").Append(System.Uri.EscapeDataString(ConvertToString(comment, CultureInfo.InvariantCulture))).Append('&');
+                if (result != null)
+                    trb.Append("result=").Append(System.Uri.EscapeDataString(ConvertToString(result, CultureInfo.InvariantCulture))).Append('&');
+                trb.Length--;
+                PrepareRequest(_httpClient, request, trb);
+                var url_ = trb.ToString();
+                request.RequestUri = new System.Uri(url_, System.UriKind.RelativeOrAbsolute);
+                PrepareRequest(_httpClient, request, url_, _requestBytes);
+                using (var response_ = await _httpClient.SendAsync(request, HttpCompletionOption.ResponseHeadersRead, cancellationToken).ConfigureAwait(false))
+                {
+                    var headers_ = new Dictionary<string, IEnumerable<string>>();
+                    foreach (var item_ in response_.Headers)
+                        headers_[item_.Key] = item_.Value;
+                    if (response_.Content != null)
+                        foreach (var item_ in response_.Content.Headers)
+                            headers_[item_.Key] = item_.Value;
+                    ProcessResponse(_httpClient, response_);
+                    var status_ = (int)response_.StatusCode;
+                    if (status_ == 200)
+                    {
+                        var objectResponse_ = await ReadObjectResponseAsync<System.Collections.Generic.List<VerificationSummary>>(response_, headers_, cancellationToken).ConfigureAwait(false);
+                        if (objectResponse_.Object == null)
+                            throw new SwaggerException("Response was null which was not expected.", status_, objectResponse_.Text, headers_, null);
+                        return new PortalResponse<System.Collections.Generic.List<VerificationSummary>>(status_, headers_, objectResponse_.Object);
+                    }
+                    var responseData_ = response_.Content == null ? null : await response_.Content.ReadAsStringAsync().ConfigureAwait(false);
+                    throw new SwaggerException("The HTTP status code of the response was not expected (" + status_ + ").", status_, responseData_, headers_, null);
+                }
+            }
+        }
+
+        /// <returns>Success</returns>
+        /// <exception cref="SwaggerException">A server side error occurred.</exception>
+        public virtual System.Threading.Tasks.Task<DocumentViewModel> GetDetailsAsync(System.Nullable<int> id)
+        {
+            return GetDetailsAsync(id, System.Threading.CancellationToken.None);
+        }
+
+        public virtual async System.Threading.Tasks.Task<DocumentViewModel> GetDetailsAsync(System.Nullable<int> id, System.Threading.CancellationToken cancellationToken)
+        {
+            using (var request = await CreateHttpRequestMessageAsync(cancellationToken).ConfigureAwait(false))
+            {
+                byte[] _requestBytes = null;
+                request.Method = new HttpMethod("GET");
+                request.Headers.Accept.Add(MediaTypeWithQualityHeaderValue.Parse("application/json"));
+                var trb = new StringBuilder();
+                if (!string.IsNullOrEmpty(BaseUrl)) trb.Append(BaseUrl);
+                trb.Append("api/Document/GetDetails");
+                trb.Append('?');
+                if (id != null)
+                    trb.Append("id=").Append(System.Uri.EscapeDataString(ConvertToString(id, CultureInfo.InvariantCulture))).Append('&');
+                trb.Length--;
+                PrepareRequest(_httpClient, request, trb);
+                var url_ = trb.ToString();
+                request.RequestUri = new System.Uri(url_, System.UriKind.RelativeOrAbsolute);
+                PrepareRequest(_httpClient, request, url_, _requestBytes);
+                using (var response_ = await _httpClient.SendAsync(request, HttpCompletionOption.ResponseHeadersRead, cancellationToken).ConfigureAwait(false))
+                {
+                    var headers_ = new Dictionary<string, IEnumerable<string>>();
+                    foreach (var item_ in response_.Headers)
+                        headers_[item_.Key] = item_.Value;
+                    if (response_.Content != null)
+                        foreach (var item_ in response_.Content.Headers)
+                            headers_[item_.Key] = item_.Value;
+                    ProcessResponse(_httpClient, response_);
+                    var status_ = (int)response_.StatusCode;
+                    if (status_ == 200)
+                    {
+                        var objectResponse_ = await ReadObjectResponseAsync<DocumentViewModel>(response_, headers_, cancellationToken).ConfigureAwait(false);
+                        if (objectResponse_.Object == null)
+                            throw new SwaggerException("Response was null which was not expected.", status_, objectResponse_.Text, headers_, null);
+                        return objectResponse_.Object;
+                    }
+                    var responseData_ = response_.Content == null ? null : await response_.Content.ReadAsStringAsync().ConfigureAwait(false);
+                    throw new SwaggerException("The HTTP status code of the response was not expected (" + status_ + ").", status_, responseData_, headers_, null);
+                }
+            }
+        }
+
+        /// <returns>Success</returns>
+        /// <exception cref="SwaggerException">A server side error occurred.</exception>
+        public virtual System.Threading.Tasks.Task<DocumentViewModel> AddFileOnlyAsync(DocumentViewModel doc, DocumentDataViewModel data)
+        {
+            return AddFileOnlyAsync(doc, data, System.Threading.CancellationToken.None);
+        }
+
+        public virtual async System.Threading.Tasks.Task<DocumentViewModel> AddFileOnlyAsync(DocumentViewModel doc, DocumentDataViewModel data, System.Threading.CancellationToken cancellationToken)
+        {
+            if (doc == null)
+                throw new System.ArgumentNullException("doc");
+            if (data == null)
+                throw new System.ArgumentNullException("data");
+            using (var request = await CreateHttpRequestMessageAsync(cancellationToken).ConfigureAwait(false))
+            {
+                byte[] _requestBytes = null;
+                _requestBytes = System.Text.Json.JsonSerializer.SerializeToUtf8Bytes(new { doc, data }, _settings.Value);
+                request.Content = new ByteArrayContent(_requestBytes);
+                request.Content.Headers.ContentType = MediaTypeHeaderValue.Parse("application/json");
+                request.Method = new HttpMethod("POST");
+                request.Headers.Accept.Add(MediaTypeWithQualityHeaderValue.Parse("application/json"));
+                var trb = new StringBuilder();
+                if (!string.IsNullOrEmpty(BaseUrl)) trb.Append(BaseUrl);
+                trb.Append("api/Document/AddFileOnly");
+                PrepareRequest(_httpClient, request, trb);
+                var url_ = trb.ToString();
+                request.RequestUri = new System.Uri(url_, System.UriKind.RelativeOrAbsolute);
+                PrepareRequest(_httpClient, request, url_, _requestBytes);
+                using (var response_ = await _httpClient.SendAsync(request, HttpCompletionOption.ResponseHeadersRead, cancellationToken).ConfigureAwait(false))
+                {
+                    var headers_ = new Dictionary<string, IEnumerable<string>>();
+                    foreach (var item_ in response_.Headers)
+                        headers_[item_.Key] = item_.Value;
+                    if (response_.Content != null)
+                        foreach (var item_ in response_.Content.Headers)
+                            headers_[item_.Key] = item_.Value;
+                    ProcessResponse(_httpClient, response_);
+                    var status_ = (int)response_.StatusCode;
+                    if (status_ == 200)
+                    {
+                        var objectResponse_ = await ReadObjectResponseAsync<DocumentViewModel>(response_, headers_, cancellationToken).ConfigureAwait(false);
+                        if (objectResponse_.Object == null)
+                            throw new SwaggerException("Response was null which was not expected.", status_, objectResponse_.Text, headers_, null);
+                        return objectResponse_.Object;
+                    }
+                    var responseData_ = response_.Content == null ? null : await response_.Content.ReadAsStringAsync().ConfigureAwait(false);
+                    throw new SwaggerException("The HTTP status code of the response was not expected (" + status_ + ").", status_, responseData_, headers_, null);
+                }
+            }
+        }
+
+        /// <returns>Success</returns>
+        /// <exception cref="SwaggerException">A server side error occurred.</exception>
+        public virtual System.Threading.Tasks.Task<PortalResponse<DocumentViewModel>> TrainAsync(System.Nullable<int> stpdId, System.Nullable<bool> forceReTraining)
+        {
+            return TrainAsync(stpdId, forceReTraining, System.Threading.CancellationToken.None);
+        }
+
+        public virtual async System.Threading.Tasks.Task<PortalResponse<DocumentViewModel>> TrainAsync(System.Nullable<int> stpdId, System.Nullable<bool> forceReTraining, System.Threading.CancellationToken cancellationToken)
+        {
+            using (var request = await CreateHttpRequestMessageAsync(cancellationToken).ConfigureAwait(false))
+            {
+                byte[] _requestBytes = null;
+                request.Content = new StringContent(string.Empty, Encoding.UTF8, "application/json");
+                request.Method = new HttpMethod("POST");
+                request.Headers.Accept.Add(MediaTypeWithQualityHeaderValue.Parse("application/json"));
+                var trb = new StringBuilder();
+                if (!string.IsNullOrEmpty(BaseUrl)) trb.Append(BaseUrl);
+                trb.Append("api/Document/Train");
+                trb.Append('?');
+                if (stpdId != null)
+                    trb.Append("stpdId=").Append(System.Uri.EscapeDataString(ConvertToString(stpdId, CultureInfo.InvariantCulture))).Append('&');
+                if (forceReTraining != null)
+                    trb.Append("forceReTraining=").Append(System.Uri.EscapeDataString(ConvertToString(forceReTraining, CultureInfo.InvariantCulture))).Append('&');
+                trb.Length--;
+                PrepareRequest(_httpClient, request, trb);
+                var url_ = trb.ToString();
+                request.RequestUri = new System.Uri(url_, System.UriKind.RelativeOrAbsolute);
+                PrepareRequest(_httpClient, request, url_, _requestBytes);
+                using (var response_ = await _httpClient.SendAsync(request, HttpCompletionOption.ResponseHeadersRead, cancellationToken).ConfigureAwait(false))
+                {
+                    var headers_ = new Dictionary<string, IEnumerable<string>>();
+                    foreach (var item_ in response_.Headers)
+                        headers_[item_.Key] = item_.Value;
+                    if (response_.Content != null)
+                        foreach (var item_ in response_.Content.Headers)
+                            headers_[item_.Key] = item_.Value;
+                    ProcessResponse(_httpClient, response_);
+                    var status_ = (int)response_.StatusCode;
+                    if (status_ == 200)
+                    {
+                        var objectResponse_ = await ReadObjectResponseAsync<DocumentViewModel>(response_, headers_, cancellationToken).ConfigureAwait(false);
+                        if (objectResponse_.Object == null)
+                            throw new SwaggerException("Response was null which was not expected.", status_, objectResponse_.Text, headers_, null);
+                        return new PortalResponse<DocumentViewModel>(status_, headers_, objectResponse_.Object);
+                    }
+                    var responseData_ = response_.Content == null ? null : await response_.Content.ReadAsStringAsync().ConfigureAwait(false);
+                    throw new SwaggerException("The HTTP status code of the response was not expected (" + status_ + ").", status_, responseData_, headers_, null);
+                }
+            }
+        }
     }
 }

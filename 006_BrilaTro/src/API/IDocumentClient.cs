@@ -361,6 +361,46 @@ namespace BrilaTro.API
 
         /// <summary>Uploads one or more files</summary>
         System.Threading.Tasks.Task<FileResponse> UploadAsync(System.Collections.Generic.Dictionary<string, byte[]> data, int stpdId, string userId, int projectId, System.Nullable<int> classId, DocumentStatus status, UsageType usage, System.Nullable<int> masterid = default, string comment = default, string externalId = default, string result = default, string resultId = default, System.Nullable<int> resultIndex = default, System.Nullable<System.Guid> guid = default, System.Threading.CancellationToken cancellationToken = default);
+
+        /// <summary>Returns one page of the extended documents with their extracted values</summary>
+        /// <exception cref="ApiException">A server side error occurred.</exception>
+        System.Threading.Tasks.Task<PortalResponse<System.Collections.Generic.List<DocumentExtraction>>> GetExtendedExportAsync(string userId, System.Nullable<int> projectId, System.Nullable<int> stpdId, System.Nullable<UsageType> usage, System.Collections.Generic.List<DocumentStatus> statuses, string classname, string filename, string filetype, System.Nullable<System.DateTime> start, System.Nullable<System.DateTime> end, System.Nullable<int> masterid, System.Nullable<int> page, System.Nullable<int> page_size, System.Nullable<SortField> sort_field, System.Nullable<SortDirection> sort_dir, string comment);
+
+        /// <summary>Returns one page of the extended documents with their extracted values</summary>
+        /// <exception cref="ApiException">A server side error occurred.</exception>
+        System.Threading.Tasks.Task<PortalResponse<System.Collections.Generic.List<DocumentExtraction>>> GetExtendedExportAsync(string userId, System.Nullable<int> projectId, System.Nullable<int> stpdId, System.Nullable<UsageType> usage, System.Collections.Generic.List<DocumentStatus> statuses, string classname, string filename, string filetype, System.Nullable<System.DateTime> start, System.Nullable<System.DateTime> end, System.Nullable<int> masterid, System.Nullable<int> page, System.Nullable<int> page_size, System.Nullable<SortField> sort_field, System.Nullable<SortDirection> sort_dir, string comment, System.Threading.CancellationToken cancellationToken);
+
+        /// <summary>Returns one page of the extended documents with their verification summary</summary>
+        /// <exception cref="ApiException">A server side error occurred.</exception>
+        System.Threading.Tasks.Task<PortalResponse<System.Collections.Generic.List<VerificationSummary>>> GetExtendedVerificationExportAsync(string userId, System.Nullable<int> projectId, System.Nullable<int> stpdId, System.Collections.Generic.List<DocumentStatus> statuses, string classname, string filename, string filetype, System.Nullable<System.DateTime> start, System.Nullable<System.DateTime> end, System.Nullable<int> masterid, System.Nullable<int> page, System.Nullable<int> page_size, System.Nullable<SortField> sort_field, System.Nullable<SortDirection> sort_dir, string comment, string result);
+
+        /// <summary>Returns one page of the extended documents with their verification summary</summary>
+        /// <exception cref="ApiException">A server side error occurred.</exception>
+        System.Threading.Tasks.Task<PortalResponse<System.Collections.Generic.List<VerificationSummary>>> GetExtendedVerificationExportAsync(string userId, System.Nullable<int> projectId, System.Nullable<int> stpdId, System.Collections.Generic.List<DocumentStatus> statuses, string classname, string filename, string filetype, System.Nullable<System.DateTime> start, System.Nullable<System.DateTime> end, System.Nullable<int> masterid, System.Nullable<int> page, System.Nullable<int> page_size, System.Nullable<SortField> sort_field, System.Nullable<SortDirection> sort_dir, string comment, string result, System.Threading.CancellationToken cancellationToken);
+
+        /// <summary>Returns a document with its pages, data and parameters</summary>
+        /// <exception cref="ApiException">A server side error occurred.</exception>
+        System.Threading.Tasks.Task<DocumentViewModel> GetDetailsAsync(System.Nullable<int> id);
+
+        /// <summary>Returns a document with its pages, data and parameters</summary>
+        /// <exception cref="ApiException">A server side error occurred.</exception>
+        System.Threading.Tasks.Task<DocumentViewModel> GetDetailsAsync(System.Nullable<int> id, System.Threading.CancellationToken cancellationToken);
+
+        /// <summary>Adds a document record with its file, without processing it</summary>
+        /// <exception cref="ApiException">A server side error occurred.</exception>
+        System.Threading.Tasks.Task<DocumentViewModel> AddFileOnlyAsync(DocumentViewModel doc, DocumentDataViewModel data);
+
+        /// <summary>Adds a document record with its file, without processing it</summary>
+        /// <exception cref="ApiException">A server side error occurred.</exception>
+        System.Threading.Tasks.Task<DocumentViewModel> AddFileOnlyAsync(DocumentViewModel doc, DocumentDataViewModel data, System.Threading.CancellationToken cancellationToken);
+
+        /// <summary>Trains a service</summary>
+        /// <exception cref="ApiException">A server side error occurred.</exception>
+        System.Threading.Tasks.Task<PortalResponse<DocumentViewModel>> TrainAsync(System.Nullable<int> stpdId, System.Nullable<bool> forceReTraining = null);
+
+        /// <summary>Trains a service</summary>
+        /// <exception cref="ApiException">A server side error occurred.</exception>
+        System.Threading.Tasks.Task<PortalResponse<DocumentViewModel>> TrainAsync(System.Nullable<int> stpdId, System.Nullable<bool> forceReTraining, System.Threading.CancellationToken cancellationToken);
     }
 }
 

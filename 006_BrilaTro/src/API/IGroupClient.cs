@@ -96,6 +96,12 @@ namespace BrilaTro.API
 
         /// <exception cref="ApiException">A server side error occurred.</exception>
         System.Threading.Tasks.Task<PortalResponse<GroupRoleViewModel>> DeleteRoleAsync(int id, CancellationToken cancellationToken);
+
+        /// <exception cref="ApiException">A server side error occurred.</exception>
+        System.Threading.Tasks.Task<PortalResponse<GroupRoleUserViewModel>> AddProjectRoleMembershipAsync(int? groupId, int? projectId, int? userId);
+
+        /// <exception cref="ApiException">A server side error occurred.</exception>
+        System.Threading.Tasks.Task<PortalResponse<GroupRoleUserViewModel>> AddProjectRoleMembershipAsync(int? groupId, int? projectId, int? userId, CancellationToken cancellationToken);
     }
 }
 #pragma warning restore CS8604
