@@ -3175,5 +3175,58 @@ namespace BrilaTro.API
                 }
             }
         }
+
+        /// <returns>Success</returns>
+        /// <exception cref="SwaggerException">A server side error occurred.</exception>
+        public virtual System.Threading.Tasks.Task<PortalResponse<DocumentViewModel>> TrainAsync(TrainingRequest trainingRequest, System.Nullable<bool> forceReTraining)
+        {
+            return TrainAsync(trainingRequest, forceReTraining, System.Threading.CancellationToken.None);
+        }
+
+        public virtual async System.Threading.Tasks.Task<PortalResponse<DocumentViewModel>> TrainAsync(TrainingRequest trainingRequest, System.Nullable<bool> forceReTraining, System.Threading.CancellationToken cancellationToken)
+        {
+            if (trainingRequest == null)
+                throw new System.ArgumentNullException("trainingRequest");
+            using (var request = await CreateHttpRequestMessageAsync(cancellationToken).ConfigureAwait(false))
+            {
+                byte[] _requestBytes = null;
+                _requestBytes = System.Text.Json.JsonSerializer.SerializeToUtf8Bytes(trainingRequest, _settings.Value);
+                request.Content = new ByteArrayContent(_requestBytes);
+                request.Content.Headers.ContentType = MediaTypeHeaderValue.Parse("application/json");
+                request.Method = new HttpMethod("POST");
+                request.Headers.Accept.Add(MediaTypeWithQualityHeaderValue.Parse("application/json"));
+                var trb = new StringBuilder();
+                if (!string.IsNullOrEmpty(BaseUrl)) trb.Append(BaseUrl);
+                trb.Append("api/Document/Train");
+                trb.Append('?');
+                if (forceReTraining != null)
+                    trb.Append("forceReTraining=").Append(System.Uri.EscapeDataString(ConvertToString(forceReTraining, CultureInfo.InvariantCulture))).Append('&');
+                trb.Length--;
+                PrepareRequest(_httpClient, request, trb);
+                var url_ = trb.ToString();
+                request.RequestUri = new System.Uri(url_, System.UriKind.RelativeOrAbsolute);
+                PrepareRequest(_httpClient, request, url_, _requestBytes);
+                using (var response_ = await _httpClient.SendAsync(request, HttpCompletionOption.ResponseHeadersRead, cancellationToken).ConfigureAwait(false))
+                {
+                    var headers_ = new Dictionary<string, IEnumerable<string>>();
+                    foreach (var item_ in response_.Headers)
+                        headers_[item_.Key] = item_.Value;
+                    if (response_.Content != null)
+                        foreach (var item_ in response_.Content.Headers)
+                            headers_[item_.Key] = item_.Value;
+                    ProcessResponse(_httpClient, response_);
+                    var status_ = (int)response_.StatusCode;
+                    if (status_ == 200)
+                    {
+                        var objectResponse_ = await ReadObjectResponseAsync<DocumentViewModel>(response_, headers_, cancellationToken).ConfigureAwait(false);
+                        if (objectResponse_.Object == null)
+                            throw new SwaggerException("Response was null which was not expected.", status_, objectResponse_.Text, headers_, null);
+                        return new PortalResponse<DocumentViewModel>(status_, headers_, objectResponse_.Object);
+                    }
+                    var responseData_ = response_.Content == null ? null : await response_.Content.ReadAsStringAsync().ConfigureAwait(false);
+                    throw new SwaggerException("The HTTP status code of the response was not expected (" + status_ + ").", status_, responseData_, headers_, null);
+                }
+            }
+        }
     }
 }

@@ -401,6 +401,14 @@ namespace BrilaTro.API
         /// <summary>Trains a service</summary>
         /// <exception cref="ApiException">A server side error occurred.</exception>
         System.Threading.Tasks.Task<PortalResponse<DocumentViewModel>> TrainAsync(System.Nullable<int> stpdId, System.Nullable<bool> forceReTraining, System.Threading.CancellationToken cancellationToken);
+
+        /// <summary>Trains a service in a project for a usage</summary>
+        /// <exception cref="ApiException">A server side error occurred.</exception>
+        System.Threading.Tasks.Task<PortalResponse<DocumentViewModel>> TrainAsync(TrainingRequest trainingRequest, System.Nullable<bool> forceReTraining = null);
+
+        /// <summary>Trains a service in a project for a usage</summary>
+        /// <exception cref="ApiException">A server side error occurred.</exception>
+        System.Threading.Tasks.Task<PortalResponse<DocumentViewModel>> TrainAsync(TrainingRequest trainingRequest, System.Nullable<bool> forceReTraining, System.Threading.CancellationToken cancellationToken);
     }
 }
 
