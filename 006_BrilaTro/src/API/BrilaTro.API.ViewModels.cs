@@ -2890,9 +2890,9 @@ namespace BrilaTro.API
         private int _id;
         private string _userId;
         private string _name;
+        private string _key;
         private string _value;
         private string _info;
-        private int? _docId;
         private DateTime _dTC;
         private DateTime _dTM;
 
@@ -2914,6 +2914,12 @@ namespace BrilaTro.API
             get => this._name;
             set => SetProperty(ref this._name, value);
         }
+        [JsonPropertyName("Key")]
+        public string Key
+        {
+            get => this._key;
+            set => SetProperty(ref this._key, value);
+        }
         [JsonPropertyName("Value")]
         public string Value
         {
@@ -2925,12 +2931,6 @@ namespace BrilaTro.API
         {
             get => this._info;
             set => SetProperty(ref this._info, value);
-        }
-        [JsonPropertyName("DocId")]
-        public int? DocId
-        {
-            get => this._docId;
-            set => SetProperty(ref this._docId, value);
         }
         [JsonPropertyName("DTC")]
         public DateTime DTC

@@ -2,6 +2,7 @@ using System.Collections.ObjectModel;
 using System.Globalization;
 using System.Net.Http.Headers;
 using System.Text;
+using DorsaFen;
 
 namespace BrilaTro.API
 {

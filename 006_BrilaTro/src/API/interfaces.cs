@@ -90,6 +90,8 @@ public interface IContext : INotifyPropertyChanged, INotifyPropertyChanging
         ILogClient LogClient { get; }
         IAuditClient AuditClient { get; }
         ICloningClient CloningClient { get; }
+        IDocPageClient DocPageClient { get; }
+        IPageDefinitionsClient PageDefinitionsClient { get; }
 
         ObservableCollection<ProjectViewModel> Projects { get; set; }
         ObservableCollection<ParameterDefViewModel> ProjectParamDefsHierarchies { get; set; }
