@@ -822,7 +822,7 @@ public static partial class Tools
     /// Depth-first search by Id over the item and all of its descendants. The first hit in child
     /// order wins.
     /// </summary>
-    public static ParameterDefViewModel GetChild(ParameterDefViewModel item, int? id)
+    public static ParameterDefViewModel GetChild(this ParameterDefViewModel item, int? id)
     {
         if (id == null)
             return null;
@@ -836,7 +836,7 @@ public static partial class Tools
         return GetChild(item.Children, id);
     }
 
-    public static ParameterDefViewModel GetChild(ICollection<ParameterDefViewModel> items, int? id)
+    public static ParameterDefViewModel GetChild(this ICollection<ParameterDefViewModel> items, int? id)
     {
         if (id == null)
             return null;
@@ -854,7 +854,7 @@ public static partial class Tools
         return null;
     }
 
-    public static ParameterDefViewModel GetChild(ParameterDefViewModel item, string name = null, List<ParameterDefinitionCategory?> categories = null, List<GroupingType?> groupings = null, List<ValueType?> vts = null, List<Availability?> avl = null, int? classId = null)
+    public static ParameterDefViewModel GetChild(this ParameterDefViewModel item, string name = null, List<ParameterDefinitionCategory?> categories = null, List<GroupingType?> groupings = null, List<ValueType?> vts = null, List<Availability?> avl = null, int? classId = null)
     {
         if (item == null)
             return null;
@@ -866,7 +866,7 @@ public static partial class Tools
         return GetChild(item.Children?.ToList(), name, categories, groupings, vts, avl, classId);
     }
 
-    public static ParameterDefViewModel GetChild(List<ParameterDefViewModel> items, string name = null, List<ParameterDefinitionCategory?> categories = null, List<GroupingType?> groupings = null, List<ValueType?> vts = null, List<Availability?> avl = null, int? classId = null)
+    public static ParameterDefViewModel GetChild(this List<ParameterDefViewModel> items, string name = null, List<ParameterDefinitionCategory?> categories = null, List<GroupingType?> groupings = null, List<ValueType?> vts = null, List<Availability?> avl = null, int? classId = null)
     {
         if (items == null)
             return null;
@@ -1169,7 +1169,7 @@ public static partial class Tools
     /// Looks at direct children only, without recursing. item.Children must be non-null, or this
     /// throws.
     /// </summary>
-    public static ParameterDefViewModel GetChildOneLevel(ParameterDefViewModel item, string name = null, ParameterDefinitionCategory? category = null, GroupingType? grouping = null, ValueType? vt = null, Availability? avl = null, int? classId = null, ObservableCollection<ParameterDefViewModel> filter = null)
+    public static ParameterDefViewModel GetChildOneLevel(this ParameterDefViewModel item, string name = null, ParameterDefinitionCategory? category = null, GroupingType? grouping = null, ValueType? vt = null, Availability? avl = null, int? classId = null, ObservableCollection<ParameterDefViewModel> filter = null)
     {
         foreach (var child in item.Children)
         {
@@ -1180,7 +1180,7 @@ public static partial class Tools
         return null;
     }
 
-    public static void PopulateParameterDefs(ParameterDefViewModel hierachy, DocumentParameterViewModel parameter)
+    public static void PopulateParameterDefs(this ParameterDefViewModel hierachy, DocumentParameterViewModel parameter)
     {
         if (hierachy == null)
             return;
@@ -1196,7 +1196,7 @@ public static partial class Tools
         PopulateParameterDefs(hierachy, parameter.Children);
     }
 
-    public static void PopulateParameterDefs(ParameterDefViewModel hierachy, ICollection<DocumentParameterViewModel> parameters)
+    public static void PopulateParameterDefs(this ParameterDefViewModel hierachy, ICollection<DocumentParameterViewModel> parameters)
     {
         if (hierachy == null)
             return;
@@ -1256,14 +1256,14 @@ public static partial class Tools
         return GetAllChildren(items, (string)null, ServiceParamDefCategories, null, ServiceValueTypes, null, depth, null, 0, true, filter);
     }
 
-    public static ObservableCollection<ParameterDefViewModel> GetResults(ParameterDefViewModel item)
+    public static ObservableCollection<ParameterDefViewModel> GetResults(this ParameterDefViewModel item)
     {
         // ServiceType nodes are excluded together with their subtrees, so results that belong to
         // nested service types are not included.
         return GetChildrenView(item.Children, null, ResultsCategories, null, null, new List<ValueType?> { ValueType.ServiceType });
     }
 
-    public static ObservableCollection<ParameterDefViewModel> GetResults(ObservableCollection<ParameterDefViewModel> items)
+    public static ObservableCollection<ParameterDefViewModel> GetResults(this ObservableCollection<ParameterDefViewModel> items)
     {
         return GetChildrenView(items, null, ResultsCategories, null, null, new List<ValueType?> { ValueType.ServiceType });
     }
@@ -1290,12 +1290,12 @@ public static partial class Tools
         return GetSettings(item, EnabledProcess, ValueType.Boolean);
     }
 
-    public static ObservableCollection<ParameterDefViewModel> GetBeforeProcessSettings(ParameterDefViewModel item)
+    public static ObservableCollection<ParameterDefViewModel> GetBeforeProcessSettings(this ParameterDefViewModel item)
     {
         return GetSettings(item, ExecuteBeforeProcess, ValueType.Boolean);
     }
 
-    public static ObservableCollection<ParameterDefViewModel> GetAfterProcessSettings(ParameterDefViewModel item)
+    public static ObservableCollection<ParameterDefViewModel> GetAfterProcessSettings(this ParameterDefViewModel item)
     {
         return GetSettings(item, ExecuteAfterProcess, ValueType.Boolean);
     }
@@ -1304,7 +1304,7 @@ public static partial class Tools
     /// The first matching setting whose DefaultValue converts to T wins. Values that fail to
     /// convert are skipped silently, and defaultvalue is returned only when none convert.
     /// </summary>
-    public static T GetSetting<T>(ParameterDefViewModel item, string name, ValueType vt, T defaultvalue)
+    public static T GetSetting<T>(this ParameterDefViewModel item, string name, ValueType vt, T defaultvalue)
     {
         var children = GetSettings(item, name, vt);
         foreach (var child in children)

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Text.Json.Serialization;
 using DorsaFen;
@@ -726,8 +727,18 @@ namespace BrilaTro.API
     {
         private int _id;
         private int _groupRoleId;
+        private string _groupRoleName;
         private string _userId;
+        private string _userName;
+        private string _fullName;
+        private string _name;
+        private string _email;
         private string _displayName;
+        private string _role;
+        private int? _projectId;
+        private string _projectName;
+        private DateTime? _start;
+        private DateTime? _end;
         private GroupStatus _status;
 
         [JsonPropertyName("Id")]
@@ -742,17 +753,77 @@ namespace BrilaTro.API
             get => this._groupRoleId;
             set => SetProperty(ref this._groupRoleId, value);
         }
+        [JsonPropertyName("GroupRoleName")]
+        public string GroupRoleName
+        {
+            get => this._groupRoleName;
+            set => SetProperty(ref this._groupRoleName, value);
+        }
         [JsonPropertyName("UserId")]
         public string UserId
         {
             get => this._userId;
             set => SetProperty(ref this._userId, value);
         }
+        [JsonPropertyName("UserName")]
+        public string UserName
+        {
+            get => this._userName;
+            set => SetProperty(ref this._userName, value);
+        }
+        [JsonPropertyName("FullName")]
+        public string FullName
+        {
+            get => this._fullName;
+            set => SetProperty(ref this._fullName, value);
+        }
+        [JsonPropertyName("Name")]
+        public string Name
+        {
+            get => this._name;
+            set => SetProperty(ref this._name, value);
+        }
+        [JsonPropertyName("Email")]
+        public string Email
+        {
+            get => this._email;
+            set => SetProperty(ref this._email, value);
+        }
         [JsonPropertyName("DisplayName")]
         public string DisplayName
         {
             get => this._displayName;
             set => SetProperty(ref this._displayName, value);
+        }
+        [JsonPropertyName("Role")]
+        public string Role
+        {
+            get => this._role;
+            set => SetProperty(ref this._role, value);
+        }
+        [JsonPropertyName("ProjectId")]
+        public int? ProjectId
+        {
+            get => this._projectId;
+            set => SetProperty(ref this._projectId, value);
+        }
+        [JsonPropertyName("ProjectName")]
+        public string ProjectName
+        {
+            get => this._projectName;
+            set => SetProperty(ref this._projectName, value);
+        }
+        [JsonPropertyName("Start")]
+        public DateTime? Start
+        {
+            get => this._start;
+            set => SetProperty(ref this._start, value);
+        }
+        [JsonPropertyName("End")]
+        public DateTime? End
+        {
+            get => this._end;
+            set => SetProperty(ref this._end, value);
         }
         [JsonPropertyName("Status")]
         public GroupStatus Status
@@ -1267,6 +1338,12 @@ namespace BrilaTro.API
         private DocumentParameterViewModel _shred;
         private ParameterDefViewModel _shredDef;
         private UserViewModel _user;
+        private int? _groupId;
+        private string _shredField;
+        private string _shredValue;
+        private float? _shredConfidence;
+        private VerificationStatus? _shredStatus;
+        private VerificationViewModel _shredVerification;
 
         [JsonPropertyName("Id")]
         public int Id
@@ -1447,6 +1524,42 @@ namespace BrilaTro.API
         {
             get => this._user;
             set => SetProperty(ref this._user, value);
+        }
+        [JsonPropertyName("GroupId")]
+        public int? GroupId
+        {
+            get => this._groupId;
+            set => SetProperty(ref this._groupId, value);
+        }
+        [JsonPropertyName("ShredField")]
+        public string ShredField
+        {
+            get => this._shredField;
+            set => SetProperty(ref this._shredField, value);
+        }
+        [JsonPropertyName("ShredValue")]
+        public string ShredValue
+        {
+            get => this._shredValue;
+            set => SetProperty(ref this._shredValue, value);
+        }
+        [JsonPropertyName("ShredConfidence")]
+        public float? ShredConfidence
+        {
+            get => this._shredConfidence;
+            set => SetProperty(ref this._shredConfidence, value);
+        }
+        [JsonPropertyName("ShredStatus")]
+        public VerificationStatus? ShredStatus
+        {
+            get => this._shredStatus;
+            set => SetProperty(ref this._shredStatus, value);
+        }
+        [JsonPropertyName("ShredVerification")]
+        public VerificationViewModel ShredVerification
+        {
+            get => this._shredVerification;
+            set => SetProperty(ref this._shredVerification, value);
         }
     }
 
@@ -1717,7 +1830,7 @@ namespace BrilaTro.API
         private string _name;
         private string _description;
         private string _comment;
-        private int _status;
+        private ProjectStatus _status;
         private DateTime _dtc;
         private DateTime _dtm;
         private ObservableCollection<ClassesViewModel> _classes;
@@ -1766,7 +1879,7 @@ namespace BrilaTro.API
             set => SetProperty(ref this._comment, value);
         }
         [JsonPropertyName("Status")]
-        public int Status
+        public ProjectStatus Status
         {
             get => this._status;
             set => SetProperty(ref this._status, value);
@@ -3529,13 +3642,33 @@ namespace BrilaTro.API
     public partial class NotificationPreferences : BindableBase
     {
         private string _userId;
-        private ObservableCollection<NotificationSetting> _settings;
+        private Dictionary<NotificationArea, NotificationOption> _options;
 
         [JsonPropertyName("UserId")]
         public string UserId
         {
             get => this._userId;
             set => SetProperty(ref this._userId, value);
+        }
+        [JsonPropertyName("Options")]
+        public Dictionary<NotificationArea, NotificationOption> Options
+        {
+            get => this._options;
+            set => SetProperty(ref this._options, value);
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "14.4.0.0 (NJsonSchema v11.3.2.0 (Newtonsoft.Json v13.0.0.0))")]
+    public partial class NotificationOption : BindableBase
+    {
+        private string _name;
+        private ObservableCollection<NotificationSetting> _settings;
+
+        [JsonPropertyName("Name")]
+        public string Name
+        {
+            get => this._name;
+            set => SetProperty(ref this._name, value);
         }
         [JsonPropertyName("Settings")]
         public ObservableCollection<NotificationSetting> Settings

@@ -938,6 +938,17 @@ namespace BrilaTro.API
         Verify = 7,
     }
 
+    public enum ProjectStatus
+    {
+        None = 0,
+        Active = 1,
+        Inactive = 2,
+        Enabled = 3,
+        Disabled = 4,
+        Ready = 5,
+        Completed = 6,
+    }
+
     public enum OperationOption
     {
         None = 0,

@@ -1,0 +1,53 @@
+using System.Collections.ObjectModel;
+using System.Linq;
+using System.Text.Json.Serialization;
+
+namespace BrilaTro.API
+{
+    public partial class ParameterDefViewModel
+    {
+        /// <summary>
+        /// The value type under the name the export and data set code reads it by.
+        /// </summary>
+        [JsonIgnore]
+        public ValueType? Type
+        {
+            get => ValueType;
+            set => ValueType = value;
+        }
+
+        [JsonIgnore]
+        public int? ParentAsInt => ParentId;
+    }
+
+    public partial class ProjectViewModel
+    {
+        /// <summary>
+        /// The service with this id among the project's services and their descendants.
+        /// </summary>
+        public ParameterDefViewModel GetService(int? id) => FindService(Services, id);
+
+        public ParameterDefViewModel FindService(ObservableCollection<ParameterDefViewModel> services, int? id)
+        {
+            return id == null || services == null ? null : Tools.GetChild(services, id);
+        }
+
+        /// <summary>
+        /// The services (at any depth) whose name, label or description contains the filter.
+        /// </summary>
+        public ObservableCollection<ParameterDefViewModel> FindServices(ObservableCollection<ParameterDefViewModel> services, string filter)
+        {
+            if (services == null)
+            {
+                return new ObservableCollection<ParameterDefViewModel>();
+            }
+
+            var all = Tools.GetAllChildren((System.Collections.Generic.ICollection<ParameterDefViewModel>)services, (pd, depth) => true);
+            return new ObservableCollection<ParameterDefViewModel>(all.Where(pd =>
+                string.IsNullOrEmpty(filter) ||
+                (pd.Name?.Contains(filter, System.StringComparison.OrdinalIgnoreCase) ?? false) ||
+                (pd.Label?.Contains(filter, System.StringComparison.OrdinalIgnoreCase) ?? false) ||
+                (pd.Description?.Contains(filter, System.StringComparison.OrdinalIgnoreCase) ?? false)));
+        }
+    }
+}
