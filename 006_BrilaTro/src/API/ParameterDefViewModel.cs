@@ -29,7 +29,7 @@ namespace BrilaTro.API
 
         public ParameterDefViewModel FindService(ObservableCollection<ParameterDefViewModel> services, int? id)
         {
-            return id == null || services == null ? null : Tools.GetChild(services, id);
+            return id == null || services == null ? null : BrilaTro.Tools.GetChild(services, id);
         }
 
         /// <summary>
@@ -42,7 +42,7 @@ namespace BrilaTro.API
                 return new ObservableCollection<ParameterDefViewModel>();
             }
 
-            var all = Tools.GetAllChildren((System.Collections.Generic.ICollection<ParameterDefViewModel>)services, (pd, depth) => true);
+            var all = BrilaTro.Tools.GetAllChildren((System.Collections.Generic.ICollection<ParameterDefViewModel>)services, (pd, depth) => true);
             return new ObservableCollection<ParameterDefViewModel>(all.Where(pd =>
                 string.IsNullOrEmpty(filter) ||
                 (pd.Name?.Contains(filter, System.StringComparison.OrdinalIgnoreCase) ?? false) ||
