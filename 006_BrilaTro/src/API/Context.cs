@@ -380,9 +380,12 @@ namespace BrilaTro.API
             return Groups;
         }
 
-        public async Task<ObservableCollection<GroupRoleViewModel>> GetProjectUserLinksAsync(string userId = null, int? groupId = null, bool? includeUsers = true)
+        /// <summary>
+        /// The user's group roles (links to groups and projects); onlyusers asks for the role's users with each link.
+        /// </summary>
+        public async Task<ObservableCollection<GroupRoleViewModel>> GetProjectUserLinksAsync(string userId = null, int? groupid = null, bool? onlyusers = true)
         {
-            ProjectUserLinks = (await MarketPlaceClient.GetByUserAsync(userId ?? CurrentUserId, groupId, includeUsers)).Result;
+            ProjectUserLinks = (await MarketPlaceClient.GetByUserAsync(userId ?? CurrentUserId, groupid, onlyusers)).Result;
             return ProjectUserLinks;
         }
 
@@ -410,9 +413,9 @@ namespace BrilaTro.API
                 HasUser(l, userId) && HasRole(l, roles));
         }
 
-        public bool IsProjectUserInRole(string userId, int? projectId, int? groupId, params GroupRoleType[] roles)
+        public bool IsProjectUserInRole(string userId, int? projectId, int? groupId = null, params GroupRoleType[] types)
         {
-            return IsProjectUserInRole(ProjectUserLinks, userId, projectId, groupId, roles);
+            return IsProjectUserInRole(ProjectUserLinks, userId, projectId, groupId, types);
         }
 
         public async Task<bool> IsProjectUserInRoleAsync(string userId, int? projectId, int? groupId, params GroupRoleType[] roles)
@@ -478,9 +481,9 @@ namespace BrilaTro.API
 
         public async Task<ObservableCollection<ServiceChargeViewModel>> GetServiceChargesAsync(int stpdId) => (await ServicesClient.GetChargesAsync(stpdId)).Result;
 
-        public async Task<ObservableCollection<DocumentParameterViewModel>> GetDocumentParamsHierarhyAsync(int docId, int? stpdId, bool includeverification, int? pageIndex = null)
+        public async Task<ObservableCollection<DocumentParameterViewModel>> GetDocumentParamsHierarhyAsync(int docId, int? stpdId, bool parseVerifications = true, int? pageIndex = null)
         {
-            return (await ParametersClient.GetHierarchyAsync(docId, stpdId, includeverification, pageIndex)).Result;
+            return (await ParametersClient.GetHierarchyAsync(docId, stpdId, parseVerifications, pageIndex)).Result;
         }
 
         public async Task<ParameterDefSettingViewModel> GetSettingAsync(int pdId, SettingType type) => (await ParamDefClient.GetLastSettingAsync(pdId, type)).Result;

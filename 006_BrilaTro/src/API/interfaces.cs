@@ -166,12 +166,12 @@ public interface IContext : INotifyPropertyChanged, INotifyPropertyChanging
         Claim GetClaim(string claimType);
         Task<ObservableCollection<GroupViewModel>> GetGroupsByUserAsync(string userId = null, bool? includeUsers = null);
 
-        Task<ObservableCollection<GroupRoleViewModel>> GetProjectUserLinksAsync(string userId = null, int? groupId = null, bool? includeUsers = true);
+        Task<ObservableCollection<GroupRoleViewModel>> GetProjectUserLinksAsync(string userId = null, int? groupid = null, bool? onlyusers = true);
 
         Task<ObservableCollection<RoleViewModel>> GetAllRolesAsync();
 
         bool IsProjectUserInRole(ObservableCollection<GroupRoleViewModel> projectuserlinks, string userId, int? projectId, int? groupId, params GroupRoleType[] roles);
-        bool IsProjectUserInRole(string userId, int? projectId, int? groupId, params GroupRoleType[] roles);
+        bool IsProjectUserInRole(string userId, int? projectId, int? groupId = null, params GroupRoleType[] types);
 
         Task<bool> IsProjectUserInRoleAsync(string userId, int? projectId, int? groupId, params GroupRoleType[] roles);
 
@@ -194,7 +194,7 @@ public interface IContext : INotifyPropertyChanged, INotifyPropertyChanging
 
         Task<ObservableCollection<ServiceChargeViewModel>> GetServiceChargesAsync(int stpdId);
                       
-        Task<ObservableCollection<DocumentParameterViewModel>> GetDocumentParamsHierarhyAsync(int docId, int? stpdId, bool includeverification, int? pageIndex = null);
+        Task<ObservableCollection<DocumentParameterViewModel>> GetDocumentParamsHierarhyAsync(int docId, int? stpdId, bool parseVerifications = true, int? pageIndex = null);
 
         Task<ParameterDefSettingViewModel> GetSettingAsync(int pdId, SettingType type);
 
