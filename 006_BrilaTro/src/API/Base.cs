@@ -56,10 +56,6 @@ namespace BrilaTro.API
             {
                 request.Headers.TryAddWithoutValidation(Config.XSRF.Name, Config.XSRF.Value);
             }
-            if (!string.IsNullOrEmpty(Config?.APIVersion))
-            {
-                request.Headers.TryAddWithoutValidation("api-version", Config.APIVersion);
-            }
             return Task.FromResult(request);
         }
 
