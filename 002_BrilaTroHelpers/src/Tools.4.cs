@@ -1,4 +1,3 @@
-using System.ComponentModel;
 using System.Diagnostics;
 using System.Globalization;
 using System.Reflection;
@@ -10,10 +9,10 @@ using System.Text.Json.Serialization;
 using System.Text.Json.Serialization.Metadata;
 using BrilaTro.Helpers.JSON;
 using CommunityToolkit.Mvvm.DependencyInjection;
-using CommunityToolkit.WinUI.Extensions;
 using CommunityToolkit.WinUI.Helpers;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Hosting;
+using Microsoft.Extensions.Logging;
 using Microsoft.UI.Dispatching;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
@@ -73,7 +72,7 @@ public static partial class Tools
             if (IsPackaged)
             {
                 var launchUriResult = await Launcher.LaunchFileAsync(file);
-                loggerfactory.GetLogger().Debug($"OsOpenFileAsync: {file.Path} LaunchResult: {launchUriResult}");
+                LoggerFactory.CreateLogger(nameof(Tools)).LogDebug($"OsOpenFileAsync: {file.Path} LaunchResult: {launchUriResult}");
             }
             else
             {
@@ -107,7 +106,7 @@ public static partial class Tools
                 var cachefolder = await GetCreateDocumentsChacheFolder();
                 await cachefolder.WriteAllBytesAsync(filename, data);
                 var launchUriResult = await Launcher.LaunchFileAsync(await cachefolder.GetFileAsync(filename));
-                loggerfactory.GetLogger().Debug($"OsOpenFileAsync: {cachefolder.Path}\\{filename} LaunchResult: {launchUriResult}");
+                LoggerFactory.CreateLogger(nameof(Tools)).LogDebug($"OsOpenFileAsync: {cachefolder.Path}\\{filename} LaunchResult: {launchUriResult}");
             }
             else
             {
@@ -418,7 +417,7 @@ public static partial class Tools
     }
 
     public static async Task<List<FileData>> ConvertStorageFilesToFileDataAsync(
-        IReadOnlyList<StorageFile> files, Action<int, int, float> fnProgress)
+        IReadOnlyList<StorageFile> files, Action<int, int, float> fnProgress = null)
     {
         if (files is null) return null;
         List<FileData> results = [];

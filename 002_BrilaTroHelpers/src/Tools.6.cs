@@ -1,4 +1,3 @@
-using CommunityToolkit.WinUI.Extensions;
 using CommunityToolkit.WinUI.Helpers;
 using Microsoft.UI.Composition.SystemBackdrops;
 using Microsoft.UI.Windowing;

@@ -1,6 +1,3 @@
-using BrilaTro.Helpers.Extensions;
-using BrilaTro.SDK.Enums;
-using BrilaTro.Services;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.UI.Xaml;
 using System;
