@@ -1,0 +1,629 @@
+// Stand-in for Syncfusion's WinUI data grid (Syncfusion.UI.Xaml.DataGrid and its .Renderers, .Export, .Print,
+// .Serialization namespaces): SfDataGrid is a plain Control over a CollectionViewAdv, with its columns, summary,
+// unbound and stacked rows, details views, cells, renderers, events and an Excel export of the view.
+using System.Collections;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using Microsoft.UI.Xaml;
+using Microsoft.UI.Xaml.Controls;
+using Microsoft.UI.Xaml.Media;
+using Syncfusion.UI.Xaml.Data;
+using Syncfusion.UI.Xaml.Grids;
+using Syncfusion.UI.Xaml.Grids.ScrollAxis;
+
+namespace Syncfusion.UI.Xaml.DataGrid
+{
+    public enum AddNewRowPosition { None, Top, Bottom, FixedTop }
+    public enum GridCellRegion { None, FrozenColumnCell, FooterColumnCell, NormalCell }
+    public enum IndentColumnType { BeforeExpander, InExpanderExpanded, InExpanderCollapsed, InDataRow, InAddNewRow, InSummaryRow, InTableSummaryRow, InUnBoundRow, InFilterRow, InLastGroupRow }
+    public enum FilterRowPosition { None, Top, FixedTop, Bottom }
+    public enum FilterRowCondition { Equals, NotEquals, LessThan, LessThanOrEqual, GreaterThan, GreaterThanOrEqual, BeginsWith, EndsWith, Contains, Empty, NotEmpty, Null, NotNull }
+
+    /// <summary>A column of <see cref="SfDataGrid"/>.</summary>
+    public class GridColumn : GridColumnBase
+    {
+        public static readonly DependencyProperty AllowGroupingProperty = Dp.Reg<GridColumn, bool>(nameof(AllowGrouping), true);
+        public static readonly DependencyProperty FilterRowConditionProperty = Dp.Reg<GridColumn, FilterRowCondition>(nameof(FilterRowCondition));
+        public static readonly DependencyProperty HorizontalAlignmentProperty = Dp.Reg<GridColumn, HorizontalAlignment>(nameof(HorizontalAlignment), HorizontalAlignment.Stretch);
+        public bool AllowGrouping { get => (bool)GetValue(AllowGroupingProperty); set => SetValue(AllowGroupingProperty, value); }
+        public FilterRowCondition FilterRowCondition { get => (FilterRowCondition)GetValue(FilterRowConditionProperty); set => SetValue(FilterRowConditionProperty, value); }
+        public HorizontalAlignment HorizontalAlignment { get => (HorizontalAlignment)GetValue(HorizontalAlignmentProperty); set => SetValue(HorizontalAlignmentProperty, value); }
+        public SfDataGrid DataGrid => GridBase as SfDataGrid;
+    }
+    public class GridTextColumnBase : GridColumn
+    {
+        public static readonly DependencyProperty TextTrimmingProperty = Dp.Reg<GridTextColumnBase, TextTrimming>(nameof(TextTrimming));
+        public static readonly DependencyProperty TextWrappingProperty = Dp.Reg<GridTextColumnBase, TextWrapping>(nameof(TextWrapping));
+        public TextTrimming TextTrimming { get => (TextTrimming)GetValue(TextTrimmingProperty); set => SetValue(TextTrimmingProperty, value); }
+        public TextWrapping TextWrapping { get => (TextWrapping)GetValue(TextWrappingProperty); set => SetValue(TextWrappingProperty, value); }
+    }
+    public class GridTextColumn : GridTextColumnBase
+    {
+        public static readonly DependencyProperty IsSpellCheckEnabledProperty = Dp.Reg<GridTextColumn, bool>(nameof(IsSpellCheckEnabled));
+        public bool IsSpellCheckEnabled { get => (bool)GetValue(IsSpellCheckEnabledProperty); set => SetValue(IsSpellCheckEnabledProperty, value); }
+    }
+    public class GridTemplateColumn : GridTextColumnBase
+    {
+        public GridTemplateColumn() => CellType = "Template";
+        public static readonly DependencyProperty EditTemplateProperty = Dp.Reg<GridTemplateColumn, DataTemplate>(nameof(EditTemplate));
+        public static readonly DependencyProperty EditTemplateSelectorProperty = Dp.Reg<GridTemplateColumn, DataTemplateSelector>(nameof(EditTemplateSelector));
+        public DataTemplate EditTemplate { get => (DataTemplate)GetValue(EditTemplateProperty); set => SetValue(EditTemplateProperty, value); }
+        public DataTemplateSelector EditTemplateSelector { get => (DataTemplateSelector)GetValue(EditTemplateSelectorProperty); set => SetValue(EditTemplateSelectorProperty, value); }
+    }
+    public class GridCheckBoxColumn : GridColumn
+    {
+        public GridCheckBoxColumn() => CellType = "CheckBox";
+        public static readonly DependencyProperty IsThreeStateProperty = Dp.Reg<GridCheckBoxColumn, bool>(nameof(IsThreeState));
+        public bool IsThreeState { get => (bool)GetValue(IsThreeStateProperty); set => SetValue(IsThreeStateProperty, value); }
+    }
+    public class GridToggleSwitchColumn : GridColumn
+    {
+        public GridToggleSwitchColumn() => CellType = "ToggleSwitch";
+        public static readonly DependencyProperty OnContentProperty = Dp.Reg<GridToggleSwitchColumn, object>(nameof(OnContent));
+        public static readonly DependencyProperty OffContentProperty = Dp.Reg<GridToggleSwitchColumn, object>(nameof(OffContent));
+        public object OnContent { get => GetValue(OnContentProperty); set => SetValue(OnContentProperty, value); }
+        public object OffContent { get => GetValue(OffContentProperty); set => SetValue(OffContentProperty, value); }
+    }
+    public class GridNumericColumn : GridTextColumnBase
+    {
+        public GridNumericColumn() => CellType = "Numeric";
+        public static readonly DependencyProperty DisplayNumberFormatProperty = Dp.Reg<GridNumericColumn, string>(nameof(DisplayNumberFormat));
+        public static readonly DependencyProperty AllowNullProperty = Dp.Reg<GridNumericColumn, bool>(nameof(AllowNull));
+        public static readonly DependencyProperty MinValueProperty = Dp.Reg<GridNumericColumn, double>(nameof(MinValue), double.MinValue);
+        public static readonly DependencyProperty MaxValueProperty = Dp.Reg<GridNumericColumn, double>(nameof(MaxValue), double.MaxValue);
+        public string DisplayNumberFormat { get => (string)GetValue(DisplayNumberFormatProperty); set => SetValue(DisplayNumberFormatProperty, value); }
+        public bool AllowNull { get => (bool)GetValue(AllowNullProperty); set => SetValue(AllowNullProperty, value); }
+        public double MinValue { get => (double)GetValue(MinValueProperty); set => SetValue(MinValueProperty, value); }
+        public double MaxValue { get => (double)GetValue(MaxValueProperty); set => SetValue(MaxValueProperty, value); }
+    }
+    public class GridDateColumn : GridTextColumnBase
+    {
+        public GridDateColumn() => CellType = "DateTime";
+        public static readonly DependencyProperty DisplayDateFormatProperty = Dp.Reg<GridDateColumn, string>(nameof(DisplayDateFormat));
+        public static readonly DependencyProperty AllowNullProperty = Dp.Reg<GridDateColumn, bool>(nameof(AllowNull));
+        public static readonly DependencyProperty EditModeProperty = Dp.Reg<GridDateColumn, Syncfusion.UI.Xaml.Editors.DateTimeEditMode>(nameof(EditMode));
+        public string DisplayDateFormat { get => (string)GetValue(DisplayDateFormatProperty); set => SetValue(DisplayDateFormatProperty, value); }
+        public bool AllowNull { get => (bool)GetValue(AllowNullProperty); set => SetValue(AllowNullProperty, value); }
+        public Syncfusion.UI.Xaml.Editors.DateTimeEditMode EditMode { get => (Syncfusion.UI.Xaml.Editors.DateTimeEditMode)GetValue(EditModeProperty); set => SetValue(EditModeProperty, value); }
+    }
+    public class GridComboBoxColumn : GridColumn
+    {
+        public GridComboBoxColumn() => CellType = "ComboBox";
+        public static readonly DependencyProperty ItemsSourceProperty = Dp.Reg<GridComboBoxColumn, object>(nameof(ItemsSource));
+        public static readonly DependencyProperty DisplayMemberPathProperty = Dp.Reg<GridComboBoxColumn, string>(nameof(DisplayMemberPath));
+        public static readonly DependencyProperty SelectedValuePathProperty = Dp.Reg<GridComboBoxColumn, string>(nameof(SelectedValuePath));
+        public static readonly DependencyProperty ItemTemplateProperty = Dp.Reg<GridComboBoxColumn, DataTemplate>(nameof(ItemTemplate));
+        public object ItemsSource { get => GetValue(ItemsSourceProperty); set => SetValue(ItemsSourceProperty, value); }
+        public string DisplayMemberPath { get => (string)GetValue(DisplayMemberPathProperty); set => SetValue(DisplayMemberPathProperty, value); }
+        public string SelectedValuePath { get => (string)GetValue(SelectedValuePathProperty); set => SetValue(SelectedValuePathProperty, value); }
+        public DataTemplate ItemTemplate { get => (DataTemplate)GetValue(ItemTemplateProperty); set => SetValue(ItemTemplateProperty, value); }
+    }
+    public class Columns : ObservableCollection<GridColumn>
+    {
+        public GridColumn this[string mappingName] => this.FirstOrDefault(c => c.MappingName == mappingName);
+    }
+
+    public class GroupColumnDescription : DependencyObject
+    {
+        public static readonly DependencyProperty ColumnNameProperty = Dp.Reg<GroupColumnDescription, string>(nameof(ColumnName));
+        public string ColumnName { get => (string)GetValue(ColumnNameProperty); set => SetValue(ColumnNameProperty, value); }
+        public IComparer<object> Comparer { get; set; }
+        public Func<string, object, object> KeySelector { get; set; }
+        public bool SortGroupRecords { get; set; }
+    }
+    public class GroupColumnDescriptions : ObservableCollection<GroupColumnDescription> { }
+
+    /// <summary>Summary column of a <see cref="GridSummaryRow"/>.</summary>
+    public class GridSummaryColumn : DependencyObject, ISummaryColumn
+    {
+        public string Name { get; set; }
+        public string MappingName { get; set; }
+        public string Format { get; set; }
+        public SummaryType SummaryType { get; set; }
+        public ISummaryAggregate CustomAggregate { get; set; }
+    }
+    public class GridSummaryRow : DependencyObject
+    {
+        public string Name { get; set; }
+        public bool ShowSummaryInRow { get; set; }
+        public string Title { get; set; }
+        public int TitleColumnCount { get; set; }
+        public DataTemplate TitleTemplate { get; set; }
+        public DataTemplateSelector TitleTemplateSelector { get; set; }
+        public SummaryCalculationUnit CalculationUnit { get; set; }
+        public ObservableCollection<ISummaryColumn> SummaryColumns { get; set; } = new();
+    }
+    public class GridTableSummaryRow : GridSummaryRow { public TableSummaryRowPosition Position { get; set; } }
+    public enum TableSummaryRowPosition { Bottom, Top }
+
+    public class GridUnboundRow : DependencyObject
+    {
+        public UnboundRowsPosition Position { get; set; }
+        public bool ShowBelowSummary { get; set; }
+        public int RowIndex { get; internal set; } = -1;
+        public int UnboundRowIndex { get; internal set; }
+    }
+    public class UnboundRows : ObservableCollection<GridUnboundRow> { }
+
+    /// <summary>A nested grid shown under a record.</summary>
+    public abstract class ViewDefinition : DependencyObject { public string RelationalColumn { get; set; } }
+    public class GridViewDefinition : ViewDefinition { public SfDataGrid DataGrid { get; set; } }
+    public class DetailsViewDefinition : ObservableCollection<ViewDefinition> { }
+
+    /// <summary>Lazily filled list: <see cref="LoadMoreItemsAsync"/> calls the loader with the current count.</summary>
+    public class IncrementalList<T> : ObservableCollection<T>, Microsoft.UI.Xaml.Data.ISupportIncrementalLoading
+    {
+        readonly Action<uint, int> load;
+        public IncrementalList(Action<uint, int> loadMoreItemsAction) => load = loadMoreItemsAction;
+        public int MaxItemCount { get; set; } = int.MaxValue;
+        public bool HasMoreItems => Count < MaxItemCount;
+        public bool IsLoading { get; private set; }
+        public void LoadItems(IEnumerable<T> items) { foreach (var i in items) Add(i); }
+        public Windows.Foundation.IAsyncOperation<Microsoft.UI.Xaml.Data.LoadMoreItemsResult> LoadMoreItemsAsync(uint count) =>
+            System.Runtime.InteropServices.WindowsRuntime.AsyncInfo.Run(async _ =>
+            {
+                IsLoading = true; var before = Count;
+                await Task.Run(() => load?.Invoke(count, before));
+                IsLoading = false;
+                return new Microsoft.UI.Xaml.Data.LoadMoreItemsResult { Count = (uint)Math.Max(0, Count - before) };
+            });
+    }
+
+    public class ExpandoValueNotifier : INotifyPropertyChanged
+    {
+        public event PropertyChangedEventHandler PropertyChanged;
+        public void Notify(string name) => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(name));
+    }
+
+    // ---- rows, cells and their data ----
+    public class DataColumnBase
+    {
+        public GridColumn GridColumn { get; set; }
+        public int ColumnIndex { get; set; }
+        public int RowIndex { get; set; }
+        public FrameworkElement ColumnElement { get; set; }
+        public bool IsEditing { get; set; }
+        public object Renderer { get; set; }
+    }
+    public class DataRowBase
+    {
+        public int RowIndex { get; set; }
+        public object RowData { get; set; }
+        public bool IsSelectedRow { get; set; }
+        public IList<DataColumnBase> VisibleColumns { get; } = new List<DataColumnBase>();
+        public FrameworkElement Element { get; set; }
+    }
+    public class GridRowInfo
+    {
+        public GridRowInfo(int rowIndex, object rowData) { RowIndex = rowIndex; RowData = rowData; }
+        public int RowIndex { get; }
+        public object RowData { get; }
+        public bool IsAddNewRow { get; set; }
+        public bool IsDataRow => RowData != null && !IsAddNewRow;
+        public object NodeEntry { get; set; }
+    }
+    public class GridCellInfo
+    {
+        public GridCellInfo(GridColumn column, object rowData, object nodeEntry, int rowIndex = -1) { Column = column; RowData = rowData; NodeEntry = nodeEntry; RowIndex = rowIndex; }
+        public GridColumn Column { get; }
+        public object RowData { get; }
+        public object NodeEntry { get; }
+        public int RowIndex { get; }
+        public bool IsDataRowCell => RowData != null;
+    }
+
+    public class GridCell : ContentControl
+    {
+        public static readonly DependencyProperty ErrorMessageProperty = Dp.Reg<GridCell, string>(nameof(ErrorMessage));
+        public static readonly DependencyProperty SelectionForegroundProperty = Dp.Reg<GridCell, Brush>(nameof(SelectionForeground));
+        public string ErrorMessage { get => (string)GetValue(ErrorMessageProperty); set => SetValue(ErrorMessageProperty, value); }
+        public Brush SelectionForeground { get => (Brush)GetValue(SelectionForegroundProperty); set => SetValue(SelectionForegroundProperty, value); }
+        public bool HasError => !string.IsNullOrEmpty(ErrorMessage);
+        public DataColumnBase ColumnBase { get; internal set; }
+    }
+    public class GridIndentCell : GridCell
+    {
+        public static readonly DependencyProperty ColumnTypeProperty = Dp.Reg<GridIndentCell, IndentColumnType>(nameof(ColumnType));
+        public IndentColumnType ColumnType { get => (IndentColumnType)GetValue(ColumnTypeProperty); set => SetValue(ColumnTypeProperty, value); }
+    }
+    public class GridCaptionSummaryCell : GridCell { }
+    public class GridDetailsViewExpanderCell : GridCell
+    {
+        public static readonly DependencyProperty ExpanderIconVisibilityProperty = Dp.Reg<GridDetailsViewExpanderCell, Visibility>(nameof(ExpanderIconVisibility));
+        public static readonly DependencyProperty IsExpandedProperty = Dp.Reg<GridDetailsViewExpanderCell, bool>(nameof(IsExpanded));
+        public Visibility ExpanderIconVisibility { get => (Visibility)GetValue(ExpanderIconVisibilityProperty); set => SetValue(ExpanderIconVisibilityProperty, value); }
+        public bool IsExpanded { get => (bool)GetValue(IsExpandedProperty); set => SetValue(IsExpandedProperty, value); }
+        public RowColumnIndex RowColumnIndex { get; internal set; }
+    }
+    public class GridExpanderCellControl : Control
+    {
+        public static readonly DependencyProperty IsExpandedProperty = Dp.Reg<GridExpanderCellControl, bool>(nameof(IsExpanded));
+        public bool IsExpanded { get => (bool)GetValue(IsExpandedProperty); set => SetValue(IsExpandedProperty, value); }
+    }
+    public class GridHeaderCellControl : ContentControl
+    {
+        public static readonly DependencyProperty ColumnProperty = Dp.Reg<GridHeaderCellControl, GridColumn>(nameof(Column));
+        public static readonly DependencyProperty FilterIconVisibilityProperty = Dp.Reg<GridHeaderCellControl, Visibility>(nameof(FilterIconVisibility), Visibility.Collapsed);
+        public static readonly DependencyProperty GridCellRegionProperty = Dp.Reg<GridHeaderCellControl, GridCellRegion>(nameof(GridCellRegion));
+        public static readonly DependencyProperty SortDirectionProperty = Dp.Reg<GridHeaderCellControl, object>(nameof(SortDirection));
+        public static readonly DependencyProperty SortNumberVisibilityProperty = Dp.Reg<GridHeaderCellControl, Visibility>(nameof(SortNumberVisibility), Visibility.Collapsed);
+        public GridColumn Column { get => (GridColumn)GetValue(ColumnProperty); set => SetValue(ColumnProperty, value); }
+        public Visibility FilterIconVisibility { get => (Visibility)GetValue(FilterIconVisibilityProperty); set => SetValue(FilterIconVisibilityProperty, value); }
+        public GridCellRegion GridCellRegion { get => (GridCellRegion)GetValue(GridCellRegionProperty); set => SetValue(GridCellRegionProperty, value); }
+        public object SortDirection { get => GetValue(SortDirectionProperty); set => SetValue(SortDirectionProperty, value); }
+        public Visibility SortNumberVisibility { get => (Visibility)GetValue(SortNumberVisibilityProperty); set => SetValue(SortNumberVisibilityProperty, value); }
+        public string SortNumber { get; internal set; }
+    }
+    public class GridRowHeaderCell : ContentControl
+    {
+        public static readonly DependencyProperty RowErrorMessageProperty = Dp.Reg<GridRowHeaderCell, string>(nameof(RowErrorMessage));
+        public static readonly DependencyProperty RowIndexProperty = Dp.Reg<GridRowHeaderCell, int>(nameof(RowIndex));
+        public string RowErrorMessage { get => (string)GetValue(RowErrorMessageProperty); set => SetValue(RowErrorMessageProperty, value); }
+        public int RowIndex { get => (int)GetValue(RowIndexProperty); set => SetValue(RowIndexProperty, value); }
+    }
+    public class DataGridRowControl : ContentControl
+    {
+        public static readonly DependencyProperty HighlightSelectionBorderVisibilityProperty = Dp.Reg<DataGridRowControl, Visibility>(nameof(HighlightSelectionBorderVisibility), Visibility.Collapsed);
+        public static readonly DependencyProperty RowBorderStateProperty = Dp.Reg<DataGridRowControl, string>(nameof(RowBorderState));
+        public static readonly DependencyProperty RowHoverForegroundProperty = Dp.Reg<DataGridRowControl, Brush>(nameof(RowHoverForeground));
+        public static readonly DependencyProperty SelectionBorderVisibilityProperty = Dp.Reg<DataGridRowControl, Visibility>(nameof(SelectionBorderVisibility), Visibility.Collapsed);
+        public static readonly DependencyProperty SelectionForegroundProperty = Dp.Reg<DataGridRowControl, Brush>(nameof(SelectionForeground));
+        public Visibility HighlightSelectionBorderVisibility { get => (Visibility)GetValue(HighlightSelectionBorderVisibilityProperty); set => SetValue(HighlightSelectionBorderVisibilityProperty, value); }
+        public string RowBorderState { get => (string)GetValue(RowBorderStateProperty); set => SetValue(RowBorderStateProperty, value); }
+        public Brush RowHoverForeground { get => (Brush)GetValue(RowHoverForegroundProperty); set => SetValue(RowHoverForegroundProperty, value); }
+        public Visibility SelectionBorderVisibility { get => (Visibility)GetValue(SelectionBorderVisibilityProperty); set => SetValue(SelectionBorderVisibilityProperty, value); }
+        public Brush SelectionForeground { get => (Brush)GetValue(SelectionForegroundProperty); set => SetValue(SelectionForegroundProperty, value); }
+        public DataRowBase DataRow { get; set; }
+    }
+    public class AddNewRowControl : DataGridRowControl
+    {
+        public static readonly DependencyProperty AddNewRowTextProperty = Dp.Reg<AddNewRowControl, string>(nameof(AddNewRowText));
+        public string AddNewRowText { get => (string)GetValue(AddNewRowTextProperty); set => SetValue(AddNewRowTextProperty, value); }
+    }
+
+    // ---- controllers ----
+    public interface IGridSelectionController { void ClearSelections(bool exceptCurrentRow); }
+    public class GridSelectionController : IGridSelectionController
+    {
+        public GridSelectionController(SfDataGrid grid) => DataGrid = grid;
+        public SfDataGrid DataGrid { get; }
+        public virtual void ClearSelections(bool exceptCurrentRow) => DataGrid.ClearSelections(exceptCurrentRow);
+    }
+    public class AutoScroller { public bool AutoScrolling { get; set; } public double InsideScrollMargin { get; set; } }
+    public class DataGridColumnSizer : DataGridRowColumnSizer<SfDataGrid> { public DataGridColumnSizer() { } public DataGridColumnSizer(SfDataGrid g) : base(g) { } }
+    public class GridColumnResizingController { public GridColumnResizingController(SfDataGrid g) => DataGrid = g; public SfDataGrid DataGrid { get; } }
+    public class DataGridColumnDragDropController { public DataGridColumnDragDropController(SfDataGrid g) => DataGrid = g; public SfDataGrid DataGrid { get; } }
+    public interface IDataGridClipboardController { void Copy(); void Paste(); void Cut(); }
+    /// <summary>Copies the selected records as tab-separated text of the visible columns.</summary>
+    public class DataGridClipboardController : IDataGridClipboardController
+    {
+        public DataGridClipboardController(SfDataGrid g) => DataGrid = g;
+        public SfDataGrid DataGrid { get; }
+        public virtual void Copy()
+        {
+            var cols = DataGrid.Columns.Where(c => !c.IsHidden).ToList();
+            var text = string.Join("\r\n", DataGrid.SelectedItems.Select(r => string.Join("\t", cols.Select(c => ItemProperty.Get(r, c.MappingName)))));
+            var package = new Windows.ApplicationModel.DataTransfer.DataPackage();
+            package.SetText(text);
+            Windows.ApplicationModel.DataTransfer.Clipboard.SetContent(package);
+        }
+        public virtual void Cut() => Copy();
+        public virtual void Paste() { }
+        protected virtual void PasteToRows(object clipboardRows) { }
+        protected virtual void PasteToRow(object clipboardContent, object selectedRecords) { }
+    }
+    public class RowGenerator { public RowGenerator(SfDataGrid g) => Owner = g; public SfDataGrid Owner { get; } public IList<DataRowBase> Items { get; } = new List<DataRowBase>(); }
+    public interface IDetailsViewNotifyListener { }
+    public class GridCellRendererCollection : Dictionary<string, object> { }
+
+    // ---- events ----
+    public class CurrentCellValidatingEventArgs : GridHandledEventArgs
+    {
+        public CurrentCellValidatingEventArgs(object s) : base(s) { }
+        public GridColumn Column { get; set; }
+        public object OldValue { get; set; }
+        public object NewValue { get; set; }
+        public object RowData { get; set; }
+        public bool IsValid { get; set; } = true;
+        public string ErrorMessage { get; set; }
+    }
+    public class CurrentCellBeginEditEventArgs : GridCancelEventArgs { public CurrentCellBeginEditEventArgs(object s) : base(s) { } public GridColumn Column { get; set; } public RowColumnIndex RowColumnIndex { get; set; } }
+    public class CurrentCellEndEditEventArgs : GridHandledEventArgs { public CurrentCellEndEditEventArgs(object s) : base(s) { } public RowColumnIndex RowColumnIndex { get; set; } }
+    public class RowValidatingEventArgs : GridHandledEventArgs
+    {
+        public RowValidatingEventArgs(object s) : base(s) { }
+        public object RowData { get; set; }
+        public int RowIndex { get; set; }
+        public bool IsValid { get; set; } = true;
+        public Dictionary<string, string> ErrorMessages { get; } = new();
+    }
+    public class QueryRowHeightEventArgs : GridHandledEventArgs { public QueryRowHeightEventArgs(object s) : base(s) { } public int RowIndex { get; set; } public double Height { get; set; } }
+    public class AutoGeneratingColumnArgs : GridCancelEventArgs { public AutoGeneratingColumnArgs(GridColumn column, object s) : base(s) => Column = column; public GridColumn Column { get; set; } }
+    public class AutoGeneratingRelationsArgs : GridCancelEventArgs { public AutoGeneratingRelationsArgs(GridViewDefinition d, object s) : base(s) => GridViewDefinition = d; public GridViewDefinition GridViewDefinition { get; set; } }
+    public class GridCellTappedEventArgs : GridHandledEventArgs { public GridCellTappedEventArgs(object s) : base(s) { } public GridColumn Column { get; set; } public object Record { get; set; } public RowColumnIndex RowColumnIndex { get; set; } }
+    public class AddNewRowInitiatingEventArgs : GridHandledEventArgs { public AddNewRowInitiatingEventArgs(object s) : base(s) { } public object NewObject { get; set; } }
+    public class DetailsViewLoadingAndUnloadingEventArgs : GridHandledEventArgs { public DetailsViewLoadingAndUnloadingEventArgs(object s, SfDataGrid detailsView) : base(s) => DetailsViewDataGrid = detailsView; public SfDataGrid DetailsViewDataGrid { get; } }
+    public class QueryDetailsViewExpanderStateEventArgs : GridHandledEventArgs { public QueryDetailsViewExpanderStateEventArgs(object s) : base(s) { } public object Record { get; set; } public bool ExpanderVisibility { get; set; } = true; }
+    public class GridDetailsViewExpandingEventArgs : GridCancelEventArgs { public GridDetailsViewExpandingEventArgs(object s) : base(s) { } public object Record { get; set; } public Dictionary<string, IEnumerable> DetailsViewItemsSource { get; } = new(); }
+    public class GridSortColumnsChangingEventArgs : GridCancelEventArgs
+    {
+        public GridSortColumnsChangingEventArgs(object s) : base(s) { }
+        public IList<SortColumnDescription> AddedItems { get; set; } = new List<SortColumnDescription>();
+        public IList<SortColumnDescription> RemovedItems { get; set; } = new List<SortColumnDescription>();
+        public System.Collections.Specialized.NotifyCollectionChangedAction Action { get; set; }
+    }
+    public class GridItemsSourceChangedEventArgs : GridHandledEventArgs { public GridItemsSourceChangedEventArgs(object s, object oldItemsSource, object newItemsSource) : base(s) { OldItemsSource = oldItemsSource; NewItemsSource = newItemsSource; } public object OldItemsSource { get; } public object NewItemsSource { get; } }
+    public class ResizingColumnsEventArgs : GridCancelEventArgs { public ResizingColumnsEventArgs(object s) : base(s) { } public int ColumnIndex { get; set; } public double Width { get; set; } }
+
+    /// <summary>The data grid: shows <see cref="ItemsSource"/> through <see cref="View"/>, which sorts by
+    /// <see cref="SfGridBase.SortColumnDescriptions"/> and groups by <see cref="GroupColumnDescriptions"/>.</summary>
+    public class SfDataGrid : SfGridBase
+    {
+        public static readonly DependencyProperty ItemsSourceProperty = Dp.Reg<SfDataGrid, object>(nameof(ItemsSource), null, (d, e) => ((SfDataGrid)d).OnItemsSourceChanged(e.OldValue, e.NewValue));
+        public static readonly DependencyProperty ColumnsProperty = Dp.Reg<SfDataGrid, Columns>(nameof(Columns));
+        public static readonly DependencyProperty AddNewRowPositionProperty = Dp.Reg<SfDataGrid, AddNewRowPosition>(nameof(AddNewRowPosition));
+        public static readonly DependencyProperty AddNewRowTextProperty = Dp.Reg<SfDataGrid, string>(nameof(AddNewRowText));
+        public static readonly DependencyProperty AllowGroupingProperty = Dp.Reg<SfDataGrid, bool>(nameof(AllowGrouping));
+        public static readonly DependencyProperty AllowFilteringProperty = Dp.Reg<SfDataGrid, bool>(nameof(AllowFiltering));
+        public static readonly DependencyProperty AlternatingRowStyleProperty = Dp.Reg<SfDataGrid, Style>(nameof(AlternatingRowStyle));
+        public static readonly DependencyProperty AlternatingRowStyleSelectorProperty = Dp.Reg<SfDataGrid, StyleSelector>(nameof(AlternatingRowStyleSelector));
+        public static readonly DependencyProperty AlternationCountProperty = Dp.Reg<SfDataGrid, int>(nameof(AlternationCount), 2);
+        public static readonly DependencyProperty AutoExpandGroupsProperty = Dp.Reg<SfDataGrid, bool>(nameof(AutoExpandGroups));
+        public static readonly DependencyProperty AutoGenerateRelationsProperty = Dp.Reg<SfDataGrid, bool>(nameof(AutoGenerateRelations));
+        public static readonly DependencyProperty CaptionSummaryRowProperty = Dp.Reg<SfDataGrid, GridSummaryRow>(nameof(CaptionSummaryRow));
+        public static readonly DependencyProperty CellStyleProperty = Dp.Reg<SfDataGrid, Style>(nameof(CellStyle));
+        public static readonly DependencyProperty CellStyleSelectorProperty = Dp.Reg<SfDataGrid, StyleSelector>(nameof(CellStyleSelector));
+        public static readonly DependencyProperty ColumnWidthModeProperty = Dp.Reg<SfDataGrid, ColumnWidthMode>(nameof(ColumnWidthMode));
+        public static readonly DependencyProperty CurrentColumnProperty = Dp.Reg<SfDataGrid, GridColumn>(nameof(CurrentColumn));
+        public static readonly DependencyProperty CurrentItemProperty = Dp.Reg<SfDataGrid, object>(nameof(CurrentItem));
+        public static readonly DependencyProperty DataFetchSizeProperty = Dp.Reg<SfDataGrid, int>(nameof(DataFetchSize), 5);
+        public static readonly DependencyProperty DetailsViewPaddingProperty = Dp.Reg<SfDataGrid, Thickness>(nameof(DetailsViewPadding));
+        public static readonly DependencyProperty EnableDataVirtualizationProperty = Dp.Reg<SfDataGrid, bool>(nameof(EnableDataVirtualization));
+        public static readonly DependencyProperty FrozenFooterRowsCountProperty = Dp.Reg<SfDataGrid, int>(nameof(FrozenFooterRowsCount));
+        public static readonly DependencyProperty FrozenRowsCountProperty = Dp.Reg<SfDataGrid, int>(nameof(FrozenRowsCount));
+        public static readonly DependencyProperty GroupColumnDescriptionsProperty = Dp.Reg<SfDataGrid, GroupColumnDescriptions>(nameof(GroupColumnDescriptions));
+        public static readonly DependencyProperty GroupSummaryRowsProperty = Dp.Reg<SfDataGrid, ObservableCollection<GridSummaryRow>>(nameof(GroupSummaryRows));
+        public static readonly DependencyProperty HeaderStyleProperty = Dp.Reg<SfDataGrid, Style>(nameof(HeaderStyle));
+        public static readonly DependencyProperty HeaderTemplateProperty = Dp.Reg<SfDataGrid, DataTemplate>(nameof(HeaderTemplate));
+        public static readonly DependencyProperty HideEmptyGridViewDefinitionProperty = Dp.Reg<SfDataGrid, bool>(nameof(HideEmptyGridViewDefinition));
+        public static readonly DependencyProperty NotificationSubscriptionModeProperty = Dp.Reg<SfDataGrid, NotificationSubscriptionMode>(nameof(NotificationSubscriptionMode));
+        public static readonly DependencyProperty RowStyleProperty = Dp.Reg<SfDataGrid, Style>(nameof(RowStyle));
+        public static readonly DependencyProperty SelectionBackgroundProperty = Dp.Reg<SfDataGrid, Brush>(nameof(SelectionBackground));
+        public static readonly DependencyProperty SelectionForegroundProperty = Dp.Reg<SfDataGrid, Brush>(nameof(SelectionForeground));
+        public static readonly DependencyProperty SourceTypeProperty = Dp.Reg<SfDataGrid, Type>(nameof(SourceType));
+        public static readonly DependencyProperty TableSummaryRowsProperty = Dp.Reg<SfDataGrid, ObservableCollection<GridSummaryRow>>(nameof(TableSummaryRows));
+        public static readonly DependencyProperty UnboundRowCellStyleProperty = Dp.Reg<SfDataGrid, Style>(nameof(UnboundRowCellStyle));
+        public static readonly DependencyProperty UnboundRowStyleProperty = Dp.Reg<SfDataGrid, Style>(nameof(UnboundRowStyle));
+        public static readonly DependencyProperty UnboundRowsProperty = Dp.Reg<SfDataGrid, UnboundRows>(nameof(UnboundRows));
+        public static readonly DependencyProperty UsePLINQProperty = Dp.Reg<SfDataGrid, bool>(nameof(UsePLINQ));
+        public static readonly DependencyProperty DetailsViewDefinitionProperty = Dp.Reg<SfDataGrid, DetailsViewDefinition>(nameof(DetailsViewDefinition));
+        public static readonly DependencyProperty PrintSettingsProperty = Dp.Reg<SfDataGrid, Print.DataGridPrintSettings>(nameof(PrintSettings));
+
+        public SfDataGrid()
+        {
+            Columns = new Columns();
+            GroupColumnDescriptions = new GroupColumnDescriptions();
+            GroupSummaryRows = new ObservableCollection<GridSummaryRow>();
+            TableSummaryRows = new ObservableCollection<GridSummaryRow>();
+            UnboundRows = new UnboundRows();
+            DetailsViewDefinition = new DetailsViewDefinition();
+            SelectionController = new GridSelectionController(this);
+            ClipboardController = new DataGridClipboardController(this);
+            ColumnSizer = new DataGridColumnSizer(this);
+            ColumnResizingController = new GridColumnResizingController(this);
+            ColumnDragDropController = new DataGridColumnDragDropController(this);
+            RowGenerator = new RowGenerator(this);
+            Columns.CollectionChanged += (s, e) => { foreach (var c in Columns) c.GridBase = this; };
+            SortColumnDescriptions.CollectionChanged += (s, e) => ApplySort();
+            GroupColumnDescriptions.CollectionChanged += (s, e) => ApplyGroups();
+        }
+
+        public object ItemsSource { get => GetValue(ItemsSourceProperty); set => SetValue(ItemsSourceProperty, value); }
+        public Columns Columns { get => (Columns)GetValue(ColumnsProperty); set => SetValue(ColumnsProperty, value); }
+        public AddNewRowPosition AddNewRowPosition { get => (AddNewRowPosition)GetValue(AddNewRowPositionProperty); set => SetValue(AddNewRowPositionProperty, value); }
+        public string AddNewRowText { get => (string)GetValue(AddNewRowTextProperty); set => SetValue(AddNewRowTextProperty, value); }
+        public bool AllowGrouping { get => (bool)GetValue(AllowGroupingProperty); set => SetValue(AllowGroupingProperty, value); }
+        public bool AllowFiltering { get => (bool)GetValue(AllowFilteringProperty); set => SetValue(AllowFilteringProperty, value); }
+        public Style AlternatingRowStyle { get => (Style)GetValue(AlternatingRowStyleProperty); set => SetValue(AlternatingRowStyleProperty, value); }
+        public StyleSelector AlternatingRowStyleSelector { get => (StyleSelector)GetValue(AlternatingRowStyleSelectorProperty); set => SetValue(AlternatingRowStyleSelectorProperty, value); }
+        public int AlternationCount { get => (int)GetValue(AlternationCountProperty); set => SetValue(AlternationCountProperty, value); }
+        public bool AutoExpandGroups { get => (bool)GetValue(AutoExpandGroupsProperty); set => SetValue(AutoExpandGroupsProperty, value); }
+        public bool AutoGenerateRelations { get => (bool)GetValue(AutoGenerateRelationsProperty); set => SetValue(AutoGenerateRelationsProperty, value); }
+        public GridSummaryRow CaptionSummaryRow { get => (GridSummaryRow)GetValue(CaptionSummaryRowProperty); set => SetValue(CaptionSummaryRowProperty, value); }
+        public Style CellStyle { get => (Style)GetValue(CellStyleProperty); set => SetValue(CellStyleProperty, value); }
+        public StyleSelector CellStyleSelector { get => (StyleSelector)GetValue(CellStyleSelectorProperty); set => SetValue(CellStyleSelectorProperty, value); }
+        public ColumnWidthMode ColumnWidthMode { get => (ColumnWidthMode)GetValue(ColumnWidthModeProperty); set => SetValue(ColumnWidthModeProperty, value); }
+        public GridColumn CurrentColumn { get => (GridColumn)GetValue(CurrentColumnProperty); set => SetValue(CurrentColumnProperty, value); }
+        public object CurrentItem { get => GetValue(CurrentItemProperty); set => SetValue(CurrentItemProperty, value); }
+        public int DataFetchSize { get => (int)GetValue(DataFetchSizeProperty); set => SetValue(DataFetchSizeProperty, value); }
+        public Thickness DetailsViewPadding { get => (Thickness)GetValue(DetailsViewPaddingProperty); set => SetValue(DetailsViewPaddingProperty, value); }
+        public bool EnableDataVirtualization { get => (bool)GetValue(EnableDataVirtualizationProperty); set => SetValue(EnableDataVirtualizationProperty, value); }
+        public int FrozenFooterRowsCount { get => (int)GetValue(FrozenFooterRowsCountProperty); set => SetValue(FrozenFooterRowsCountProperty, value); }
+        public int FrozenRowsCount { get => (int)GetValue(FrozenRowsCountProperty); set => SetValue(FrozenRowsCountProperty, value); }
+        public GroupColumnDescriptions GroupColumnDescriptions { get => (GroupColumnDescriptions)GetValue(GroupColumnDescriptionsProperty); set => SetValue(GroupColumnDescriptionsProperty, value); }
+        public ObservableCollection<GridSummaryRow> GroupSummaryRows { get => (ObservableCollection<GridSummaryRow>)GetValue(GroupSummaryRowsProperty); set => SetValue(GroupSummaryRowsProperty, value); }
+        public Style HeaderStyle { get => (Style)GetValue(HeaderStyleProperty); set => SetValue(HeaderStyleProperty, value); }
+        public DataTemplate HeaderTemplate { get => (DataTemplate)GetValue(HeaderTemplateProperty); set => SetValue(HeaderTemplateProperty, value); }
+        public bool HideEmptyGridViewDefinition { get => (bool)GetValue(HideEmptyGridViewDefinitionProperty); set => SetValue(HideEmptyGridViewDefinitionProperty, value); }
+        public NotificationSubscriptionMode NotificationSubscriptionMode { get => (NotificationSubscriptionMode)GetValue(NotificationSubscriptionModeProperty); set => SetValue(NotificationSubscriptionModeProperty, value); }
+        public Style RowStyle { get => (Style)GetValue(RowStyleProperty); set => SetValue(RowStyleProperty, value); }
+        public Brush SelectionBackground { get => (Brush)GetValue(SelectionBackgroundProperty); set => SetValue(SelectionBackgroundProperty, value); }
+        public Brush SelectionForeground { get => (Brush)GetValue(SelectionForegroundProperty); set => SetValue(SelectionForegroundProperty, value); }
+        public Type SourceType { get => (Type)GetValue(SourceTypeProperty); set => SetValue(SourceTypeProperty, value); }
+        public ObservableCollection<GridSummaryRow> TableSummaryRows { get => (ObservableCollection<GridSummaryRow>)GetValue(TableSummaryRowsProperty); set => SetValue(TableSummaryRowsProperty, value); }
+        public Style UnboundRowCellStyle { get => (Style)GetValue(UnboundRowCellStyleProperty); set => SetValue(UnboundRowCellStyleProperty, value); }
+        public Style UnboundRowStyle { get => (Style)GetValue(UnboundRowStyleProperty); set => SetValue(UnboundRowStyleProperty, value); }
+        public UnboundRows UnboundRows { get => (UnboundRows)GetValue(UnboundRowsProperty); set => SetValue(UnboundRowsProperty, value); }
+        public bool UsePLINQ { get => (bool)GetValue(UsePLINQProperty); set => SetValue(UsePLINQProperty, value); }
+        public DetailsViewDefinition DetailsViewDefinition { get => (DetailsViewDefinition)GetValue(DetailsViewDefinitionProperty); set => SetValue(DetailsViewDefinitionProperty, value); }
+        public Print.DataGridPrintSettings PrintSettings { get => (Print.DataGridPrintSettings)GetValue(PrintSettingsProperty); set => SetValue(PrintSettingsProperty, value); }
+
+        public CollectionViewAdv View { get; private set; }
+        public SortComparers SortComparers { get; } = new();
+        public GridCellInfo CurrentCellInfo { get; set; }
+        public SfDataGrid SelectedDetailsViewGrid { get; set; }
+        public IDetailsViewNotifyListener NotifyListener { get; set; }
+        public bool IsListenerSuspended { get; private set; }
+        public IGridSelectionController SelectionController { get; set; }
+        public IDataGridClipboardController ClipboardController { get; set; }
+        public DataGridColumnSizer ColumnSizer { get; set; }
+        public GridColumnResizingController ColumnResizingController { get; set; }
+        public DataGridColumnDragDropController ColumnDragDropController { get; set; }
+        public Serialization.SerializationController SerializationController { get; set; }
+        public AutoScroller AutoScroller { get; set; } = new();
+        public RowGenerator RowGenerator { get; }
+        public GridCellRendererCollection CellRenderers { get; } = new();
+        public ObservableCollection<CoveredCellInfo> CoveredCells { get; } = new();
+
+        public event EventHandler<AddNewRowInitiatingEventArgs> AddNewRowInitiating;
+        public event EventHandler<AutoGeneratingColumnArgs> AutoGeneratingColumn;
+        public event EventHandler<AutoGeneratingRelationsArgs> AutoGeneratingRelations;
+        public event EventHandler<GridCellTappedEventArgs> CellTapped;
+        public event EventHandler<GridCellTappedEventArgs> CellDoubleTapped;
+        public event EventHandler<CurrentCellBeginEditEventArgs> CurrentCellBeginEdit;
+        public event EventHandler<CurrentCellEndEditEventArgs> CurrentCellEndEdit;
+        public event EventHandler<CurrentCellValidatingEventArgs> CurrentCellValidating;
+        public event EventHandler<GridDetailsViewExpandingEventArgs> DetailsViewExpanding;
+        public event EventHandler<DetailsViewLoadingAndUnloadingEventArgs> DetailsViewLoading;
+        public event EventHandler<DetailsViewLoadingAndUnloadingEventArgs> DetailsViewUnloading;
+        public event EventHandler<QueryDetailsViewExpanderStateEventArgs> QueryDetailsViewExpanderState;
+        public event EventHandler<QueryRowHeightEventArgs> QueryRowHeight;
+        public event EventHandler<RowValidatingEventArgs> RowValidating;
+        public event EventHandler<GridSortColumnsChangingEventArgs> SortColumnsChanging;
+        public event EventHandler<GridItemsSourceChangedEventArgs> ItemsSourceChanged;
+        public event EventHandler<ResizingColumnsEventArgs> ResizingColumns;
+
+        protected virtual void OnItemsSourceChanged(object oldValue, object newValue)
+        {
+            View = newValue is IEnumerable e ? new CollectionViewAdv(e) : null;
+            if (View != null)
+            {
+                if (AutoGenerateColumns && (Columns.Count == 0 || AutoGenerateColumnsMode != AutoGenerateColumnsMode.None)) GenerateColumns((IEnumerable)newValue);
+                ApplySort(); ApplyGroups();
+            }
+            ItemsSourceChanged?.Invoke(this, new GridItemsSourceChangedEventArgs(this, oldValue, newValue));
+        }
+        void GenerateColumns(IEnumerable source)
+        {
+            var type = SourceType ?? source.GetType().GetInterfaces().FirstOrDefault(t => t.IsGenericType && t.GetGenericTypeDefinition() == typeof(IEnumerable<>))?.GetGenericArguments()[0]
+                       ?? source.Cast<object>().FirstOrDefault()?.GetType();
+            if (type == null) return;
+            foreach (var p in type.GetProperties().Where(p => p.GetIndexParameters().Length == 0 && Columns[p.Name] == null))
+            {
+                var t = Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType;
+                GridColumn col = t == typeof(bool) ? new GridCheckBoxColumn() : t == typeof(DateTime) || t == typeof(DateTimeOffset) ? new GridDateColumn()
+                    : t.IsPrimitive || t == typeof(decimal) ? new GridNumericColumn() : new GridTextColumn();
+                col.MappingName = p.Name; col.HeaderText = p.Name;
+                var args = new AutoGeneratingColumnArgs(col, this);
+                AutoGeneratingColumn?.Invoke(this, args);
+                if (!args.Cancel) Columns.Add(args.Column);
+            }
+        }
+        void ApplySort()
+        {
+            if (View == null) return;
+            View.PropertyComparers.Clear();
+            foreach (var c in SortComparers.Where(c => c.Comparer != null)) View.PropertyComparers[c.PropertyName] = c.Comparer;
+            View.SortDescriptions.Clear();
+            foreach (var s in SortColumnDescriptions) View.SortDescriptions.Add(new SortDescription(s.ColumnName, s.SortDirection));
+        }
+        void ApplyGroups()
+        {
+            if (View == null) return;
+            View.GroupDescriptions.Clear();
+            foreach (var g in GroupColumnDescriptions) View.GroupDescriptions.Add(g.ColumnName);
+        }
+
+        public void SortColumnsBy(IEnumerable<SortColumnDescription> added, IEnumerable<SortColumnDescription> removed)
+        {
+            var args = new GridSortColumnsChangingEventArgs(this) { AddedItems = added.ToList(), RemovedItems = removed.ToList() };
+            SortColumnsChanging?.Invoke(this, args);
+            if (args.Cancel) return;
+            foreach (var r in args.RemovedItems) SortColumnDescriptions.Remove(r);
+            foreach (var a in args.AddedItems) SortColumnDescriptions.Add(a);
+        }
+        public void RaiseCellValidating(CurrentCellValidatingEventArgs e) => CurrentCellValidating?.Invoke(this, e);
+        public void RaiseRowValidating(RowValidatingEventArgs e) => RowValidating?.Invoke(this, e);
+        public void RaiseCellTapped(GridCellTappedEventArgs e) => CellTapped?.Invoke(this, e);
+        public object AddNewRow()
+        {
+            var args = new AddNewRowInitiatingEventArgs(this);
+            AddNewRowInitiating?.Invoke(this, args);
+            return args.NewObject ?? View?.AddNew();
+        }
+        public void SelectRow(object record) => Select(record);
+        public void SelectRows(int startRowIndex, int endRowIndex) { for (int i = Math.Max(0, startRowIndex); View != null && i <= endRowIndex && i < View.Count; i++) Select(View.Records[i].Data, true); }
+        public void ScrollInView(RowColumnIndex rowColumnIndex) { }
+        public void MoveCurrentCell(RowColumnIndex rowColumnIndex, bool needToClearSelection = true) { if (View != null && rowColumnIndex.RowIndex >= 0 && rowColumnIndex.RowIndex < View.Count) Select(View.Records[rowColumnIndex.RowIndex].Data, !needToClearSelection); }
+        public void BeginEdit(int rowIndex, int columnIndex) { }
+        public void EndEdit() => View?.CommitEdit();
+        public void ExpandAllDetailsView() { }
+        public void CollapseAllDetailsView() { }
+        public void ExpandAllGroup() { foreach (var g in View?.Groups ?? Array.Empty<Group>()) g.IsExpanded = true; }
+        public void CollapseAllGroup() { foreach (var g in View?.Groups ?? Array.Empty<Group>()) g.IsExpanded = false; }
+        public void ClearFilters() { if (View == null) return; View.ColumnPredicates.Clear(); View.RefreshFilter(); }
+        public void ClearFilter(GridColumn column) { if (View == null) return; View.ColumnPredicates.Remove(column.MappingName); View.RefreshFilter(); }
+        public void Refresh() => View?.Refresh();
+        public void InvalidateRowHeight(int rowIndex) { }
+        public void UpdateDataRow(int rowIndex) { }
+        public void SuspendNotifyListener() => IsListenerSuspended = true;
+        public void ResumeNotifyListener() => IsListenerSuspended = false;
+        public override void ClearSelections(bool exceptCurrentRow) => base.ClearSelections(exceptCurrentRow);
+    }
+}
+
+namespace Syncfusion.UI.Xaml.DataGrid.Renderers
+{
+    using Syncfusion.UI.Xaml.DataGrid;
+
+    /// <summary>Draws a cell's display element from its column's value.</summary>
+    public class GridVirtualizingCellRenderer<TDisplay, TEdit> where TDisplay : FrameworkElement where TEdit : FrameworkElement
+    {
+        public SfDataGrid DataGrid { get; set; }
+        public bool HasCurrentCellState { get; protected set; }
+        protected object CurrentCellValue { get; set; }
+        public virtual void OnInitializeDisplayElement(DataColumnBase dataColumn, TDisplay uiElement, object dataContext) => InitializeDisplayElement(dataColumn, uiElement, dataContext);
+        public virtual void InitializeDisplayElement(DataColumnBase dataColumn, TDisplay uiElement, object dataContext)
+        {
+            if (uiElement is TextBlock tb) tb.Text = Convert.ToString(ItemProperty.Get(dataContext, dataColumn?.GridColumn?.MappingName)) ?? "";
+        }
+        public virtual void OnInitializeEditElement(DataColumnBase dataColumn, TEdit uiElement, object dataContext) { }
+        public virtual void SetControlValue(object value) => CurrentCellValue = value;
+        public virtual object GetControlValue() => CurrentCellValue;
+        protected virtual void OnEnteredEditMode(DataColumnBase dataColumn, FrameworkElement currentRendererElement) { }
+        protected virtual void OnEditingComplete(DataColumnBase dataColumn, FrameworkElement currentRendererElement) { }
+    }
+    public class GridCellTextBlockRenderer : GridVirtualizingCellRenderer<TextBlock, TextBlock> { }
+    public class GridCellNumericRenderer : GridVirtualizingCellRenderer<TextBlock, NumberBox> { }
+    public class GridCellTemplateRenderer : GridVirtualizingCellRenderer<ContentControl, ContentControl>
+    {
+        public override void InitializeDisplayElement(DataColumnBase dataColumn, ContentControl uiElement, object dataContext)
+        {
+            uiElement.ContentTemplate = dataColumn?.GridColumn?.CellTemplate;
+            uiElement.Content = dataContext;
+        }
+    }
+}
+
+namespace Syncfusion.UI.Xaml.DataGrid.Print
+{
+    public class DataGridPrintSettings
+    {
+        public bool AllowColumnWidthFitToPrintPage { get; set; } = true;
+        public bool AllowRepeatHeaders { get; set; } = true;
+        public bool AllowPrintByDrawing { get; set; } = true;
+        public Microsoft.UI.Xaml.Thickness PrintPageMargin { get; set; } = new(96);
+        public Windows.Graphics.Printing.PrintOrientation PrintPageOrientation { get; set; }
+        public double PrintPageHeaderHeight { get; set; }
+        public double PrintPageFooterHeight { get; set; }
+        public Microsoft.UI.Xaml.DataTemplate PrintPageHeaderTemplate { get; set; }
+        public Microsoft.UI.Xaml.DataTemplate PrintPageFooterTemplate { get; set; }
+        public bool CanPrintStackedHeaders { get; set; }
+    }
+}
+
+namespace Syncfusion.UI.Xaml.DataGrid.Serialization
+{
+    /// <summary>Serializes the grid's columns and descriptions.</summary>
+    public class SerializationController { public SerializationController(SfDataGrid grid) => DataGrid = grid; public SfDataGrid DataGrid { get; } }
+}

@@ -1,0 +1,130 @@
+// Stand-in for the Excel export of Syncfusion's WinUI grids (Syncfusion.UI.Xaml.DataGrid.Export and the
+// TreeGrid converter that part 010's extensions call): writes header, stacked headers, records and table summaries
+// into an XlsIO worksheet, calling the caller's cell handler for each cell so it can set values and styles.
+using Syncfusion.UI.Xaml.Data;
+using Syncfusion.UI.Xaml.Grids;
+using Syncfusion.XlsIO;
+
+namespace Syncfusion.XlsIO
+{
+    /// <summary>How cell values go to Excel: the raw value or the displayed text.</summary>
+    public enum ExportMode { Value, Text }
+}
+
+namespace Syncfusion.UI.Xaml.DataGrid.Export
+{
+    public enum ExportCellType { HeaderCell, RecordCell, GroupCaptionCell, CaptionSummaryCell, GroupSummaryCell, TableSummaryCell, StackedHeaderCell, UnboundRowCell, SummaryCell = TableSummaryCell }
+
+    public delegate void DataGridCellExcelExport(object sender, DataGridCellExcelExportOptions e);
+    public delegate void DataGridExcelExport(object sender, DataGridExcelExportStartOptions e);
+
+    public class DataGridExcelExportStartOptions : GridHandledEventArgs
+    {
+        public DataGridExcelExportStartOptions(IWorksheet worksheet, ExportCellType cellType, IStyle style, object grid) : base(grid) { Worksheet = worksheet; CellType = cellType; Style = style; }
+        public IWorksheet Worksheet { get; set; }
+        public ExportCellType CellType { get; }
+        public IStyle Style { get; }
+    }
+
+    public sealed class DataGridCellExcelExportOptions : GridHandledEventArgs
+    {
+        public DataGridCellExcelExportOptions(object grid) : base(grid) { }
+        public ExportCellType CellType { get; internal set; }
+        public IRange Range { get; set; }
+        public object CellValue { get; internal set; }
+        public object NodeEntry { get; internal set; }
+        public string ColumnName { get; internal set; }
+        public ExportMode ExportMode { get; set; }
+        public GridViewDefinition GridViewDefinition { get; internal set; }
+    }
+
+    public class DataGridExcelExportOptions
+    {
+        public ExportMode ExportMode { get; set; } = ExportMode.Value;
+        public ExcelVersion ExcelVersion { get; set; } = ExcelVersion.Excel2010;
+        public DataGridCellExcelExport CellsExportHandler { get; set; }
+        public DataGridExcelExport ExportingEventHandler { get; set; }
+        public bool ShowOutlines { get; set; } = true;
+        public bool CanExportColumnWidth { get; set; } = true;
+        public bool CanExportStackedHeaders { get; set; }
+        public bool CanExportMergedCells { get; set; }
+        public bool ExportAllPages { get; set; }
+        public bool ExportGroups { get; set; } = true;
+        public bool ExportTableSummary { get; set; } = true;
+        public bool ExportDetailsView { get; set; } = true;
+        public double DefaultColumnWidth { get; set; } = 120;
+        public int StartColumnIndex { get; set; } = 1;
+        public int StartRowIndex { get; set; } = 1;
+        public List<string> ExcludedColumns { get; set; } = new();
+        public List<string> Columns { get; set; } = new();
+    }
+
+    public static class DataGridExcelExportExtensions
+    {
+        public static ExcelEngine ExportToExcel(this SfDataGrid grid, ICollectionViewAdv view, DataGridExcelExportOptions options)
+        {
+            var engine = new ExcelEngine();
+            engine.Excel.DefaultVersion = options.ExcelVersion;
+            var book = engine.Excel.Workbooks.Create(1);
+            ExportToExcel(grid, view, options, book.Worksheets[0]);
+            return engine;
+        }
+        public static ExcelEngine ExportToExcel(this SfDataGrid grid, DataGridExcelExportOptions options) => grid.ExportToExcel(grid.View, options);
+
+        /// <summary>Writes the view into <paramref name="sheet"/> from the options' start cell.</summary>
+        public static void ExportToExcel(this SfDataGrid grid, ICollectionViewAdv view, DataGridExcelExportOptions options, IWorksheet sheet)
+        {
+            var cols = grid.Columns.Where(c => !c.IsHidden && !options.ExcludedColumns.Contains(c.MappingName) && (options.Columns.Count == 0 || options.Columns.Contains(c.MappingName))).ToList();
+            int row = options.StartRowIndex;
+            void Cell(int r, int c, object value, ExportCellType type, string column, object node)
+            {
+                var e = new DataGridCellExcelExportOptions(grid) { CellType = type, Range = sheet.Range[r, c], CellValue = value, NodeEntry = node, ColumnName = column, ExportMode = options.ExportMode };
+                options.CellsExportHandler?.Invoke(grid, e);
+                if (e.Handled) return;
+                e.Range.Value2 = value is null or string or bool or DateTime || value is IConvertible && value.GetType().IsPrimitive || value is decimal ? value : value.ToString();
+            }
+            if (options.CanExportStackedHeaders)
+                foreach (var sh in grid.StackedHeaderRows)
+                {
+                    foreach (var sc in sh.StackedColumns)
+                    {
+                        var children = (sc.ChildColumns ?? "").Split(',', StringSplitOptions.TrimEntries | StringSplitOptions.RemoveEmptyEntries);
+                        var first = cols.FindIndex(c => children.Contains(c.MappingName));
+                        if (first >= 0) Cell(row, options.StartColumnIndex + first, sc.HeaderText, ExportCellType.StackedHeaderCell, sc.MappingName, null);
+                    }
+                    row++;
+                }
+            for (int i = 0; i < cols.Count; i++)
+            {
+                Cell(row, options.StartColumnIndex + i, cols[i].HeaderText ?? cols[i].MappingName, ExportCellType.HeaderCell, cols[i].MappingName, null);
+                if (options.CanExportColumnWidth) sheet.SetColumnWidth(options.StartColumnIndex + i, (double.IsNaN(cols[i].Width) ? options.DefaultColumnWidth : cols[i].Width) / 7);
+            }
+            row++;
+            foreach (var rec in (IEnumerable<RecordEntry>)view?.Records ?? Array.Empty<RecordEntry>())
+            {
+                for (int i = 0; i < cols.Count; i++)
+                {
+                    var value = ItemProperty.Get(rec.Data, cols[i].MappingName);
+                    Cell(row, options.StartColumnIndex + i, options.ExportMode == ExportMode.Text ? Convert.ToString(value) : value, ExportCellType.RecordCell, cols[i].MappingName, rec);
+                }
+                row++;
+            }
+            if (options.ExportTableSummary && view is CollectionViewAdv cv)
+                foreach (var sr in grid.TableSummaryRows)
+                {
+                    foreach (var sc in sr.SummaryColumns)
+                    {
+                        var i = cols.FindIndex(c => c.MappingName == sc.MappingName);
+                        if (i < 0) continue;
+                        var v = cv.ComputeSummary(sc);
+                        var text = string.IsNullOrEmpty(sc.Format) ? Convert.ToString(v) : FormatSummary(sc.Format, v);
+                        Cell(row, options.StartColumnIndex + i, text, ExportCellType.TableSummaryCell, sc.MappingName, sr);
+                    }
+                    row++;
+                }
+        }
+        /// <summary>Fills a summary format such as "{Sum:c}" or "Total {Count}" with the value.</summary>
+        internal static string FormatSummary(string format, object value) =>
+            System.Text.RegularExpressions.Regex.Replace(format, @"\{(\w+)(:[^}]*)?\}", m => string.Format("{0" + m.Groups[2].Value + "}", value));
+    }
+}

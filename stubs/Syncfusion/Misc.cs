@@ -1,0 +1,129 @@
+// Stand-ins for the smaller Syncfusion WinUI pieces callers use: licensing, core converter and notification base,
+// editor enums, barcode controls, the data pager, and the PDF document type (page removal through PDFsharp).
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+using Microsoft.UI.Xaml;
+using Microsoft.UI.Xaml.Controls;
+using Microsoft.UI.Xaml.Data;
+using Syncfusion.UI.Xaml.Grids;
+
+namespace Syncfusion.Licensing
+{
+    /// <summary>Keeps the licence key it is given. It validates nothing and grants nothing.</summary>
+    public static class SyncfusionLicenseProvider
+    {
+        public static string LicenseKey { get; private set; }
+        public static void RegisterLicense(string licenseKey) => LicenseKey = licenseKey;
+    }
+}
+
+namespace Syncfusion.UI.Xaml.Core
+{
+    /// <summary>Maps a number to TrueValue / FalseValue by comparing it with GreaterThan and LessThan
+    /// (both must hold when both are set); NullValue for null or non-numbers.</summary>
+    public class DoubleToObjectConverter : DependencyObject, IValueConverter
+    {
+        public object TrueValue { get; set; }
+        public object FalseValue { get; set; }
+        public object NullValue { get; set; }
+        public double? GreaterThan { get; set; }
+        public double? LessThan { get; set; }
+        public object Convert(object value, Type targetType, object parameter, string language)
+        {
+            if (value == null || !double.TryParse(System.Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture), System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out var d))
+                return NullValue;
+            bool ok = (GreaterThan == null || d > GreaterThan) && (LessThan == null || d < LessThan);
+            return ok ? TrueValue : FalseValue;
+        }
+        public object ConvertBack(object value, Type targetType, object parameter, string language) => throw new NotSupportedException();
+    }
+
+    public class NotificationObject : INotifyPropertyChanged
+    {
+        public event PropertyChangedEventHandler PropertyChanged;
+        protected void RaisePropertyChanged([CallerMemberName] string propertyName = null) => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+    }
+}
+
+namespace Syncfusion.UI.Xaml.Editors
+{
+    public enum NumberBoxUpDownPlacementMode { Hidden, Inline, InlineVertical }
+    public enum DateTimeEditMode { Mask, Normal, None }
+}
+
+namespace Syncfusion.UI.Xaml.Barcode
+{
+    /// <summary>Plain barcode control: holds the value and symbology; draws nothing of its own.</summary>
+    public class SfBarcode : Control
+    {
+        public static readonly DependencyProperty ValueProperty = Dp.Reg<SfBarcode, string>(nameof(Value));
+        public static readonly DependencyProperty SymbologyProperty = Dp.Reg<SfBarcode, object>(nameof(Symbology));
+        public static readonly DependencyProperty ShowValueProperty = Dp.Reg<SfBarcode, bool>(nameof(ShowValue), true);
+        public string Value { get => (string)GetValue(ValueProperty); set => SetValue(ValueProperty, value); }
+        public object Symbology { get => GetValue(SymbologyProperty); set => SetValue(SymbologyProperty, value); }
+        public bool ShowValue { get => (bool)GetValue(ShowValueProperty); set => SetValue(ShowValueProperty, value); }
+    }
+    /// <summary>QR code symbology settings.</summary>
+    public class QRBarcode : DependencyObject
+    {
+        public int ModuleSize { get; set; } = 2;
+    }
+}
+
+namespace Syncfusion.UI.Xaml.Controls.DataPager
+{
+    public class PageIndexChangedEventArgs : EventArgs { public int OldPageIndex { get; set; } public int NewPageIndex { get; set; } }
+    public class PageIndexChangingEventArgs : CancelEventArgs { public int OldPageIndex { get; set; } public int NewPageIndex { get; set; } }
+    public class OnDemandLoadingEventArgs : EventArgs { public int StartIndex { get; set; } public int PageSize { get; set; } }
+
+    /// <summary>Plain pager: page index, count and size, raising the page events when the index moves.</summary>
+    public class SfDataPager : Control
+    {
+        public static readonly DependencyProperty PageSizeProperty = Dp.Reg<SfDataPager, int>(nameof(PageSize), 10);
+        public static readonly DependencyProperty PageCountProperty = Dp.Reg<SfDataPager, int>(nameof(PageCount));
+        public static readonly DependencyProperty PageIndexProperty = Dp.Reg<SfDataPager, int>(nameof(PageIndex), 0, (d, e) => ((SfDataPager)d).OnPageIndex((int)e.OldValue, (int)e.NewValue));
+        public static readonly DependencyProperty SourceProperty = Dp.Reg<SfDataPager, object>(nameof(Source));
+        public static readonly DependencyProperty UseOnDemandPagingProperty = Dp.Reg<SfDataPager, bool>(nameof(UseOnDemandPaging));
+        public static readonly DependencyProperty NumericButtonCountProperty = Dp.Reg<SfDataPager, int>(nameof(NumericButtonCount), 5);
+        public int PageSize { get => (int)GetValue(PageSizeProperty); set => SetValue(PageSizeProperty, value); }
+        public int PageCount { get => (int)GetValue(PageCountProperty); set => SetValue(PageCountProperty, value); }
+        public int PageIndex { get => (int)GetValue(PageIndexProperty); set => SetValue(PageIndexProperty, value); }
+        public object Source { get => GetValue(SourceProperty); set => SetValue(SourceProperty, value); }
+        public bool UseOnDemandPaging { get => (bool)GetValue(UseOnDemandPagingProperty); set => SetValue(UseOnDemandPagingProperty, value); }
+        public int NumericButtonCount { get => (int)GetValue(NumericButtonCountProperty); set => SetValue(NumericButtonCountProperty, value); }
+        public event EventHandler<PageIndexChangedEventArgs> PageIndexChanged;
+        public event EventHandler<OnDemandLoadingEventArgs> OnDemandLoading;
+        void OnPageIndex(int oldIndex, int newIndex)
+        {
+            if (UseOnDemandPaging) OnDemandLoading?.Invoke(this, new OnDemandLoadingEventArgs { StartIndex = newIndex * PageSize, PageSize = PageSize });
+            PageIndexChanged?.Invoke(this, new PageIndexChangedEventArgs { OldPageIndex = oldIndex, NewPageIndex = newIndex });
+        }
+        public void MoveToPage(int pageIndex) => PageIndex = Math.Clamp(pageIndex, 0, Math.Max(0, PageCount - 1));
+        public void MoveToNextPage() => MoveToPage(PageIndex + 1);
+        public void MoveToPreviousPage() => MoveToPage(PageIndex - 1);
+        public void MoveToFirstPage() => MoveToPage(0);
+        public void MoveToLastPage() => MoveToPage(PageCount - 1);
+    }
+}
+
+namespace Syncfusion.Pdf.Parsing
+{
+    /// <summary>A PDF opened from bytes or a stream; pages can be removed and the result saved (through PDFsharp).</summary>
+    public class PdfLoadedDocument : IDisposable
+    {
+        readonly PdfSharp.Pdf.PdfDocument doc;
+        public PdfLoadedDocument(byte[] file) : this(new MemoryStream(file ?? Array.Empty<byte>())) { }
+        public PdfLoadedDocument(Stream file) { doc = PdfSharp.Pdf.IO.PdfReader.Open(file, PdfSharp.Pdf.IO.PdfDocumentOpenMode.Modify); Pages = new PdfLoadedPageCollection(doc); }
+        public PdfLoadedPageCollection Pages { get; }
+        public void Save(Stream stream) => doc.Save(stream, false);
+        public void Close(bool completely = true) => doc.Close();
+        public void Dispose() => doc.Dispose();
+    }
+    public class PdfLoadedPageCollection
+    {
+        readonly PdfSharp.Pdf.PdfDocument doc;
+        internal PdfLoadedPageCollection(PdfSharp.Pdf.PdfDocument doc) => this.doc = doc;
+        public int Count => doc.PageCount;
+        public void RemoveAt(int index) => doc.Pages.RemoveAt(index);
+    }
+}
