@@ -105,11 +105,6 @@ namespace Syncfusion.UI.Xaml.Data
     public class RecordPropertyChangedEventArgs : PropertyChangedEventArgs { public RecordPropertyChangedEventArgs(object record, string name) : base(name) => Record = record; public object Record { get; } }
     public delegate void RecordPropertyChangedHandler(object sender, PropertyChangedEventArgs e);
 
-    public class NodeCheckStateChangedEventArgs : EventArgs
-    {
-        public NodeCheckStateChangedEventArgs(object node) => Node = node;
-        public object Node { get; }
-    }
 
     public interface IEditableCollectionView
     {

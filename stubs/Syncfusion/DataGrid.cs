@@ -169,11 +169,6 @@ namespace Syncfusion.UI.Xaml.DataGrid
             });
     }
 
-    public class ExpandoValueNotifier : INotifyPropertyChanged
-    {
-        public event PropertyChangedEventHandler PropertyChanged;
-        public void Notify(string name) => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(name));
-    }
 
     // ---- rows, cells and their data ----
     public class DataColumnBase
@@ -282,27 +277,71 @@ namespace Syncfusion.UI.Xaml.DataGrid
     }
 
     // ---- controllers ----
-    public interface IGridSelectionController { void ClearSelections(bool exceptCurrentRow); }
+    /// <summary>Tracks the current cell and ends its edit.</summary>
+    public class CurrentCellManager
+    {
+        readonly SfDataGrid grid;
+        public CurrentCellManager(SfDataGrid grid) => this.grid = grid;
+        public DataColumnBase CurrentCell { get; set; } = new();
+        public RowColumnIndex CurrentRowColumnIndex { get; set; } = RowColumnIndex.Empty;
+        public bool EndEdit(bool canCommit = true) { if (canCommit) grid.View?.CommitEdit(); else grid.View?.CancelEdit(); CurrentCell.IsEditing = false; return true; }
+        public bool BeginEdit() { CurrentCell.IsEditing = true; return true; }
+    }
+    public interface IGridSelectionController { CurrentCellManager CurrentCellManager { get; } void ClearSelections(bool exceptCurrentRow); }
     public class GridSelectionController : IGridSelectionController
     {
-        public GridSelectionController(SfDataGrid grid) => DataGrid = grid;
+        public GridSelectionController(SfDataGrid grid) { DataGrid = grid; CurrentCellManager = new CurrentCellManager(grid); }
         public SfDataGrid DataGrid { get; }
+        public CurrentCellManager CurrentCellManager { get; }
         public virtual void ClearSelections(bool exceptCurrentRow) => DataGrid.ClearSelections(exceptCurrentRow);
+        /// <summary>Commits the item being added through the add-new row.</summary>
+        protected virtual void CommitAddNew(bool changeState = true) => DataGrid.View?.CommitNew();
+    }
+    /// <summary>Options for <see cref="DataGridColumnSizer.GetAutoRowHeight"/>.</summary>
+    public class GridRowSizingOptions
+    {
+        public List<string> ExcludeColumns { get; set; } = new();
+        public bool CanExcludeHiddenColumns { get; set; }
+        public AutoFitRange AutoFitMode { get; set; }
     }
     public class AutoScroller { public bool AutoScrolling { get; set; } public double InsideScrollMargin { get; set; } }
-    public class DataGridColumnSizer : DataGridRowColumnSizer<SfDataGrid> { public DataGridColumnSizer() { } public DataGridColumnSizer(SfDataGrid g) : base(g) { } }
+    public class DataGridColumnSizer : DataGridRowColumnSizer<SfDataGrid>
+    {
+        public DataGridColumnSizer() { }
+        public DataGridColumnSizer(SfDataGrid g) : base(g) { }
+        /// <summary>Gives the height a row needs for its text: lines of the tallest non-excluded cell times the
+        /// row height. False when the row is not a record or needs no more than the default height.</summary>
+        public bool GetAutoRowHeight(int rowIndex, GridRowSizingOptions options, out double autoHeight, bool canExcludeHeader = false)
+        {
+            autoHeight = double.NaN;
+            var view = Grid?.View;
+            var rec = view != null && rowIndex >= 1 && rowIndex <= view.Count ? view.Records[rowIndex - 1].Data : null;
+            if (rec == null) return false;
+            int lines = Grid.Columns.Where(c => !(options?.ExcludeColumns?.Contains(c.MappingName) ?? false) && !(options?.CanExcludeHiddenColumns == true && c.IsHidden))
+                .Select(c => (Convert.ToString(ItemProperty.Get(rec, c.MappingName)) ?? "").Split('\n').Length).DefaultIfEmpty(1).Max();
+            if (lines <= 1) return false;
+            autoHeight = lines * Grid.RowHeight * 0.75;
+            return true;
+        }
+    }
     public class GridColumnResizingController { public GridColumnResizingController(SfDataGrid g) => DataGrid = g; public SfDataGrid DataGrid { get; } }
     public class DataGridColumnDragDropController { public DataGridColumnDragDropController(SfDataGrid g) => DataGrid = g; public SfDataGrid DataGrid { get; } }
-    public interface IDataGridClipboardController { void Copy(); void Paste(); void Cut(); }
+    public interface IDataGridClipboardController { void Copy(); void Paste(); void Cut(); void CopyRowsToClipboard(int startRecordIndex, int endRecordIndex); }
     /// <summary>Copies the selected records as tab-separated text of the visible columns.</summary>
     public class DataGridClipboardController : IDataGridClipboardController
     {
         public DataGridClipboardController(SfDataGrid g) => DataGrid = g;
         public SfDataGrid DataGrid { get; }
-        public virtual void Copy()
+        public virtual void Copy() => CopyToClipboard(DataGrid.SelectedItems);
+        /// <summary>Copies the view records from start to end (record indexes, inclusive).</summary>
+        public virtual void CopyRowsToClipboard(int startRecordIndex, int endRecordIndex) =>
+            CopyToClipboard(DataGrid.View?.Records.Skip(startRecordIndex).Take(endRecordIndex - startRecordIndex + 1).Select(r => r.Data) ?? Enumerable.Empty<object>());
+        void CopyToClipboard(IEnumerable<object> rows)
         {
             var cols = DataGrid.Columns.Where(c => !c.IsHidden).ToList();
-            var text = string.Join("\r\n", DataGrid.SelectedItems.Select(r => string.Join("\t", cols.Select(c => ItemProperty.Get(r, c.MappingName)))));
+            var lines = rows.Select(r => string.Join("\t", cols.Select(c => ItemProperty.Get(r, c.MappingName))));
+            if (DataGrid.CopyOption.HasFlag(GridCopyOptions.IncludeHeaders)) lines = lines.Prepend(string.Join("\t", cols.Select(c => c.HeaderText ?? c.MappingName)));
+            var text = string.Join("\r\n", lines);
             var package = new Windows.ApplicationModel.DataTransfer.DataPackage();
             package.SetText(text);
             Windows.ApplicationModel.DataTransfer.Clipboard.SetContent(package);
@@ -352,7 +391,14 @@ namespace Syncfusion.UI.Xaml.DataGrid
         public IList<SortColumnDescription> RemovedItems { get; set; } = new List<SortColumnDescription>();
         public System.Collections.Specialized.NotifyCollectionChangedAction Action { get; set; }
     }
-    public class GridItemsSourceChangedEventArgs : GridHandledEventArgs { public GridItemsSourceChangedEventArgs(object s, object oldItemsSource, object newItemsSource) : base(s) { OldItemsSource = oldItemsSource; NewItemsSource = newItemsSource; } public object OldItemsSource { get; } public object NewItemsSource { get; } }
+    public class GridItemsSourceChangedEventArgs : GridHandledEventArgs
+    {
+        public GridItemsSourceChangedEventArgs(object s, object oldItemsSource, object newItemsSource, ICollectionViewAdv oldView, ICollectionViewAdv newView) : base(s) { OldItemsSource = oldItemsSource; NewItemsSource = newItemsSource; OldView = oldView; NewView = newView; }
+        public object OldItemsSource { get; }
+        public object NewItemsSource { get; }
+        public ICollectionViewAdv OldView { get; }
+        public ICollectionViewAdv NewView { get; }
+    }
     public class ResizingColumnsEventArgs : GridCancelEventArgs { public ResizingColumnsEventArgs(object s) : base(s) { } public int ColumnIndex { get; set; } public double Width { get; set; } }
 
     /// <summary>The data grid: shows <see cref="ItemsSource"/> through <see cref="View"/>, which sorts by
@@ -457,6 +503,12 @@ namespace Syncfusion.UI.Xaml.DataGrid
         public bool UsePLINQ { get => (bool)GetValue(UsePLINQProperty); set => SetValue(UsePLINQProperty, value); }
         public DetailsViewDefinition DetailsViewDefinition { get => (DetailsViewDefinition)GetValue(DetailsViewDefinitionProperty); set => SetValue(DetailsViewDefinitionProperty, value); }
         public Print.DataGridPrintSettings PrintSettings { get => (Print.DataGridPrintSettings)GetValue(PrintSettingsProperty); set => SetValue(PrintSettingsProperty, value); }
+        public Style CaptionSummaryCellStyle { get; set; }
+        public Style GroupSummaryCellStyle { get; set; }
+        public Style DetailsViewDataGridStyle { get; set; }
+        public bool ShowDetailsViewIndentCell { get; set; } = true;
+        public double ExpanderColumnWidth { get; set; } = 24;
+        public bool IsDynamicItemsSource { get; set; }
 
         public CollectionViewAdv View { get; private set; }
         public SortComparers SortComparers { get; } = new();
@@ -495,13 +547,14 @@ namespace Syncfusion.UI.Xaml.DataGrid
 
         protected virtual void OnItemsSourceChanged(object oldValue, object newValue)
         {
+            var oldView = View;
             View = newValue is IEnumerable e ? new CollectionViewAdv(e) : null;
             if (View != null)
             {
                 if (AutoGenerateColumns && (Columns.Count == 0 || AutoGenerateColumnsMode != AutoGenerateColumnsMode.None)) GenerateColumns((IEnumerable)newValue);
                 ApplySort(); ApplyGroups();
             }
-            ItemsSourceChanged?.Invoke(this, new GridItemsSourceChangedEventArgs(this, oldValue, newValue));
+            ItemsSourceChanged?.Invoke(this, new GridItemsSourceChangedEventArgs(this, oldValue, newValue, oldView, View));
         }
         void GenerateColumns(IEnumerable source)
         {
@@ -569,6 +622,10 @@ namespace Syncfusion.UI.Xaml.DataGrid
         public void SuspendNotifyListener() => IsListenerSuspended = true;
         public void ResumeNotifyListener() => IsListenerSuspended = false;
         public override void ClearSelections(bool exceptCurrentRow) => base.ClearSelections(exceptCurrentRow);
+        /// <summary>Printing needs a print surface this stand-in does not have: it does nothing.</summary>
+        public void Print() { }
+        public void Dispose() { Dispose(true); GC.SuppressFinalize(this); }
+        protected virtual void Dispose(bool isDisposing) { if (isDisposing) { View = null; SelectedItems.Clear(); } }
     }
 }
 
@@ -613,7 +670,7 @@ namespace Syncfusion.UI.Xaml.DataGrid.Print
         public bool AllowRepeatHeaders { get; set; } = true;
         public bool AllowPrintByDrawing { get; set; } = true;
         public Microsoft.UI.Xaml.Thickness PrintPageMargin { get; set; } = new(96);
-        public Windows.Graphics.Printing.PrintOrientation PrintPageOrientation { get; set; }
+        public Windows.Graphics.Printing.PrintOrientation Orientation { get; set; }
         public double PrintPageHeaderHeight { get; set; }
         public double PrintPageFooterHeight { get; set; }
         public Microsoft.UI.Xaml.DataTemplate PrintPageHeaderTemplate { get; set; }

@@ -367,6 +367,15 @@ namespace Syncfusion.UI.Xaml.Grids
     }
 }
 
+namespace Syncfusion.UI.Xaml.Grid
+{
+    /// <summary>The selection-changed event data under the namespace the older grid used.</summary>
+    public class GridSelectionChangedEventArgs : Syncfusion.UI.Xaml.Grids.GridSelectionChangedEventArgs
+    {
+        public GridSelectionChangedEventArgs(object originalSource) : base(originalSource) { }
+    }
+}
+
 namespace Syncfusion.UI.Xaml.Grids.ScrollAxis
 {
     /// <summary>A row and column position in a grid.</summary>

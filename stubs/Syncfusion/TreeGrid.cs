@@ -21,7 +21,7 @@ namespace Syncfusion.UI.Xaml.TreeGrid
     public enum RecursiveCheckingMode { Default, ParentNodesOnly, ChildNodesOnly, Both }
     public enum RowIndentMode { Default, Level }
     [Flags] public enum SelfRelationUpdateModes { None = 0, MoveOnPropertyChange = 1, MultipleRootNodes = 2, MoveOnEdit = 4 }
-    public enum TreeGridRowDropPosition { None, InFront, Behind, Inside, Flow, DropItems, Default = None }
+    public enum TreeGridRowDropPosition { None, InFront, Behind, Inside, Flow, DropItems, Before = InFront, After = Behind, Default = None }
 
     /// <summary>A node of the tree: wraps one item and its child nodes.</summary>
     public class TreeNode : INotifyPropertyChanged
@@ -37,6 +37,14 @@ namespace Syncfusion.UI.Xaml.TreeGrid
         public bool IsExpanded { get => expanded; set { expanded = value; Changed(nameof(IsExpanded)); } }
         public bool? IsChecked { get => isChecked; set { isChecked = value; Changed(nameof(IsChecked)); } }
         public bool IsDirty { get; set; }
+        /// <summary>Sets the check state, and with <paramref name="updateChildren"/> the same state on every descendant.</summary>
+        public void SetCheckedState(bool? value, bool validate = true, bool updateChildren = false)
+        {
+            IsChecked = value;
+            if (updateChildren) foreach (var c in ChildNodes) c.SetCheckedState(value, validate, true);
+        }
+        /// <summary>Children come from the item's child collection when the view builds the node, so there is nothing more to load.</summary>
+        public void PopulateChildNodes() { }
         public event PropertyChangedEventHandler PropertyChanged;
         void Changed(string n) => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(n));
     }
@@ -321,6 +329,11 @@ namespace Syncfusion.UI.Xaml.TreeGrid
             RowDropped?.Invoke(this, new TreeGridRowDroppedEventArgs(this) { DraggingNodes = new(nodes), TargetNode = target, DropPosition = position });
             return true;
         }
+    }
+    public class NodeCheckStateChangedEventArgs : EventArgs
+    {
+        public NodeCheckStateChangedEventArgs(TreeNode node) => Node = node;
+        public TreeNode Node { get; }
     }
     public class GridItemsSourceChangedEventArgsTree : GridHandledEventArgs { public GridItemsSourceChangedEventArgsTree(object s) : base(s) { } }
 }
