@@ -284,24 +284,6 @@ namespace Syncfusion.UI.Xaml.Data
     }
 }
 
-namespace Syncfusion.Data
-{
-    /// <summary>Summary aggregate that sums double values of a column.</summary>
-    public class DoubleAggregate : Syncfusion.UI.Xaml.Data.ISummaryAggregate
-    {
-        public double Sum { get; set; }
-        public double Average { get; set; }
-        public double Count { get; set; }
-        public double Max { get; set; }
-        public double Min { get; set; }
-        public Action<IEnumerable, string, PropertyDescriptor> CalculateAggregateFunc() => (items, property, pd) =>
-        {
-            var v = items.Cast<object>().Select(i => Convert.ToDouble(Syncfusion.UI.Xaml.Grids.ItemProperty.Get(i, property) ?? 0d)).ToList();
-            Count = v.Count; Sum = v.Sum(); Average = v.Count > 0 ? v.Average() : 0; Max = v.DefaultIfEmpty().Max(); Min = v.DefaultIfEmpty().Min();
-        };
-    }
-}
-
 namespace Syncfusion.Data.Extensions
 {
     /// <summary>Helpers over items and views that the data layer offers.</summary>

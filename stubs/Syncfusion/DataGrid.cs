@@ -605,6 +605,8 @@ namespace Syncfusion.UI.Xaml.DataGrid
             return args.NewObject ?? View?.AddNew();
         }
         public void SelectRow(object record) => Select(record);
+        /// <summary>Selects the record's row and makes <paramref name="column"/> the current column.</summary>
+        public void SelectCell(object record, GridColumn column, bool needToClearSelection = true) { CurrentColumn = column; CurrentItem = record; Select(record, !needToClearSelection); }
         public void SelectRows(int startRowIndex, int endRowIndex) { for (int i = Math.Max(0, startRowIndex); View != null && i <= endRowIndex && i < View.Count; i++) Select(View.Records[i].Data, true); }
         public void ScrollInView(RowColumnIndex rowColumnIndex) { }
         public void MoveCurrentCell(RowColumnIndex rowColumnIndex, bool needToClearSelection = true) { if (View != null && rowColumnIndex.RowIndex >= 0 && rowColumnIndex.RowIndex < View.Count) Select(View.Records[rowColumnIndex.RowIndex].Data, !needToClearSelection); }

@@ -137,7 +137,7 @@ namespace Syncfusion.UI.Xaml.TreeGrid
         public TreeGridColumn this[string mappingName] => this.FirstOrDefault(c => c.MappingName == mappingName);
     }
 
-    public class TreeDataColumn { public TreeGridColumn TreeGridColumn { get; set; } public int ColumnIndex { get; set; } public FrameworkElement ColumnElement { get; set; } }
+    public class TreeDataColumn { public TreeGridColumn TreeGridColumn { get; set; } public SfTreeGrid TreeGrid => TreeGridColumn?.TreeGrid; public int ColumnIndex { get; set; } public FrameworkElement ColumnElement { get; set; } }
     public class TreeDataRowBase
     {
         public int RowIndex { get; set; }

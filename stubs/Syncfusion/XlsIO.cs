@@ -332,6 +332,45 @@ namespace Syncfusion.XlsIO
             return sheet;
         }
 
+        static Color Rgb(string hex) => hex is { Length: 8 } ? Color.FromArgb(Convert.ToInt32(hex[..2], 16), Convert.ToInt32(hex[2..4], 16), Convert.ToInt32(hex[4..6], 16), Convert.ToInt32(hex[6..], 16)) : default;
+
+        /// <summary>Reads the cell formats back into styles: font, solid fill, alignment and number format.</summary>
+        static List<Style> ReadStyles(X.Stylesheet sheet)
+        {
+            var list = new List<Style>();
+            if (sheet?.CellFormats == null) return list;
+            var fonts = sheet.Fonts?.Elements<X.Font>().ToList() ?? new();
+            var fills = sheet.Fills?.Elements<X.Fill>().ToList() ?? new();
+            var formats = sheet.NumberingFormats?.Elements<X.NumberingFormat>().ToDictionary(f => f.NumberFormatId.Value, f => f.FormatCode.Value) ?? new();
+            foreach (var cf in sheet.CellFormats.Elements<X.CellFormat>())
+            {
+                var s = new Style("");
+                var f = (Font)s.Font;
+                if (cf.FontId != null && cf.FontId.Value < fonts.Count)
+                {
+                    var xf = fonts[(int)cf.FontId.Value];
+                    f.Bold = xf.Bold != null; f.Italic = xf.Italic != null; f.Underline = xf.Underline != null;
+                    if (xf.FontSize?.Val != null) f.Size = xf.FontSize.Val;
+                    if (xf.FontName?.Val != null) f.FontName = xf.FontName.Val;
+                    if (xf.Color?.Rgb != null) f.RGBColor = Rgb(xf.Color.Rgb);
+                }
+                if (cf.FillId != null && cf.FillId.Value < fills.Count && fills[(int)cf.FillId.Value].PatternFill is { PatternType.Value: var pt } pf && pt == X.PatternValues.Solid && pf.ForegroundColor?.Rgb != null)
+                    s.Color = Rgb(pf.ForegroundColor.Rgb);
+                if (cf.NumberFormatId != null && formats.TryGetValue(cf.NumberFormatId.Value, out var code)) s.NumberFormat = code;
+                if (cf.Alignment is { } al)
+                {
+                    s.WrapText = al.WrapText?.Value == true;
+                    s.IndentLevel = (int)(al.Indent?.Value ?? 0);
+                    var h = al.Horizontal?.Value;
+                    s.HorizontalAlignment = h == X.HorizontalAlignmentValues.Left ? ExcelHAlign.HAlignLeft : h == X.HorizontalAlignmentValues.Center ? ExcelHAlign.HAlignCenter
+                        : h == X.HorizontalAlignmentValues.Right ? ExcelHAlign.HAlignRight : h == X.HorizontalAlignmentValues.Fill ? ExcelHAlign.HAlignFill
+                        : h == X.HorizontalAlignmentValues.Justify ? ExcelHAlign.HAlignJustify : ExcelHAlign.HAlignGeneral;
+                }
+                list.Add(s);
+            }
+            return list;
+        }
+
         /// <summary>Reads the sheets and cell values of an .xlsx (numbers, booleans, shared and inline text).</summary>
         internal static Workbook Read(Stream stream, ExcelVersion version)
         {
@@ -343,6 +382,7 @@ namespace Syncfusion.XlsIO
             using var doc = SpreadsheetDocument.Open(mem, false);
             var wb = doc.WorkbookPart;
             var shared = wb.SharedStringTablePart?.SharedStringTable.Elements<X.SharedStringItem>().Select(i => i.InnerText).ToList() ?? new();
+            var xstyles = ReadStyles(wb.WorkbookStylesPart?.Stylesheet);
             foreach (var xs in wb.Workbook.Sheets.Elements<X.Sheet>())
             {
                 var sh = (Sheet)book.Create(xs.Name);
@@ -352,6 +392,7 @@ namespace Syncfusion.XlsIO
                 foreach (var xc in part.Worksheet.Descendants<X.Cell>())
                 {
                     var r = (Range)sh.At(xc.CellReference);
+                    if (xc.StyleIndex != null && xc.StyleIndex.Value < xstyles.Count && xc.StyleIndex.Value > 0) r.CellStyle = xstyles[(int)xc.StyleIndex.Value];
                     var raw = xc.CellValue?.Text;
                     var t = xc.DataType?.Value;
                     if (t == X.CellValues.InlineString) r.Value2 = xc.InlineString?.InnerText;
