@@ -1,9 +1,6 @@
 using BrilaTro.Helpers.Extensions;
 using BrilaTro.SDK.Enums;
 using BrilaTro.Services;
-using BrilaTro.Services.Interfaces;
-using BrilaTro.UI.WinUI.Pages;
-using BrilaTro.UI.WinUI.Windows;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.UI.Xaml;
 using System;
@@ -72,11 +69,6 @@ public static partial class Tools
         var file = await cf.GetFileAsync(localcachefilename);
 
         await OsOpenFileAsync(file);
-    }
-
-    public static async Task OsOpenFileAsync(StorageFile file)
-    {
-        await Launcher.LaunchFileAsync(file);
     }
 
     /// <summary>

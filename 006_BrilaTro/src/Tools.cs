@@ -19,7 +19,7 @@ using ValueType = BrilaTro.API.ValueType;
 
 namespace BrilaTro;
 
-public static class Tools
+public static partial class Tools
 {
     private static readonly Dictionary<Type, List<KeyValueCheckPair<Enum, string>>> EnumDict = new();
 
@@ -362,142 +362,6 @@ public static class Tools
 
 
 
-    public static (SortField, SortDirection) Convert(SortIconState sortstate)
-    {
-        switch (sortstate)
-        {
-            case SortIconState.IdAscending:
-                return (SortField.Id, SortDirection.Ascending);
-
-            case SortIconState.IdDescending:
-                return (SortField.Id, SortDirection.Descending);
-
-            case SortIconState.NameAscending:
-                return (SortField.Name, SortDirection.Ascending);
-
-            case SortIconState.NameDescending:
-                return (SortField.Name, SortDirection.Descending);
-
-            case SortIconState.DescriptionAscending:
-                return (SortField.Description, SortDirection.Ascending);
-
-            case SortIconState.DescriptionDescending:
-                return (SortField.Description, SortDirection.Descending);
-
-            case SortIconState.DateAscending:
-                return (SortField.Date, SortDirection.Ascending);
-
-            case SortIconState.DateDescending:
-                return (SortField.Date, SortDirection.Descending);
-
-            case SortIconState.StatusAscending:
-                return (SortField.Status, SortDirection.Ascending);
-
-            case SortIconState.StatusDescending:
-                return (SortField.Status, SortDirection.Descending);
-
-            case SortIconState.CategoryAscending:
-                return (SortField.Category, SortDirection.Ascending);
-
-            case SortIconState.CategoryDescending:
-                return (SortField.Category, SortDirection.Descending);
-
-            // None and unknown states fall back to newest first by date.
-            default:
-                return (SortField.Date, SortDirection.Descending);
-        }
-    }
-
-    /// <summary>
-    /// Each column cycles ascending, then descending, then none. Any other starting state,
-    /// including another column's sort, restarts at ascending. An unknown command clears the sort.
-    /// </summary>
-    public static SortIconState ToggleSortState(string command, SortIconState sortstate)
-    {
-        switch (command)
-        {
-            case "SortById":
-                switch (sortstate)
-                {
-                    case SortIconState.IdAscending:
-                        return SortIconState.IdDescending;
-
-                    case SortIconState.IdDescending:
-                        return SortIconState.None;
-
-                    default:
-                        return SortIconState.IdAscending;
-                }
-
-            case "SortByName":
-                switch (sortstate)
-                {
-                    case SortIconState.NameAscending:
-                        return SortIconState.NameDescending;
-
-                    case SortIconState.NameDescending:
-                        return SortIconState.None;
-
-                    default:
-                        return SortIconState.NameAscending;
-                }
-
-            case "SortByDescription":
-                switch (sortstate)
-                {
-                    case SortIconState.DescriptionAscending:
-                        return SortIconState.DescriptionDescending;
-
-                    case SortIconState.DescriptionDescending:
-                        return SortIconState.None;
-
-                    default:
-                        return SortIconState.DescriptionAscending;
-                }
-
-            case "SortByDate":
-                switch (sortstate)
-                {
-                    case SortIconState.DateAscending:
-                        return SortIconState.DateDescending;
-
-                    case SortIconState.DateDescending:
-                        return SortIconState.None;
-
-                    default:
-                        return SortIconState.DateAscending;
-                }
-
-            case "SortByCategory":
-                switch (sortstate)
-                {
-                    case SortIconState.CategoryAscending:
-                        return SortIconState.CategoryDescending;
-
-                    case SortIconState.CategoryDescending:
-                        return SortIconState.None;
-
-                    default:
-                        return SortIconState.CategoryAscending;
-                }
-
-            case "SortByStatus":
-                switch (sortstate)
-                {
-                    case SortIconState.StatusAscending:
-                        return SortIconState.StatusDescending;
-
-                    case SortIconState.StatusDescending:
-                        return SortIconState.None;
-
-                    default:
-                        return SortIconState.StatusAscending;
-                }
-
-            default:
-                return SortIconState.None;
-        }
-    }
 
     /// <summary>
     /// ServiceType defaults to "0". An Enum defaults to its first option, taken from the JSON data
@@ -809,7 +673,7 @@ public static class Tools
         if (item == null)
             return constdict;
 
-        BuildConstantDictionary(constdict, item, null, null);
+        BuildConstantDictionary(constdict, item, (ParameterDefViewModel)null, null);
 
         return constdict;
     }
@@ -958,7 +822,7 @@ public static class Tools
     /// Depth-first search by Id over the item and all of its descendants. The first hit in child
     /// order wins.
     /// </summary>
-    public static ParameterDefViewModel GetChild(ParameterDefViewModel item, int? id)
+    public static ParameterDefViewModel GetChild(this ParameterDefViewModel item, int? id)
     {
         if (id == null)
             return null;
@@ -972,7 +836,7 @@ public static class Tools
         return GetChild(item.Children, id);
     }
 
-    public static ParameterDefViewModel GetChild(ICollection<ParameterDefViewModel> items, int? id)
+    public static ParameterDefViewModel GetChild(this ICollection<ParameterDefViewModel> items, int? id)
     {
         if (id == null)
             return null;
@@ -990,7 +854,7 @@ public static class Tools
         return null;
     }
 
-    public static ParameterDefViewModel GetChild(ParameterDefViewModel item, string name = null, List<ParameterDefinitionCategory?> categories = null, List<GroupingType?> groupings = null, List<ValueType?> vts = null, List<Availability?> avl = null, int? classId = null)
+    public static ParameterDefViewModel GetChild(this ParameterDefViewModel item, string name = null, List<ParameterDefinitionCategory?> categories = null, List<GroupingType?> groupings = null, List<ValueType?> vts = null, List<Availability?> avl = null, int? classId = null)
     {
         if (item == null)
             return null;
@@ -1002,7 +866,7 @@ public static class Tools
         return GetChild(item.Children?.ToList(), name, categories, groupings, vts, avl, classId);
     }
 
-    public static ParameterDefViewModel GetChild(List<ParameterDefViewModel> items, string name = null, List<ParameterDefinitionCategory?> categories = null, List<GroupingType?> groupings = null, List<ValueType?> vts = null, List<Availability?> avl = null, int? classId = null)
+    public static ParameterDefViewModel GetChild(this List<ParameterDefViewModel> items, string name = null, List<ParameterDefinitionCategory?> categories = null, List<GroupingType?> groupings = null, List<ValueType?> vts = null, List<Availability?> avl = null, int? classId = null)
     {
         if (items == null)
             return null;
@@ -1253,7 +1117,7 @@ public static class Tools
 
     public static async Task<ParameterDefViewModel> LoadServiceAsync(IContext ctx, ProjectViewModel project, int stpdId, int? groupId, bool includeCount, bool onlyServices, bool includeSettings, bool includechildren = false)
     {
-        var stpdvms = await ctx.GetProjectsParamDefHierarchiesAsync(user: project.UserId, project: project.Id, serviceid: stpdId, groupid: groupId, includecount: includeCount, onlyServices: onlyServices, includeSettings: includeSettings, includechildren: includechildren);
+        var stpdvms = await ctx.GetProjectsParamDefHierarchiesAsync(userId: project.UserId, projectId: project.Id, stpdId: stpdId, groupId: groupId, includeCounts: includeCount, onlyServices: onlyServices, includeSettings: includeSettings, includeChildren: includechildren);
         // GetServices flattens the returned hierarchies into their service nodes, and the node
         // with stpdId is then searched for among them and their descendants.
         return GetChild(GetServices(stpdvms), stpdId); // services return only one item as the root service, but will contain the parameter hierarchy
@@ -1305,7 +1169,7 @@ public static class Tools
     /// Looks at direct children only, without recursing. item.Children must be non-null, or this
     /// throws.
     /// </summary>
-    public static ParameterDefViewModel GetChildOneLevel(ParameterDefViewModel item, string name = null, ParameterDefinitionCategory? category = null, GroupingType? grouping = null, ValueType? vt = null, Availability? avl = null, int? classId = null, ObservableCollection<ParameterDefViewModel> filter = null)
+    public static ParameterDefViewModel GetChildOneLevel(this ParameterDefViewModel item, string name = null, ParameterDefinitionCategory? category = null, GroupingType? grouping = null, ValueType? vt = null, Availability? avl = null, int? classId = null, ObservableCollection<ParameterDefViewModel> filter = null)
     {
         foreach (var child in item.Children)
         {
@@ -1316,7 +1180,7 @@ public static class Tools
         return null;
     }
 
-    public static void PopulateParameterDefs(ParameterDefViewModel hierachy, DocumentParameterViewModel parameter)
+    public static void PopulateParameterDefs(this ParameterDefViewModel hierachy, DocumentParameterViewModel parameter)
     {
         if (hierachy == null)
             return;
@@ -1332,7 +1196,7 @@ public static class Tools
         PopulateParameterDefs(hierachy, parameter.Children);
     }
 
-    public static void PopulateParameterDefs(ParameterDefViewModel hierachy, ICollection<DocumentParameterViewModel> parameters)
+    public static void PopulateParameterDefs(this ParameterDefViewModel hierachy, ICollection<DocumentParameterViewModel> parameters)
     {
         if (hierachy == null)
             return;
@@ -1392,14 +1256,14 @@ public static class Tools
         return GetAllChildren(items, (string)null, ServiceParamDefCategories, null, ServiceValueTypes, null, depth, null, 0, true, filter);
     }
 
-    public static ObservableCollection<ParameterDefViewModel> GetResults(ParameterDefViewModel item)
+    public static ObservableCollection<ParameterDefViewModel> GetResults(this ParameterDefViewModel item)
     {
         // ServiceType nodes are excluded together with their subtrees, so results that belong to
         // nested service types are not included.
         return GetChildrenView(item.Children, null, ResultsCategories, null, null, new List<ValueType?> { ValueType.ServiceType });
     }
 
-    public static ObservableCollection<ParameterDefViewModel> GetResults(ObservableCollection<ParameterDefViewModel> items)
+    public static ObservableCollection<ParameterDefViewModel> GetResults(this ObservableCollection<ParameterDefViewModel> items)
     {
         return GetChildrenView(items, null, ResultsCategories, null, null, new List<ValueType?> { ValueType.ServiceType });
     }
@@ -1426,12 +1290,12 @@ public static class Tools
         return GetSettings(item, EnabledProcess, ValueType.Boolean);
     }
 
-    public static ObservableCollection<ParameterDefViewModel> GetBeforeProcessSettings(ParameterDefViewModel item)
+    public static ObservableCollection<ParameterDefViewModel> GetBeforeProcessSettings(this ParameterDefViewModel item)
     {
         return GetSettings(item, ExecuteBeforeProcess, ValueType.Boolean);
     }
 
-    public static ObservableCollection<ParameterDefViewModel> GetAfterProcessSettings(ParameterDefViewModel item)
+    public static ObservableCollection<ParameterDefViewModel> GetAfterProcessSettings(this ParameterDefViewModel item)
     {
         return GetSettings(item, ExecuteAfterProcess, ValueType.Boolean);
     }
@@ -1440,7 +1304,7 @@ public static class Tools
     /// The first matching setting whose DefaultValue converts to T wins. Values that fail to
     /// convert are skipped silently, and defaultvalue is returned only when none convert.
     /// </summary>
-    public static T GetSetting<T>(ParameterDefViewModel item, string name, ValueType vt, T defaultvalue)
+    public static T GetSetting<T>(this ParameterDefViewModel item, string name, ValueType vt, T defaultvalue)
     {
         var children = GetSettings(item, name, vt);
         foreach (var child in children)
