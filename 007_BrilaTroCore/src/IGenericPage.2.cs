@@ -1,6 +1,5 @@
 using BrilaTro.Core.ViewModels;
 using BrilaTro.Core.Views;
-using BrilaTro.Settings;
 using Microsoft.UI.Xaml.Controls;
 
 namespace BrilaTro.Core

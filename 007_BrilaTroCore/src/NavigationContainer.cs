@@ -1,6 +1,5 @@
 using System;
 using BrilaTro.Core.ViewModels;
-using BrilaTro.UI.WinUI;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Media.Animation;
 

@@ -3,7 +3,6 @@ using System;
 
 using Microsoft.UI.Xaml.Navigation;
 using Microsoft.UI.Xaml.Controls;
-using BrilaTro.UI.WinUI.Helpers;
 
 #nullable enable
 namespace BrilaTro.Core;

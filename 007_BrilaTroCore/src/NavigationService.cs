@@ -3,9 +3,6 @@ using BrilaTro.Core.ViewModels;
 using BrilaTro.Core.Views;
 using BrilaTro.Helpers;
 using CommunityToolkit.Mvvm.ComponentModel;
-using CommunityToolkit.WinUI.Extensions;
-using DorsaFen.Core;
-using ManagedCommon;
 using Microsoft.UI.Dispatching;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
@@ -244,8 +241,8 @@ namespace BrilaTro.Core
         }
 
         public void Push<TPage, TNav>(TNav navpar, NavigationTransitionInfo transitionInfo = null)
-                where TPage : Page, IGenericPage<TNav>
-                where TNav : CoreNavigationParameter, new()
+                where TPage : Page, IGenericPage<TNav>, IGenericPage
+                where TNav : CoreNavigationParameter, ICoreNavigationParameter, new()
         {
             Debug("Push " + typeof(TPage).FullName + " Start");
             // The parameter must carry this service's Id before navigation so that
@@ -260,8 +257,8 @@ namespace BrilaTro.Core
             Debug("Push " + typeof(TPage).FullName + " Done");
         }
         public void Push<TPage, TNav>(Frame frame, TNav navpar, NavigationTransitionInfo transitionInfo = null)
-                    where TPage : Page, IGenericPage<TNav>
-                    where TNav : CoreNavigationParameter, new()
+                    where TPage : Page, IGenericPage<TNav>, IGenericPage
+                    where TNav : CoreNavigationParameter, ICoreNavigationParameter, new()
         {
             Debug("Push " + typeof(TPage).FullName + " Start");
             navpar.NavigationSvcGuid = this.Id;

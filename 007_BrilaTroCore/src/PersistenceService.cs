@@ -15,18 +15,18 @@ public class PersistenceService : IPersistenceService
     }
 
     private readonly Dictionary<int, int> _instances = []; // insanceId, projectId
-    private readonly Dictionary<int, ViewModels.ProjectViewModel> _projects = []; // projectId , project
+    private readonly Dictionary<int, ProjectViewModel> _projects = []; // projectId , project
 
     public event EventHandler<PropertyChangedEventArgs>? ProjectPropertyChanged;
 
     /// <summary>
-    /// Converts the API model into a ViewModels copy before storing it. The stored project is
+    /// Stores a copy of the project. The stored project is
     /// therefore a separate object from the one passed in, and later edits to the caller's object
     /// do not reach the store.
     /// </summary>
     public PersistenceStatus Add(int instanceId, ProjectViewModel? project)
     {
-        return Add(instanceId, DorsaFen.Utilities.CloneAs<ViewModels.ProjectViewModel>(project));
+        return AddCopy(instanceId, DorsaFen.Utilities.CloneAs<ProjectViewModel>(project));
     }
 
     /// <summary>
@@ -34,7 +34,7 @@ public class PersistenceService : IPersistenceService
     /// incoming object is then dropped and the held one kept). It returns Exists when the instance
     /// is already linked, and Added only when this call stored a new project.
     /// </summary>
-    public PersistenceStatus Add(int instanceId, ViewModels.ProjectViewModel? project)
+    private PersistenceStatus AddCopy(int instanceId, ProjectViewModel? project)
     {
         if (project == null)
             return PersistenceStatus.NotAdded;
@@ -90,14 +90,14 @@ public class PersistenceService : IPersistenceService
 
     public PersistenceStatus UpdateProjectByInstance(int instanceId, BrilaTro.API.ProjectViewModel? project)
     {
-        return UpdateProjectByInstance(instanceId, DorsaFen.Utilities.CloneAs<ViewModels.ProjectViewModel>(project));
+        return UpdateProjectCopyByInstance(instanceId, DorsaFen.Utilities.CloneAs<ProjectViewModel>(project));
     }
 
     /// <summary>
     /// Merges into the held project instead of replacing it, so references already handed out stay
     /// valid. The instanceId is not consulted; the project's own Id selects the target.
     /// </summary>
-    public PersistenceStatus UpdateProjectByInstance(int instanceId, ViewModels.ProjectViewModel? project)
+    private PersistenceStatus UpdateProjectCopyByInstance(int instanceId, ProjectViewModel? project)
     {
         if (project == null)
             return PersistenceStatus.NotAdded;

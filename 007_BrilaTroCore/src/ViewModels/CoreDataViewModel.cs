@@ -9,8 +9,6 @@ using System.Text.Json.Serialization;
 
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
-using CommunityToolkit.WinUI;
-using CommunityToolkit.WinUI.Helpers;
 
 using BrilaTro.Helpers;
 using BrilaTro.API;

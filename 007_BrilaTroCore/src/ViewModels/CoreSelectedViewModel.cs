@@ -1,7 +1,4 @@
 using BrilaTro.API;
-using BrilaTro.Logging;
-using BrilaTro.UIAutomation.WinUI.Backend;
-using BrilaTro.UIAutomation.WinUI.Backend.ViewModels;
 using DorsaFen;
 using Microsoft.Extensions.Logging;
 using System.Collections;

@@ -95,7 +95,7 @@ public partial class CoreControl : UserControl, ICoreControl, INotification, IEr
             if (_bindings != null)
             {
                 dynamic bindings = _bindings;
-                Helpers.Tools.CallObjectMethod(typeof(Helpers.Tools), bindings, "StopTracking");
+                Helpers.Tools.CallObjectMethod(bindings, "StopTracking");
             }
             // Once bindings have been stopped, later calls find _bindings null and do nothing.
             _bindings = null;
