@@ -116,7 +116,7 @@ namespace BrilaTro.Core
                         {
                             // The first line of the message is the headline. If splitting yields
                             // nothing, the whole message is used.
-                            var spans = Tools.SplitSpan(ex.Message, ['\n', '\r']);
+                            var spans = Helpers.Tools.SplitSpan(ex.Message, ['\n', '\r']);
 
                             errors.Add(new Error(ex) { Message = spans.FirstOrDefault() ?? ex.Message, Details = sex.Response, IsHtml = true });
                         }
@@ -126,7 +126,7 @@ namespace BrilaTro.Core
                             // one-line text body.
                             if (sex.StatusCode == 400)
                             {
-                                var spans = Tools.SplitSpan(ex.Message, ['\n', '\r']);
+                                var spans = Helpers.Tools.SplitSpan(ex.Message, ['\n', '\r']);
                                 Error error = new(sex) { Message = spans.FirstOrDefault() ?? ex.Message };
 
                                 if (DorsaFen.Utilities.IsJSon(sex.Response))
@@ -157,7 +157,7 @@ namespace BrilaTro.Core
                         // No body: the code is the HTTP status code instead of the HResult.
                         try
                         {
-                            var spans = Tools.SplitSpan(ex.Message, ['\n', '\r']);
+                            var spans = Helpers.Tools.SplitSpan(ex.Message, ['\n', '\r']);
                             if (spans.Count > 0)
                             {
                                 errors.Add(new Error(sex)
@@ -217,7 +217,7 @@ namespace BrilaTro.Core
             {
                 // Reloaded before each attempt because the helper takes the text by ref.
                 response = sex.Response;
-                error = Tools.DeserializeObject<APIError>(ref response);
+                error = Helpers.Tools.DeserializeObject<APIError>(ref response);
 
                 if (error is not null)
                 {
@@ -232,7 +232,7 @@ namespace BrilaTro.Core
             try
             {
                 response = sex.Response;
-                APIErrorsSimple? s = Tools.DeserializeObject<APIErrorsSimple>(ref response);
+                APIErrorsSimple? s = Helpers.Tools.DeserializeObject<APIErrorsSimple>(ref response);
 
                 if (s?.Errors is not null)
                 {
@@ -244,7 +244,7 @@ namespace BrilaTro.Core
             try
             {
                 response = sex.Response;
-                APIErrors? e = Tools.DeserializeObject<APIErrors>(ref response);
+                APIErrors? e = Helpers.Tools.DeserializeObject<APIErrors>(ref response);
 
                 if (e?.errors is not null)
                 {
@@ -258,7 +258,7 @@ namespace BrilaTro.Core
             try
             {
                 response = sex.Response;
-                Dictionary<string, string>? d = Tools.DeserializeObject<Dictionary<string, string>>(ref response);
+                Dictionary<string, string>? d = Helpers.Tools.DeserializeObject<Dictionary<string, string>>(ref response);
 
                 if (d is not null)
                 {
@@ -281,7 +281,7 @@ namespace BrilaTro.Core
             try
             {
                 response = sex.Response;
-                Dictionary<string, string[]>? d1 = Tools.DeserializeObject<Dictionary<string, string[]>>(ref response);
+                Dictionary<string, string[]>? d1 = Helpers.Tools.DeserializeObject<Dictionary<string, string[]>>(ref response);
 
                 if (d1 is not null)
                 {
@@ -310,7 +310,7 @@ namespace BrilaTro.Core
         {
             try
             {
-                APIError? e = Tools.DeserializeObject<APIError>(ref response);
+                APIError? e = Helpers.Tools.DeserializeObject<APIError>(ref response);
 
                 // Skipped when both code and description are blank. Trimming drops the leading
                 // newline when Errors was empty, so code "E1" with description "Bad" gives "Code:
@@ -322,7 +322,7 @@ namespace BrilaTro.Core
 
             try
             {
-                APIErrorsSimple? ee = Tools.DeserializeObject<APIErrorsSimple>(ref response);
+                APIErrorsSimple? ee = Helpers.Tools.DeserializeObject<APIErrorsSimple>(ref response);
 
                 if (ee is not null && ee.Errors is not null)
                 {
@@ -337,7 +337,7 @@ namespace BrilaTro.Core
             catch { }
             try
             {
-                APIErrors? e = Tools.DeserializeObject<APIErrors>(ref response);
+                APIErrors? e = Helpers.Tools.DeserializeObject<APIErrors>(ref response);
 
                 if (e is not null && e.errors is not null)
                 {
@@ -353,7 +353,7 @@ namespace BrilaTro.Core
 
             try
             {
-                Dictionary<string, string>? d = Tools.DeserializeObject<Dictionary<string, string>>(ref response);
+                Dictionary<string, string>? d = Helpers.Tools.DeserializeObject<Dictionary<string, string>>(ref response);
 
                 if (d is not null)
                 {
@@ -373,7 +373,7 @@ namespace BrilaTro.Core
 
             try
             {
-                Dictionary<string, string[]>? d1 = Tools.DeserializeObject<Dictionary<string, string[]>>(ref response);
+                Dictionary<string, string[]>? d1 = Helpers.Tools.DeserializeObject<Dictionary<string, string[]>>(ref response);
 
                 if (d1 is not null)
                 {

@@ -248,7 +248,7 @@ namespace BrilaTro.Core
             // The parameter must carry this service's Id before navigation so that
             // GetNavSvc(param) finds the service from inside the new page.
             navpar.NavigationSvcGuid = this.Id;
-            Tools.RunInUIThread(_rootFrame, () =>
+            Helpers.Tools.RunInUIThread(_rootFrame, () =>
             {
                 // The frame gets navpar.Id rather than navpar, so the page has to resolve it
                 // through GetParam.
@@ -264,7 +264,7 @@ namespace BrilaTro.Core
             navpar.NavigationSvcGuid = this.Id;
             // This overload navigates the given frame, but the parameter still points at this
             // service.
-            Tools.RunInUIThread(frame, () =>
+            Helpers.Tools.RunInUIThread(frame, () =>
             {
                 frame.Navigate(typeof(TPage), navpar.Id, transitionInfo);
             });
@@ -275,7 +275,7 @@ namespace BrilaTro.Core
         {
             Debug("Push Container Start");
             container.Parameter.NavigationSvcGuid = this.Id;
-            Tools.RunInUIThread(_rootFrame, () =>
+            Helpers.Tools.RunInUIThread(_rootFrame, () =>
             {
                 _rootFrame.Navigate(container.PageType, container.Parameter.Id, container.TransitionInfo);
             });
@@ -645,7 +645,7 @@ namespace BrilaTro.Core
             var frame = _rootFrame;
             // Breadcrumbs are disposed and events detached on the UI thread, with the frame held
             // in a local because _rootFrame is set to null right after.
-            Tools.RunInUIThread(_rootFrame, () =>
+            Helpers.Tools.RunInUIThread(_rootFrame, () =>
             {
                 breadcrumbs?.ToList()?.ForEach(b => { b?.Dispose(); });
                 breadcrumbs?.Clear();

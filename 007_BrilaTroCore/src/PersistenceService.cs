@@ -112,7 +112,7 @@ public class PersistenceService : IPersistenceService
         // Services are left out of the bulk assignment and merged one by one below. Services are
         // matched by Id: unknown ones are appended, and changed ones are updated in place. Held
         // services missing from the incoming project are kept.
-        Tools.AssignByMembers(project, _projects[project.Id], true, "Services");
+        Helpers.Tools.AssignByMembers(project, _projects[project.Id], true, "Services");
         foreach (var service in project.Services)
         {
             var dictService = _projects[project.Id].Services.FirstOrDefault(s => s.Id == service.Id);
@@ -120,7 +120,7 @@ public class PersistenceService : IPersistenceService
             if (dictService == null)
                 _projects[project.Id].Services.Add(service);
             else if (!(Tools.IsParamDefEqual(service, dictService)))
-                Tools.AssignByMembers(service, dictService, true);
+                Helpers.Tools.AssignByMembers(service, dictService, true);
         }
 
         _projects[project.Id].PropertyChanged += Project_PropertyChanged;
@@ -241,7 +241,7 @@ public class PersistenceService : IPersistenceService
 
         // Services are skipped when the incoming list is shorter, so a partial update never
         // shrinks the held services. For example, 2 incoming against 5 held leaves the 5 in place.
-        Tools.AssignByMembers(project, refProject, true,
+        Helpers.Tools.AssignByMembers(project, refProject, true,
             project!.Services?.Count < refProject.Services?.Count ? "Services" : null);
 
         return refProject;
@@ -392,7 +392,7 @@ public class PersistenceService : IPersistenceService
 
         // Children are skipped when the incoming list is shorter, and UX is always skipped, so
         // view state on the held service survives the update.
-        Tools.AssignByMembers(service, refService, true,
+        Helpers.Tools.AssignByMembers(service, refService, true,
             service!.Children?.Count < refService.Children?.Count ? "Children" : null,
             "UX");
 
