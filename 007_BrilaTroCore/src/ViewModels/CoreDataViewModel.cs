@@ -14,7 +14,6 @@ using BrilaTro.Helpers;
 using BrilaTro.API;
 using DorsaFen;
 
-using Notification = DorsaFen.Notification;
 
 
 namespace BrilaTro.Core.ViewModels
