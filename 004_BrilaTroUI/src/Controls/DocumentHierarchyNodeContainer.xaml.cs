@@ -3,7 +3,6 @@ using BrilaTro.Common;
 using BrilaTro.Common.Controls;
 using BrilaTro.Common.Views;
 using BrilaTro.Core.Views;
-using BrilaTro.UI.Controls.Pickers;
 using CommunityToolkit.Mvvm.Input;
 using Microsoft.UI.Input;
 using Microsoft.UI.Xaml;

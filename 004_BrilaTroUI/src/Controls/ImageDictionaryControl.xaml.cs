@@ -1,7 +1,6 @@
 using BrilaTro.Common.Controls;
 using BrilaTro.Common.Views;
 using BrilaTro.Helpers;
-using BrilaTro.Markup;
 using CommunityToolkit.Mvvm.Input;
 using DorsaFen;
 using Microsoft.UI.Xaml;

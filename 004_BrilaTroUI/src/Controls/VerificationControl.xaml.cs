@@ -1,5 +1,4 @@
 using BrilaTro.Common;
-using BrilaTro.UI.Implementations;
 using BrilaTro.UI.ViewModels;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;

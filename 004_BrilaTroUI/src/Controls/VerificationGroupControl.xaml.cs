@@ -1,7 +1,5 @@
 using BrilaTro.Helpers.Controls;
-using BrilaTro.UI.WinUI.Helpers.ValueConverters;
 using BrilaTro.UI.WinUI.Views;
-using BrilaTro.UI.WinUI.Views.Modals;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Data;

@@ -1,6 +1,5 @@
 using BrilaTro.API;
 using BrilaTro.Common;
-using BrilaTro.DataVerificationManager;
 using BrilaTro.Helpers.Common;
 using BrilaTro.Helpers.Controls;
 using BrilaTro.UI.WinUI.Common;

@@ -1,4 +1,3 @@
-using CommunityToolkit.WinUI.Extensions;
 
 namespace BrilaTro.UI.Pages;
 

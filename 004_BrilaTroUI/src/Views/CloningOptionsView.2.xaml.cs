@@ -1,13 +1,8 @@
 using BrilaTro.API;
-using BrilaTro.Common.Enumerations;
-using BrilaTro.Common.Enums;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Common.Views;
 using BrilaTro.Core;
 using BrilaTro.Core.Extensions;
-using BrilaTro.UI.Common.Core.Enums;
-using BrilaTro.UI.Core.API;
-using BrilaTro.UI.Core.ViewModels;
 using BrilaTro.UI.ViewModels;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Markup;

@@ -1,5 +1,4 @@
 using System.Numerics;
-using BrilaTro.SDK.SASurfaces.SAGrid;
 using BrilaTro.UI.ViewModels;
 using Microsoft.UI;
 using Microsoft.UI.Xaml;

@@ -2,7 +2,6 @@ using BrilaTro.API;
 using BrilaTro.Common.Controls;
 using BrilaTro.Common.Views;
 using BrilaTro.Models;
-using BrilaTro.UI.WinUI.Helpers.Commands;
 using CommunityToolkit.Mvvm.Input;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;

@@ -1,8 +1,6 @@
 using BrilaTro.API;
 using BrilaTro.Client;
-using BrilaTro.Common.Constants;
 using BrilaTro.Common.Helpers;
-using BrilaTro.Common.Messages;
 using BrilaTro.Common.Views;
 
 using CommunityToolkit.Mvvm.Messaging;

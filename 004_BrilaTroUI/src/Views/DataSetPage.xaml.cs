@@ -1,7 +1,6 @@
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Common.Views;
 using BrilaTro.Core.Extensions;
-using BrilaTro.SDK.Logging;
 using BrilaTro.UI.ViewModels;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;

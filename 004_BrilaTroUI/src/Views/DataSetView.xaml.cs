@@ -4,7 +4,6 @@ using BrilaTro.Common.Views;
 using BrilaTro.Core;
 using BrilaTro.Core.Extensions;
 using BrilaTro.Core.Views;
-using BrilaTro.SDK.Logging;
 using BrilaTro.UI.Extensions;
 using BrilaTro.UI.ViewModels;
 using Microsoft.UI.Xaml;

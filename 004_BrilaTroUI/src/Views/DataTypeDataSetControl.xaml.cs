@@ -1,10 +1,8 @@
 using BrilaTro.API;
-using BrilaTro.Application;
 using BrilaTro.Common;
 using BrilaTro.Common.Controls;
 using BrilaTro.Common.Converters;
 using BrilaTro.Common.ViewModels;
-using BrilaTro.Resources.Controls.Primitives;
 using BrilaTro.UI.ViewModels;
 using DorsaFen;
 using Microsoft.UI.Xaml;

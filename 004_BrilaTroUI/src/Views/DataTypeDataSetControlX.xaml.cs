@@ -1,5 +1,4 @@
 using BrilaTro.UI.ViewModels;
-using BrilaTro.UI.WinUI.ViewModels;
 
 namespace BrilaTro.UI.Views;
 /// <summary>

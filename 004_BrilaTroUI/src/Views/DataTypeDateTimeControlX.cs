@@ -1,5 +1,4 @@
 using BrilaTro.UI.ViewModels;
-using BrilaTro.UI.ViewModels.Messages;
 using CommunityToolkit.Mvvm.Input;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;

@@ -11,7 +11,6 @@ using BrilaTro.Common.Controls;
 using CommunityToolkit.WinUI.Controls;
 using BrilaTro.Core.Views;
 using BrilaTro.UI.ViewModels;
-using BrilaTro.UI.ViewModels.SettingDataTypes;
 
 namespace BrilaTro.UI.Views
 {

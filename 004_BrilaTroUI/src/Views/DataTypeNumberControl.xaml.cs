@@ -1,6 +1,5 @@
 using BrilaTro.UI.Controls;
 using BrilaTro.UI.ViewModels;
-using BrilaTro.UI.ViewModels.Common;
 using CommunityToolkit.WinUI.Controls;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Input;

@@ -1,9 +1,7 @@
 #pragma warning disable CS8669
 using BrilaTro.Common;
-using BrilaTro.UI.Common.Controls;
 using BrilaTro.UI.Services;
 using BrilaTro.UI.ViewModels;
-using Common.Services;
 using CommunityToolkit.WinUI.Controls;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Data;

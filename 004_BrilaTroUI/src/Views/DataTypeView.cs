@@ -11,7 +11,6 @@ using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Data;
 using Microsoft.UI.Xaml.Media;
 using BrilaTro.UI.Core;
-using BrilaTro.UI.Core.Enums;
 using Microsoft.UI.Xaml.Media.Animation;
 using System.Diagnostics;
 using ScrollMode = Microsoft.UI.Xaml.Controls.ScrollMode;

@@ -1,9 +1,7 @@
-using BrilaTro.Common.Providers;
 using BrilaTro.Common.Services;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Common.Views;
 using BrilaTro.Models;
-using BrilaTro.UI.Providers;
 using BrilaTro.UI.Services;
 using BrilaTro.UI.ViewModels;
 using BrilaTro.UI.Views;

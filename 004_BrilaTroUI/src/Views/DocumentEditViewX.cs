@@ -1,9 +1,6 @@
-using BrilaTro.Common.Providers;
 using BrilaTro.Common.Services;
-using BrilaTro.Common.Services.AudioAndSpeech;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Common.Views;
-using BrilaTro.ViewInput.Dialog;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Controls.Primitives;

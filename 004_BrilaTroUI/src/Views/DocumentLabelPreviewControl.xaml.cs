@@ -8,7 +8,6 @@ using Microsoft.UI.Xaml.Navigation;
 using Microsoft.UI.Xaml.Data;
 using System.Collections.ObjectModel;
 using Microsoft.UI.Xaml.Input;
-using BrilaTro.Core.Classes;
 
 namespace BrilaTro.UI.Views;
 

@@ -1,4 +1,3 @@
-using BrilaTro.Common.Import;
 using BrilaTro.Common.Views;
 using BrilaTro.Core.Helpers;
 using BrilaTro.SDK;

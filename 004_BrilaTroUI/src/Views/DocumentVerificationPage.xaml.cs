@@ -3,7 +3,6 @@ using BrilaTro.Common.Views;
 using BrilaTro.Core.Helpers;
 using BrilaTro.Core.ViewModels;
 using BrilaTro.Core.Views;
-using BrilaTro.SDK.Interfaces;
 using BrilaTro.UI.ViewModels;
 using BrilaTro.UI.Views;
 using Microsoft.Extensions.DependencyInjection;

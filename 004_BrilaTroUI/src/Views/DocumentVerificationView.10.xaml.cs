@@ -1,17 +1,11 @@
 using BrilaTro.Common.Controls;
 using BrilaTro.Common.ViewModels;
-using BrilaTro.Core.Viewmodels;
 using BrilaTro.Core.Views;
-using BrilaTro.ExtensionMethods;
 using BrilaTro.UI.Controls;
-using BrilaTro.UI.ExtensionMethods;
 using BrilaTro.UI.Models;
-using BrilaTro.UI.Properties;
 using BrilaTro.UI.ViewModels;
-using CommunityToolkit.WinUI.Extensions;
 using DorsaFen;
 using DorsaFen.Extensions;
-using DorsaFen.Extensions.Collections;
 using Microsoft.Extensions.Options;
 using Microsoft.UI;
 using Microsoft.UI.Input;

@@ -1,9 +1,6 @@
 using BrilaTro.UI.Models;
-using BrilaTro.UI.Models.Datasource;
 using BrilaTro.UI.ViewModels;
 using BrilaTro.UI.WinUI.Views;
-using BrilaTro.UI.ViewState;
-using Tesseract;
 using BrilaTro.SDK;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Markup;
@@ -19,7 +16,6 @@ using Syncfusion.Pdf;
 using System.Threading.Tasks;
 using Microsoft.UI.Xaml.Controls;
 using BrilaTro.UI.WinUI;
-using BrilaTro.UI.Enums;
 using Syncfusion.UI.Xaml.Grid;
 using BrilaTro.Common;
 using BrilaTro.API;

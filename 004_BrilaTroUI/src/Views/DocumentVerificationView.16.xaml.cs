@@ -1,6 +1,5 @@
 using BrilaTro.Core.Views;
 using BrilaTro.UI.ViewModels;
-using CommunityToolkit.WinUI.Controls.Primitives;
 using Microsoft.UI.Dispatching;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;

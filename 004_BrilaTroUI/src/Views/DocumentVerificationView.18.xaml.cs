@@ -2,9 +2,7 @@ using BrilaTro.API;
 using BrilaTro.Common;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Controls;
-using BrilaTro.Core.Client;
 using BrilaTro.Core.Views;
-using BrilaTro.Interfaces;
 using BrilaTro.SDK;
 using BrilaTro.UI.ViewModels;
 using CommunityToolkit.WinUI.Controls;
@@ -29,15 +27,12 @@ using Windows.Storage.Pickers;
 using BrilaTro.UI.Models;
 using Microsoft.Extensions.DependencyInjection;
 using System.IO.Compression;
-using BrilaTro.UI.Document_Tools;
 using Microsoft.UI.Xaml.Documents;
 using Microsoft.UI.Xaml.Navigation;
 using DorsaFen;
 using IdentityModel.OidcClient;
-using BrilaTro.Core.Logic;
 using Microsoft.UI;
 using Syncfusion.XlsIO;
-using CommunityToolkit.WinUI.Controls.Primitives;
 
 namespace BrilaTro.UI.Views
 {

@@ -2,7 +2,6 @@ using BrilaTro.API;
 using BrilaTro.Common;
 using BrilaTro.Common.Controls;
 using BrilaTro.Common.Views;
-using BrilaTro.Core.Collections;
 using BrilaTro.Core.Views;
 using BrilaTro.Helpers;
 using BrilaTro.UI.Controls;

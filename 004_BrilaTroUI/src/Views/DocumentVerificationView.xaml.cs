@@ -1,7 +1,6 @@
 using BrilaTro.Common.Views;
 using BrilaTro.Core.Helpers;
 using BrilaTro.SDK.Enums;
-using BrilaTro.UI.Properties;
 using BrilaTro.UI.ViewModels;
 using Microsoft.Extensions.DependencyInjection;
 

@@ -1,7 +1,6 @@
 using BrilaTro.Common.Views;
 using BrilaTro.Core;
 using BrilaTro.Core.Helpers;
-using BrilaTro.SDK.Interfaces;
 using BrilaTro.UI.ViewModels;
 using Microsoft.Extensions.DependencyInjection;
 

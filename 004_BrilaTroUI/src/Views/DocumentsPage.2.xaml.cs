@@ -1,5 +1,4 @@
 using BrilaTro.API;
-using BrilaTro.API.Common;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Core.ViewModels;
 using BrilaTro.Core.Views;
@@ -7,9 +6,6 @@ using BrilaTro.UI.Common;
 using BrilaTro.UI.ViewModels;
 using BrilaTro.UI.WinUI.Common;
 using CommunityToolkit.WinUI.Helpers;
-using DorsaFen.UI.Common.Controls;
-using DorsaFen.UI.Common.EJ2.Extensions;
-using DorsaFen.UI.Common.Services;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Data;

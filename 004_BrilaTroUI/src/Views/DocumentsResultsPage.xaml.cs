@@ -1,7 +1,5 @@
-using BrilaTro.Common.Core.Extensions;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Common.Views;
-using BrilaTro.UI.Common.Views;
 using BrilaTro.UI.ViewModels;
 using BrilaTro.UI.WinUI.Controls;
 using CommunityToolkit.Mvvm.Input;

@@ -1,7 +1,6 @@
 using BrilaTro.API;
 using BrilaTro.Core;
 using BrilaTro.Core.ViewModels;
-using BrilaTro.EventMessaging;
 using BrilaTro.Helpers;
 using BrilaTro.Helpers.Controls;
 using BrilaTro.UI.Helpers;

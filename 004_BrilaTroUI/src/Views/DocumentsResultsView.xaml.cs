@@ -1,5 +1,3 @@
-using BrilaTro.Common.Constants;
-using BrilaTro.Common.Core.Extensions;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Common.Views;
 using BrilaTro.UI.ViewModels;

@@ -1,7 +1,6 @@
 using BrilaTro.API;
 using BrilaTro.Common.Views;
 using BrilaTro.Core;
-using BrilaTro.SDK.Extensions;
 using BrilaTro.UI.ViewModels;
 using Windows.ApplicationModel.DataTransfer;
 using Windows.Storage;

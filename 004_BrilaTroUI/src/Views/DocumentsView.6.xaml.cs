@@ -1,9 +1,7 @@
 using BrilaTro.Common;
 using BrilaTro.SDK.Client;
 using BrilaTro.UI.Controls;
-using BrilaTro.UI.Helpers.Style;
 using BrilaTro.UI.ViewModels;
-using BrilaTro.WinUI.Controls;
 using CommunityToolkit.WinUI.Converters;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;

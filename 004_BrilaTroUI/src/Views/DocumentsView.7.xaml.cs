@@ -1,6 +1,5 @@
 using BrilaTro.UI.ViewModels;
 using CommunityToolkit.Mvvm.ComponentModel;
-using CommunityToolkit.WinUI.Extensions;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Shapes;

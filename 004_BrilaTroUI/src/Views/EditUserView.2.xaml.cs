@@ -1,7 +1,6 @@
 using BrilaTro.API;
 using BrilaTro.Core.Views;
 using BrilaTro.Helpers;
-using BrilaTro.Log;
 using BrilaTro.UI.ViewModels;
 using BrilaTro.UI.Views;
 using Microsoft.UI.Xaml;

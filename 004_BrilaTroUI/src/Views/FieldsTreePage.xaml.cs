@@ -1,7 +1,5 @@
 namespace BrilaTro.UI.Views;
 using BrilaTro.UI.ViewModels;
-using VModel = VerificationNavigation;
-using ViewModel = DocumentVerificationViewModel;
 
 using BrilaTro.Common.Views;
 using BrilaTro.Helpers;
@@ -25,7 +23,7 @@ using Application = Microsoft.UI.Xaml.Application;
 /// Non-generic subclass that closes the generic page type, since XAML can name only a non-generic
 /// root type; the .xaml file uses it as its root element.
 /// </summary>
-public class FieldsTreePageX : GenericPage<FieldsTreeView, ViewModel, VModel>
+public class FieldsTreePageX : GenericPage<FieldsTreeView, DocumentVerificationViewModel, VerificationNavigation>
 {
 }
 
@@ -44,6 +42,6 @@ public sealed partial class FieldsTreePage : FieldsTreePageX
 /// <summary>
 /// Closed generic base for the tree view, usable as a XAML root.
 /// </summary>
-public class FieldsTreeViewX : BaseContentView<ViewModel, VModel>
+public class FieldsTreeViewX : BaseContentView<DocumentVerificationViewModel, VerificationNavigation>
 {
 }

@@ -10,7 +10,6 @@ using BrilaTro.Common.Controls;
 using BrilaTro.Common.Helpers;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.SDK;
-using BrilaTro.UI.ViewModels.Config.ParameterDefinitions;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using DorsaFen;

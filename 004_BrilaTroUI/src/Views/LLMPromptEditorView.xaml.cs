@@ -10,12 +10,10 @@ using BrilaTro.UI.Models;
 using Windows.ApplicationModel.DataTransfer;
 using System.Threading.Tasks;
 using DorsaFen;
-using BrilaTro.MD.DOCIO;
 using BrilaTro.UI.Services;
 using BrilaTro.Helpers;
 using BrilaTro.Core.Views;
 using System.Text.Json;
-using BrilaTro.UI.Messaging;
 
 namespace BrilaTro.UI.Views
 {

@@ -6,7 +6,6 @@ using BrilaTro.Common.Views;
 using BrilaTro.Core.Views;
 using BrilaTro.SDK;
 using BrilaTro.UI.ViewModels;
-using BrilaTro.UI.Views.Context;
 using Syncfusion.UI.Xaml.Grid;
 
 namespace BrilaTro.UI.Views;

@@ -1,6 +1,5 @@
 using BrilaTro.API;
 using BrilaTro.SDK;
-using BrilaTro.SDK.WinUI;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using Microsoft.UI.Xaml;

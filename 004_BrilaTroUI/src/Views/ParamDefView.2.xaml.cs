@@ -5,7 +5,6 @@ using BrilaTro.Common.Views;
 using BrilaTro.Core;
 using BrilaTro.Core.Views;
 using BrilaTro.Helpers;
-using BrilaTro.SDK.Client.HttpClient;
 using BrilaTro.UI.ViewModels;
 using BrilaTro.UI.WinUI;
 using Microsoft.UI.Windowing;

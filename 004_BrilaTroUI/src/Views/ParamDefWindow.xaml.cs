@@ -1,5 +1,4 @@
 using BrilaTro.Common.Views;
-using BrilaTro.UI.Shell;
 using BrilaTro.UI.ViewModels;
 using CommunityToolkit.Mvvm.Messaging;
 using Microsoft.UI.Windowing;

@@ -8,7 +8,6 @@ using Microsoft.UI.Input;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Input;
-using BrilaTro.UI.Core.ViewModels;
 using BrilaTro.UI.ViewModels;
 using System;
 using System.Linq;

@@ -1,4 +1,3 @@
-using BrilaTro.Common.Infrastructure;
 using BrilaTro.Common.Views;
 using BrilaTro.UI.ViewModels;
 using CommunityToolkit.Mvvm.Messaging;

@@ -1,4 +1,3 @@
-using BrilaTro.Common.UserControls;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Common.Views;
 using BrilaTro.UI.ViewModels;

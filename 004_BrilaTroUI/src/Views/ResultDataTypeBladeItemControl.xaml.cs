@@ -1,9 +1,7 @@
 using BrilaTro.API;
 using BrilaTro.Core.Interfaces;
 using BrilaTro.UI.Interfaces;
-using BrilaTro.UI.Utilities;
 using BrilaTro.UI.ViewModels;
-using BrilaTro.UI.Views.ParameterDefinitions.Config.DataTypes;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using Microsoft.UI.Xaml;

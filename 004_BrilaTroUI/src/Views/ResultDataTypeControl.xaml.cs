@@ -26,7 +26,6 @@ using System;
 using System.Threading.Tasks;
 
 using ValueType = BrilaTro.API.ValueType;
-using BrilaTro.UI.WinUI.Common.Controls;
 using Syncfusion.UI.Xaml.TreeView.Engine;
 using static DorsaFen.LarcMatrixOperatorEnum;
 

@@ -4,7 +4,6 @@ using BrilaTro.Helpers;
 
 using BrilaTro.Common.ViewModels;
 
-using BrilaTro.UI.ServiceClient;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Controls.Primitives;
@@ -26,13 +25,10 @@ using System.Text.Json;
 using System.Text.Json.Nodes;
 using System.Text.Json.Serialization;
 using BrilaTro.Common.Controls;
-using BrilaTro.UI.Common.Graphics;
 using BrilaTro.UI.Common;
 using BrilaTro.SDK;
 using BrilaTro.API;
 using DorsaFen;
-using BrilaTro.UI.Core.Common;
-using BrilaTro.UI.Core.Common.Graphics;
 
 namespace BrilaTro.UI.Views;
 

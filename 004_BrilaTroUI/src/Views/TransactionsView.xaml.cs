@@ -2,7 +2,6 @@ using BrilaTro.Common.ViewModels;
 using BrilaTro.Core;
 using BrilaTro.Core.Views;
 using BrilaTro.Helpers;
-using BrilaTro.Logic;
 using BrilaTro.UI.ViewModels;
 using BrilaTro.UI.Views;
 using CommunityToolkit.Mvvm.Input;

@@ -5,7 +5,6 @@ using BrilaTro.UI.Extensions;
 using BrilaTro.UI.Helpers;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.UI.ViewModels;
-using BrilaTro.UI.Views.Shared;
 using CommunityToolkit.WinUI.Controls;
 using Microsoft.UI;
 using Microsoft.UI.Xaml;

@@ -6,8 +6,6 @@ using Microsoft.IdentityModel.Tokens;
 using Microsoft.SemanticKernel.Plugins.Memory;
 using Microsoft.UI.Text;
 using Microsoft.UI.Xaml.Controls;
-using Pulsar.Common.UI.Controls;
-using Pulsar.Common.UI.Messages;
 using System;
 using System.Linq;
 using System.Threading.Tasks;

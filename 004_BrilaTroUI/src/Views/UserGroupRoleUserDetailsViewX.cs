@@ -13,7 +13,6 @@ using BrilaTro.UI.Helpers;
 using Syncfusion.UI.Xaml.Grid;
 using BrilaTro.Common.Models;
 using BrilaTro.Core.Views;
-using BrilaTro.SDK.Models;
 using Microsoft.UI;
 using BrilaTro.Common.Views;
 using static BrilaTro.UI.Helpers.XamlExtensions;
@@ -21,7 +20,6 @@ using CommunityToolkit.WinUI.Controls;
 using Windows.Storage;
 using Windows.Storage.FileProperties;
 using Windows.Storage.Pickers;
-using BrilaTro.UI.Views.Shared;
 using BrilaTro.UI.Extensions;
 
 namespace BrilaTro.UI.Views;

@@ -1,9 +1,6 @@
 using BrilaTro.Common.Controls;
 using BrilaTro.Core.Views;
 using BrilaTro.UI.ViewModels;
-using DorsaFen.Entities.UI.DTO;
-using DorsaFen.Entities.UI.Enums;
-using DorsaFen.EntityConverter.DTOConverter;
 using Microsoft.UI;
 using Microsoft.UI.Windowing;
 using Microsoft.UI.Xaml;

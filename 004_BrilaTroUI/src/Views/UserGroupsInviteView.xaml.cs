@@ -5,7 +5,6 @@ using BrilaTro.Core.Views;
 using BrilaTro.Helpers;
 using BrilaTro.Helpers.Controls;
 using BrilaTro.SDK;
-using BrilaTro.Support;
 using BrilaTro.UI.ViewModels;
 using CommunityToolkit.WinUI.Controls;
 using Microsoft.UI.Xaml;

@@ -1,6 +1,6 @@
 using BrilaTro.API;
 using BrilaTro.UI.ViewModels;
-using BrilaTro.UI.Views.Groups.Management.Members;
+using BrilaTro.Common.Views;
 
 namespace BrilaTro.UI.Views
 {
@@ -18,8 +18,8 @@ namespace BrilaTro.UI.Views
         }
     }
 
-    public partial class UserGroupsPendingInvitesViewX : BaseMemberViewListX<UserGroupsPendingInvitesViewModel,
-        GroupRoleUserViewModel, UserGroupsNavigation, GroupRoleUserViewModelBase>
+    public partial class UserGroupsPendingInvitesViewX : BaseContentView<UserGroupsPendingInvitesViewModel,
+        UserGroupsNavigation>
     {
     }
 }

@@ -8,7 +8,6 @@ using System.Threading.Tasks;
 using BrilaTro.API;
 using BrilaTro.Common;
 using BrilaTro.Helpers;
-using BrilaTro.Helpers.Core;
 using BrilaTro.UI.Controls;
 using BrilaTro.UI.Models;
 using Microsoft.UI.Text;

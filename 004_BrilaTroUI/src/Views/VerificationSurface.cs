@@ -1,5 +1,4 @@
 using BrilaTro.Common;
-using BrilaTro.Components;
 using BrilaTro.Controls;
 using BrilaTro.UI.Extensions;
 using BrilaTro.UI.Models;

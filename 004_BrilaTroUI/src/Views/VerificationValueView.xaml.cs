@@ -3,8 +3,6 @@ using BrilaTro.Common;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Core;
 using BrilaTro.Core.Helpers;
-using BrilaTro.Core.Hosts;
-using BrilaTro.Core.Hosts.Controls;
 using BrilaTro.Core.Views;
 using BrilaTro.Models;
 using BrilaTro.SDK;

@@ -1,6 +1,4 @@
 using BrilaTro.Common.Views;
-using BrilaTro.SDK.Models.Financals;
-using BrilaTro.UI.WinUI.Common.Control;
 using BrilaTro.UI.ViewModels;
 using Microsoft.UI.Xaml;
 using Syncfusion.UI.Xaml.Grid;

@@ -1,9 +1,6 @@
-using BrilaTro.Common.Resources;
 using BrilaTro.Common.Views;
 using BrilaTro.UI.Controls;
 using BrilaTro.UI.ViewModels;
-using BrilaTro.UI.Views.SubViews;
-using BrilaTro.UI.Windows;
 using Microsoft.UI.Xaml;
 using System;
 using System.Threading.Tasks;

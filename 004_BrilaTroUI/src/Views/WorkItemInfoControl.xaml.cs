@@ -1,10 +1,6 @@
-using BrilaTro.Common.Serializable;
 using BrilaTro.Core.Views;
 using BrilaTro.SDK;
 using BrilaTro.UI.ViewModels;
-using BrilaTro.UI.Views.WorkQueue;
-using BrilaTro.UI.WorkQueue;
-using BrilaTro.UI.WorkQueue.Messages;
 using CommunityToolkit.Mvvm.Messaging;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;

@@ -3,7 +3,6 @@ using BrilaTro.Core;
 using BrilaTro.UI.ViewModels;
 
 using BrilaTro.Common.Views;
-using BrilaTro.Shared.Models;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Navigation;
 using Microsoft.UI.Xaml.Controls;
@@ -11,9 +10,7 @@ using System.Text.Json;
 using Windows.Storage;
 using BrilaTro.Enums;
 using Newtonsoft.Json;
-using BrilaTro.Core.EventArguments;
 using static BrilaTro.Core.CommonEnumerations;
-using BrilaTro.SDK.ViewModels;
 
 namespace BrilaTro.UI.Views
 {

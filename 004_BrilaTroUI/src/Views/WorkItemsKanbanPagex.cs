@@ -3,7 +3,6 @@ using BrilaTro.Core;
 using BrilaTro.UI.ViewModels;
 
 using BrilaTro.Common.Views;
-using BrilaTro.Shared.Models;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Navigation;
 using Microsoft.UI.Xaml.Controls;
@@ -14,17 +13,13 @@ using System.Threading.Tasks;
 using Windows.Storage;
 using BrilaTro.Enums;
 using Newtonsoft.Json;
-using BrilaTro.Core.EventArguments;
 using static BrilaTro.Core.CommonEnumerations;
 using CommunityToolkit.Mvvm.Messaging;
-using BrilaTro.Core.Messages;
 using BrilaTro.UI.Controls;
 using Microsoft.UI.Xaml.Media;
 using Microsoft.UI.Xaml.Media.Animation;
 
 using Windows.Foundation;
-using BrilaTro.UI.Core.Controllers;
-using BrilaTro.UI.WorkQueue;
 using BrilaTro.Helpers;
 
 namespace BrilaTro.UI.Views
