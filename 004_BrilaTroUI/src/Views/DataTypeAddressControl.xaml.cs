@@ -14,4 +14,4 @@ public sealed partial class DataTypeAddressControl : DataTypeAddressControlX
 /// <summary>
 /// Non-generic subclass exists so XAML can name it as the root element type.
 /// </summary>
-public class DataTypeAddressControlX : BaseDataTypeControl<AddressDataTypeViewModel> { }
+public partial class DataTypeAddressControlX : BaseDataTypeControl<AddressDataTypeViewModel> { }

@@ -6,7 +6,7 @@ namespace BrilaTro.UI.Views;
 /// <summary>
 /// Binds the shared typed-value editor to an address view model.
 /// </summary>
-public class DataTypeAddressControlX : BaseDataTypeControl<AddressDataTypeViewModel>
+public partial class DataTypeAddressControlX : BaseDataTypeControl<AddressDataTypeViewModel>
 {
     public DataTypeAddressControlX()
     {

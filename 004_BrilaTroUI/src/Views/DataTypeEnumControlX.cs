@@ -5,4 +5,4 @@ namespace BrilaTro.UI.Views;
 /// <summary>
 /// Non-generic closed base, giving XAML a nameable root type.
 /// </summary>
-public class DataTypeEnumControlX : BaseDataTypeControl<EnumDataTypeViewModel> { }
+public partial class DataTypeEnumControlX : BaseDataTypeControl<EnumDataTypeViewModel> { }

@@ -8,7 +8,7 @@ namespace BrilaTro.UI.Views;
 /// Closes the generic base with IDNoDataTypeViewModel so the XAML root, which cannot name a generic
 /// type, can derive from it.
 /// </summary>
-public class DataTypeIDNoControlX : BaseDataTypeControl<IDNoDataTypeViewModel>
+public partial class DataTypeIDNoControlX : BaseDataTypeControl<IDNoDataTypeViewModel>
 {
 }
 

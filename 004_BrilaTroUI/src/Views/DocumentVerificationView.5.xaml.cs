@@ -178,59 +178,6 @@ public sealed partial class DocumentVerificationView
 		_ = await Task.FromResult(true);
 	}
 
-	/// <summary>
-	/// Waits off the UI thread so layout can settle, then switches back to the UI thread to scroll.
-	/// The UpdateLock keeps the canvas image from changing while the offset is computed and
-	/// applied.
-	/// </summary>
-	private async Task BringFieldIntoCanvasViewAsync(FieldInfoHierarchy f, int delay = 100)
-	{
-		_ = await Task.Run(async () =>
-		{
-			await Task.Delay(delay);
-			// scroll into view
-			_ = DocumentCanvas.RunInUI(() =>
-			{
-				if (DocumentCanvas.SyncCanvasImage is not null)
-				{
-					lock (DocumentCanvas.UpdateLock)
-					{
-						const int lienIndicatorCenterMargin = 20;
-						const double scrollWindowFactor = 10;
-						// The vertical target is a tenth of the zoomed window height, moved up by
-						// half the line indicator and down by a 20 px margin, plus the top of the
-						// field's page. Example: window 800, zoom 1, indicator 40, image 4000 over
-						// 4 pages, page index 2: 80 - 20 + 20 + 2000 = 2080. A null page index
-						// counts as page 0.
-						double tmpOffset = (DocumentCanvas.ScrollViewer.WindowHeight * DocumentCanvas.ScrollViewer.ZoomFactor / scrollWindowFactor) +
-										   (LineIndicator.Height / 2 * -1) +
-										   lienIndicatorCenterMargin +
-										   (DocumentCanvas.SyncCanvasImage.Height * DocumentCanvas.ScrollViewer.ZoomFactor * (1.0 / VM.ImageContext.Layout.PageCount * (f.Rec.PageIndex ?? 0)));
-						double newOffSetY = 0;
-
-						// check bounds
-						if (tmpOffset < 0)
-						{
-							newOffSetY = 0;
-						}
-						else if (tmpOffset > DocumentCanvas.SyncCanvasImage.Height - DocumentCanvas.ScrollViewer.WindowHeight)
-						{
-							newOffSetY = DocumentCanvas.SyncCanvasImage.Height - DocumentCanvas.ScrollViewer.WindowHeight;
-						}
-						else
-						{
-							// everything ok
-							newOffSetY = tmpOffset;
-						}
-
-						DocumentCanvas.ScrollViewer.ChangeView(f.Canvas.Left * VM.ImageContext.Transform.HScale * DocumentCanvas.ScrollViewer.Zoom + f.Canvas.Width,
-							newOffSetY * DocumentCanvas.ScrollViewer.ZoomFactor, DocumentCanvas.ScrollViewer.Zoom);
-					}
-				}
-			}, true, true);
-		});
-	}
-
 	private async Task DoVerificationAsync(FieldInfoHierarchy f)
 	{
 		await VM.DoVerificationPopupAsync(f);

@@ -17,11 +17,6 @@ public class DocumentVerificationViewX :
 
 public sealed partial class DocumentVerificationView : DocumentVerificationViewX
 {
-    public DocumentVerificationView()
-    {
-        InitializeComponent();
-    }
-
     /// <summary>
     /// Exposed as a property so the view's XAML bindings can reference this converter instance.
     /// </summary>

@@ -8,7 +8,7 @@ namespace BrilaTro.UI.Views;
 /// <summary>
 /// Content view bound to <see cref="UserGroupsPendingInvitesViewModel"/>.
 /// </summary>
-public class UserGroupsPendingInvitesViewX
+public partial class UserGroupsPendingInvitesViewX
     : BaseContentView<
         UserGroupsPendingInvitesViewModel,
         UserGroupsNavigation>
