@@ -481,6 +481,25 @@ namespace BrilaTro.API
 
         public async Task<ObservableCollection<ServiceChargeViewModel>> GetServiceChargesAsync(int stpdId) => (await ServicesClient.GetChargesAsync(stpdId)).Result;
 
+        /// <summary>
+        /// Loads the service's definition hierarchy (with settings) into service.Children.
+        /// </summary>
+        public async Task GetServiceChildren(int projectId, ParameterDefViewModel service)
+        {
+            if (service == null)
+            {
+                return;
+            }
+
+            var hierarchy = (await ParamDefClient.GetHierachyAsync(projectId, service.Id, false, true, true, null, null, null)).Result;
+            service.Children = hierarchy?.Children ?? new ObservableCollection<ParameterDefViewModel>();
+        }
+
+        /// <summary>
+        /// The number of the current user's work items.
+        /// </summary>
+        public Task<PortalResponse<int>> GetTasksAsync() => WorkItemClient.GetCountAsync(CurrentUserId, null, null, null, null, null, null, null, null, null);
+
         public async Task<ObservableCollection<DocumentParameterViewModel>> GetDocumentParamsHierarhyAsync(int docId, int? stpdId, bool parseVerifications = true, int? pageIndex = null)
         {
             return (await ParametersClient.GetHierarchyAsync(docId, stpdId, parseVerifications, pageIndex)).Result;

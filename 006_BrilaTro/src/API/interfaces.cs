@@ -193,6 +193,8 @@ public interface IContext : INotifyPropertyChanged, INotifyPropertyChanging
                                                                                               bool includeCounts = false, bool onlyServices = false, bool includeSettings = false, bool includeChildren = true);
 
         Task<ObservableCollection<ServiceChargeViewModel>> GetServiceChargesAsync(int stpdId);
+        Task GetServiceChildren(int projectId, ParameterDefViewModel service);
+        Task<PortalResponse<int>> GetTasksAsync();
                       
         Task<ObservableCollection<DocumentParameterViewModel>> GetDocumentParamsHierarhyAsync(int docId, int? stpdId, bool parseVerifications = true, int? pageIndex = null);
 
