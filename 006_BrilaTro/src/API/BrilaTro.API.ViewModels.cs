@@ -3305,7 +3305,7 @@ namespace BrilaTro.API
     {
         private Guid _id;
         private string _info;
-        private double _progress;
+        private float _progress;
         private DateTime? _start;
         private DateTime? _end;
         private string _exception;
@@ -3323,7 +3323,7 @@ namespace BrilaTro.API
             set => SetProperty(ref this._info, value);
         }
         [JsonPropertyName("Progress")]
-        public double Progress
+        public float Progress
         {
             get => this._progress;
             set => SetProperty(ref this._progress, value);
