@@ -103,6 +103,8 @@ namespace BrilaTro.API {
 		/// </summary>
 		public bool IsLoggedIn => CurrentUser != null && this.Expiry > DateTime.UtcNow;
 
+		public bool IsAuthenticated => !String.IsNullOrEmpty( AccessToken ) && this.Expiry > DateTime.UtcNow;
+
 
 		public string BaseUrl {
 			get => _baseUrl;

@@ -104,6 +104,10 @@ namespace BrilaTro.API
 
         // Login flags
         bool IsLoggedIn { get; }
+        /// <summary>
+        /// Holds an access token that has not expired, whether or not the current user is loaded.
+        /// </summary>
+        bool IsAuthenticated { get; }
 
         // Get Current User
         UserViewModel CurrentUser { get; set; }
