@@ -22,7 +22,7 @@ namespace BrilaTro.Tests.API;
 internal sealed class LocalPortal : IDisposable
 {
     private readonly HttpListener _listener = new();
-    private readonly Dictionary<string, (int Status, string Body)> _routes = new(StringComparer.OrdinalIgnoreCase);
+    private readonly ConcurrentDictionary<string, (int Status, string Body)> _routes = new(StringComparer.OrdinalIgnoreCase);
 
     public ConcurrentQueue<(string Method, string PathAndQuery, string Authorization, string Body)> Requests { get; } = new();
 
