@@ -138,7 +138,22 @@ public static partial class Tools {
     }
 
     public static Microsoft.Extensions.Hosting.IHost? Host { get; set; }
-    public static IServiceProvider? ServiceProvider { get; set; }
+    private static IServiceProvider? _serviceProvider;
+
+    /// <summary>
+    /// The app's services; setting it also hands them to Ioc.Default, which Tools and the views
+    /// resolve through.
+    /// </summary>
+    public static IServiceProvider? ServiceProvider
+    {
+        get => _serviceProvider;
+        set
+        {
+            _serviceProvider = value;
+            if (value != null)
+                CommunityToolkit.Mvvm.DependencyInjection.Ioc.Default.ConfigureServices(value);
+        }
+    }
     public static Microsoft.Extensions.Logging.ILoggerFactory LoggerFactory => GetService<Microsoft.Extensions.Logging.ILoggerFactory>();
     /// <summary>
     /// Must be assigned before any member that reads MainWindow is called; the null! initializer
