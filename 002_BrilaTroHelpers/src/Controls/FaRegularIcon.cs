@@ -112,7 +112,7 @@ public class FaRegularIcon : FontIcon
             // value in enumeration order with a match is used.
             foreach (FontAwesomeIconRegular vv in v)
             {
-                IconIdAttribute id = vv.GetAttributeOfType<IconIdAttribute>();
+                IconIdAttribute id = DorsaFen.Utilities.GetAttributeOfType<IconIdAttribute>(vv);
                 if (id != null)
                 {
                     if (id.Id == iconname)
@@ -123,7 +123,7 @@ public class FaRegularIcon : FontIcon
                     }
                 }
             }
-            SetIcon(iconname.GetEnum<FontAwesomeIconRegular>());
+            SetIcon(DorsaFen.Utilities.GetEnum<FontAwesomeIconRegular>(iconname));
         }
         catch
         {

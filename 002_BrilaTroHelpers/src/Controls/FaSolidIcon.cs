@@ -111,7 +111,7 @@ public class FaSolidIcon : FontIcon
             // value in enumeration order with a match is used.
             foreach (FontAwesomeIconSolid vv in v)
             {
-                IconIdAttribute id = vv.GetAttributeOfType<IconIdAttribute>();
+                IconIdAttribute id = DorsaFen.Utilities.GetAttributeOfType<IconIdAttribute>(vv);
                 if (id != null)
                 {
                     if (id.Id == iconname)
@@ -122,7 +122,7 @@ public class FaSolidIcon : FontIcon
                     }
                 }
             }
-            SetIcon(iconname.GetEnum<FontAwesomeIconSolid>());
+            SetIcon(DorsaFen.Utilities.GetEnum<FontAwesomeIconSolid>(iconname));
         }
         catch
         {

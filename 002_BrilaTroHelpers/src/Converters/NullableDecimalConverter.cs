@@ -17,7 +17,7 @@ namespace BrilaTro.Helpers.Converters
             string value2 = value as string;
             // Only text accepted by IsNumeric is parsed; decimal.Parse can still throw if
             // IsNumeric accepts text the current culture rejects.
-            if (value2 != null && value2.IsNumeric())
+            if (value2 != null && DorsaFen.Utilities.IsNumeric(value2))
             {
                 value = decimal.Parse(value2);
             }

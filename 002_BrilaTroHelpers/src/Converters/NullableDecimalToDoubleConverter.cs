@@ -21,7 +21,7 @@ namespace BrilaTro.Helpers.Converters
             // original value.
             stringValue = stringValue.Replace(',', '.');
 
-            if (!stringValue.IsNumeric()) return doubleValue;
+            if (!DorsaFen.Utilities.IsNumeric(stringValue)) return doubleValue;
 
             // Only a decimal input yields a number; numeric text or other number types return
             // null.
@@ -46,7 +46,7 @@ namespace BrilaTro.Helpers.Converters
 
             stringValue = stringValue.Replace(',', '.');
 
-            if (!stringValue.IsNumeric()) return decimalValue;
+            if (!DorsaFen.Utilities.IsNumeric(stringValue)) return decimalValue;
 
             // Only a double input yields a decimal; text returns null even when numeric.
             if (value is double doubleValue)

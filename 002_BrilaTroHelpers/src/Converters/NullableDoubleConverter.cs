@@ -17,7 +17,7 @@ namespace BrilaTro.Helpers.Converters
             double doubleValue = 0;
 
             string stringValue = value as string;
-            if (stringValue != null && stringValue.IsNumeric())
+            if (stringValue != null && DorsaFen.Utilities.IsNumeric(stringValue))
             {
                 // double.Parse uses the current culture, so text IsNumeric accepts may still fail
                 // to parse.

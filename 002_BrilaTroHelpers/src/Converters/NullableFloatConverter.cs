@@ -15,7 +15,7 @@ namespace BrilaTro.Helpers.Converters
             // Null or an unsupported type shows as 0.
             float floatValue = 0;
 
-            if (value is string stringValue && stringValue.IsNumeric())
+            if (value is string stringValue && DorsaFen.Utilities.IsNumeric(stringValue))
             {
                 value = float.Parse(stringValue);
             }

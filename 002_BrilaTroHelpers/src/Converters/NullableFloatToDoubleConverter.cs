@@ -24,7 +24,7 @@ namespace BrilaTro.Helpers.Converters
             double doubleValue = 0;
 
             string stringValue = value as string;
-            if (stringValue != null && stringValue.IsNumeric())
+            if (stringValue != null && DorsaFen.Utilities.IsNumeric(stringValue))
             {
                 value = float.Parse(stringValue);
             }

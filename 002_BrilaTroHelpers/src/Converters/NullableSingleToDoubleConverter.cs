@@ -15,7 +15,7 @@ namespace BrilaTro.Helpers.Converters
             // Null or an unsupported type shows as 0.
             double doubleValue = 0;
 
-            if (value is string stringValue && stringValue.IsNumeric())
+            if (value is string stringValue && DorsaFen.Utilities.IsNumeric(stringValue))
             {
                 // Numeric text is parsed as double, then falls into the double branch below.
                 value = double.Parse(stringValue);
