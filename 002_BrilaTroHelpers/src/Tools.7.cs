@@ -1,3 +1,4 @@
+using BrilaTro.Services;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.UI.Xaml;
 using System;
