@@ -85,4 +85,13 @@ public class ConversionTests
         Assert.Null(new DateTimeOffsetConverter().Convert(null, typeof(DateTimeOffset?), null, null));
         Assert.Equal(new DateTime(2024, 5, 1), new DateTimeOffsetConverter().ConvertBack(new DateTimeOffset(new DateTime(2024, 5, 1)), typeof(DateTime?), null, null));
     }
+
+    [Fact]
+    public void IconText_GivesFontFamilyAndGlyph()
+    {
+        Assert.Equal((null, "\uE7BA"), "E7BA".GetGlyphFromFontFamilyIcon());
+        Assert.Equal(("Segoe Fluent Icons", "\uE783"), "Segoe Fluent Icons|&#xE783;".GetGlyphFromFontFamilyIcon());
+        Assert.Equal((null, "★"), " ★ ".GetGlyphFromFontFamilyIcon());
+        Assert.Equal((null, null), Tools.GetGlyphFromFontFamilyIcon(null));
+    }
 }
