@@ -19,7 +19,6 @@ using System.Net.Http;
 using System.Text;
 using System.Threading.Tasks;
 using Microsoft.UI.Dispatching;
-using DorsaFen.Common.Models;
 using System.ClientModel;
 using Azure.AI.OpenAI;
 using System.Collections.ObjectModel;
@@ -186,7 +185,7 @@ You are knowledgeable about BrilaTro.</message>
             HttpClient httpClient = new HttpClient { Timeout = new TimeSpan(0, 60, 0) };
             AzureOpenAIClient openAIClient = new(
                        endpoint: new Uri(_azureOpenAIEndpoint), new ApiKeyCredential(_azureOpenAIApiKey),
-                       new AzureOpenAIClientOptions(AzureOpenAIClientOptions.ServiceVersion.V2024_02_01)
+                       new AzureOpenAIClientOptions(AzureOpenAIClientOptions.ServiceVersion.V2024_06_01)
                        {
                            RetryPolicy = new ClientRetryPolicy(3),
                            NetworkTimeout = TimeSpan.FromMinutes(60),
@@ -238,7 +237,7 @@ You are knowledgeable about BrilaTro.</message>
             HttpClient httpClient = new HttpClient { Timeout = new TimeSpan(0, 60, 0) };
             AzureOpenAIClient openAIClient = new(
                        endpoint: new Uri(_azureOpenAIEndpoint), new ApiKeyCredential(_azureOpenAIApiKey),
-                       new AzureOpenAIClientOptions(AzureOpenAIClientOptions.ServiceVersion.V2024_02_01)
+                       new AzureOpenAIClientOptions(AzureOpenAIClientOptions.ServiceVersion.V2024_06_01)
                        {
                            RetryPolicy = new ClientRetryPolicy(3),
                            NetworkTimeout = TimeSpan.FromMinutes(60),
