@@ -42,11 +42,11 @@ namespace BrilaTro.Assistant
             return global::BrilaTro.Helpers.Tools.GetService<BrilaTroAssistant>();
         }
 
-        public static void Debug(string msg) => global::BrilaTro.Core.Tools.Debug(msg, global::BrilaTro.API.NotificationArea.None, global::BrilaTro.API.NotificationEvent.MethodCall, global::BrilaTro.API.NotificationLevel.Debug);
+        public static void Debug(string msg) => global::BrilaTro.Core.Tools.Debug(msg, level: global::BrilaTro.API.NotificationLevel.Debug);
 
         public static T GetResource<T>(string resourceName) => global::BrilaTro.Helpers.Tools.GetResource<T>(resourceName);
 
-        public static T FindChildOfType<T>(DependencyObject element, int depth = -1, int level = 0) where T : DependencyObject => global::BrilaTro.Helpers.Tools.FindChildOfType<T>(element, depth, level);
+        public static T FindChildOfType<T>(DependencyObject element, int maxDepth = 0, int level = 0) where T : DependencyObject => global::BrilaTro.Helpers.Tools.FindChildOfType<T>(element, maxDepth, level);
 
         /// <summary>
         /// Queues the task on the given dispatcher; false when it could not be queued.
