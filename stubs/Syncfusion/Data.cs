@@ -290,5 +290,12 @@ namespace Syncfusion.Data.Extensions
     public static class DataExtensions
     {
         public static object GetPropertyValue(this object item, string propertyName) => Syncfusion.UI.Xaml.Grids.ItemProperty.Get(item, propertyName);
+        /// <summary>Reads an instance field of any visibility, searching the type and its bases.</summary>
+        public static object GetFieldValue(this object item, string fieldName)
+        {
+            for (var t = item?.GetType(); t != null; t = t.BaseType)
+                if (t.GetField(fieldName, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic) is { } f) return f.GetValue(item);
+            return null;
+        }
     }
 }

@@ -157,14 +157,14 @@ namespace Syncfusion.UI.Xaml.DataGrid
         public IncrementalList(Action<uint, int> loadMoreItemsAction) => load = loadMoreItemsAction;
         public int MaxItemCount { get; set; } = int.MaxValue;
         public bool HasMoreItems => Count < MaxItemCount;
-        public bool IsLoading { get; private set; }
+        bool isBusy;
+        public bool IsLoading => isBusy;
         public void LoadItems(IEnumerable<T> items) { foreach (var i in items) Add(i); }
         public Windows.Foundation.IAsyncOperation<Microsoft.UI.Xaml.Data.LoadMoreItemsResult> LoadMoreItemsAsync(uint count) =>
             System.Runtime.InteropServices.WindowsRuntime.AsyncInfo.Run(async _ =>
             {
-                IsLoading = true; var before = Count;
-                await Task.Run(() => load?.Invoke(count, before));
-                IsLoading = false;
+                isBusy = true; var before = Count;
+                try { await Task.Run(() => load?.Invoke(count, before)); } finally { isBusy = false; }
                 return new Microsoft.UI.Xaml.Data.LoadMoreItemsResult { Count = (uint)Math.Max(0, Count - before) };
             });
     }
@@ -304,7 +304,7 @@ namespace Syncfusion.UI.Xaml.DataGrid
         public bool CanExcludeHiddenColumns { get; set; }
         public AutoFitRange AutoFitMode { get; set; }
     }
-    public class AutoScroller { public bool AutoScrolling { get; set; } public double InsideScrollMargin { get; set; } }
+    public class AutoScroller { public bool AutoScrolling { get; set; } public bool IsEnabled { get; set; } = true; public double InsideScrollMargin { get; set; } }
     public class DataGridColumnSizer : DataGridRowColumnSizer<SfDataGrid>
     {
         public DataGridColumnSizer() { }
@@ -434,6 +434,7 @@ namespace Syncfusion.UI.Xaml.DataGrid
         public static readonly DependencyProperty HideEmptyGridViewDefinitionProperty = Dp.Reg<SfDataGrid, bool>(nameof(HideEmptyGridViewDefinition));
         public static readonly DependencyProperty NotificationSubscriptionModeProperty = Dp.Reg<SfDataGrid, NotificationSubscriptionMode>(nameof(NotificationSubscriptionMode));
         public static readonly DependencyProperty RowStyleProperty = Dp.Reg<SfDataGrid, Style>(nameof(RowStyle));
+        public static readonly DependencyProperty RowStyleSelectorProperty = Dp.Reg<SfDataGrid, StyleSelector>(nameof(RowStyleSelector));
         public static readonly DependencyProperty SelectionBackgroundProperty = Dp.Reg<SfDataGrid, Brush>(nameof(SelectionBackground));
         public static readonly DependencyProperty SelectionForegroundProperty = Dp.Reg<SfDataGrid, Brush>(nameof(SelectionForeground));
         public static readonly DependencyProperty SourceTypeProperty = Dp.Reg<SfDataGrid, Type>(nameof(SourceType));
@@ -493,6 +494,7 @@ namespace Syncfusion.UI.Xaml.DataGrid
         public bool HideEmptyGridViewDefinition { get => (bool)GetValue(HideEmptyGridViewDefinitionProperty); set => SetValue(HideEmptyGridViewDefinitionProperty, value); }
         public NotificationSubscriptionMode NotificationSubscriptionMode { get => (NotificationSubscriptionMode)GetValue(NotificationSubscriptionModeProperty); set => SetValue(NotificationSubscriptionModeProperty, value); }
         public Style RowStyle { get => (Style)GetValue(RowStyleProperty); set => SetValue(RowStyleProperty, value); }
+        public StyleSelector RowStyleSelector { get => (StyleSelector)GetValue(RowStyleSelectorProperty); set => SetValue(RowStyleSelectorProperty, value); }
         public Brush SelectionBackground { get => (Brush)GetValue(SelectionBackgroundProperty); set => SetValue(SelectionBackgroundProperty, value); }
         public Brush SelectionForeground { get => (Brush)GetValue(SelectionForegroundProperty); set => SetValue(SelectionForegroundProperty, value); }
         public Type SourceType { get => (Type)GetValue(SourceTypeProperty); set => SetValue(SourceTypeProperty, value); }
@@ -605,6 +607,11 @@ namespace Syncfusion.UI.Xaml.DataGrid
             return args.NewObject ?? View?.AddNew();
         }
         public void SelectRow(object record) => Select(record);
+        /// <summary>Row index of a record index: records follow the header row, stacked header rows and a top add-new row.</summary>
+        public int ResolveToRowIndex(int recordIndex) => recordIndex < 0 ? -1 : recordIndex + HeaderRowsCount;
+        public int ResolveToRowIndex(object record) => ResolveToRowIndex(View?.Records.Select(r => r.Data).ToList().IndexOf(record) ?? -1);
+        public int ResolveToRecordIndex(int rowIndex) => rowIndex - HeaderRowsCount;
+        int HeaderRowsCount => 1 + StackedHeaderRows.Count + (AddNewRowPosition == AddNewRowPosition.Top || AddNewRowPosition == AddNewRowPosition.FixedTop ? 1 : 0);
         /// <summary>Selects the record's row and makes <paramref name="column"/> the current column.</summary>
         public void SelectCell(object record, GridColumn column, bool needToClearSelection = true) { CurrentColumn = column; CurrentItem = record; Select(record, !needToClearSelection); }
         public void SelectRows(int startRowIndex, int endRowIndex) { for (int i = Math.Max(0, startRowIndex); View != null && i <= endRowIndex && i < View.Count; i++) Select(View.Records[i].Data, true); }

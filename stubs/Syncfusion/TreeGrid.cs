@@ -306,9 +306,12 @@ namespace Syncfusion.UI.Xaml.TreeGrid
         public void ExpandAllNodes() { foreach (var n in TreeNodes.Flatten(View?.Nodes ?? new TreeNodes())) n.IsExpanded = true; }
         public void CollapseAllNodes() { foreach (var n in TreeNodes.Flatten(View?.Nodes ?? new TreeNodes())) n.IsExpanded = false; }
         public void ExpandNode(TreeNode node) { if (node != null) node.IsExpanded = true; }
+        public void ExpandNode(int rowIndex) => ExpandNode(GetNodeAtRowIndex(rowIndex));
+        public void Dispose() { Dispose(true); GC.SuppressFinalize(this); }
+        protected virtual void Dispose(bool isDisposing) { if (isDisposing) { View = null; SelectedItems.Clear(); } }
         public void CollapseNode(TreeNode node) { if (node != null) node.IsExpanded = false; }
         public TreeNode GetNodeAtRowIndex(int rowIndex) => View == null ? null : VisibleNodes().ElementAtOrDefault(rowIndex - 1);
-        public int ResolveToRowIndex(TreeNode node) => VisibleNodes().ToList().IndexOf(node) + 1;
+        public int ResolveToRowIndex(TreeNode node) { var i = VisibleNodes().ToList().IndexOf(node); return i < 0 ? -1 : i + 1; }
         IEnumerable<TreeNode> VisibleNodes() { IEnumerable<TreeNode> Walk(IEnumerable<TreeNode> ns) => ns.SelectMany(n => new[] { n }.Concat(n.IsExpanded ? Walk(n.ChildNodes) : Enumerable.Empty<TreeNode>())); return Walk(View?.Nodes ?? new TreeNodes()); }
         public void SelectRow(object item) => Select(item);
         public void ScrollInView(RowColumnIndex rowColumnIndex) { }
@@ -336,6 +339,17 @@ namespace Syncfusion.UI.Xaml.TreeGrid
         public TreeNode Node { get; }
     }
     public class GridItemsSourceChangedEventArgsTree : GridHandledEventArgs { public GridItemsSourceChangedEventArgsTree(object s) : base(s) { } }
+}
+
+namespace Syncfusion.UI.Xaml.TreeGrid.Helpers
+{
+    /// <summary>Maps nodes to row indexes of the tree grid (visible rows, after the header row).</summary>
+    public static class TreeGridIndexResolver
+    {
+        public static int ResolveToRowIndex(SfTreeGrid treeGrid, TreeNode node) => treeGrid.ResolveToRowIndex(node);
+        public static int ResolveToRowIndex(SfTreeGrid treeGrid, object item) => treeGrid.ResolveToRowIndex(treeGrid.View?.Nodes.GetNode(item));
+        public static TreeNode GetNodeAtRowIndex(SfTreeGrid treeGrid, int rowIndex) => treeGrid.GetNodeAtRowIndex(rowIndex);
+    }
 }
 
 namespace Syncfusion.UI.Xaml.TreeGrid.Renderers
