@@ -76,12 +76,12 @@ namespace Syncfusion.UI.Xaml.DataGrid.Export
         {
             var cols = grid.Columns.Where(c => !c.IsHidden && !options.ExcludedColumns.Contains(c.MappingName) && (options.Columns.Count == 0 || options.Columns.Contains(c.MappingName))).ToList();
             int row = options.StartRowIndex;
+            // The value is written first (as text in Text mode), then the caller's handler may restyle or overwrite the cell.
             void Cell(int r, int c, object value, ExportCellType type, string column, object node)
             {
-                var e = new DataGridCellExcelExportOptions(grid) { CellType = type, Range = sheet.Range[r, c], CellValue = value, NodeEntry = node, ColumnName = column, ExportMode = options.ExportMode };
-                options.CellsExportHandler?.Invoke(grid, e);
-                if (e.Handled) return;
-                e.Range.Value2 = value is null or string or bool or DateTime || value is IConvertible && value.GetType().IsPrimitive || value is decimal ? value : value.ToString();
+                var range = sheet.Range[r, c];
+                range.Value2 = options.ExportMode == ExportMode.Text && value is not null and not string ? Convert.ToString(value) : Writable(value);
+                options.CellsExportHandler?.Invoke(grid, new DataGridCellExcelExportOptions(grid) { CellType = type, Range = range, CellValue = value, NodeEntry = node, ColumnName = column, ExportMode = options.ExportMode });
             }
             if (options.CanExportStackedHeaders)
                 foreach (var sh in grid.StackedHeaderRows)
@@ -100,15 +100,29 @@ namespace Syncfusion.UI.Xaml.DataGrid.Export
                 if (options.CanExportColumnWidth) sheet.SetColumnWidth(options.StartColumnIndex + i, (double.IsNaN(cols[i].Width) ? options.DefaultColumnWidth : cols[i].Width) / 7);
             }
             row++;
-            foreach (var rec in (IEnumerable<RecordEntry>)view?.Records ?? Array.Empty<RecordEntry>())
+            var entries = new Dictionary<object, RecordEntry>(ReferenceEqualityComparer.Instance);
+            foreach (var r in view?.Records ?? Array.Empty<RecordEntry>()) if (r.Data != null) entries.TryAdd(r.Data, r);
+            void Records(IEnumerable<object> items)
             {
-                for (int i = 0; i < cols.Count; i++)
+                foreach (var item in items)
                 {
-                    var value = ItemProperty.Get(rec.Data, cols[i].MappingName);
-                    Cell(row, options.StartColumnIndex + i, options.ExportMode == ExportMode.Text ? Convert.ToString(value) : value, ExportCellType.RecordCell, cols[i].MappingName, rec);
+                    var rec = item != null && entries.TryGetValue(item, out var e) ? e : new RecordEntry(item);
+                    for (int i = 0; i < cols.Count; i++)
+                        Cell(row, options.StartColumnIndex + i, ItemProperty.Get(item, cols[i].MappingName), ExportCellType.RecordCell, cols[i].MappingName, rec);
+                    row++;
                 }
-                row++;
             }
+            void Groups(IEnumerable<Group> groups)
+            {
+                foreach (var g in groups)
+                {
+                    Cell(row++, options.StartColumnIndex, g.ToString(), ExportCellType.GroupCaptionCell, null, g);
+                    if (g.Groups.Count > 0) Groups(g.Groups); else Records(g.Records);
+                }
+            }
+            if (view == null) { }
+            else if (options.ExportGroups && view.Groups.Count > 0) Groups(view.Groups);
+            else Records(view.Records.Select(r => r.Data));
             if (options.ExportTableSummary && view is CollectionViewAdv cv)
                 foreach (var sr in grid.TableSummaryRows)
                 {
@@ -123,6 +137,7 @@ namespace Syncfusion.UI.Xaml.DataGrid.Export
                     row++;
                 }
         }
+        internal static object Writable(object value) => value is null or string or bool or DateTime or decimal || value.GetType().IsPrimitive ? value : value.ToString();
         /// <summary>Fills a summary format such as "{Sum:c}" or "Total {Count}" with the value.</summary>
         internal static string FormatSummary(string format, object value) =>
             System.Text.RegularExpressions.Regex.Replace(format, @"\{(\w+)(:[^}]*)?\}", m => string.Format("{0" + m.Groups[2].Value + "}", value));

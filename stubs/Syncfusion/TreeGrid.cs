@@ -388,9 +388,9 @@ namespace Syncfusion.UI.Xaml.TreeGrid.Export
             int row = options.StartRowIndex;
             void Cell(int r, int c, object value, ExportCellType type, string column, object node)
             {
-                var e = new TreeGridCellExcelExportOptions(sheet.Range[r, c], type, value, node, column, treeGrid, options.ExportMode);
-                options.CellsExportHandler?.Invoke(treeGrid, e);
-                if (!e.Handled) e.Range.Value2 = value is null or string or bool or DateTime or decimal || value.GetType().IsPrimitive ? value : value.ToString();
+                var range = sheet.Range[r, c];
+                range.Value2 = options.ExportMode == ExportMode.Text && value is not null and not string ? Convert.ToString(value) : Syncfusion.UI.Xaml.DataGrid.Export.DataGridExcelExportExtensions.Writable(value);
+                options.CellsExportHandler?.Invoke(treeGrid, new TreeGridCellExcelExportOptions(range, type, value, node, column, treeGrid, options.ExportMode));
             }
             for (int i = 0; i < cols.Count; i++)
             {
@@ -405,7 +405,7 @@ namespace Syncfusion.UI.Xaml.TreeGrid.Export
                     for (int i = 0; i < cols.Count; i++)
                     {
                         var value = ItemProperty.Get(node.Item, cols[i].MappingName);
-                        Cell(row, options.StartColumnIndex + i, options.ExportMode == ExportMode.Text ? Convert.ToString(value) : value, ExportCellType.RecordCell, cols[i].MappingName, node);
+                        Cell(row, options.StartColumnIndex + i, value, ExportCellType.RecordCell, cols[i].MappingName, node);
                         if (i == 0 && options.AllowIndentColumn && node.Level > 0) sheet.Range[row, options.StartColumnIndex].CellStyle.IndentLevel = node.Level;
                     }
                     row++;
