@@ -60,13 +60,6 @@ namespace Syncfusion.UI.Xaml.Grids
         public IList<object> AddedItems { get; set; } = new List<object>();
         public IList<object> RemovedItems { get; set; } = new List<object>();
     }
-    public class TooltipOpeningEventArgs : GridHandledEventArgs
-    {
-        public TooltipOpeningEventArgs(object originalSource) : base(originalSource) { }
-        public object Record { get; set; }
-        public ToolTip Tooltip { get; set; }
-        public RowColumnIndex RowColumnIndex { get; set; }
-    }
 
     /// <summary>Sorts the grid's view by one property.</summary>
     public class SortColumnDescription : DependencyObject
@@ -348,7 +341,7 @@ namespace Syncfusion.UI.Xaml.Grids
 
         public event EventHandler<GridSelectionChangedEventArgs> SelectionChanged;
         public event EventHandler<GridSelectionChangingEventArgs> SelectionChanging;
-        public event EventHandler<TooltipOpeningEventArgs> CellToolTipOpening;
+        public event EventHandler<Syncfusion.UI.Xaml.Core.Tooltip.TooltipOpeningEventArgs> CellToolTipOpening;
 
         /// <summary>Selects <paramref name="item"/> (alone) and raises the selection events.</summary>
         protected void Select(object item, bool add = false)
@@ -364,6 +357,19 @@ namespace Syncfusion.UI.Xaml.Grids
             SelectionChanged?.Invoke(this, new GridSelectionChangedEventArgs(this) { AddedItems = added, RemovedItems = removed });
         }
         public virtual void ClearSelections(bool exceptCurrentRow) => Select(null);
+    }
+}
+
+namespace Syncfusion.UI.Xaml.Core.Tooltip
+{
+    /// <summary>Raised before a tooltip opens; a handler may change its content or cancel it.</summary>
+    public class TooltipOpeningEventArgs : EventArgs
+    {
+        public object Record { get; set; }
+        public object Content { get; set; }
+        public ToolTip Tooltip { get; set; }
+        public bool Cancel { get; set; }
+        public Syncfusion.UI.Xaml.Grids.ScrollAxis.RowColumnIndex RowColumnIndex { get; set; }
     }
 }
 
