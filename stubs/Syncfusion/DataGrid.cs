@@ -539,13 +539,11 @@ namespace Syncfusion.UI.Xaml.DataGrid
         public event EventHandler<CurrentCellValidatingEventArgs> CurrentCellValidating;
         public event EventHandler<GridDetailsViewExpandingEventArgs> DetailsViewExpanding;
         public event EventHandler<DetailsViewLoadingAndUnloadingEventArgs> DetailsViewLoading;
-        public event EventHandler<DetailsViewLoadingAndUnloadingEventArgs> DetailsViewUnloading;
         public event EventHandler<QueryDetailsViewExpanderStateEventArgs> QueryDetailsViewExpanderState;
         public event EventHandler<QueryRowHeightEventArgs> QueryRowHeight;
         public event EventHandler<RowValidatingEventArgs> RowValidating;
         public event EventHandler<GridSortColumnsChangingEventArgs> SortColumnsChanging;
         public event EventHandler<GridItemsSourceChangedEventArgs> ItemsSourceChanged;
-        public event EventHandler<ResizingColumnsEventArgs> ResizingColumns;
 
         protected virtual void OnItemsSourceChanged(object oldValue, object newValue)
         {
@@ -589,45 +587,19 @@ namespace Syncfusion.UI.Xaml.DataGrid
             foreach (var g in GroupColumnDescriptions) View.GroupDescriptions.Add(g.ColumnName);
         }
 
-        public void SortColumnsBy(IEnumerable<SortColumnDescription> added, IEnumerable<SortColumnDescription> removed)
-        {
-            var args = new GridSortColumnsChangingEventArgs(this) { AddedItems = added.ToList(), RemovedItems = removed.ToList() };
-            SortColumnsChanging?.Invoke(this, args);
-            if (args.Cancel) return;
-            foreach (var r in args.RemovedItems) SortColumnDescriptions.Remove(r);
-            foreach (var a in args.AddedItems) SortColumnDescriptions.Add(a);
-        }
-        public void RaiseCellValidating(CurrentCellValidatingEventArgs e) => CurrentCellValidating?.Invoke(this, e);
-        public void RaiseRowValidating(RowValidatingEventArgs e) => RowValidating?.Invoke(this, e);
-        public void RaiseCellTapped(GridCellTappedEventArgs e) => CellTapped?.Invoke(this, e);
-        public object AddNewRow()
-        {
-            var args = new AddNewRowInitiatingEventArgs(this);
-            AddNewRowInitiating?.Invoke(this, args);
-            return args.NewObject ?? View?.AddNew();
-        }
-        public void SelectRow(object record) => Select(record);
         /// <summary>Row index of a record index: records follow the header row, stacked header rows and a top add-new row.</summary>
         public int ResolveToRowIndex(int recordIndex) => recordIndex < 0 ? -1 : recordIndex + HeaderRowsCount;
         public int ResolveToRowIndex(object record) => ResolveToRowIndex(View?.Records.Select(r => r.Data).ToList().IndexOf(record) ?? -1);
-        public int ResolveToRecordIndex(int rowIndex) => rowIndex - HeaderRowsCount;
         int HeaderRowsCount => 1 + StackedHeaderRows.Count + (AddNewRowPosition == AddNewRowPosition.Top || AddNewRowPosition == AddNewRowPosition.FixedTop ? 1 : 0);
         /// <summary>Selects the record's row and makes <paramref name="column"/> the current column.</summary>
         public void SelectCell(object record, GridColumn column, bool needToClearSelection = true) { CurrentColumn = column; CurrentItem = record; Select(record, !needToClearSelection); }
-        public void SelectRows(int startRowIndex, int endRowIndex) { for (int i = Math.Max(0, startRowIndex); View != null && i <= endRowIndex && i < View.Count; i++) Select(View.Records[i].Data, true); }
         public void ScrollInView(RowColumnIndex rowColumnIndex) { }
         public void MoveCurrentCell(RowColumnIndex rowColumnIndex, bool needToClearSelection = true) { if (View != null && rowColumnIndex.RowIndex >= 0 && rowColumnIndex.RowIndex < View.Count) Select(View.Records[rowColumnIndex.RowIndex].Data, !needToClearSelection); }
         public void BeginEdit(int rowIndex, int columnIndex) { }
         public void EndEdit() => View?.CommitEdit();
-        public void ExpandAllDetailsView() { }
-        public void CollapseAllDetailsView() { }
-        public void ExpandAllGroup() { foreach (var g in View?.Groups ?? Array.Empty<Group>()) g.IsExpanded = true; }
-        public void CollapseAllGroup() { foreach (var g in View?.Groups ?? Array.Empty<Group>()) g.IsExpanded = false; }
         public void ClearFilters() { if (View == null) return; View.ColumnPredicates.Clear(); View.RefreshFilter(); }
-        public void ClearFilter(GridColumn column) { if (View == null) return; View.ColumnPredicates.Remove(column.MappingName); View.RefreshFilter(); }
         public void Refresh() => View?.Refresh();
         public void InvalidateRowHeight(int rowIndex) { }
-        public void UpdateDataRow(int rowIndex) { }
         public void SuspendNotifyListener() => IsListenerSuspended = true;
         public void ResumeNotifyListener() => IsListenerSuspended = false;
         public override void ClearSelections(bool exceptCurrentRow) => base.ClearSelections(exceptCurrentRow);
@@ -675,15 +647,7 @@ namespace Syncfusion.UI.Xaml.DataGrid.Print
 {
     public class DataGridPrintSettings
     {
-        public bool AllowColumnWidthFitToPrintPage { get; set; } = true;
-        public bool AllowRepeatHeaders { get; set; } = true;
-        public bool AllowPrintByDrawing { get; set; } = true;
-        public Microsoft.UI.Xaml.Thickness PrintPageMargin { get; set; } = new(96);
         public Windows.Graphics.Printing.PrintOrientation Orientation { get; set; }
-        public double PrintPageHeaderHeight { get; set; }
-        public double PrintPageFooterHeight { get; set; }
-        public Microsoft.UI.Xaml.DataTemplate PrintPageHeaderTemplate { get; set; }
-        public Microsoft.UI.Xaml.DataTemplate PrintPageFooterTemplate { get; set; }
         public bool CanPrintStackedHeaders { get; set; }
     }
 }

@@ -115,7 +115,6 @@ namespace Syncfusion.UI.Xaml.Grids
         public static readonly DependencyProperty HeaderTextProperty = Dp.Reg<GridColumnBase, string>(nameof(HeaderText));
         public static readonly DependencyProperty HeaderProperty = Dp.Reg<GridColumnBase, object>(nameof(Header));
         public static readonly DependencyProperty WidthProperty = Dp.Reg<GridColumnBase, double>(nameof(Width), double.NaN);
-        public static readonly DependencyProperty MinimumWidthProperty = Dp.Reg<GridColumnBase, double>(nameof(MinimumWidth), double.NaN);
         public static readonly DependencyProperty MaximumWidthProperty = Dp.Reg<GridColumnBase, double>(nameof(MaximumWidth), double.NaN);
         public static readonly DependencyProperty IsHiddenProperty = Dp.Reg<GridColumnBase, bool>(nameof(IsHidden), false, (d, e) => ((GridColumnBase)d).Changed(nameof(IsHidden)));
         public static readonly DependencyProperty IsReadOnlyProperty = Dp.Reg<GridColumnBase, bool>(nameof(IsReadOnly));
@@ -124,7 +123,6 @@ namespace Syncfusion.UI.Xaml.Grids
         public static readonly DependencyProperty AllowFilteringProperty = Dp.Reg<GridColumnBase, bool>(nameof(AllowFiltering));
         public static readonly DependencyProperty AllowResizingProperty = Dp.Reg<GridColumnBase, bool>(nameof(AllowResizing), true);
         public static readonly DependencyProperty AllowDraggingProperty = Dp.Reg<GridColumnBase, bool>(nameof(AllowDragging), true);
-        public static readonly DependencyProperty AllowFocusProperty = Dp.Reg<GridColumnBase, bool>(nameof(AllowFocus), true);
         public static readonly DependencyProperty CellTemplateProperty = Dp.Reg<GridColumnBase, DataTemplate>(nameof(CellTemplate));
         public static readonly DependencyProperty CellTemplateSelectorProperty = Dp.Reg<GridColumnBase, DataTemplateSelector>(nameof(CellTemplateSelector));
         public static readonly DependencyProperty HeaderTemplateProperty = Dp.Reg<GridColumnBase, DataTemplate>(nameof(HeaderTemplate));
@@ -132,11 +130,8 @@ namespace Syncfusion.UI.Xaml.Grids
         public static readonly DependencyProperty CellStyleSelectorProperty = Dp.Reg<GridColumnBase, StyleSelector>(nameof(CellStyleSelector));
         public static readonly DependencyProperty HeaderStyleProperty = Dp.Reg<GridColumnBase, Style>(nameof(HeaderStyle));
         public static readonly DependencyProperty TextAlignmentProperty = Dp.Reg<GridColumnBase, TextAlignment>(nameof(TextAlignment));
-        public static readonly DependencyProperty HorizontalHeaderContentAlignmentProperty = Dp.Reg<GridColumnBase, HorizontalAlignment>(nameof(HorizontalHeaderContentAlignment));
         public static readonly DependencyProperty ColumnWidthModeProperty = Dp.Reg<GridColumnBase, ColumnWidthMode>(nameof(ColumnWidthMode));
         public static readonly DependencyProperty ShowToolTipProperty = Dp.Reg<GridColumnBase, bool>(nameof(ShowToolTip));
-        public static readonly DependencyProperty ShowHeaderToolTipProperty = Dp.Reg<GridColumnBase, bool>(nameof(ShowHeaderToolTip));
-        public static readonly DependencyProperty UseBindingValueProperty = Dp.Reg<GridColumnBase, bool>(nameof(UseBindingValue));
         public static readonly DependencyProperty SetCellBoundValueProperty = Dp.Reg<GridColumnBase, bool>(nameof(SetCellBoundValue));
         public static readonly DependencyProperty DataValidationModeProperty = Dp.Reg<GridColumnBase, GridValidationMode>(nameof(DataValidationMode));
         public static readonly DependencyProperty PaddingProperty = Dp.Reg<GridColumnBase, Thickness>(nameof(Padding));
@@ -152,7 +147,6 @@ namespace Syncfusion.UI.Xaml.Grids
         public string HeaderText { get => (string)GetValue(HeaderTextProperty); set => SetValue(HeaderTextProperty, value); }
         public object Header { get => GetValue(HeaderProperty); set => SetValue(HeaderProperty, value); }
         public double Width { get => (double)GetValue(WidthProperty); set => SetValue(WidthProperty, value); }
-        public double MinimumWidth { get => (double)GetValue(MinimumWidthProperty); set => SetValue(MinimumWidthProperty, value); }
         public double MaximumWidth { get => (double)GetValue(MaximumWidthProperty); set => SetValue(MaximumWidthProperty, value); }
         public bool IsHidden { get => (bool)GetValue(IsHiddenProperty); set => SetValue(IsHiddenProperty, value); }
         public bool IsReadOnly { get => (bool)GetValue(IsReadOnlyProperty); set => SetValue(IsReadOnlyProperty, value); }
@@ -161,7 +155,6 @@ namespace Syncfusion.UI.Xaml.Grids
         public bool AllowFiltering { get => (bool)GetValue(AllowFilteringProperty); set => SetValue(AllowFilteringProperty, value); }
         public bool AllowResizing { get => (bool)GetValue(AllowResizingProperty); set => SetValue(AllowResizingProperty, value); }
         public bool AllowDragging { get => (bool)GetValue(AllowDraggingProperty); set => SetValue(AllowDraggingProperty, value); }
-        public bool AllowFocus { get => (bool)GetValue(AllowFocusProperty); set => SetValue(AllowFocusProperty, value); }
         public DataTemplate CellTemplate { get => (DataTemplate)GetValue(CellTemplateProperty); set => SetValue(CellTemplateProperty, value); }
         public DataTemplateSelector CellTemplateSelector { get => (DataTemplateSelector)GetValue(CellTemplateSelectorProperty); set => SetValue(CellTemplateSelectorProperty, value); }
         public DataTemplate HeaderTemplate { get => (DataTemplate)GetValue(HeaderTemplateProperty); set => SetValue(HeaderTemplateProperty, value); }
@@ -169,11 +162,8 @@ namespace Syncfusion.UI.Xaml.Grids
         public StyleSelector CellStyleSelector { get => (StyleSelector)GetValue(CellStyleSelectorProperty); set => SetValue(CellStyleSelectorProperty, value); }
         public Style HeaderStyle { get => (Style)GetValue(HeaderStyleProperty); set => SetValue(HeaderStyleProperty, value); }
         public TextAlignment TextAlignment { get => (TextAlignment)GetValue(TextAlignmentProperty); set => SetValue(TextAlignmentProperty, value); }
-        public HorizontalAlignment HorizontalHeaderContentAlignment { get => (HorizontalAlignment)GetValue(HorizontalHeaderContentAlignmentProperty); set => SetValue(HorizontalHeaderContentAlignmentProperty, value); }
         public ColumnWidthMode ColumnWidthMode { get => (ColumnWidthMode)GetValue(ColumnWidthModeProperty); set => SetValue(ColumnWidthModeProperty, value); }
         public bool ShowToolTip { get => (bool)GetValue(ShowToolTipProperty); set => SetValue(ShowToolTipProperty, value); }
-        public bool ShowHeaderToolTip { get => (bool)GetValue(ShowHeaderToolTipProperty); set => SetValue(ShowHeaderToolTipProperty, value); }
-        public bool UseBindingValue { get => (bool)GetValue(UseBindingValueProperty); set => SetValue(UseBindingValueProperty, value); }
         public bool SetCellBoundValue { get => (bool)GetValue(SetCellBoundValueProperty); set => SetValue(SetCellBoundValueProperty, value); }
         public GridValidationMode DataValidationMode { get => (GridValidationMode)GetValue(DataValidationModeProperty); set => SetValue(DataValidationModeProperty, value); }
         public Thickness Padding { get => (Thickness)GetValue(PaddingProperty); set => SetValue(PaddingProperty, value); }
@@ -190,7 +180,6 @@ namespace Syncfusion.UI.Xaml.Grids
 
         /// <summary>Binding that gives the shown value; defaults to a binding on <see cref="MappingName"/>.</summary>
         public BindingBase DisplayBinding { get; set; }
-        public BindingBase ValueBinding { get; set; }
         public double ActualWidth { get; set; }
         public object GridBase { get; internal set; }
 
@@ -274,7 +263,6 @@ namespace Syncfusion.UI.Xaml.Grids
         public static readonly DependencyProperty SelectedItemsProperty = Dp.Reg<SfGridBase, ObservableCollection<object>>(nameof(SelectedItems));
         public static readonly DependencyProperty SelectionModeProperty = Dp.Reg<SfGridBase, GridSelectionMode>(nameof(SelectionMode), GridSelectionMode.Single);
         public static readonly DependencyProperty SelectionUnitProperty = Dp.Reg<SfGridBase, GridSelectionUnit>(nameof(SelectionUnit));
-        public static readonly DependencyProperty ShowRowHeaderProperty = Dp.Reg<SfGridBase, bool>(nameof(ShowRowHeader));
         public static readonly DependencyProperty ShowSortNumbersProperty = Dp.Reg<SfGridBase, bool>(nameof(ShowSortNumbers));
         public static readonly DependencyProperty ShowToolTipProperty = Dp.Reg<SfGridBase, bool>(nameof(ShowToolTip));
         public static readonly DependencyProperty SortClickActionProperty = Dp.Reg<SfGridBase, SortClickAction>(nameof(SortClickAction));
@@ -328,7 +316,6 @@ namespace Syncfusion.UI.Xaml.Grids
         public ObservableCollection<object> SelectedItems { get => (ObservableCollection<object>)GetValue(SelectedItemsProperty); set => SetValue(SelectedItemsProperty, value); }
         public GridSelectionMode SelectionMode { get => (GridSelectionMode)GetValue(SelectionModeProperty); set => SetValue(SelectionModeProperty, value); }
         public GridSelectionUnit SelectionUnit { get => (GridSelectionUnit)GetValue(SelectionUnitProperty); set => SetValue(SelectionUnitProperty, value); }
-        public bool ShowRowHeader { get => (bool)GetValue(ShowRowHeaderProperty); set => SetValue(ShowRowHeaderProperty, value); }
         public bool ShowSortNumbers { get => (bool)GetValue(ShowSortNumbersProperty); set => SetValue(ShowSortNumbersProperty, value); }
         public bool ShowToolTip { get => (bool)GetValue(ShowToolTipProperty); set => SetValue(ShowToolTipProperty, value); }
         public SortClickAction SortClickAction { get => (SortClickAction)GetValue(SortClickActionProperty); set => SetValue(SortClickActionProperty, value); }
@@ -341,7 +328,6 @@ namespace Syncfusion.UI.Xaml.Grids
 
         public event EventHandler<GridSelectionChangedEventArgs> SelectionChanged;
         public event EventHandler<GridSelectionChangingEventArgs> SelectionChanging;
-        public event EventHandler<Syncfusion.UI.Xaml.Core.Tooltip.TooltipOpeningEventArgs> CellToolTipOpening;
 
         /// <summary>Selects <paramref name="item"/> (alone) and raises the selection events.</summary>
         protected void Select(object item, bool add = false)

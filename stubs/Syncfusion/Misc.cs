@@ -53,56 +53,27 @@ namespace Syncfusion.UI.Xaml.Editors
 
 namespace Syncfusion.UI.Xaml.Barcode
 {
-    /// <summary>Plain barcode control: holds the value and symbology; draws nothing of its own.</summary>
+    /// <summary>Plain barcode control: holds the value; draws nothing of its own.</summary>
     public class SfBarcode : Control
     {
         public static readonly DependencyProperty ValueProperty = Dp.Reg<SfBarcode, string>(nameof(Value));
-        public static readonly DependencyProperty SymbologyProperty = Dp.Reg<SfBarcode, object>(nameof(Symbology));
-        public static readonly DependencyProperty ShowValueProperty = Dp.Reg<SfBarcode, bool>(nameof(ShowValue), true);
         public string Value { get => (string)GetValue(ValueProperty); set => SetValue(ValueProperty, value); }
-        public object Symbology { get => GetValue(SymbologyProperty); set => SetValue(SymbologyProperty, value); }
-        public bool ShowValue { get => (bool)GetValue(ShowValueProperty); set => SetValue(ShowValueProperty, value); }
     }
     /// <summary>QR code symbology settings.</summary>
-    public class QRBarcode : DependencyObject
-    {
-        public int ModuleSize { get; set; } = 2;
-    }
+    public class QRBarcode : DependencyObject { }
 }
 
 namespace Syncfusion.UI.Xaml.Controls.DataPager
 {
-    public class PageIndexChangedEventArgs : EventArgs { public int OldPageIndex { get; set; } public int NewPageIndex { get; set; } }
-    public class PageIndexChangingEventArgs : CancelEventArgs { public int OldPageIndex { get; set; } public int NewPageIndex { get; set; } }
-    public class OnDemandLoadingEventArgs : EventArgs { public int StartIndex { get; set; } public int PageSize { get; set; } }
-
-    /// <summary>Plain pager: page index, count and size, raising the page events when the index moves.</summary>
+    /// <summary>Plain pager: the page size, count and index a view pages by.</summary>
     public class SfDataPager : Control
     {
         public static readonly DependencyProperty PageSizeProperty = Dp.Reg<SfDataPager, int>(nameof(PageSize), 10);
         public static readonly DependencyProperty PageCountProperty = Dp.Reg<SfDataPager, int>(nameof(PageCount));
-        public static readonly DependencyProperty PageIndexProperty = Dp.Reg<SfDataPager, int>(nameof(PageIndex), 0, (d, e) => ((SfDataPager)d).OnPageIndex((int)e.OldValue, (int)e.NewValue));
-        public static readonly DependencyProperty SourceProperty = Dp.Reg<SfDataPager, object>(nameof(Source));
-        public static readonly DependencyProperty UseOnDemandPagingProperty = Dp.Reg<SfDataPager, bool>(nameof(UseOnDemandPaging));
-        public static readonly DependencyProperty NumericButtonCountProperty = Dp.Reg<SfDataPager, int>(nameof(NumericButtonCount), 5);
+        public static readonly DependencyProperty PageIndexProperty = Dp.Reg<SfDataPager, int>(nameof(PageIndex));
         public int PageSize { get => (int)GetValue(PageSizeProperty); set => SetValue(PageSizeProperty, value); }
         public int PageCount { get => (int)GetValue(PageCountProperty); set => SetValue(PageCountProperty, value); }
         public int PageIndex { get => (int)GetValue(PageIndexProperty); set => SetValue(PageIndexProperty, value); }
-        public object Source { get => GetValue(SourceProperty); set => SetValue(SourceProperty, value); }
-        public bool UseOnDemandPaging { get => (bool)GetValue(UseOnDemandPagingProperty); set => SetValue(UseOnDemandPagingProperty, value); }
-        public int NumericButtonCount { get => (int)GetValue(NumericButtonCountProperty); set => SetValue(NumericButtonCountProperty, value); }
-        public event EventHandler<PageIndexChangedEventArgs> PageIndexChanged;
-        public event EventHandler<OnDemandLoadingEventArgs> OnDemandLoading;
-        void OnPageIndex(int oldIndex, int newIndex)
-        {
-            if (UseOnDemandPaging) OnDemandLoading?.Invoke(this, new OnDemandLoadingEventArgs { StartIndex = newIndex * PageSize, PageSize = PageSize });
-            PageIndexChanged?.Invoke(this, new PageIndexChangedEventArgs { OldPageIndex = oldIndex, NewPageIndex = newIndex });
-        }
-        public void MoveToPage(int pageIndex) => PageIndex = Math.Clamp(pageIndex, 0, Math.Max(0, PageCount - 1));
-        public void MoveToNextPage() => MoveToPage(PageIndex + 1);
-        public void MoveToPreviousPage() => MoveToPage(PageIndex - 1);
-        public void MoveToFirstPage() => MoveToPage(0);
-        public void MoveToLastPage() => MoveToPage(PageCount - 1);
     }
 }
 
