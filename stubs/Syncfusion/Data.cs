@@ -247,19 +247,29 @@ namespace Syncfusion.UI.Xaml.Data
         public IDisposable DeferRefresh() { BeginInit(); return new Deferral(this); }
         sealed class Deferral : IDisposable { readonly CollectionViewAdv v; public Deferral(CollectionViewAdv v) => this.v = v; public void Dispose() => v.EndInit(); }
 
-        /// <summary>Sums a column over the given records (all view records when null).</summary>
-        public object ComputeSummary(ISummaryColumn column, IEnumerable<object> items = null)
+        /// <summary>Aggregates of a summary column over the given items (all view records when null): Count, and
+        /// Sum, Average, Max, Min for numbers (Max and Min by text for StringAggregate).</summary>
+        public Dictionary<string, object> ComputeSummary(ISummaryColumn column, IEnumerable<object> items = null)
         {
             var values = (items ?? records.Select(r => r.Data)).Select(i => GetPropertyValue(i, column.MappingName)).ToList();
-            double Num(object v) => v is IConvertible c && double.TryParse(Convert.ToString(c), out var d) ? d : 0;
-            return column.SummaryType switch
+            var result = new Dictionary<string, object> { ["Count"] = values.Count };
+            if (column.SummaryType == SummaryType.CountAggregate) return result;
+            if (column.SummaryType == SummaryType.StringAggregate)
             {
-                SummaryType.CountAggregate => values.Count,
-                SummaryType.Int32Aggregate => (int)values.Sum(Num),
-                SummaryType.DecimalAggregate => (decimal)values.Sum(Num),
-                SummaryType.StringAggregate => string.Join(", ", values),
-                _ => values.Sum(Num)
-            };
+                var texts = values.Select(v => Convert.ToString(v) ?? "").OrderBy(t => t, StringComparer.Ordinal).ToList();
+                result["Max"] = texts.LastOrDefault(); result["Min"] = texts.FirstOrDefault();
+                return result;
+            }
+            static decimal? Num(object v)
+            {
+                try { return v is string s ? (decimal.TryParse(s, out var d) ? d : null) : v is IConvertible c && c.GetTypeCode() is >= TypeCode.SByte and <= TypeCode.Decimal ? c.ToDecimal(null) : null; }
+                catch (OverflowException) { return null; }
+            }
+            var nums = values.Select(Num).Where(n => n.HasValue).Select(n => n.Value).ToList();
+            decimal sum = nums.Sum(), avg = nums.Count > 0 ? sum / nums.Count : 0, max = nums.DefaultIfEmpty().Max(), min = nums.DefaultIfEmpty().Min();
+            Func<decimal, object> cast = column.SummaryType switch { SummaryType.Int32Aggregate => d => (int)d, SummaryType.DecimalAggregate => d => d, _ => d => (double)d };
+            result["Sum"] = cast(sum); result["Average"] = column.SummaryType == SummaryType.Int32Aggregate ? (double)avg : cast(avg); result["Max"] = cast(max); result["Min"] = cast(min);
+            return result;
         }
 
         // editing

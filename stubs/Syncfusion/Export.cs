@@ -131,15 +131,19 @@ namespace Syncfusion.UI.Xaml.DataGrid.Export
                         var i = cols.FindIndex(c => c.MappingName == sc.MappingName);
                         if (i < 0) continue;
                         var v = cv.ComputeSummary(sc);
-                        var text = string.IsNullOrEmpty(sc.Format) ? Convert.ToString(v) : FormatSummary(sc.Format, v);
+                        var text = string.IsNullOrEmpty(sc.Format) ? Convert.ToString(v.TryGetValue("Sum", out var sum) ? sum : v["Count"]) : FormatSummary(sc.Format, v);
                         Cell(row, options.StartColumnIndex + i, text, ExportCellType.TableSummaryCell, sc.MappingName, sr);
                     }
                     row++;
                 }
         }
         internal static object Writable(object value) => value is null or string or bool or DateTime or decimal || value.GetType().IsPrimitive ? value : value.ToString();
-        /// <summary>Fills a summary format such as "{Sum:c}" or "Total {Count}" with the value.</summary>
-        internal static string FormatSummary(string format, object value) =>
-            System.Text.RegularExpressions.Regex.Replace(format, @"\{(\w+)(:[^}]*)?\}", m => string.Format("{0" + m.Groups[2].Value + "}", value));
+        /// <summary>Fills a summary format such as "'Total: {Sum:n}'" (quotes around text) with the aggregates it names.</summary>
+        internal static string FormatSummary(string format, IDictionary<string, object> aggregates)
+        {
+            var f = format.Trim();
+            if (f.Length > 1 && f[0] == '\'' && f[^1] == '\'') f = f[1..^1];
+            return System.Text.RegularExpressions.Regex.Replace(f, @"\{(\w+)(:[^}]*)?\}", m => aggregates.TryGetValue(m.Groups[1].Value, out var v) ? string.Format("{0" + m.Groups[2].Value + "}", v) : m.Value);
+        }
     }
 }

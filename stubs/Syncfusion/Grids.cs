@@ -259,7 +259,7 @@ namespace Syncfusion.UI.Xaml.Grids
         public static readonly DependencyProperty IsReadOnlyProperty = Dp.Reg<SfGridBase, bool>(nameof(IsReadOnly));
         public static readonly DependencyProperty NavigationModeProperty = Dp.Reg<SfGridBase, NavigationMode>(nameof(NavigationMode));
         public static readonly DependencyProperty SelectedIndexProperty = Dp.Reg<SfGridBase, int>(nameof(SelectedIndex), -1);
-        public static readonly DependencyProperty SelectedItemProperty = Dp.Reg<SfGridBase, object>(nameof(SelectedItem));
+        public static readonly DependencyProperty SelectedItemProperty = Dp.Reg<SfGridBase, object>(nameof(SelectedItem), null, (d, e) => ((SfGridBase)d).OnSelectedItemChanged(e.NewValue));
         public static readonly DependencyProperty SelectedItemsProperty = Dp.Reg<SfGridBase, ObservableCollection<object>>(nameof(SelectedItems));
         public static readonly DependencyProperty SelectionModeProperty = Dp.Reg<SfGridBase, GridSelectionMode>(nameof(SelectionMode), GridSelectionMode.Single);
         public static readonly DependencyProperty SelectionUnitProperty = Dp.Reg<SfGridBase, GridSelectionUnit>(nameof(SelectionUnit));
@@ -329,7 +329,15 @@ namespace Syncfusion.UI.Xaml.Grids
         public event EventHandler<GridSelectionChangedEventArgs> SelectionChanged;
         public event EventHandler<GridSelectionChangingEventArgs> SelectionChanging;
 
-        /// <summary>Selects <paramref name="item"/> (alone) and raises the selection events.</summary>
+        bool selecting;
+        /// <summary>A selected item set from outside (code or binding) becomes the only selected item.</summary>
+        void OnSelectedItemChanged(object item)
+        {
+            if (selecting || SelectedItems == null) return;
+            SelectedItems.Clear();
+            if (item != null) SelectedItems.Add(item);
+        }
+        /// <summary>Selects <paramref name="item"/> (alone unless <paramref name="add"/>) and raises the selection events.</summary>
         protected void Select(object item, bool add = false)
         {
             var removed = add ? new List<object>() : SelectedItems.Where(i => !Equals(i, item)).ToList();
@@ -339,7 +347,8 @@ namespace Syncfusion.UI.Xaml.Grids
             if (changing.Cancel) return;
             foreach (var r in removed) SelectedItems.Remove(r);
             foreach (var a in added) SelectedItems.Add(a);
-            SelectedItem = SelectedItems.FirstOrDefault();
+            selecting = true;
+            try { SelectedItem = SelectedItems.FirstOrDefault(); } finally { selecting = false; }
             SelectionChanged?.Invoke(this, new GridSelectionChangedEventArgs(this) { AddedItems = added, RemovedItems = removed });
         }
         public virtual void ClearSelections(bool exceptCurrentRow) => Select(null);

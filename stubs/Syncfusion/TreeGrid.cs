@@ -60,7 +60,12 @@ namespace Syncfusion.UI.Xaml.TreeGrid
     public class TreeGridView
     {
         readonly SfTreeGrid grid;
-        public TreeGridView(SfTreeGrid grid, IEnumerable source) { this.grid = grid; SourceCollection = source; Refresh(); }
+        public TreeGridView(SfTreeGrid grid, IEnumerable source)
+        {
+            this.grid = grid; SourceCollection = source;
+            if (source is System.Collections.Specialized.INotifyCollectionChanged ncc) ncc.CollectionChanged += (s, e) => Refresh();
+            Refresh();
+        }
         public IEnumerable SourceCollection { get; }
         public TreeNodes Nodes { get; } = new();
         public Predicate<object> Filter { get; set; }
@@ -191,7 +196,7 @@ namespace Syncfusion.UI.Xaml.TreeGrid
         public static readonly DependencyProperty ItemsSourceProperty = Dp.Reg<SfTreeGrid, object>(nameof(ItemsSource), null, (d, e) => ((SfTreeGrid)d).OnItemsSourceChanged());
         public static readonly DependencyProperty ColumnsProperty = Dp.Reg<SfTreeGrid, TreeGridColumns>(nameof(Columns));
         public static readonly DependencyProperty ChildPropertyNameProperty = Dp.Reg<SfTreeGrid, string>(nameof(ChildPropertyName), null, (d, e) => ((SfTreeGrid)d).OnItemsSourceChanged());
-        public static readonly DependencyProperty ParentPropertyNameProperty = Dp.Reg<SfTreeGrid, string>(nameof(ParentPropertyName));
+        public static readonly DependencyProperty ParentPropertyNameProperty = Dp.Reg<SfTreeGrid, string>(nameof(ParentPropertyName), null, (d, e) => ((SfTreeGrid)d).OnItemsSourceChanged());
         public static readonly DependencyProperty SelfRelationRootValueProperty = Dp.Reg<SfTreeGrid, object>(nameof(SelfRelationRootValue));
         public static readonly DependencyProperty SelfRelationUpdateModeProperty = Dp.Reg<SfTreeGrid, SelfRelationUpdateModes>(nameof(SelfRelationUpdateMode));
         public static readonly DependencyProperty AllowAutoSizingExpanderColumnProperty = Dp.Reg<SfTreeGrid, bool>(nameof(AllowAutoSizingExpanderColumn), true);
