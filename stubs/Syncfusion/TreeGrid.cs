@@ -60,7 +60,12 @@ namespace Syncfusion.UI.Xaml.TreeGrid
     public class TreeGridView
     {
         readonly SfTreeGrid grid;
-        public TreeGridView(SfTreeGrid grid, IEnumerable source) { this.grid = grid; SourceCollection = source; Refresh(); }
+        public TreeGridView(SfTreeGrid grid, IEnumerable source)
+        {
+            this.grid = grid; SourceCollection = source;
+            if (source is System.Collections.Specialized.INotifyCollectionChanged ncc) ncc.CollectionChanged += (s, e) => Refresh();
+            Refresh();
+        }
         public IEnumerable SourceCollection { get; }
         public TreeNodes Nodes { get; } = new();
         public Predicate<object> Filter { get; set; }
@@ -191,7 +196,7 @@ namespace Syncfusion.UI.Xaml.TreeGrid
         public static readonly DependencyProperty ItemsSourceProperty = Dp.Reg<SfTreeGrid, object>(nameof(ItemsSource), null, (d, e) => ((SfTreeGrid)d).OnItemsSourceChanged());
         public static readonly DependencyProperty ColumnsProperty = Dp.Reg<SfTreeGrid, TreeGridColumns>(nameof(Columns));
         public static readonly DependencyProperty ChildPropertyNameProperty = Dp.Reg<SfTreeGrid, string>(nameof(ChildPropertyName), null, (d, e) => ((SfTreeGrid)d).OnItemsSourceChanged());
-        public static readonly DependencyProperty ParentPropertyNameProperty = Dp.Reg<SfTreeGrid, string>(nameof(ParentPropertyName));
+        public static readonly DependencyProperty ParentPropertyNameProperty = Dp.Reg<SfTreeGrid, string>(nameof(ParentPropertyName), null, (d, e) => ((SfTreeGrid)d).OnItemsSourceChanged());
         public static readonly DependencyProperty SelfRelationRootValueProperty = Dp.Reg<SfTreeGrid, object>(nameof(SelfRelationRootValue));
         public static readonly DependencyProperty SelfRelationUpdateModeProperty = Dp.Reg<SfTreeGrid, SelfRelationUpdateModes>(nameof(SelfRelationUpdateMode));
         public static readonly DependencyProperty AllowAutoSizingExpanderColumnProperty = Dp.Reg<SfTreeGrid, bool>(nameof(AllowAutoSizingExpanderColumn), true);
@@ -306,9 +311,12 @@ namespace Syncfusion.UI.Xaml.TreeGrid
         public void ExpandAllNodes() { foreach (var n in TreeNodes.Flatten(View?.Nodes ?? new TreeNodes())) n.IsExpanded = true; }
         public void CollapseAllNodes() { foreach (var n in TreeNodes.Flatten(View?.Nodes ?? new TreeNodes())) n.IsExpanded = false; }
         public void ExpandNode(TreeNode node) { if (node != null) node.IsExpanded = true; }
+        public void ExpandNode(int rowIndex) => ExpandNode(GetNodeAtRowIndex(rowIndex));
+        public void Dispose() { Dispose(true); GC.SuppressFinalize(this); }
+        protected virtual void Dispose(bool isDisposing) { if (isDisposing) { View = null; SelectedItems.Clear(); } }
         public void CollapseNode(TreeNode node) { if (node != null) node.IsExpanded = false; }
         public TreeNode GetNodeAtRowIndex(int rowIndex) => View == null ? null : VisibleNodes().ElementAtOrDefault(rowIndex - 1);
-        public int ResolveToRowIndex(TreeNode node) => VisibleNodes().ToList().IndexOf(node) + 1;
+        public int ResolveToRowIndex(TreeNode node) { var i = VisibleNodes().ToList().IndexOf(node); return i < 0 ? -1 : i + 1; }
         IEnumerable<TreeNode> VisibleNodes() { IEnumerable<TreeNode> Walk(IEnumerable<TreeNode> ns) => ns.SelectMany(n => new[] { n }.Concat(n.IsExpanded ? Walk(n.ChildNodes) : Enumerable.Empty<TreeNode>())); return Walk(View?.Nodes ?? new TreeNodes()); }
         public void SelectRow(object item) => Select(item);
         public void ScrollInView(RowColumnIndex rowColumnIndex) { }
@@ -336,6 +344,17 @@ namespace Syncfusion.UI.Xaml.TreeGrid
         public TreeNode Node { get; }
     }
     public class GridItemsSourceChangedEventArgsTree : GridHandledEventArgs { public GridItemsSourceChangedEventArgsTree(object s) : base(s) { } }
+}
+
+namespace Syncfusion.UI.Xaml.TreeGrid.Helpers
+{
+    /// <summary>Maps nodes to row indexes of the tree grid (visible rows, after the header row).</summary>
+    public static class TreeGridIndexResolver
+    {
+        public static int ResolveToRowIndex(SfTreeGrid treeGrid, TreeNode node) => treeGrid.ResolveToRowIndex(node);
+        public static int ResolveToRowIndex(SfTreeGrid treeGrid, object item) => treeGrid.ResolveToRowIndex(treeGrid.View?.Nodes.GetNode(item));
+        public static TreeNode GetNodeAtRowIndex(SfTreeGrid treeGrid, int rowIndex) => treeGrid.GetNodeAtRowIndex(rowIndex);
+    }
 }
 
 namespace Syncfusion.UI.Xaml.TreeGrid.Renderers
@@ -374,9 +393,9 @@ namespace Syncfusion.UI.Xaml.TreeGrid.Export
             int row = options.StartRowIndex;
             void Cell(int r, int c, object value, ExportCellType type, string column, object node)
             {
-                var e = new TreeGridCellExcelExportOptions(sheet.Range[r, c], type, value, node, column, treeGrid, options.ExportMode);
-                options.CellsExportHandler?.Invoke(treeGrid, e);
-                if (!e.Handled) e.Range.Value2 = value is null or string or bool or DateTime or decimal || value.GetType().IsPrimitive ? value : value.ToString();
+                var range = sheet.Range[r, c];
+                range.Value2 = options.ExportMode == ExportMode.Text && value is not null and not string ? Convert.ToString(value) : Syncfusion.UI.Xaml.DataGrid.Export.DataGridExcelExportExtensions.Writable(value);
+                options.CellsExportHandler?.Invoke(treeGrid, new TreeGridCellExcelExportOptions(range, type, value, node, column, treeGrid, options.ExportMode));
             }
             for (int i = 0; i < cols.Count; i++)
             {
@@ -391,7 +410,7 @@ namespace Syncfusion.UI.Xaml.TreeGrid.Export
                     for (int i = 0; i < cols.Count; i++)
                     {
                         var value = ItemProperty.Get(node.Item, cols[i].MappingName);
-                        Cell(row, options.StartColumnIndex + i, options.ExportMode == ExportMode.Text ? Convert.ToString(value) : value, ExportCellType.RecordCell, cols[i].MappingName, node);
+                        Cell(row, options.StartColumnIndex + i, value, ExportCellType.RecordCell, cols[i].MappingName, node);
                         if (i == 0 && options.AllowIndentColumn && node.Level > 0) sheet.Range[row, options.StartColumnIndex].CellStyle.IndentLevel = node.Level;
                     }
                     row++;
