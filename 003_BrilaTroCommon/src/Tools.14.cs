@@ -1,5 +1,4 @@
 using BrilaTro.API;
-using BrilaTro.UI.WinUI.Core;
 using Microsoft.UI.Xaml.Media;
 using Microsoft.UI.Xaml.Media.Imaging;
 using System;

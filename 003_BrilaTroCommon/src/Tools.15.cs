@@ -1,5 +1,4 @@
 using BrilaTro.API;
-using BrilaTro.Controllers;
 using BrilaTro.Helpers;
 using CommunityToolkit.WinUI.UI;
 using DorsaFen;
@@ -12,8 +11,6 @@ using Microsoft.UI.Xaml.Controls;
 using OpenAI.Chat;
 using OpenAI.Responses;
 using Syncfusion.Data.Extensions;
-using Syncfusion.GridCommon.ScrollAxis;
-using Syncfusion.UI.Xaml.Grid;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -26,7 +23,6 @@ using Windows.Storage.Pickers;
 using Windows.UI.ApplicationSettings;
 using static BrilaTro.Helpers.Tools;
 using Microsoft.UI.Xaml.Data;
-using BrilaTro.Client;
 
 namespace BrilaTro.Common
 {

@@ -3,9 +3,6 @@ using CommunityToolkit.WinUI.Notifications;
 using Windows.Storage.Pickers;
 using Windows.Storage;
 using System.Runtime.InteropServices;
-using BrilaTro.API.Core;
-using static DorsaFen.API.FunctionCallDefinition;
-using Table = DorsaFen.API.ChatResult.Table;
 
 namespace BrilaTro.Common
 {

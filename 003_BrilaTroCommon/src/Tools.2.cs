@@ -4,7 +4,6 @@ using BrilaTro.Common.ViewModels;
 using Syncfusion.UI.Xaml.Grids;
 using DorsaFen;
 using HtmlAgilityPack;
-using BrilaTro.UI.WinUI;
 using CommunityToolkit.WinUI.Helpers;
 using BrilaTro.Helpers;
 using Microsoft.UI.Xaml.Controls;
@@ -14,18 +13,11 @@ using System.Reflection;
 using Syncfusion.Data.Extensions;
 using Microsoft.UI.Dispatching;
 using System.Text.Json;
-using DorsaFen.SqlDb;
 using System.Data;
 using System.ComponentModel;
 using System.Collections.ObjectModel;
-using Syncfusion.UI.Xaml.Grids.ConditionalFormatting;
 using System.ComponentModel.DataAnnotations;
-using DialogHostSample.Dialogs;
 using System.Collections;
-using Syncfusion.UI.Xaml.Grids.PullToRefresh;
-using Syncfusion.UI.Xaml.Core.DragAndDrop;
-using Syncfusion.UI.Xaml.Grids.CellRenderers;
-using BrilaTro.Common.Controls.Explorer;
 
 namespace BrilaTro.Common
 {

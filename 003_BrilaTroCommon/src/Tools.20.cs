@@ -5,7 +5,6 @@ using BrilaTro.Helpers;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 
-using Syncfusion.UI.Xaml.Grid.Helpers;
 
 using System.Collections.ObjectModel;
 using System.Runtime.InteropServices;

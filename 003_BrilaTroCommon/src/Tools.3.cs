@@ -1,13 +1,11 @@
 using BrilaTro.API;
 using BrilaTro.Common.Models;
 using BrilaTro.Helpers;
-using BrilaTro.UI.WinUI;
 using DorsaFen;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Media;
 using Microsoft.UI.Xaml.Media.Imaging;
-using Syncfusion.UI.Xaml.Grid;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

@@ -5,7 +5,6 @@ using DorsaFen;
 using Microsoft.AspNetCore.SignalR.Client;
 using Microsoft.UI.Xaml.Media;
 using Microsoft.UI.Xaml.Media.Imaging;
-using Syncfusion.UI.Xaml.Grid;
 using System.Collections.ObjectModel;
 using System.Drawing;
 using System.IO;
@@ -521,23 +520,7 @@ public static partial class Tools
         }
     }
 
-    public static async Task SaveSoftwareBitmapToFileAsync(Windows.Graphics.Imaging.SoftwareBitmap softwareBitmap, string outputFileName)
-    {
-        // An existing file is never overwritten and a blank name does nothing. Otherwise the file
-        // is created empty first and then written.
-        if (string.IsNullOrWhiteSpace(outputFileName) || File.Exists(outputFileName)) return;
 
-        await File.Create(outputFileName).DisposeAsync();
-        await WriteBitmapToFileAsync(softwareBitmap, outputFileName);
-    }
-
-    public static async Task SaveSoftwareBitmapToFileAsync(Windows.Graphics.Imaging.SoftwareBitmap softwareBitmap, Windows.Storage.StorageFile outputFile)
-    {
-        if (outputFile == null) return;
-
-        await WriteBitmapToFileAsync(softwareBitmap, outputFile);
-
-    }
     
     public static Bitmap? GetBitmapFromBytes(byte[] data)
     {

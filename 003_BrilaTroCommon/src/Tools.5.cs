@@ -3,12 +3,20 @@ using System.IO;
 using BrilaTro.API;
 using BrilaTro.Common.Controls;
 using DorsaFen;
+using DocumentFormat.OpenXml;
+using DocumentFormat.OpenXml.Packaging;
+using DocumentFormat.OpenXml.Spreadsheet;
+using Syncfusion.UI.Xaml.DataGrid;
+using Syncfusion.UI.Xaml.DataGrid.Export;
+using Syncfusion.UI.Xaml.TreeGrid.Export;
+using Syncfusion.XlsIO;
 using CollectionExtensions = System.Collections.Generic.CollectionExtensions;
 using Color = Syncfusion.Drawing.Color;
 using Convert = System.Convert;
 using NumberFormatInfo = System.Globalization.NumberFormatInfo;
 using Rect = Windows.Foundation.Rect;
 using String = System.String;
+using Windows.Storage;
 
 
 namespace BrilaTro.Common;

@@ -9,7 +9,6 @@ using System.Text;
 using System.Threading.Tasks;
 using BrilaTro.API;
 using BrilaTro.Helpers;
-using BrilaTro.Helpers.JSON;
 using BrilaTro.Services;
 using Microsoft.UI.Xaml;
 using Newtonsoft.Json;
@@ -552,42 +551,6 @@ public static partial class Tools
         return await Task.FromResult(docs);
     }
 
-    /// <summary> Locates a file in the current folder and all the folders underneath. It doesn't include the root drive, as an effort to speed up the search for the file. </summary>
-    /// <param name="fileName"> Name of the file to search for. </param>
-    /// <param name="extension"> Extension of the file to search for (file type). </param>
-    /// <param name="startingDir"> Directory where to start the search - it's the binary folder of the executable. </param>
-    /// <returns> The file if found, otherwise null. </returns>
-    public static async Task<StorageFile?> FindFileAsync(string fileName, string extension = "*", string startingDir = "")
-	{
-		// An empty startingDir means the application's base folder.
-		startingDir = startingDir.Equals("") ? AppDomain.CurrentDomain.BaseDirectory : startingDir;
-		var binaryFolder = await StorageFolder.GetFolderFromPathAsync(startingDir);
-		var files = await binaryFolder.GetFilesAsync();
-		var folders = await binaryFolder.GetFoldersAsync();
-		if (files is null)
-			return null;
-
-		// loop all files to find the file
-		var file = files.Where(f => System.IO.Path.GetFileNameWithoutExtension(f.Name) == fileName).FirstOrDefault();
-		if (file is not null && file.IsOfType(StorageItemTypes.File))
-			return file;
-		else
-		{
-			// loop folders
-			if (folders is null || folders.Count == 0)
-				return null;
-
-			// The search is depth-first: this folder's files are checked before any subfolder, and
-			// subfolders are tried in listed order.
-			foreach (var fld in folders)
-			{
-				var res = await FindFileAsync(fileName, extension, fld.Path);
-				if (res is not null)
-					return res;
-			}
-		}
-		return null;
-	}
 
 
 	public static async Task FindLoadXamlFileAsync(IXamlPresenter ctrl, string value)

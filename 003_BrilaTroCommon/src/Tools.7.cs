@@ -1,20 +1,16 @@
 using BrilaTro.API;
-using BrilaTro.Common.Config;
 using BrilaTro.Common.Controls;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Core;
-using BrilaTro.Core.Platforms;
 using BrilaTro.Core.Views;
 using BrilaTro.Helpers;
 using BrilaTro.Helpers.Controls;
-using BrilaTro.UI.Helpers;
 #if WINDOWS
 using CommunityToolkit.WinUI.Notifications;
 #endif
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Monaco;
-using Syncfusion.UI.Xaml.CellGrid;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Globalization;
@@ -22,11 +18,9 @@ using System.Globalization;
 using Windows.Data.Xml.Dom;
 #endif
 using Microsoft.UI.Xaml.Data;
-using Syncfusion.UI.Xaml.Grid.Cells;
 using System.ComponentModel.DataAnnotations;
 using ValueType = BrilaTro.API.ValueType;
 using DateTimePicker = DorsaFen.DateTimePicker;
-using Syncfusion.UI.Xaml.Grid;
 using Windows.Storage;
 using Path = System.IO.Path;
 using System.Text.Json;
@@ -50,28 +44,6 @@ namespace BrilaTro.Common
             return files;
         }
 
-        public async static Task<List<StorageFile>> GetFilesFromStorageFoldersAsync(IEnumerable<StorageFolder> folders)
-        {
-            List<StorageFile> files = new List<StorageFile>();
-            foreach (var folder in folders)
-            {
-                var subfoldrs = await folder.GetFoldersAsync(CommonFolderQuery.DefaultQuery);
-                var subfiles = await folder.GetFilesAsync(CommonFileQuery.DefaultQuery);
-                if (subfiles?.Count > 0)
-                {
-                    files.AddRange(subfiles);
-                }
-                if (subfoldrs?.Count > 0)
-                {
-                    var subsubFiles = await GetFilesFromStorageFoldersAsync(subfoldrs);
-                    if (subsubFiles?.Count > 0)
-                    {
-                        files.AddRange(subsubFiles);
-                    }
-                }
-            }
-            return files;
-        }
 
         public static (List<FileInfo> trainFiles, List<FileInfo> testFiles) SplitTrainingTesting(List<FileInfo> files, int categoryCount, float ratioForTrainingAndTesting = 0.7f)
         {

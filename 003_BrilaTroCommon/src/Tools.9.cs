@@ -6,7 +6,6 @@ using BrilaTro.API;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Core;
 using BrilaTro.Helpers;
-using BrilaTro.UI.WinUI.Helpers;
 using DorsaFen;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;

@@ -60,7 +60,6 @@ public static partial class Tools
   public static Version LatestVersion;
   public static string LatestPackageName;
 
-  public static List<DocumentDataViewModel> TeachingTips;
 
   public static ElementTheme ActualTheme
   {

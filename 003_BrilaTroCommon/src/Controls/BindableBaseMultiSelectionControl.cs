@@ -6,8 +6,6 @@ namespace BrilaTro.Common.Controls
     using BrilaTro.Helpers;
     using BrilaTro.Helpers.Controls;
     using BrilaTro.Helpers.Converters;
-    using BrilaTro.Helpers.Extensions;
-    using BrilaTro.UI.WinUI.Extensions;
     using DorsaFen;
     using Microsoft.UI.Xaml;
     using Microsoft.UI.Xaml.Controls;

@@ -3,7 +3,6 @@ using BrilaTro.Helpers;
 using BrilaTro.Helpers.Converters;
 using BrilaTro.Helpers.Controls;
 using BrilaTro.Common.Views;
-using BrilaTro.UI.WinUI.Extensions;
 using CommunityToolkit.Mvvm.DependencyInjection;
 using CommunityToolkit.Mvvm.Input;
 using Microsoft.UI;
@@ -32,7 +31,6 @@ using Expression = System.Linq.Expressions.Expression;
 using BindableBase = BrilaTro.API.BindableBase;
 using Microsoft.UI.Xaml.Input;
 using System.Windows.Input;
-using BrilaTro.Common.Interfaces.Services;
 
 namespace BrilaTro.Common.Controls
 {

@@ -7,7 +7,6 @@ using CommunityToolkit.Mvvm.ComponentModel;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Syncfusion.UI.Xaml.DataGrid;
-using Syncfusion.UI.Xaml.DataPager;
 using Syncfusion.UI.Xaml.Grids;
 using DorsaFen;
 using Microsoft.UI.Xaml.Controls.Primitives;

@@ -3,7 +3,6 @@ using BrilaTro.Common.Views;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Media;
-using Syncfusion.UI.Xaml.CellGrid;
 using Syncfusion.UI.Xaml.Controls.DataPager;
 using Syncfusion.UI.Xaml.DataGrid;
 using Windows.UI;

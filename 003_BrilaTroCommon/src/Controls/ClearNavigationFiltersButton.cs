@@ -2,7 +2,6 @@ using BrilaTro.Common.Views;
 using BrilaTro.Helpers;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
-using BrilaTro.UI.WinUI.Core.Collections;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using BrilaTro.Common.ViewModels;

@@ -1,5 +1,4 @@
 using BrilaTro.API;
-using BrilaTro.UI.WinUI.Controls;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Media;

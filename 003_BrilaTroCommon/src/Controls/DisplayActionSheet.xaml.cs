@@ -9,6 +9,7 @@ using Microsoft.UI.Xaml.Controls;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Threading.Tasks;
+using BrilaTro.Common.Converters;
 
 namespace BrilaTro.Common.Controls
 {

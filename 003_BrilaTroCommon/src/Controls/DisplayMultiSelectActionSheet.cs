@@ -5,9 +5,9 @@ using Microsoft.UI.Xaml.Controls;
 using BrilaTro.API;
 using BrilaTro.Helpers;
 using BrilaTro.Helpers.Controls;
-using BrilaTro.UI.WinUI.Converters;
 using CommunityToolkit.Mvvm.Input;
 using Microsoft.UI.Xaml;
+using BrilaTro.Common.Converters;
 
 namespace BrilaTro.Common.Controls;
 

@@ -5,8 +5,6 @@ using System.Collections.ObjectModel;
 using System.Runtime.CompilerServices;
 using BrilaTro.Helpers;
 using System.Linq;
-using BrilaTro.UI.WinUI.Controls;
-using BrilaTro.UI.WinUI.Helpers;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Controls.Primitives;
@@ -19,7 +17,7 @@ namespace BrilaTro.Common.Controls
     /// This is a button with a flyout list of the members of T, each of which can be ticked.
     /// Closing the flyout writes the ticked members back to Value, SelectedItems and Selection.
     /// </summary>
-    public class EnumFlagsControl<T> : ContentControl, IDisposable where T : Enum
+    public class EnumFlagsControl<T> : ContentControl, IDisposable, System.ComponentModel.INotifyPropertyChanged where T : Enum
     {
         private static readonly Uri resdicturi = new Uri("ms-appx:///BrilaTro.UI.WinUI.Common/Styles/RDEnumFlags.xaml", UriKind.RelativeOrAbsolute);
         public EnumFlagsControl()
@@ -437,8 +435,11 @@ namespace BrilaTro.Common.Controls
                 {
                     control.selection.Text = Value;
                 }
+                control.PropertyChanged?.Invoke(control, new System.ComponentModel.PropertyChangedEventArgs(nameof(Selection)));
             }
         }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
 
         public static readonly DependencyProperty SelectionProperty = DependencyProperty.Register(nameof(Selection), typeof(string), typeof(EnumFlagsControl<T>), new PropertyMetadata(null, SelectionChanged));

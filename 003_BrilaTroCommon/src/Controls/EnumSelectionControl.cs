@@ -1,4 +1,3 @@
-using BrilaTro.API.Common;
 using BrilaTro.Common.Converters;
 using BrilaTro.Helpers.Converters;
 using DorsaFen;

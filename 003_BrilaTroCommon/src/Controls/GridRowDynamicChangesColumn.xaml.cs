@@ -6,11 +6,7 @@ using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Media;
 using Syncfusion.UI.Xaml.DataGrid;
 using Syncfusion.UI.Xaml.DataGrid.Renderers;
-using Syncfusion.UI.Xaml.DataGrid.Styles;
-using BrilaTro.Common.Helpers;
-using BrilaTro.Common.Interfaces;
 using BrilaTro.Common.Models;
-using BrilaTro.Common.Services;
 
 
 

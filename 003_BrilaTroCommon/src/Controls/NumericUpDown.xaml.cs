@@ -1,5 +1,4 @@
 using BrilaTro.Common.Views;
-using DorsaFen.Common.Controls;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Input;

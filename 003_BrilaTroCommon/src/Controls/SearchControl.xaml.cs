@@ -1,4 +1,3 @@
-using BrilaTro.Controls;
 using BrilaTro.Helpers;
 
 using DorsaFen;

@@ -9,7 +9,6 @@ using DorsaFen;
 using Microsoft.UI.Xaml.Controls;
 using System.Collections.Specialized;
 using Microsoft.UI.Xaml;
-using BrilaTro.UI.WinUI.Helpers;
 using BrilaTro.Common.Views;
 
 namespace BrilaTro.Common.Controls;

@@ -1,8 +1,4 @@
 using BrilaTro.API;
-using BrilaTro.Footer;
-using BrilaTro.Language;
-using BrilaTro.TitleBar;
-using BrilaTro.UI.WinUI.Common.Services;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Media;
@@ -17,7 +13,6 @@ using Microsoft.UI.Xaml.Data;
 using Microsoft.UI.Xaml.Input;
 using Microsoft.UI.Xaml.Media.Imaging;
 using Microsoft.UI.Xaml.Navigation;
-using BrilaTro.Common.Services;
 
 namespace BrilaTro.Common.Controls
 {

@@ -1,5 +1,4 @@
 using BrilaTro.Common.Views;
-using BrilaTro.Grid;
 
 namespace BrilaTro.Common.Controls
 {

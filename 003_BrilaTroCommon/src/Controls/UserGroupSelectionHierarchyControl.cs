@@ -1,10 +1,4 @@
 using BrilaTro.API;
-using BrilaTro.UI.WinUI.Base;
-using BrilaTro.UI.WinUI.Common.Base;
-using BrilaTro.UI.WinUI.Common.Models;
-using BrilaTro.UI.WinUI.Common.Styles;
-using BrilaTro.UI.WinUI.Common.Views;
-using BrilaTro.UI.WinUI.Services;
 using CommunityToolkit.WinUI.Controls;
 using Microsoft.UI.Dispatching;
 using Microsoft.UI.Xaml;

@@ -1,9 +1,4 @@
 using BrilaTro.API;
-using BrilaTro.Models.Wallets;
-using BrilaTro.SignalR;
-using BrilaTro.UI;
-using BrilaTro.UI.WinUI.Controls;
-using BrilaTro.UI.WinUI.Navigation.ViewModels;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Media;

@@ -9,7 +9,7 @@ using TeachingTipData = BrilaTro.Core.TeachingTipData;
 
 namespace BrilaTro.Common.Controls
 {
-    public partial class XamlTeachingButton : UserControl, IXamlPresenter, IAsyncDisposable
+    public partial class XamlTeachingButton : UserControl, IXamlPresenter, IAsyncDisposable, BrilaTro.Core.IXamlTeachingBaseData
     {
         private Grid _grid = new Grid();
 
@@ -22,6 +22,12 @@ namespace BrilaTro.Common.Controls
         protected override void OnApplyTemplate()
         {
             base.OnApplyTemplate();
+        }
+
+        private void TipButton_Click(object sender, RoutedEventArgs e)
+        {
+            // Each click flips the state, so two clicks leave the tip as it was.
+            IsOpen = !IsOpen;
         }
 
         private void Init()

@@ -7,7 +7,6 @@ using Microsoft.UI.Xaml;
 using Microsoft.UI;
 using Microsoft.UI.Xaml.Media;
 using Windows.UI;
-using DorsaFen.Imaging;
 
 
 namespace BrilaTro.Common.Converters;

@@ -9,7 +9,6 @@ using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Media;
 using Microsoft.UI.Xaml.Controls;
 
-using DorsaFen.Imaging;
 
 namespace BrilaTro.Common.Converters;
 

@@ -1,8 +1,6 @@
 using BrilaTro.API;
 using BrilaTro.Common.Views;
 using BrilaTro.Core;
-using BrilaTro.UI.WinUI.Common;
-using BrilaTro.UI.WinUI.Helpers;
 using DorsaFen;
 using Microsoft.UI.Xaml.Media;
 using System;

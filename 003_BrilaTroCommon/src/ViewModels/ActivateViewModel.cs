@@ -2,7 +2,6 @@ using Microsoft.UI.Xaml.Media.Animation;
 using BrilaTro.API;
 using BrilaTro.Common.Views;
 using BrilaTro.Core.ViewModels;
-using BrilaTro.Views;
 using System;
 using System.ComponentModel;
 using System.Threading.Tasks;

@@ -1,16 +1,12 @@
 using BrilaTro.API;
-using BrilaTro.Core.Extensions;
-using BrilaTro.Core.Helpers;
 using BrilaTro.Core.Views;
 using CommunityToolkit.Mvvm.ComponentModel;
 using DocumentFormat.OpenXml.Bibliography;
 using DorsaFen;
-using DorsaFen.Popups;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Controls.Primitives;
 using Microsoft.UI.Xaml.Data;
-using Syncfusion.UI.Xaml.Grid;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

@@ -1,8 +1,5 @@
 using BrilaTro.API;
 using BrilaTro.Core;
-using BrilaTro.Core.API;
-using BrilaTro.SDK;
-using BrilaTro.UI.WinUI.Common;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using Syncfusion.UI.Xaml.DataGrid;
@@ -18,16 +15,10 @@ using System.Threading.Tasks;
 using static DorsaFen.Utilities;
 using Microsoft.UI.Xaml.Data;
 using Microsoft.UI.Xaml;
-using Syncfusion.UI.Xaml.Grids.CalculationEngine;
-using Syncfusion.UI.Xaml.Grids.Helpers;
-using Syncfusion.UI.Xaml.CellGrid.Helper;
 using System.ComponentModel;
 using System.Linq;
 using DorsaFen;
-using BrilaTro.UI.WinUI.Core.ViewModels;
-using BrilaTro.UI.WinUI.Core.API;
 using BrilaTro.Helpers;
-using BrilaTro.UI.WinUI.Helpers;
 using BrilaTro.Core.ViewModels;
 using BindableBase = BrilaTro.API.BindableBase;
 

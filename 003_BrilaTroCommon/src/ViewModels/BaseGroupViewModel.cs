@@ -15,6 +15,7 @@ using System.Reflection;
 using System.Threading.Tasks;
 
 using static DorsaFen.Utilities;
+using BrilaTro.Core;
 
 namespace BrilaTro.Common.ViewModels
 {

@@ -1,7 +1,10 @@
 using Syncfusion.UI.Xaml.Grids;
-using Syncfusion.UI.Xaml.Grids.Helpers;
 using System.Collections.Specialized;
 using System.Xml.Serialization;
+using BrilaTro.API;
+using BrilaTro.Core;
+using BrilaTro.Core.ViewModels;
+using BrilaTro.Helpers.Common;
 
 namespace BrilaTro.Common.ViewModels;
 

@@ -1,3 +1,4 @@
+using BrilaTro.Core;
 namespace BrilaTro.Common.ViewModels
 {
     using BrilaTro.API;

@@ -1,3 +1,6 @@
+using BrilaTro.API;
+using BrilaTro.Helpers.Common;
+using System.Collections.ObjectModel;
 namespace BrilaTro.Common.ViewModels;
 
 public partial class BaseProjectNavigation : BaseNavigationParameter, IBaseProjectNavigation

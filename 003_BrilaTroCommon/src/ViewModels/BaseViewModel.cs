@@ -6,8 +6,6 @@ using BrilaTro.Core.ViewModels;
 using BrilaTro.Core.Views;
 using BrilaTro.Helpers;
 using BrilaTro.Helpers.Common;
-using BrilaTro.Helpers.Enums;
-using BrilaTro.UI.Common;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using DorsaFen;

@@ -16,6 +16,7 @@ using Syncfusion.UI.Xaml.Grids;
 using static DorsaFen.Utilities;
 using static BrilaTro.Common.ViewModels.Tools;
 using BindableBase = BrilaTro.API.BindableBase;
+using BrilaTro.Core;
 
 namespace BrilaTro.Common.ViewModels;
 

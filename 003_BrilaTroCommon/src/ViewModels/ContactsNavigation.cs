@@ -1,3 +1,4 @@
+using BrilaTro.API;
 namespace BrilaTro.Common.ViewModels;
 
 public partial class ContactsNavigation : BaseNavigationParameter

@@ -1,3 +1,6 @@
+using BrilaTro.API;
+using BrilaTro.Helpers.Common;
+using CommunityToolkit.Mvvm.ComponentModel;
 namespace BrilaTro.Common.ViewModels;
 
 public partial class DataSetNavigation : BaseServiceNavigation, IBaseServiceNavigation

@@ -1,3 +1,5 @@
+using BrilaTro.Helpers.Common;
+using CommunityToolkit.Mvvm.ComponentModel;
 namespace BrilaTro.Common.ViewModels;
 
 using API;

@@ -1,3 +1,5 @@
+using BrilaTro.Core;
+using System.Collections.ObjectModel;
 namespace BrilaTro.Common.ViewModels;
 
 public partial class ErrorsNavigation : BaseNavigationParameter

@@ -3,6 +3,8 @@ using BrilaTro.Core;
 using DorsaFen;
 using Microsoft.UI.Xaml;
 using System.Threading.Tasks;
+using Microsoft.UI.Xaml.Data;
+using System.ComponentModel;
 
 namespace BrilaTro.Common.ViewModels
 {

@@ -2,6 +2,7 @@ using System;
 using System.Collections.ObjectModel;
 using BrilaTro.API;
 using DorsaFen;
+using Microsoft.UI.Xaml.Data;
 
 namespace BrilaTro.Common.ViewModels
 {

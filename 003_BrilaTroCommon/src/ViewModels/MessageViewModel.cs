@@ -1,6 +1,7 @@
 using BrilaTro.Helpers;
 using DorsaFen;
 using System.Threading.Tasks;
+using Microsoft.UI.Xaml.Data;
 
 namespace BrilaTro.Common.ViewModels
 {

@@ -1,6 +1,5 @@
 using BrilaTro.API;
 using BrilaTro.Core;
-using BrilaTro.Core.Interfaces;
 using BrilaTro.Core.ViewModels;
 using BrilaTro.Core.Views;
 using BrilaTro.Helpers;

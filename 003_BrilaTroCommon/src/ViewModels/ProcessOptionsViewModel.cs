@@ -3,10 +3,10 @@ using BrilaTro.Core.Views;
 using BrilaTro.Helpers;
 using CommunityToolkit.Mvvm.ComponentModel;
 using Microsoft.UI.Xaml.Controls;
-using Syncfusion.UI.Xaml.Cards;
-using Syncfusion.UI.Xaml.Grid;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
+using Microsoft.UI.Xaml.Data;
+using System.ComponentModel;
 
 namespace BrilaTro.Common.ViewModels
 {

@@ -1,8 +1,6 @@
 using BrilaTro.API;
 using BrilaTro.Core.Views;
 using BrilaTro.Helpers;
-using BrilaTro.Messaging;
-using BrilaTro.Models;
 using CommunityToolkit.Mvvm.ComponentModel;
 using Microsoft.AspNetCore.SignalR.Client;
 using Microsoft.Extensions.Logging;

@@ -1,3 +1,5 @@
+using BrilaTro.API;
+using BrilaTro.Helpers.Common;
 namespace BrilaTro.Common.ViewModels;
 public partial class ProjectServiceNavigation : BaseServiceNavigation
 {

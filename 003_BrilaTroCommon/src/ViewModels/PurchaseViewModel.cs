@@ -2,7 +2,6 @@ using BrilaTro.API;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Core;
 using BrilaTro.Core.ViewModels;
-using BrilaTro.Helper;
 using System;
 using System.Security.Principal;
 using System.Threading.Tasks;

@@ -1,6 +1,7 @@
 using Microsoft.UI.Xaml.Data;
 using System.Collections.ObjectModel;
 using System.Linq;
+using BrilaTro.API;
 
 namespace BrilaTro.Common.ViewModels;
 

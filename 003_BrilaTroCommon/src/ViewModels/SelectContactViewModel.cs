@@ -3,6 +3,8 @@ using BrilaTro.API;
 using DorsaFen;
 using System.Threading.Tasks;
 using BrilaTro.Core.Views;
+using Microsoft.UI.Xaml.Data;
+using System.ComponentModel;
 
 namespace BrilaTro.Common.ViewModels
 {

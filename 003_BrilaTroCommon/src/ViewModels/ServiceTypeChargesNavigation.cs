@@ -1,4 +1,5 @@
 using Microsoft.UI.Xaml.Data;
+using BrilaTro.API;
 
 namespace BrilaTro.Common.ViewModels;
 

@@ -1,5 +1,6 @@
 using System.Collections.ObjectModel;
 using Microsoft.UI.Xaml.Data;
+using BrilaTro.API;
 
 namespace BrilaTro.Common.ViewModels;
 

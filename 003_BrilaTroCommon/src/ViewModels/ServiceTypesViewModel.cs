@@ -1,5 +1,4 @@
 using BrilaTro.Common.Views;
-using BrilaTro.Core.Controls.LayoutControls;
 using BrilaTro.Core.Controls;
 using BrilaTro.Core.ViewModels;
 using BrilaTro.Core.Views;
@@ -13,7 +12,6 @@ using System.IO.Pipes;
 using System.Linq;
 using System.Text.Json.Serialization;
 using System.Threading.Tasks;
-using Syncfusion.UI.Xaml.Grid;
 using Windows.Graphics.Printing.PrintSupport;
 using System.ComponentModel;
 using static System.Net.WebRequestMethods;

@@ -1,5 +1,4 @@
 using BrilaTro.Common.ViewModels;
-using BrilaTro.Core.Templates;
 using BrilaTro.Core.Views;
 using System.Runtime.InteropServices.WindowsRuntime;
 using Windows.Foundation;

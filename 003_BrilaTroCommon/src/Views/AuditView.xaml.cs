@@ -1,4 +1,3 @@
-using BrilaTro.API.DataModels;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Core.Views;
 using Microsoft.UI.Xaml;

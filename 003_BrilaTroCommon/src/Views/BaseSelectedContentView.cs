@@ -1,6 +1,7 @@
 using BrilaTro.API;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Core.Views;
+using BrilaTro.Core;
 
 namespace BrilaTro.Common.Views;
 

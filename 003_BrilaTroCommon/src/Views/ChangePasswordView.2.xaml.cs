@@ -1,5 +1,4 @@
 using BrilaTro.API;
-using BrilaTro.Common.Contracts;
 using BrilaTro.Common.Controls;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Core;
@@ -11,7 +10,6 @@ using DorsaFen;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Navigation;
-using Syncfusion.UI.Xaml.Grid;
 using System.Net.Http;
 using System.Net.Http.Json;
 using System.Security.Policy;

@@ -1,5 +1,4 @@
 using BrilaTro.Common.ViewModels;
-using BrilaTro.UI.WinUI.Helpers;
 
 namespace BrilaTro.Common.Views
 {

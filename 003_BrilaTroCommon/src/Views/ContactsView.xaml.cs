@@ -12,7 +12,6 @@ using Microsoft.UI.Xaml.Data;
 using Windows.Storage.Streams;
 using BrilaTro.API;
 using CommunityToolkit.WinUI;
-using BrilaTro.Core.Helper;
 using BrilaTro.Common.Controls;
 using CommunityToolkit.Mvvm.ComponentModel;
 using Syncfusion.UI.Xaml.DataGrid;

@@ -1,7 +1,5 @@
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Core.Views;
-using BrilaTro.Utilities;
-using BrilaTro.UWP.Handlers;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Navigation;

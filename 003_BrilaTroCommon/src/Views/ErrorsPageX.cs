@@ -1,6 +1,5 @@
 using CommunityToolkit.Mvvm.DependencyInjection;
 
-using BrilaTro.UI.WinUI.Core.Views;
 using BrilaTro.Common.ViewModels;
 
 namespace BrilaTro.Common.Views;

@@ -2,7 +2,6 @@ using CommunityToolkit.Mvvm.DependencyInjection;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 
-using BrilaTro.UI.WinUI.Core.Views;
 using BrilaTro.Common.ViewModels;
 
 namespace BrilaTro.Common.Views;

@@ -4,7 +4,6 @@ using BrilaTro.Core.Views;
 using BrilaTro.Helpers;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.UI.Xaml.Controls;
-using Syncfusion.UI.Xaml.Grid;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;

@@ -3,14 +3,10 @@
 using System.Windows.Input;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Core;
-using BrilaTro.Core.NavParameters;
 using BrilaTro.Helpers;
-using BrilaTro.UI.WinUI.Core;
-using BrilaTro.UI.WinUI.Core.WaitIndicator;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
-using Extensions = BrilaTro.UI.WinUI.Core.Extensions;
 
 #endregion
 

@@ -1,15 +1,11 @@
 using BrilaTro.Common.Controls;
-using BrilaTro.Core.Resources;
-using BrilaTro.Models;
 using BrilaTro.Common.ViewModels;
-using TinyIoC;
 using Microsoft.UI.Xaml.Navigation;
 using Windows.Foundation;
 using Microsoft.UI.Input;
 using Microsoft.UI.Xaml.Input;
 using Microsoft.UI.Xaml.Media;
 using Windows.Foundation.Collections;
-using BrilaTro.Models.Document;
 using System.Net.Mail;
 using System.Text.Json;
 using BrilaTro.Helpers;

@@ -1,5 +1,6 @@
 using BrilaTro.API;
 using BrilaTro.Common.Controls;
+using Microsoft.UI.Xaml.Controls;
 
 namespace BrilaTro.Common.Views
 {

@@ -1,5 +1,4 @@
 using BrilaTro.Common.ViewModels;
-using BrilaTro.UI.WinUI.Core.Views;
 using Microsoft.UI.Xaml;
 
 namespace BrilaTro.Common.Views;

@@ -1,13 +1,10 @@
 #pragma warning disable CA1416 // This call site is reachable on all platforms. 'PaymentsView.SearchPayments' is unsupported on: 'maccatalyst'
 using BrilaTro.Common.Controls;
-using BrilaTro.Common.Helpers;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Core;
-using BrilaTro.RouteConstants;
 using BrilaTro.Services;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Navigation;
-using BrilaTro.Common.ViewModels.Projects;
 using Project = BrilaTro.API.Project;
 
 namespace BrilaTro.Common.Views;

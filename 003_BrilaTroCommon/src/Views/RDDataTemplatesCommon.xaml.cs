@@ -2,7 +2,6 @@ using BrilaTro.API;
 using CommunityToolkit.WinUI;
 using Microsoft.UI.Xaml;
 using Microsoft.Windows.AppLifecycle;
-using Syncfusion.DataSource.Extensions;
 using System.Reflection.Metadata.Ecma335;
 using Windows.UI;
 

@@ -1,8 +1,5 @@
 using BrilaTro.API;
-using BrilaTro.Common.Cache;
 using BrilaTro.Common.Controls;
-using BrilaTro.Common.Navigation;
-using BrilaTro.Common.Util;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Core;
 using CommunityToolkit.WinUI;

@@ -1,6 +1,5 @@
 using BrilaTro.API;
 using BrilaTro.Common.ViewModels;
-using BrilaTro.UI.WinUI.Helpers.Views;
 
 using Microsoft.UI.Xaml.Controls;
 

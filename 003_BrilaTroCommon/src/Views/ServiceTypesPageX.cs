@@ -1,6 +1,4 @@
-using BrilaTro.Common.UI.WinUI.Common;
 using BrilaTro.Common.ViewModels;
-using BrilaTro.UI.WinUI.Core.Services;
 
 namespace BrilaTro.Common.Views
 {

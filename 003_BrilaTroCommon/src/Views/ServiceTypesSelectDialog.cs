@@ -1,7 +1,5 @@
 using Microsoft.UI.Xaml.Controls;
-using BrilaTro.Common.UI.WinUI.Common;
 using BrilaTro.Common.ViewModels;
-using BrilaTro.UI.WinUI.Core.Services;
 
 namespace BrilaTro.Common.Views
 {
