@@ -105,11 +105,6 @@ namespace Syncfusion.UI.Xaml.Data
     public class RecordPropertyChangedEventArgs : PropertyChangedEventArgs { public RecordPropertyChangedEventArgs(object record, string name) : base(name) => Record = record; public object Record { get; } }
     public delegate void RecordPropertyChangedHandler(object sender, PropertyChangedEventArgs e);
 
-    public class NodeCheckStateChangedEventArgs : EventArgs
-    {
-        public NodeCheckStateChangedEventArgs(object node) => Node = node;
-        public object Node { get; }
-    }
 
     public interface IEditableCollectionView
     {
@@ -289,29 +284,18 @@ namespace Syncfusion.UI.Xaml.Data
     }
 }
 
-namespace Syncfusion.Data
-{
-    /// <summary>Summary aggregate that sums double values of a column.</summary>
-    public class DoubleAggregate : Syncfusion.UI.Xaml.Data.ISummaryAggregate
-    {
-        public double Sum { get; set; }
-        public double Average { get; set; }
-        public double Count { get; set; }
-        public double Max { get; set; }
-        public double Min { get; set; }
-        public Action<IEnumerable, string, PropertyDescriptor> CalculateAggregateFunc() => (items, property, pd) =>
-        {
-            var v = items.Cast<object>().Select(i => Convert.ToDouble(Syncfusion.UI.Xaml.Grids.ItemProperty.Get(i, property) ?? 0d)).ToList();
-            Count = v.Count; Sum = v.Sum(); Average = v.Count > 0 ? v.Average() : 0; Max = v.DefaultIfEmpty().Max(); Min = v.DefaultIfEmpty().Min();
-        };
-    }
-}
-
 namespace Syncfusion.Data.Extensions
 {
     /// <summary>Helpers over items and views that the data layer offers.</summary>
     public static class DataExtensions
     {
         public static object GetPropertyValue(this object item, string propertyName) => Syncfusion.UI.Xaml.Grids.ItemProperty.Get(item, propertyName);
+        /// <summary>Reads an instance field of any visibility, searching the type and its bases.</summary>
+        public static object GetFieldValue(this object item, string fieldName)
+        {
+            for (var t = item?.GetType(); t != null; t = t.BaseType)
+                if (t.GetField(fieldName, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic) is { } f) return f.GetValue(item);
+            return null;
+        }
     }
 }

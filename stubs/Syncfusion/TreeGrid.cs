@@ -21,7 +21,7 @@ namespace Syncfusion.UI.Xaml.TreeGrid
     public enum RecursiveCheckingMode { Default, ParentNodesOnly, ChildNodesOnly, Both }
     public enum RowIndentMode { Default, Level }
     [Flags] public enum SelfRelationUpdateModes { None = 0, MoveOnPropertyChange = 1, MultipleRootNodes = 2, MoveOnEdit = 4 }
-    public enum TreeGridRowDropPosition { None, InFront, Behind, Inside, Flow, DropItems, Default = None }
+    public enum TreeGridRowDropPosition { None, InFront, Behind, Inside, Flow, DropItems, Before = InFront, After = Behind, Default = None }
 
     /// <summary>A node of the tree: wraps one item and its child nodes.</summary>
     public class TreeNode : INotifyPropertyChanged
@@ -37,6 +37,14 @@ namespace Syncfusion.UI.Xaml.TreeGrid
         public bool IsExpanded { get => expanded; set { expanded = value; Changed(nameof(IsExpanded)); } }
         public bool? IsChecked { get => isChecked; set { isChecked = value; Changed(nameof(IsChecked)); } }
         public bool IsDirty { get; set; }
+        /// <summary>Sets the check state, and with <paramref name="updateChildren"/> the same state on every descendant.</summary>
+        public void SetCheckedState(bool? value, bool validate = true, bool updateChildren = false)
+        {
+            IsChecked = value;
+            if (updateChildren) foreach (var c in ChildNodes) c.SetCheckedState(value, validate, true);
+        }
+        /// <summary>Children come from the item's child collection when the view builds the node, so there is nothing more to load.</summary>
+        public void PopulateChildNodes() { }
         public event PropertyChangedEventHandler PropertyChanged;
         void Changed(string n) => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(n));
     }
@@ -129,7 +137,7 @@ namespace Syncfusion.UI.Xaml.TreeGrid
         public TreeGridColumn this[string mappingName] => this.FirstOrDefault(c => c.MappingName == mappingName);
     }
 
-    public class TreeDataColumn { public TreeGridColumn TreeGridColumn { get; set; } public int ColumnIndex { get; set; } public FrameworkElement ColumnElement { get; set; } }
+    public class TreeDataColumn { public TreeGridColumn TreeGridColumn { get; set; } public SfTreeGrid TreeGrid => TreeGridColumn?.TreeGrid; public int ColumnIndex { get; set; } public FrameworkElement ColumnElement { get; set; } }
     public class TreeDataRowBase
     {
         public int RowIndex { get; set; }
@@ -298,9 +306,12 @@ namespace Syncfusion.UI.Xaml.TreeGrid
         public void ExpandAllNodes() { foreach (var n in TreeNodes.Flatten(View?.Nodes ?? new TreeNodes())) n.IsExpanded = true; }
         public void CollapseAllNodes() { foreach (var n in TreeNodes.Flatten(View?.Nodes ?? new TreeNodes())) n.IsExpanded = false; }
         public void ExpandNode(TreeNode node) { if (node != null) node.IsExpanded = true; }
+        public void ExpandNode(int rowIndex) => ExpandNode(GetNodeAtRowIndex(rowIndex));
+        public void Dispose() { Dispose(true); GC.SuppressFinalize(this); }
+        protected virtual void Dispose(bool isDisposing) { if (isDisposing) { View = null; SelectedItems.Clear(); } }
         public void CollapseNode(TreeNode node) { if (node != null) node.IsExpanded = false; }
         public TreeNode GetNodeAtRowIndex(int rowIndex) => View == null ? null : VisibleNodes().ElementAtOrDefault(rowIndex - 1);
-        public int ResolveToRowIndex(TreeNode node) => VisibleNodes().ToList().IndexOf(node) + 1;
+        public int ResolveToRowIndex(TreeNode node) { var i = VisibleNodes().ToList().IndexOf(node); return i < 0 ? -1 : i + 1; }
         IEnumerable<TreeNode> VisibleNodes() { IEnumerable<TreeNode> Walk(IEnumerable<TreeNode> ns) => ns.SelectMany(n => new[] { n }.Concat(n.IsExpanded ? Walk(n.ChildNodes) : Enumerable.Empty<TreeNode>())); return Walk(View?.Nodes ?? new TreeNodes()); }
         public void SelectRow(object item) => Select(item);
         public void ScrollInView(RowColumnIndex rowColumnIndex) { }
@@ -322,7 +333,23 @@ namespace Syncfusion.UI.Xaml.TreeGrid
             return true;
         }
     }
+    public class NodeCheckStateChangedEventArgs : EventArgs
+    {
+        public NodeCheckStateChangedEventArgs(TreeNode node) => Node = node;
+        public TreeNode Node { get; }
+    }
     public class GridItemsSourceChangedEventArgsTree : GridHandledEventArgs { public GridItemsSourceChangedEventArgsTree(object s) : base(s) { } }
+}
+
+namespace Syncfusion.UI.Xaml.TreeGrid.Helpers
+{
+    /// <summary>Maps nodes to row indexes of the tree grid (visible rows, after the header row).</summary>
+    public static class TreeGridIndexResolver
+    {
+        public static int ResolveToRowIndex(SfTreeGrid treeGrid, TreeNode node) => treeGrid.ResolveToRowIndex(node);
+        public static int ResolveToRowIndex(SfTreeGrid treeGrid, object item) => treeGrid.ResolveToRowIndex(treeGrid.View?.Nodes.GetNode(item));
+        public static TreeNode GetNodeAtRowIndex(SfTreeGrid treeGrid, int rowIndex) => treeGrid.GetNodeAtRowIndex(rowIndex);
+    }
 }
 
 namespace Syncfusion.UI.Xaml.TreeGrid.Renderers
@@ -361,9 +388,9 @@ namespace Syncfusion.UI.Xaml.TreeGrid.Export
             int row = options.StartRowIndex;
             void Cell(int r, int c, object value, ExportCellType type, string column, object node)
             {
-                var e = new TreeGridCellExcelExportOptions(sheet.Range[r, c], type, value, node, column, treeGrid, options.ExportMode);
-                options.CellsExportHandler?.Invoke(treeGrid, e);
-                if (!e.Handled) e.Range.Value2 = value is null or string or bool or DateTime or decimal || value.GetType().IsPrimitive ? value : value.ToString();
+                var range = sheet.Range[r, c];
+                range.Value2 = options.ExportMode == ExportMode.Text && value is not null and not string ? Convert.ToString(value) : Syncfusion.UI.Xaml.DataGrid.Export.DataGridExcelExportExtensions.Writable(value);
+                options.CellsExportHandler?.Invoke(treeGrid, new TreeGridCellExcelExportOptions(range, type, value, node, column, treeGrid, options.ExportMode));
             }
             for (int i = 0; i < cols.Count; i++)
             {
@@ -378,7 +405,7 @@ namespace Syncfusion.UI.Xaml.TreeGrid.Export
                     for (int i = 0; i < cols.Count; i++)
                     {
                         var value = ItemProperty.Get(node.Item, cols[i].MappingName);
-                        Cell(row, options.StartColumnIndex + i, options.ExportMode == ExportMode.Text ? Convert.ToString(value) : value, ExportCellType.RecordCell, cols[i].MappingName, node);
+                        Cell(row, options.StartColumnIndex + i, value, ExportCellType.RecordCell, cols[i].MappingName, node);
                         if (i == 0 && options.AllowIndentColumn && node.Level > 0) sheet.Range[row, options.StartColumnIndex].CellStyle.IndentLevel = node.Level;
                     }
                     row++;
