@@ -3,7 +3,6 @@ namespace Windows.Win32
     /// <summary>
     /// Helper methods for working with Win32 APIs more conveniently.
     /// </summary>
-    [global::System.CodeDom.Compiler.GeneratedCode("Microsoft.Windows.CsWin32", "0.3.183+73e6125f79.RR")]
     internal static partial class PInvoke
     {
         /// <inheritdoc cref="GetKeyboardLayoutName(PWSTR)"/>

@@ -10,7 +10,6 @@ using Windows.Win32.UI.WindowsAndMessaging;
 
 namespace Windows.Win32
 {
-    [GeneratedCode("Microsoft.Windows.CsWin32", "0.3.183+73e6125f79.RR")]
     internal static partial class PInvoke
     {
         /// <inheritdoc cref="MenuItemFromPoint(HWND, HMENU, Point)" />
