@@ -9,14 +9,11 @@ using System.Text.Json.Serialization;
 
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
-using CommunityToolkit.WinUI;
-using CommunityToolkit.WinUI.Helpers;
 
 using BrilaTro.Helpers;
 using BrilaTro.API;
 using DorsaFen;
 
-using Notification = DorsaFen.Notification;
 
 
 namespace BrilaTro.Core.ViewModels
