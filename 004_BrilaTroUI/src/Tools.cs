@@ -14,8 +14,6 @@ using BrilaTro.UI.Views;
 using CommunityToolkit.Mvvm.Collections;
 using IdentityModel.OidcClient;
 using DorsaFen;
-using DorsaFen.Helpers;
-using DorsaFen.Views;
 using Microsoft.AppCenter;
 using Microsoft.AppCenter.Analytics;
 using Microsoft.AppCenter.Crashes;

@@ -2,7 +2,6 @@ using System.Collections.ObjectModel;
 using System.ComponentModel;
 using Microsoft.SemanticKernel;
 using BrilaTro.API;
-using BrilaTro.SDK.Services;
 using BrilaTro.UI.ViewModels;
 using System.Linq;
 using BrilaTro.UI.Helpers;

@@ -1,6 +1,5 @@
 using BrilaTro.API;
 using BrilaTro.Core.Services;
-using BrilaTro.Entities;
 using BrilaTro.Helpers;
 using BrilaTro.SDK;
 using BrilaTro.UI.Models;

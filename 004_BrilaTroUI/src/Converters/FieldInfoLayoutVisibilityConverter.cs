@@ -9,7 +9,6 @@ using DorsaFen;
 using BrilaTro.UI.Wizards;
 using BrilaTro.API;
 using CommunityToolkit.WinUI.Controls;
-using BrilaTro.ML;
 using Windows.Devices.HumanInterfaceDevice;
 using BrilaTro.Helpers;
 

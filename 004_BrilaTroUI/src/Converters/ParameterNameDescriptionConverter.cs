@@ -1,7 +1,6 @@
 using BrilaTro;
 using BrilaTro.API;
 using BrilaTro.Core.Services;
-using BrilaTro.Entities;
 using BrilaTro.Helpers;
 using BrilaTro.SDK;
 using BrilaTro.UI.Models;

@@ -1,5 +1,4 @@
 using BrilaTro.API;
-using BrilaTro.UI.Services.Settings;
 using BrilaTro.UI.ViewModels;
 using BrilaTro.UI.Views;
 using Microsoft.UI.Xaml.Data;

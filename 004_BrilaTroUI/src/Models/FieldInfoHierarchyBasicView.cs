@@ -1,6 +1,5 @@
 using BrilaTro.API;
 using BrilaTro.Common;
-using BrilaTro.UI.WinUI.Views.ParamView;
 using DorsaFen;
 using System.Collections.ObjectModel;
 

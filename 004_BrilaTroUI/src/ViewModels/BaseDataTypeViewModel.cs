@@ -2,7 +2,6 @@ using BrilaTro.API;
 using BrilaTro.Common;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Core.ViewModels;
-using BrilaTro.Core.Framework;
 using CommunityToolkit.Mvvm.DependencyInjection;
 using CommunityToolkit.Mvvm.Input;
 using DorsaFen;

@@ -2,8 +2,6 @@ using BrilaTro.API;
 using BrilaTro.Common;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Core.Views;
-using BrilaTro.UI.Assistant.Models;
-using BrilaTro.UI.Helpers.Tools;
 using BrilaTro.UI.ViewModels;
 using ColorCode;
 using CommunityToolkit.Mvvm.ComponentModel;

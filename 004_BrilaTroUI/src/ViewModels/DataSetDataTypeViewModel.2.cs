@@ -1,15 +1,9 @@
-using BrilaTro.Common.SearchModel;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Helpers;
 using BrilaTro.Models;
 using BrilaTro.Services;
-using BrilaTro.Services.NavigationService.Interface;
 using BrilaTro.UI.Helpers;
-using BrilaTro.UI.Interface;
-using BrilaTro.UI.ViewModels.Core;
-using BrilaTro.UI.WinUI.Enum;
 using BrilaTro.UI.WinUI.Services;
-using BrilaTro.Utility;
 using BrilaTro.ViewModels;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;

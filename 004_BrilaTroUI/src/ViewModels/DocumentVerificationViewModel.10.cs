@@ -7,7 +7,6 @@ using BrilaTro.Core.ViewModels;
 using BrilaTro.Core.Views;
 using BrilaTro.Helpers;
 using BrilaTro.Resources;
-using BrilaTro.UI.Views.Controls;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Media.Imaging;
 using Syncfusion.UI.Xaml.Grid;
@@ -409,38 +408,6 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
         if (pd is null)
             pd = parameters.FirstOrDefault();
         return pd;
-    }
-
-    /// <summary>
-    /// Collects the distinct definitions, keyed by Id, from a parameter tree into fieldDefinitions,
-    /// recursing into the children. With clearNewDefs set, each parameter's ParamDef is nulled
-    /// after its subtree is processed, leaving only ParamDefId. RebuildParametersAsync restores
-    /// ParamDef from that id.
-    /// </summary>
-    public static async Task<List<ParameterDefViewModel>> LoadParameterDefinitions(IList<DocumentParameterViewModel> parameters, List<ParameterDefViewModel> fieldDefinitions = null, bool clearExistingDefs = false, bool clearNewDefs = true)
-    {
-        if (clearExistingDefs)
-            fieldDefinitions?.Clear();
-        fieldDefinitions ??= [];
-
-        if (parameters is null)
-            return fieldDefinitions;
-
-        var paramDefs = parameters.ToList(dp => dp.ParamDef, dp => dp.ParamDefId);
-        paramDefs.ForEach(pd =>
-        {
-            if (pd != null && fieldDefinitions.FirstOrDefault(f => f.Id == pd.Id) is null)
-                fieldDefinitions.Add(pd);
-        });
-
-        foreach (var param in parameters)
-        {
-            // Recursive processing
-            await LoadParameterDefinitions(param.Children, fieldDefinitions, false, clearNewDefs);
-            if (clearNewDefs)
-                param.ParamDef = null;
-        }
-        return fieldDefinitions;
     }
 
     /// <summary>

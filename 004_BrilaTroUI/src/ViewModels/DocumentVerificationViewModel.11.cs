@@ -5,8 +5,6 @@ using System.Threading.Tasks;
 using BrilaTro.API;
 using BrilaTro.Common;
 using BrilaTro.UI.Models;
-using BrilaTro.UI.Models.Enums;
-using BrilaTro.UI.UserControls;
 using CommunityToolkit.WinUI;
 using DorsaFen;
 using Microsoft.AppCenter.Crashes;

@@ -3,7 +3,6 @@ using BrilaTro.Common.Views;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Helpers;
 using BrilaTro.Helpers.Common;
-using BrilaTro.Common.LogWriter;
 using BrilaTro.SDK;
 using BrilaTro.UI.Models;
 using BrilaTro.UI.Views;
@@ -34,7 +33,6 @@ using Microsoft.UI.Xaml.Controls.Primitives;
 using BrilaTro.API;
 using FontWeight = Microsoft.UI.Text.FontWeight;
 using Orientation = Microsoft.UI.Xaml.Controls.Orientation;
-using BrilaTro.ML.Models;
 using System.ComponentModel.Design;
 
 namespace BrilaTro.UI.ViewModels

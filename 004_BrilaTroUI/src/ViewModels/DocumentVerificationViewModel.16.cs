@@ -5,7 +5,6 @@ using System.Collections.Immutable;
 using System.Runtime.CompilerServices;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
-using BrilaTro.Document;
 using BrilaTro.Helpers;
 using BrilaTro.Services;
 using CommunityToolkit.Mvvm.Messaging;
@@ -16,7 +15,6 @@ using BrilaTro.UI.Views;
 using BrilaTro.UI.Models;
 using Tesseract;
 using Syncfusion.DocIO.DLS;
-using BrilaTro.OCR.LarcOCR;
 using DocumentDataViewModel = BrilaTro.Common.ViewModels.DocumentDataViewModel;
 
 namespace BrilaTro.UI.ViewModels

@@ -3,7 +3,6 @@ using BrilaTro.Common;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.SDK;
 using BrilaTro.UI.Models;
-using BrilaTro.UI.ViewModels.Dialogs;
 using ColorCode.Common;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.WinUI;

@@ -22,7 +22,6 @@ using Field = BrilaTro.UI.Models.FieldInfoHierarchy;
 
 namespace BrilaTro.UI.ViewModels;
 
-[Bindable]
 public partial class DocumentVerificationViewModel : BasePersistenceDataViewModel<DocumentDataViewModel, VerificationNavigation>
 {
     private string _verificationStatus;
@@ -469,12 +468,6 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
         RaisePropertyChanged("Fields");
         await Task.FromResult(true);
     }
-
-    /// <summary>
-    /// Every GroupingType value except the excluded ones, in enum order.
-    /// </summary>
-    public static ObservableCollection<GroupingType> GetDefaultGroupings(params GroupingType[] exclude) =>
-        Utilities.GetEnumValues<GroupingType>().Except(exclude).ToObservableCollection();
 
     public void SetFilters(in VerificationNavigation n, int? serviceTypeId)
     {

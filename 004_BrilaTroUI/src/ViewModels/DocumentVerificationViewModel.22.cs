@@ -3,9 +3,7 @@ using BrilaTro.Common;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Core.Core;
 using BrilaTro.Core.Views;
-using BrilaTro.Dialogs;
 using BrilaTro.Helpers.Controls;
-using BrilaTro.UI.Helpers.Grid;
 using BrilaTro.UI.ViewModels;
 using BrilaTro.UI.Views;
 

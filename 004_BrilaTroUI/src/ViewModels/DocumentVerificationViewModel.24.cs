@@ -3,8 +3,6 @@ using BrilaTro.Core;
 using BrilaTro.Core.ViewModels;
 using BrilaTro.Core.Views;
 using BrilaTro.Helpers;
-using BrilaTro.LibraryExecution;
-using BrilaTro.Store;
 using BrilaTro.UI.Models;
 using BrilaTro.UI.Views;
 using BrilaTro.Views;
@@ -17,7 +15,6 @@ using BrilaTro.Common.Views;
 using BrilaTro.Common;
 using Microsoft.UI.Xaml.Media.Imaging;
 using System.Runtime.CompilerServices;
-using BrilaTro.Pagination;
 using DorsaFen;
 
 namespace BrilaTro.UI.ViewModels

@@ -1,9 +1,7 @@
 using BrilaTro.API;
-using BrilaTro.AppConstants;
 using BrilaTro.Common;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.UI.Models;
-using BrilaTro.UI.Models.Cards;
 using DorsaFen;
 using Microsoft.UI;
 using Microsoft.UI.Xaml.Data;

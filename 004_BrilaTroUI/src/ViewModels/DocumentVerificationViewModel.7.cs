@@ -2,7 +2,6 @@ using BrilaTro.API;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Common;
 using BrilaTro.UI.Models;
-using BrilaTro.UI.ViewModels.Models;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Data;
 using System.Collections.ObjectModel;

@@ -2,8 +2,6 @@ using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using BrilaTro.API;
 using BrilaTro.Common.ViewModels;
-using BrilaTro.Service;
-using BrilaTro.UI.Core.Services;
 using BrilaTro.UI.Models;
 using BrilaTro.UI.Views;
 using BrilaTro.UI.WinUI.Controls;
@@ -20,13 +18,10 @@ using BrilaTro.Common.Views;
 using BrilaTro.Core.Models;
 using BrilaTro.Core.ViewModels;
 using BrilaTro.UI.Services;
-using BrilaTro.UI.WinUI.Services.Dialogs;
-using BrilaTro.Utilities;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Data;
 using Microsoft.UI.Xaml.Media.Animation;
-using BrilaTro.Common.Services.Dialogs;
 
 namespace BrilaTro.UI.ViewModels
 {

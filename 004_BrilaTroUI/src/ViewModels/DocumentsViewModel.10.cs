@@ -1,7 +1,6 @@
 using BrilaTro.API;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Common.Views;
-using BrilaTro.Common.Views.Commands;
 using BrilaTro.Helpers;
 using DorsaFen;
 using Microsoft.UI.Dispatching;
@@ -21,7 +20,6 @@ using DocumentViewModel = BrilaTro.Common.ViewModels.DocumentViewModel;
 
 namespace BrilaTro.UI.ViewModels
 {
-    [Bindable]
     public partial class DocumentsViewModel : BasePersistenceDataViewModel<DocumentViewModel, DocumentsNavigation>
     {
         /// <summary>

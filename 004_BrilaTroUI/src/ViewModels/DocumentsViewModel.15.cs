@@ -16,7 +16,6 @@ using BrilaTro.UI.Views;
 using Syncfusion.UI.Xaml.Grid.Converter;
 using BrilaTro.Helpers;
 using System.Threading.Tasks;
-using BrilaTro.API.Services;
 using System.Runtime.CompilerServices;
 using Microsoft.UI.Xaml.Media.Animation;
 using Syncfusion.Pdf;

@@ -15,11 +15,8 @@ using System.Linq;
 using System.Net;
 using System.Threading.Tasks;
 using BrilaTro.Services;
-using BrilaTro.UI.ViewModels.Grids;
 using BrilaTro.Core.Views;
-using BrilaTro.Common.Proxies;
 using BrilaTro.UI.Models;
-using BrilaTro.Common.Infrastructure;
 using CommunityToolkit.WinUI;
 using DocumentViewModel = BrilaTro.Common.ViewModels.DocumentViewModel;
 

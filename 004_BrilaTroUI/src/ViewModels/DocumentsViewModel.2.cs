@@ -1,13 +1,9 @@
 using BrilaTro.API;
-using BrilaTro.API.Helpers;
 using BrilaTro.Common;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Core;
 using BrilaTro.Core.ViewModels;
 using BrilaTro.Core.Views;
-using BrilaTro.SDK.Core;
-using BrilaTro.SDK.Extensions;
-using BrilaTro.SDK.Helpers;
 using BrilaTro.UI.Controls;
 using BrilaTro.UI.Helpers;
 using BrilaTro.UI.Views;

@@ -5,7 +5,6 @@ using BrilaTro.Common.ViewModels;
 using BrilaTro.Common.Views;
 using BrilaTro.Core.Models;
 using BrilaTro.Core.Views;
-using BrilaTro.SDK.Constants;
 using CommunityToolkit.Mvvm.ComponentModel;
 using DorsaFen;
 using Microsoft.Extensions.Logging;

@@ -16,7 +16,6 @@ using Windows.UI.Popups;
 using BrilaTro.API;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Common.Views;
-using BrilaTro.UI.ViewModels.Dialogs;
 using BrilaTro.Common;
 
 namespace BrilaTro.UI.ViewModels

@@ -5,7 +5,6 @@ using BrilaTro.Common.ViewModels;
 using BrilaTro.Core;
 using BrilaTro.UI.Controls;
 using BrilaTro.UI.WinUI.Common;
-using BrilaTro.UI.WinUI.Module;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using CommunityToolkit.Mvvm.Messaging;
@@ -29,7 +28,6 @@ using Windows.Foundation;
 using Windows.Storage;
 using Windows.Media.Capture;
 using Windows.UI.Popups;
-using BrilaTro.UI.WinUI.Assistant;
 using BrilaTro.UI.WinUI.Core;
 using DocumentViewModel = BrilaTro.API.DocumentViewModel;
 
@@ -89,8 +87,6 @@ namespace BrilaTro.UI.ViewModels
 
         private DocumentsSummary _selectedSummary;
         private bool _ignoreChange;
-        private MediaCapture capture;
-        private StorageFile recordingfile;
         private bool _isCustomLabelling;
         private bool? _customCodeOnPublish = true;
         private bool? _workflowCodeOnPublish = true;

@@ -3,7 +3,6 @@ using BrilaTro.API;
 using BrilaTro.Common;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Helpers;
-using BrilaTro.Interfaces;
 using CommunityToolkit.Mvvm.Messaging;
 using DorsaFen;
 using Microsoft.Extensions.Logging;

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Threading.Tasks;
 
 using BrilaTro.API;
-using BrilaTro.API.Parameters;
 using BrilaTro.Common;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Helpers;

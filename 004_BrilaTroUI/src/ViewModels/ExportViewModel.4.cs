@@ -2,11 +2,8 @@ using BrilaTro.API;
 using BrilaTro.Common;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Core.Views;
-using BrilaTro.SDK.Exceptions;
-using BrilaTro.SDK.Models;
 using BrilaTro.UI.WinUI.Common;
 using BrilaTro.UI.WinUI.Core;
-using BrilaTro.UI.WinUI.Globals;
 using IdentityModel.Client;
 using DorsaFen;
 using Microsoft.CSharp.RuntimeBinder;
@@ -127,34 +124,6 @@ namespace BrilaTro.UI.ViewModels
             }
         }
         
-        public override async ValueTask DisposeAsync(bool forceGC = false)
-        {
-            // Disposal of the definitions' bindable state happens before the list is cleared, so
-            // every item is still reachable when it is disposed.
-            await _definitions.DisposeBindableBaseAsync().ConfigureAwait(false);
-            _definitions?.Clear();
-            _definitions = null;
-            _dataset?.Clear();
-            _dataset = null;
-            Genset?.Clear();
-            Genset = null;
-            _columns?.Clear();
-            _columns = null;
-            if (_extractions is not null)
-            {
-                // Each extraction is disposed before the list is cleared and dropped.
-                foreach (var extractions in _extractions)
-                    await extractions.DisposeBindableBaseAsync().ConfigureAwait(false);
-                _extractions.Clear();
-                _extractions = null;
-            }
-
-            _pdHierarchy?.Dispose();
-            _pdHierarchy = null;
-            // The base class is disposed last, after this view model's own collections are
-            // released.
-            await base.DisposeAsync(forceGC).ConfigureAwait(false);
-        }
         #endregion
     }
 }

@@ -10,7 +10,6 @@ using System.Threading.Tasks;
 
 namespace BrilaTro.UI.ViewModels
 {
-    [Bindable]
     public partial class ExportViewModel : BasePersistenceDataViewModel<DocumentExtraction, ExportNavigation>
     {
         private async Task<List<DocumentExtraction[]>> GetExportAsync(int chunkSize = 100)

@@ -1,7 +1,5 @@
 using BrilaTro.API;
 using BrilaTro.Core.ViewModels;
-using BrilaTro.Helpers.Standard;
-using BrilaTro.Services.RepoService.API;
 using System;
 using System.Threading.Tasks;
 using Windows.UI.Popups;

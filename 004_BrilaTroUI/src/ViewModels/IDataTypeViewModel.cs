@@ -1,8 +1,6 @@
 using BrilaTro.API;
 using BrilaTro.Core;
 using BrilaTro.Core.ViewModels;
-using BrilaTro.Helpers.Standard;
-using BrilaTro.Services.RepoService.API;
 using BrilaTro.UI;
 using BrilaTro.UI.Views;
 using DorsaFen;
@@ -17,7 +15,7 @@ namespace BrilaTro.UI.ViewModels;
 /// This is the non-generic view of a data type editor, so GetVM on a control can return it without
 /// knowing T.
 /// </summary>
-public interface IDataTypeViewModel : ICoreViewModel
+public partial interface IDataTypeViewModel : ICoreViewModel
 {
     string Info { get; set; }
     /// <summary>

@@ -1,5 +1,4 @@
 using BrilaTro.Common.Models;
-using BrilaTro.Core.Tracking;
 using BrilaTro.Helpers;
 using CommunityToolkit.Mvvm.ComponentModel;
 using IdentityModel;
@@ -407,39 +406,6 @@ namespace BrilaTro.UI.ViewModels
             catch (Exception ex)
             {
                 SendToast($"Logout Error", ex.Message);
-                AddError(ex);
-            }
-
-            HideBusy();
-            _loginBusy = false;
-        }
-
-        internal async Task RefreshLoginAsync()
-        {
-            if (_loginBusy) return;
-
-            _loginBusy = true;
-
-            SetBusy("Refreshing Login... Please Wait...");
-
-            try
-            {
-                await Context.RefreshLoginAsync("/connect/token", "/connect/userinfo");
-
-                Common.Tools.SaveAuthCredentials(Context.Config);
-
-                SendToast($"Refresh Login Session", $"Login session successfully refreshed.");
-                // This flag is cleared only on a successful refresh. Failures leave it as it was.
-                _refreshChecked = false;
-            }
-            catch (API.SwaggerException ex)
-            {
-                SendToast($"Refresh Login Session", $"Login session refresh failed. Please check the error log for more information.");
-                AddError(ex);
-            }
-            catch (Exception ex)
-            {
-                SendToast($"Refresh Login Session", $"Login session refresh failed. Please check the error log for more information.");
                 AddError(ex);
             }
 

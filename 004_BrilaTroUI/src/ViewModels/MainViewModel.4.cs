@@ -18,7 +18,6 @@ using BrilaTro.Common.Models;
 using Microsoft.UI.Windowing;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Media;
-using UI.WinUI.Helpers;
 using Microsoft.UI.Dispatching;
 using Microsoft.UI;
 using BrilaTro.Core.MessageBus;
@@ -27,14 +26,6 @@ namespace BrilaTro.UI.ViewModels;
 
 public partial class MainViewModel : BaseViewModel<BaseNavigationParameter>
 {
-	[ObservableProperty] private bool _isNavigationPaneOpen;
-	[ObservableProperty] private SolidColorBrush? _titleBackground;
-	[ObservableProperty] private ObservableCollection<NotificationViewModel> _notifications;
-	[ObservableProperty] private Vector3 _windowScale;
-	[ObservableProperty] private double _titleBarHeight;
-	[ObservableProperty] private double _titleBarBackgroundHeight;
-	[ObservableProperty] private double _titleBarBackgroundWidth;
-	[ObservableProperty] private Thickness _pageHeaderMargin;
 
 	public async Task NavigateUriAsync(LaunchUri uri)
 	{
@@ -721,10 +712,6 @@ public partial class MainViewModel : BaseViewModel<BaseNavigationParameter>
 			});
 	}
 
-	private void OnLoginChangedInternal(string s)
-	{
-		OnPropertyChanged(nameof(IsLoggedIn));
-	}
 
 	private void OnProfilePictureChanged()
 	{
@@ -733,18 +720,7 @@ public partial class MainViewModel : BaseViewModel<BaseNavigationParameter>
 		OnPropertyChanged(nameof(CurrentUserId));
 	}
 
-	private void OnUserPreferencesAdd(TeachingTipData tt)
-	{
-		TitleBackground = Common.Tools.GetTitleBackground();
-	}
-	private void OnUserPreferencesChanged(UserPreferences u)
-	{
-		TitleBackground = Common.Tools.GetTitleBackground();
-	}
 
-	private void OnUserPreferencesSaved(UserPreferences u)
-	{
-	}
 
 	private void OnError(object? sender, Error e)
 	{
@@ -762,14 +738,6 @@ public partial class MainViewModel : BaseViewModel<BaseNavigationParameter>
 
 	}
 
-	private async void OnConnectivityChanged(bool value)
-	{
-		SendToast("Network", string.Format("Network is {0}", value ? "available" : "unavailable"));
-		if (value && IsLoggedIn)
-		{
-			await Context.GetTasksAsync().ContinueWith(x => DispatcherQueue.EnqueueAsync(() => NotificationCount = x.Result?.Result ?? 0));
-		}
-	}
 
 	private void RemoveError(Error e)
 	{

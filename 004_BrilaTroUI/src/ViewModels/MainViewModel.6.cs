@@ -78,7 +78,6 @@ public partial class MainViewModel: BaseViewModel<BaseNavigationParameter>
         HideBusy();
     }
 
-    bool updating = false;
     private async Task UpdateCheckAsync()
     {
         try
@@ -127,19 +126,6 @@ public partial class MainViewModel: BaseViewModel<BaseNavigationParameter>
 
         HideBusy();
         return;
-    }
-
-    private async Task LoadMasterData()
-    {
-        try
-        {
-            Debug("LoadMasterData");
-            await BrilaTro.Common.Tools.LoadMasterDataAsync(Context);
-        }
-        catch(Exception ex)
-        {
-            Debug("LoadMasterData " + ex.Message);
-        }
     }
 
     private async Task LoadNotificationsAsync()

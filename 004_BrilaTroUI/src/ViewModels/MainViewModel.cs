@@ -1,11 +1,9 @@
 using BrilaTro.API;
 using BrilaTro.Common;
 using BrilaTro.Common.Models;
-using BrilaTro.Common.MVVM;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Common.Views;
 using BrilaTro.Core;
-using BrilaTro.Core.MVVM;
 using BrilaTro.Core.ViewModels;
 using BrilaTro.Helpers;
 using BrilaTro.Helpers.Common;
@@ -144,10 +142,8 @@ namespace BrilaTro.UI.ViewModels
             get;
         }
 
-        [ObservableProperty]
         private ObservableCollection<Core.Error> _errors = new ObservableCollection<Core.Error>();
 
-        [ObservableProperty]
         private string _errorsLabel = "0 Errors";
 
         /// <summary>

@@ -12,7 +12,6 @@ using BrilaTro.Core.ViewModels;
 using BrilaTro.Helpers;
 using DorsaFen;
 using Microsoft.UI.Xaml.Data;
-using Larc_Common;
 
 namespace BrilaTro.UI.ViewModels;
 

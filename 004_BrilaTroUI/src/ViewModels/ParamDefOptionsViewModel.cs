@@ -333,9 +333,9 @@ namespace BrilaTro.UI.ViewModels
         }
     }
 
-    public interface IDataTypeViewModel : ICoreViewModel
+    public partial interface IDataTypeViewModel : ICoreViewModel
     {
-        IBasePersistenceService Persistence { get; }
+        BrilaTro.Core.IPersistenceService Persistence { get; }
 
         BaseParamDefNavigation NavigationParameter { get; }
     }

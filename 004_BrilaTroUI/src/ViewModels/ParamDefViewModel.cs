@@ -3,7 +3,6 @@ using DorsaFen;
 using BrilaTro.API;
 using BrilaTro.Common;
 using BrilaTro.Common.ViewModels;
-using BrilaTro.Engines;
 using BrilaTro.UI.Views;
 using BrilaTro.UI.WinUI;
 using System;

@@ -8,7 +8,6 @@ using BrilaTro.Common.Controls;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Core.Views;
 using BrilaTro.Helpers;
-using BrilaTro.UI.ViewModels.Common;
 using BrilaTro.UI.Views;
 using BrilaTro.Common;
 using CommunityToolkit.Mvvm.ComponentModel;

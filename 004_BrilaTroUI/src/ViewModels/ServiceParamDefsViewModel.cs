@@ -2,8 +2,6 @@ using BrilaTro.API;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Core.Views;
 using BrilaTro.Helpers;
-using BrilaTro.UI.Routing;
-using BrilaTro.UI.Toast;
 using BrilaTro.UI.ViewModels;
 using BrilaTro.UI.Views;
 using CommunityToolkit.Mvvm.ComponentModel;

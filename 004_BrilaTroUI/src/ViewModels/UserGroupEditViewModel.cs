@@ -4,7 +4,6 @@ namespace BrilaTro.UI.ViewModels
     using System.Threading.Tasks;
     using BrilaTro.API;
     using BrilaTro.Common.ViewModels;
-    using BrilaTro.UI.ViewModels.Navigation.Director;
     using DorsaFen;
     using Microsoft.UI.Xaml.Data;
 

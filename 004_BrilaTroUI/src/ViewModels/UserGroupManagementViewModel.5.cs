@@ -18,43 +18,8 @@ using Newtonsoft.Json;
 
 namespace BrilaTro.UI.ViewModels;
 
-[Bindable]
 public partial class UserGroupManagementViewModel : BaseDataViewModel<GroupRoleViewModel, UserGroupsNavigation>
 {
-    #region Observable properties
-
-    [ObservableProperty]
-    private string _inviteEmail;
-
-    [ObservableProperty]
-    private string _inviteMessage;
-
-    [ObservableProperty]
-    private string _userSearchText;
-
-    [ObservableProperty]
-    private ObservableCollection<GroupRoleViewModel> _visibleData;
-
-    [ObservableProperty]
-    private ObservableCollection<UserGroupUserRolesViewModel> _users;
-
-    [ObservableProperty]
-    private ObservableCollection<UserGroupUserRolesViewModel> _visibleUsers;
-
-    [ObservableProperty]
-    private UserGroupUserRolesViewModel _selectedUser;
-
-    [ObservableProperty]
-    private ObservableCollection<UserViewModel> _foundUsers;
-
-    [ObservableProperty]
-    private ObservableCollection<InviteUserViewModel> _inviteUsers;
-
-    [ObservableProperty]
-    private bool _isSuggestionOpen;
-
-    #endregion
-
     /// <summary>
     ///     Diposes of the UX object model.
     /// </summary>

@@ -1,11 +1,8 @@
 using BrilaTro.API;
 using BrilaTro.Common;
-using BrilaTro.Common.Messages;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Core.ViewModels;
 using DorsaFen;
-using DorsaFen.Core;
-using DorsaFen.Core.Extensions;
 using Microsoft.UI.Xaml.Controls;
 using System;
 using System.Collections.Generic;

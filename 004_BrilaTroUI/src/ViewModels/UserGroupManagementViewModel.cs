@@ -4,7 +4,6 @@ using BrilaTro.Common.ViewModels;
 using BrilaTro.Core.ViewModels;
 using BrilaTro.UI.Views;
 using BrilaTro.UI.WinUI.Core.Views;
-using BrilaTro.UI.WinUI.ViewModels.Views;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using DorsaFen;

@@ -2,7 +2,6 @@ using System.Collections.ObjectModel;
 using BrilaTro.API;
 using BrilaTro.Common;
 using BrilaTro.Common.ViewModels;
-using BrilaTro.Web.Client;
 using CommunityToolkit.WinUI.Helpers;
 using DorsaFen;
 using Microsoft.Extensions.Logging;

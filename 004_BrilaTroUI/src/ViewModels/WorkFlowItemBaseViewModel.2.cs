@@ -18,8 +18,7 @@ namespace BrilaTro.UI.ViewModels
     /// <summary>
     /// Base view model for all work items
     /// </summary>
-    [Microsoft.UI.Xaml.Data.Bindable]
-	public partial class WorkFlowItemBaseViewModel : UserViewModel
+	public partial class WorkFlowItemBaseViewModel
 	{
 		/// <summary>
 		/// The work item
@@ -149,7 +148,7 @@ namespace BrilaTro.UI.ViewModels
 			await LoadAsync(n as WorkFlowItemBaseNavigation);
 		}
 
-		public async virtual Task LoadAsync(WorkFlowItemBaseNavigation n)
+		public async override Task LoadAsync(WorkFlowItemBaseNavigation n)
         {
 			// Set before SetProperties, which copies it into SelectedItem.
 			WorkItem = n.WorkItem;

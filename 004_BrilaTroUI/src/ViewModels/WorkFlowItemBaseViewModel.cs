@@ -22,40 +22,15 @@ namespace BrilaTro.UI.ViewModels
 
         [ObservableProperty] private UserViewModel _targetUser;
 
-        [ObservableProperty] private string _comment;
-
         [ObservableProperty] private GroupRoleType? _selectedRole;
 
         [ObservableProperty] private CustomDataSet _workflowReasonDataSet;
-
-        [ObservableProperty] private ObservableCollection<WorkflowReasonViewModel> _workflowReasons;
 
         [ObservableProperty] private WorkflowReasonViewModel _selectedWorkflowReason;
 
         [ObservableProperty] private bool _isReasonCodeEnabled;
         
         [ObservableProperty] private ObservableCollection<GroupRoleType> _selectedRoles = new ObservableCollection<GroupRoleType>();
-
-        public WorkFlowItemBaseViewModel()
-        {
-        }
-
-        public override async Task LoadAsync(WorkFlowItemBaseNavigation n)
-        {
-            await base.LoadAsync(n);
-            // SetProperties must run before the reason lookup, because the lookup reads
-            // SelectedItem.
-            SetProperties();
-            SelectedRole = n.SelectedRole;
-            await LoadReasonDatasetAsync();
-        }
-
-        public virtual void SetProperties()
-        {
-            if (NavigationParameter.WorkItem == null)
-                return;
-            SelectedItem = NavigationParameter.WorkItem;
-        }
 
         /// <summary>
         /// Finds the reason dataset for the item's service; when the service has none, retries with

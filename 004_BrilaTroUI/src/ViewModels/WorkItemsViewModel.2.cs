@@ -1,12 +1,10 @@
 using BrilaTro.API;
 using BrilaTro.Common.Extensions;
 using BrilaTro.Common.ViewModels;
-using BrilaTro.Core.Controllers;
 using BrilaTro.Core.ViewModels;
 using BrilaTro.Helpers;
 using BrilaTro.UI.Extensions;
 using BrilaTro.UI.Services;
-using BrilaTroUI.Extensions;
 using DorsaFen;
 using System;
 using System.Collections.Generic;

@@ -6,8 +6,6 @@ using BrilaTro.API;
 using BrilaTro.Common.Extensions;
 using BrilaTro.Common.Services;
 using BrilaTro.Common.ViewModels;
-using BrilaTro.Common.ViewModels.Routes;
-using BrilaTro.Common.ViewModels.ThemeAware;
 using BrilaTro.UI.Views;
 using CommunityToolkit.Mvvm.ComponentModel;
 using Microsoft.UI.Xaml.Controls;

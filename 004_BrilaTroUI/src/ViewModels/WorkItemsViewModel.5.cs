@@ -3,12 +3,8 @@ using BrilaTro.API;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Core.Helpers;
 using BrilaTro.Core.ViewModels;
-using BrilaTro.Documents.API;
 using BrilaTro.Helpers;
-using BrilaTro.Network;
-using BrilaTro.UI.Globalization;
 using BrilaTro.UI.Helpers;
-using BrilaTro.UI.Shared.Models;
 using BrilaTro.UI.ViewModels;
 using BrilaTro.UI.Views;
 using DorsaFen;
@@ -23,22 +19,12 @@ using System.Xml.Linq;
 using Windows.Foundation.Diagnostics;
 using WinRT;
 using Microsoft.UI.Xaml.Controls;
-using BrilaTro.UI.Common.Messages;
 using CommunityToolkit.Mvvm.Messaging;
 using BrilaTro.Common.Views;
-using BrilaTro.Common.ViewModels.Args;
-using BrilaTro.UI.Common.Enums;
 using BrilaTro.Common;
 using BrilaTro.Core.Views;
-using BrilaTro.Common.Globalization;
-using BrilaTro.Cloud.Acd.Common.Enums;
-using BrilaTro.UI.Shared;
 using static BrilaTro.Reports.Common.Enums.ReportTypes;
-using BrilaTro.Reports.API.ACD;
-using BrilaTro.Reports.API;
-using BrilaTro.UI.Views.ReportViews;
 using ProcessType = BrilaTro.API.ProcessType;
-using BrilaTro.Core.Resources;
 namespace BrilaTro.UI.ViewModels
 {
     public partial class WorkItemsViewModel : BaseDataViewModel<WorkItemsKanbanViewModel, WorkItemsNavigation>

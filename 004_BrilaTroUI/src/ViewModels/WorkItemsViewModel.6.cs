@@ -2,11 +2,8 @@ using BrilaTro.Common;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Common.Views;
 using BrilaTro.Core.ViewModels;
-using BrilaTro.UI.ViewModels.Interfaces;
 using BrilaTro.UI.Views;
 using BrilaTro.UI.WinUI.Common;
-using BrilaTro.UI.WinUI.Common.Telemetry;
-using BrilaTro.UI.WinUI.Common.Utilities;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using Microsoft.UI.Xaml;
@@ -31,7 +28,6 @@ namespace BrilaTro.UI.ViewModels;
 /// <summary>
 /// A view model class representing a collection of work items for the BrilaTro Dynamic Document User Interface.
 /// </summary>
-[Bindable]
 public partial class WorkItemsViewModel : BaseDataViewModel<WorkItemsKanbanViewModel, WorkItemsNavigation>
 {
     #region Public Methods

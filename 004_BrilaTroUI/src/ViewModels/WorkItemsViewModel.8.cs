@@ -1,14 +1,10 @@
 using BrilaTro.API;
 using BrilaTro.Common;
-using BrilaTro.Common.Generics;
 using BrilaTro.Common.Helpers;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Common.Views;
-using BrilaTro.Core.DorsaFen;
 using BrilaTro.Core.ViewModels;
-using BrilaTro.Core.ViewModels.Services;
 using BrilaTro.Core.Views;
-using BrilaTro.Core.Views.Services;
 using BrilaTro.UI.Services;
 using BrilaTro.UI.Views;
 using CommunityToolkit.Mvvm.ComponentModel;
@@ -65,7 +61,6 @@ namespace BrilaTro.UI.ViewModels
         public bool ViewOnly { get; set; }
     }
 
-    [Microsoft.UI.Xaml.Data.Bindable]
     public partial class WorkItemsViewModel : BaseDataViewModel<WorkItemsKanbanViewModel, WorkItemsNavigation>
     {
         private async Task UpdateSummaryDataAsync(bool loadSummary = true)

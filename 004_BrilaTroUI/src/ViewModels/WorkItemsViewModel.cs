@@ -302,55 +302,6 @@ namespace BrilaTro.UI.ViewModels
         }
 
         /// <summary>
-        /// This hides the inherited member of the same name, so calls through a base reference do
-        /// not reach this method.
-        /// </summary>
-        public new async Task LoadWorkQueueAsync(bool initializeNav = true, bool loadSummary = true)
-        {
-            try
-            {
-
-                // Navigation is initialised before the summary and the queue request, because both
-                // read the filter window from NavigationParameter.
-                if (initializeNav)
-                {
-                    await InitializeNavAsync();
-                }
-
-                if (loadSummary)
-                {
-                    await LoadSummaryDataAsync();
-                }
-
-                var wi = await Context.WorkItemClient.GetWorkQueueAsync(WorkItemsKanbanViewModel.LoadWorkQueueRequestAsync(NavigationParameter));
-
-                if (wi.Succeeded)
-                {
-                    // A successful but empty result is shown as a single hidden placeholder card
-                    // rather than an empty collection.
-                    if (wi.Result == null || wi.Result.Count == 0)
-                    {
-                        CreateOfflineData();
-                    }
-                    else
-                    {
-                        await UpdateDataAsync(wi.Result);
-                    }
-                    // This tells the view to reapply its filters to the new data.
-                    ResetFilters = true;
-                }
-                else
-                {
-                    CreateOfflineData();
-                }
-            }
-            catch (Exception ex)
-            {
-                this.Logger.LogError("Error loading work queue:{message}\n{stack}", ex.Message, ex.StackTrace);
-            }
-            
-        }
-        /// <summary>
         /// This is the periodic path. Unlike LoadWorkQueueAsync, it shows no busy state and does
         /// not reinitialise navigation. It updates the summary after the items, on the UI thread.
         /// </summary>
