@@ -2,6 +2,7 @@ using Windows.UI;
 using Microsoft.UI;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Media;
+using WinUIEx;
 using Windows.Graphics;
 using Microsoft.Windows.ApplicationModel.Resources;
 
