@@ -1,3 +1,4 @@
+using ColorCode.WinUI;
 
 using CommunityToolkit.WinUI;
 
