@@ -254,7 +254,7 @@ namespace BrilaTro.Core.ViewModels
             {
                 foreach (var d in data)
                 {
-                    if (d?.GetPropertyValue<ObservableCollection<T?>?>("Children") is ObservableCollection<T?> children)
+                    if (Helpers.Tools.GetPropertyValue(d, "Children") is ObservableCollection<T?> children)
                     {
                         list.AddRange(GetSelected(children));
                     }
@@ -276,7 +276,7 @@ namespace BrilaTro.Core.ViewModels
             {
                 foreach (var d in data)
                 {
-                    if (d?.GetPropertyValue<ObservableCollection<T?>?>("Children") is ObservableCollection<T?> children)
+                    if (Helpers.Tools.GetPropertyValue(d, "Children") is ObservableCollection<T?> children)
                     {
                         list.AddRange(GetChecked(children));
                     }
@@ -387,7 +387,7 @@ namespace BrilaTro.Core.ViewModels
                     HookValidationEvents(r, validation, editorchange, uxchanges, elementchanges);
                     if (bindChildren)
                     {
-                        if (r?.GetPropertyValue<ObservableCollection<T?>>("Children") is ObservableCollection<T?> children)
+                        if (Helpers.Tools.GetPropertyValue(r, "Children") is ObservableCollection<T?> children)
                         {
                             EnableComponentModelComposition(children, validation, editorchange, uxchanges, elementchanges, bindChildren);
                         }
@@ -415,7 +415,7 @@ namespace BrilaTro.Core.ViewModels
                     UnHookValidationEvents(r, validation, editorchange, uxchanges, elementchanges);
                     if (bindChildren)
                     {
-                        if (r?.GetPropertyValue<ObservableCollection<T?>>("Children") is ObservableCollection<T?> children)
+                        if (Helpers.Tools.GetPropertyValue(r, "Children") is ObservableCollection<T?> children)
                         {
                             DisposeComponentModelComposition(children, validation, editorchange, uxchanges, elementchanges, bindChildren);
                         }
