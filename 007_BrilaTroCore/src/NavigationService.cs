@@ -3,9 +3,6 @@ using BrilaTro.Core.ViewModels;
 using BrilaTro.Core.Views;
 using BrilaTro.Helpers;
 using CommunityToolkit.Mvvm.ComponentModel;
-using CommunityToolkit.WinUI.Extensions;
-using DorsaFen.Core;
-using ManagedCommon;
 using Microsoft.UI.Dispatching;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
@@ -244,14 +241,14 @@ namespace BrilaTro.Core
         }
 
         public void Push<TPage, TNav>(TNav navpar, NavigationTransitionInfo transitionInfo = null)
-                where TPage : Page, IGenericPage<TNav>
-                where TNav : CoreNavigationParameter, new()
+                where TPage : Page, IGenericPage<TNav>, IGenericPage
+                where TNav : CoreNavigationParameter, ICoreNavigationParameter, new()
         {
             Debug("Push " + typeof(TPage).FullName + " Start");
             // The parameter must carry this service's Id before navigation so that
             // GetNavSvc(param) finds the service from inside the new page.
             navpar.NavigationSvcGuid = this.Id;
-            Tools.RunInUIThread(_rootFrame, () =>
+            Helpers.Tools.RunInUIThread(_rootFrame, () =>
             {
                 // The frame gets navpar.Id rather than navpar, so the page has to resolve it
                 // through GetParam.
@@ -260,14 +257,14 @@ namespace BrilaTro.Core
             Debug("Push " + typeof(TPage).FullName + " Done");
         }
         public void Push<TPage, TNav>(Frame frame, TNav navpar, NavigationTransitionInfo transitionInfo = null)
-                    where TPage : Page, IGenericPage<TNav>
-                    where TNav : CoreNavigationParameter, new()
+                    where TPage : Page, IGenericPage<TNav>, IGenericPage
+                    where TNav : CoreNavigationParameter, ICoreNavigationParameter, new()
         {
             Debug("Push " + typeof(TPage).FullName + " Start");
             navpar.NavigationSvcGuid = this.Id;
             // This overload navigates the given frame, but the parameter still points at this
             // service.
-            Tools.RunInUIThread(frame, () =>
+            Helpers.Tools.RunInUIThread(frame, () =>
             {
                 frame.Navigate(typeof(TPage), navpar.Id, transitionInfo);
             });
@@ -278,7 +275,7 @@ namespace BrilaTro.Core
         {
             Debug("Push Container Start");
             container.Parameter.NavigationSvcGuid = this.Id;
-            Tools.RunInUIThread(_rootFrame, () =>
+            Helpers.Tools.RunInUIThread(_rootFrame, () =>
             {
                 _rootFrame.Navigate(container.PageType, container.Parameter.Id, container.TransitionInfo);
             });
@@ -648,7 +645,7 @@ namespace BrilaTro.Core
             var frame = _rootFrame;
             // Breadcrumbs are disposed and events detached on the UI thread, with the frame held
             // in a local because _rootFrame is set to null right after.
-            Tools.RunInUIThread(_rootFrame, () =>
+            Helpers.Tools.RunInUIThread(_rootFrame, () =>
             {
                 breadcrumbs?.ToList()?.ForEach(b => { b?.Dispose(); });
                 breadcrumbs?.Clear();
