@@ -22,6 +22,9 @@ using DorsaFen;
 using BrilaTro.Common.ViewModels;
 using static IdentityModel.OidcConstants;
 using System.Text.Json.Serialization;
+using DocumentViewModel = BrilaTro.API.DocumentViewModel;
+using ProjectViewModel = BrilaTro.API.ProjectViewModel;
+using ServiceOptions = BrilaTro.API.ServiceOptions;
 
 namespace BrilaTro.Common
 {

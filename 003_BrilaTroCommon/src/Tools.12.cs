@@ -33,6 +33,7 @@ using Microsoft.UI.Dispatching;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Media;
 using Microsoft.UI.Xaml.Media.Imaging;
+using DocumentsSummary = BrilaTro.API.DocumentsSummary;
 
 namespace BrilaTro.Common;
 

@@ -12,6 +12,7 @@ using System.Runtime.InteropServices;
 using Windows.Storage;
 using Windows.Storage.Pickers;
 using Windows.Storage.Streams;
+using ProjectViewModel = BrilaTro.API.ProjectViewModel;
 
 
 namespace BrilaTro.Common

@@ -14,6 +14,8 @@ using Windows.Data.Pdf;
 using Windows.Graphics.Imaging;
 using Windows.Storage.Streams;
 using DocumentDataViewModel = BrilaTro.Common.ViewModels.DocumentDataViewModel;
+using DocumentViewModel = BrilaTro.API.DocumentViewModel;
+using ProjectViewModel = BrilaTro.API.ProjectViewModel;
 namespace BrilaTro.Common;
 public static partial class Tools
 {

@@ -25,6 +25,7 @@ using Windows.Storage;
 using Path = System.IO.Path;
 using System.Text.Json;
 using Syncfusion.XlsIO;
+using ProjectViewModel = BrilaTro.API.ProjectViewModel;
 
 namespace BrilaTro.Common
 {

@@ -10,6 +10,8 @@ using DorsaFen;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using WinUIEx;
+using BundlesViewModel = BrilaTro.API.BundlesViewModel;
+using ProjectViewModel = BrilaTro.API.ProjectViewModel;
 
 namespace BrilaTro.Common
 {

@@ -15,6 +15,8 @@ using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Media;
 using WinUIEx;
+using ProjectViewModel = BrilaTro.API.ProjectViewModel;
+using TransactionsAuditViewModel = BrilaTro.API.TransactionsAuditViewModel;
 
 namespace BrilaTro.Common;
 

@@ -9,6 +9,7 @@ using CommunityToolkit.Mvvm.ComponentModel;
 using HtmlAgilityPack;
 using DorsaFen;
 using Microsoft.UI.Xaml.Data;
+using BindableAttribute = Microsoft.UI.Xaml.Data.BindableAttribute;
 
 namespace BrilaTro.Common.ViewModels;
 

@@ -5,6 +5,7 @@ using Microsoft.UI.Xaml;
 using System.Threading.Tasks;
 using Microsoft.UI.Xaml.Data;
 using System.ComponentModel;
+using BindableAttribute = Microsoft.UI.Xaml.Data.BindableAttribute;
 
 namespace BrilaTro.Common.ViewModels
 {

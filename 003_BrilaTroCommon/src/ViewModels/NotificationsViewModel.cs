@@ -23,6 +23,7 @@ using System.Text.Json;
 using System.Threading.Tasks;
 using Windows.Foundation;
 using static BrilaTro.Helpers.Tools;
+using BindableAttribute = Microsoft.UI.Xaml.Data.BindableAttribute;
 
 namespace BrilaTro.Common.ViewModels;
 

@@ -3,6 +3,7 @@ using DorsaFen;
 using BrilaTro.API;
 using Microsoft.UI.Xaml.Data;
 using System.ComponentModel;
+using BindableAttribute = Microsoft.UI.Xaml.Data.BindableAttribute;
 
 namespace BrilaTro.Common.ViewModels;
 

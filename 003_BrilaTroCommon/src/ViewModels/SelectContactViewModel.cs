@@ -5,6 +5,7 @@ using System.Threading.Tasks;
 using BrilaTro.Core.Views;
 using Microsoft.UI.Xaml.Data;
 using System.ComponentModel;
+using BindableAttribute = Microsoft.UI.Xaml.Data.BindableAttribute;
 
 namespace BrilaTro.Common.ViewModels
 {

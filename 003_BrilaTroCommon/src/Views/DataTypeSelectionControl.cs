@@ -1,5 +1,6 @@
 using BrilaTro.API;
 using BrilaTro.Common.Controls;
+using ValueType = BrilaTro.API.ValueType;
 
 namespace BrilaTro.Common.Views
 {

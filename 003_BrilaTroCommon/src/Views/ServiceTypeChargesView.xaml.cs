@@ -7,6 +7,7 @@ using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Navigation;
 using Syncfusion.UI.Xaml.DataGrid;
+using AddNewRowInitiatingEventArgs = Syncfusion.UI.Xaml.DataGrid.AddNewRowInitiatingEventArgs;
 
 namespace BrilaTro.Common.Views;
 
