@@ -32,10 +32,10 @@ namespace BrilaTro.API
         private ParameterDefinitionCategory? _category;
         private GroupingType? _grouping;
         private GroupType? _groupType;
-        private ValueType? _valueType;
+        private ValueType _valueType;
         private string _valueTypeName;
-        private Availability _availability;
-        private RequiredOption? _required;
+        private Availability? _availability;
+        private RequiredOption _required;
         private int? _index;
         private string _serviceClass;
         private bool _isSetting;
@@ -194,7 +194,7 @@ namespace BrilaTro.API
             set => SetProperty(ref this._groupType, value);
         }
         [JsonPropertyName("ValueType")]
-        public ValueType? ValueType
+        public ValueType ValueType
         {
             get => this._valueType;
             set => SetProperty(ref this._valueType, value);
@@ -206,13 +206,13 @@ namespace BrilaTro.API
             set => SetProperty(ref this._valueTypeName, value);
         }
         [JsonPropertyName("Availability")]
-        public Availability Availability
+        public Availability? Availability
         {
             get => this._availability;
             set => SetProperty(ref this._availability, value);
         }
         [JsonPropertyName("Required")]
-        public RequiredOption? Required
+        public RequiredOption Required
         {
             get => this._required;
             set => SetProperty(ref this._required, value);
@@ -569,6 +569,10 @@ namespace BrilaTro.API
         private bool _isAdmin;
         private bool _isOwner;
         private bool _isPartner;
+        private bool _isChecked;
+        private string _userName;
+        private string _userFullName;
+        private string _userDisplayName;
         private ObservableCollection<GroupViewModel> _children;
         private ObservableCollection<ProjectViewModel> _projects;
 
@@ -631,6 +635,30 @@ namespace BrilaTro.API
         {
             get => this._isPartner;
             set => SetProperty(ref this._isPartner, value);
+        }
+        [JsonPropertyName("IsChecked")]
+        public bool IsChecked
+        {
+            get => this._isChecked;
+            set => SetProperty(ref this._isChecked, value);
+        }
+        [JsonPropertyName("UserName")]
+        public string UserName
+        {
+            get => this._userName;
+            set => SetProperty(ref this._userName, value);
+        }
+        [JsonPropertyName("UserFullName")]
+        public string UserFullName
+        {
+            get => this._userFullName;
+            set => SetProperty(ref this._userFullName, value);
+        }
+        [JsonPropertyName("UserDisplayName")]
+        public string UserDisplayName
+        {
+            get => this._userDisplayName;
+            set => SetProperty(ref this._userDisplayName, value);
         }
         [JsonPropertyName("Children")]
         public ObservableCollection<GroupViewModel> Children
@@ -1339,6 +1367,7 @@ namespace BrilaTro.API
         private ParameterDefViewModel _shredDef;
         private UserViewModel _user;
         private int? _groupId;
+        private int? _verificationId;
         private string _shredField;
         private string _shredValue;
         private float? _shredConfidence;
@@ -1531,6 +1560,12 @@ namespace BrilaTro.API
             get => this._groupId;
             set => SetProperty(ref this._groupId, value);
         }
+        [JsonPropertyName("VerificationId")]
+        public int? VerificationId
+        {
+            get => this._verificationId;
+            set => SetProperty(ref this._verificationId, value);
+        }
         [JsonPropertyName("ShredField")]
         public string ShredField
         {
@@ -1651,16 +1686,16 @@ namespace BrilaTro.API
         private float? _minConfidence;
         private float? _maxConfidence;
         private int? _maxRetry;
-        private int? _timeout;
+        private TimeSpan? _timeout;
         private bool? _invert;
         private bool? _isCaseSensative;
         private bool? _isReplacementCaseSensative;
-        private bool? _clearBefore;
+        private OptionStatusFlags? _clearBefore;
         private bool? _compileResults;
-        private string _cleanupValuesBefore;
-        private string _cleanupValuesAfter;
-        private string _validateValuesBefore;
-        private string _validateValuesAfter;
+        private bool? _cleanupValuesBefore;
+        private bool? _cleanupValuesAfter;
+        private bool? _validateValuesBefore;
+        private bool? _validateValuesAfter;
 
         [JsonPropertyName("Id")]
         public int Id
@@ -1759,7 +1794,7 @@ namespace BrilaTro.API
             set => SetProperty(ref this._maxRetry, value);
         }
         [JsonPropertyName("Timeout")]
-        public int? Timeout
+        public TimeSpan? Timeout
         {
             get => this._timeout;
             set => SetProperty(ref this._timeout, value);
@@ -1783,7 +1818,7 @@ namespace BrilaTro.API
             set => SetProperty(ref this._isReplacementCaseSensative, value);
         }
         [JsonPropertyName("ClearBefore")]
-        public bool? ClearBefore
+        public OptionStatusFlags? ClearBefore
         {
             get => this._clearBefore;
             set => SetProperty(ref this._clearBefore, value);
@@ -1795,25 +1830,25 @@ namespace BrilaTro.API
             set => SetProperty(ref this._compileResults, value);
         }
         [JsonPropertyName("CleanupValuesBefore")]
-        public string CleanupValuesBefore
+        public bool? CleanupValuesBefore
         {
             get => this._cleanupValuesBefore;
             set => SetProperty(ref this._cleanupValuesBefore, value);
         }
         [JsonPropertyName("CleanupValuesAfter")]
-        public string CleanupValuesAfter
+        public bool? CleanupValuesAfter
         {
             get => this._cleanupValuesAfter;
             set => SetProperty(ref this._cleanupValuesAfter, value);
         }
         [JsonPropertyName("ValidateValuesBefore")]
-        public string ValidateValuesBefore
+        public bool? ValidateValuesBefore
         {
             get => this._validateValuesBefore;
             set => SetProperty(ref this._validateValuesBefore, value);
         }
         [JsonPropertyName("ValidateValuesAfter")]
-        public string ValidateValuesAfter
+        public bool? ValidateValuesAfter
         {
             get => this._validateValuesAfter;
             set => SetProperty(ref this._validateValuesAfter, value);
@@ -1827,6 +1862,7 @@ namespace BrilaTro.API
         private string _userId;
         private int? _groupId;
         private string _groupName;
+        private GroupViewModel _group;
         private string _name;
         private string _description;
         private string _comment;
@@ -1859,6 +1895,12 @@ namespace BrilaTro.API
         {
             get => this._groupName;
             set => SetProperty(ref this._groupName, value);
+        }
+        [JsonPropertyName("Group")]
+        public GroupViewModel Group
+        {
+            get => this._group;
+            set => SetProperty(ref this._group, value);
         }
         [JsonPropertyName("Name")]
         public string Name
@@ -2094,6 +2136,9 @@ namespace BrilaTro.API
         private string _data;
         private string _className;
         private string _storageType;
+        private string _assetLocation;
+        private string _folderLocation;
+        private string _thumbnail;
         private string _builderType;
         private DocumentStatus _status;
         private DocumentStatus? _latestChildStatus;
@@ -2238,6 +2283,24 @@ namespace BrilaTro.API
         {
             get => this._storageType;
             set => SetProperty(ref this._storageType, value);
+        }
+        [JsonPropertyName("AssetLocation")]
+        public string AssetLocation
+        {
+            get => this._assetLocation;
+            set => SetProperty(ref this._assetLocation, value);
+        }
+        [JsonPropertyName("FolderLocation")]
+        public string FolderLocation
+        {
+            get => this._folderLocation;
+            set => SetProperty(ref this._folderLocation, value);
+        }
+        [JsonPropertyName("Thumbnail")]
+        public string Thumbnail
+        {
+            get => this._thumbnail;
+            set => SetProperty(ref this._thumbnail, value);
         }
         [JsonPropertyName("BuilderType")]
         public string BuilderType
@@ -2462,12 +2525,19 @@ namespace BrilaTro.API
     [System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "14.4.0.0 (NJsonSchema v11.3.2.0 (Newtonsoft.Json v13.0.0.0))")]
     public partial class EnumDataViewModel : BindableBase
     {
+        private EnumType _type;
         private string _typeName;
         private string _name;
         private int _value;
         private string _icon;
         private string _color;
 
+        [JsonPropertyName("Type")]
+        public EnumType Type
+        {
+            get => this._type;
+            set => SetProperty(ref this._type, value);
+        }
         [JsonPropertyName("TypeName")]
         public string TypeName
         {
@@ -2879,6 +2949,7 @@ namespace BrilaTro.API
     public partial class UserEditViewModel : BindableBase
     {
         private string _userName;
+        private string _email;
         private string _currentPassword;
         private string _newPassword;
         private string _confirmPassword;
@@ -2889,6 +2960,12 @@ namespace BrilaTro.API
         {
             get => this._userName;
             set => SetProperty(ref this._userName, value);
+        }
+        [JsonPropertyName("Email")]
+        public string Email
+        {
+            get => this._email;
+            set => SetProperty(ref this._email, value);
         }
         [JsonPropertyName("CurrentPassword")]
         public string CurrentPassword
@@ -3181,6 +3258,9 @@ namespace BrilaTro.API
         private string _contentType;
         private byte[] _data;
         private byte[] _preview;
+        private byte[] _previewImage;
+        private byte[] _image;
+        private UsageType? _usage;
         private string _previewFilename;
         private string _text;
         private string _info;
@@ -3240,6 +3320,24 @@ namespace BrilaTro.API
         {
             get => this._preview;
             set => SetProperty(ref this._preview, value);
+        }
+        [JsonPropertyName("PreviewImage")]
+        public byte[] PreviewImage
+        {
+            get => this._previewImage;
+            set => SetProperty(ref this._previewImage, value);
+        }
+        [JsonPropertyName("Image")]
+        public byte[] Image
+        {
+            get => this._image;
+            set => SetProperty(ref this._image, value);
+        }
+        [JsonPropertyName("Usage")]
+        public UsageType? Usage
+        {
+            get => this._usage;
+            set => SetProperty(ref this._usage, value);
         }
         [JsonPropertyName("PreviewFilename")]
         public string PreviewFilename

@@ -413,9 +413,9 @@ namespace BrilaTro.API
                 HasUser(l, userId) && HasRole(l, roles));
         }
 
-        public bool IsProjectUserInRole(string userId, int? projectId, int? groupId = null, params GroupRoleType[] types)
+        public bool IsProjectUserInRole(string userId, int? projectId, int? groupId = null, params GroupRoleType[] roles)
         {
-            return IsProjectUserInRole(ProjectUserLinks, userId, projectId, groupId, types);
+            return IsProjectUserInRole(ProjectUserLinks, userId, projectId, groupId, roles);
         }
 
         public async Task<bool> IsProjectUserInRoleAsync(string userId, int? projectId, int? groupId, params GroupRoleType[] roles)
@@ -467,7 +467,7 @@ namespace BrilaTro.API
 
         public async Task<ParameterDefViewModel> GetServiceAsync(int? id) => (await ServicesClient.GetAsync(id)).Result;
 
-        public async Task<ParameterDefViewModel> GetProjectsParamDefHierarchyAsync(int projectId, int stpdId, bool includeCount, bool includeSettings, bool includeChildren, List<ParameterDefinitionCategory?> categories = null, List<GroupingType?> groupings = null, List<ValueType?> vts = null)
+        public async Task<ParameterDefViewModel> GetProjectsParamDefHierarchyAsync(int? projectId, int? stpdId, bool includeCount = false, bool includeSettings = true, bool includeChildren = true, List<ParameterDefinitionCategory?> categories = null, List<GroupingType?> groupings = null, List<ValueType?> vts = null)
         {
             return (await ParamDefClient.GetHierachyAsync(projectId, stpdId, includeCount, includeSettings, includeChildren, categories, groupings, vts)).Result;
         }

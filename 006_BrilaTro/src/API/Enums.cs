@@ -78,10 +78,11 @@ namespace BrilaTro.API
         Text = 70,
         Transform = 71,
         TransformNested = 72,
-        Vertical = 73,
-        VerticalNested = 74,
-        ZoneGrouping = 75,
-        table = 76,
+        Value = 73,
+        Vertical = 74,
+        VerticalNested = 75,
+        ZoneGrouping = 76,
+        table = 77,
     }
 
     [System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "14.4.0.0 (NJsonSchema v11.3.2.0 (Newtonsoft.Json v13.0.0.0))")]
@@ -218,9 +219,10 @@ namespace BrilaTro.API
         UserType = 57,
         Utility = 58,
         Validation = 59,
-        Verification = 60,
-        Wizard = 61,
-        service = 62,
+        Value = 60,
+        Verification = 61,
+        Wizard = 62,
+        service = 63,
     }
 
     [System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "14.4.0.0 (NJsonSchema v11.3.2.0 (Newtonsoft.Json v13.0.0.0))")]
@@ -475,6 +477,7 @@ namespace BrilaTro.API
         Text = 65,
         TimeSpan = 66,
         Unknown = 67,
+        Value = 68,
     }
 
     [System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "14.4.0.0 (NJsonSchema v11.3.2.0 (Newtonsoft.Json v13.0.0.0))")]

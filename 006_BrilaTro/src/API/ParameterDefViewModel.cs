@@ -13,8 +13,11 @@ namespace BrilaTro.API
         public ValueType? Type
         {
             get => ValueType;
-            set => ValueType = value;
+            set => ValueType = value ?? default;
         }
+
+        [JsonIgnore]
+        public GroupingType GrpType => Grouping ?? GroupingType.None;
 
         [JsonIgnore]
         public int? ParentAsInt => ParentId;

@@ -171,7 +171,7 @@ public interface IContext : INotifyPropertyChanged, INotifyPropertyChanging
         Task<ObservableCollection<RoleViewModel>> GetAllRolesAsync();
 
         bool IsProjectUserInRole(ObservableCollection<GroupRoleViewModel> projectuserlinks, string userId, int? projectId, int? groupId, params GroupRoleType[] roles);
-        bool IsProjectUserInRole(string userId, int? projectId, int? groupId = null, params GroupRoleType[] types);
+        bool IsProjectUserInRole(string userId, int? projectId, int? groupId = null, params GroupRoleType[] roles);
 
         Task<bool> IsProjectUserInRoleAsync(string userId, int? projectId, int? groupId, params GroupRoleType[] roles);
 
@@ -188,7 +188,7 @@ public interface IContext : INotifyPropertyChanged, INotifyPropertyChanging
 
         Task<ObservableCollection<ParameterDefViewModel>> GetMarketPlaceAsync(string filter=null);
         Task<ParameterDefViewModel> GetServiceAsync(int? id);
-        Task<ParameterDefViewModel> GetProjectsParamDefHierarchyAsync(int projectId, int stpdId, bool includeCount, bool includeSettings, bool includeChildren, List<ParameterDefinitionCategory?> categories = null, List<GroupingType?> groupings = null, List<ValueType?> vts = null);
+        Task<ParameterDefViewModel> GetProjectsParamDefHierarchyAsync(int? projectId, int? stpdId, bool includeCount = false, bool includeSettings = true, bool includeChildren = true, List<ParameterDefinitionCategory?> categories = null, List<GroupingType?> groupings = null, List<ValueType?> vts = null);
         Task<ObservableCollection<ParameterDefViewModel>> GetProjectsParamDefHierarchiesAsync(string userId, int projectId, int? stpdId = null, int? groupId = null,
                                                                                               bool includeCounts = false, bool onlyServices = false, bool includeSettings = false, bool includeChildren = true);
 
