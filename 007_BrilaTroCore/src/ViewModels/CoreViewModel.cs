@@ -9,7 +9,6 @@ using Microsoft.UI.Xaml.Media.Animation;
 using Microsoft.UI.Xaml.Navigation;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
-using Windows.ApplicationModel;
 
 namespace BrilaTro.Core.ViewModels;
 
@@ -52,10 +51,7 @@ public class CoreViewModel<TNav> : ObservableRecipient, ICoreViewModel<TNav>, IA
         Command = new AsyncRelayCommand<string?>(CommandActionInternalAsync, p => CanCommandAction(p));
         RefreshCommand = new AsyncRelayCommand(() => RefreshAsync(), CanRefresh);
 
-        // In the designer there is no context, dispatcher or persistence service.
-        if (DesignMode.DesignModeEnabled)
-            return;
-        DispatcherQueue = DispatcherQueue.GetForCurrentThread();
+        DispatcherQueue = CurrentDispatcherQueue();
         Context = Helpers.Tools.GetContext();
         Persistence = Tools.GetPersistence();
         _userPreferences = Tools.UserPreferences;
@@ -63,6 +59,22 @@ public class CoreViewModel<TNav> : ObservableRecipient, ICoreViewModel<TNav>, IA
 
     public virtual void Initialize()
     {
+    }
+
+    /// <summary>
+    /// Null off the UI thread, and where there is no WinUI runtime (tests), so the view model then
+    /// runs its property changes on the calling thread.
+    /// </summary>
+    private static DispatcherQueue CurrentDispatcherQueue()
+    {
+        try
+        {
+            return DispatcherQueue.GetForCurrentThread();
+        }
+        catch (Exception)
+        {
+            return null;
+        }
     }
 
     #region Properties
