@@ -275,6 +275,7 @@ namespace Syncfusion.XlsIO
                         data.Append(xr);
                     }
                     ws.Append(data);
+                    WriteComments(part, ws, sh);
                     part.Worksheet = ws;
                     xsheets.Append(new X.Sheet { Id = wbPart.GetIdOfPart(part), SheetId = id++, Name = sh.Name });
                 }
@@ -286,6 +287,21 @@ namespace Syncfusion.XlsIO
             mem.Position = 0;
             mem.CopyTo(stream);
             stream.Flush();
+        }
+
+        /// <summary>Cell comments: the comments part, and the VML notes Excel draws them with.</summary>
+        static void WriteComments(WorksheetPart part, X.Worksheet ws, Sheet sh)
+        {
+            var notes = sh.Cells.Where(c => !string.IsNullOrEmpty(c.Value.Comment?.Text)).ToList();
+            if (notes.Count == 0) return;
+            var cpart = part.AddNewPart<WorksheetCommentsPart>();
+            cpart.Comments = new X.Comments(new X.Authors(new X.Author("Author")),
+                new X.CommentList(notes.Select(n => new X.Comment(new X.CommentText(new X.Run(new X.Text(n.Value.Comment.Text) { Space = SpaceProcessingModeValues.Preserve }))) { Reference = Sheet.ColumnName(n.Key.c) + n.Key.r, AuthorId = 0U })));
+            var vml = part.AddNewPart<VmlDrawingPart>();
+            var shapes = string.Concat(notes.Select((n, i) => $"<v:shape id=\"_x0000_s{1025 + i}\" type=\"#_x0000_t202\" style=\"position:absolute;margin-left:60pt;margin-top:2pt;width:110pt;height:60pt;z-index:{i + 1};visibility:hidden\" fillcolor=\"#ffffe1\" o:insetmode=\"auto\"><v:fill color2=\"#ffffe1\"/><v:path o:connecttype=\"none\"/><v:textbox style=\"mso-direction-alt:auto\"><div style=\"text-align:left\"></div></v:textbox><x:ClientData ObjectType=\"Note\">{(n.Value.Comment.AutoSize ? "<x:AutoFill>True</x:AutoFill>" : "")}<x:Row>{n.Key.r - 1}</x:Row><x:Column>{n.Key.c - 1}</x:Column></x:ClientData></v:shape>"));
+            using (var w = new StreamWriter(vml.GetStream(FileMode.Create)))
+                w.Write("<xml xmlns:v=\"urn:schemas-microsoft-com:vml\" xmlns:o=\"urn:schemas-microsoft-com:office:office\" xmlns:x=\"urn:schemas-microsoft-com:office:excel\"><o:shapelayout v:ext=\"edit\"><o:idmap v:ext=\"edit\" data=\"1\"/></o:shapelayout><v:shapetype id=\"_x0000_t202\" coordsize=\"21600,21600\" o:spt=\"202\" path=\"m,l,21600r21600,l21600,xe\"><v:stroke joinstyle=\"miter\"/><v:path gradientshapeok=\"t\" o:connecttype=\"rect\"/></v:shapetype>" + shapes + "</xml>");
+            ws.Append(new X.LegacyDrawing { Id = part.GetIdOfPart(vml) });
         }
 
         static X.Stylesheet BuildStylesheet(List<Style> xfs)
@@ -389,6 +405,8 @@ namespace Syncfusion.XlsIO
                 var part = (WorksheetPart)wb.GetPartById(xs.Id);
                 foreach (var col in part.Worksheet.Descendants<X.Column>())
                     for (var c = col.Min.Value; c <= col.Max.Value && col.Width != null; c++) sh.Widths[(int)c] = col.Width;
+                foreach (var c in part.WorksheetCommentsPart?.Comments?.CommentList?.Elements<X.Comment>() ?? Enumerable.Empty<X.Comment>())
+                    sh.At(c.Reference).AddComment().Text = c.CommentText?.InnerText;
                 foreach (var xc in part.Worksheet.Descendants<X.Cell>())
                 {
                     var r = (Range)sh.At(xc.CellReference);
