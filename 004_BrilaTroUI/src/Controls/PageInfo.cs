@@ -1,7 +1,7 @@
 namespace BrilaTro.UI.Controls;
 
 /// <summary>
-/// The page a viewer shows and how many pages its document has; PageNumber is one-based.
+/// The page a document viewer shows: its one-based number and the document's page count.
 /// </summary>
 public class PageInfo
 {

@@ -1,7 +1,8 @@
 namespace BrilaTro.Controls;
 
 /// <summary>
-/// Where an adorner thumb sits on the adorned shape: a corner, the middle of a side, or the centre.
+/// Where a thumb or border line of an adorner sits on the shape it frames: the four corners, the
+/// four sides, the centre, or nowhere (None, the default).
 /// </summary>
 public enum AdornerPosition
 {
