@@ -62,9 +62,12 @@ public class CoreNavigationParameter : BindableBase, ICoreNavigationParameter
         await Task.CompletedTask;
     }
 
-    public virtual string GetUri(string page)
+    /// <summary>
+    /// The page followed by the user, like the derived parameters' "page/ids/user" forms.
+    /// </summary>
+    public virtual string GetUri(string page = null)
     {
-        GeneratedUri = page;
+        GeneratedUri = $"{page ?? GetType().Name}/{UserId}";
         return GeneratedUri;
     }
 
