@@ -21,11 +21,6 @@ using DocumentViewModel = BrilaTro.Common.ViewModels.DocumentViewModel;
 
 namespace BrilaTro.UI.Views
 {
-    public class DocumentsViewX : CollectionCoreView<DocumentsViewModel, DocumentViewModel, DocumentsNavigation>
-    {
-	
-    }
-
     public sealed partial class DocumentsView : DocumentsViewX
     {
 
