@@ -210,6 +210,21 @@ public sealed partial class PDFViewer : BaseControl
         }
     }
 
+    private async void OpenButton_Click(object sender, RoutedEventArgs e) => await OpenDocumentAsync();
+
+    private async void DownloadPDFButton_Click(object sender, RoutedEventArgs e) => await SaveLocallyAsync();
+
+    /// <summary>
+    /// With a DeletePageCommand the owner deletes the shown page; without one the page is removed from the bytes here.
+    /// </summary>
+    private async void DeletePageButton_Click(object sender, RoutedEventArgs e)
+    {
+        if (DeletePageCommand != null)
+            await ExecuteDeletePageCommand();
+        else
+            await DeleteCurrentPageAsync();
+    }
+
     private void SaveButton_Click(object sender, RoutedEventArgs e)
     {
     }

@@ -54,6 +54,8 @@ namespace BrilaTro.UI.Views
             Initialize(InitializeComponent);
         }
 
+        private async void Service_Tapped(object sender, Microsoft.UI.Xaml.Input.TappedRoutedEventArgs e) => await ServiceTappedAsync();
+
         private async Task ServiceTappedAsync()
         {
             VM.SetBusy("Loading service");

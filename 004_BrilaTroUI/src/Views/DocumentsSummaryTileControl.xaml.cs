@@ -2,6 +2,7 @@ using BrilaTro.API;
 using BrilaTro.Common.Views;
 using BrilaTro.Core;
 using BrilaTro.UI.ViewModels;
+using Microsoft.UI.Xaml;
 using Windows.ApplicationModel.DataTransfer;
 using Windows.Storage;
 using Windows.Storage.Pickers;
@@ -34,6 +35,8 @@ public sealed partial class DocumentsSummaryTileControl : BaseControl
         // The tile must accept Copy here or the drop is refused and the Drop handler never runs.
         e.AcceptedOperation = DataPackageOperation.Copy; // Allow dragging and dropping
     }
+
+    private async void Tile_Drop(object sender, DragEventArgs e) => await TileDropAsync(sender, e);
 
     private async Task TileDropAsync(object sender, DragEventArgs e)
     {

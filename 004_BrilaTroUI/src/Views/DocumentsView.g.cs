@@ -77,10 +77,5 @@ namespace BrilaTro.UI.Views
                 Content = content
             };
         }
-
-        private IValueConverter LookupConverter(string key)
-        {
-            return (IValueConverter)(Resources.ContainsKey(key) ? Resources[key] : Application.Current.Resources[key]);
-        }
     }
 }

@@ -141,6 +141,8 @@ namespace BrilaTro.UI.Views
             e.AcceptedOperation = Windows.ApplicationModel.DataTransfer.DataPackageOperation.Copy;
         }
 
+        private async void Grid_Drop(object sender, DragEventArgs e) => await GridDropAsync(sender, e);
+
         private async Task GridDropAsync(object sender, DragEventArgs e)
         {
             var files = await Tools.TryGetFilesFromDragEventAsync(e);

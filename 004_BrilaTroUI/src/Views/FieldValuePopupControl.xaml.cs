@@ -117,6 +117,52 @@ public sealed partial class FieldValuePopupControl : BaseControl
         ActionSelected?.Invoke(this, "Verify");
     }
 
+    /// <summary>
+    /// Like VerifyClick: the host's callback runs when set, then ActionSelected names the action.
+    /// </summary>
+    private void CreateLabelClick(object sender, RoutedEventArgs e)
+    {
+        var d = CreateAction?.Invoke(Field, Point);
+        if (d != null)
+            Utilities.Await(d);
+        ActionSelected?.Invoke(this, "CreateLabel");
+    }
+
+    private void RerunVerificationClick(object sender, RoutedEventArgs e)
+    {
+        var d = RerunVerificationAction?.Invoke(Field);
+        if (d != null)
+            Utilities.Await(d);
+        ActionSelected?.Invoke(this, "RerunVerification");
+    }
+
+    private void ShowMapClick(object sender, RoutedEventArgs e)
+    {
+        var d = ShowMapAction?.Invoke(Field);
+        if (d != null)
+            Utilities.Await(d);
+        ActionSelected?.Invoke(this, "ShowMap");
+    }
+
+    /// <summary>
+    /// Delete and undo both hand the field to DeleteAction, which toggles its deleted state.
+    /// </summary>
+    private void DeleteClick(object sender, RoutedEventArgs e)
+    {
+        var d = DeleteAction?.Invoke(Field);
+        if (d != null)
+            Utilities.Await(d);
+        ActionSelected?.Invoke(this, "Delete");
+    }
+
+    private void UndoDeleteClick(object sender, RoutedEventArgs e)
+    {
+        var d = DeleteAction?.Invoke(Field);
+        if (d != null)
+            Utilities.Await(d);
+        ActionSelected?.Invoke(this, "UndoDelete");
+    }
+
     private void ShowDefinitionClick(object sender, RoutedEventArgs e)
     {
         ShowDefinitionAction?.Invoke(Field);

@@ -84,6 +84,15 @@ public sealed partial class PageHeader : BaseControl
         btnRefresh.IsEnabled = enabled;
     }
     
+    /// <summary>
+    /// Refreshes the page the header's navigation service shows; without a service there is nothing to refresh.
+    /// </summary>
+    private async void OnRefreshButtonClick(object sender, RoutedEventArgs e)
+    {
+        if (NavSvc != null)
+            await NavSvc.RefreshAsync();
+    }
+
     private void BreadcrumbBar_ItemClicked(BreadcrumbBar sender, BreadcrumbBarItemClickedEventArgs args)
     {
         NavSvc.SelectedBreadcrumb = args.Item as NavigationObject;

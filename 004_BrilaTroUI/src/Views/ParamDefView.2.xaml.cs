@@ -393,6 +393,26 @@ public sealed partial class ParamDefView : ParamDefViewX
 		vwWorkflow.SetBinding(CodeSettingControl.ResultConstantsProperty, new Binding { Path = new PropertyPath("ResultConstants"), Mode = BindingMode.OneWay, Source = VM });
 	}
 
+	private async void OpenInNewWindowClick(object sender, RoutedEventArgs e) => await OpenNewWindowAsync();
+
+	/// <summary>
+	/// The settings panels show by the selected item's Tag, so an invoked item becomes the selection.
+	/// </summary>
+	private void NavSettings_ItemInvoked(NavigationView sender, NavigationViewItemInvokedEventArgs args)
+	{
+		if (args.InvokedItemContainer != null)
+			sender.SelectedItem = args.InvokedItemContainer;
+	}
+
+	/// <summary>
+	/// Opens on the first settings item, so the "General" panel shows before anything is invoked.
+	/// </summary>
+	private void NavParamSettings_Loaded(object sender, RoutedEventArgs e)
+	{
+		if (sender is NavigationView nav && nav.SelectedItem == null && nav.MenuItems.Count > 0)
+			nav.SelectedItem = nav.MenuItems[0];
+	}
+
 	public async Task OpenNewWindowAsync()
 	{
 		// The new window gets its own navigation object, copied property by property, so it loads

@@ -210,6 +210,14 @@ namespace BrilaTro.UI.Views
         }
 
 
+        /// <summary>
+        /// Double-tapping a definition opens the settings of the selected definition.
+        /// </summary>
+        private void TreeGrid_DoubleTapped(object sender, Microsoft.UI.Xaml.Input.DoubleTappedRoutedEventArgs e)
+        {
+            ShowDefinitionSettings();
+        }
+
         private void ShowDefinitionSettings()
         {
             _ = VM.ShowSelectedParamDefSettingsPopupAsync();

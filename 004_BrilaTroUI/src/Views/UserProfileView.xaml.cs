@@ -35,6 +35,12 @@ public sealed partial class UserProfileView : UserProfileViewX
         await VM.LoadAsync(n);
     }
 
+    private async void NavSettings_ItemInvoked(NavigationView sender, NavigationViewItemInvokedEventArgs args)
+    {
+        if (args.InvokedItemContainer?.Tag is string viewName)
+            await ShowSettingAsync(viewName);
+    }
+
     /// <summary>
     /// Unknown names match no case and leave the current panel in place. Each load is awaited
     /// before its panel is built, so the new view binds to data that is already loaded.
