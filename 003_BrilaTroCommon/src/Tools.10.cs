@@ -2,14 +2,9 @@ using BrilaTro.API;
 using System.Collections.ObjectModel;
 using static DorsaFen.Tools;
 using static BrilaTro.Tools;
-using BrilaTro.Par1.Messages;
-using static BrilaTro.Par1.Tools;
-using BrilaTro.Scraper;
 using System.Text.Json;
 using BrilaTro.Common.Views;
 using Microsoft.Web.WebView2.Core;
-using Web = BrilaTro.Scraper.Web;
-using DorsaFen.Sqm;
 using System.Diagnostics;
 using BrilaTro;
 using System.Web;
@@ -27,6 +22,9 @@ using DorsaFen;
 using BrilaTro.Common.ViewModels;
 using static IdentityModel.OidcConstants;
 using System.Text.Json.Serialization;
+using DocumentViewModel = BrilaTro.API.DocumentViewModel;
+using ProjectViewModel = BrilaTro.API.ProjectViewModel;
+using ServiceOptions = BrilaTro.API.ServiceOptions;
 
 namespace BrilaTro.Common
 {

@@ -5,7 +5,6 @@ using BrilaTro.Helpers;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 
-using Syncfusion.UI.Xaml.Grid.Helpers;
 
 using System.Collections.ObjectModel;
 using System.Runtime.InteropServices;
@@ -13,6 +12,7 @@ using System.Runtime.InteropServices;
 using Windows.Storage;
 using Windows.Storage.Pickers;
 using Windows.Storage.Streams;
+using ProjectViewModel = BrilaTro.API.ProjectViewModel;
 
 
 namespace BrilaTro.Common

@@ -6,11 +6,12 @@ using BrilaTro.API;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Core;
 using BrilaTro.Helpers;
-using BrilaTro.UI.WinUI.Helpers;
 using DorsaFen;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using WinUIEx;
+using BundlesViewModel = BrilaTro.API.BundlesViewModel;
+using ProjectViewModel = BrilaTro.API.ProjectViewModel;
 
 namespace BrilaTro.Common
 {

@@ -15,6 +15,8 @@ using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Media;
 using WinUIEx;
+using ProjectViewModel = BrilaTro.API.ProjectViewModel;
+using TransactionsAuditViewModel = BrilaTro.API.TransactionsAuditViewModel;
 
 namespace BrilaTro.Common;
 
@@ -60,7 +62,6 @@ public static partial class Tools
   public static Version LatestVersion;
   public static string LatestPackageName;
 
-  public static List<DocumentDataViewModel> TeachingTips;
 
   public static ElementTheme ActualTheme
   {

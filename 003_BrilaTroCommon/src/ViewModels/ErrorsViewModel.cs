@@ -3,6 +3,9 @@ using BrilaTro.Core;
 using DorsaFen;
 using Microsoft.UI.Xaml;
 using System.Threading.Tasks;
+using Microsoft.UI.Xaml.Data;
+using System.ComponentModel;
+using BindableAttribute = Microsoft.UI.Xaml.Data.BindableAttribute;
 
 namespace BrilaTro.Common.ViewModels
 {

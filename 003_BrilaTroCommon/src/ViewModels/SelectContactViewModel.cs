@@ -3,6 +3,9 @@ using BrilaTro.API;
 using DorsaFen;
 using System.Threading.Tasks;
 using BrilaTro.Core.Views;
+using Microsoft.UI.Xaml.Data;
+using System.ComponentModel;
+using BindableAttribute = Microsoft.UI.Xaml.Data.BindableAttribute;
 
 namespace BrilaTro.Common.ViewModels
 {
