@@ -1,6 +1,5 @@
 using BrilaTro.API;
 using System.Collections.ObjectModel;
-using static DorsaFen.Tools;
 using static BrilaTro.Tools;
 using System.Text.Json;
 using BrilaTro.Common.Views;

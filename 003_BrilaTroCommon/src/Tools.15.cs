@@ -1,6 +1,5 @@
 using BrilaTro.API;
 using BrilaTro.Helpers;
-using CommunityToolkit.WinUI.UI;
 using DorsaFen;
 using Microsoft.AspNetCore.SignalR.Client;
 using Microsoft.Extensions.Logging;

@@ -556,5 +556,101 @@ public static partial class Tools
         return await Task.FromResult(sheets);
     }
 
+    /// <summary>
+    /// The workbook's styles: style 0 is the default cell, style 1 a bold header cell.
+    /// </summary>
+    private static async Task<WorkbookStylesPart> GenerateWorkbookStylesPartAsync(WorkbookPart workbookPart)
+    {
+        var stylesPart = workbookPart.AddNewPart<WorkbookStylesPart>();
+        stylesPart.Stylesheet = new Stylesheet(
+            new Fonts(new Font(), new Font(new Bold())),
+            new Fills(new Fill(new PatternFill { PatternType = PatternValues.None }), new Fill(new PatternFill { PatternType = PatternValues.Gray125 })),
+            new Borders(new Border()),
+            new CellFormats(new CellFormat(), new CellFormat { FontId = 1, ApplyFont = true }));
+        stylesPart.Stylesheet.Save();
+        return await Task.FromResult(stylesPart);
+    }
+
+    /// <summary>
+    /// Fills the worksheet's sheet data: a bold header row with the field names, then one row per item. The fields
+    /// are exportFields in their order (a name may be a dotted path such as "Project.Name"; names T lacks are
+    /// left out), or every readable public property of T when none are given. Numbers are written as numbers,
+    /// everything else as its text; a null value leaves the cell empty.
+    /// </summary>
+    private static async Task<SheetData> GenerateSheetDataAsync<T>(Worksheet worksheet, IEnumerable<T> data, string[] exportFields)
+    {
+        var sheetData = worksheet.GetFirstChild<SheetData>() ?? worksheet.AppendChild(new SheetData());
+        var fields = exportFields?.Length > 0
+            ? exportFields.Where(f => GetExportPropertyPath(typeof(T), f) != null).ToList()
+            : typeof(T).GetProperties(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance)
+                .Where(p => p.CanRead && p.GetIndexParameters().Length == 0).Select(p => p.Name).ToList();
+
+        uint rowIndex = 1;
+        var header = new Row { RowIndex = rowIndex };
+        for (int col = 0; col < fields.Count; col++)
+            header.Append(CreateExportCell(col, rowIndex, fields[col], 1));
+        sheetData.Append(header);
+
+        foreach (var item in data)
+        {
+            rowIndex++;
+            var row = new Row { RowIndex = rowIndex };
+            for (int col = 0; col < fields.Count; col++)
+            {
+                object value = item;
+                foreach (var property in GetExportPropertyPath(typeof(T), fields[col]))
+                    value = value == null ? null : property.GetValue(value);
+                row.Append(CreateExportCell(col, rowIndex, value, 0));
+            }
+            sheetData.Append(row);
+        }
+
+        return await Task.FromResult(sheetData);
+    }
+
+    private static List<System.Reflection.PropertyInfo> GetExportPropertyPath(Type type, string path)
+    {
+        var properties = new List<System.Reflection.PropertyInfo>();
+        foreach (var name in path.Split('.'))
+        {
+            var property = type?.GetProperty(name, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance);
+            if (property == null || property.GetIndexParameters().Length > 0)
+                return null;
+            properties.Add(property);
+            type = property.PropertyType;
+        }
+        return properties;
+    }
+
+    private static Cell CreateExportCell(int column, uint rowIndex, object value, uint styleIndex)
+    {
+        var cell = new Cell { CellReference = GetExcelColumnName(column) + rowIndex, StyleIndex = styleIndex };
+        switch (value)
+        {
+            case null:
+                break;
+            case byte or sbyte or short or ushort or int or uint or long or ulong or float or double or decimal:
+                cell.DataType = CellValues.Number;
+                cell.CellValue = new CellValue(System.Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture));
+                break;
+            default:
+                cell.DataType = CellValues.String;
+                cell.CellValue = new CellValue(value.ToString());
+                break;
+        }
+        return cell;
+    }
+
+    /// <summary>
+    /// The letters of a zero-based column: 0 is A, 25 is Z, 26 is AA.
+    /// </summary>
+    private static string GetExcelColumnName(int column)
+    {
+        var name = string.Empty;
+        for (column++; column > 0; column = (column - 1) / 26)
+            name = (char)('A' + (column - 1) % 26) + name;
+        return name;
+    }
+
     #endregion
 }

@@ -20,7 +20,6 @@ using Windows.Data.Xml.Dom;
 using Microsoft.UI.Xaml.Data;
 using System.ComponentModel.DataAnnotations;
 using ValueType = BrilaTro.API.ValueType;
-using DateTimePicker = DorsaFen.DateTimePicker;
 using Windows.Storage;
 using Path = System.IO.Path;
 using System.Text.Json;

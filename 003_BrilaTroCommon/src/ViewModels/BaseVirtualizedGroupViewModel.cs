@@ -14,7 +14,6 @@ using DorsaFen;
 using Syncfusion.UI.Xaml.Data;
 using Syncfusion.UI.Xaml.Grids;
 using static DorsaFen.Utilities;
-using static BrilaTro.Common.ViewModels.Tools;
 using BindableBase = BrilaTro.API.BindableBase;
 using BrilaTro.Core;
 
@@ -264,7 +263,7 @@ public class BaseVirtualizedGroupViewModel<TItem, TGroup, TBaseGroup, TNav> : Ba
 	}
 
 	public virtual bool IsChanged(BindableBase r) {
-		return BrilaTro.Common.ViewModels.Tools.IsChanged(r);
+		return BrilaTro.Common.Tools.IsChanged(r);
 	}
 
 	public virtual async Task<(int, int, int, int, bool)> ConfirmAndSaveEditorChangesAsync(string caption, Func<IList<TItem>, TItem, Task>? createAction, Func<IList<TItem>, TItem, Task>? updateAction, Func<IList<TItem>, TItem, Task>? deleteAction, Func<IList<TItem>, TItem, Task>? beforeAction = null, Func<IList<TItem>, TItem, Task>? afterAction = null, Func<IList<TItem>, TItem, Exception, Task>? exceptionAction = null) {

@@ -12,7 +12,6 @@ using System.IO.Pipes;
 using System.Linq;
 using System.Text.Json.Serialization;
 using System.Threading.Tasks;
-using Windows.Graphics.Printing.PrintSupport;
 using System.ComponentModel;
 using static System.Net.WebRequestMethods;
 using BrilaTro.Common.Converters;
