@@ -1,7 +1,6 @@
 using BrilaTro.API;
 using BrilaTro.Common;
 using BrilaTro.Helpers;
-using BrilaTro.UI.Helpers;
 using DorsaFen;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Data;

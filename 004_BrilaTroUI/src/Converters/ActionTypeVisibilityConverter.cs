@@ -1,6 +1,5 @@
 using BrilaTro.API;
 using BrilaTro.Helpers;
-using BrilaTro.UI.Helpers;
 using DorsaFen;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;

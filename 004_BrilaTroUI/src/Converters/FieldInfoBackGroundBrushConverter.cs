@@ -1,7 +1,6 @@
 using BrilaTro.API;
 using BrilaTro.Common;
 using BrilaTro.Helpers;
-using BrilaTro.UI.Helpers;
 using BrilaTro.UI.Models;
 using Microsoft.UI.Xaml.Data;
 using Microsoft.UI.Xaml.Media;

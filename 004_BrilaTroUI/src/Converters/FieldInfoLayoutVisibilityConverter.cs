@@ -6,7 +6,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using DorsaFen;
-using BrilaTro.UI.Wizards;
 using BrilaTro.API;
 using CommunityToolkit.WinUI.Controls;
 using Windows.Devices.HumanInterfaceDevice;

@@ -1,11 +1,7 @@
 using BrilaTro;
 using BrilaTro.API;
-using BrilaTro.Core.Services;
 using BrilaTro.Helpers;
-using BrilaTro.SDK;
 using BrilaTro.UI.Models;
-using BrilaTro.UI.Services;
-using BrilaTro.UI.Wizards;
 using DorsaFen;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Data;

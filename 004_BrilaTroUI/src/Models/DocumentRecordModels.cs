@@ -1,7 +1,4 @@
-using BrilaTro.API.BaseModels;
 using BrilaTro.API;
-using BrilaTro.Models;
-using BrilaTro.UI.WinUI.Core;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Messaging;
 using Microsoft.AspNetCore.SignalR.Client;

@@ -1,5 +1,4 @@
 using BrilaTro.Common;
-using BrilaTro.SDK;
 using Microsoft.Extensions.Logging;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,6 +1,5 @@
 using BrilaTro.API;
 using BrilaTro.Common;
-using BrilaTro.SDK;
 using DorsaFen;
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,4 @@
 using BrilaTro.API;
-using BrilaTro.API.BaseModels;
 using CommunityToolkit.Mvvm.ComponentModel;
 using System;
 using System.Collections.ObjectModel;

@@ -1,5 +1,4 @@
 using BrilaTro.API;
-using BrilaTro.UI.Helpers;
 using CommunityToolkit.Mvvm.ComponentModel;
 using Microsoft.UI.Xaml.Controls;
 using System.Diagnostics.CodeAnalysis;

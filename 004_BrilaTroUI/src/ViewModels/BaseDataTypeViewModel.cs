@@ -5,7 +5,6 @@ using BrilaTro.Core.ViewModels;
 using CommunityToolkit.Mvvm.DependencyInjection;
 using CommunityToolkit.Mvvm.Input;
 using DorsaFen;
-using BrilaTro.SDK;
 using System.ComponentModel;
 using System.Text.Json;
 

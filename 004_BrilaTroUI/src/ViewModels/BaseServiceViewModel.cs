@@ -7,7 +7,6 @@ using BrilaTro.API;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Common.Views;
 using BrilaTro.Helpers;
-using BrilaTro.SDK;
 using DorsaFen;
 using Microsoft.UI.Dispatching;
 using Microsoft.UI.Xaml.Controls;

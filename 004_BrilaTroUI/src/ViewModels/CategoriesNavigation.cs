@@ -1,5 +1,4 @@
 using BrilaTro.API;
-using BrilaTro.Common.Services;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Helpers.Common; 
 using CommunityToolkit.Mvvm.ComponentModel;

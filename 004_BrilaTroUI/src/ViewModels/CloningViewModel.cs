@@ -1,8 +1,6 @@
 using BrilaTro.API;
 using BrilaTro.API.Util;
 using BrilaTro.Common.ViewModels;
-using BrilaTro.Core.Extensions;
-using BrilaTro.Core.Services;
 using BrilaTro.Core.ViewModels;
 using CommunityToolkit.Mvvm.Input;
 using DorsaFen;

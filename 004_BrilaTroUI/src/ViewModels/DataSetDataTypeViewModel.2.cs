@@ -1,9 +1,6 @@
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Helpers;
-using BrilaTro.Models;
 using BrilaTro.Services;
-using BrilaTro.UI.Helpers;
-using BrilaTro.UI.WinUI.Services;
 using BrilaTro.ViewModels;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;

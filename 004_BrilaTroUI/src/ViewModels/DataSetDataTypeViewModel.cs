@@ -4,7 +4,6 @@ using BrilaTro.Common.ViewModels;
 using BrilaTro.Core;
 using BrilaTro.Core.Views;
 using BrilaTro.Helpers;
-using BrilaTro.UI.WinUI.Common.Views;
 using Windows.Storage.Pickers;
 using WinUIEx;
 using DorsaFen;

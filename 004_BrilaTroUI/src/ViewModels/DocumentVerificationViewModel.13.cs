@@ -15,7 +15,6 @@ using Microsoft.UI.Xaml.Media.Imaging;
 using Microsoft.Web.WebView2.Core;
 using Newtonsoft.Json;
 using BrilaTro.Common;
-using BrilaTro.Core.Services;
 using BrilaTro.UI.Views;
 using System;
 using System.Linq;

@@ -6,7 +6,6 @@ using BrilaTro.Core;
 using BrilaTro.Core.ViewModels;
 using BrilaTro.Core.Views;
 using BrilaTro.Helpers;
-using BrilaTro.SDK;
 using BrilaTro.UI;
 using BrilaTro.UI.Models;
 using BrilaTro.UI.ViewModels;

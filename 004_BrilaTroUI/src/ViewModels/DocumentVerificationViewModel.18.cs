@@ -1,7 +1,6 @@
 using BrilaTro.API;
 using BrilaTro.Common;
 using BrilaTro.Common.ViewModels;
-using BrilaTro.SDK;
 using BrilaTro.UI.Models;
 using ColorCode.Common;
 using CommunityToolkit.Mvvm.ComponentModel;

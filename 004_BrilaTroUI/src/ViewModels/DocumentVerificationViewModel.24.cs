@@ -5,7 +5,6 @@ using BrilaTro.Core.Views;
 using BrilaTro.Helpers;
 using BrilaTro.UI.Models;
 using BrilaTro.UI.Views;
-using BrilaTro.Views;
 using Microsoft.UI.Xaml.Controls;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

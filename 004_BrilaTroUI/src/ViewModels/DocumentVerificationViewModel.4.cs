@@ -1,12 +1,11 @@
 using BrilaTro.API;
 using BrilaTro.Common;
 using BrilaTro.Common.ViewModels;
-using BrilaTro.SDK;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Threading.Tasks;
-using BrilaTro.Tools;
+using static BrilaTro.Tools;
 using System.Linq;
 
 namespace BrilaTro.UI.ViewModels

@@ -3,7 +3,7 @@ using BrilaTro.API;
 
 namespace BrilaTro.UI.ViewModels;
 
-public class DocumentVerificationViewModel: BrilaTroGroupingFilterViewModel<VerificationNavigation>
+public partial class DocumentVerificationViewModel
 {
     #region Overrides
 

@@ -2,8 +2,6 @@ using System.Collections.ObjectModel;
 using BrilaTro.API;
 using BrilaTro.Common;
 using BrilaTro.Common.ViewModels;
-using BrilaTro.SDK;
-using BrilaTro.UI.Helpers;
 using BrilaTro.UI.Views;
 using CommunityToolkit.Mvvm.Messaging;
 using DorsaFen;

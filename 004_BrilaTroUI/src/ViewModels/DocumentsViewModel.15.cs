@@ -9,7 +9,7 @@ using Syncfusion.UI.Xaml.Grid.VirtualColumns;
 using Microsoft.UI.Xaml.Controls;
 using BrilaTro.Common;
 using BrilaTro.Common.ViewModels;
-using BrilaTro.Tools;
+using static BrilaTro.Tools;
 using Windows.Storage.Streams;
 using BrilaTro.Core.ViewModels;
 using BrilaTro.UI.Views;

@@ -1,6 +1,5 @@
 using DorsaFen;
 using BrilaTro.API;
-using BrilaTro.Core.Tools;
 using BrilaTro.Core.ViewModels;
 using BrilaTro.Helpers;
 using BrilaTro.Common.ViewModels;

@@ -5,7 +5,6 @@ using BrilaTro.Core;
 using BrilaTro.Core.ViewModels;
 using BrilaTro.Core.Views;
 using BrilaTro.UI.Controls;
-using BrilaTro.UI.Helpers;
 using BrilaTro.UI.Views;
 using CommunityToolkit.Mvvm.Input;
 using CommunityToolkit.WinUI.Controls;

@@ -3,7 +3,6 @@ using BrilaTro.Common;
 using BrilaTro.Common.Models;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Common.Views;
-using BrilaTro.Core.Models;
 using BrilaTro.Core.Views;
 using CommunityToolkit.Mvvm.ComponentModel;
 using DorsaFen;

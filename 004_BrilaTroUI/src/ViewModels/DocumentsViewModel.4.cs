@@ -475,19 +475,6 @@ public partial class DocumentsViewModel : BasePersistenceDataViewModel<BrilaTro.
     }
 
 
-    protected virtual async Task EditDocumentAsync(DocumentViewModel doc)
-    {
-        try
-        {
-            await Tools.ManageDocumentAsync(Context, doc, Service, DocumentAction.Edit);
-        }
-        catch (Exception e)
-        {
-            AddError(e);
-            SendToast("View Error", "Error updating document.  " + e.Message);
-        }
-    }
-
     protected virtual async Task ViewDocumentNodeAsync(DocumentTreeNode node)
     {
         try

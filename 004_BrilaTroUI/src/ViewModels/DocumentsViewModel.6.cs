@@ -3,7 +3,6 @@ using BrilaTro.Common.ViewModels;
 using BrilaTro.Core.Views;
 using BrilaTro.Helpers;
 using BrilaTro.Helpers.Controls;
-using BrilaTro.SDK;
 using Microsoft.UI.Xaml.Controls;
 using System.Diagnostics;
 using System.Linq;

@@ -1,9 +1,7 @@
 using BrilaTro.API;
-using BrilaTro.Client;
 using BrilaTro.Common;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Core.ViewModels;
-using BrilaTro.SDK;
 using CommunityToolkit.Mvvm.Messaging;
 using DorsaFen;
 using System;

@@ -1,10 +1,8 @@
 using BrilaTro.API;
 using BrilaTro.Common;
-using BrilaTro.Common.MessageBus;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Core;
 using BrilaTro.UI.Controls;
-using BrilaTro.UI.WinUI.Common;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using CommunityToolkit.Mvvm.Messaging;
@@ -28,7 +26,6 @@ using Windows.Foundation;
 using Windows.Storage;
 using Windows.Media.Capture;
 using Windows.UI.Popups;
-using BrilaTro.UI.WinUI.Core;
 using DocumentViewModel = BrilaTro.API.DocumentViewModel;
 
 namespace BrilaTro.UI.ViewModels

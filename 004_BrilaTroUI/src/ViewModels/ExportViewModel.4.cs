@@ -2,8 +2,6 @@ using BrilaTro.API;
 using BrilaTro.Common;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Core.Views;
-using BrilaTro.UI.WinUI.Common;
-using BrilaTro.UI.WinUI.Core;
 using IdentityModel.Client;
 using DorsaFen;
 using Microsoft.CSharp.RuntimeBinder;

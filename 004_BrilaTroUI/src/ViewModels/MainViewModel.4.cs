@@ -20,7 +20,6 @@ using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Media;
 using Microsoft.UI.Dispatching;
 using Microsoft.UI;
-using BrilaTro.Core.MessageBus;
 
 namespace BrilaTro.UI.ViewModels;
 

@@ -7,7 +7,6 @@ using System.Threading.Tasks;
 using CommunityToolkit.Mvvm.Input;
 using BrilaTro.API;
 using BrilaTro.Common.ViewModels;
-using BrilaTro.Core.Services;
 using BrilaTro.Core.ViewModels;
 using BrilaTro.Helpers;
 using DorsaFen;

@@ -1,6 +1,5 @@
 using BrilaTro.API;
 using BrilaTro.Core.Extensions;
-using BrilaTro.Core.Services;
 using BrilaTro.Core.ViewModels;
 using CommunityToolkit.Mvvm.Input;
 using CommunityToolkit.WinUI.Controls;

@@ -3,7 +3,6 @@ using System.Threading.Tasks;
 
 using BrilaTro.API;
 using BrilaTro.Common.ViewModels;
-using BrilaTro.SDK;
 using BrilaTro.UI.Models;
 
 using DorsaFen;

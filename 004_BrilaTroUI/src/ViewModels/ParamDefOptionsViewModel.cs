@@ -8,7 +8,6 @@ using BrilaTro.Core.ViewModels;
 using BrilaTro.API;
 using Windows.UI;
 using System.Globalization;
-using BrilaTro.UI.Common;
 using BrilaTro.UI.ViewModels;
 using BrilaTro.Common.ViewModels;
 using DorsaFen;

@@ -4,7 +4,6 @@ using BrilaTro.API;
 using BrilaTro.Common;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.UI.Views;
-using BrilaTro.UI.WinUI;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -14,7 +13,6 @@ using System.Threading.Tasks;
 using BrilaTro.Core.ViewModels;
 using CommunityToolkit.Mvvm.ComponentModel;
 using System.Xml.Linq;
-using BrilaTro.UI.WinUI.Controls;
 using System.Text.RegularExpressions;
 using Syncfusion.UI.Xaml.Grid;
 
@@ -25,7 +23,6 @@ using static BrilaTro.UI.ViewModels.ParamDefViewModel;
 using System.Text.Json;
 using System.Xml.Schema;
 using System.Data.Common;
-using BrilaTro.UI.WinUI.Helpers;
 using BrilaTro.Core.Core;
 using Microsoft.UI.Xaml.Documents;
 

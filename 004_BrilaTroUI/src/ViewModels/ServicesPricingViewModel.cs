@@ -6,7 +6,6 @@ using BrilaTro.Common.Views;
 using BrilaTro.Core.ViewModels;
 using BrilaTro.Core.Views;
 using BrilaTro.UI.Views;
-using BrilaTro.UI.WinUI.Common.Views;
 using CommunityToolkit.Mvvm.Input;
 using DorsaFen;
 using Microsoft.UI.Xaml;

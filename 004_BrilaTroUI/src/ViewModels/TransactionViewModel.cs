@@ -3,7 +3,6 @@ using BrilaTro.Common;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Core.ViewModels;
 using BrilaTro.Helpers;
-using BrilaTro.UI.Services;
 using BrilaTro.UI.Views;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;

@@ -3,7 +3,6 @@ using BrilaTro.Common;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Core.ViewModels;
 using BrilaTro.UI.Views;
-using BrilaTro.UI.WinUI.Core.Views;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using DorsaFen;

@@ -5,7 +5,6 @@ using CommunityToolkit.Mvvm.ComponentModel;
 using Microsoft.UI.Xaml.Data;
 using DorsaFen;
 using BrilaTro.Helpers;
-using BrilaTro.Core.Models;
 using BrilaTro.Core.ViewModels;
 
 namespace BrilaTro.UI.ViewModels

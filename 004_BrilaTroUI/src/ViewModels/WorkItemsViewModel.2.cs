@@ -1,10 +1,7 @@
 using BrilaTro.API;
-using BrilaTro.Common.Extensions;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Core.ViewModels;
 using BrilaTro.Helpers;
-using BrilaTro.UI.Extensions;
-using BrilaTro.UI.Services;
 using DorsaFen;
 using System;
 using System.Collections.Generic;

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using BrilaTro.API;
-using BrilaTro.Common.Extensions;
-using BrilaTro.Common.Services;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.UI.Views;
 using CommunityToolkit.Mvvm.ComponentModel;

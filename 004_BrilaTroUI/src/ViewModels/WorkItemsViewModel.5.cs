@@ -1,10 +1,8 @@
 using CommunityToolkit.Mvvm.Input;
 using BrilaTro.API;
 using BrilaTro.Common.ViewModels;
-using BrilaTro.Core.Helpers;
 using BrilaTro.Core.ViewModels;
 using BrilaTro.Helpers;
-using BrilaTro.UI.Helpers;
 using BrilaTro.UI.ViewModels;
 using BrilaTro.UI.Views;
 using DorsaFen;

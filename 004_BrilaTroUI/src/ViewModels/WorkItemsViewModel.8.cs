@@ -1,11 +1,9 @@
 using BrilaTro.API;
 using BrilaTro.Common;
-using BrilaTro.Common.Helpers;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Common.Views;
 using BrilaTro.Core.ViewModels;
 using BrilaTro.Core.Views;
-using BrilaTro.UI.Services;
 using BrilaTro.UI.Views;
 using CommunityToolkit.Mvvm.ComponentModel;
 using Microsoft.UI.Xaml.Controls;

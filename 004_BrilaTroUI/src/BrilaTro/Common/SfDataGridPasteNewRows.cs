@@ -16,7 +16,6 @@ using Syncfusion.UI.Xaml.ScrollAxis;
 using Tesseract;
 using Windows.ApplicationModel.DataTransfer;
 using Windows.System;
-using BrilaTro.UI.Services;
 
 namespace BrilaTro.Common
 {

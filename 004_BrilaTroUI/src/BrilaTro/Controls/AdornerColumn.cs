@@ -9,7 +9,6 @@ using System.Threading.Tasks;
 using Windows.Foundation;
 using BrilaTro.Common;
 using BrilaTro.UI.Models;
-using BrilaTro.UI.Services;
 using Windows.System;
 
 namespace BrilaTro.Controls
