@@ -56,6 +56,8 @@ using Microsoft.UI.Xaml.Automation.Peers;
 using Windows.UI.ViewManagement.Core;
 using WinUIEx;
 using System.Text.Json;
+using ProjectViewModel = BrilaTro.API.ProjectViewModel;
+using Rectangle = Microsoft.UI.Xaml.Shapes.Rectangle;
 
 namespace BrilaTro.UI;
 

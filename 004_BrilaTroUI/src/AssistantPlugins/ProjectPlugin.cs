@@ -8,6 +8,7 @@ using BrilaTro.UI.Helpers;
 using DorsaFen;
 using BrilaTro.Common;
 using ValueType = BrilaTro.API.ValueType;
+using ProjectViewModel = BrilaTro.API.ProjectViewModel;
 
 namespace BrilaTro.UI.AssistantPlugins
 {

@@ -3,6 +3,7 @@ using BrilaTro.Common;
 using BrilaTro.Common.ViewModels;
 using DorsaFen;
 using Windows.Foundation;
+using DocumentDataViewModel = BrilaTro.Common.ViewModels.DocumentDataViewModel;
 
 namespace BrilaTro.UI.Models;
 

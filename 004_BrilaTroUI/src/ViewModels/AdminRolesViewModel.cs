@@ -10,7 +10,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace BrilaTro.UI.ViewModels;
 
-[Bindable(true)]
+[Bindable]
 public class AdminRolesViewModel : BaseDataViewModel<RoleViewModel, BaseNavigationParameter>
 {
 

@@ -6,7 +6,7 @@ using System.Collections.ObjectModel;
 
 namespace BrilaTro.UI.ViewModels;
 
-[Bindable(true)]
+[Bindable]
 public class AdminUserSettingsViewModel : BaseDataViewModel<SettingViewModel, UserSettingsNavigation>
 {
     public AdminUserSettingsViewModel() : base()

@@ -4,7 +4,7 @@ using Microsoft.UI.Xaml.Data;
 
 namespace BrilaTro.UI.ViewModels;
 
-[Bindable(true)]
+[Bindable]
 public class AdminUsersNavigation : BaseNavigationParameter
 {
 

@@ -17,6 +17,7 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Runtime.CompilerServices;
 using ValueType = BrilaTro.API.ValueType;
+using DocumentsSummary = BrilaTro.API.DocumentsSummary;
 
 namespace BrilaTro.UI.ViewModels
 {

@@ -4,6 +4,7 @@ using BrilaTro.Common.ViewModels;
 using DorsaFen;
 using Microsoft.UI.Xaml.Data;
 using System.ComponentModel;
+using BindableAttribute = Microsoft.UI.Xaml.Data.BindableAttribute;
 
 namespace BrilaTro.UI.ViewModels
 {

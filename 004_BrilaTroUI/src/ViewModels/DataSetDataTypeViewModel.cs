@@ -22,6 +22,7 @@ using System.IO;
 using Windows.Storage;
 using Microsoft.UI.Xaml.Controls;
 using Tools = BrilaTro.Common.Tools;
+using ValueType = BrilaTro.API.ValueType;
 
 namespace BrilaTro.UI.ViewModels
 {

@@ -5,6 +5,7 @@ using DorsaFen;
 using Microsoft.UI.Xaml.Data;
 using System.ComponentModel;
 using System.Globalization;
+using BindableAttribute = Microsoft.UI.Xaml.Data.BindableAttribute;
 
 namespace BrilaTro.UI.ViewModels
 {

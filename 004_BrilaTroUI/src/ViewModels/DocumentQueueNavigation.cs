@@ -4,6 +4,7 @@ using Microsoft.UI.Xaml.Data;
 
 using BrilaTro.Common.ViewModels;
 using BrilaTro.API;
+using DocumentsSummary = BrilaTro.API.DocumentsSummary;
 
 namespace BrilaTro.UI.ViewModels
 {

@@ -6,6 +6,7 @@ using Microsoft.UI.Xaml.Data;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using DocumentsSummary = BrilaTro.API.DocumentsSummary;
+using BindableAttribute = Microsoft.UI.Xaml.Data.BindableAttribute;
 
 namespace BrilaTro.UI.ViewModels
 

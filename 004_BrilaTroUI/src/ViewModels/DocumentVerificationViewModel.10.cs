@@ -18,6 +18,8 @@ using BrilaTro.UI.Models;
 using Tesseract;
 using Syncfusion.Data;
 using Syncfusion.UI.Xaml.DataPager;
+using DocumentViewModel = BrilaTro.API.DocumentViewModel;
+using DocumentDataViewModel = BrilaTro.Common.ViewModels.DocumentDataViewModel;
 namespace BrilaTro.UI.ViewModels;
 
 public partial class DocumentVerificationViewModel : BasePersistenceDataViewModel<DocumentDataViewModel, VerificationNavigation>

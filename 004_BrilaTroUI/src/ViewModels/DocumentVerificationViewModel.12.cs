@@ -12,6 +12,7 @@ using Microsoft.UI.Xaml.Controls;
 using Syncfusion.Data;
 using Syncfusion.UI.Xaml.Grid;
 using BrilaTro.UI.Views;
+using DocumentDataViewModel = BrilaTro.Common.ViewModels.DocumentDataViewModel;
 
 namespace BrilaTro.UI.ViewModels;
 

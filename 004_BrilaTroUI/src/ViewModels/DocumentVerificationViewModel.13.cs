@@ -29,6 +29,7 @@ using Windows.Media.Ocr;
 using Windows.Security.Cryptography;
 using Windows.Storage.Streams;
 using System.Threading.Channels;
+using DocumentDataViewModel = BrilaTro.Common.ViewModels.DocumentDataViewModel;
 
 namespace BrilaTro.UI.ViewModels
 {

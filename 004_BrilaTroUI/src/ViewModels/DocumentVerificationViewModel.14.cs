@@ -27,6 +27,7 @@ using Task = System.Threading.Tasks.Task;
 using TextBlock = Microsoft.UI.Xaml.Controls.TextBlock;
 using TextBox = Microsoft.UI.Xaml.Controls.TextBox;
 using ValueType = BrilaTro.API.ValueType;
+using DocumentDataViewModel = BrilaTro.Common.ViewModels.DocumentDataViewModel;
 
 namespace BrilaTro.UI.ViewModels
 {

@@ -32,6 +32,8 @@ using BrilaTro.API;
 using FontWeight = Microsoft.UI.Text.FontWeight;
 using Orientation = Microsoft.UI.Xaml.Controls.Orientation;
 using System.ComponentModel.Design;
+using DocumentViewModel = BrilaTro.API.DocumentViewModel;
+using DocumentDataViewModel = BrilaTro.Common.ViewModels.DocumentDataViewModel;
 
 namespace BrilaTro.UI.ViewModels
 {

@@ -13,6 +13,7 @@ using Syncfusion.XlsIO;
 using Syncfusion.XlsIO.Implementation.XmlSerialization;
 using Syncfusion.DocIO.DLS;
 using Microsoft.UI.Xaml.Data;
+using DocumentDataViewModel = BrilaTro.Common.ViewModels.DocumentDataViewModel;
 
 namespace BrilaTro.UI.ViewModels;
 

@@ -19,6 +19,8 @@ using Microsoft.UI.Xaml.Data;
 using Tesseract;
 using Exception = System.Exception;
 using Field = BrilaTro.UI.Models.FieldInfoHierarchy;
+using DocumentViewModel = BrilaTro.API.DocumentViewModel;
+using DocumentDataViewModel = BrilaTro.Common.ViewModels.DocumentDataViewModel;
 
 namespace BrilaTro.UI.ViewModels;
 
@@ -468,6 +470,12 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
         RaisePropertyChanged("Fields");
         await Task.FromResult(true);
     }
+
+    /// <summary>
+    /// Every GroupingType value except the excluded ones, in enum order.
+    /// </summary>
+    public static ObservableCollection<GroupingType> GetDefaultGroupings(params GroupingType[] exclude) =>
+        Utilities.GetEnumValues<GroupingType>().Except(exclude).ToObservableCollection();
 
     public void SetFilters(in VerificationNavigation n, int? serviceTypeId)
     {

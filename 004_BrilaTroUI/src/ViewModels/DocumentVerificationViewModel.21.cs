@@ -31,6 +31,7 @@ using static BrilaTro.UI.ViewModels.DocumentPreviewViewModel;
 using AiText = BrilaTro.UI.ViewModels.DocumentAiResultsText<BrilaTro.Common.ViewModels.DocumentDataViewModel, BrilaTro.UI.ViewModels.VerificationNavigation>;
 using JsonSerializer = System.Text.Json.JsonSerializer;
 using LabelData = BrilaTro.API.LabelData;
+using DocumentDataViewModel = BrilaTro.Common.ViewModels.DocumentDataViewModel;
 
 
 namespace BrilaTro.UI.ViewModels

@@ -14,6 +14,7 @@ using Syncfusion.Data.Extensions;
 using CustomToolAction = BrilaTro.UI.Views.CustomToolAction;
 
 using DateTime = System.DateTime;
+using DocumentDataViewModel = BrilaTro.Common.ViewModels.DocumentDataViewModel;
 
 namespace BrilaTro.UI.ViewModels;
 

@@ -22,6 +22,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using Windows.UI;
 using ValueType = BrilaTro.API.ValueType;
+using DocumentDataViewModel = BrilaTro.Common.ViewModels.DocumentDataViewModel;
 
 namespace BrilaTro.UI.ViewModels;
 

@@ -15,6 +15,7 @@ using BrilaTro.Common;
 using Microsoft.UI.Xaml.Media.Imaging;
 using System.Runtime.CompilerServices;
 using DorsaFen;
+using DocumentDataViewModel = BrilaTro.Common.ViewModels.DocumentDataViewModel;
 
 namespace BrilaTro.UI.ViewModels
 {

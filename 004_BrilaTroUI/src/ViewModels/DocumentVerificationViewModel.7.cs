@@ -17,6 +17,7 @@ using Colors = Microsoft.UI.Colors;
 using System.Runtime.Versioning;
 using static System.Collections.Specialized.BitVector32;
 using static BrilaTro.UI.Models.BoundedValue;
+using DocumentViewModel = BrilaTro.API.DocumentViewModel;
 
 namespace BrilaTro.UI.ViewModels
 {

@@ -19,6 +19,7 @@ using BrilaTro.Common.ViewModels;
 using BrilaTro.Common.Views;
 using Microsoft.UI;
 using BrilaTro.Core;
+using DocumentDataViewModel = BrilaTro.Common.ViewModels.DocumentDataViewModel;
 
 namespace BrilaTro.UI.ViewModels;
 

@@ -12,6 +12,8 @@ using Microsoft.UI.Xaml.Controls;
 using Syncfusion.UI.Xaml.Grids;
 using System.Collections.ObjectModel;
 using Tools = BrilaTro.Common.Tools;
+using DocumentViewModel = BrilaTro.API.DocumentViewModel;
+using DocumentDataViewModel = BrilaTro.Common.ViewModels.DocumentDataViewModel;
 
 namespace BrilaTro.UI.ViewModels
 {

@@ -3,7 +3,7 @@ using BrilaTro.API;
 
 namespace BrilaTro.UI.ViewModels;
 
-public partial class DocumentVerificationViewModel
+public class DocumentVerificationViewModel: BrilaTroGroupingFilterViewModel<VerificationNavigation>
 {
     #region Overrides
 

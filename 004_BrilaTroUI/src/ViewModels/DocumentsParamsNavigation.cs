@@ -1,6 +1,7 @@
 using System.Collections.ObjectModel;
 using BrilaTro.API;
 using BrilaTro.Common.ViewModels;
+using DocumentViewModel = BrilaTro.API.DocumentViewModel;
 
 namespace BrilaTro.UI.ViewModels;
 

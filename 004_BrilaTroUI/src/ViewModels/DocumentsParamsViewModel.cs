@@ -18,6 +18,8 @@ using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Data;
 using Microsoft.UI.Xaml.Media.Animation;
+using BindableAttribute = Microsoft.UI.Xaml.Data.BindableAttribute;
+using DocumentViewModel = BrilaTro.API.DocumentViewModel;
 
 namespace BrilaTro.UI.ViewModels
 {

@@ -11,6 +11,7 @@ using Microsoft.UI.Xaml.Media;
 using Syncfusion.UI.Xaml.Grid;
 using Syncfusion.UI.Xaml.Grid.ExportHelper;
 using Syncfusion.UI.Xaml.Grid.Helpers;
+using DocumentViewModel = BrilaTro.API.DocumentViewModel;
 
 namespace BrilaTro.UI.ViewModels
 {

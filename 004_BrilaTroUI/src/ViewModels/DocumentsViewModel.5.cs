@@ -37,6 +37,7 @@ using Windows.Storage;
 using Windows.Storage.Streams;
 using Windows.UI;
 using DocumentViewModel = BrilaTro.API.DocumentViewModel;
+using DocumentsSummary = BrilaTro.API.DocumentsSummary;
 
 namespace BrilaTro.UI.ViewModels
 {

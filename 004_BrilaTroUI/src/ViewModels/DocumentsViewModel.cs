@@ -27,6 +27,7 @@ using Windows.Storage;
 using Windows.Media.Capture;
 using Windows.UI.Popups;
 using DocumentViewModel = BrilaTro.API.DocumentViewModel;
+using DocumentsSummary = BrilaTro.API.DocumentsSummary;
 
 namespace BrilaTro.UI.ViewModels
 {

@@ -8,6 +8,7 @@ using System.Collections;
 using Syncfusion.UI.Xaml.DataGrid;
 using System.Collections.ObjectModel;
 using System.Text.Json;
+using DocumentViewModel = BrilaTro.API.DocumentViewModel;
 
 namespace BrilaTro.UI.ViewModels;
 

@@ -10,6 +10,7 @@ namespace BrilaTro.UI.ViewModels
     using BrilaTro.Common.ViewModels;
     using CommunityToolkit.Mvvm.Input;
     using DorsaFen;
+    using BindableAttribute = Microsoft.UI.Xaml.Data.BindableAttribute;
 
 
     /// <summary>

@@ -11,6 +11,7 @@ using BrilaTro.Core.ViewModels;
 using BrilaTro.Helpers;
 using DorsaFen;
 using Microsoft.UI.Xaml.Data;
+using BindableAttribute = Microsoft.UI.Xaml.Data.BindableAttribute;
 
 namespace BrilaTro.UI.ViewModels;
 

@@ -4,6 +4,8 @@ using BrilaTro.Common.ViewModels;
 using DorsaFen;
 using Microsoft.UI.Xaml.Data;
 using System.ComponentModel;
+using BindableAttribute = Microsoft.UI.Xaml.Data.BindableAttribute;
+using ServiceOptions = DorsaFen.ServiceOptions;
 
 namespace BrilaTro.UI.ViewModels
 {

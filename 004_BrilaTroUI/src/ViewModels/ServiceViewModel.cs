@@ -19,6 +19,7 @@ using DorsaFen;
 using Windows.Storage;
 using Tools = BrilaTro.Common.Tools;
 using DocumentDataViewModel = BrilaTro.Common.ViewModels.DocumentDataViewModel;
+using DocumentViewModel = BrilaTro.API.DocumentViewModel;
 
 [Microsoft.UI.Xaml.Data.Bindable]
 public partial class ServiceViewModel : BaseServiceViewModel<ProjectServiceNavigation>

@@ -6,6 +6,7 @@ using BrilaTro.API;
 using BrilaTro.Common.ViewModels;
 using DorsaFen;
 using Microsoft.UI.Xaml.Data;
+using BindableAttribute = Microsoft.UI.Xaml.Data.BindableAttribute;
 
 namespace BrilaTro.UI.ViewModels
 {

@@ -18,6 +18,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using Task = System.Threading.Tasks.Task;
 using TransactionsAuditViewModel = BrilaTro.Common.ViewModels.TransactionsAuditViewModel;
+using BindableAttribute = Microsoft.UI.Xaml.Data.BindableAttribute;
 
 namespace BrilaTro.UI.ViewModels
 {

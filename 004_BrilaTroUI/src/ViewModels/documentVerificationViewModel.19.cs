@@ -7,6 +7,7 @@ using BrilaTro.Common.ViewModels;
 using DorsaFen;
 using static DorsaFen.Utilities;
 using ValueType = BrilaTro.API.ValueType;
+using DocumentDataViewModel = BrilaTro.Common.ViewModels.DocumentDataViewModel;
 namespace BrilaTro.UI.ViewModels
 {
     public partial class DocumentVerificationViewModel : BasePersistenceDataViewModel<DocumentDataViewModel, VerificationNavigation>

@@ -25,6 +25,7 @@ using BrilaTro.UI.Models;
 using BrilaTro.UI.Converters;
 using BrilaTro.API;
 using DorsaFen;
+using Rectangle = Microsoft.UI.Xaml.Shapes.Rectangle;
 
 namespace BrilaTro.Controls
 {

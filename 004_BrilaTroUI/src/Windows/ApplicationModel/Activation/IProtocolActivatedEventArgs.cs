@@ -1,6 +1,7 @@
 using System.Runtime.InteropServices;
 using Windows.Foundation;
 using Windows.Foundation.Metadata;
+using GuidAttribute = System.Runtime.InteropServices.GuidAttribute;
 
 namespace Windows.ApplicationModel.Activation;
 
