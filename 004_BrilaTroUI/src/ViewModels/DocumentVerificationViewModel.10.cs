@@ -2,11 +2,9 @@ using BrilaTro.API;
 using BrilaTro.Common;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Core.Operations;
-using BrilaTro.Core.Services;
 using BrilaTro.Core.ViewModels;
 using BrilaTro.Core.Views;
 using BrilaTro.Helpers;
-using BrilaTro.Resources;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Media.Imaging;
 using Syncfusion.UI.Xaml.Grid;
@@ -20,6 +18,8 @@ using BrilaTro.UI.Models;
 using Tesseract;
 using Syncfusion.Data;
 using Syncfusion.UI.Xaml.DataPager;
+using DocumentViewModel = BrilaTro.API.DocumentViewModel;
+using DocumentDataViewModel = BrilaTro.Common.ViewModels.DocumentDataViewModel;
 namespace BrilaTro.UI.ViewModels;
 
 public partial class DocumentVerificationViewModel : BasePersistenceDataViewModel<DocumentDataViewModel, VerificationNavigation>

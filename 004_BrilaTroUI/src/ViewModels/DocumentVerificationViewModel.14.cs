@@ -6,7 +6,6 @@ using BrilaTro.Core;
 using BrilaTro.Core.ViewModels;
 using BrilaTro.Core.Views;
 using BrilaTro.Helpers;
-using BrilaTro.SDK;
 using BrilaTro.UI;
 using BrilaTro.UI.Models;
 using BrilaTro.UI.ViewModels;
@@ -28,6 +27,7 @@ using Task = System.Threading.Tasks.Task;
 using TextBlock = Microsoft.UI.Xaml.Controls.TextBlock;
 using TextBox = Microsoft.UI.Xaml.Controls.TextBox;
 using ValueType = BrilaTro.API.ValueType;
+using DocumentDataViewModel = BrilaTro.Common.ViewModels.DocumentDataViewModel;
 
 namespace BrilaTro.UI.ViewModels
 {

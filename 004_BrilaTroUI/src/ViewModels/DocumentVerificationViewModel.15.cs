@@ -3,7 +3,6 @@ using BrilaTro.Common.Views;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Helpers;
 using BrilaTro.Helpers.Common;
-using BrilaTro.SDK;
 using BrilaTro.UI.Models;
 using BrilaTro.UI.Views;
 using ColorCode.Compilation.Languages;
@@ -26,7 +25,6 @@ using FontFamily = Microsoft.UI.Xaml.Media.FontFamily;
 using Windows.Foundation;
 using System.Web;
 using TextBlock = Microsoft.UI.Xaml.Controls.TextBlock;
-using BrilaTro.UI.Interfaces;
 using Path = System.IO.Path;
 using File = System.IO.File;
 using Microsoft.UI.Xaml.Controls.Primitives;
@@ -34,6 +32,8 @@ using BrilaTro.API;
 using FontWeight = Microsoft.UI.Text.FontWeight;
 using Orientation = Microsoft.UI.Xaml.Controls.Orientation;
 using System.ComponentModel.Design;
+using DocumentViewModel = BrilaTro.API.DocumentViewModel;
+using DocumentDataViewModel = BrilaTro.Common.ViewModels.DocumentDataViewModel;
 
 namespace BrilaTro.UI.ViewModels
 {

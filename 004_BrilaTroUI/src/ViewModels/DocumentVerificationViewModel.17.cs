@@ -4,17 +4,15 @@ using System.Runtime.InteropServices.WindowsRuntime;
 using System.Threading.Tasks;
 using BrilaTro.API;
 using BrilaTro.Common;
-using BrilaTro.Common.Helpers;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Core;
-using BrilaTro.Core.Helpers;
-using BrilaTro.UI.WinUI.Common;
 using CommunityToolkit.Mvvm.Input;
 using CommunityToolkit.WinUI.Helpers;
 using DorsaFen;
 using Microsoft.UI.Xaml.Data;
 using Syncfusion.UI.Xaml.Controls.DataPager;
 using PasteAction = BrilaTro.UI.WinUI.ViewModels.Enums.PasteAction;
+using DocumentDataViewModel = BrilaTro.Common.ViewModels.DocumentDataViewModel;
 
 namespace BrilaTro.UI.ViewModels;
 

@@ -1,7 +1,6 @@
 using BrilaTro.API;
 using BrilaTro.Common;
 using BrilaTro.Common.ViewModels;
-using BrilaTro.SDK;
 using BrilaTro.UI.Models;
 using ColorCode.Common;
 using CommunityToolkit.Mvvm.ComponentModel;
@@ -14,6 +13,7 @@ using Syncfusion.XlsIO;
 using Syncfusion.XlsIO.Implementation.XmlSerialization;
 using Syncfusion.DocIO.DLS;
 using Microsoft.UI.Xaml.Data;
+using DocumentDataViewModel = BrilaTro.Common.ViewModels.DocumentDataViewModel;
 
 namespace BrilaTro.UI.ViewModels;
 

@@ -2,8 +2,6 @@ using System.Collections.ObjectModel;
 using BrilaTro.API;
 using BrilaTro.Common;
 using BrilaTro.Common.ViewModels;
-using BrilaTro.SDK;
-using BrilaTro.UI.Helpers;
 using BrilaTro.UI.Views;
 using CommunityToolkit.Mvvm.Messaging;
 using DorsaFen;
@@ -13,6 +11,7 @@ using Microsoft.UI.Xaml.Media;
 using Syncfusion.UI.Xaml.Grid;
 using Syncfusion.UI.Xaml.Grid.ExportHelper;
 using Syncfusion.UI.Xaml.Grid.Helpers;
+using DocumentViewModel = BrilaTro.API.DocumentViewModel;
 
 namespace BrilaTro.UI.ViewModels
 {
