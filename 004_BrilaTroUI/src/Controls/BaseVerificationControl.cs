@@ -1,5 +1,4 @@
 using BrilaTro.Common;
-using BrilaTro.Enums;
 
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
@@ -22,7 +21,6 @@ namespace BrilaTro.UI.Controls;
 
 using BrilaTro.Helpers;
 using BrilaTro.UI.Converters;
-using BrilaTro.UI.Helpers;
 
 using CommunityToolkit.Mvvm.ComponentModel;
 

@@ -39,7 +39,7 @@ namespace BrilaTro.UI.Controls
         /// choosing between primary and secondary.
         /// </summary>
         public override Windows.UI.Color ContrastForeground(Windows.UI.Color background, Windows.UI.Color primary, Windows.UI.Color secondary) =>
-            background.Equals(Windows.UI.Colors.Transparent) ? Windows.UI.Colors.Gray : background.ContrastForeground(primary, secondary);
+            background.Equals(Microsoft.UI.Colors.Transparent) ? Microsoft.UI.Colors.Gray : background.ContrastForeground(primary, secondary);
 
         #endregion
 

@@ -9,7 +9,6 @@ using Microsoft.UI.Xaml.Markup;
 using Microsoft.UI.Xaml.Media;
 using Microsoft.UI.Xaml.Media.Imaging;
 using Syncfusion.UI.Xaml.DataGrid;
-using Syncfusion.XlsIO.OfficeDrawing;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

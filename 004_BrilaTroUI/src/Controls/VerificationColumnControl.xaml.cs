@@ -8,6 +8,7 @@ using Microsoft.UI.Xaml.Input;
 using Microsoft.UI.Xaml.Media;
 using System.Collections.ObjectModel;
 using Windows.System;
+using Layout = BrilaTro.Common.Layout;
 
 namespace BrilaTro.UI.Controls;
 

@@ -20,6 +20,7 @@ using Windows.System;
 using Button = Microsoft.UI.Xaml.Controls.Button;
 using Color = Windows.UI.Color;
 using Orientation = Microsoft.UI.Xaml.Controls.Orientation;
+using Layout = BrilaTro.Common.Layout;
 
 namespace BrilaTro.UI.Controls;
 

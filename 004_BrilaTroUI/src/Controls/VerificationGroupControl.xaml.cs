@@ -1,5 +1,4 @@
 using BrilaTro.Helpers.Controls;
-using BrilaTro.UI.WinUI.Views;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Data;

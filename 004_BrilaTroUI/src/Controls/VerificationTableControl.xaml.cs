@@ -2,8 +2,6 @@ using BrilaTro.API;
 using BrilaTro.Common;
 using BrilaTro.Helpers.Common;
 using BrilaTro.Helpers.Controls;
-using BrilaTro.UI.WinUI.Common;
-using BrilaTro.UI.WinUI.Helpers;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Documents;

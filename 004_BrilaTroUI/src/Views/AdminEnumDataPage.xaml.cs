@@ -1,4 +1,3 @@
-using BrilaTro.Common.Helpers;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Common.Views;
 using BrilaTro.UI.ViewModels;

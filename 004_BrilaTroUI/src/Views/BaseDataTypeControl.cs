@@ -2,7 +2,6 @@ using System;
 using WinRT;
 using System.Reflection.PortableExecutable;
 using BrilaTro.Common.Controls;
-using BrilaTro.Common.Interfaces;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Common.Views;
 using BrilaTro.Core.ViewModels;

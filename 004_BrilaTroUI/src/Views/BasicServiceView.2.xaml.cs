@@ -1,4 +1,13 @@
 #nullable disable
+using BrilaTro.API;
+using BrilaTro.Common.ViewModels;
+using BrilaTro.Core;
+using BrilaTro.UI.ViewModels;
+using Microsoft.UI.Xaml;
+using Microsoft.UI.Xaml.Controls;
+using Microsoft.UI.Xaml.Data;
+using Microsoft.UI.Xaml.Input;
+using ProjectViewModel = BrilaTro.API.ProjectViewModel;
 namespace BrilaTro.UI.Views;
 
 public sealed partial class BasicServiceView : BasicServiceViewX

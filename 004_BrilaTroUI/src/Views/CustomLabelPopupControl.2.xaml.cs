@@ -1,7 +1,6 @@
 using BrilaTro.API;
 using BrilaTro.Common.Controls;
 using BrilaTro.Common.Views;
-using BrilaTro.Models;
 using CommunityToolkit.Mvvm.Input;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;

@@ -1,6 +1,4 @@
 using BrilaTro.API;
-using BrilaTro.Client;
-using BrilaTro.Common.Helpers;
 using BrilaTro.Common.Views;
 
 using CommunityToolkit.Mvvm.Messaging;

@@ -1,6 +1,5 @@
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Common.Views;
-using BrilaTro.Core.Extensions;
 using BrilaTro.UI.ViewModels;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;

@@ -2,9 +2,7 @@ using BrilaTro.Common.Extensions;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Common.Views;
 using BrilaTro.Core;
-using BrilaTro.Core.Extensions;
 using BrilaTro.Core.Views;
-using BrilaTro.UI.Extensions;
 using BrilaTro.UI.ViewModels;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
@@ -16,7 +14,6 @@ using BrilaTro.Services;
 using Microsoft.UI.Xaml.Input;
 using Microsoft.UI.Xaml.Navigation;
 using Windows.System;
-using BrilaTro.Core.Services;
 
 namespace BrilaTro.UI.Views;
 

@@ -3,7 +3,6 @@ using BrilaTro.Common;
 using BrilaTro.Common.Controls;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Core;
-using BrilaTro.Core.Models;
 using BrilaTro.Helpers;
 using BrilaTro.UI.Controls;
 using BrilaTro.UI.ViewModels;
@@ -14,7 +13,6 @@ using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Controls.Primitives;
 using Microsoft.UI.Xaml.Data;
 using Microsoft.UI.Xaml.Input;
-using Syncfusion.Core.Windows.Extensions;
 using Syncfusion.Data.Extensions;
 using System.ComponentModel;
 

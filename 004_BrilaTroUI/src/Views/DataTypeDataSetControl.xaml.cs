@@ -19,6 +19,8 @@ using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Linq.Expressions;
 using Windows.UI.Core;
+using AddNewRowInitiatingEventArgs = Syncfusion.UI.Xaml.DataGrid.AddNewRowInitiatingEventArgs;
+using SortColumnDescription = Syncfusion.UI.Xaml.Grids.SortColumnDescription;
 
 namespace BrilaTro.UI.Views;
 public sealed partial class DataTypeDataSetControl : DataTypeDataSetControlX

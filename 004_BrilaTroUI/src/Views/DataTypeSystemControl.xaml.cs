@@ -1,6 +1,5 @@
 #pragma warning disable CS8669
 using BrilaTro.Common;
-using BrilaTro.UI.Services;
 using BrilaTro.UI.ViewModels;
 using CommunityToolkit.WinUI.Controls;
 using Microsoft.UI.Xaml.Controls;

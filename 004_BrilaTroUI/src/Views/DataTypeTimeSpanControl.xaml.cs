@@ -13,6 +13,6 @@ namespace BrilaTro.UI.Views
 
 namespace BrilaTro.UI.Views
 {
-    public class ClassificationFingerprintControlX : BrilaTro.Core.Views.BaseDataTypeControl<BrilaTro.UI.ViewModels.PictureDataTypeViewModel>
+    public class ClassificationFingerprintControlX : BrilaTro.UI.Views.BaseDataTypeControl<BrilaTro.UI.ViewModels.PictureDataTypeViewModel>
     { }
 }

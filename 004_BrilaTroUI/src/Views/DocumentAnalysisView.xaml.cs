@@ -1,5 +1,4 @@
 using BrilaTro.API;
-using BrilaTro.Common.Helpers;
 using BrilaTro.UI.ViewModels;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;

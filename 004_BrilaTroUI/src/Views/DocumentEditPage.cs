@@ -1,8 +1,5 @@
-using BrilaTro.Common.Services;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Common.Views;
-using BrilaTro.Models;
-using BrilaTro.UI.Services;
 using BrilaTro.UI.ViewModels;
 using BrilaTro.UI.Views;
 using Microsoft.Extensions.Logging;

@@ -1,4 +1,3 @@
-using BrilaTro.Common.Services;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Common.Views;
 using Microsoft.UI.Xaml;
@@ -8,7 +7,6 @@ using Microsoft.UI.Xaml.Data;
 using Microsoft.UI.Xaml.Input;
 using Microsoft.UI.Xaml.Media;
 using Microsoft.UI.Xaml.Navigation;
-using Syncfusion.DocIO.DLS;
 using System;
 using System.Runtime.InteropServices.WindowsRuntime;
 using System.Threading.Tasks;

@@ -1,6 +1,4 @@
 using BrilaTro.Common.Views;
-using BrilaTro.Core.Helpers;
-using BrilaTro.SDK;
 using BrilaTro.UI.ViewModels;
 using BrilaTro.UI.Views;
 using DorsaFen;

@@ -1,5 +1,4 @@
 using BrilaTro.API;
-using BrilaTro.Core.Extensions;
 using BrilaTro.Helpers;
 using BrilaTro.UI.ViewModels;
 using System;

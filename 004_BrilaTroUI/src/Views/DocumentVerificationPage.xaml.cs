@@ -1,6 +1,5 @@
 using BrilaTro.Common;
 using BrilaTro.Common.Views;
-using BrilaTro.Core.Helpers;
 using BrilaTro.Core.ViewModels;
 using BrilaTro.Core.Views;
 using BrilaTro.UI.ViewModels;

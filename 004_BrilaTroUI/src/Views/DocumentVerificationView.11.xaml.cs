@@ -2,7 +2,6 @@ using System.Text.Json;
 using BrilaTro.Common;
 using BrilaTro.Controls;
 using BrilaTro.UI.Controls;
-using BrilaTro.UI.Helpers;
 using BrilaTro.UI.Models;
 using BrilaTro.UI.ViewModels;
 using BrilaTro.UI.Views;

@@ -1,26 +1,22 @@
 using BrilaTro.UI.Models;
 using BrilaTro.UI.ViewModels;
-using BrilaTro.UI.WinUI.Views;
-using BrilaTro.SDK;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Markup;
 using Newtonsoft.Json;
 using System.Collections.Generic;
 using System.Linq;
-using BrilaTro.UI.WinUI.Helpers;
-using BrilaTro.UI.WinUI.Services;
 using System;
 using HtmlAgilityPack;
 using System.Net.Http.Json;
 using Syncfusion.Pdf;
 using System.Threading.Tasks;
 using Microsoft.UI.Xaml.Controls;
-using BrilaTro.UI.WinUI;
 using Syncfusion.UI.Xaml.Grid;
 using BrilaTro.Common;
 using BrilaTro.API;
 using Windows.Foundation;
 using BrilaTro.UI.Views;
+using Layout = BrilaTro.Common.Layout;
 
 namespace BrilaTro.UI.Views
 {

@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using Windows.Foundation;
+using BlockInfo = BrilaTro.UI.Models.BlockInfo;
 
 namespace BrilaTro.UI.Views;
 

@@ -2,7 +2,6 @@ using BrilaTro.API;
 using BrilaTro.Common;
 using BrilaTro.Common.Controls;
 using BrilaTro.Common.ViewModels;
-using BrilaTro.SDK;
 using BrilaTro.UI.Models;
 using BrilaTro.UI.ViewModels;
 using Microsoft.UI.Xaml.Controls;

@@ -3,7 +3,6 @@ using BrilaTro.Common;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Controls;
 using BrilaTro.Core.Views;
-using BrilaTro.SDK;
 using BrilaTro.UI.ViewModels;
 using CommunityToolkit.WinUI.Controls;
 using Microsoft.UI.Windowing;
@@ -14,7 +13,6 @@ using Microsoft.UI.Xaml.Input;
 using Microsoft.UI.Xaml.Media;
 using Microsoft.UI.Xaml.Media.Imaging;
 using Syncfusion.UI.Xaml.Grid;
-using Syncfusion.UI.Xaml.Grid.Helpers;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -33,6 +31,7 @@ using DorsaFen;
 using IdentityModel.OidcClient;
 using Microsoft.UI;
 using Syncfusion.XlsIO;
+using DocumentViewModel = BrilaTro.API.DocumentViewModel;
 
 namespace BrilaTro.UI.Views
 {

@@ -15,7 +15,6 @@ using System.Diagnostics;
 using System.Numerics;
 using Windows.Foundation;
 using Windows.System;
-using static Microsoft.UI.Xaml.Controls.ColorPickerButton;
 using DocumentDataViewModel = BrilaTro.Common.ViewModels.DocumentDataViewModel;
 
 namespace BrilaTro.UI.Views

@@ -1,9 +1,7 @@
 using BrilaTro.API;
 using BrilaTro.Common;
-using BrilaTro.Core.Interfaces;
 using BrilaTro.Core.ViewModels;
 using BrilaTro.UI.Controls;
-using BrilaTro.UI.Interfaces;
 using BrilaTro.UI.ViewModels;
 using Syncfusion.UI.Xaml.Grid;
 using CommunityToolkit.WinUI.Controls;
@@ -30,17 +28,11 @@ using Windows.Foundation.Collections;
 using Windows.System;
 using Windows.UI;
 using BrilaTro.UI.Models;
-using BrilaTro.UI.WinUI.Controls;
-using BrilaTro.UI.WinUI.Extensions;
-using BrilaTro.UI.WinUI.Views;
 using Microsoft.VisualBasic.FileIO;
 using Syncfusion.UI.Xaml.TreeView;
-using Syncfusion.UI.Xaml.TreeView.Engine;
 using Syncfusion.Data.Extensions;
 using Newtonsoft.Json;
 using Windows.Graphics;
-using BrilaTro.UI.Services;
-using Syncfusion.Windows.Shared;
 using Layout = BrilaTro.Common.Layout;
 using ValueType = BrilaTro.API.ValueType;
 

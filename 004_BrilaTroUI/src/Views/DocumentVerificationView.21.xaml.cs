@@ -22,7 +22,7 @@ using Windows.Foundation;
 using Windows.Graphics;
 using Windows.UI.Text;
 using Syncfusion.UI.Xaml.Grid;
-using UIEx_Window = BrilaTro.UI.Things.WinUIEx.UIEx_Window;
+using UIEx_Window = WinUIEx.WindowExtensions;
 using Polygon = Microsoft.UI.Xaml.Shapes.Polygon;
 using Rectangle = Microsoft.UI.Xaml.Shapes.Rectangle;
 using Path = Microsoft.UI.Xaml.Shapes.Path;

@@ -12,6 +12,9 @@ using BrilaTro.UI.Models;
 using BrilaTro.UI.ViewModels;
 using System.ComponentModel;
 using Microsoft.UI.Xaml.Controls.Primitives;
+using Microsoft.UI.Xaml;
+using Microsoft.UI.Xaml.Controls;
+using Microsoft.UI.Xaml.Input;
 
 
 namespace BrilaTro.UI.Views;

@@ -10,7 +10,6 @@ using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Data;
 using Microsoft.UI.Xaml.Input;
 using Microsoft.UI.Xaml.Media;
-using BrilaTro.SDK;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -21,9 +20,8 @@ using Windows.Foundation;
 using WinUIEx;
 using BrilaTro.UI.Models;
 using BrilaTro.Core.Views;
-using BrilaTro.UI.WinUI;
-using BrilaTro.UI.WinUI.Common;
 using WindowsCursor = Microsoft.UI.Input.InputCursor;
+using Layout = BrilaTro.Common.Layout;
 
 namespace BrilaTro.UI.Views
 {

@@ -5,12 +5,12 @@ using System.Threading.Tasks;
 using BrilaTro.API;
 using BrilaTro.Common;
 using BrilaTro.Common.Views;
-using BrilaTro.UI.Helpers;
 using BrilaTro.UI.Models;
 using BrilaTro.UI.ViewModels;
 using BrilaTro.UI.Views;
 using Microsoft.UI.Xaml;
 using Windows.Foundation;
+using VerificationViewModel = BrilaTro.UI.ViewModels.VerificationViewModel;
 
 #pragma warning restore IDE0130
 

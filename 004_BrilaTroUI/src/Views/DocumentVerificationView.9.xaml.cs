@@ -1,13 +1,9 @@
 using BrilaTro.API;
 using BrilaTro.Common;
 using BrilaTro.Common.ViewModels;
-using BrilaTro.SDK;
-using BrilaTro.UI.Helpers;
 using BrilaTro.UI.Models;
 using BrilaTro.UI.ViewModels;
 using BrilaTro.UI.Views;
-using BrilaTro.UI.WinUI.Controls;
-using BrilaTro.UI.WinUI.Helpers;
 using CommunityToolkit.WinUI;
 using CommunityToolkit.WinUI.Controls;
 using DorsaFen;

@@ -4,7 +4,6 @@ using BrilaTro.Common.Controls;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Controls;
 using BrilaTro.Core.Views;
-using BrilaTro.SDK;
 using BrilaTro.UI.Models;
 using BrilaTro.UI.ViewModels;
 using Microsoft.UI.Input;
@@ -22,6 +21,8 @@ using Colors = Microsoft.UI.Colors;
 using FontFamily = Microsoft.UI.Xaml.Media.FontFamily;
 using HorizontalAlignment = Microsoft.UI.Xaml.HorizontalAlignment;
 using VerticalAlignment = Microsoft.UI.Xaml.VerticalAlignment;
+using Layout = BrilaTro.Common.Layout;
+using DocumentDataViewModel = BrilaTro.Common.ViewModels.DocumentDataViewModel;
 
 namespace BrilaTro.UI.Views
 {

@@ -1,6 +1,5 @@
 using BrilaTro.Common.Views;
 using BrilaTro.Core;
-using BrilaTro.Core.Helpers;
 using BrilaTro.UI.ViewModels;
 using Microsoft.Extensions.DependencyInjection;
 

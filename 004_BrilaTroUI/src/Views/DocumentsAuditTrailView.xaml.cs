@@ -1,3 +1,8 @@
+using BrilaTro.Core;
+using BrilaTro.UI.ViewModels;
+using Microsoft.UI.Xaml.Controls;
+using Microsoft.UI.Xaml.Input;
+using Microsoft.UI.Xaml.Navigation;
 namespace BrilaTro.UI.Views;
 
 public sealed partial class DocumentsAuditTrailView : DocumentsAuditTrailViewX

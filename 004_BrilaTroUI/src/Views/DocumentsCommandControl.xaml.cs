@@ -1,5 +1,4 @@
 using BrilaTro.API;
-using BrilaTro.Common.Services;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Core.Views;
 using BrilaTro.UI.ViewModels;
@@ -7,6 +6,7 @@ using BrilaTro.UI.ViewModels;
 using CommunityToolkit.Mvvm.Input;
 
 using Microsoft.UI.Xaml;
+using DocumentViewModel = BrilaTro.API.DocumentViewModel;
 
 namespace BrilaTro.UI.Views;
 

@@ -1,20 +1,13 @@
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Common.Views;
 using BrilaTro.UI.ViewModels;
-using BrilaTro.UI.WinUI.Controls;
 using CommunityToolkit.Mvvm.Input;
 using Microsoft.Extensions.Logging;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Input;
-using Syncfusion.EJ2.DocumentEditor;
 using Syncfusion.UI.Xaml.Grid;
-using Syncfusion.UI.Xaml.Grid.Helpers;
-using Syncfusion.UI.Xaml.GridCommon.ScrollAxis;
-using Syncfusion.UI.Xaml.GridCommon.SortHelper;
 using Windows.UI;
-using static BrilaTro.UI.WinUI.Helpers.VisualHelpers;
-using static BrilaTro.UI.WinUI.Views.DocumentsViewHelpers;
 
 namespace BrilaTro.UI.Views;
 

@@ -3,7 +3,6 @@ using BrilaTro.Core;
 using BrilaTro.Core.ViewModels;
 using BrilaTro.Helpers;
 using BrilaTro.Helpers.Controls;
-using BrilaTro.UI.Helpers;
 using BrilaTro.UI.ViewModels;
 using CommunityToolkit.Mvvm.Input;
 using DorsaFen;

@@ -1,7 +1,6 @@
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Helpers;
 using BrilaTro.Helpers.Controls;
-using BrilaTro.Helpers.Extensions;
 using CommunityToolkit.WinUI.Converters;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
@@ -9,6 +8,7 @@ using Microsoft.UI.Xaml.Controls.Primitives;
 using Microsoft.UI.Xaml.Data;
 using Newtonsoft.Json;
 using System;
+using BrilaTro.Helpers.Converters;
 
 namespace BrilaTro.UI.Views;
 

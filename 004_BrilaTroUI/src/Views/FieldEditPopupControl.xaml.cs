@@ -3,7 +3,6 @@ using BrilaTro.Common;
 using BrilaTro.Common.Controls;
 using BrilaTro.Common.Views;
 using BrilaTro.UI.Models;
-using BrilaTro.UI.Services;
 using CommunityToolkit.WinUI;
 using CommunityToolkit.WinUI.Controls;
 using DorsaFen;

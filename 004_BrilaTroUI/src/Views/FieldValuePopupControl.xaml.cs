@@ -15,6 +15,7 @@ using BrilaTro.Common.Views;
 using BrilaTro.UI.Models;
 using BrilaTro.UI.ViewModels;
 using DorsaFen;
+using Layout = BrilaTro.Common.Layout;
 
 namespace BrilaTro.UI.Views;
 

@@ -1,5 +1,4 @@
 using BrilaTro.UI.ViewModels;
-using BrilaTro.SDK;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using System;
@@ -10,7 +9,6 @@ using BrilaTro.UI.Models;
 using Windows.ApplicationModel.DataTransfer;
 using System.Threading.Tasks;
 using DorsaFen;
-using BrilaTro.UI.Services;
 using BrilaTro.Helpers;
 using BrilaTro.Core.Views;
 using System.Text.Json;

@@ -4,9 +4,9 @@ using BrilaTro.Common.Models;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Common.Views;
 using BrilaTro.Core.Views;
-using BrilaTro.SDK;
 using BrilaTro.UI.ViewModels;
 using Syncfusion.UI.Xaml.Grid;
+using ProjectViewModel = BrilaTro.API.ProjectViewModel;
 
 namespace BrilaTro.UI.Views;
 

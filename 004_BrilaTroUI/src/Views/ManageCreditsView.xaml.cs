@@ -1,6 +1,5 @@
 using System.Threading.Tasks;
 using BrilaTro.Core;
-using BrilaTro.Core.Extensions;
 using BrilaTro.Core.ViewModels;
 using BrilaTro.UI.ViewModels;
 using Microsoft.UI.Xaml.Navigation;

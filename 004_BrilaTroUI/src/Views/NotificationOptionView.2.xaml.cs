@@ -1,5 +1,4 @@
 using BrilaTro.API;
-using BrilaTro.SDK;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using Microsoft.UI.Xaml;

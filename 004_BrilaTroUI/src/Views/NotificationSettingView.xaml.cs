@@ -1,6 +1,5 @@
 using BrilaTro.API;
 using BrilaTro.Common.Controls;
-using BrilaTro.SDK;
 using BrilaTro.UI.ViewModels;
 using CommunityToolkit.Mvvm.Input;
 using DorsaFen;

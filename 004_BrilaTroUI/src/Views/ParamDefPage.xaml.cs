@@ -1,7 +1,6 @@
 using BrilaTro.UI.Views;
 using BrilaTro.Common.Views;
 using BrilaTro.UI.ViewModels;
-using BrilaTro.Common.Helpers;
 
 namespace BrilaTro.UI.Views
 {

@@ -6,7 +6,6 @@ using BrilaTro.Core;
 using BrilaTro.Core.Views;
 using BrilaTro.Helpers;
 using BrilaTro.UI.ViewModels;
-using BrilaTro.UI.WinUI;
 using Microsoft.UI.Windowing;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;

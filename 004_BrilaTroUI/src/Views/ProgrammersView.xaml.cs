@@ -9,6 +9,7 @@ using Windows.System.Profile;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Common.Views;
 using BrilaTro.UI.ViewModels;
+using ProjectViewModel = BrilaTro.UI.ViewModels.ProjectViewModel;
 
 namespace BrilaTro.UI.Views
 {

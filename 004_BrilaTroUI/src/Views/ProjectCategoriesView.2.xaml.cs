@@ -12,7 +12,6 @@ using BrilaTro.Core.Views;
 
 using BrilaTro.Core.ViewModels;
 
-using BrilaTro.UI.Helpers;
 
 using BrilaTro.UI.ViewModels;
 

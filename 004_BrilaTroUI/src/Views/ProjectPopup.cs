@@ -2,6 +2,7 @@ using BrilaTro.Common.Views;
 using BrilaTro.UI.ViewModels;
 using Microsoft.UI.Xaml.Controls;
 using BrilaTro.Common.ViewModels;
+using ProjectViewModel = BrilaTro.UI.ViewModels.ProjectViewModel;
 
 
 namespace BrilaTro.UI.Views

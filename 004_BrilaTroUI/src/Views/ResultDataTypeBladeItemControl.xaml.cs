@@ -1,6 +1,4 @@
 using BrilaTro.API;
-using BrilaTro.Core.Interfaces;
-using BrilaTro.UI.Interfaces;
 using BrilaTro.UI.ViewModels;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;

@@ -26,8 +26,6 @@ using System;
 using System.Threading.Tasks;
 
 using ValueType = BrilaTro.API.ValueType;
-using Syncfusion.UI.Xaml.TreeView.Engine;
-using static DorsaFen.LarcMatrixOperatorEnum;
 
 
 

@@ -25,8 +25,6 @@ using System.Text.Json;
 using System.Text.Json.Nodes;
 using System.Text.Json.Serialization;
 using BrilaTro.Common.Controls;
-using BrilaTro.UI.Common;
-using BrilaTro.SDK;
 using BrilaTro.API;
 using DorsaFen;
 

@@ -16,6 +16,7 @@ namespace BrilaTro.UI.Views
     using Microsoft.UI.Xaml.Controls;
 
     using static BrilaTro.Helpers.Tools;
+    using ProjectViewModel = BrilaTro.UI.ViewModels.ProjectViewModel;
 
     public partial class ServiceControl : BaseControl
     {

@@ -6,6 +6,7 @@ using BrilaTro.Common.Views;
 using DorsaFen;
 using Microsoft.UI.Xaml;
 using Exception = System.Exception;
+using ValueType = BrilaTro.API.ValueType;
 
 namespace BrilaTro.UI.Views;
 

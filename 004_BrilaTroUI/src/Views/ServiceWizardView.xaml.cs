@@ -4,8 +4,6 @@ using BrilaTro.Common.ViewModels;
 using BrilaTro.Core;
 using BrilaTro.Core.Views;
 using BrilaTro.Helpers;
-using BrilaTro.Models;
-using BrilaTro.SDK;
 using BrilaTro.UI.ViewModels;
 using CommunityToolkit.WinUI.Controls;
 using Microsoft.UI.Input;

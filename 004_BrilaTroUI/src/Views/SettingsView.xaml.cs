@@ -1,7 +1,6 @@
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Common.Views;
 using BrilaTro.Helpers;
-using BrilaTro.Resources;
 using BrilaTro.Services;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;

@@ -1,5 +1,4 @@
 using BrilaTro.Common.Controls;
-using BrilaTro.Core.Interfaces;
 using BrilaTro.UI.ViewModels;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;

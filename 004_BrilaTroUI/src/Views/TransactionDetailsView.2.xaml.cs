@@ -2,7 +2,6 @@ using BrilaTro.Common;
 using BrilaTro.Common.Controls;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Core;
-using BrilaTro.Core.Extensions;
 using BrilaTro.UI.ViewModels;
 using CommunityToolkit.WinUI;
 using Microsoft.UI.Xaml;
@@ -17,6 +16,7 @@ using System;
 using System.Linq;
 using System.Threading.Tasks;
 using Windows.Storage;
+using GridViewDefinition = Syncfusion.UI.Xaml.DataGrid.GridViewDefinition;
 
 namespace BrilaTro.UI.Views
 {

@@ -1,5 +1,4 @@
 using BrilaTro.Common.Views;
-using BrilaTro.UI.Helpers;
 using BrilaTro.UI.ViewModels;
 
 namespace BrilaTro.UI.Views

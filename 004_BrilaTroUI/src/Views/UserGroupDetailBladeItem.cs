@@ -1,6 +1,5 @@
 using BrilaTro.API;
 using BrilaTro.Core.Views;
-using BrilaTro.SDK.Enums;
 using BrilaTro.UI.ViewModels;
 using Microsoft.UI.Xaml;
 using System;

@@ -4,9 +4,10 @@ using BrilaTro.API;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Core;
 using BrilaTro.Helpers;
-using BrilaTro.SDK;
 using BrilaTro.UI.ViewModels;
 using Microsoft.UI.Xaml.Navigation;
+using ProjectViewModel = BrilaTro.API.ProjectViewModel;
+using GroupRoleUserViewModel = BrilaTro.API.GroupRoleUserViewModel;
 
 namespace BrilaTro.UI.Views
 {

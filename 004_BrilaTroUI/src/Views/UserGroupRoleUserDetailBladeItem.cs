@@ -1,8 +1,5 @@
 using System;
 using BrilaTro.Core.Views;
-using BrilaTro.UI.Common;
-using BrilaTro.UI.Extensions;
-using BrilaTro.UI.Helpers;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.UI.ViewModels;
 using CommunityToolkit.WinUI.Controls;

@@ -1,5 +1,4 @@
 using BrilaTro.API;
-using BrilaTro.Common.Interfaces;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Common.Views;
 using BrilaTro.Core.Views;
@@ -7,7 +6,6 @@ using BrilaTro.UI.ViewModels;
 using System;
 using System.Collections.ObjectModel;
 using System.Threading.Tasks;
-using Syncfusion.UI.Xaml.Grid.Helpers;
 
 
 namespace BrilaTro.UI.Views

@@ -1,10 +1,8 @@
 using BrilaTro.API;
 using BrilaTro.Core;
-using BrilaTro.Core.Services;
 using BrilaTro.Core.Views;
 using BrilaTro.Helpers;
 using BrilaTro.Helpers.Controls;
-using BrilaTro.SDK;
 using BrilaTro.UI.ViewModels;
 using CommunityToolkit.WinUI.Controls;
 using Microsoft.UI.Xaml;

@@ -1,7 +1,6 @@
 using BrilaTro.API;
 using BrilaTro.Core;
 using BrilaTro.Core.ViewModels;
-using BrilaTro.SDK;
 using BrilaTro.UI.ViewModels;
 using CommunityToolkit.Mvvm.ComponentModel;
 using ColorCode;

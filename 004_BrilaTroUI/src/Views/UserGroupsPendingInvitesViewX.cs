@@ -1,6 +1,5 @@
 using BrilaTro.API;
 using BrilaTro.Common.Views;
-using BrilaTro.SDK;
 using BrilaTro.UI.ViewModels;
 
 namespace BrilaTro.UI.Views;

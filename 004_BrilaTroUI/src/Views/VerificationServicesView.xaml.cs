@@ -1,5 +1,4 @@
 using BrilaTro.Common;
-using BrilaTro.Common.Services;
 using BrilaTro.Common.Views;
 using BrilaTro.Core;
 using BrilaTro.UI;

@@ -1,6 +1,5 @@
 using BrilaTro.Common;
 using BrilaTro.Controls;
-using BrilaTro.UI.Extensions;
 using BrilaTro.UI.Models;
 using BrilaTro.UI.ViewModels;
 using Microsoft.UI.Input;

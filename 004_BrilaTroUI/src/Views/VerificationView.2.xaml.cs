@@ -1,3 +1,11 @@
+using BrilaTro.Core;
+using BrilaTro.UI.Models;
+using BrilaTro.UI.ViewModels;
+using DocumentDataViewModel = BrilaTro.Common.ViewModels.DocumentDataViewModel;
+using DocumentViewModel = BrilaTro.API.DocumentViewModel;
+using Microsoft.UI.Xaml.Navigation;
+using ProjectViewModel = BrilaTro.API.ProjectViewModel;
+using VerificationViewModel = BrilaTro.UI.ViewModels.VerificationViewModel;
 namespace BrilaTro.UI.Views;
 
 public sealed partial class VerificationView

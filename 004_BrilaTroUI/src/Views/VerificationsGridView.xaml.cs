@@ -7,7 +7,6 @@ using Microsoft.UI.Xaml.Input;
 using Microsoft.UI.Xaml.Markup;
 using Microsoft.UI.Xaml.Navigation;
 using Syncfusion.UI.Xaml.DataGrid;
-using Syncfusion.UI.Xaml.DataGrid.Helpers;
 using Syncfusion.UI.Xaml.Grids;
 using Windows.Foundation;
 using Windows.Foundation.Collections;

@@ -1,5 +1,4 @@
 using BrilaTro.Core.Views;
-using BrilaTro.SDK;
 using BrilaTro.UI.ViewModels;
 using CommunityToolkit.Mvvm.Messaging;
 using Microsoft.UI.Xaml;

@@ -8,9 +8,7 @@ using Microsoft.UI.Xaml.Navigation;
 using Microsoft.UI.Xaml.Controls;
 using System.Text.Json;
 using Windows.Storage;
-using BrilaTro.Enums;
 using Newtonsoft.Json;
-using static BrilaTro.Core.CommonEnumerations;
 
 namespace BrilaTro.UI.Views
 {
