@@ -25,6 +25,15 @@ public class BindableBase : BindableBaseUX, INotifyDataErrorInfo, IEditableObjec
 {
     private static readonly HashSet<string> UntrackedProperties = [nameof(EditableValueState), nameof(HasErrors), nameof(UX)];
 
+    /// <summary>
+    /// Names of further properties (set by the application, e.g. NavigationParameter) that are
+    /// treated as internal: neither tracked as edits nor validated by ValidateProperties.
+    /// </summary>
+    public static HashSet<string> AdditionalInternalProperties { get; } = [];
+
+    private static bool IsInternalProperty(string propertyName) =>
+        UntrackedProperties.Contains(propertyName) || AdditionalInternalProperties.Contains(propertyName);
+
     private EditableState _editableValueState;
     private readonly Dictionary<string, List<ValidationResult>> _errors = [];
     private readonly Dictionary<string, object> _editorChanges = [];
@@ -106,6 +115,29 @@ public class BindableBase : BindableBaseUX, INotifyDataErrorInfo, IEditableObjec
     }
 
     /// <summary>
+    /// Validates every readable public property (RaisePropertyValidation) except the internal ones.
+    /// Returns true when no error remains.
+    /// </summary>
+    public bool ValidateProperties()
+    {
+        var names = GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance)
+            .Where(p => p.CanRead && p.GetIndexParameters().Length == 0 && !IsInternalProperty(p.Name))
+            .Select(p => p.Name).Distinct().ToList();
+        foreach (var name in names)
+        {
+            try
+            {
+                RaisePropertyValidation(name);
+            }
+            catch (TargetInvocationException)
+            {
+            }
+        }
+
+        return !HasErrors;
+    }
+
+    /// <summary>
     /// Adds an error to the property. A null (successful) result adds nothing.
     /// </summary>
     public void AddValidationError(string propertyName, ValidationResult result)
@@ -149,6 +181,11 @@ public class BindableBase : BindableBaseUX, INotifyDataErrorInfo, IEditableObjec
         _errors.Clear();
         names.ForEach(OnErrorsChanged);
     }
+
+    /// <summary>
+    /// Clears the errors of every property.
+    /// </summary>
+    public void ClearAllValidationErrors() => ClearErrors();
 
     /// <summary>
     /// The errors of one property, or of all properties when propertyName is null or empty.
@@ -219,7 +256,7 @@ public class BindableBase : BindableBaseUX, INotifyDataErrorInfo, IEditableObjec
     protected override void OnPropertyChanging(PropertyChangingEventArgs e)
     {
         if (!_restoring && (PropertyChangeTriggerEditorChange || EditableValueState.HasFlag(EditableState.Editing))
-            && e.PropertyName != null && !UntrackedProperties.Contains(e.PropertyName) && !_editorChanges.ContainsKey(e.PropertyName))
+            && e.PropertyName != null && !IsInternalProperty(e.PropertyName) && !_editorChanges.ContainsKey(e.PropertyName))
         {
             var property = FindProperty(e.PropertyName);
             if (property?.CanRead == true && property.GetIndexParameters().Length == 0)

@@ -256,7 +256,7 @@ public static class Utilities
             return string.Join(", ", checks.Select(d => d.Value));
         }
 
-        public static TEnum GetEnum<TEnum>(string text) where TEnum : struct
+        public static TEnum GetEnum<TEnum>(this string text) where TEnum : struct
         {
             try
             {
@@ -271,7 +271,7 @@ public static class Utilities
         }
 
 
-        public static T GetAttributeOfType<T>(Enum enumVal) where T : System.Attribute
+        public static T GetAttributeOfType<T>(this Enum enumVal) where T : System.Attribute
         {
             var type = enumVal.GetType();
             var memInfo = type.GetMember(enumVal.ToString());
@@ -443,13 +443,13 @@ public static class Utilities
             return System.Text.Json.JsonSerializer.Deserialize<T>(jsonstring, opt);
         }
 
-        public static T? DeepClone<T>(T? obj)
+        public static T? DeepClone<T>(this T? obj)
         {
             var json = System.Text.Json.JsonSerializer.Serialize(obj);
             return System.Text.Json.JsonSerializer.Deserialize<T>(json);
         }
 
-        public static T CloneAs<T>(object o)
+        public static T CloneAs<T>(this object o)
         {
             var json = System.Text.Json.JsonSerializer.Serialize(o);
             return System.Text.Json.JsonSerializer.Deserialize<T>(json);
@@ -479,11 +479,11 @@ public static class Utilities
 
 
 
-        public static void AssignByProperties<T>(object src, T dst, bool onlySimpleTypes)
+        public static void AssignByProperties<T>(this object src, T dst, bool onlySimpleTypes)
         {
             AssignByProperties(src, dst, null, onlySimpleTypes);
         }
-        public static void AssignByProperties<T>(object src, T dst, Func<T, System.Reflection.PropertyInfo, bool> include = null, bool onlySimpleTypes = false)
+        public static void AssignByProperties<T>(this object src, T dst, Func<T, System.Reflection.PropertyInfo, bool> include = null, bool onlySimpleTypes = false)
         {
             try
             {
@@ -515,6 +515,31 @@ public static class Utilities
             }
             catch
             {
+            }
+        }
+        /// <summary>
+        /// Copies the source's properties (and, unless propertiesOnly, its fields) of the same name and type
+        /// onto dst, leaving out the members named in excludeMemberNames.
+        /// </summary>
+        public static void AssignByMembers<T>(this object src, T dst, bool propertiesOnly = false, params string[] excludeMemberNames)
+        {
+            if (src == null || dst == null) return;
+            AssignByProperties(src, dst, (o, pi) => !excludeMemberNames.Contains(pi.Name));
+            if (propertiesOnly) return;
+            var flags = System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            Type srcType = src.GetType();
+            foreach (var field in dst.GetType().GetFields(flags))
+            {
+                try
+                {
+                    if (field.IsInitOnly || excludeMemberNames.Contains(field.Name)) continue;
+                    var srcField = srcType.GetField(field.Name, flags);
+                    if (srcField == null || srcField.FieldType != field.FieldType) continue;
+                    field.SetValue(dst, srcField.GetValue(src));
+                }
+                catch
+                {
+                }
             }
         }
         public static bool IsSimpleType(Type type)
@@ -1801,7 +1826,7 @@ public static class Utilities
         }
 
         //as above but return a true/false result
-        public static bool IsNumeric(string No)
+        public static bool IsNumeric(this string No)
         {
             if (string.IsNullOrEmpty(No)) return false;
             for (int n = 0; n < No.Length; n++)
