@@ -8,6 +8,7 @@ using System.Text.Json;
 using System.Threading;
 using System.Threading.Tasks;
 using BrilaTro.Portal;
+using BrilaTro.SDK;
 using CommunityToolkit.Mvvm.ComponentModel;
 using Duende.IdentityModel.Client;
 using Microsoft.AspNetCore.SignalR.Client;
@@ -395,6 +396,11 @@ namespace BrilaTro.API
             return AllRoles;
         }
 
+        /// <summary>
+        /// The roles (groups) of the current user's tenant, narrower than GetAllRolesAsync.
+        /// </summary>
+        public async Task<ObservableCollection<GroupViewModel>> GetRolesAsync() => (await GroupClient.GetByTenantUserAsync(CurrentUserId)).Result;
+
         private static bool HasUser(GroupRoleViewModel link, string userId)
         {
             return link.Users != null && link.Users.Any(u => string.Equals(u.UserId, userId, StringComparison.OrdinalIgnoreCase));
@@ -560,6 +566,61 @@ namespace BrilaTro.API
             var typeName = e.GetType().Name;
             var value = Convert.ToInt32(e);
             return EnumData.FirstOrDefault(d => d.TypeName == typeName && d.Value == value);
+        }
+
+        #endregion
+
+        #region Audits
+
+        /// <summary>
+        /// The audit trail of a work item, oldest first. Action and DocumentId are read from the state
+        /// each entry recorded.
+        /// </summary>
+        public async Task<IEnumerable<WorkItemAuditViewModel>> GetWorkItemsPreviousAudits(WorkItemViewModel workItem)
+        {
+            if (workItem == null)
+                return Enumerable.Empty<WorkItemAuditViewModel>();
+            var audits = (await AuditClient.GetAllAsync(null, null, AuditEntity.WorkItems, null, workItem.Id, null, null)).Result;
+            if (audits == null)
+                return Enumerable.Empty<WorkItemAuditViewModel>();
+            return audits.OrderBy(a => a.DTC).Select(a =>
+            {
+                var state = ReadAuditState<WorkItemViewModel>(a.Data);
+                return new WorkItemAuditViewModel
+                {
+                    Id = a.Id,
+                    UserId = a.UserId,
+                    CreatedDateTime = a.DTC,
+                    Action = state?.Action,
+                    DocumentId = state?.DocumentId ?? workItem.DocumentId,
+                };
+            }).ToList();
+        }
+
+        /// <summary>
+        /// The document's state as recorded by its last audit entry up to the time of the given audit entry,
+        /// or null when there is none.
+        /// </summary>
+        public async Task<DocumentAuditViewModel> GetDocumentAuditAsync(int? documentId, int auditId)
+        {
+            var audit = (await AuditClient.GetAsync(auditId)).Result;
+            var docAudits = (await AuditClient.GetAllAsync(null, null, AuditEntity.DocumentSet, null, documentId, null, audit?.DTC)).Result;
+            var before = docAudits?.OrderByDescending(a => a.DTC).FirstOrDefault();
+            return before == null ? null : new DocumentAuditViewModel { Id = before.Id, DocumentId = documentId, BeforeState = before.Data };
+        }
+
+        private static T ReadAuditState<T>(string data) where T : class
+        {
+            if (string.IsNullOrEmpty(data))
+                return null;
+            try
+            {
+                return JsonSerializer.Deserialize<T>(data);
+            }
+            catch (JsonException)
+            {
+                return null;
+            }
         }
 
         #endregion

@@ -31,6 +31,14 @@ namespace BrilaTro.API
         /// <exception cref="BrilaTro.API.ApiException">A server side error occurred.</exception>
         System.Threading.Tasks.Task<BrilaTro.API.PortalResponse<System.Collections.ObjectModel.ObservableCollection<BrilaTro.API.DocumentParameterViewModel>>> GetUsageAsync(System.Nullable<int> pdId, System.Collections.Generic.List<int> docIds, System.Threading.CancellationToken cancellationToken);
 
+        /// <summary>The parameter definitions of the document's service; includeChildren adds each definition's children.</summary>
+        /// <exception cref="BrilaTro.API.ApiException">A server side error occurred.</exception>
+        System.Threading.Tasks.Task<BrilaTro.API.PortalResponse<System.Collections.ObjectModel.ObservableCollection<BrilaTro.API.ParameterDefViewModel>>> GetParameterDefsForDocumentAsync(System.Nullable<int> docId, System.Nullable<bool> includeChildren);
+
+        /// <summary>The parameter definitions of the document's service; includeChildren adds each definition's children.</summary>
+        /// <exception cref="BrilaTro.API.ApiException">A server side error occurred.</exception>
+        System.Threading.Tasks.Task<BrilaTro.API.PortalResponse<System.Collections.ObjectModel.ObservableCollection<BrilaTro.API.ParameterDefViewModel>>> GetParameterDefsForDocumentAsync(System.Nullable<int> docId, System.Nullable<bool> includeChildren, System.Threading.CancellationToken cancellationToken);
+
         /// <returns>Success</returns>
         /// <exception cref="BrilaTro.API.ApiException">A server side error occurred.</exception>
         System.Threading.Tasks.Task<BrilaTro.API.PortalResponse<System.Collections.ObjectModel.ObservableCollection<BrilaTro.API.DocumentParameterViewModel>>> DeepSearchAsync(string? userId, System.Nullable<int> projectId, System.Nullable<int> stpdId, string? value, System.Nullable<int> pdId, System.Nullable<int> docId, System.Nullable<BrilaTro.API.UsageType> docUsage, System.Nullable<BrilaTro.API.DocumentStatus> docStatus, System.Nullable<System.DateTime> docFrom, System.Nullable<System.DateTime> docTo, System.Nullable<int> classId);

@@ -175,6 +175,57 @@ namespace BrilaTro.API
             }
         }
 
+        /// <summary>The parameter definitions of the document's service; includeChildren adds each definition's children.</summary>
+        /// <returns>Success</returns>
+        /// <exception cref="SwaggerException">A server side error occurred.</exception>
+        public virtual System.Threading.Tasks.Task<BrilaTro.API.PortalResponse<System.Collections.ObjectModel.ObservableCollection<BrilaTro.API.ParameterDefViewModel>>> GetParameterDefsForDocumentAsync(System.Nullable<int> docId, System.Nullable<bool> includeChildren)
+        {
+            return GetParameterDefsForDocumentAsync(docId, includeChildren, System.Threading.CancellationToken.None);
+        }
+
+        public virtual async System.Threading.Tasks.Task<BrilaTro.API.PortalResponse<System.Collections.ObjectModel.ObservableCollection<BrilaTro.API.ParameterDefViewModel>>> GetParameterDefsForDocumentAsync(System.Nullable<int> docId, System.Nullable<bool> includeChildren, System.Threading.CancellationToken cancellationToken)
+        {
+            using (var request = await CreateHttpRequestMessageAsync(cancellationToken).ConfigureAwait(false))
+            {
+                byte[] _requestBytes = null;
+                request.Method = new HttpMethod("GET");
+                request.Headers.Accept.Add(MediaTypeWithQualityHeaderValue.Parse("application/json"));
+                var trb = new StringBuilder();
+                if (!string.IsNullOrEmpty(BaseUrl)) trb.Append(BaseUrl);
+                trb.Append("api/Parameters/GetParameterDefsForDocument");
+                trb.Append('?');
+                if (docId != null)
+                    trb.Append("docId=").Append(System.Uri.EscapeDataString(ConvertToString(docId, CultureInfo.InvariantCulture))).Append('&');
+                if (includeChildren != null)
+                    trb.Append("includeChildren=").Append(System.Uri.EscapeDataString(ConvertToString(includeChildren, CultureInfo.InvariantCulture))).Append('&');
+                trb.Length--;
+                PrepareRequest(_httpClient, request, trb);
+                var url_ = trb.ToString();
+                request.RequestUri = new System.Uri(url_, System.UriKind.RelativeOrAbsolute);
+                PrepareRequest(_httpClient, request, url_, _requestBytes);
+                using (var response_ = await _httpClient.SendAsync(request, HttpCompletionOption.ResponseHeadersRead, cancellationToken).ConfigureAwait(false))
+                {
+                    var headers_ = new Dictionary<string, IEnumerable<string>>();
+                    foreach (var item_ in response_.Headers)
+                        headers_[item_.Key] = item_.Value;
+                    if (response_.Content != null)
+                        foreach (var item_ in response_.Content.Headers)
+                            headers_[item_.Key] = item_.Value;
+                    ProcessResponse(_httpClient, response_);
+                    var status_ = (int)response_.StatusCode;
+                    if (status_ == 200)
+                    {
+                        var objectResponse_ = await ReadObjectResponseAsync<System.Collections.ObjectModel.ObservableCollection<BrilaTro.API.ParameterDefViewModel>>(response_, headers_, cancellationToken).ConfigureAwait(false);
+                        if (objectResponse_.Object == null)
+                            throw new SwaggerException("Response was null which was not expected.", status_, objectResponse_.Text, headers_, null);
+                        return new PortalResponse<System.Collections.ObjectModel.ObservableCollection<BrilaTro.API.ParameterDefViewModel>>(status_, headers_, objectResponse_.Object);
+                    }
+                    var responseData_ = response_.Content == null ? null : await response_.Content.ReadAsStringAsync().ConfigureAwait(false);
+                    throw new SwaggerException("The HTTP status code of the response was not expected (" + status_ + ").", status_, responseData_, headers_, null);
+                }
+            }
+        }
+
         /// <returns>Success</returns>
         /// <exception cref="SwaggerException">A server side error occurred.</exception>
         public virtual System.Threading.Tasks.Task<BrilaTro.API.PortalResponse<System.Collections.ObjectModel.ObservableCollection<BrilaTro.API.DocumentParameterViewModel>>> DeepSearchAsync(string? userId, System.Nullable<int> projectId, System.Nullable<int> stpdId, string? value, System.Nullable<int> pdId, System.Nullable<int> docId, System.Nullable<BrilaTro.API.UsageType> docUsage, System.Nullable<BrilaTro.API.DocumentStatus> docStatus, System.Nullable<System.DateTime> docFrom, System.Nullable<System.DateTime> docTo, System.Nullable<int> classId)

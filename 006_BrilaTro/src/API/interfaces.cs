@@ -169,6 +169,9 @@ public interface IContext : INotifyPropertyChanged, INotifyPropertyChanging
         Task<ObservableCollection<GroupRoleViewModel>> GetProjectUserLinksAsync(string userId = null, int? groupid = null, bool? onlyusers = true);
 
         Task<ObservableCollection<RoleViewModel>> GetAllRolesAsync();
+        Task<ObservableCollection<GroupViewModel>> GetRolesAsync();
+        Task<IEnumerable<BrilaTro.SDK.WorkItemAuditViewModel>> GetWorkItemsPreviousAudits(WorkItemViewModel workItem);
+        Task<BrilaTro.SDK.DocumentAuditViewModel> GetDocumentAuditAsync(int? documentId, int auditId);
 
         bool IsProjectUserInRole(ObservableCollection<GroupRoleViewModel> projectuserlinks, string userId, int? projectId, int? groupId, params GroupRoleType[] roles);
         bool IsProjectUserInRole(string userId, int? projectId, int? groupId = null, params GroupRoleType[] roles);
