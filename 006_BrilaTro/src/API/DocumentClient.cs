@@ -790,6 +790,124 @@ namespace BrilaTro.API
             }
         }
 
+        /// <summary>Runs an execution of the given type on the documents with the given parameters; returns the documents with their results</summary>
+        /// <returns>Success</returns>
+        /// <exception cref="SwaggerException">A server side error occurred.</exception>
+        public virtual System.Threading.Tasks.Task<PortalResponse<System.Collections.ObjectModel.ObservableCollection<DocumentViewModel>>> ExecuteAsync(ExecutionType type, System.Collections.Generic.List<DocumentViewModel> documents, System.Collections.Generic.IEnumerable<DocumentParameterViewModel> parameters)
+        {
+            return ExecuteAsync(type, documents, parameters, System.Threading.CancellationToken.None);
+        }
+
+        public virtual async System.Threading.Tasks.Task<PortalResponse<System.Collections.ObjectModel.ObservableCollection<DocumentViewModel>>> ExecuteAsync(ExecutionType type, System.Collections.Generic.List<DocumentViewModel> documents, System.Collections.Generic.IEnumerable<DocumentParameterViewModel> parameters, System.Threading.CancellationToken cancellationToken)
+        {
+            if (parameters == null)
+                throw new System.ArgumentNullException("parameters");
+            var docIds = documents?.Select(d => d.Id).ToList();
+            using (var request = await CreateHttpRequestMessageAsync(cancellationToken).ConfigureAwait(false))
+            {
+                byte[] _requestBytes = null;
+                _requestBytes = System.Text.Json.JsonSerializer.SerializeToUtf8Bytes(parameters, _settings.Value);
+                request.Content = new ByteArrayContent(_requestBytes);
+                request.Content.Headers.ContentType = MediaTypeHeaderValue.Parse("application/json");
+                request.Method = new HttpMethod("POST");
+                request.Headers.Accept.Add(MediaTypeWithQualityHeaderValue.Parse("application/json"));
+                var trb = new StringBuilder();
+                if (!string.IsNullOrEmpty(BaseUrl)) trb.Append(BaseUrl);
+                trb.Append("api/Document/Execute");
+                trb.Append('?');
+                trb.Append("type=").Append(System.Uri.EscapeDataString(ConvertToString(type, CultureInfo.InvariantCulture))).Append('&');
+                if (docIds != null)
+                    foreach (var item_ in docIds)
+                        trb.Append("docIds=").Append(System.Uri.EscapeDataString(ConvertToString(item_, CultureInfo.InvariantCulture))).Append('&');
+                trb.Length--;
+                PrepareRequest(_httpClient, request, trb);
+                var url_ = trb.ToString();
+                request.RequestUri = new System.Uri(url_, System.UriKind.RelativeOrAbsolute);
+                PrepareRequest(_httpClient, request, url_, _requestBytes);
+                using (var response_ = await _httpClient.SendAsync(request, HttpCompletionOption.ResponseHeadersRead, cancellationToken).ConfigureAwait(false))
+                {
+                    var headers_ = new Dictionary<string, IEnumerable<string>>();
+                    foreach (var item_ in response_.Headers)
+                        headers_[item_.Key] = item_.Value;
+                    if (response_.Content != null)
+                        foreach (var item_ in response_.Content.Headers)
+                            headers_[item_.Key] = item_.Value;
+                    ProcessResponse(_httpClient, response_);
+                    var status_ = (int)response_.StatusCode;
+                    if (status_ == 200)
+                    {
+                        var objectResponse_ = await ReadObjectResponseAsync<System.Collections.ObjectModel.ObservableCollection<DocumentViewModel>>(response_, headers_, cancellationToken).ConfigureAwait(false);
+                        if (objectResponse_.Object == null)
+                            throw new SwaggerException("Response was null which was not expected.", status_, objectResponse_.Text, headers_, null);
+                        return new PortalResponse<System.Collections.ObjectModel.ObservableCollection<DocumentViewModel>>(status_, headers_, objectResponse_.Object);
+                    }
+                    var responseData_ = response_.Content == null ? null : await response_.Content.ReadAsStringAsync().ConfigureAwait(false);
+                    throw new SwaggerException("The HTTP status code of the response was not expected (" + status_ + ").", status_, responseData_, headers_, null);
+                }
+            }
+        }
+
+        /// <summary>Publishes the verified document of a service with the given status</summary>
+        /// <returns>Success</returns>
+        /// <exception cref="SwaggerException">A server side error occurred.</exception>
+        public virtual System.Threading.Tasks.Task<PortalResponse<DocumentViewModel>> PublishAsync(ExecutionType type, string userId, System.Nullable<int> projectid, System.Nullable<int> stpdId, System.Nullable<DocumentStatus> status, DocumentViewModel doc)
+        {
+            return PublishAsync(type, userId, projectid, stpdId, status, doc, System.Threading.CancellationToken.None);
+        }
+
+        public virtual async System.Threading.Tasks.Task<PortalResponse<DocumentViewModel>> PublishAsync(ExecutionType type, string userId, System.Nullable<int> projectid, System.Nullable<int> stpdId, System.Nullable<DocumentStatus> status, DocumentViewModel doc, System.Threading.CancellationToken cancellationToken)
+        {
+            if (doc == null)
+                throw new System.ArgumentNullException("doc");
+            using (var request = await CreateHttpRequestMessageAsync(cancellationToken).ConfigureAwait(false))
+            {
+                byte[] _requestBytes = null;
+                _requestBytes = System.Text.Json.JsonSerializer.SerializeToUtf8Bytes(doc, _settings.Value);
+                request.Content = new ByteArrayContent(_requestBytes);
+                request.Content.Headers.ContentType = MediaTypeHeaderValue.Parse("application/json");
+                request.Method = new HttpMethod("POST");
+                request.Headers.Accept.Add(MediaTypeWithQualityHeaderValue.Parse("application/json"));
+                var trb = new StringBuilder();
+                if (!string.IsNullOrEmpty(BaseUrl)) trb.Append(BaseUrl);
+                trb.Append("api/Document/Publish");
+                trb.Append('?');
+                trb.Append("type=").Append(System.Uri.EscapeDataString(ConvertToString(type, CultureInfo.InvariantCulture))).Append('&');
+                if (userId != null)
+                    trb.Append("userId=").Append(System.Uri.EscapeDataString(ConvertToString(userId, CultureInfo.InvariantCulture))).Append('&');
+                if (projectid != null)
+                    trb.Append("projectId=").Append(System.Uri.EscapeDataString(ConvertToString(projectid, CultureInfo.InvariantCulture))).Append('&');
+                if (stpdId != null)
+                    trb.Append("stpdId=").Append(System.Uri.EscapeDataString(ConvertToString(stpdId, CultureInfo.InvariantCulture))).Append('&');
+                if (status != null)
+                    trb.Append("status=").Append(System.Uri.EscapeDataString(ConvertToString(status, CultureInfo.InvariantCulture))).Append('&');
+                trb.Length--;
+                PrepareRequest(_httpClient, request, trb);
+                var url_ = trb.ToString();
+                request.RequestUri = new System.Uri(url_, System.UriKind.RelativeOrAbsolute);
+                PrepareRequest(_httpClient, request, url_, _requestBytes);
+                using (var response_ = await _httpClient.SendAsync(request, HttpCompletionOption.ResponseHeadersRead, cancellationToken).ConfigureAwait(false))
+                {
+                    var headers_ = new Dictionary<string, IEnumerable<string>>();
+                    foreach (var item_ in response_.Headers)
+                        headers_[item_.Key] = item_.Value;
+                    if (response_.Content != null)
+                        foreach (var item_ in response_.Content.Headers)
+                            headers_[item_.Key] = item_.Value;
+                    ProcessResponse(_httpClient, response_);
+                    var status_ = (int)response_.StatusCode;
+                    if (status_ == 200)
+                    {
+                        var objectResponse_ = await ReadObjectResponseAsync<DocumentViewModel>(response_, headers_, cancellationToken).ConfigureAwait(false);
+                        if (objectResponse_.Object == null)
+                            throw new SwaggerException("Response was null which was not expected.", status_, objectResponse_.Text, headers_, null);
+                        return new PortalResponse<DocumentViewModel>(status_, headers_, objectResponse_.Object);
+                    }
+                    var responseData_ = response_.Content == null ? null : await response_.Content.ReadAsStringAsync().ConfigureAwait(false);
+                    throw new SwaggerException("The HTTP status code of the response was not expected (" + status_ + ").", status_, responseData_, headers_, null);
+                }
+            }
+        }
+
         /// <returns>Success</returns>
         /// <exception cref="SwaggerException">A server side error occurred.</exception>
         public virtual System.Threading.Tasks.Task<PortalResponse<DocumentViewModel>> UpdateAsync(DocumentViewModel document)

@@ -952,6 +952,15 @@ namespace BrilaTro.API
         Completed = 6,
     }
 
+    /// <summary>
+    /// The kind of run a document execution or publish asks the portal for.
+    /// </summary>
+    public enum ExecutionType
+    {
+        Custom = 0,
+        Training = 1,
+    }
+
     public enum OperationOption
     {
         None = 0,

@@ -55,6 +55,22 @@ namespace BrilaTro.API
         /// <exception cref="ApiException">A server side error occurred.</exception>
         System.Threading.Tasks.Task<PortalResponse<System.Collections.ObjectModel.ObservableCollection<DocumentViewModel>>> GetAllHierarchyAsync(System.Nullable<int> projectId, System.Nullable<int> serviceId, System.Nullable<int> depth, System.Nullable<UsageType> usage, System.Collections.Generic.List<DocumentStatus> statuses, System.Nullable<System.DateTime> startDate, System.Nullable<System.DateTime> endDate, System.Nullable<int> pageSize, System.Nullable<int> pageNo, System.Threading.CancellationToken cancellationToken);
 
+        /// <summary>Runs an execution of the given type on the documents with the given parameters; returns the documents with their results</summary>
+        /// <exception cref="ApiException">A server side error occurred.</exception>
+        System.Threading.Tasks.Task<PortalResponse<System.Collections.ObjectModel.ObservableCollection<DocumentViewModel>>> ExecuteAsync(ExecutionType type, System.Collections.Generic.List<DocumentViewModel> documents, System.Collections.Generic.IEnumerable<DocumentParameterViewModel> parameters);
+
+        /// <summary>Runs an execution of the given type on the documents with the given parameters; returns the documents with their results</summary>
+        /// <exception cref="ApiException">A server side error occurred.</exception>
+        System.Threading.Tasks.Task<PortalResponse<System.Collections.ObjectModel.ObservableCollection<DocumentViewModel>>> ExecuteAsync(ExecutionType type, System.Collections.Generic.List<DocumentViewModel> documents, System.Collections.Generic.IEnumerable<DocumentParameterViewModel> parameters, System.Threading.CancellationToken cancellationToken);
+
+        /// <summary>Publishes the verified document of a service with the given status</summary>
+        /// <exception cref="ApiException">A server side error occurred.</exception>
+        System.Threading.Tasks.Task<PortalResponse<DocumentViewModel>> PublishAsync(ExecutionType type, string userId, System.Nullable<int> projectid, System.Nullable<int> stpdId, System.Nullable<DocumentStatus> status, DocumentViewModel doc);
+
+        /// <summary>Publishes the verified document of a service with the given status</summary>
+        /// <exception cref="ApiException">A server side error occurred.</exception>
+        System.Threading.Tasks.Task<PortalResponse<DocumentViewModel>> PublishAsync(ExecutionType type, string userId, System.Nullable<int> projectid, System.Nullable<int> stpdId, System.Nullable<DocumentStatus> status, DocumentViewModel doc, System.Threading.CancellationToken cancellationToken);
+
         /// <summary>Updates a doc</summary>
         /// <exception cref="ApiException">A server side error occurred.</exception>
         System.Threading.Tasks.Task<PortalResponse<DocumentViewModel>> UpdateAsync(DocumentViewModel document);
