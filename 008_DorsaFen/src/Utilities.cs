@@ -519,7 +519,7 @@ public static class Utilities
         }
         /// <summary>
         /// Copies the source's properties (and, unless propertiesOnly, its fields) of the same name and type
-        /// onto dst, leaving out the members named in excludeMemberNames.
+        /// onto dst, leaving out the members named in excludeMemberNames (with the backing fields of such properties).
         /// </summary>
         public static void AssignByMembers<T>(this object src, T dst, bool propertiesOnly = false, params string[] excludeMemberNames)
         {
@@ -532,7 +532,7 @@ public static class Utilities
             {
                 try
                 {
-                    if (field.IsInitOnly || excludeMemberNames.Contains(field.Name)) continue;
+                    if (field.IsInitOnly || excludeMemberNames.Any(n => field.Name == n || field.Name == $"<{n}>k__BackingField")) continue;
                     var srcField = srcType.GetField(field.Name, flags);
                     if (srcField == null || srcField.FieldType != field.FieldType) continue;
                     field.SetValue(dst, srcField.GetValue(src));

@@ -153,4 +153,25 @@ public class UtilitiesTests
         // Saturday to Sunday.
         Assert.Equal(0, Utilities.WorkingDays(new DateTime(2024, 1, 6), new DateTime(2024, 1, 7)));
     }
+
+    private class Copyable
+    {
+        public int Id { get; set; }
+        public string Name { get; set; }
+        public int Hidden;
+    }
+
+    [Fact]
+    public void AssignByMembers_CopiesPropertiesAndFields_ExceptExcluded()
+    {
+        var src = new Copyable { Id = 1, Name = "a", Hidden = 7 };
+        var dst = new Copyable { Id = 9, Name = "b" };
+
+        src.AssignByMembers(dst, false, nameof(Copyable.Id));
+        Assert.Equal((9, "a", 7), (dst.Id, dst.Name, dst.Hidden));
+
+        var dst2 = new Copyable();
+        src.AssignByMembers(dst2, true);
+        Assert.Equal((1, "a", 0), (dst2.Id, dst2.Name, dst2.Hidden));
+    }
 }
