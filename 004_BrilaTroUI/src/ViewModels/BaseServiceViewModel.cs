@@ -10,7 +10,6 @@ using BrilaTro.Helpers;
 using DorsaFen;
 using Microsoft.UI.Dispatching;
 using Microsoft.UI.Xaml.Controls;
-using StringExtensions = BrilaTro.SDK.StringExtensions;
 using ValueType = BrilaTro.API.ValueType;
 using DocumentViewModel = BrilaTro.API.DocumentViewModel;
 using DocumentDataViewModel = BrilaTro.Common.ViewModels.DocumentDataViewModel;

@@ -6,7 +6,6 @@ using BrilaTro.UI.ViewModels;
 using ColorCode;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
-using CommunityToolkit.WinUI.Extensions;
 using Microsoft.UI.Text;
 using Microsoft.UI.Xaml.Data;
 using Microsoft.UI.Xaml.Documents;

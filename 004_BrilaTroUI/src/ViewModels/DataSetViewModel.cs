@@ -8,7 +8,6 @@ using BrilaTro.Core.Views;
 using CommunityToolkit.Mvvm.ComponentModel;
 using Microsoft.Extensions.Logging;
 using WinUIEx;
-using ExternalExtensions = BrilaTro.UI.WinUI.ViewModels.Components.ExternalExtensions;
 
 namespace BrilaTro.UI.ViewModels
 {

@@ -1,3 +1,5 @@
+using System.Collections.ObjectModel;
+using BrilaTro.UI.Models;
 using BrilaTro.Core.Views;
 using BrilaTro.UI.Views;
 

@@ -17,7 +17,6 @@ using Windows.Foundation;
 using BrilaTro.UI.Models;
 using Tesseract;
 using Syncfusion.Data;
-using Syncfusion.UI.Xaml.DataPager;
 using DocumentViewModel = BrilaTro.API.DocumentViewModel;
 using DocumentDataViewModel = BrilaTro.Common.ViewModels.DocumentDataViewModel;
 namespace BrilaTro.UI.ViewModels;

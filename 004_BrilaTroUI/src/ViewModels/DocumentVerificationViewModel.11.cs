@@ -14,7 +14,6 @@ using Windows.Data.Pdf;
 using Windows.Foundation;
 using Windows.Graphics.Imaging;
 using Windows.Media.Ocr;
-using ColorConverter = BrilaTro.Common.Helpers.ColorConverter;
 using Size = Windows.Foundation.Size;
 
 namespace BrilaTro.UI.ViewModels;

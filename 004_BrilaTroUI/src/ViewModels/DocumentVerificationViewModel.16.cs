@@ -14,7 +14,6 @@ using Syncfusion.XlsIO;
 using BrilaTro.UI.Views;
 using BrilaTro.UI.Models;
 using Tesseract;
-using Syncfusion.DocIO.DLS;
 using DocumentDataViewModel = BrilaTro.Common.ViewModels.DocumentDataViewModel;
 
 namespace BrilaTro.UI.ViewModels

@@ -11,7 +11,6 @@ using CommunityToolkit.WinUI.Helpers;
 using DorsaFen;
 using Microsoft.UI.Xaml.Data;
 using Syncfusion.UI.Xaml.Controls.DataPager;
-using PasteAction = BrilaTro.UI.WinUI.ViewModels.Enums.PasteAction;
 using DocumentDataViewModel = BrilaTro.Common.ViewModels.DocumentDataViewModel;
 
 namespace BrilaTro.UI.ViewModels;

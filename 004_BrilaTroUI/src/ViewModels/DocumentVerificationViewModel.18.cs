@@ -6,12 +6,8 @@ using ColorCode.Common;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.WinUI;
 using Microsoft.Web.WebView2.Core;
-using Microsoft.Web.WebView2.Core.Raw;
-using Microsoft.Web.WebView2.WinUI;
 using Microsoft.UI.Xaml.Media;
 using Syncfusion.XlsIO;
-using Syncfusion.XlsIO.Implementation.XmlSerialization;
-using Syncfusion.DocIO.DLS;
 using Microsoft.UI.Xaml.Data;
 using DocumentDataViewModel = BrilaTro.Common.ViewModels.DocumentDataViewModel;
 

@@ -27,10 +27,7 @@ using System.Threading.Tasks;
 using Windows.Foundation;
 using Windows.UI;
 using WinUIEx;
-using static BrilaTro.UI.ViewModels.DocumentPreviewViewModel;
-using AiText = BrilaTro.UI.ViewModels.DocumentAiResultsText<BrilaTro.Common.ViewModels.DocumentDataViewModel, BrilaTro.UI.ViewModels.VerificationNavigation>;
 using JsonSerializer = System.Text.Json.JsonSerializer;
-using LabelData = BrilaTro.API.LabelData;
 using DocumentDataViewModel = BrilaTro.Common.ViewModels.DocumentDataViewModel;
 
 

@@ -11,7 +11,6 @@ using Microsoft.UI.Xaml.Controls;
 using Syncfusion.Data.Extensions;
 
 
-using CustomToolAction = BrilaTro.UI.Views.CustomToolAction;
 
 using DateTime = System.DateTime;
 using DocumentDataViewModel = BrilaTro.Common.ViewModels.DocumentDataViewModel;

@@ -6,7 +6,6 @@ using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Data;
 using System.Collections.ObjectModel;
 using System.Threading.Channels;
-using OCRProvider = BrilaTro.Common.OCRProvider;
 using Layout = BrilaTro.Common.Layout;
 using DocumentDataViewModel = BrilaTro.Common.ViewModels.DocumentDataViewModel;
 using Windows.Foundation;
@@ -16,7 +15,6 @@ using Windows.Perception.Spatial;
 using Colors = Microsoft.UI.Colors;
 using System.Runtime.Versioning;
 using static System.Collections.Specialized.BitVector32;
-using static BrilaTro.UI.Models.BoundedValue;
 using DocumentViewModel = BrilaTro.API.DocumentViewModel;
 
 namespace BrilaTro.UI.ViewModels

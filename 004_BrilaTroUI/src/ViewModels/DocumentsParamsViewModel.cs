@@ -23,7 +23,7 @@ using DocumentViewModel = BrilaTro.API.DocumentViewModel;
 
 namespace BrilaTro.UI.ViewModels
 {
-    [Bindable(true)]
+    [Bindable]
     public partial class DocumentsParamsViewModel : BasePersistenceDataViewModel<DocumentParameterViewModel, DocumentsParamsNavigation>
 
     {

@@ -9,8 +9,6 @@ using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Data;
 using Microsoft.UI.Xaml.Media;
 using Syncfusion.UI.Xaml.Grid;
-using Syncfusion.UI.Xaml.Grid.ExportHelper;
-using Syncfusion.UI.Xaml.Grid.Helpers;
 using DocumentViewModel = BrilaTro.API.DocumentViewModel;
 
 namespace BrilaTro.UI.ViewModels

@@ -31,9 +31,6 @@ using Windows.Foundation;
 using Windows.Storage;
 using Windows.Storage.Streams;
 using Windows.System;
-using static BrilaTro.API.Helpers.DocHelper;
-using static BrilaTro.Common.ViewModels.DocumentVerificationViewModel;
-using static BrilaTro.Core.Helpers.WinUI.FileHelpers;
 
 
 namespace BrilaTro.UI.ViewModels

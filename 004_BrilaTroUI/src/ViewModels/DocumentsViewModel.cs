@@ -1,3 +1,4 @@
+using BrilaTro.Common.Converters;
 using BrilaTro.API;
 using BrilaTro.Common;
 using BrilaTro.Common.ViewModels;

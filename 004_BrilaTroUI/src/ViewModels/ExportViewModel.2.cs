@@ -7,7 +7,6 @@ using CommunityToolkit.Mvvm.Messaging;
 using DorsaFen;
 using Microsoft.Extensions.Logging;
 using Microsoft.UI.Xaml.Media;
-using Syncfusion.GridXLSIO.Converter;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

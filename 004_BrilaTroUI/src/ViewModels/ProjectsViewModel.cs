@@ -1,3 +1,4 @@
+using BrilaTro.Common.Converters;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

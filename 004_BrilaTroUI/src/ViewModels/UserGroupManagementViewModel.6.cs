@@ -13,7 +13,6 @@ using System.Linq.Expressions;
 using System.Threading;
 using System.Threading.Tasks;
 using CommunityToolkit.Mvvm.Input;
-using DataType = BrilaTro.API.DataType;
 using BrilaTro.Core;
 using CommunityToolkit.Mvvm.ComponentModel;
 using BrilaTro.Core.Views;

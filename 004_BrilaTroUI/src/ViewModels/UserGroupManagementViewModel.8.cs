@@ -8,11 +8,8 @@ using BrilaTro.Helpers.Common;
 using BrilaTro.UI.Views;
 using CommunityToolkit.Mvvm.Input;
 using Microsoft.Extensions.DependencyInjection;
-using Microsoft.Kiota.Abstractions;
 using Microsoft.UI.Xaml.Controls;
 using Syncfusion.UI.Xaml.DataGrid;
-using Syncfusion.UI.Xaml.DataGrid.Commands;
-using Syncfusion.UI.Xaml.DataGrid.Enums;
 using Syncfusion.UI.Xaml.Grid;
 using WinUIEx;
 

@@ -1,3 +1,8 @@
+using CommunityToolkit.Mvvm.ComponentModel;
+using System.Collections.ObjectModel;
+using Microsoft.UI.Xaml.Media;
+using BrilaTro.UI.Models;
+using BrilaTro.Core;
 using BrilaTro.Common.ViewModels;
 
 using DorsaFen;

@@ -21,8 +21,6 @@ using CommunityToolkit.Mvvm.Messaging;
 using BrilaTro.Common.Views;
 using BrilaTro.Common;
 using BrilaTro.Core.Views;
-using static BrilaTro.Reports.Common.Enums.ReportTypes;
-using ProcessType = BrilaTro.API.ProcessType;
 namespace BrilaTro.UI.ViewModels
 {
     public partial class WorkItemsViewModel : BaseDataViewModel<WorkItemsKanbanViewModel, WorkItemsNavigation>

@@ -18,7 +18,6 @@ using System.Net.Http;
 using System.Runtime.InteropServices;
 
 using Microsoft.UI.Xaml.Data;
-using static BrilaTro.Common.Utility;
 using static BrilaTro.UI.ViewModels.WorkItemsViewModel;
 using WRT = Microsoft.Windows.ApplicationModel.WindowsAppRuntime;
 

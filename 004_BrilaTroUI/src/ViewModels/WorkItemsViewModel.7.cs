@@ -6,7 +6,6 @@ using BrilaTro.Common.ViewModels;
 using BrilaTro.Core.ViewModels;
 using BrilaTro.Core.Views;
 using BrilaTro.UI.Views;
-using CommunityToolkit.WinUI.Extensions;
 using Microsoft.UI.Xaml.Controls;
 
 namespace BrilaTro.UI.ViewModels;

@@ -12,7 +12,6 @@ using Microsoft.UI.Xaml.Data;
 using Syncfusion.Data;
 using Syncfusion.UI.Xaml.DataGrid;
 using Syncfusion.UI.Xaml.Grids;
-using Syncfusion.UI.Xaml.ScrollAxis;
 using Tesseract;
 using Windows.ApplicationModel.DataTransfer;
 using Windows.System;
