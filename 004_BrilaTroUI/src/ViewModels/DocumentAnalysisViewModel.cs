@@ -1,3 +1,6 @@
+using CommunityToolkit.Mvvm.Input;
+using BrilaTro.API;
+using System.ComponentModel;
 using System.Collections.ObjectModel;
 using BrilaTro.UI.Models;
 using BrilaTro.Core.Views;

@@ -1,3 +1,4 @@
+using BrilaTro.Core;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

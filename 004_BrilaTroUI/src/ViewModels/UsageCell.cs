@@ -1,3 +1,4 @@
+using BrilaTro.API;
 using DorsaFen;
 using Microsoft.UI.Xaml.Media;
 

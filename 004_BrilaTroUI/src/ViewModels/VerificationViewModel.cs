@@ -1,3 +1,5 @@
+using CommunityToolkit.Mvvm.Input;
+using BrilaTro.API;
 using CommunityToolkit.Mvvm.ComponentModel;
 using System.Collections.ObjectModel;
 using Microsoft.UI.Xaml.Media;
@@ -6,6 +8,8 @@ using BrilaTro.Core;
 using BrilaTro.Common.ViewModels;
 
 using DorsaFen;
+using DocumentDataViewModel = BrilaTro.Common.ViewModels.DocumentDataViewModel;
+using DocumentViewModel = BrilaTro.Common.ViewModels.DocumentViewModel;
 
 namespace BrilaTro.UI.ViewModels
 {

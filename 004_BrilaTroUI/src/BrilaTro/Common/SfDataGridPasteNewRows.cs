@@ -1,3 +1,4 @@
+using BrilaTro.API;
 using System.Collections.ObjectModel;
 using BrilaTro.Common.Models;
 using BrilaTro.Common.ViewModels;
