@@ -1,3 +1,4 @@
+using BrilaTro.API;
 using BrilaTro.Common;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Common.Views;
@@ -18,7 +19,6 @@ using System.Net.Http;
 using System.Runtime.InteropServices;
 
 using Microsoft.UI.Xaml.Data;
-using static BrilaTro.Common.Utility;
 using static BrilaTro.UI.ViewModels.WorkItemsViewModel;
 using WRT = Microsoft.Windows.ApplicationModel.WindowsAppRuntime;
 

@@ -1,3 +1,4 @@
+using BrilaTro.API;
 using System.Collections.ObjectModel;
 using BrilaTro.Common.Models;
 using BrilaTro.Common.ViewModels;
@@ -12,7 +13,6 @@ using Microsoft.UI.Xaml.Data;
 using Syncfusion.Data;
 using Syncfusion.UI.Xaml.DataGrid;
 using Syncfusion.UI.Xaml.Grids;
-using Syncfusion.UI.Xaml.ScrollAxis;
 using Tesseract;
 using Windows.ApplicationModel.DataTransfer;
 using Windows.System;
