@@ -16,6 +16,6 @@ public sealed partial class ProjectInfoView : ProjectInfoViewX
 /// <summary>
 /// Non-generic base exists because XAML root elements cannot name generic types directly.
 /// </summary>
-public class ProjectInfoViewX : BrilaTro.Core.Views.CoreContentView<ProjectViewModel, Common.ViewModels.BaseProjectNavigation>
+public class ProjectInfoViewX : BrilaTro.Common.Views.BaseContentView<ProjectViewModel, Common.ViewModels.BaseProjectNavigation>
 {
 }

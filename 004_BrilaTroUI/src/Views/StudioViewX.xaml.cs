@@ -8,7 +8,7 @@ namespace BrilaTro.UI.Views;
 /// <summary>
 /// Page content and behaviour come entirely from BaseContentView's type arguments.
 /// </summary>
-public sealed class StudioViewX : BaseContentView<DocumentsViewModel, DocumentsNavigation>
+public class StudioViewX : BaseContentView<DocumentsViewModel, DocumentsNavigation>
 {
     public StudioViewX()
     {
