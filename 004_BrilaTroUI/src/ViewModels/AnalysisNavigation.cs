@@ -3,7 +3,7 @@ using System.Collections.ObjectModel;
 using BrilaTro.UI.Models;
 using BrilaTro.API;
 using Microsoft.UI.Xaml.Data;
-using DocumentViewModel = BrilaTro.API.DocumentViewModel;
+using DocumentViewModel = BrilaTro.Common.ViewModels.DocumentViewModel;
 
 namespace BrilaTro.UI.ViewModels
 {

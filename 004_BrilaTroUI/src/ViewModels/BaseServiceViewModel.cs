@@ -11,7 +11,7 @@ using DorsaFen;
 using Microsoft.UI.Dispatching;
 using Microsoft.UI.Xaml.Controls;
 using ValueType = BrilaTro.API.ValueType;
-using DocumentViewModel = BrilaTro.API.DocumentViewModel;
+using DocumentViewModel = BrilaTro.Common.ViewModels.DocumentViewModel;
 using DocumentDataViewModel = BrilaTro.Common.ViewModels.DocumentDataViewModel;
 
 namespace BrilaTro.UI.ViewModels

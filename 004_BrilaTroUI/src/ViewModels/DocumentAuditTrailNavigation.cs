@@ -1,7 +1,7 @@
 using BrilaTro.Common.ViewModels;
 using BrilaTro.API;
 using Microsoft.UI.Xaml.Data;
-using DocumentViewModel = BrilaTro.API.DocumentViewModel;
+using DocumentViewModel = BrilaTro.Common.ViewModels.DocumentViewModel;
 
 namespace BrilaTro.UI.ViewModels;
 

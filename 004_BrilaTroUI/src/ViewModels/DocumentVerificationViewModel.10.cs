@@ -17,7 +17,7 @@ using Windows.Foundation;
 using BrilaTro.UI.Models;
 using Tesseract;
 using Syncfusion.Data;
-using DocumentViewModel = BrilaTro.API.DocumentViewModel;
+using DocumentViewModel = BrilaTro.Common.ViewModels.DocumentViewModel;
 using DocumentDataViewModel = BrilaTro.Common.ViewModels.DocumentDataViewModel;
 namespace BrilaTro.UI.ViewModels;
 

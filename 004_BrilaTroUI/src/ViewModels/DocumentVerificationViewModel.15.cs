@@ -30,7 +30,7 @@ using Microsoft.UI.Xaml.Controls.Primitives;
 using BrilaTro.API;
 using Orientation = Microsoft.UI.Xaml.Controls.Orientation;
 using System.ComponentModel.Design;
-using DocumentViewModel = BrilaTro.API.DocumentViewModel;
+using DocumentViewModel = BrilaTro.Common.ViewModels.DocumentViewModel;
 using DocumentDataViewModel = BrilaTro.Common.ViewModels.DocumentDataViewModel;
 
 namespace BrilaTro.UI.ViewModels

@@ -19,7 +19,7 @@ using Microsoft.UI.Xaml.Data;
 using Tesseract;
 using Exception = System.Exception;
 using Field = BrilaTro.UI.Models.FieldInfoHierarchy;
-using DocumentViewModel = BrilaTro.API.DocumentViewModel;
+using DocumentViewModel = BrilaTro.Common.ViewModels.DocumentViewModel;
 using DocumentDataViewModel = BrilaTro.Common.ViewModels.DocumentDataViewModel;
 
 namespace BrilaTro.UI.ViewModels;

@@ -15,7 +15,7 @@ using Windows.Perception.Spatial;
 using Colors = Microsoft.UI.Colors;
 using System.Runtime.Versioning;
 using static System.Collections.Specialized.BitVector32;
-using DocumentViewModel = BrilaTro.API.DocumentViewModel;
+using DocumentViewModel = BrilaTro.Common.ViewModels.DocumentViewModel;
 
 namespace BrilaTro.UI.ViewModels
 {

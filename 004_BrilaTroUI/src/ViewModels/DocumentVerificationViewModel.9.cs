@@ -12,7 +12,7 @@ using Microsoft.UI.Xaml.Controls;
 using Syncfusion.UI.Xaml.Grids;
 using System.Collections.ObjectModel;
 using Tools = BrilaTro.Common.Tools;
-using DocumentViewModel = BrilaTro.API.DocumentViewModel;
+using DocumentViewModel = BrilaTro.Common.ViewModels.DocumentViewModel;
 using DocumentDataViewModel = BrilaTro.Common.ViewModels.DocumentDataViewModel;
 
 namespace BrilaTro.UI.ViewModels

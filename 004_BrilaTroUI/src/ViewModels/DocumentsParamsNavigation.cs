@@ -1,7 +1,7 @@
 using System.Collections.ObjectModel;
 using BrilaTro.API;
 using BrilaTro.Common.ViewModels;
-using DocumentViewModel = BrilaTro.API.DocumentViewModel;
+using DocumentViewModel = BrilaTro.Common.ViewModels.DocumentViewModel;
 
 namespace BrilaTro.UI.ViewModels;
 

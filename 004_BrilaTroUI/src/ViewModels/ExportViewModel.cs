@@ -8,7 +8,7 @@ using System.Collections;
 using Syncfusion.UI.Xaml.DataGrid;
 using System.Collections.ObjectModel;
 using System.Text.Json;
-using DocumentViewModel = BrilaTro.API.DocumentViewModel;
+using DocumentViewModel = BrilaTro.Common.ViewModels.DocumentViewModel;
 
 namespace BrilaTro.UI.ViewModels;
 

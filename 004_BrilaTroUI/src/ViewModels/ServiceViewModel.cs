@@ -19,7 +19,7 @@ using DorsaFen;
 using Windows.Storage;
 using Tools = BrilaTro.Common.Tools;
 using DocumentDataViewModel = BrilaTro.Common.ViewModels.DocumentDataViewModel;
-using DocumentViewModel = BrilaTro.API.DocumentViewModel;
+using DocumentViewModel = BrilaTro.Common.ViewModels.DocumentViewModel;
 
 [Microsoft.UI.Xaml.Data.Bindable]
 public partial class ServiceViewModel : BaseServiceViewModel<ProjectServiceNavigation>
