@@ -1,3 +1,8 @@
+using CommunityToolkit.Mvvm.Input;
+using BrilaTro.API;
+using System.ComponentModel;
+using System.Collections.ObjectModel;
+using BrilaTro.UI.Models;
 using BrilaTro.Core.Views;
 using BrilaTro.UI.Views;
 

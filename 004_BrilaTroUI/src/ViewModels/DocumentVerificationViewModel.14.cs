@@ -6,7 +6,6 @@ using BrilaTro.Core;
 using BrilaTro.Core.ViewModels;
 using BrilaTro.Core.Views;
 using BrilaTro.Helpers;
-using BrilaTro.SDK;
 using BrilaTro.UI;
 using BrilaTro.UI.Models;
 using BrilaTro.UI.ViewModels;
@@ -18,16 +17,13 @@ using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Media.Animation;
 using System.Data;
 using Windows.ApplicationModel.DataTransfer;
-using DocPageViewModel = BrilaTro.API.DocPageViewModel;
 using ElementTheme = Microsoft.UI.Xaml.ElementTheme;
-using FieldInfo = BrilaTro.Common.ViewModels.FieldInfo;
-using ModelBuilder = BrilaTro.Core.Services.ModelBuilder;
 using Orientation = Microsoft.UI.Xaml.Controls.Orientation;
-using ParameterType = BrilaTro.API.ParameterType;
 using Task = System.Threading.Tasks.Task;
 using TextBlock = Microsoft.UI.Xaml.Controls.TextBlock;
 using TextBox = Microsoft.UI.Xaml.Controls.TextBox;
 using ValueType = BrilaTro.API.ValueType;
+using DocumentDataViewModel = BrilaTro.Common.ViewModels.DocumentDataViewModel;
 
 namespace BrilaTro.UI.ViewModels
 {

@@ -3,7 +3,6 @@ using BrilaTro.Common.Views;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Helpers;
 using BrilaTro.Helpers.Common;
-using BrilaTro.SDK;
 using BrilaTro.UI.Models;
 using BrilaTro.UI.Views;
 using ColorCode.Compilation.Languages;
@@ -13,7 +12,6 @@ using System.Diagnostics;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using Microsoft.UI.Xaml.Controls;
-using Syncfusion.EJ2.DocumentEditor;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Data;
 using Microsoft.UI.Xaml.Media;
@@ -26,14 +24,14 @@ using FontFamily = Microsoft.UI.Xaml.Media.FontFamily;
 using Windows.Foundation;
 using System.Web;
 using TextBlock = Microsoft.UI.Xaml.Controls.TextBlock;
-using BrilaTro.UI.Interfaces;
 using Path = System.IO.Path;
 using File = System.IO.File;
 using Microsoft.UI.Xaml.Controls.Primitives;
 using BrilaTro.API;
-using FontWeight = Microsoft.UI.Text.FontWeight;
 using Orientation = Microsoft.UI.Xaml.Controls.Orientation;
 using System.ComponentModel.Design;
+using DocumentViewModel = BrilaTro.Common.ViewModels.DocumentViewModel;
+using DocumentDataViewModel = BrilaTro.Common.ViewModels.DocumentDataViewModel;
 
 namespace BrilaTro.UI.ViewModels
 {

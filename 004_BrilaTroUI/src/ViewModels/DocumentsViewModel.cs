@@ -1,10 +1,9 @@
+using BrilaTro.Common.Converters;
 using BrilaTro.API;
 using BrilaTro.Common;
-using BrilaTro.Common.MessageBus;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Core;
 using BrilaTro.UI.Controls;
-using BrilaTro.UI.WinUI.Common;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using CommunityToolkit.Mvvm.Messaging;
@@ -28,8 +27,8 @@ using Windows.Foundation;
 using Windows.Storage;
 using Windows.Media.Capture;
 using Windows.UI.Popups;
-using BrilaTro.UI.WinUI.Core;
 using DocumentViewModel = BrilaTro.API.DocumentViewModel;
+using DocumentsSummary = BrilaTro.API.DocumentsSummary;
 
 namespace BrilaTro.UI.ViewModels
 {

@@ -5,18 +5,11 @@ using BrilaTro.Common;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Core;
 using BrilaTro.Helpers.Common;
-using BrilaTro.Helpers.Tools;
-using BrilaTro.Resources;
-using BrilaTro.SDK;
-using BrilaTro.UI.Common;
 using BrilaTro.UI.Views;
 using CommunityToolkit.Mvvm.Input;
 using Microsoft.Extensions.DependencyInjection;
-using Microsoft.Kiota.Abstractions;
 using Microsoft.UI.Xaml.Controls;
 using Syncfusion.UI.Xaml.DataGrid;
-using Syncfusion.UI.Xaml.DataGrid.Commands;
-using Syncfusion.UI.Xaml.DataGrid.Enums;
 using Syncfusion.UI.Xaml.Grid;
 using WinUIEx;
 
