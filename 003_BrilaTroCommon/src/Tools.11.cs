@@ -85,6 +85,21 @@ namespace BrilaTro.Common
             }
         }
 
+        /// <summary>
+        /// A packaged app is updated through its package: true when the portal names a later version than appversion
+        /// (LatestVersion is then set), so the user can be sent to the installer.
+        /// </summary>
+        public static async Task<bool> CheckForPackagedUpdateAsync(Version appversion)
+        {
+            string version = await GetLatestVersionAsync();
+            if (Version.TryParse(version, out Version latestVersion) && latestVersion.CompareTo(appversion) > 0)
+            {
+                LatestVersion = latestVersion;
+                return true;
+            }
+            return false;
+        }
+
         public static async Task<bool> CheckForUnpackagedUpdateAsync(Version appversion)
         {
             string version = await GetLatestVersionAsync();

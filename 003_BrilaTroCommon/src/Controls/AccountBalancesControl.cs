@@ -6,7 +6,7 @@ namespace BrilaTro.Common.Controls;
 // -------------------------
 // Search results model
 // -------------------------
-public class SearchResult<T> : DorsaFen.BindableBase where T : class
+public class SearchResult<T> : BrilaTro.API.BindableBase where T : class
 {
     /// <summary>
     /// Holds one searched record in Reference plus its key/value result rows. Both setters go

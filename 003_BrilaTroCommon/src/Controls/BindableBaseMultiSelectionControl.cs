@@ -18,7 +18,6 @@ namespace BrilaTro.Common.Controls
     using System.Linq;
     using System.Threading.Tasks;
     using System.Windows.Input;
-    using static BrilaTro.Common.Converters.DataGridConverters;
 
     /// <summary>
     /// Defines a WinUI control for selecting multiple values from a searchable, sortable list.

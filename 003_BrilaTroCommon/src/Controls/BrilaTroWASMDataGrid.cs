@@ -6,7 +6,6 @@ using Microsoft.UI.Xaml.Media;
 using Syncfusion.UI.Xaml.Controls.DataPager;
 using Syncfusion.UI.Xaml.DataGrid;
 using Windows.UI;
-using DataGridHelper = BrilaTro.Helpers.DataGridHelper;
 
 namespace BrilaTro.Common.Controls
 {

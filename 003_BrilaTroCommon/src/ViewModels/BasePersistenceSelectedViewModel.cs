@@ -32,7 +32,7 @@ namespace BrilaTro.Common.ViewModels
 
         #region Methods
 
-        protected override void HookPersistence(int? instanceId = default(int?), ProjectViewModel project = null)
+        protected override void HookPersistence(int? instanceId = default(int?), API.ProjectViewModel project = null)
         {
             // An instance already in the cache needs no hook and no re-raise.
             if (Persistence.HasInstance(_instanceId))

@@ -35,7 +35,7 @@ namespace BrilaTro.Common.ViewModels
         #endregion Properties
         #region Methods
 
-        protected override void HookPersistence(int? instanceId = default(int?), ProjectViewModel project = null)
+        protected override void HookPersistence(int? instanceId = default(int?), API.ProjectViewModel project = null)
         {
             // An instance already in the cache needs no hook and no re-raise.
             if (Persistence.HasInstance(_instanceId))

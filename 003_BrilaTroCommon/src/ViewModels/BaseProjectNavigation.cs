@@ -5,7 +5,7 @@ namespace BrilaTro.Common.ViewModels;
 
 public partial class BaseProjectNavigation : BaseNavigationParameter, IBaseProjectNavigation
 {
-    private ProjectViewModel _project;
+    private API.ProjectViewModel _project;
     private GroupViewModel _group;
     private ObservableCollection<ClassesViewModel> _allcategories = [];
     private ClassesViewModel _filterCategory;
@@ -20,13 +20,13 @@ public partial class BaseProjectNavigation : BaseNavigationParameter, IBaseProje
     /// <summary>
     /// Implicitly chains the parameterless base constructor, so page sizes are still filled in.
     /// </summary>
-    public BaseProjectNavigation(ProjectViewModel project)
+    public BaseProjectNavigation(API.ProjectViewModel project)
     {
         _allcategories = [];
         // Deep clone, so edits made on the target page do not reach the caller's project instance.
         Project = BrilaTro.Helpers.Tools.DeepClone(ref project);
     }
-    public ProjectViewModel Project
+    public API.ProjectViewModel Project
     {
         get { return _project; }
         set { SetProperty(ref _project, value); }

@@ -19,12 +19,12 @@ public partial class BaseServiceNavigation : BaseProjectNavigation, IBaseService
     }
     public BaseServiceNavigation(UserViewModel user) : base(user) { }
     public BaseServiceNavigation(LaunchUri uri) : base(uri) { }
-    public BaseServiceNavigation(ProjectViewModel project) : base(project) { }
+    public BaseServiceNavigation(API.ProjectViewModel project) : base(project) { }
     /// <summary>
     /// The service id comes from the parameter definition. A null service throws, and the project
     /// is deep-cloned by the base.
     /// </summary>
-    public BaseServiceNavigation(ProjectViewModel project, ParameterDefViewModel service) : base(project)
+    public BaseServiceNavigation(API.ProjectViewModel project, ParameterDefViewModel service) : base(project)
     {
         ServiceId = service.ServiceId;
     }

@@ -12,3 +12,12 @@ public interface IBaseViewModel : ICoreViewModel, INotifyPropertyChanged, IBusyP
     /// </summary>
     bool IsSimpleView { get; }
 }
+
+/// <summary>
+/// A view model of this part with its navigation parameter: what the views, pages, dialogs and windows of
+/// BrilaTro.Common require of the view model they host.
+/// </summary>
+public interface IBaseViewModel<TNav> : IBaseViewModel, ICoreViewModel<TNav>
+    where TNav : ICoreNavigationParameter
+{
+}

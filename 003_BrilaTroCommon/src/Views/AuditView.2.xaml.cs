@@ -23,7 +23,7 @@ namespace BrilaTro.Common.Views
             await VM.LoadAsync(n);
         }
 
-        public override (bool valid, string message) CanNavigate(NavigationEventArgs e, AuditNavigationParameter n, bool checkLogin = true)
+        public override (bool, string) CanNavigate(NavigationEventArgs e, AuditNavigationParameter n, bool checkLogin = true)
         {
             // The login check is always skipped here, whatever the caller passes.
             return base.CanNavigate(e, n, false);

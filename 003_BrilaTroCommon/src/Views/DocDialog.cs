@@ -1,6 +1,5 @@
 using BrilaTro.Common.ViewModels;
 using WinUIEx;
-using NotificationEventArgs = BrilaTro.API.NotificationEventArgs;
 
 namespace BrilaTro.Common.Views
 {

@@ -19,7 +19,7 @@ public sealed partial class ErrorsView : ErrorsViewX
         await VM.LoadAsync(n);
     }
 
-    public override (bool Result, string? MSG) CanNavigate(NavigationEventArgs? e, ErrorsNavigation? n, bool checkLogin = true)
+    public override (bool, string) CanNavigate(NavigationEventArgs? e, ErrorsNavigation? n, bool checkLogin = true)
     {
         // Login is not checked for this view.
         return base.CanNavigate(e, n, false);

@@ -532,7 +532,7 @@ public class GenericPage<TVW, TVM, TNav> : Page, IGenericPage<TVW, TVM, TNav>
     /// <param name="n">Typed navigation parameter.</param>
     /// <param name="checkLogin">If true, checks if login is required before navigation.</param>
     /// <returns>Tuple indicating if navigation is permitted and any related error message.</returns>
-    public (bool canNavigate, string error) CanNavigate(NavigationEventArgs e, TNav n, bool checkLogin = true)
+    public (bool, string) CanNavigate(NavigationEventArgs e, TNav n, bool checkLogin = true)
     {
         try
         {

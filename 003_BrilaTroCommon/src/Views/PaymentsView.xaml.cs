@@ -5,7 +5,6 @@ using BrilaTro.Core;
 using BrilaTro.Services;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Navigation;
-using Project = BrilaTro.API.Project;
 
 namespace BrilaTro.Common.Views;
 public sealed partial class PaymentsView

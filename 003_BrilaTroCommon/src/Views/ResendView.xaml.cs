@@ -20,7 +20,7 @@ public class ResendViewX : BaseContentView<ResendViewModel, BaseNavigationParame
     /// <summary>
     /// The login check is always skipped, whatever checkLogin the caller passes.
     /// </summary>
-    public override (bool Result, string Error) CanNavigate(NavigationEventArgs e, BaseNavigationParameter n, bool checkLogin = true)
+    public override (bool, string) CanNavigate(NavigationEventArgs e, BaseNavigationParameter n, bool checkLogin = true)
     {
         return base.CanNavigate(e, n, false);
     }

@@ -1,4 +1,5 @@
 using BrilaTro.API;
+using BrilaTro.API.Messages;
 using BrilaTro.Common.Controls;
 
 namespace BrilaTro.Common.Views
