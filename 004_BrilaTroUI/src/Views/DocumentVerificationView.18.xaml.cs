@@ -31,7 +31,7 @@ using DorsaFen;
 using IdentityModel.OidcClient;
 using Microsoft.UI;
 using Syncfusion.XlsIO;
-using DocumentViewModel = BrilaTro.API.DocumentViewModel;
+using DocumentViewModel = BrilaTro.Common.ViewModels.DocumentViewModel;
 
 namespace BrilaTro.UI.Views
 {

@@ -2,7 +2,7 @@ using BrilaTro.Core;
 using BrilaTro.UI.Models;
 using BrilaTro.UI.ViewModels;
 using DocumentDataViewModel = BrilaTro.Common.ViewModels.DocumentDataViewModel;
-using DocumentViewModel = BrilaTro.API.DocumentViewModel;
+using DocumentViewModel = BrilaTro.Common.ViewModels.DocumentViewModel;
 using Microsoft.UI.Xaml.Navigation;
 using ProjectViewModel = BrilaTro.API.ProjectViewModel;
 using VerificationViewModel = BrilaTro.UI.ViewModels.VerificationViewModel;
