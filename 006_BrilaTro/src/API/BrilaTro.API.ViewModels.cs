@@ -888,7 +888,7 @@ namespace BrilaTro.API
         private string _contentType;
         private string _error;
         private string _exception;
-        private int? _timeout;
+        private TimeSpan? _timeout;
         private DateTime _dTC;
         private DateTime _dTM;
         private DateTime? _sent;
@@ -1041,7 +1041,7 @@ namespace BrilaTro.API
             set => SetProperty(ref this._exception, value);
         }
         [JsonPropertyName("Timeout")]
-        public int? Timeout
+        public TimeSpan? Timeout
         {
             get => this._timeout;
             set => SetProperty(ref this._timeout, value);
