@@ -166,6 +166,9 @@ namespace BrilaTro.API
             StatusCode = statusCode;
             Headers = headers;
         }
+
+        /// <summary>True for a 2xx status.</summary>
+        public bool IsSuccessStatusCode() => StatusCode >= 200 && StatusCode < 300;
     }
 
     public partial class PortalResponse<TResult> : PortalResponse
