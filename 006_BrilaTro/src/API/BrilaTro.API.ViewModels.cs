@@ -2531,6 +2531,8 @@ namespace BrilaTro.API
         private int _value;
         private string _icon;
         private string _color;
+        private string _description;
+        private string _info;
 
         [JsonPropertyName("Type")]
         public EnumType Type
@@ -2567,6 +2569,18 @@ namespace BrilaTro.API
         {
             get => this._color;
             set => SetProperty(ref this._color, value);
+        }
+        [JsonPropertyName("Description")]
+        public string Description
+        {
+            get => this._description;
+            set => SetProperty(ref this._description, value);
+        }
+        [JsonPropertyName("Info")]
+        public string Info
+        {
+            get => this._info;
+            set => SetProperty(ref this._info, value);
         }
     }
 
