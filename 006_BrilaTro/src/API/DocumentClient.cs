@@ -575,10 +575,10 @@ namespace BrilaTro.API
         /// <summary>
         /// Overload without a token; it cannot be cancelled.
         /// </summary>
-        public virtual System.Threading.Tasks.Task<PortalResponse<System.Collections.ObjectModel.ObservableCollection<DocumentDataViewModel>>> GetDataAsync(int? id, System.Collections.Generic.List<DocumentDataType?> types, string contentType, string text, int? blobid, int? pageindex, int? imagesCount)
+        public virtual System.Threading.Tasks.Task<PortalResponse<System.Collections.ObjectModel.ObservableCollection<DocumentDataViewModel>>> GetDataAsync(int? id, System.Collections.Generic.List<DocumentDataType?> types = null, string contentType = null, string text = null, int? blobid = null, int? pageIndex = null, int? imagesCount = null)
         {
             // Forwards every argument unchanged with CancellationToken.None.
-            return GetDataAsync(id, types, contentType, text, blobid, pageindex, imagesCount, System.Threading.CancellationToken.None);
+            return GetDataAsync(id, types, contentType, text, blobid, pageIndex, imagesCount, System.Threading.CancellationToken.None);
         }
 
         /// <returns>Success</returns>

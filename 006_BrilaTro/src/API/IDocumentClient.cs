@@ -209,7 +209,7 @@ namespace BrilaTro.API
 
         /// <summary>get document data associated with the document</summary>
         /// <exception cref="ApiException">A server side error occurred.</exception>
-        System.Threading.Tasks.Task<PortalResponse<System.Collections.ObjectModel.ObservableCollection<DocumentDataViewModel>>> GetDataAsync(System.Nullable<int> id, System.Collections.Generic.List<System.Nullable<DocumentDataType>> types, string contentType, string text, System.Nullable<int> blobid, System.Nullable<int> pageindex, System.Nullable<int> imagesCount);
+        System.Threading.Tasks.Task<PortalResponse<System.Collections.ObjectModel.ObservableCollection<DocumentDataViewModel>>> GetDataAsync(System.Nullable<int> id, System.Collections.Generic.List<System.Nullable<DocumentDataType>> types = null, string contentType = null, string text = null, System.Nullable<int> blobid = null, System.Nullable<int> pageIndex = null, System.Nullable<int> imagesCount = null);
 
         /// <summary>get document data associated with the document</summary>
         /// <exception cref="ApiException">A server side error occurred.</exception>
