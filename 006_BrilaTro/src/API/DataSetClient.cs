@@ -80,7 +80,7 @@ namespace BrilaTro.API
 
         /// <returns>Success</returns>
         /// <exception cref="SwaggerException">A server side error occurred.</exception>
-        public virtual System.Threading.Tasks.Task<PortalResponse<CustomDataSet>> GetByNameAsync(int? projectId, int? stpdId, string dataSetName, bool? includeData, int? pageNo, int? pageSize, int? sortFieldDefId, SortDirection? sortDirection, string searchField, string searchFilter)
+        public virtual System.Threading.Tasks.Task<PortalResponse<CustomDataSet>> GetByNameAsync(int? projectId, int? stpdId, string dataSetName, bool? includeData, int? pageNo = null, int? pageSize = null, int? sortFieldDefId = null, SortDirection? sortDirection = null, string searchField = null, string searchFilter = null)
         {
             return GetByNameAsync(projectId, stpdId, dataSetName, includeData, pageNo, pageSize, sortFieldDefId, sortDirection, searchField, searchFilter, System.Threading.CancellationToken.None);
         }

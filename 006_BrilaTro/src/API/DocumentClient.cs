@@ -959,7 +959,7 @@ namespace BrilaTro.API
 
         /// <returns>Success</returns>
         /// <exception cref="SwaggerException">A server side error occurred.</exception>
-        public virtual System.Threading.Tasks.Task<PortalResponse<DocumentViewModel>> DeleteAsync(System.Nullable<int> id, System.Nullable<bool> recursive, System.Nullable<bool> includeTraining, System.Nullable<bool> forceHardDelete)
+        public virtual System.Threading.Tasks.Task<PortalResponse<DocumentViewModel>> DeleteAsync(System.Nullable<int> id, System.Nullable<bool> recursive = null, System.Nullable<bool> includeTraining = null, System.Nullable<bool> forceHardDelete = null)
         {
             return DeleteAsync(id, recursive, includeTraining, forceHardDelete, System.Threading.CancellationToken.None);
         }

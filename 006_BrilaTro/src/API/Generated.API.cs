@@ -177,7 +177,7 @@ namespace BrilaTro.API
     {
         /// <returns>Success</returns>
         /// <exception cref="BrilaTro.API.ApiException">A server side error occurred.</exception>
-        System.Threading.Tasks.Task<BrilaTro.API.PortalResponse<System.Collections.ObjectModel.ObservableCollection<BrilaTro.API.ProjectViewModel>>> GetByUserAsync(string? userId, System.Nullable<bool> includeBalance);
+        System.Threading.Tasks.Task<BrilaTro.API.PortalResponse<System.Collections.ObjectModel.ObservableCollection<BrilaTro.API.ProjectViewModel>>> GetByUserAsync(string? userId, System.Nullable<bool> includeBalance = null);
 
         /// <returns>Success</returns>
         /// <exception cref="BrilaTro.API.ApiException">A server side error occurred.</exception>

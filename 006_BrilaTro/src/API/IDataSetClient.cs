@@ -37,7 +37,7 @@ namespace BrilaTro.API
         /// <param name="dataSetName">Name of the dataset to fetch</param>
         /// <returns>Request Successful result sent in results</returns>
         /// <exception cref="ApiException">A server side error occurred.</exception>
-        System.Threading.Tasks.Task<PortalResponse<CustomDataSet>> GetByNameAsync(int? projectId, int? stpdId, string dataSetName, bool? includeData, int? pageNo, int? pageSize, int? sortFieldDefId, SortDirection? sortDirection, string searchField, string searchFilter);
+        System.Threading.Tasks.Task<PortalResponse<CustomDataSet>> GetByNameAsync(int? projectId, int? stpdId, string dataSetName, bool? includeData, int? pageNo = null, int? pageSize = null, int? sortFieldDefId = null, SortDirection? sortDirection = null, string searchField = null, string searchFilter = null);
     
         /// <summary>
         /// Gets a  recodend datatset by project, service and name

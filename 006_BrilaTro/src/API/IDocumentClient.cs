@@ -81,7 +81,7 @@ namespace BrilaTro.API
 
         /// <summary>Deletes a doc</summary>
         /// <exception cref="ApiException">A server side error occurred.</exception>
-        System.Threading.Tasks.Task<PortalResponse<DocumentViewModel>> DeleteAsync(System.Nullable<int> id, System.Nullable<bool> recursive, System.Nullable<bool> includeTraining, System.Nullable<bool> forceHardDelete);
+        System.Threading.Tasks.Task<PortalResponse<DocumentViewModel>> DeleteAsync(System.Nullable<int> id, System.Nullable<bool> recursive = null, System.Nullable<bool> includeTraining = null, System.Nullable<bool> forceHardDelete = null);
 
         /// <summary>Deletes a doc</summary>
         /// <exception cref="ApiException">A server side error occurred.</exception>

@@ -44,7 +44,7 @@ namespace BrilaTro.API
         System.Threading.Tasks.Task<PortalResponse<ObservableCollection<GroupRoleViewModel>>> UnLinkUsersAsync(string userId, int? projectId, List<int> linkIds, CancellationToken cancellationToken);
 
         /// <exception cref="ApiException">A server side error occurred.</exception>
-        System.Threading.Tasks.Task<PortalResponse<ObservableCollection<GroupRoleViewModel>>> GetUsersAsync(string userId, int? projectId, int? groupId);
+        System.Threading.Tasks.Task<PortalResponse<ObservableCollection<GroupRoleViewModel>>> GetUsersAsync(string userId, int? projectId, int? groupId = null);
 
         /// <exception cref="ApiException">A server side error occurred.</exception>
         System.Threading.Tasks.Task<PortalResponse<ObservableCollection<GroupRoleViewModel>>> GetUsersAsync(string userId, int? projectId, int? groupId, CancellationToken cancellationToken);

@@ -27,7 +27,7 @@ namespace BrilaTro.API
         System.Threading.Tasks.Task<PortalResponse<ParameterDefViewModel>> GetParentServiceAsync(int? id, CancellationToken cancellationToken);
 
         /// <exception cref="ApiException">A server side error occurred.</exception>
-        System.Threading.Tasks.Task<PortalResponse<ParameterDefViewModel>> GetHierachyAsync(int? projectId, int? stpdId, bool? includeCount, bool? includeSettings, bool? includeChildren, List<ParameterDefinitionCategory?> categories, List<GroupingType?> groupings, List<ValueType?> vts);
+        System.Threading.Tasks.Task<PortalResponse<ParameterDefViewModel>> GetHierachyAsync(int? projectId, int? stpdId, bool? includeCount = null, bool? includeSettings = null, bool? includeChildren = null, List<ParameterDefinitionCategory?> categories = null, List<GroupingType?> groupings = null, List<ValueType?> vts = null);
 
         /// <exception cref="ApiException">A server side error occurred.</exception>
         System.Threading.Tasks.Task<PortalResponse<ParameterDefViewModel>> GetHierachyAsync(int? projectId, int? stpdId, bool? includeCount, bool? includeSettings, bool? includeChildren, List<ParameterDefinitionCategory?> categories, List<GroupingType?> groupings, List<ValueType?> vts, CancellationToken cancellationToken);

@@ -275,7 +275,7 @@ namespace BrilaTro.API
 
         /// <returns>Success</returns>
         /// <exception cref="SwaggerException">A server side error occurred.</exception>
-        public virtual System.Threading.Tasks.Task<PortalResponse<ObservableCollection<GroupRoleViewModel>>> GetUsersAsync(string userId, int? projectId, int? groupId)
+        public virtual System.Threading.Tasks.Task<PortalResponse<ObservableCollection<GroupRoleViewModel>>> GetUsersAsync(string userId, int? projectId, int? groupId = null)
         {
             return GetUsersAsync(userId, projectId, groupId, System.Threading.CancellationToken.None);
         }

@@ -112,7 +112,7 @@ namespace BrilaTro.API
 
         /// <returns>Success</returns>
         /// <exception cref="SwaggerException">A server side error occurred.</exception>
-        public virtual System.Threading.Tasks.Task<PortalResponse<ParameterDefViewModel>> GetHierachyAsync(int? projectId, int? stpdId, bool? includeCount, bool? includeSettings, bool? includeChildren, List<ParameterDefinitionCategory?> categories, List<GroupingType?> groupings, List<ValueType?> vts)
+        public virtual System.Threading.Tasks.Task<PortalResponse<ParameterDefViewModel>> GetHierachyAsync(int? projectId, int? stpdId, bool? includeCount = null, bool? includeSettings = null, bool? includeChildren = null, List<ParameterDefinitionCategory?> categories = null, List<GroupingType?> groupings = null, List<ValueType?> vts = null)
         {
             return GetHierachyAsync(projectId, stpdId, includeCount, includeSettings, includeChildren, categories, groupings, vts, System.Threading.CancellationToken.None);
         }

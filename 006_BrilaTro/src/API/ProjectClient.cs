@@ -16,7 +16,7 @@ namespace BrilaTro.API
 
         /// <returns>Success</returns>
         /// <exception cref="SwaggerException">A server side error occurred.</exception>
-        public virtual System.Threading.Tasks.Task<BrilaTro.API.PortalResponse<System.Collections.ObjectModel.ObservableCollection<BrilaTro.API.ProjectViewModel>>> GetByUserAsync(string? userId, System.Nullable<bool> includeBalance)
+        public virtual System.Threading.Tasks.Task<BrilaTro.API.PortalResponse<System.Collections.ObjectModel.ObservableCollection<BrilaTro.API.ProjectViewModel>>> GetByUserAsync(string? userId, System.Nullable<bool> includeBalance = null)
         {
             return GetByUserAsync(userId, includeBalance, System.Threading.CancellationToken.None);
         }

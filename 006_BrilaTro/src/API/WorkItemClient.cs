@@ -756,7 +756,7 @@ namespace BrilaTro.API
 
         /// <returns>Success</returns>
         /// <exception cref="SwaggerException">A server side error occurred.</exception>
-        public virtual Task<PortalResponse<WorkItemViewModel>> DeleteAsync(int? id, WorkItemReason? reason, int? reasonLookup, int? reasonRecord, string reasonCode, string reasonDescription, string reasonComment)
+        public virtual Task<PortalResponse<WorkItemViewModel>> DeleteAsync(int? id, WorkItemReason? reason = null, int? reasonLookup = null, int? reasonRecord = null, string reasonCode = null, string reasonDescription = null, string reasonComment = null)
         {
             return DeleteAsync(id, reason, reasonLookup, reasonRecord, reasonCode, reasonDescription, reasonComment, System.Threading.CancellationToken.None);
         }
