@@ -4,11 +4,8 @@ using BrilaTro.Controls;
 using BrilaTro.Core;
 using BrilaTro.Core.Views;
 using BrilaTro.Helpers;
-using BrilaTro.SDK;
 using BrilaTro.UI.AssistantPlugins;
-using BrilaTro.UI.Common;
 using BrilaTro.UI.Models;
-using BrilaTro.UI.Services;
 using BrilaTro.UI.ViewModels;
 using BrilaTro.UI.Views;
 using CommunityToolkit.Mvvm.Collections;
@@ -53,13 +50,14 @@ using Microsoft.UI.Windowing;
 using Microsoft.UI.Xaml.Shapes;
 using Windows.System;
 using Microsoft.UI.Dispatching;
-using BrilaTro.UI.Common;
 using IdentityModel.Client;
 using Microsoft.UI.Xaml.Documents;
 using Microsoft.UI.Xaml.Automation.Peers;
 using Windows.UI.ViewManagement.Core;
 using WinUIEx;
 using System.Text.Json;
+using ProjectViewModel = BrilaTro.API.ProjectViewModel;
+using Rectangle = Microsoft.UI.Xaml.Shapes.Rectangle;
 
 namespace BrilaTro.UI;
 

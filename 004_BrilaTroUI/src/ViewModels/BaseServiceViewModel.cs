@@ -7,12 +7,12 @@ using BrilaTro.API;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Common.Views;
 using BrilaTro.Helpers;
-using BrilaTro.SDK;
 using DorsaFen;
 using Microsoft.UI.Dispatching;
 using Microsoft.UI.Xaml.Controls;
-using StringExtensions = BrilaTro.SDK.StringExtensions;
 using ValueType = BrilaTro.API.ValueType;
+using DocumentViewModel = BrilaTro.Common.ViewModels.DocumentViewModel;
+using DocumentDataViewModel = BrilaTro.Common.ViewModels.DocumentDataViewModel;
 
 namespace BrilaTro.UI.ViewModels
 {

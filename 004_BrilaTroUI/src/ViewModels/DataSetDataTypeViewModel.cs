@@ -4,7 +4,6 @@ using BrilaTro.Common.ViewModels;
 using BrilaTro.Core;
 using BrilaTro.Core.Views;
 using BrilaTro.Helpers;
-using BrilaTro.UI.WinUI.Common.Views;
 using Windows.Storage.Pickers;
 using WinUIEx;
 using DorsaFen;
@@ -23,6 +22,7 @@ using System.IO;
 using Windows.Storage;
 using Microsoft.UI.Xaml.Controls;
 using Tools = BrilaTro.Common.Tools;
+using ValueType = BrilaTro.API.ValueType;
 
 namespace BrilaTro.UI.ViewModels
 {

@@ -15,7 +15,6 @@ using Microsoft.UI.Xaml.Media.Imaging;
 using Microsoft.Web.WebView2.Core;
 using Newtonsoft.Json;
 using BrilaTro.Common;
-using BrilaTro.Core.Services;
 using BrilaTro.UI.Views;
 using System;
 using System.Linq;
@@ -30,6 +29,7 @@ using Windows.Media.Ocr;
 using Windows.Security.Cryptography;
 using Windows.Storage.Streams;
 using System.Threading.Channels;
+using DocumentDataViewModel = BrilaTro.Common.ViewModels.DocumentDataViewModel;
 
 namespace BrilaTro.UI.ViewModels
 {

@@ -4,9 +4,7 @@ using BrilaTro.Common.ViewModels;
 using BrilaTro.Common.Views;
 using BrilaTro.Core.Views;
 using BrilaTro.Helpers.Controls;
-using BrilaTro.UI.Core;
 using BrilaTro.UI.Models;
-using BrilaTro.UI.Services;
 using BrilaTro.UI.Views;
 using CommunityToolkit.Mvvm.DependencyInjection;
 using HtmlAgilityPack;
@@ -29,10 +27,8 @@ using System.Threading.Tasks;
 using Windows.Foundation;
 using Windows.UI;
 using WinUIEx;
-using static BrilaTro.UI.ViewModels.DocumentPreviewViewModel;
-using AiText = BrilaTro.UI.ViewModels.DocumentAiResultsText<BrilaTro.Common.ViewModels.DocumentDataViewModel, BrilaTro.UI.ViewModels.VerificationNavigation>;
 using JsonSerializer = System.Text.Json.JsonSerializer;
-using LabelData = BrilaTro.API.LabelData;
+using DocumentDataViewModel = BrilaTro.Common.ViewModels.DocumentDataViewModel;
 
 
 namespace BrilaTro.UI.ViewModels

@@ -5,7 +5,6 @@ using BrilaTro.Core.Views;
 using BrilaTro.Helpers;
 using BrilaTro.UI.Models;
 using BrilaTro.UI.Views;
-using BrilaTro.Views;
 using Microsoft.UI.Xaml.Controls;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -16,6 +15,7 @@ using BrilaTro.Common;
 using Microsoft.UI.Xaml.Media.Imaging;
 using System.Runtime.CompilerServices;
 using DorsaFen;
+using DocumentDataViewModel = BrilaTro.Common.ViewModels.DocumentDataViewModel;
 
 namespace BrilaTro.UI.ViewModels
 {

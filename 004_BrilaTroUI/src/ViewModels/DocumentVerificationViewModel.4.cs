@@ -1,13 +1,13 @@
 using BrilaTro.API;
 using BrilaTro.Common;
 using BrilaTro.Common.ViewModels;
-using BrilaTro.SDK;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Threading.Tasks;
-using BrilaTro.Tools;
+using static BrilaTro.Tools;
 using System.Linq;
+using DocumentDataViewModel = BrilaTro.Common.ViewModels.DocumentDataViewModel;
 
 namespace BrilaTro.UI.ViewModels
 {

@@ -7,11 +7,11 @@ using System.Threading.Tasks;
 using CommunityToolkit.Mvvm.Input;
 using BrilaTro.API;
 using BrilaTro.Common.ViewModels;
-using BrilaTro.Core.Services;
 using BrilaTro.Core.ViewModels;
 using BrilaTro.Helpers;
 using DorsaFen;
 using Microsoft.UI.Xaml.Data;
+using BindableAttribute = Microsoft.UI.Xaml.Data.BindableAttribute;
 
 namespace BrilaTro.UI.ViewModels;
 

@@ -1,3 +1,4 @@
+using BrilaTro.Core;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -8,7 +9,6 @@ using BrilaTro.Core.ViewModels;
 using BrilaTro.API;
 using Windows.UI;
 using System.Globalization;
-using BrilaTro.UI.Common;
 using BrilaTro.UI.ViewModels;
 using BrilaTro.Common.ViewModels;
 using DorsaFen;

@@ -1,10 +1,8 @@
 using CommunityToolkit.Mvvm.Input;
 using BrilaTro.API;
 using BrilaTro.Common.ViewModels;
-using BrilaTro.Core.Helpers;
 using BrilaTro.Core.ViewModels;
 using BrilaTro.Helpers;
-using BrilaTro.UI.Helpers;
 using BrilaTro.UI.ViewModels;
 using BrilaTro.UI.Views;
 using DorsaFen;
@@ -23,8 +21,6 @@ using CommunityToolkit.Mvvm.Messaging;
 using BrilaTro.Common.Views;
 using BrilaTro.Common;
 using BrilaTro.Core.Views;
-using static BrilaTro.Reports.Common.Enums.ReportTypes;
-using ProcessType = BrilaTro.API.ProcessType;
 namespace BrilaTro.UI.ViewModels
 {
     public partial class WorkItemsViewModel : BaseDataViewModel<WorkItemsKanbanViewModel, WorkItemsNavigation>

@@ -1,9 +1,9 @@
+using BrilaTro.API;
 using BrilaTro.Common;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Common.Views;
 using BrilaTro.Core.ViewModels;
 using BrilaTro.UI.Views;
-using BrilaTro.UI.WinUI.Common;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using Microsoft.UI.Xaml;
@@ -19,7 +19,6 @@ using System.Net.Http;
 using System.Runtime.InteropServices;
 
 using Microsoft.UI.Xaml.Data;
-using static BrilaTro.Common.Utility;
 using static BrilaTro.UI.ViewModels.WorkItemsViewModel;
 using WRT = Microsoft.Windows.ApplicationModel.WindowsAppRuntime;
 

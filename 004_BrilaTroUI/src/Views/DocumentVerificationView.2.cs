@@ -21,6 +21,7 @@ using System.Threading.Tasks;
 using Windows.ApplicationModel.DataTransfer;
 using Windows.Foundation;
 using Layout = BrilaTro.Common.Layout;
+using DocumentViewModel = BrilaTro.API.DocumentViewModel;
 
 
 
@@ -275,96 +276,6 @@ namespace BrilaTro.UI.Views
             catch
             {
                 SendToast("Paste Clipboard Error", "Unable to paste clipboard data - invalid/unrecognised format. Try copying the cutoff clipboard data again.");
-            }
-        }
-
-        public async Task MergeCopiedFieldsAsync(int docId, FieldInfoHierarchy? fields, 
-            IList<(int? index, double? height, double? width, int? id, Point? offset)> docSizes, 
-            Dictionary<FieldInfoHierarchy, int>? tableRowCounts = null, FieldInfoHierarchy? parentField=null,
-            List<FieldInfoHierarchy> copiedFields = null)
-        { 
-            // Ignore child fields not on the specified page
-            if (Document.Paginator is { PageType: PageType.SinglePage })
-            {
-                // On a single-page paginator only fields on the current page are merged. At the
-                // top level the filter is applied to the incoming fields; on recursive calls it is
-                // applied to the parent instead.
-                if (parentField == null) fields?.RemoveWhere(f => f.Rec.PageIndex != Document.Paginator.CurrentPage);
-                else parentField?.RemoveWhere(f => f.Rec.PageIndex != Document.Paginator.CurrentPage);
-            }
-
-            // Both checks are kept. AnyOrNull alone does not rule out a null fields value before
-            // Min and Max dereference it.
-            if (FieldInfoHierarchyExtensions.AnyOrNull(fields)  && fields != null)
-            {
-                // The reference box is built from the smallest Left, the smallest Top, the largest
-                // width and the largest height among the fields, relative to DrawPoint. For
-                // example, boxes (10,20,50,40) and (30,5,90,25) as left,top,right,bottom give left
-                // 10, top 5, width 60 and height 20. A missing value falls back to 0.
-                var point = new
-                    BasicPoly((float?)fields.Min(key => key.Rec.BlockInfo.Shape.Left) ?? 0,
-                        (float?)fields.Min(key => key.Rec.BlockInfo.Shape.Top) ?? 0,
-                        (float?)fields.Max(key =>
-                            key.Rec.BlockInfo.Shape.Right - key.Rec.BlockInfo.Shape.Left) ?? 0,
-                        (float?)fields.Max(key =>
-                            key.Rec.BlockInfo.Shape.Bottom - key.Rec.BlockInfo.Shape.Top) ?? 0, DrawPoint);
-
-                // Iterate through each field and its associated controls
-                foreach (var (field, control) in fields.Where(f => f.Rec.LayoutSettings?.LayoutType == Layout.ALPHA_NUM_SPACE)
-                    .Select(f => (f, MatchControlToField(VM.FindCreateNewField
-                    (new BasicPoly(f.Rec.BlockInfo.Shape.Left, f.Rec.BlockInfo.Shape.Right, f.Rec.BlockInfo.Shape.Bottom,
-                    f.Rec.BlockInfo.Shape.Top, point), f.Rec.Parameter.ParamDefId, f.Rec.Parameter.ParamDef?.Name,
-                        f.Rec.Parameter.Index, f.Index, CountedCopy: true)))))
-                {
-                    // Only controls that expose an AddToDocCommand can be committed, so any other
-                    // control is skipped.
-                    if (control is not { AddToDocCommand: { } }) continue;
-
-                    if (control.VM is { DataContext: FieldInfoHierarchy hfield })
-                    {
-                        if (!VM.IsTablePart(hfield, field))
-                            control.IndexDisplay = field.Index + "";
-
-
-                        // For GenerativeAI detectors the copied field snaps to the
-                        // best-overlapping sibling on the same page. This only happens when that
-                        // sibling's shape differs from the field's current shape.
-                        if (control.Finder.SelectedDetector?.DisplayText?.StartsWith("GenerativeAI") == true)
-                        {
-                            var overlap = field.ParentCache?.Children
-                                .FirstOrDefault(c => c.Rec.PageIndex == field.Rec.PageIndex)?
-                                .GetBestRelation(field.OriginalRect, WhichCompare.Overlap);
-
-                            if (overlap?.f1 is { Rec.BlockInfo: not null } &&
-                                !Equals(overlap?.f1.Rec.BlockInfo?.Shape, field.Rec.BlockInfo?.Shape))
-                            {
-                                // The sibling's parameter index is added to the field's own, and a
-                                // missing own index counts as 0. For example, own index 2 and
-                                // sibling index 3 give 5.
-                                field.Rec.Parameter.Index =
-                                    (field.Rec.Parameter.Index ?? 0) + overlap?.f1.Rec.Parameter.Index;
-                                // The shape is replaced only after the index is adjusted.
-                                // DONT_KEEP drops the field's previous bounds if the new shape is
-                                // out of range.
-                                field.Update(overlap?.f1.Rec.BlockInfo?.Shape, BadBoundsBehavior.DONT_KEEP);
-                            }
-                        }
-                    }
-                    // The field is committed to the document first. Detection is started
-                    // afterwards, and only for TEXT or ALPHA_NUM_SPACE fields on the page
-                    // currently shown.
-                    control.AddToDocCommand.Execute(null);
-                    if (control.VM is { DataContext: FieldInfoHierarchy { Rec.LayoutSettings.LayoutType: (Layout.TEXT or Layout.ALPHA_NUM_SPACE) } startField } && startField.Rec.PageIndex == Document.Paginator.CurrentPage)
-                        control.Start(rateLimitingActive: false);
-                }
-
-
-                // Each child is merged from a copied clone with parentField null, so the page
-                // filter above is applied to the child's own field set.
-                foreach (var child in fields)
-                {
-                    await MergeCopiedFieldsAsync(docId, child.CopiedClone(), docSizes, tableRowCounts, null, copiedFields);
-                }
             }
         }
 
