@@ -12,6 +12,8 @@ using Monaco.Editor;
 using Monaco.Languages;
 using Windows.Foundation;
 using MonacoRange = Monaco.Range;
+using BrilaTro.API;
+using SortDirection = BrilaTro.API.SortDirection;
 
 namespace BrilaTro.Common;
 

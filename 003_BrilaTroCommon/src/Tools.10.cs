@@ -1,4 +1,5 @@
 using BrilaTro.API;
+using ValueType = BrilaTro.API.ValueType;
 using System.Collections.ObjectModel;
 using static BrilaTro.Tools;
 using System.Text.Json;

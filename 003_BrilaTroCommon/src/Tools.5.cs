@@ -1,6 +1,7 @@
 using System.Diagnostics;
 using System.IO;
 using BrilaTro.API;
+using ServiceOptions = BrilaTro.API.ServiceOptions;
 using BrilaTro.Common.Controls;
 using DorsaFen;
 using DocumentFormat.OpenXml;

@@ -13,6 +13,7 @@ using BrilaTro.Services;
 using Microsoft.UI.Xaml;
 using Newtonsoft.Json;
 using Windows.Storage;
+using BrilaTro.Helpers.JSON;
 
 namespace BrilaTro.Common;
 

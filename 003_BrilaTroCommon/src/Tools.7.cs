@@ -214,7 +214,7 @@ namespace BrilaTro.Common
             UserViewModel user = null,
             TimeSpan? timeout = null)
         {
-            MessageBus.Send(new MessageBus.NotificationMessage(
+            MessageBus.Send(new Core.MessageBus.NotificationMessage(
                 new NotificationViewModel
                 {
                     Id = -(int)DateTime.UtcNow.Ticks,

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using BrilaTro.API;
+using ServiceOptions = BrilaTro.API.ServiceOptions;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Core;
 using BrilaTro.Helpers;

@@ -1,4 +1,5 @@
 using BrilaTro.API;
+using ValueType = BrilaTro.API.ValueType;
 using DorsaFen;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Data;

@@ -1,4 +1,5 @@
 using BrilaTro.API;
+using ServiceOptions = BrilaTro.API.ServiceOptions;
 using DorsaFen;
 using Microsoft.UI.Xaml.Data;
 using System;

@@ -1,6 +1,7 @@
 namespace BrilaTro.Common.Converters
 {
 	using BrilaTro.API;
+	using Tools = BrilaTro.Common.Tools;
 	using BrilaTro.Helpers;
 	using Microsoft.UI.Xaml.Controls;
 	using Microsoft.UI.Xaml.Data;

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using BrilaTro.API;
+using TransactionsAuditViewModel = BrilaTro.API.TransactionsAuditViewModel;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Helpers;
 using Microsoft.UI.Input;

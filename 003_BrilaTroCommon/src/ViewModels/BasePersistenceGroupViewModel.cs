@@ -1,6 +1,7 @@
 namespace BrilaTro.Common.ViewModels
 {
     using BrilaTro.API;
+    using Tools = BrilaTro.Common.Tools;
     using BrilaTro.Core;
     using BrilaTro.Helpers;
     using DorsaFen;

@@ -120,12 +120,12 @@ namespace BrilaTro.Common.Views
 
         public void TrackEvent(string name, IDictionary<string, string> properties = null, IDictionary<string, double> metrics = null)
         {
-            MessageBus.Send(new MessageBus.TelemetryMessage(new Telemetry(TelemetryType.Event, name + " " + _typeFullName, properties, metrics)));
+            MessageBus.Send(new Core.MessageBus.TelemetryMessage(new Telemetry(TelemetryType.Event, name + " " + _typeFullName, properties, metrics)));
         }
 
         public void TrackView()
         {
-            MessageBus.Send(new MessageBus.TelemetryMessage(new Telemetry(TelemetryType.View, _typeFullName ?? "")));
+            MessageBus.Send(new Core.MessageBus.TelemetryMessage(new Telemetry(TelemetryType.View, _typeFullName ?? "")));
         }
 
         private void RegisterTheme()
@@ -178,7 +178,7 @@ namespace BrilaTro.Common.Views
                 ex = new Exception(message + "\n" + _typeFullName);
             ex.Source = _typeFullName;
 
-            MessageBus.Send(new MessageBus.ErrorMessage(new Error(errorLevel, message) { Source = _typeFullName, Exception = ex }));
+            MessageBus.Send(new Core.MessageBus.ErrorMessage(new Error(errorLevel, message) { Source = _typeFullName, Exception = ex }));
         }
 
         private void GenericDialog_Closed(ContentDialog sender, ContentDialogClosedEventArgs args)

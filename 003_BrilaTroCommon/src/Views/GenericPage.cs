@@ -592,7 +592,7 @@ public class GenericPage<TVW, TVM, TNav> : Page, IGenericPage<TVW, TVM, TNav>
     {
         // The page type name is appended here too, so the navigate event for page type T is sent
         // as "GenericPage Navigate T T".
-        MessageBus.Send(new MessageBus.TelemetryMessage(new Telemetry(TelemetryType.Event, name + " " + this._typeFullName, properties, metrics)));
+        MessageBus.Send(new Core.MessageBus.TelemetryMessage(new Telemetry(TelemetryType.Event, name + " " + this._typeFullName, properties, metrics)));
     }
 
     /// <summary>
@@ -601,7 +601,7 @@ public class GenericPage<TVW, TVM, TNav> : Page, IGenericPage<TVW, TVM, TNav>
     public void TrackView()
     {
         // Sent with the bare type name; a null name is sent as an empty string.
-        MessageBus.Send(new MessageBus.TelemetryMessage(new Telemetry(TelemetryType.PageView, _typeFullName ?? "", null, null)));
+        MessageBus.Send(new Core.MessageBus.TelemetryMessage(new Telemetry(TelemetryType.PageView, _typeFullName ?? "", null, null)));
     }
 
     /// <summary>
@@ -686,7 +686,7 @@ public class GenericPage<TVW, TVM, TNav> : Page, IGenericPage<TVW, TVM, TNav>
             // as the notification message and Message as its error text.
             error.Source = _typeFullName;
             //Send error
-            MessageBus.Send(new MessageBus.ErrorMessage(error));
+            MessageBus.Send(new Core.MessageBus.ErrorMessage(error));
             //Send notification
             SendNotification(error.Details, error.Message,
                 API.NotificationArea.None, API.NotificationEvent.Error, API.NotificationLevel.Error);

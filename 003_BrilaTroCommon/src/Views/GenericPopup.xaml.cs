@@ -254,7 +254,7 @@ public partial class GenericPopup : BaseControl
     private void CreateSubscriptions()
     {
         if (!EnableToastNotifications) { return; }
-        MessageBus.Subscribe<GenericPopup, MessageBus.NotificationMessage>(this, (vm, n) => OnNotification(n.Value));
+        MessageBus.Subscribe<GenericPopup, Core.MessageBus.NotificationMessage>(this, (vm, n) => OnNotification(n.Value));
     }
 
     private void DestroySubscriptions()
