@@ -2,11 +2,9 @@ using BrilaTro.API;
 using BrilaTro.Common;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Core.Operations;
-using BrilaTro.Core.Services;
 using BrilaTro.Core.ViewModels;
 using BrilaTro.Core.Views;
 using BrilaTro.Helpers;
-using BrilaTro.Resources;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Media.Imaging;
 using Syncfusion.UI.Xaml.Grid;
@@ -19,7 +17,8 @@ using Windows.Foundation;
 using BrilaTro.UI.Models;
 using Tesseract;
 using Syncfusion.Data;
-using Syncfusion.UI.Xaml.DataPager;
+using DocumentViewModel = BrilaTro.Common.ViewModels.DocumentViewModel;
+using DocumentDataViewModel = BrilaTro.Common.ViewModels.DocumentDataViewModel;
 namespace BrilaTro.UI.ViewModels;
 
 public partial class DocumentVerificationViewModel : BasePersistenceDataViewModel<DocumentDataViewModel, VerificationNavigation>

@@ -4,17 +4,15 @@ using System.Threading.Tasks;
 using BrilaTro.API;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Common.Views;
-using BrilaTro.Core.Extensions;
-using BrilaTro.Core.Helpers;
 using BrilaTro.Core.ViewModels;
 using BrilaTro.Core.Views;
 using BrilaTro.Helpers.Controls;
-using BrilaTro.UI.Helpers;
 using BrilaTro.UI.Models;
 using Microsoft.UI.Xaml.Controls;
 using Syncfusion.Data;
 using Syncfusion.UI.Xaml.Grid;
 using BrilaTro.UI.Views;
+using DocumentDataViewModel = BrilaTro.Common.ViewModels.DocumentDataViewModel;
 
 namespace BrilaTro.UI.ViewModels;
 

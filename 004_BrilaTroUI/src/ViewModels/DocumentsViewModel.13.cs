@@ -2,8 +2,6 @@ using System.Collections.ObjectModel;
 using BrilaTro.API;
 using BrilaTro.Common;
 using BrilaTro.Common.ViewModels;
-using BrilaTro.SDK;
-using BrilaTro.UI.Helpers;
 using BrilaTro.UI.Views;
 using CommunityToolkit.Mvvm.Messaging;
 using DorsaFen;
@@ -11,8 +9,7 @@ using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Data;
 using Microsoft.UI.Xaml.Media;
 using Syncfusion.UI.Xaml.Grid;
-using Syncfusion.UI.Xaml.Grid.ExportHelper;
-using Syncfusion.UI.Xaml.Grid.Helpers;
+using DocumentViewModel = BrilaTro.Common.ViewModels.DocumentViewModel;
 
 namespace BrilaTro.UI.ViewModels
 {

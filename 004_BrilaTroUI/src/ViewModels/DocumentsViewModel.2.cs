@@ -5,7 +5,6 @@ using BrilaTro.Core;
 using BrilaTro.Core.ViewModels;
 using BrilaTro.Core.Views;
 using BrilaTro.UI.Controls;
-using BrilaTro.UI.Helpers;
 using BrilaTro.UI.Views;
 using CommunityToolkit.Mvvm.Input;
 using CommunityToolkit.WinUI.Controls;
@@ -32,9 +31,6 @@ using Windows.Foundation;
 using Windows.Storage;
 using Windows.Storage.Streams;
 using Windows.System;
-using static BrilaTro.API.Helpers.DocHelper;
-using static BrilaTro.Common.ViewModels.DocumentVerificationViewModel;
-using static BrilaTro.Core.Helpers.WinUI.FileHelpers;
 
 
 namespace BrilaTro.UI.ViewModels

@@ -7,7 +7,6 @@ using CommunityToolkit.Mvvm.Messaging;
 using DorsaFen;
 using Microsoft.Extensions.Logging;
 using Microsoft.UI.Xaml.Media;
-using Syncfusion.GridXLSIO.Converter;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -15,6 +14,7 @@ using System.Dynamic;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
+using DocumentViewModel = BrilaTro.Common.ViewModels.DocumentViewModel;
 
 namespace BrilaTro.UI.ViewModels
 {

@@ -888,7 +888,7 @@ namespace BrilaTro.API
         private string _contentType;
         private string _error;
         private string _exception;
-        private int? _timeout;
+        private TimeSpan? _timeout;
         private DateTime _dTC;
         private DateTime _dTM;
         private DateTime? _sent;
@@ -1041,7 +1041,7 @@ namespace BrilaTro.API
             set => SetProperty(ref this._exception, value);
         }
         [JsonPropertyName("Timeout")]
-        public int? Timeout
+        public TimeSpan? Timeout
         {
             get => this._timeout;
             set => SetProperty(ref this._timeout, value);
@@ -2531,6 +2531,8 @@ namespace BrilaTro.API
         private int _value;
         private string _icon;
         private string _color;
+        private string _description;
+        private string _info;
 
         [JsonPropertyName("Type")]
         public EnumType Type
@@ -2567,6 +2569,18 @@ namespace BrilaTro.API
         {
             get => this._color;
             set => SetProperty(ref this._color, value);
+        }
+        [JsonPropertyName("Description")]
+        public string Description
+        {
+            get => this._description;
+            set => SetProperty(ref this._description, value);
+        }
+        [JsonPropertyName("Info")]
+        public string Info
+        {
+            get => this._info;
+            set => SetProperty(ref this._info, value);
         }
     }
 
