@@ -7,6 +7,7 @@ namespace BrilaTro.UI.AssistantPlugins
     using System.ComponentModel;
     using System.Text.Json;
     using System.Linq;
+    using Tools = BrilaTro.Helpers.Tools;
 
     /// <summary>
     /// Dataset assistant plugin code.
@@ -404,7 +405,7 @@ namespace BrilaTro.UI.AssistantPlugins
                             return false;
 
                         // likeness
-                        double? confidence = taggedValue.LevenshteinConfidence(taggedValue.LevenshteinDistance(value.Value), value.Value);
+                        double? confidence = Utilities.LevenshteinConfidence(taggedValue, Utilities.LevenshteinDistance(taggedValue, value.Value), value.Value);
                         var minSurenessLevel = 0.95;
                         if (confidence > minSurenessLevel)
                         {
