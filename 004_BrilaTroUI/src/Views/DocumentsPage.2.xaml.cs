@@ -2,9 +2,7 @@ using BrilaTro.API;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Core.ViewModels;
 using BrilaTro.Core.Views;
-using BrilaTro.UI.Common;
 using BrilaTro.UI.ViewModels;
-using BrilaTro.UI.WinUI.Common;
 using CommunityToolkit.WinUI.Helpers;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
@@ -21,11 +19,6 @@ using DocumentViewModel = BrilaTro.Common.ViewModels.DocumentViewModel;
 
 namespace BrilaTro.UI.Views
 {
-    public class DocumentsViewX : CollectionCoreView<DocumentsViewModel, DocumentViewModel, DocumentsNavigation>
-    {
-	
-    }
-
     public sealed partial class DocumentsView : DocumentsViewX
     {
 

@@ -3,6 +3,7 @@ using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Controls.Primitives;
 using Microsoft.UI.Xaml.Data;
+using BrilaTro.Helpers.Converters;
 
 namespace BrilaTro.UI.Views
 {
@@ -76,11 +77,6 @@ namespace BrilaTro.UI.Views
                 DataContext = document,
                 Content = content
             };
-        }
-
-        private IValueConverter LookupConverter(string key)
-        {
-            return (IValueConverter)(Resources.ContainsKey(key) ? Resources[key] : Application.Current.Resources[key]);
         }
     }
 }
