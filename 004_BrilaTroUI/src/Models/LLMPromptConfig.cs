@@ -40,6 +40,7 @@ namespace BrilaTro.UI.Models
         public LLMPromptConfig()
         {
             PropertyChangeTriggerEditorChange = true;
+            Init();
         }
 
         /// <summary>
