@@ -675,7 +675,7 @@ public class KanbanColumn : ContentPresenter
             return;
         }
 
-        await RunInUIThreadAsync(cardControl, () =>
+        await BrilaTro.Helpers.Tools.RunInUIThreadAsync(cardControl, () =>
            card.StartBringIntoView(new BringIntoViewOptions
            {
                AnimationDesired = true,

@@ -384,11 +384,11 @@ namespace BrilaTro.UI.Controls
             if (!string.IsNullOrEmpty(ColumnMappingPath))
             {
                 // If the property value is null, ToString throws.
-                filteredItems = items.Where(d => column.Categories.Contains(Tools.GetPropertyValue(d, ColumnMappingPath).ToString(), StringComparison.OrdinalIgnoreCase)).ToObservableCollection();
+                filteredItems = items.Where(d => column.Categories.Contains(BrilaTro.Helpers.Tools.GetPropertyValue(d, ColumnMappingPath).ToString(), StringComparison.OrdinalIgnoreCase)).ToObservableCollection();
             }
             else
             {
-                filteredItems = items.Where(d => column.Categories.Contains(Tools.GetPropertyValue(d, "Category").ToString(), StringComparison.OrdinalIgnoreCase)).ToObservableCollection();
+                filteredItems = items.Where(d => column.Categories.Contains(BrilaTro.Helpers.Tools.GetPropertyValue(d, "Category").ToString(), StringComparison.OrdinalIgnoreCase)).ToObservableCollection();
             }
             // An item whose UX.IsVisible is false becomes a placeholder card. An item with a null
             // UX is shown as a normal card.
