@@ -467,7 +467,7 @@ public partial class BaseVerificationControl : UserControl, IBaseVerificationCon
                     {
                         Confidence = c.Value;
                     }
-                });
+                }, null);
         }
     }
 
@@ -707,7 +707,7 @@ public partial class BaseVerificationControl : UserControl, IBaseVerificationCon
         return null;
     }
 
-    public virtual (BaseVerificationControl? item1, BaseVerificationControl? item2) FindItemPair(int? parameterId, int? parameterDefId, int? index, int? pageIndex, Layout? layout)
+    public virtual (BaseVerificationControl? Original, BaseVerificationControl? Edited) FindItemPair(int? parameterId, int? parameterDefId, int? index, int? pageIndex, Layout? layout)
     {
         return (null, null);
     }
