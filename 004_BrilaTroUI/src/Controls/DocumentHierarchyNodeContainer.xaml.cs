@@ -54,7 +54,7 @@ public sealed partial class DocumentHierarchyNodeContainer : BaseControl
     public static readonly DependencyProperty ContainerIdProperty =
         DependencyProperty.Register(
             nameof(ContainerId),
-            typeof(int),
+            typeof(int?),
             typeof(DocumentHierarchyNodeContainer),
             new PropertyMetadata(null));
 
@@ -62,9 +62,9 @@ public sealed partial class DocumentHierarchyNodeContainer : BaseControl
     /// Gets or sets the identifier of the container.
     /// </summary>
     /// <value>The identifier of the container.</value>
-    public int ContainerId
+    public int? ContainerId
     {
-        get => (int)GetValue(ContainerIdProperty);
+        get => (int?)GetValue(ContainerIdProperty);
         set => SetValue(ContainerIdProperty, value);
     }
 
@@ -77,7 +77,7 @@ public sealed partial class DocumentHierarchyNodeContainer : BaseControl
     public static readonly DependencyProperty ParentContainerIdProperty =
         DependencyProperty.Register(
             nameof(ParentContainerId),
-            typeof(int),
+            typeof(int?),
             typeof(DocumentHierarchyNodeContainer),
             new PropertyMetadata(null));
 
@@ -85,9 +85,9 @@ public sealed partial class DocumentHierarchyNodeContainer : BaseControl
     /// Gets or sets the identifier of the parent container.
     /// </summary>
     /// <value>The identifier of the parent container.</value>
-    public int ParentContainerId
+    public int? ParentContainerId
     {
-        get => (int)GetValue(ParentContainerIdProperty);
+        get => (int?)GetValue(ParentContainerIdProperty);
         set => SetValue(ParentContainerIdProperty, value);
     }
 
@@ -97,7 +97,7 @@ public sealed partial class DocumentHierarchyNodeContainer : BaseControl
     public static readonly DependencyProperty RootContainerIdProperty =
         DependencyProperty.Register(
             nameof(RootContainerId),
-            typeof(int),
+            typeof(int?),
             typeof(DocumentHierarchyNodeContainer),
             new PropertyMetadata(null));
 
@@ -105,9 +105,9 @@ public sealed partial class DocumentHierarchyNodeContainer : BaseControl
     /// Gets or sets the identifier of the root container.
     /// </summary>
     /// <value>The identifier of the root container.</value>
-    public int RootContainerId
+    public int? RootContainerId
     {
-        get => (int)GetValue(RootContainerIdProperty);
+        get => (int?)GetValue(RootContainerIdProperty);
         set => SetValue(RootContainerIdProperty, value);
     }
 

@@ -3,7 +3,7 @@ using BrilaTro.API;
 using BrilaTro.Core.Views;
 using BrilaTro.UI.ViewModels;
 using BrilaTro.Common.ViewModels;
-using ProjectViewModel = BrilaTro.API.ProjectViewModel;
+using ProjectViewModel = BrilaTro.Common.ViewModels.ProjectViewModel;
 
 namespace BrilaTro.UI.Views;
 
