@@ -6,10 +6,10 @@ using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Data;
 using System.CodeDom.Compiler;
 using System.Diagnostics.CodeAnalysis;
-using Tools = BrilaTro.Common.Tools;
 
 namespace BrilaTro.UI.Converters
 {
+    using Tools = BrilaTro.Common.Tools;
     public partial class ActionTypeEnabledConverter : IValueConverter
     {
         /// <summary>

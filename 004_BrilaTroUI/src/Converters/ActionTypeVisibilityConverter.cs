@@ -9,6 +9,7 @@ using System.Diagnostics.CodeAnalysis;
 
 namespace BrilaTro.UI.Converters
 {
+    using Tools = BrilaTro.Helpers.Tools;
     public partial class ActionTypeVisibilityConverter : ActionTypeEnabledConverter
     {
         /// <summary>

@@ -8,6 +8,7 @@ using System.Diagnostics.CodeAnalysis;
 
 namespace BrilaTro.UI.Converters
 {
+    using Tools = BrilaTro.Helpers.Tools;
     public partial class FieldContainsVerificationStatusConverter : IValueConverter
     {
         /// <summary>

@@ -7,10 +7,10 @@ using Microsoft.UI.Xaml.Media;
 using System.CodeDom.Compiler;
 using Windows.UI;
 using Colors = Microsoft.UI.Colors;
-using Tools = BrilaTro.Helpers.Tools;
 
 namespace BrilaTro.UI.Converters
 {
+    using Tools = BrilaTro.Helpers.Tools;
     public partial class FieldInfoBackGroundBrushConverter : IValueConverter
     {
         #region CONSTANTS

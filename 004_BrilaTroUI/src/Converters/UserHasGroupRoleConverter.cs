@@ -9,6 +9,7 @@ using BrilaTro.UI.ViewModels;
 
 namespace BrilaTro.UI.Converters
 {
+    using Tools = BrilaTro.Helpers.Tools;
 	/// <summary>
 	/// Answers whether the current user may act in a group with any of the requested roles. The
 	/// result is a bool, suited to IsEnabled-style bindings.

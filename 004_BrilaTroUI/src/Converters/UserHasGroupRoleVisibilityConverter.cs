@@ -4,6 +4,7 @@ using System;
 
 namespace BrilaTro.UI.Converters
 {
+    using Tools = BrilaTro.Helpers.Tools;
     public partial class UserHasGroupRoleVisibilityConverter : UserHasGroupRoleConverter
     {
         /// <summary>

@@ -10,6 +10,7 @@ using BrilaTro.UI.ViewModels;
 
 namespace BrilaTro.UI.Converters
 {
+    using Tools = BrilaTro.Helpers.Tools;
 	/// <summary>
 	/// Makes the same decision as VerificationVisibleConverter, mapped to Visibility so it can bind
 	/// straight to Visibility properties.
