@@ -3,14 +3,12 @@ using BrilaTro.Common.Controls;
 using BrilaTro.Common.Views;
 using BrilaTro.Helpers;
 using BrilaTro.Helpers.Controls;
-using BrilaTro.SDK;
 using BrilaTro.ViewModels;
 using HtmlAgilityPack;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Media;
 using Microsoft.Windows.AppNotifications.Builder;
-using SharedFramework.Enums;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -85,6 +83,21 @@ namespace BrilaTro.Common
                 NewVersionAvailable = await Tools.CheckForUnpackagedUpdateAsync(minversion);
                 return NewVersionAvailable;
             }
+        }
+
+        /// <summary>
+        /// A packaged app is updated through its package: true when the portal names a later version than appversion
+        /// (LatestVersion is then set), so the user can be sent to the installer.
+        /// </summary>
+        public static async Task<bool> CheckForPackagedUpdateAsync(Version appversion)
+        {
+            string version = await GetLatestVersionAsync();
+            if (Version.TryParse(version, out Version latestVersion) && latestVersion.CompareTo(appversion) > 0)
+            {
+                LatestVersion = latestVersion;
+                return true;
+            }
+            return false;
         }
 
         public static async Task<bool> CheckForUnpackagedUpdateAsync(Version appversion)

@@ -6,8 +6,6 @@ namespace BrilaTro.Common.Controls
     using BrilaTro.Helpers;
     using BrilaTro.Helpers.Controls;
     using BrilaTro.Helpers.Converters;
-    using BrilaTro.Helpers.Extensions;
-    using BrilaTro.UI.WinUI.Extensions;
     using DorsaFen;
     using Microsoft.UI.Xaml;
     using Microsoft.UI.Xaml.Controls;
@@ -20,7 +18,6 @@ namespace BrilaTro.Common.Controls
     using System.Linq;
     using System.Threading.Tasks;
     using System.Windows.Input;
-    using static BrilaTro.Common.Converters.DataGridConverters;
 
     /// <summary>
     /// Defines a WinUI control for selecting multiple values from a searchable, sortable list.

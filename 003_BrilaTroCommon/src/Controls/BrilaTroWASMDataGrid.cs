@@ -3,11 +3,9 @@ using BrilaTro.Common.Views;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Media;
-using Syncfusion.UI.Xaml.CellGrid;
 using Syncfusion.UI.Xaml.Controls.DataPager;
 using Syncfusion.UI.Xaml.DataGrid;
 using Windows.UI;
-using DataGridHelper = BrilaTro.Helpers.DataGridHelper;
 
 namespace BrilaTro.Common.Controls
 {

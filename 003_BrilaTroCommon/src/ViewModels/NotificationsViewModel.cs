@@ -1,6 +1,5 @@
 using BrilaTro.API;
 using BrilaTro.Core;
-using BrilaTro.Core.Interfaces;
 using BrilaTro.Core.ViewModels;
 using BrilaTro.Core.Views;
 using BrilaTro.Helpers;
@@ -24,6 +23,7 @@ using System.Text.Json;
 using System.Threading.Tasks;
 using Windows.Foundation;
 using static BrilaTro.Helpers.Tools;
+using BindableAttribute = Microsoft.UI.Xaml.Data.BindableAttribute;
 
 namespace BrilaTro.Common.ViewModels;
 

@@ -2,13 +2,13 @@ using System.Collections.ObjectModel;
 using System.ComponentModel;
 using Microsoft.SemanticKernel;
 using BrilaTro.API;
-using BrilaTro.SDK.Services;
 using BrilaTro.UI.ViewModels;
 using System.Linq;
 using BrilaTro.UI.Helpers;
 using DorsaFen;
 using BrilaTro.Common;
 using ValueType = BrilaTro.API.ValueType;
+using ProjectViewModel = BrilaTro.API.ProjectViewModel;
 
 namespace BrilaTro.UI.AssistantPlugins
 {

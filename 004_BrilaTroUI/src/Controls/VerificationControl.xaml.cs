@@ -1,5 +1,4 @@
 using BrilaTro.Common;
-using BrilaTro.UI.Implementations;
 using BrilaTro.UI.ViewModels;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
@@ -21,6 +20,7 @@ using Windows.System;
 using Button = Microsoft.UI.Xaml.Controls.Button;
 using Color = Windows.UI.Color;
 using Orientation = Microsoft.UI.Xaml.Controls.Orientation;
+using Layout = BrilaTro.Common.Layout;
 
 namespace BrilaTro.UI.Controls;
 

@@ -6,10 +6,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using DorsaFen;
-using BrilaTro.UI.Wizards;
 using BrilaTro.API;
 using CommunityToolkit.WinUI.Controls;
-using BrilaTro.ML;
 using Windows.Devices.HumanInterfaceDevice;
 using BrilaTro.Helpers;
 

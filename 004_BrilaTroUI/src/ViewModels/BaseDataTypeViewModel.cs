@@ -2,11 +2,9 @@ using BrilaTro.API;
 using BrilaTro.Common;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Core.ViewModels;
-using BrilaTro.Core.Framework;
 using CommunityToolkit.Mvvm.DependencyInjection;
 using CommunityToolkit.Mvvm.Input;
 using DorsaFen;
-using BrilaTro.SDK;
 using System.ComponentModel;
 using System.Text.Json;
 

@@ -4,13 +4,10 @@ using BrilaTro.Common.ViewModels;
 using BrilaTro.Core;
 using BrilaTro.Core.Views;
 using BrilaTro.Helpers;
-using BrilaTro.UI.WinUI.Common.Views;
-using BrilaTro.UI.WinUI.ViewModels;
 using Windows.Storage.Pickers;
 using WinUIEx;
 using DorsaFen;
 using BrilaTro.Core.ViewModels;
-using BrilaTro.UI.WinUI.Models;
 using CommunityToolkit.Mvvm.ComponentModel;
 using Syncfusion.UI.Xaml.Grids;
 using System.Collections.ObjectModel;
@@ -25,6 +22,7 @@ using System.IO;
 using Windows.Storage;
 using Microsoft.UI.Xaml.Controls;
 using Tools = BrilaTro.Common.Tools;
+using ValueType = BrilaTro.API.ValueType;
 
 namespace BrilaTro.UI.ViewModels
 {

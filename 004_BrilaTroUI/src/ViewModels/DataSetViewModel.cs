@@ -5,13 +5,9 @@ using BrilaTro.Common.ViewModels;
 using BrilaTro.Common.Views;
 using BrilaTro.Core.ViewModels;
 using BrilaTro.Core.Views;
-using BrilaTro.UI.Common.Views.Components;
-using BrilaTro.UI.WinUI.ViewModels.Components.ViewModels.Colums;
-using BrilaTro.UI.WinUI.Views.Components;
 using CommunityToolkit.Mvvm.ComponentModel;
 using Microsoft.Extensions.Logging;
 using WinUIEx;
-using ExternalExtensions = BrilaTro.UI.WinUI.ViewModels.Components.ExternalExtensions;
 
 namespace BrilaTro.UI.ViewModels
 {

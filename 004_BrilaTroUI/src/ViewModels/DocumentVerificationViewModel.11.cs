@@ -5,8 +5,6 @@ using System.Threading.Tasks;
 using BrilaTro.API;
 using BrilaTro.Common;
 using BrilaTro.UI.Models;
-using BrilaTro.UI.Models.Enums;
-using BrilaTro.UI.UserControls;
 using CommunityToolkit.WinUI;
 using DorsaFen;
 using Microsoft.AppCenter.Crashes;
@@ -16,7 +14,6 @@ using Windows.Data.Pdf;
 using Windows.Foundation;
 using Windows.Graphics.Imaging;
 using Windows.Media.Ocr;
-using ColorConverter = BrilaTro.Common.Helpers.ColorConverter;
 using Size = Windows.Foundation.Size;
 
 namespace BrilaTro.UI.ViewModels;

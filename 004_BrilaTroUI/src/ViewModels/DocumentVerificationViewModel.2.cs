@@ -19,10 +19,11 @@ using Microsoft.UI.Xaml.Data;
 using Tesseract;
 using Exception = System.Exception;
 using Field = BrilaTro.UI.Models.FieldInfoHierarchy;
+using DocumentViewModel = BrilaTro.Common.ViewModels.DocumentViewModel;
+using DocumentDataViewModel = BrilaTro.Common.ViewModels.DocumentDataViewModel;
 
 namespace BrilaTro.UI.ViewModels;
 
-[Bindable]
 public partial class DocumentVerificationViewModel : BasePersistenceDataViewModel<DocumentDataViewModel, VerificationNavigation>
 {
     private string _verificationStatus;

@@ -1,11 +1,8 @@
 using BrilaTro.API;
 using BrilaTro.Common;
 using BrilaTro.Common.ViewModels;
-using BrilaTro.Core.Core;
 using BrilaTro.Core.Views;
-using BrilaTro.Dialogs;
 using BrilaTro.Helpers.Controls;
-using BrilaTro.UI.Helpers.Grid;
 using BrilaTro.UI.ViewModels;
 using BrilaTro.UI.Views;
 
@@ -14,9 +11,9 @@ using Microsoft.UI.Xaml.Controls;
 using Syncfusion.Data.Extensions;
 
 
-using CustomToolAction = BrilaTro.UI.Views.CustomToolAction;
 
 using DateTime = System.DateTime;
+using DocumentDataViewModel = BrilaTro.Common.ViewModels.DocumentDataViewModel;
 
 namespace BrilaTro.UI.ViewModels;
 

@@ -3,8 +3,6 @@ using BrilaTro.Common;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Helpers;
 using BrilaTro.UI.Models;
-using BrilaTro.UI.ViewModels.Workflow;
-using BrilaTro.UI.WinUI;
 using CommunityToolkit.Mvvm.Messaging;
 using CommunityToolkit.WinUI.Controls;
 using DorsaFen;
@@ -24,6 +22,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using Windows.UI;
 using ValueType = BrilaTro.API.ValueType;
+using DocumentDataViewModel = BrilaTro.Common.ViewModels.DocumentDataViewModel;
 
 namespace BrilaTro.UI.ViewModels;
 

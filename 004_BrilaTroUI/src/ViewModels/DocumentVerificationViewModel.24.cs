@@ -3,11 +3,8 @@ using BrilaTro.Core;
 using BrilaTro.Core.ViewModels;
 using BrilaTro.Core.Views;
 using BrilaTro.Helpers;
-using BrilaTro.LibraryExecution;
-using BrilaTro.Store;
 using BrilaTro.UI.Models;
 using BrilaTro.UI.Views;
-using BrilaTro.Views;
 using Microsoft.UI.Xaml.Controls;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -17,8 +14,8 @@ using BrilaTro.Common.Views;
 using BrilaTro.Common;
 using Microsoft.UI.Xaml.Media.Imaging;
 using System.Runtime.CompilerServices;
-using BrilaTro.Pagination;
 using DorsaFen;
+using DocumentDataViewModel = BrilaTro.Common.ViewModels.DocumentDataViewModel;
 
 namespace BrilaTro.UI.ViewModels
 {

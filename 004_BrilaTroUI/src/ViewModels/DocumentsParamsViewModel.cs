@@ -2,12 +2,8 @@ using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using BrilaTro.API;
 using BrilaTro.Common.ViewModels;
-using BrilaTro.Service;
-using BrilaTro.UI.Core.Services;
 using BrilaTro.UI.Models;
 using BrilaTro.UI.Views;
-using BrilaTro.UI.WinUI.Controls;
-using BrilaTro.UI.WinUI.Services;
 using DorsaFen;
 using System;
 using System.Collections.Generic;
@@ -17,20 +13,17 @@ using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using System.Threading.Tasks;
 using BrilaTro.Common.Views;
-using BrilaTro.Core.Models;
 using BrilaTro.Core.ViewModels;
-using BrilaTro.UI.Services;
-using BrilaTro.UI.WinUI.Services.Dialogs;
-using BrilaTro.Utilities;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Data;
 using Microsoft.UI.Xaml.Media.Animation;
-using BrilaTro.Common.Services.Dialogs;
+using BindableAttribute = Microsoft.UI.Xaml.Data.BindableAttribute;
+using DocumentViewModel = BrilaTro.Common.ViewModels.DocumentViewModel;
 
 namespace BrilaTro.UI.ViewModels
 {
-    [Bindable(true)]
+    [Bindable]
     public partial class DocumentsParamsViewModel : BasePersistenceDataViewModel<DocumentParameterViewModel, DocumentsParamsNavigation>
 
     {

@@ -1,15 +1,10 @@
 using BrilaTro.API;
-using BrilaTro.API.Helpers;
 using BrilaTro.Common;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Core;
 using BrilaTro.Core.ViewModels;
 using BrilaTro.Core.Views;
-using BrilaTro.SDK.Core;
-using BrilaTro.SDK.Extensions;
-using BrilaTro.SDK.Helpers;
 using BrilaTro.UI.Controls;
-using BrilaTro.UI.Helpers;
 using BrilaTro.UI.Views;
 using CommunityToolkit.Mvvm.Input;
 using CommunityToolkit.WinUI.Controls;
@@ -36,9 +31,6 @@ using Windows.Foundation;
 using Windows.Storage;
 using Windows.Storage.Streams;
 using Windows.System;
-using static BrilaTro.API.Helpers.DocHelper;
-using static BrilaTro.Common.ViewModels.DocumentVerificationViewModel;
-using static BrilaTro.Core.Helpers.WinUI.FileHelpers;
 
 
 namespace BrilaTro.UI.ViewModels

@@ -1,11 +1,7 @@
 using BrilaTro.API;
-using BrilaTro.Client;
 using BrilaTro.Common;
 using BrilaTro.Common.ViewModels;
-using BrilaTro.Common.ViewModels.Models.UIs;
 using BrilaTro.Core.ViewModels;
-using BrilaTro.Core.ViewModels.Models.UIs;
-using BrilaTro.SDK;
 using CommunityToolkit.Mvvm.Messaging;
 using DorsaFen;
 using System;

@@ -1,11 +1,9 @@
+using BrilaTro.Common.Converters;
 using BrilaTro.API;
 using BrilaTro.Common;
-using BrilaTro.Common.MessageBus;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Core;
 using BrilaTro.UI.Controls;
-using BrilaTro.UI.WinUI.Common;
-using BrilaTro.UI.WinUI.Module;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using CommunityToolkit.Mvvm.Messaging;
@@ -29,9 +27,8 @@ using Windows.Foundation;
 using Windows.Storage;
 using Windows.Media.Capture;
 using Windows.UI.Popups;
-using BrilaTro.UI.WinUI.Assistant;
-using BrilaTro.UI.WinUI.Core;
 using DocumentViewModel = BrilaTro.API.DocumentViewModel;
+using DocumentsSummary = BrilaTro.API.DocumentsSummary;
 
 namespace BrilaTro.UI.ViewModels
 {
@@ -89,8 +86,6 @@ namespace BrilaTro.UI.ViewModels
 
         private DocumentsSummary _selectedSummary;
         private bool _ignoreChange;
-        private MediaCapture capture;
-        private StorageFile recordingfile;
         private bool _isCustomLabelling;
         private bool? _customCodeOnPublish = true;
         private bool? _workflowCodeOnPublish = true;

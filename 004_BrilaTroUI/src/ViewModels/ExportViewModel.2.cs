@@ -3,12 +3,10 @@ using BrilaTro.API;
 using BrilaTro.Common;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Helpers;
-using BrilaTro.Interfaces;
 using CommunityToolkit.Mvvm.Messaging;
 using DorsaFen;
 using Microsoft.Extensions.Logging;
 using Microsoft.UI.Xaml.Media;
-using Syncfusion.GridXLSIO.Converter;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -16,6 +14,7 @@ using System.Dynamic;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
+using DocumentViewModel = BrilaTro.Common.ViewModels.DocumentViewModel;
 
 namespace BrilaTro.UI.ViewModels
 {

@@ -8,6 +8,7 @@ using System.Collections;
 using Syncfusion.UI.Xaml.DataGrid;
 using System.Collections.ObjectModel;
 using System.Text.Json;
+using DocumentViewModel = BrilaTro.Common.ViewModels.DocumentViewModel;
 
 namespace BrilaTro.UI.ViewModels;
 
@@ -171,111 +172,6 @@ public partial class ExportViewModel : BasePersistenceDataViewModel<DocumentExtr
         await Task.Delay(250);
     }
 
-    /// <summary>
-    /// Loads the parameters.
-    /// </summary>
-    public async Task LoadDataAsync(bool loadData = true)
-    {
-        progIncr = null;
-        var dataType = NavigationParameter.IsVerification ? "Verification" : "Provider";
-        SetProgress(0, $"Loading {dataType} Export Data... Please wait...");
-
-        var _args = NavigationParameter;
-        // The count is refreshed on every load, even when loadData is false and the cached
-        // extractions are reused.
-        _args.TotalCount = await LoadDocCountAsync();
-
-        // Data being null fails this check, so a null Data only reloads when loadData is true.
-        if (loadData || Data?.Count == 0)
-        {
-            // ConfigureAwait(false) here means the code that follows may continue off the UI
-            // thread.
-            await ResetAsync(true).ConfigureAwait(false);
-
-            _extractions = await GetExtractionAsync(500);
-
-            await SetLoadProgressAsync();
-            
-            Definitions = await LoadDefinitionsAsync();
-        }
-
-        // The second OrderBy replaces the Index ordering, so columns end up sorted by display text
-        // only. DistinctBy keeps the first definition for each Id, which ToDictionary requires
-        // because it throws on duplicate keys.
-        Columns = Definitions.DistinctBy(pd => pd.Id).OrderBy(pd => pd.Index).OrderBy(pd => pd.Label ?? pd.Name).ToDictionary(k => k.Id, v => v.Label ?? v.Name);
-        // Labels must be unique before they are used as grid column headers. This rewrites any
-        // repeated labels in place.
-        Columns = CheckFixColumnNames(Columns);
-
-        if (NavigationParameter.IsMasterDetail)
-        {
-            await SetLoadProgressAsync($"Loading {dataType} Master Detail Data... Please be patient...");
-
-            // The hierarchy is fetched only once and then cached. LoadDefinitionsAsync may also
-            // replace it during its retry.
-            _pdHierarchy ??= await Context.GetProjectsParamDefHierarchyAsync(NavigationParameter.Project.Id, NavigationParameter.ServiceId.GetValueOrDefault());
-
-            if (_pdHierarchy == null)
-            {
-                SendToast("Load Detail View", "Could not load detail views. Please try again later...");
-                HideBusy();
-                return;
-            }
-
-            if (Definitions == null || Definitions.Count == 0)
-            {
-                SendToast("Load Detail View", "Could not load detail views. Please try again later...");
-                HideBusy();
-                return;
-            }
-            // This keeps only Child and Parent groupings, excluding provider-header and Document
-            // categories. In master-detail mode the columns are limited to those parameters.
-            var all_params = Definitions.Where(pd => pd.Category != ParameterDefinitionCategory.ProviderHeader && pd.Category != ParameterDefinitionCategory.Document & pd.GroupType is GroupingType.Child or GroupingType.Parent);
-            // The Join keeps only the columns whose Id is among the kept parameters, then orders
-            // them by display text.
-            Columns = Columns.Join(all_params, c => c.Key, p => p.Id, (c, p) => c).OrderBy(o => o.Value).ToDictionary(k => k.Key, v => v.Value);
-            var dataset = new List<object>();
-            foreach (var chunk in _extractions)
-            {
-                var i = await CreateSummaryMasterDetailAsync(chunk, Definitions, ChildDepth, NavigationParameter.IsVerification);
-                dataset.AddRange(i);
-                await SetLoadProgressAsync();
-            }
-            Genset = dataset;
-            // Clearing the list before setting the new MaxItemCount stops rows from the previous
-            // load from mixing with the new set.
-            _dataset?.Clear();
-            _dataset.MaxItemCount = Genset.Count;
-            MaxItems = _dataset.MaxItemCount;
-            // This loads the first page of DataFetchSize rows, and the grid requests the rest as
-            // it scrolls.
-            await LoadMoreItemsAsync();
-            RaisePropertyChanged(nameof(DataSet));
-        }
-        else
-        {
-            await SetLoadProgressAsync();
-            var dataset = new List<object>();
-            foreach (var chunk in _extractions)
-            {
-                var i = await CreateDynamicData(chunk, Columns, _docs, Categories);
-                dataset.AddRange(i);
-                await SetLoadProgressAsync();
-            }
-            Genset = dataset;
-            _dataset.Clear();
-            _dataset.MaxItemCount = Genset.Count;
-            MaxItems = _dataset.MaxItemCount;
-            await LoadMoreItemsAsync();
-            RaisePropertyChanged(nameof(DataSet));
-        }
-
-        // Data is rebuilt as the flattened set of all chunks, so it holds every extraction
-        // regardless of how many rows the grid has loaded.
-        Data = _extractions.SelectMany(v => v).ToObservableCollection();
-        HideBusy();
-    }
-
     private Dictionary<int, string> CheckFixColumnNames(Dictionary<int, string> columns)
     {
         if (columns == null) return null;
@@ -358,60 +254,6 @@ public partial class ExportViewModel : BasePersistenceDataViewModel<DocumentExtr
         await LoadMoreItemsAsync();
         DataFetchSize = temp;
         HideBusy();
-    }
-
-    public virtual async Task<List<VerificationSummary[]>> GetExportAsync(int chunkSize = 100)
-    {
-
-        // count records
-        var cnt = await Context.DocumentClient.GetExtendedCountAsync(UserId ?? CurrentUserId,
-            NavigationParameter.Project.Id,
-            NavigationParameter.ServiceId,
-            UsageType.Portal,
-            NavigationParameter.FilterStatuses,
-            NavigationParameter.FilterCategory?.Name ?? "Verification",
-            NavigationParameter.FilterFilename,
-            NavigationParameter.FilterFileType,
-            NavigationParameter.FilterStart, NavigationParameter.FilterEnd,
-            NavigationParameter.Doc?.Id, NavigationParameter.FilterCategories,
-            comment: NavigationParameter.FilterComment,
-            result: NavigationParameter.FilterResult);
-        NavigationParameter.TotalCount = cnt.Result;
-        await SetLoadProgressAsync();
-
-        // get records in chunks for faster load
-        int total = NavigationParameter.TotalCount;
-        // Integer division plus one always requests one extra page. For example, 200 records with
-        // chunkSize 100 gives 3 pages, and the last request may come back empty. A total of 0
-        // still makes one request.
-        int pageCnt = (total / chunkSize) + 1;
-        // The sort field comes from the current column header text when that text matches a
-        // SortField name, and otherwise falls back to DateCreated.
-        var sortField = Enum.TryParse(NavigationParameter.CurrentSortColumn?.Header?.ToString(), out SortField field) ? field : SortField.DateCreated;
-        var sortDir = NavigationParameter.Ascending ? SortDirection.ASC : SortDirection.DESC;
-
-        List<VerificationSummary[]> extractions = new();
-        for (int i = 1; i <= pageCnt ; i++)
-        {
-            var v = await Context.DocumentClient.GetExtendedVerificationExportAsync(UserId ?? CurrentUserId,
-                            NavigationParameter.Project.Id,
-                            NavigationParameter.ServiceId,
-                            NavigationParameter.FilterStatuses,
-                            NavigationParameter.FilterCategory?.Name ?? "Verification",
-                            NavigationParameter.FilterFilename,
-                            NavigationParameter.FilterFileType,
-                            NavigationParameter.FilterStart, NavigationParameter.FilterEnd,
-                            NavigationParameter.Doc?.Id, page: i, page_size: chunkSize,
-                            sort_field: sortField, sort_dir: sortDir,
-                            comment: NavigationParameter.FilterComment,
-                            result: NavigationParameter.FilterResult);
-            // Confidence values are rounded to four decimals before export.
-            v.Result.ForEach(r => r.OverallConfidence = (float)Math.Round(r.OverallConfidence, 4));
-            extractions.Add(v.Result.ToArray());
-
-            await SetLoadProgressAsync();
-        }
-        return extractions;
     }
 
     public virtual async Task<List<DocumentExtraction[]>> GetExtractionAsync(int chunkSize = 100)

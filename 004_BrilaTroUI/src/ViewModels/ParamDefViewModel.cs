@@ -3,9 +3,7 @@ using DorsaFen;
 using BrilaTro.API;
 using BrilaTro.Common;
 using BrilaTro.Common.ViewModels;
-using BrilaTro.Engines;
 using BrilaTro.UI.Views;
-using BrilaTro.UI.WinUI;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -15,7 +13,6 @@ using System.Threading.Tasks;
 using BrilaTro.Core.ViewModels;
 using CommunityToolkit.Mvvm.ComponentModel;
 using System.Xml.Linq;
-using BrilaTro.UI.WinUI.Controls;
 using System.Text.RegularExpressions;
 using Syncfusion.UI.Xaml.Grid;
 
@@ -26,7 +23,6 @@ using static BrilaTro.UI.ViewModels.ParamDefViewModel;
 using System.Text.Json;
 using System.Xml.Schema;
 using System.Data.Common;
-using BrilaTro.UI.WinUI.Helpers;
 using BrilaTro.Core.Core;
 using Microsoft.UI.Xaml.Documents;
 

@@ -1,12 +1,9 @@
+using BrilaTro.API;
 using BrilaTro.Common;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Common.Views;
 using BrilaTro.Core.ViewModels;
-using BrilaTro.UI.ViewModels.Interfaces;
 using BrilaTro.UI.Views;
-using BrilaTro.UI.WinUI.Common;
-using BrilaTro.UI.WinUI.Common.Telemetry;
-using BrilaTro.UI.WinUI.Common.Utilities;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using Microsoft.UI.Xaml;
@@ -22,7 +19,6 @@ using System.Net.Http;
 using System.Runtime.InteropServices;
 
 using Microsoft.UI.Xaml.Data;
-using static BrilaTro.Common.Utility;
 using static BrilaTro.UI.ViewModels.WorkItemsViewModel;
 using WRT = Microsoft.Windows.ApplicationModel.WindowsAppRuntime;
 
@@ -31,7 +27,6 @@ namespace BrilaTro.UI.ViewModels;
 /// <summary>
 /// A view model class representing a collection of work items for the BrilaTro Dynamic Document User Interface.
 /// </summary>
-[Bindable]
 public partial class WorkItemsViewModel : BaseDataViewModel<WorkItemsKanbanViewModel, WorkItemsNavigation>
 {
     #region Public Methods

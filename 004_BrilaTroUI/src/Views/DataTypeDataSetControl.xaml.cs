@@ -1,10 +1,8 @@
 using BrilaTro.API;
-using BrilaTro.Application;
 using BrilaTro.Common;
 using BrilaTro.Common.Controls;
 using BrilaTro.Common.Converters;
 using BrilaTro.Common.ViewModels;
-using BrilaTro.Resources.Controls.Primitives;
 using BrilaTro.UI.ViewModels;
 using DorsaFen;
 using Microsoft.UI.Xaml;
@@ -21,6 +19,8 @@ using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Linq.Expressions;
 using Windows.UI.Core;
+using AddNewRowInitiatingEventArgs = Syncfusion.UI.Xaml.DataGrid.AddNewRowInitiatingEventArgs;
+using SortColumnDescription = Syncfusion.UI.Xaml.Grids.SortColumnDescription;
 
 namespace BrilaTro.UI.Views;
 public sealed partial class DataTypeDataSetControl : DataTypeDataSetControlX

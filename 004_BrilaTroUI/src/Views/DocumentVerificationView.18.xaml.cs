@@ -2,10 +2,7 @@ using BrilaTro.API;
 using BrilaTro.Common;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Controls;
-using BrilaTro.Core.Client;
 using BrilaTro.Core.Views;
-using BrilaTro.Interfaces;
-using BrilaTro.SDK;
 using BrilaTro.UI.ViewModels;
 using CommunityToolkit.WinUI.Controls;
 using Microsoft.UI.Windowing;
@@ -16,7 +13,6 @@ using Microsoft.UI.Xaml.Input;
 using Microsoft.UI.Xaml.Media;
 using Microsoft.UI.Xaml.Media.Imaging;
 using Syncfusion.UI.Xaml.Grid;
-using Syncfusion.UI.Xaml.Grid.Helpers;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -29,15 +25,13 @@ using Windows.Storage.Pickers;
 using BrilaTro.UI.Models;
 using Microsoft.Extensions.DependencyInjection;
 using System.IO.Compression;
-using BrilaTro.UI.Document_Tools;
 using Microsoft.UI.Xaml.Documents;
 using Microsoft.UI.Xaml.Navigation;
 using DorsaFen;
 using IdentityModel.OidcClient;
-using BrilaTro.Core.Logic;
 using Microsoft.UI;
 using Syncfusion.XlsIO;
-using CommunityToolkit.WinUI.Controls.Primitives;
+using DocumentViewModel = BrilaTro.API.DocumentViewModel;
 
 namespace BrilaTro.UI.Views
 {

@@ -2,7 +2,6 @@ using BrilaTro.API;
 using BrilaTro.Common;
 using BrilaTro.Common.Controls;
 using BrilaTro.Common.Views;
-using BrilaTro.Core.Collections;
 using BrilaTro.Core.Views;
 using BrilaTro.Helpers;
 using BrilaTro.UI.Controls;
@@ -13,6 +12,9 @@ using BrilaTro.UI.Models;
 using BrilaTro.UI.ViewModels;
 using System.ComponentModel;
 using Microsoft.UI.Xaml.Controls.Primitives;
+using Microsoft.UI.Xaml;
+using Microsoft.UI.Xaml.Controls;
+using Microsoft.UI.Xaml.Input;
 
 
 namespace BrilaTro.UI.Views;

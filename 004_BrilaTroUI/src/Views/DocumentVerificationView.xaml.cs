@@ -1,7 +1,6 @@
 using BrilaTro.Common.Views;
 using BrilaTro.Core.Helpers;
 using BrilaTro.SDK.Enums;
-using BrilaTro.UI.Properties;
 using BrilaTro.UI.ViewModels;
 using Microsoft.Extensions.DependencyInjection;
 
@@ -18,11 +17,6 @@ public class DocumentVerificationViewX :
 
 public sealed partial class DocumentVerificationView : DocumentVerificationViewX
 {
-    public DocumentVerificationView()
-    {
-        InitializeComponent();
-    }
-
     /// <summary>
     /// Exposed as a property so the view's XAML bindings can reference this converter instance.
     /// </summary>

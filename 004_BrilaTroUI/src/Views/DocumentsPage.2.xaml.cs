@@ -1,15 +1,9 @@
 using BrilaTro.API;
-using BrilaTro.API.Common;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Core.ViewModels;
 using BrilaTro.Core.Views;
-using BrilaTro.UI.Common;
 using BrilaTro.UI.ViewModels;
-using BrilaTro.UI.WinUI.Common;
 using CommunityToolkit.WinUI.Helpers;
-using DorsaFen.UI.Common.Controls;
-using DorsaFen.UI.Common.EJ2.Extensions;
-using DorsaFen.UI.Common.Services;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Data;
@@ -25,11 +19,6 @@ using DocumentViewModel = BrilaTro.Common.ViewModels.DocumentViewModel;
 
 namespace BrilaTro.UI.Views
 {
-    public class DocumentsViewX : CollectionCoreView<DocumentsViewModel, DocumentViewModel, DocumentsNavigation>
-    {
-	
-    }
-
     public sealed partial class DocumentsView : DocumentsViewX
     {
 

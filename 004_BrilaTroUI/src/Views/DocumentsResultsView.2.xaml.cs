@@ -1,10 +1,8 @@
 using BrilaTro.API;
 using BrilaTro.Core;
 using BrilaTro.Core.ViewModels;
-using BrilaTro.EventMessaging;
 using BrilaTro.Helpers;
 using BrilaTro.Helpers.Controls;
-using BrilaTro.UI.Helpers;
 using BrilaTro.UI.ViewModels;
 using CommunityToolkit.Mvvm.Input;
 using DorsaFen;

@@ -1,6 +1,5 @@
 using BrilaTro.API;
 using BrilaTro.Common.Views;
-using BrilaTro.SDK;
 using BrilaTro.UI.ViewModels;
 
 namespace BrilaTro.UI.Views;
@@ -8,7 +7,7 @@ namespace BrilaTro.UI.Views;
 /// <summary>
 /// Content view bound to <see cref="UserGroupsPendingInvitesViewModel"/>.
 /// </summary>
-public class UserGroupsPendingInvitesViewX
+public partial class UserGroupsPendingInvitesViewX
     : BaseContentView<
         UserGroupsPendingInvitesViewModel,
         UserGroupsNavigation>

@@ -1,13 +1,6 @@
 using BrilaTro.Common;
-using BrilaTro.Common.Services;
 using BrilaTro.Common.Views;
 using BrilaTro.Core;
-using BrilaTro.Core.Api;
-using BrilaTro.Core.Api.Routes;
-using BrilaTro.Ex.Platform.Models;
-using BrilaTro.Ex.Products.Ecosystem.Product.Helpers;
-using BrilaTro.SDK.Api.Routes;
-using BrilaTro.SDK.Messaging;
 using BrilaTro.UI;
 using BrilaTro.UI.ViewModels;
 using Microsoft.AspNetCore.SignalR.Client;

@@ -3,17 +3,12 @@ using BrilaTro.Core;
 using BrilaTro.UI.ViewModels;
 
 using BrilaTro.Common.Views;
-using BrilaTro.Shared.Models;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Navigation;
 using Microsoft.UI.Xaml.Controls;
 using System.Text.Json;
 using Windows.Storage;
-using BrilaTro.Enums;
 using Newtonsoft.Json;
-using BrilaTro.Core.EventArguments;
-using static BrilaTro.Core.CommonEnumerations;
-using BrilaTro.SDK.ViewModels;
 
 namespace BrilaTro.UI.Views
 {

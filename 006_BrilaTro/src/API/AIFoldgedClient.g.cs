@@ -61,7 +61,7 @@ public partial interface IWorkItemClient : IBase
 
   Task<PortalResponse<bool>> SetStatusAsync(int? id, WorkItemStatus? status, WorkItemReason? reason, int? reasonLookup, int? reasonRecord, string reasonCode, string reasonDescription, string reasonComment, CancellationToken cancellationToken);
 
-  Task<PortalResponse<WorkItemViewModel>> DeleteAsync(int? id, WorkItemReason? reason, int? reasonLookup, int? reasonRecord, string reasonCode, string reasonDescription, string reasonComment);
+  Task<PortalResponse<WorkItemViewModel>> DeleteAsync(int? id, WorkItemReason? reason = null, int? reasonLookup = null, int? reasonRecord = null, string reasonCode = null, string reasonDescription = null, string reasonComment = null);
 
   Task<PortalResponse<WorkItemViewModel>> DeleteAsync(int? id, WorkItemReason? reason, int? reasonLookup, int? reasonRecord, string reasonCode, string reasonDescription, string reasonComment, CancellationToken cancellationToken);
 
@@ -100,7 +100,7 @@ public enum LegalStatus
 
 [GeneratedCodeAttribute("NJsonSchema", "14.4.0.0 (NJsonSchema v11.3.2.0 (Newtonsoft.Json v13.0.0.0))")]
 [System.Flags()]
-public enum NotificationEvent
+public enum NotificationEvent : long
 {
   [System.Runtime.Serialization.EnumMember(Value = @"Create")]
   Create = 1,
@@ -152,11 +152,48 @@ public enum NotificationEvent
   UnDelete = 16777216,
   [System.Runtime.Serialization.EnumMember(Value = @"DeviceCode")]
   DeviceCode = 33554432,
+  Action = 67108864,
+  ApplicationEvent = 134217728,
+  BreakPointer = 268435456,
+  Chat = 536870912,
+  ControlBindingError = 1073741824,
+  Debug = 2147483648L,
+  DeviceConnectivityChanged = 4294967296L,
+  Dialog = 8589934592L,
+  ErrorEvent = 17179869184L,
+  Exception = 34359738368L,
+  ExceptionEvent = 68719476736L,
+  General = 137438953472L,
+  General_Application = 274877906944L,
+  Information = 549755813888L,
+  LoginLogoutUpdated = 1099511627776L,
+  Logout = 2199023255552L,
+  Message = 4398046511104L,
+  MethodCall = 8796093022208L,
+  MobileAssetInspection = 17592186044416L,
+  Notification = 35184372088832L,
+  OnAction = 70368744177664L,
+  OnPublished = 140737488355328L,
+  Performance_EntryExit = 281474976710656L,
+  Processing = 562949953421312L,
+  Show = 1125899906842624L,
+  Template = 2251799813685248L,
+  ToastNotification = 4503599627370496L,
+  UI = 9007199254740992L,
+  UIGroup = 18014398509481984L,
+  UpdateCredentialRequest = 36028797018963968L,
+  UpdateLoginCount = 72057594037927936L,
+  UpdatePackageUpdated = 144115188075855872L,
+  UserEvent = 288230376151711744L,
+  User_Event = 576460752303423488L,
+  Verbose = 1152921504606846976L,
+  Visualization = 2305843009213693952L,
+  WindowMessage = 4611686018427387904L,
 }
 
 [GeneratedCodeAttribute("NJsonSchema", "14.4.0.0 (NJsonSchema v11.3.2.0 (Newtonsoft.Json v13.0.0.0))")]
 [System.Flags()]
-public enum ServiceOptions
+public enum ServiceOptions : long
 {
   [System.Runtime.Serialization.EnumMember(Value = @"Billing")]
   Billing = 1,
@@ -212,4 +249,51 @@ public enum ServiceOptions
   PromptMatrix = 33554432,
   [System.Runtime.Serialization.EnumMember(Value = @"WorkFlowReason")]
   WorkFlowReason = 67108864,
+  Utility = 134217728,
+  Parent = 268435456,
+  TraininableModel = 536870912,
+  CustomLabelling = 1073741824,
+  DataTrainingLayoutAnalysisModel = 2147483648L,
+  ProcessingModel = 4294967296L,
+  CanTrainAll = 8589934592L,
+  ClassMap = 17179869184L,
+  DataAttachmentDocuments = 34359738368L,
+  DataTrainingCustomLabellingModel = 68719476736L,
+  Extraction = 137438953472L,
+  LayoutAnalysis = 274877906944L,
+  MicrophoneInput = 549755813888L,
+  VerificationNeeded = 1099511627776L,
+  AllowImageProcessing = 2199023255552L,
+  AllowPropertyUpload = 4398046511104L,
+  CanLabelLines = 8796093022208L,
+  Configurable = 17592186044416L,
+  DataPredictionResultsModel = 35184372088832L,
+  Enumerated = 70368744177664L,
+  Execute = 140737488355328L,
+  InternetScrapper = 281474976710656L,
+  NoReview = 562949953421312L,
+  OverwriteTrainingDoc = 1125899906842624L,
+  Performance = 2251799813685248L,
+  ProcessingExpression = 4503599627370496L,
+  RawTranslation = 9007199254740992L,
+  ReadOnly = 18014398509481984L,
+  StandAloneProcessing = 36028797018963968L,
+  SupportsRESTScraping = 72057594037927936L,
+  SupportsWorkflowSkipReason = 144115188075855872L,
+  Task = 288230376151711744L,
+  TrainParameterResult = 576460752303423488L,
+  UtilityService = 1152921504606846976L,
+  AllowDocClassificationAssessment = Classification | Analysis,
+  ClassificationModel = Classification | Training,
+  ClassifierDataset = Classification | Definition,
+  CubeVerification = Verification | Analysis,
+  DataPredictionDocumentsModel = Processor | Training,
+  DataSetService = Definition | Indexing,
+  DataSourceService = Scraping | Indexing,
+  DefinitionDataSet = Definition | Configure,
+  HumanSetting = Verification | Configure,
+  OceanInboxSetting = Inbox | Configure,
+  OceanOutboxSetting = Outbox | Configure,
+  QaPublishing = Verification | Outbox,
+  QaRequesting = Verification | Inbox,
 }

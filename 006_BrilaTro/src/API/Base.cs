@@ -56,10 +56,6 @@ namespace BrilaTro.API
             {
                 request.Headers.TryAddWithoutValidation(Config.XSRF.Name, Config.XSRF.Value);
             }
-            if (!string.IsNullOrEmpty(Config?.APIVersion))
-            {
-                request.Headers.TryAddWithoutValidation("api-version", Config.APIVersion);
-            }
             return Task.FromResult(request);
         }
 
@@ -170,6 +166,9 @@ namespace BrilaTro.API
             StatusCode = statusCode;
             Headers = headers;
         }
+
+        /// <summary>True for a 2xx status.</summary>
+        public bool IsSuccessStatusCode() => StatusCode >= 200 && StatusCode < 300;
     }
 
     public partial class PortalResponse<TResult> : PortalResponse

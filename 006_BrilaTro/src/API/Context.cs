@@ -8,6 +8,7 @@ using System.Text.Json;
 using System.Threading;
 using System.Threading.Tasks;
 using BrilaTro.Portal;
+using BrilaTro.SDK;
 using CommunityToolkit.Mvvm.ComponentModel;
 using Duende.IdentityModel.Client;
 using Microsoft.AspNetCore.SignalR.Client;
@@ -380,9 +381,12 @@ namespace BrilaTro.API
             return Groups;
         }
 
-        public async Task<ObservableCollection<GroupRoleViewModel>> GetProjectUserLinksAsync(string userId = null, int? groupId = null, bool? includeUsers = true)
+        /// <summary>
+        /// The user's group roles (links to groups and projects); onlyusers asks for the role's users with each link.
+        /// </summary>
+        public async Task<ObservableCollection<GroupRoleViewModel>> GetProjectUserLinksAsync(string userId = null, int? groupid = null, bool? onlyusers = true)
         {
-            ProjectUserLinks = (await MarketPlaceClient.GetByUserAsync(userId ?? CurrentUserId, groupId, includeUsers)).Result;
+            ProjectUserLinks = (await MarketPlaceClient.GetByUserAsync(userId ?? CurrentUserId, groupid, onlyusers)).Result;
             return ProjectUserLinks;
         }
 
@@ -391,6 +395,11 @@ namespace BrilaTro.API
             AllRoles = (await RolesClient.GetAllAsync()).Result;
             return AllRoles;
         }
+
+        /// <summary>
+        /// The roles (groups) of the current user's tenant, narrower than GetAllRolesAsync.
+        /// </summary>
+        public async Task<ObservableCollection<GroupViewModel>> GetRolesAsync() => (await GroupClient.GetByTenantUserAsync(CurrentUserId)).Result;
 
         private static bool HasUser(GroupRoleViewModel link, string userId)
         {
@@ -410,7 +419,7 @@ namespace BrilaTro.API
                 HasUser(l, userId) && HasRole(l, roles));
         }
 
-        public bool IsProjectUserInRole(string userId, int? projectId, int? groupId, params GroupRoleType[] roles)
+        public bool IsProjectUserInRole(string userId, int? projectId, int? groupId = null, params GroupRoleType[] roles)
         {
             return IsProjectUserInRole(ProjectUserLinks, userId, projectId, groupId, roles);
         }
@@ -464,7 +473,7 @@ namespace BrilaTro.API
 
         public async Task<ParameterDefViewModel> GetServiceAsync(int? id) => (await ServicesClient.GetAsync(id)).Result;
 
-        public async Task<ParameterDefViewModel> GetProjectsParamDefHierarchyAsync(int projectId, int stpdId, bool includeCount, bool includeSettings, bool includeChildren, List<ParameterDefinitionCategory?> categories = null, List<GroupingType?> groupings = null, List<ValueType?> vts = null)
+        public async Task<ParameterDefViewModel> GetProjectsParamDefHierarchyAsync(int? projectId, int? stpdId, bool includeCount = false, bool includeSettings = true, bool includeChildren = true, List<ParameterDefinitionCategory?> categories = null, List<GroupingType?> groupings = null, List<ValueType?> vts = null)
         {
             return (await ParamDefClient.GetHierachyAsync(projectId, stpdId, includeCount, includeSettings, includeChildren, categories, groupings, vts)).Result;
         }
@@ -478,9 +487,28 @@ namespace BrilaTro.API
 
         public async Task<ObservableCollection<ServiceChargeViewModel>> GetServiceChargesAsync(int stpdId) => (await ServicesClient.GetChargesAsync(stpdId)).Result;
 
-        public async Task<ObservableCollection<DocumentParameterViewModel>> GetDocumentParamsHierarhyAsync(int docId, int? stpdId, bool includeverification, int? pageIndex = null)
+        /// <summary>
+        /// Loads the service's definition hierarchy (with settings) into service.Children.
+        /// </summary>
+        public async Task GetServiceChildren(int projectId, ParameterDefViewModel service)
         {
-            return (await ParametersClient.GetHierarchyAsync(docId, stpdId, includeverification, pageIndex)).Result;
+            if (service == null)
+            {
+                return;
+            }
+
+            var hierarchy = (await ParamDefClient.GetHierachyAsync(projectId, service.Id, false, true, true, null, null, null)).Result;
+            service.Children = hierarchy?.Children ?? new ObservableCollection<ParameterDefViewModel>();
+        }
+
+        /// <summary>
+        /// The number of the current user's work items.
+        /// </summary>
+        public Task<PortalResponse<int>> GetTasksAsync() => WorkItemClient.GetCountAsync(CurrentUserId, null, null, null, null, null, null, null, null, null);
+
+        public async Task<ObservableCollection<DocumentParameterViewModel>> GetDocumentParamsHierarhyAsync(int docId, int? stpdId, bool parseVerifications = true, int? pageIndex = null)
+        {
+            return (await ParametersClient.GetHierarchyAsync(docId, stpdId, parseVerifications, pageIndex)).Result;
         }
 
         public async Task<ParameterDefSettingViewModel> GetSettingAsync(int pdId, SettingType type) => (await ParamDefClient.GetLastSettingAsync(pdId, type)).Result;
@@ -538,6 +566,61 @@ namespace BrilaTro.API
             var typeName = e.GetType().Name;
             var value = Convert.ToInt32(e);
             return EnumData.FirstOrDefault(d => d.TypeName == typeName && d.Value == value);
+        }
+
+        #endregion
+
+        #region Audits
+
+        /// <summary>
+        /// The audit trail of a work item, oldest first. Action and DocumentId are read from the state
+        /// each entry recorded.
+        /// </summary>
+        public async Task<IEnumerable<WorkItemAuditViewModel>> GetWorkItemsPreviousAudits(WorkItemViewModel workItem)
+        {
+            if (workItem == null)
+                return Enumerable.Empty<WorkItemAuditViewModel>();
+            var audits = (await AuditClient.GetAllAsync(null, null, AuditEntity.WorkItems, null, workItem.Id, null, null)).Result;
+            if (audits == null)
+                return Enumerable.Empty<WorkItemAuditViewModel>();
+            return audits.OrderBy(a => a.DTC).Select(a =>
+            {
+                var state = ReadAuditState<WorkItemViewModel>(a.Data);
+                return new WorkItemAuditViewModel
+                {
+                    Id = a.Id,
+                    UserId = a.UserId,
+                    CreatedDateTime = a.DTC,
+                    Action = state?.Action,
+                    DocumentId = state?.DocumentId ?? workItem.DocumentId,
+                };
+            }).ToList();
+        }
+
+        /// <summary>
+        /// The document's state as recorded by its last audit entry up to the time of the given audit entry,
+        /// or null when there is none.
+        /// </summary>
+        public async Task<DocumentAuditViewModel> GetDocumentAuditAsync(int? documentId, int auditId)
+        {
+            var audit = (await AuditClient.GetAsync(auditId)).Result;
+            var docAudits = (await AuditClient.GetAllAsync(null, null, AuditEntity.DocumentSet, null, documentId, null, audit?.DTC)).Result;
+            var before = docAudits?.OrderByDescending(a => a.DTC).FirstOrDefault();
+            return before == null ? null : new DocumentAuditViewModel { Id = before.Id, DocumentId = documentId, BeforeState = before.Data };
+        }
+
+        private static T ReadAuditState<T>(string data) where T : class
+        {
+            if (string.IsNullOrEmpty(data))
+                return null;
+            try
+            {
+                return JsonSerializer.Deserialize<T>(data);
+            }
+            catch (JsonException)
+            {
+                return null;
+            }
         }
 
         #endregion

@@ -166,12 +166,15 @@ public interface IContext : INotifyPropertyChanged, INotifyPropertyChanging
         Claim GetClaim(string claimType);
         Task<ObservableCollection<GroupViewModel>> GetGroupsByUserAsync(string userId = null, bool? includeUsers = null);
 
-        Task<ObservableCollection<GroupRoleViewModel>> GetProjectUserLinksAsync(string userId = null, int? groupId = null, bool? includeUsers = true);
+        Task<ObservableCollection<GroupRoleViewModel>> GetProjectUserLinksAsync(string userId = null, int? groupid = null, bool? onlyusers = true);
 
         Task<ObservableCollection<RoleViewModel>> GetAllRolesAsync();
+        Task<ObservableCollection<GroupViewModel>> GetRolesAsync();
+        Task<IEnumerable<BrilaTro.SDK.WorkItemAuditViewModel>> GetWorkItemsPreviousAudits(WorkItemViewModel workItem);
+        Task<BrilaTro.SDK.DocumentAuditViewModel> GetDocumentAuditAsync(int? documentId, int auditId);
 
         bool IsProjectUserInRole(ObservableCollection<GroupRoleViewModel> projectuserlinks, string userId, int? projectId, int? groupId, params GroupRoleType[] roles);
-        bool IsProjectUserInRole(string userId, int? projectId, int? groupId, params GroupRoleType[] roles);
+        bool IsProjectUserInRole(string userId, int? projectId, int? groupId = null, params GroupRoleType[] roles);
 
         Task<bool> IsProjectUserInRoleAsync(string userId, int? projectId, int? groupId, params GroupRoleType[] roles);
 
@@ -188,13 +191,15 @@ public interface IContext : INotifyPropertyChanged, INotifyPropertyChanging
 
         Task<ObservableCollection<ParameterDefViewModel>> GetMarketPlaceAsync(string filter=null);
         Task<ParameterDefViewModel> GetServiceAsync(int? id);
-        Task<ParameterDefViewModel> GetProjectsParamDefHierarchyAsync(int projectId, int stpdId, bool includeCount, bool includeSettings, bool includeChildren, List<ParameterDefinitionCategory?> categories = null, List<GroupingType?> groupings = null, List<ValueType?> vts = null);
+        Task<ParameterDefViewModel> GetProjectsParamDefHierarchyAsync(int? projectId, int? stpdId, bool includeCount = false, bool includeSettings = true, bool includeChildren = true, List<ParameterDefinitionCategory?> categories = null, List<GroupingType?> groupings = null, List<ValueType?> vts = null);
         Task<ObservableCollection<ParameterDefViewModel>> GetProjectsParamDefHierarchiesAsync(string userId, int projectId, int? stpdId = null, int? groupId = null,
                                                                                               bool includeCounts = false, bool onlyServices = false, bool includeSettings = false, bool includeChildren = true);
 
         Task<ObservableCollection<ServiceChargeViewModel>> GetServiceChargesAsync(int stpdId);
+        Task GetServiceChildren(int projectId, ParameterDefViewModel service);
+        Task<PortalResponse<int>> GetTasksAsync();
                       
-        Task<ObservableCollection<DocumentParameterViewModel>> GetDocumentParamsHierarhyAsync(int docId, int? stpdId, bool includeverification, int? pageIndex = null);
+        Task<ObservableCollection<DocumentParameterViewModel>> GetDocumentParamsHierarhyAsync(int docId, int? stpdId, bool parseVerifications = true, int? pageIndex = null);
 
         Task<ParameterDefSettingViewModel> GetSettingAsync(int pdId, SettingType type);
 

@@ -9,14 +9,11 @@ using System.Text.Json.Serialization;
 
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
-using CommunityToolkit.WinUI;
-using CommunityToolkit.WinUI.Helpers;
 
 using BrilaTro.Helpers;
 using BrilaTro.API;
 using DorsaFen;
 
-using Notification = DorsaFen.Notification;
 
 
 namespace BrilaTro.Core.ViewModels
@@ -257,7 +254,7 @@ namespace BrilaTro.Core.ViewModels
             {
                 foreach (var d in data)
                 {
-                    if (d?.GetPropertyValue<ObservableCollection<T?>?>("Children") is ObservableCollection<T?> children)
+                    if (Helpers.Tools.GetPropertyValue(d, "Children") is ObservableCollection<T?> children)
                     {
                         list.AddRange(GetSelected(children));
                     }
@@ -279,7 +276,7 @@ namespace BrilaTro.Core.ViewModels
             {
                 foreach (var d in data)
                 {
-                    if (d?.GetPropertyValue<ObservableCollection<T?>?>("Children") is ObservableCollection<T?> children)
+                    if (Helpers.Tools.GetPropertyValue(d, "Children") is ObservableCollection<T?> children)
                     {
                         list.AddRange(GetChecked(children));
                     }
@@ -390,7 +387,7 @@ namespace BrilaTro.Core.ViewModels
                     HookValidationEvents(r, validation, editorchange, uxchanges, elementchanges);
                     if (bindChildren)
                     {
-                        if (r?.GetPropertyValue<ObservableCollection<T?>>("Children") is ObservableCollection<T?> children)
+                        if (Helpers.Tools.GetPropertyValue(r, "Children") is ObservableCollection<T?> children)
                         {
                             EnableComponentModelComposition(children, validation, editorchange, uxchanges, elementchanges, bindChildren);
                         }
@@ -418,7 +415,7 @@ namespace BrilaTro.Core.ViewModels
                     UnHookValidationEvents(r, validation, editorchange, uxchanges, elementchanges);
                     if (bindChildren)
                     {
-                        if (r?.GetPropertyValue<ObservableCollection<T?>>("Children") is ObservableCollection<T?> children)
+                        if (Helpers.Tools.GetPropertyValue(r, "Children") is ObservableCollection<T?> children)
                         {
                             DisposeComponentModelComposition(children, validation, editorchange, uxchanges, elementchanges, bindChildren);
                         }
