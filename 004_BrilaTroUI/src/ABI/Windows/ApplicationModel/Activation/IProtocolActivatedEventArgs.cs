@@ -75,6 +75,26 @@ namespace ABI.Windows.ApplicationModel.Activation
         public static partial class IProtocolActivatedEventArgsMethods
         {
             internal static global::System.Guid IID { get; } = new global::System.Guid(new global::System.ReadOnlySpan<byte>(new byte[] { 221, 244, 149, 96, 192, 183, 171, 70, 129, 254, 217, 15, 54, 208, 13, 36 }));
+
+            /// <summary>
+            /// Reads Uri through the interface's first own vtable slot (6, after IInspectable's six)
+            /// and hands it on as the project's LaunchUri; a null address stays null.
+            /// </summary>
+            public static unsafe global::BrilaTro.Helpers.Common.LaunchUri get_Uri(global::WinRT.IObjectReference _obj)
+            {
+                var ThisPtr = _obj.ThisPtr;
+                nint __retval = default;
+                try
+                {
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<nint, nint*, int>**)ThisPtr)[6](ThisPtr, &__retval));
+                    var uri = global::ABI.System.Uri.FromAbi(__retval);
+                    return uri is null ? null : new global::BrilaTro.Helpers.Common.LaunchUri(uri);
+                }
+                finally
+                {
+                    global::ABI.System.Uri.DisposeAbi(__retval);
+                }
+            }
         }
     }
 }
