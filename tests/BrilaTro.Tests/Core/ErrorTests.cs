@@ -1,6 +1,3 @@
-// Held out of the build until part 007's Tools.cs compiles: it needs 006's NotificationViewModel.Timeout as TimeSpan?
-// (the type its callers and the XAML type info give). Then delete these three lines and the #endif at the end.
-#if CORE_TOOLS_IN_BUILD
 using System;
 using System.Collections.Generic;
 using BrilaTro.API;
@@ -78,4 +75,3 @@ public class ErrorTests
         Assert.False(e.ShowHTML);
     }
 }
-#endif

@@ -1,6 +1,3 @@
-// Held out of the build until part 007's Tools.cs compiles: it needs 006's NotificationViewModel.Timeout as TimeSpan?
-// (the type its callers and the XAML type info give). Then delete these three lines and the #endif at the end.
-#if CORE_TOOLS_IN_BUILD
 using System.Collections.Generic;
 using Xunit;
 
@@ -56,4 +53,3 @@ public class MessageBusTests
         Assert.Same(error, gotB);
     }
 }
-#endif

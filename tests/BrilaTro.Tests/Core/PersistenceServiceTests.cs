@@ -1,6 +1,3 @@
-// Held out of the build until part 007's Tools.cs compiles: it needs 006's NotificationViewModel.Timeout as TimeSpan?
-// (the type its callers and the XAML type info give). Then delete these three lines and the #endif at the end.
-#if CORE_TOOLS_IN_BUILD
 using System.Collections.ObjectModel;
 using System.Threading.Tasks;
 using BrilaTro.API;
@@ -85,4 +82,3 @@ public class PersistenceServiceTests
         Assert.Same(held, sender);
     }
 }
-#endif
