@@ -575,10 +575,10 @@ namespace BrilaTro.API
         /// <summary>
         /// Overload without a token; it cannot be cancelled.
         /// </summary>
-        public virtual System.Threading.Tasks.Task<PortalResponse<System.Collections.ObjectModel.ObservableCollection<DocumentDataViewModel>>> GetDataAsync(int? id, System.Collections.Generic.List<DocumentDataType?> types, string contentType, string text, int? blobid, int? pageindex, int? imagesCount)
+        public virtual System.Threading.Tasks.Task<PortalResponse<System.Collections.ObjectModel.ObservableCollection<DocumentDataViewModel>>> GetDataAsync(int? id, System.Collections.Generic.List<DocumentDataType?> types = null, string contentType = null, string text = null, int? blobid = null, int? pageIndex = null, int? imagesCount = null)
         {
             // Forwards every argument unchanged with CancellationToken.None.
-            return GetDataAsync(id, types, contentType, text, blobid, pageindex, imagesCount, System.Threading.CancellationToken.None);
+            return GetDataAsync(id, types, contentType, text, blobid, pageIndex, imagesCount, System.Threading.CancellationToken.None);
         }
 
         /// <returns>Success</returns>
@@ -959,7 +959,7 @@ namespace BrilaTro.API
 
         /// <returns>Success</returns>
         /// <exception cref="SwaggerException">A server side error occurred.</exception>
-        public virtual System.Threading.Tasks.Task<PortalResponse<DocumentViewModel>> DeleteAsync(System.Nullable<int> id, System.Nullable<bool> recursive, System.Nullable<bool> includeTraining, System.Nullable<bool> forceHardDelete)
+        public virtual System.Threading.Tasks.Task<PortalResponse<DocumentViewModel>> DeleteAsync(System.Nullable<int> id, System.Nullable<bool> recursive = null, System.Nullable<bool> includeTraining = null, System.Nullable<bool> forceHardDelete = null)
         {
             return DeleteAsync(id, recursive, includeTraining, forceHardDelete, System.Threading.CancellationToken.None);
         }
