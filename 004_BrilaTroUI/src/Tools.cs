@@ -625,7 +625,8 @@ public static class Tools
         Common.Tools.InitNewWindow(Helpers.Tools.MainWindow);
 
         InitAppCenter();
-        FindCreateRootPage(Helpers.Tools.MainWindow, args.UWPLaunchActivatedEventArgs, 
+        // A non-launch activation comes without launch args (ActivationService hands on null).
+        FindCreateRootPage(Helpers.Tools.MainWindow, args?.UWPLaunchActivatedEventArgs, 
             clargs != null && clargs.Length > 1 ? clargs.Last() : null);
 
         Helpers.Tools.MainWindow.Activated += MainWindow_Activated;
@@ -633,7 +634,7 @@ public static class Tools
 
         ((Window)Helpers.Tools.MainWindow).Activate();
 
-        Common.Tools.Debug($"OnLaunched UWP EventArgs: {args.UWPLaunchActivatedEventArgs.Kind}", Common.Tools.DefaultArea, Common.Tools.DefaultEvent, Common.Tools.DefaultLevel);
+        Common.Tools.Debug($"OnLaunched UWP EventArgs: {args?.UWPLaunchActivatedEventArgs?.Kind}", Common.Tools.DefaultArea, Common.Tools.DefaultEvent, Common.Tools.DefaultLevel);
         Common.Tools.Debug($"OnLaunched Arguments: {args?.Arguments}{Environment.NewLine}CommandLine Args: {clargs}", Common.Tools.DefaultArea, Common.Tools.DefaultEvent, Common.Tools.DefaultLevel);
     }
 

@@ -294,6 +294,10 @@ namespace BrilaTro.UI.ViewModels
                     // RelativeUri, so it follows the configured endpoint.
                     await Launcher.LaunchUriAsync(new Uri(Context.Config.RelativeUri("healthchecks-ui")));
                     break;
+                default:
+                    // The queues, Register and Configure open pages: the view handles them.
+                    await base.CommandActionAsync(p);
+                    break;
             }
 
             // Completes at once. It only awaits an already-finished task.

@@ -1,3 +1,4 @@
+using Microsoft.Extensions.Logging;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Markup;
 
@@ -27,15 +28,30 @@ namespace BrilaTro.UI
 
         protected override void OnLaunched(LaunchActivatedEventArgs args)
         {
+            _startupLogger?.LogInformation("Launched: {Arguments}", args?.Arguments);
             // Invoke base class's OnLaunched method to follow recommended application startup pattern.
             base.OnLaunched(args);
                 
         }
 
+        /// <summary>
+        /// Logs the start until Tools.InitializeAsync has built the host, whose ILoggerFactory
+        /// (with the debug provider) then serves Tools.LoggerFactory.
+        /// </summary>
+        private static ILogger? _startupLogger;
+
         private static void InitializeLogging()
         {
-
-
+            var factory = Microsoft.Extensions.Logging.LoggerFactory.Create(builder =>
+            {
+                builder.AddDebug();
+#if DEBUG
+                builder.SetMinimumLevel(LogLevel.Debug);
+#else
+                builder.SetMinimumLevel(LogLevel.Information);
+#endif
+            });
+            _startupLogger = factory.CreateLogger<AppHead>();
         }
     }
 }
