@@ -12,11 +12,11 @@ namespace BrilaTro.Common;
 public class DefaultActivationHandler : ActivationHandler<LaunchActivatedEventArgs>
 {
     protected override bool CanHandleInternal(LaunchActivatedEventArgs args)
-        => (BrilaTro.Helpers.Tools.MainWindow as Window)?.Content is NavigationRootPage;
+        => (global::BrilaTro.Helpers.Tools.MainWindow as Window)?.Content is NavigationRootPage;
 
     protected override async Task HandleInternalAsync(LaunchActivatedEventArgs args)
     {
-        if ((BrilaTro.Helpers.Tools.MainWindow as Window)?.Content is NavigationRootPage root)
+        if ((global::BrilaTro.Helpers.Tools.MainWindow as Window)?.Content is NavigationRootPage root)
         {
             root.NavigateLaunchArgs(args?.UWPLaunchActivatedEventArgs);
         }

@@ -165,6 +165,7 @@ public sealed partial class NavigationRootView : NavigationRootViewX, INavigatio
             case "Register": Open<CommonViews.RegisterPage, BaseNavigationParameter>(tag, "Register", uri); break;
             case "Activate": Open<CommonViews.ActivatePage, BaseNavigationParameter>(tag, "Activate", uri); break;
             case "ForgotPassword": Open<CommonViews.ForgotPasswordPage, BaseNavigationParameter>(tag, "Forgot Password", uri); break;
+            case "ChangePassword": Open<CommonViews.ChangePasswordPage, BaseNavigationParameter>(tag, "Change Password", uri); break;
             case "Errors": Open<CommonViews.ErrorsPage, ErrorsNavigation>(tag, "Errors", uri); break;
             case "Logs": Open<CommonViews.LogsPage, LogsNavigation>(tag, "Logs", uri); break;
             case "About": Open<CommonViews.AboutPage, BaseNavigationParameter>(tag, "About", uri); break;

@@ -81,7 +81,7 @@ public partial class MainViewModel : BaseViewModel<BaseNavigationParameter>
         switch (uri.Host.ToLower(CultureInfo.InvariantCulture))
         {
             case "activate": ShowView("Activate", uri); LaunchUri = null; break;
-            case "reset": ShowView("ForgotPassword", uri); LaunchUri = null; break;
+            case "reset": ShowView("ChangePassword", uri); LaunchUri = null; break;
             case "projects": ShowView("Projects", uri); break;
             case "service": ShowView("Service", uri); break;
             case "verify": ShowView("Verification", uri); break;
