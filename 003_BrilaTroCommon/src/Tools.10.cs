@@ -1,4 +1,5 @@
 using BrilaTro.API;
+using BrilaTro.API.Messages;
 using ValueType = BrilaTro.API.ValueType;
 using System.Collections.ObjectModel;
 using static BrilaTro.Tools;

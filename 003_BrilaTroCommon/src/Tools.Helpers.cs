@@ -101,4 +101,9 @@ public static partial class Tools
     public static bool IsSoundFileByExt(string ext) => global::BrilaTro.Tools.IsSoundFileByExt(ext);
     public static bool IsVideoFileByExt(string ext) => global::BrilaTro.Tools.IsVideoFileByExt(ext);
     public static bool IsTextFileByExt(string ext) => global::BrilaTro.Tools.IsTextFileByExt(ext);
+
+    /// <summary>
+    /// The file extension (with its dot) of a content type, such as ".pdf" for application/pdf; null when unknown.
+    /// </summary>
+    public static string ContentTypeToExt(string contentType) => string.IsNullOrWhiteSpace(contentType) ? null : global::DorsaFen.ContentTypes.GetFileExtension(contentType);
 }

@@ -1,6 +1,7 @@
 namespace BrilaTro.Common.Converters;
 
 using BrilaTro.API;
+using Tools = BrilaTro.Common.Tools;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Data;
 

@@ -1,4 +1,5 @@
 using BrilaTro.API;
+using BrilaTro.API.Messages;
 using BrilaTro.Helpers;
 using DorsaFen;
 using Microsoft.UI.Xaml.Data;

@@ -19,7 +19,7 @@ public partial class BaseNavigationParameter : CoreNavigationParameter, IBaseNav
     {
         // Every constructor chains here, so each parameter starts with the full list of page
         // sizes.
-        PageSizes = BrilaTro.Tools.AllPageSizes.ToObservableCollection();
+        PageSizes = BrilaTro.Common.Tools.AllPageSizes.ToObservableCollection();
     }
 
     public BaseNavigationParameter(string userId) : this()

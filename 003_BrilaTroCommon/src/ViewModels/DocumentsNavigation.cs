@@ -3,6 +3,7 @@ using CommunityToolkit.Mvvm.ComponentModel;
 namespace BrilaTro.Common.ViewModels;
 
 using API;
+using Tools = BrilaTro.Common.Tools;
 using System;
 using System.Collections.Generic;
 public partial class DocumentsNavigation : BaseServiceNavigation

@@ -16,6 +16,7 @@ using System.ComponentModel;
 using static System.Net.WebRequestMethods;
 using BrilaTro.Common.Converters;
 using BrilaTro.API;
+using BrilaTro.API.Messages;
 using DorsaFen;
 using System.Security.Policy;
 using CommunityToolkit.Mvvm.Input;

@@ -4,6 +4,7 @@ using BrilaTro.Common.Controls;
 using BrilaTro.Core;
 using BrilaTro.Core.ViewModels;
 using BrilaTro.Core.Views;
+using CoreTools = BrilaTro.Core.Tools;
 using BrilaTro.Helpers;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls.Primitives;

@@ -40,7 +40,7 @@ public sealed partial class ReportsView : ReportsViewX
         // The "*" filter raises WebResourceRequested for every request; the handler below picks
         // out the report URI.
         webMain.CoreWebView2.AddWebResourceRequestedFilter("*", CoreWebView2WebResourceContext.All);
-        BrilaTro.Core.Tools.ValidateAndCopyCookies(VM.Context);
+        BrilaTro.Common.Tools.ValidateAndCopyCookies(VM.Context);
         webMain.CoreWebView2.WebResourceRequested += (s, e) =>
         {
             // Only an exact match on the report URI gets the token; subresources and redirects go
