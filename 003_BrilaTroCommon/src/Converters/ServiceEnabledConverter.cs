@@ -30,7 +30,7 @@ namespace BrilaTro.Common.Converters {
                 retval = BrilaTro.Tools.GetSetting<bool>(def, "Enabled", ValueType.Bool, true);
             }
 
-            if (parameter.IsInvertParameter())
+            if (DorsaFen.Utilities.IsInvertParameter(parameter))
                 retval = !retval;
 
             return retval;

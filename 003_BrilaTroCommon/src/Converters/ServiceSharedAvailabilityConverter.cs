@@ -22,7 +22,7 @@ namespace BrilaTro.Common.Converters {
             if (value is ParameterDefViewModel def) {
                 retval = def.Availability == Availability.Shared;
 
-                if (parameter.IsInvertParameter())
+                if (DorsaFen.Utilities.IsInvertParameter(parameter))
                     retval = !retval;
             }
 

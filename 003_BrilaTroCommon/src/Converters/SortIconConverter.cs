@@ -35,25 +35,25 @@ public class SortIconConverter : IValueConverter
     {
         // The cast throws when the value is null or is neither the enum nor its underlying int.
         var state = (SortIconState)value;
-        FontAwesomeIconSolid icon = FontAwesomeIconSolid.filter;
+        FontAwesomeIconSolid icon = FontAwesomeIconSolid.Filter;
         // Compared with ==, so column names are case-sensitive.
         var p = parameter as string;
         switch (state)
         {
             case SortIconState.None:
                 {
-                    icon = FontAwesomeIconSolid.filter;
+                    icon = FontAwesomeIconSolid.Filter;
                     break;
                 }
             case SortIconState.IdAscending:
                 {
                     if (p == "id")
                     {
-                        icon = FontAwesomeIconSolid.arrow_up_9_1;
+                        icon = FontAwesomeIconSolid.AlternateSortNumericUp;
                     }
                     else
                     {
-                        icon = FontAwesomeIconSolid.filter;
+                        icon = FontAwesomeIconSolid.Filter;
                     }
                     break;
                 }
@@ -61,11 +61,11 @@ public class SortIconConverter : IValueConverter
                 {
                     if (p == "id")
                     {
-                        icon = FontAwesomeIconSolid.arrow_up_1_9;
+                        icon = FontAwesomeIconSolid.SortNumericUp;
                     }
                     else
                     {
-                        icon = FontAwesomeIconSolid.filter;
+                        icon = FontAwesomeIconSolid.Filter;
                     }
                     break;
                 }
@@ -74,11 +74,11 @@ public class SortIconConverter : IValueConverter
                 {
                     if (p == "name")
                     {
-                        icon = FontAwesomeIconSolid.arrow_up_a_z;
+                        icon = FontAwesomeIconSolid.SortAlphabeticalUp;
                     }
                     else
                     {
-                        icon = FontAwesomeIconSolid.filter;
+                        icon = FontAwesomeIconSolid.Filter;
                     }
                     break;
                 }
@@ -86,11 +86,11 @@ public class SortIconConverter : IValueConverter
                 {
                     if (p == "name")
                     {
-                        icon = FontAwesomeIconSolid.arrow_up_z_a;
+                        icon = FontAwesomeIconSolid.AlternateSortAlphabeticalUp;
                     }
                     else
                     {
-                        icon = FontAwesomeIconSolid.filter;
+                        icon = FontAwesomeIconSolid.Filter;
                     }
                     break;
                 }
@@ -99,11 +99,11 @@ public class SortIconConverter : IValueConverter
                 {
                     if (p == "date")
                     {
-                        icon = FontAwesomeIconSolid.arrow_up_wide_short;
+                        icon = FontAwesomeIconSolid.SortAmountUp;
                     }
                     else
                     {
-                        icon = FontAwesomeIconSolid.filter;
+                        icon = FontAwesomeIconSolid.Filter;
                     }
                     break;
                 }
@@ -111,11 +111,11 @@ public class SortIconConverter : IValueConverter
                 {
                     if (p == "date")
                     {
-                        icon = FontAwesomeIconSolid.arrow_up_short_wide;
+                        icon = FontAwesomeIconSolid.AlternateSortAmountUp;
                     }
                     else
                     {
-                        icon = FontAwesomeIconSolid.filter;
+                        icon = FontAwesomeIconSolid.Filter;
                     }
                     break;
                 }
@@ -123,11 +123,11 @@ public class SortIconConverter : IValueConverter
                 {
                     if (p == "description")
                     {
-                        icon = FontAwesomeIconSolid.arrow_up_a_z;
+                        icon = FontAwesomeIconSolid.SortAlphabeticalUp;
                     }
                     else
                     {
-                        icon = FontAwesomeIconSolid.filter;
+                        icon = FontAwesomeIconSolid.Filter;
                     }
                     break;
                 }
@@ -135,11 +135,11 @@ public class SortIconConverter : IValueConverter
                 {
                     if (p == "description")
                     {
-                        icon = FontAwesomeIconSolid.arrow_up_z_a;
+                        icon = FontAwesomeIconSolid.AlternateSortAlphabeticalUp;
                     }
                     else
                     {
-                        icon = FontAwesomeIconSolid.filter;
+                        icon = FontAwesomeIconSolid.Filter;
                     }
                     break;
                 }
@@ -147,11 +147,11 @@ public class SortIconConverter : IValueConverter
                 {
                     if (p == "category")
                     {
-                        icon = FontAwesomeIconSolid.arrow_up_wide_short;
+                        icon = FontAwesomeIconSolid.SortAmountUp;
                     }
                     else
                     {
-                        icon = FontAwesomeIconSolid.filter;
+                        icon = FontAwesomeIconSolid.Filter;
                     }
                     break;
                 }
@@ -159,11 +159,11 @@ public class SortIconConverter : IValueConverter
                 {
                     if (p == "category")
                     {
-                        icon = FontAwesomeIconSolid.arrow_up_short_wide;
+                        icon = FontAwesomeIconSolid.AlternateSortAmountUp;
                     }
                     else
                     {
-                        icon = FontAwesomeIconSolid.filter;
+                        icon = FontAwesomeIconSolid.Filter;
                     }
                     break;
                 }
@@ -176,7 +176,7 @@ public class SortIconConverter : IValueConverter
                     }
                     else
                     {
-                        icon = FontAwesomeIconSolid.filter;
+                        icon = FontAwesomeIconSolid.Filter;
                     }
                     break;
                 }
@@ -188,7 +188,7 @@ public class SortIconConverter : IValueConverter
                     }
                     else
                     {
-                        icon = FontAwesomeIconSolid.filter;
+                        icon = FontAwesomeIconSolid.Filter;
                     }
                     break;
                 }

@@ -15,7 +15,7 @@ public class SortPDIconConverter : IValueConverter
 
     public object Convert(object value, Type targetType, object parameter, string language)
     {
-        var icon = FontAwesomeIconSolid.filter;
+        var icon = FontAwesomeIconSolid.Filter;
         if (value is not ParameterDefViewModel pd)
         {
             return icon;

@@ -22,7 +22,7 @@ namespace BrilaTro.Common.Converters
 			{
 				// The invert parameter flips the test, so the element tracks any state other than
 				// Unchanged.
-				if (parameter.IsInvertParameter())
+				if (DorsaFen.Utilities.IsInvertParameter(parameter))
 				{
 					return _Wizard.State != WizardState.Unchanged;
 				}
@@ -31,7 +31,7 @@ namespace BrilaTro.Common.Converters
 			}
 			else if (value is WizardState _WizardState)
 			{
-				if (parameter.IsInvertParameter())
+				if (DorsaFen.Utilities.IsInvertParameter(parameter))
 				{
 					return _WizardState != WizardState.Unchanged;
 				}
