@@ -142,7 +142,7 @@ public class LanguageProvider : CompletionItemProvider
             "UsageType.", () => (typeof(UsageType), GetEnums<UsageType>())
         },
         {
-            "ValueType.", () => (typeof(BrilaTro.DAL.ValueType), GetEnums<BrilaTro.DAL.ValueType>())
+            "ValueType.", () => (typeof(BrilaTro.API.ValueType), GetEnums<BrilaTro.API.ValueType>())
         },
         {
             "VerificationStatus.", () => (typeof(VerificationStatus), GetEnums<VerificationStatus>())

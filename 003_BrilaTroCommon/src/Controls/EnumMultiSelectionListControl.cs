@@ -30,7 +30,7 @@ namespace BrilaTro.Common.Controls
         internal bool _onPropertyChanging = false;
         public EnumMultiSelectionListControl()
         {
-            RequestedTheme = BrilaTro.UI.WinUI.Common.Tools.ActualTheme;
+            RequestedTheme = BrilaTro.Common.Tools.ActualTheme;
             listview = new ListView()
             {
                 Name = "lstOptions",

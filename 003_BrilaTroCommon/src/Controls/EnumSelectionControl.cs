@@ -28,7 +28,7 @@ namespace BrilaTro.Common.Controls
         public static readonly DependencyProperty CanClearProperty = DependencyProperty.Register("CanClear", typeof(bool), typeof(EnumSelectionControl<T>), new PropertyMetadata(false, OnCanClearPropertyChanged));
         public EnumSelectionControl()
         {
-            RequestedTheme = BrilaTro.UI.WinUI.Common.Tools.ActualTheme;
+            RequestedTheme = BrilaTro.Common.Tools.ActualTheme;
             ClearCommand = new RelayCommand(ClearSelection);
             Init();
         }

@@ -18,7 +18,7 @@ namespace BrilaTro.Common.Controls
     {
         public EnumTextBlock()
         {
-            RequestedTheme = BrilaTro.UI.WinUI.Common.Tools.ActualTheme;
+            RequestedTheme = BrilaTro.Common.Tools.ActualTheme;
             // Font values are copied once here. Later changes to this control's font properties
             // are not passed on to the label.
             label = new TextBlock

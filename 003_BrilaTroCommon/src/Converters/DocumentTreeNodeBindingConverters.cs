@@ -196,7 +196,7 @@ public class EditableStateColorConverter: IValueConverter
 		{
 			state = bindable.EditableValueState;
 		}
-		else if(value is DorsaFen.BindableBase bindableUX)
+		else if(value is BrilaTro.API.BindableBase bindableUX)
 		{
 			state = bindableUX.EditableValueState;
 		}
@@ -274,7 +274,7 @@ public class EditableStateConverter: IValueConverter
 		{
 			state = bindable.EditableValueState;
 		}
-		else if(value is DorsaFen.BindableBase bindableUX)
+		else if(value is BrilaTro.API.BindableBase bindableUX)
 		{
 			state = bindableUX.EditableValueState;
 		}
@@ -377,7 +377,7 @@ public class EditableStateVisibilityConverter: IValueConverter
 		{
 			state = bindable.EditableValueState;
 		}
-		else if(value is DorsaFen.BindableBase bindableUX)
+		else if(value is BrilaTro.API.BindableBase bindableUX)
 		{
 			state = bindableUX.EditableValueState;
 		}
@@ -543,7 +543,7 @@ public class EditableStateReadonlyConverter: IValueConverter
 		{
 			state = bindable.EditableValueState;
 		}
-		else if(value is DorsaFen.BindableBase bindableUX)
+		else if(value is BrilaTro.API.BindableBase bindableUX)
 		{
 			state = bindableUX.EditableValueState;
 		}

@@ -485,9 +485,7 @@ namespace BrilaTro.Common.ViewModels
         }
         protected virtual void OnCancelled(T item)
         {
-            // This tests DorsaFen.BindableBase, not the aliased BrilaTro.API type used elsewhere
-            // in this class.
-            if (item is DorsaFen.BindableBase rec)
+            if (item is BrilaTro.API.BindableBase rec)
             {
                 rec.CancelEdit();
             }
