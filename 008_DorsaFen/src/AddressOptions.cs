@@ -22,8 +22,8 @@ namespace DorsaFen
 
         public AddressField Field
         {
-            get { return field; }
-            set { SetProperty(ref field, value); }
+            get { return this.field; }
+            set { SetProperty(ref this.field, value); }
         }
 
         private AddressField extractfield;

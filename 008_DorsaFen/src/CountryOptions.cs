@@ -16,8 +16,8 @@ namespace DorsaFen
         private CountryField field;
         public CountryField Field 
         {
-            get => field;
-            set => SetProperty(ref field, value);
+            get => this.field;
+            set => SetProperty(ref this.field, value);
         }
         private CountryField extractfield;
         public CountryField ExtractField
