@@ -1,3 +1,4 @@
+using BrilaTro.API;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Data;
 using System.Threading.Tasks;

@@ -14,6 +14,8 @@ public partial class BaseNavigationParameter : CoreNavigationParameter, IBaseNav
     /// Starts empty, so reading the sort descriptions before any are assigned never yields null.
     /// </summary>
     private SortColumnDescriptions _sortColumnDescriptions = [];
+    private SortField _sortByField;
+    private string _searchFilter;
 
     public BaseNavigationParameter() : base()
     {
@@ -50,6 +52,8 @@ public partial class BaseNavigationParameter : CoreNavigationParameter, IBaseNav
         LaunchUri = basenav.LaunchUri;
         Title = basenav.Title;
     }
+    public SortField SortByField { get => _sortByField; set => SetProperty(ref _sortByField, value); }
+    public string SearchFilter { get => _searchFilter; set => SetProperty(ref _searchFilter, value); }
     public SortColumnDescriptions SortColumnDescriptions
     {
         get { return _sortColumnDescriptions; }

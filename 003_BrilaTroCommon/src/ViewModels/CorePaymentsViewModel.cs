@@ -131,12 +131,12 @@ public class PaymentsViewModel : BaseDataViewModel<PaymentViewModel, PaymentsNav
         HideBusy();
     }
 
-    public void PaymentComplete(BundlesViewModel bundle, ProjectViewModel project)
+    public void PaymentComplete(API.BundlesViewModel bundle, ProjectViewModel project)
     {
         Utilities.Await(PaymentCompleteAsync(bundle, project));
     }
 
-    public async Task PaymentCompleteAsync(BundlesViewModel bundle, ProjectViewModel project)
+    public async Task PaymentCompleteAsync(API.BundlesViewModel bundle, ProjectViewModel project)
     {
         //update the UI and refresh
         await RefreshAsync();

@@ -284,7 +284,7 @@ public partial class NotificationsViewModel:BaseDataViewModel<NotificationViewMo
                         ContentType = "text/plain",
                         Attachments = [new()
                         {
-                            Data = dataString.JSonSerializeBinary(),
+                            Data = DorsaFen.Utilities.JSonSerializeBinary(dataString),
                             ContentType = "application/json"
                         }]
                     };

@@ -1,4 +1,5 @@
 using BrilaTro.API;
+using DorsaFen;
 using BrilaTro.Core.Views;
 using BrilaTro.Helpers;
 using CommunityToolkit.Mvvm.ComponentModel;

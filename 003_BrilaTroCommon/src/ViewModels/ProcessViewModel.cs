@@ -201,7 +201,7 @@ namespace BrilaTro.Common.ViewModels
             // falls to the last branch, which ignores OnWorkerItem's result.
             if (wi.Start.HasValue && !wi.End.HasValue)
             {
-                SetProgress(wi.Progress, wi.Info, waitForUpdateAsync: true);
+                SetProgress(wi.Progress, wi.Info);
                 if (OnWorkerItem?.Invoke(wi) ?? true)
                 {
                     // A false result from OnWorkerItem keeps the uncapped value. Otherwise

@@ -12,7 +12,7 @@ using Windows.System;
 namespace BrilaTro.Common.ViewModels;
 
 [Bindable]
-public class PurchaseViewModel : BaseSelectedViewModel<BundlesViewModel, BaseNavigationParameter>
+public class PurchaseViewModel : BaseSelectedViewModel<API.BundlesViewModel, BaseNavigationParameter>
 {
     public PurchaseViewModel()
     {
@@ -46,7 +46,7 @@ public class PurchaseViewModel : BaseSelectedViewModel<BundlesViewModel, BaseNav
         get => _paymentHTML;
         set => SetProperty(ref _paymentHTML, value);
     }
-    public async Task LoadBundlesAsync(ProjectViewModel project, String userId, ServiceTypeViewModel servicetype, BundlesViewModel bundle)
+    public async Task LoadBundlesAsync(ProjectViewModel project, String userId, ServiceTypeViewModel servicetype, API.BundlesViewModel bundle)
     {
         SetBusy();
         Project = project;

@@ -2,6 +2,7 @@ using Microsoft.UI.Xaml.Data;
 using System.Collections.ObjectModel;
 using System.Linq;
 using BrilaTro.API;
+using DorsaFen;
 
 namespace BrilaTro.Common.ViewModels;
 
