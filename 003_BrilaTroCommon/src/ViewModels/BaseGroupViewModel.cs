@@ -164,7 +164,7 @@ namespace BrilaTro.Common.ViewModels
                 case SortField.Date:
                 case SortField.Title:
                 case SortField.Summary:
-                    Await(RefreshAsync(), AddError);
+                    DorsaFen.Utilities.Await(RefreshAsync(), AddError);
                     break;
             }
 
@@ -175,7 +175,7 @@ namespace BrilaTro.Common.ViewModels
                 var q = Data.AsQueryable();
                 foreach (var sortCol in sortcolumns)
                 {
-                    if (sortCol.SortDirection == SortDirection.Ascending)
+                    if (sortCol.SortDirection == Syncfusion.UI.Xaml.Data.SortDirection.Ascending)
                     {
                         q = q.OrderBy(rec => GetSortingPropertyValueByName(rec, sortCol.ColumnName));
                     }

@@ -2,6 +2,7 @@ using Syncfusion.UI.Xaml.Grids;
 using System.Collections.Specialized;
 using System.Xml.Serialization;
 using BrilaTro.API;
+using DorsaFen;
 using BrilaTro.Core;
 using BrilaTro.Core.ViewModels;
 using BrilaTro.Helpers.Common;
@@ -69,10 +70,10 @@ public partial class BaseNavigationParameter : CoreNavigationParameter, IBaseNav
             {
                 switch (sd.SortDirection)
                 {
-                    case SortDirection.Ascending:
+                    case Syncfusion.UI.Xaml.Data.SortDirection.Ascending:
                         SortByDirection = BrilaTro.API.SortDirection.Descending;
                         break;
-                    case SortDirection.Descending:
+                    case Syncfusion.UI.Xaml.Data.SortDirection.Descending:
                         SortByDirection = BrilaTro.API.SortDirection.Ascending;
                         break;
                     default: SortByDirection = BrilaTro.API.SortDirection.Descending; break;

@@ -1,4 +1,5 @@
 using BrilaTro.API;
+using DorsaFen;
 using BrilaTro.Helpers.Common;
 using System.Collections.ObjectModel;
 namespace BrilaTro.Common.ViewModels;

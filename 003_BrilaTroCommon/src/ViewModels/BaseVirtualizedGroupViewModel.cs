@@ -98,9 +98,9 @@ public class BaseVirtualizedGroupViewModel<TItem, TGroup, TBaseGroup, TNav> : Ba
 		if (base.NavigationParameter?.SortColumnDescriptions == null || base.NavigationParameter.SortColumnDescriptions.Count == 0) {
 			return;
 		}
-		List<SortColumnDescription> orderList = ToList(base.NavigationParameter.SortColumnDescriptions);
+		List<SortColumnDescription> orderList = Enumerable.ToList(base.NavigationParameter.SortColumnDescriptions);
 		SortColumnDescription? first = base.NavigationParameter.SortColumnDescriptions.FirstOrDefault();
-		SortField sortField = ConvertSortField(first);
+		SortField sortField = BrilaTro.Common.Tools.ConvertSortField(first);
 		// Only these first-column fields trigger a reload. Errors from the reload go to AddError
 		// instead of being thrown here.
 		switch (sortField) {
@@ -110,7 +110,7 @@ public class BaseVirtualizedGroupViewModel<TItem, TGroup, TBaseGroup, TNav> : Ba
 			case SortField.Description:
 			case SortField.DateCreated:
 			case SortField.LastCDate:
-				Await(RefreshAsync(true), AddError);
+				DorsaFen.Utilities.Await(RefreshAsync(true), AddError);
 				break;
 		}
 		// A single sort column needs nothing more. With more than one, the loaded groups are
@@ -120,13 +120,13 @@ public class BaseVirtualizedGroupViewModel<TItem, TGroup, TBaseGroup, TNav> : Ba
 		}
 		IQueryable<TBaseGroup> orderedQuerable = Data.AsQueryable();
 		foreach (SortColumnDescription sortCol in orderList) {
-			if (sortCol.SortDirection == SortDirection.Ascending) {
+			if (sortCol.SortDirection == Syncfusion.UI.Xaml.Data.SortDirection.Ascending) {
 				orderedQuerable = orderedQuerable.OrderBy((TBaseGroup rec) => GetSortingPropertyValueByName(rec, sortCol.ColumnName));
 			} else {
 				orderedQuerable = orderedQuerable.OrderByDescending((TBaseGroup rec) => GetSortingPropertyValueByName(rec, sortCol.ColumnName));
 			}
 		}
-		Data = ToObservableCollection(orderedQuerable);
+		Data = DorsaFen.Utilities.ToObservableCollection(orderedQuerable);
 	}
 
 	public virtual object? GetSortingPropertyValueByName(TBaseGroup? source, string name) {
@@ -251,7 +251,7 @@ public class BaseVirtualizedGroupViewModel<TItem, TGroup, TBaseGroup, TNav> : Ba
 	}
 
 	public List<TItem>? GetEditorChanges() {
-		return GetEditorChanges<TItem>(ToList(Data));
+		return GetEditorChanges<TItem>(Enumerable.ToList(Data));
 	}
 
 	public List<TItem>? GetEditorChanges<TData>(List<TBaseGroup> data) {
@@ -331,7 +331,7 @@ public class BaseVirtualizedGroupViewModel<TItem, TGroup, TBaseGroup, TNav> : Ba
 			return;
 		}
 		try {
-			ToList(data).ForEach(delegate(TBaseGroup r) {
+			Enumerable.ToList(data).ForEach(delegate(TBaseGroup r) {
 				HookValidationEvents(r, validation, editorchange, uxchanges, elementchanges);
 			});
 		} catch {
@@ -346,7 +346,7 @@ public class BaseVirtualizedGroupViewModel<TItem, TGroup, TBaseGroup, TNav> : Ba
 			return;
 		}
 		try {
-			ToList(data).ForEach(delegate(TBaseGroup r) {
+			Enumerable.ToList(data).ForEach(delegate(TBaseGroup r) {
 				UnHookValidationEvents(r, validation, editorchange, uxchanges, elementchanges);
 				r.Items.ToList().ForEach(delegate(TItem i) {
 					i.Dispose();
@@ -481,7 +481,7 @@ public class BaseVirtualizedGroupViewModel<TItem, TGroup, TBaseGroup, TNav> : Ba
 
 	public virtual async Task ExportDataToExcel() {
 		Debug("Export Data to Excel");
-		await ExportToExcelAsync<TBaseGroup>(Data, "Export", true);
+		await BrilaTro.Common.Tools.ExportToExcelAsync<TBaseGroup>(Data, "Export", true);
 	}
 
 	public override bool CanCommandAction(in string p) {
@@ -543,7 +543,7 @@ public class BaseVirtualizedGroupViewModel<TItem, TGroup, TBaseGroup, TNav> : Ba
 		DisposeComponentModelComposition(Data, IsValidationEnabled(), AreEditorChangesEnabled(), AreUXChangesEnabled(), AreElementChangesEnabled(), BindChildren());
 		foreach (var dt in Data) {
 
-			await DisposeBindableBaseAsync(dt.Items);
+			await BrilaTro.Common.Tools.DisposeBindableBaseAsync(dt.Items);
 		}
 		Data?.Clear();
 		Data = null;

@@ -194,7 +194,7 @@ public class BundlesViewModel : BaseDataViewModel<API.BundlesViewModel, BundlesN
 
     private async Task SelectedBundleChangedAsync()
     {
-        (_, ProjectViewModel? selectedProject) = await Tools.PickProjectAsync(Context.Projects, $"Please select a project to allocate {SelectedItem!.Name} to");
+        (_, API.ProjectViewModel? selectedProject) = await Tools.PickProjectAsync(Context.Projects, $"Please select a project to allocate {SelectedItem!.Name} to");
 
         // If no project is picked, the flow stops and nothing navigates.
         if (selectedProject != null)

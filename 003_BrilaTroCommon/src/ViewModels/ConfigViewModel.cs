@@ -82,7 +82,7 @@ public partial class ConfigViewModel : BaseViewModel<BaseNavigationParameter>
 
             if (!string.IsNullOrEmpty(endPoint))
             {
-                if (endPoint.IsValidUri())
+                if (DorsaFen.Utilities.IsValidUri(endPoint))
                 {
                     var normalizedEndPoint = new Uri(endPoint).ToString();
                     Tools.Endpoints.Add(normalizedEndPoint);

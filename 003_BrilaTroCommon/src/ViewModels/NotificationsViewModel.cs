@@ -249,7 +249,7 @@ public partial class NotificationsViewModel:BaseDataViewModel<NotificationViewMo
                             if(popup.Child is ContentDialog { } content) 
                             {
                                 content.Hide();
-                                msg = await ShowMessageDialogAsync("Support Feedback Message", addComments,
+                                msg = await BrilaTro.Common.Tools.GetMessageDialogAsync("Support Feedback Message", addComments,
                                     "Your Email Address", "",
                                     "Subject", subject,
                                     "Message", bodyInit);
@@ -261,7 +261,7 @@ public partial class NotificationsViewModel:BaseDataViewModel<NotificationViewMo
                     }
                     else
                     {
-                        msg = await ShowMessageDialogAsync("Support Feedback Message", addComments,
+                        msg = await BrilaTro.Common.Tools.GetMessageDialogAsync("Support Feedback Message", addComments,
                             "Your Email Address", "",
                             "Subject", subject,
                              "Message", bodyInit);

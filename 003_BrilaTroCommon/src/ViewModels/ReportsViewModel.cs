@@ -64,7 +64,7 @@ namespace BrilaTro.Common.ViewModels
         {
             switch (args.PropertyName)
             {
-                case nameof(SelectedReport):
+                case "SelectedReport":
                     break;
 
                 case nameof(SelectedItem):

@@ -199,7 +199,7 @@ public class SearchUsersViewModel : BaseDataViewModel<GroupRoleUserViewModel, Se
         // list.
         if (!NavigationParameter.UseGroupRoles && !NavigationParameter.UseLocalGroupRoles) {
 
-            var response = await Context.AccountClient.FindAsync(usersearch, cancellationToken: token);
+            var response = await Context.AccountClient.FindAsync(usersearch, null, cancellationToken: token);
             foundUsers = response.Result;
 
         }
