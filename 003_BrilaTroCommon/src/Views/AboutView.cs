@@ -32,6 +32,7 @@ namespace BrilaTro.Common.Views
         public AboutView() : base()
         {
             Initialize(InitializeComponent);
+            Loaded += OnLoaded;
         }
 
         public override async Task DoNavigateToAsync(IGenericPage p, NavigationEventArgs e, BaseNavigationParameter n)
@@ -39,9 +40,8 @@ namespace BrilaTro.Common.Views
             await LoadAboutPageAsync();
         }
 
-        protected override void OnLoaded(object sender, RoutedEventArgs e)
+        private void OnLoaded(object sender, RoutedEventArgs e)
         {
-            base.OnLoaded(sender, e);
             vwWeb.NavigationStarting += WebView2_NavigationStarting;
         }
 
