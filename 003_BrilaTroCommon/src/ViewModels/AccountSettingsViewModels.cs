@@ -231,7 +231,7 @@ namespace BrilaTro.Common.ViewModels
 
         private void ShowForgotPasswordPage()
         {
-            PushTab<ForgotPasswordPage, BaseNavigationParameter>();
+            PushTab<ForgotPasswordPage, BaseNavigationParameter>(new BaseNavigationParameter());
             Pop();
         }
     }
@@ -414,7 +414,7 @@ namespace BrilaTro.Common.ViewModels
 
         private void ShowPasswordResetPage()
         {
-            PushTab<ChangePasswordPage, BaseNavigationParameter>();
+            PushTab<ChangePasswordPage, BaseNavigationParameter>(new BaseNavigationParameter());
             Pop();
         }
     }
