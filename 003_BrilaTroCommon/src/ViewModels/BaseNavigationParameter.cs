@@ -2,6 +2,7 @@ using Syncfusion.UI.Xaml.Grids;
 using System.Collections.Specialized;
 using System.Xml.Serialization;
 using BrilaTro.API;
+using DorsaFen;
 using BrilaTro.Core;
 using BrilaTro.Core.ViewModels;
 using BrilaTro.Helpers.Common;
@@ -14,6 +15,8 @@ public partial class BaseNavigationParameter : CoreNavigationParameter, IBaseNav
     /// Starts empty, so reading the sort descriptions before any are assigned never yields null.
     /// </summary>
     private SortColumnDescriptions _sortColumnDescriptions = [];
+    private SortField _sortByField;
+    private string _searchFilter;
 
     public BaseNavigationParameter() : base()
     {
@@ -50,6 +53,8 @@ public partial class BaseNavigationParameter : CoreNavigationParameter, IBaseNav
         LaunchUri = basenav.LaunchUri;
         Title = basenav.Title;
     }
+    public SortField SortByField { get => _sortByField; set => SetProperty(ref _sortByField, value); }
+    public string SearchFilter { get => _searchFilter; set => SetProperty(ref _searchFilter, value); }
     public SortColumnDescriptions SortColumnDescriptions
     {
         get { return _sortColumnDescriptions; }
@@ -65,10 +70,10 @@ public partial class BaseNavigationParameter : CoreNavigationParameter, IBaseNav
             {
                 switch (sd.SortDirection)
                 {
-                    case SortDirection.Ascending:
+                    case Syncfusion.UI.Xaml.Data.SortDirection.Ascending:
                         SortByDirection = BrilaTro.API.SortDirection.Descending;
                         break;
-                    case SortDirection.Descending:
+                    case Syncfusion.UI.Xaml.Data.SortDirection.Descending:
                         SortByDirection = BrilaTro.API.SortDirection.Ascending;
                         break;
                     default: SortByDirection = BrilaTro.API.SortDirection.Descending; break;
