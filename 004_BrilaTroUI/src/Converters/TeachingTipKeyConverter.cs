@@ -3,6 +3,7 @@ using BrilaTro.UI.ViewModels;
 using BrilaTro.UI.Views;
 using Microsoft.UI.Xaml.Data;
 using System;
+using ProjectViewModel = BrilaTro.UI.ViewModels.ProjectViewModel;
 
 namespace BrilaTro.UI.Converters
 {
