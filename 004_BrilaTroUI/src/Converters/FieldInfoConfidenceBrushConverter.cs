@@ -40,7 +40,7 @@ namespace BrilaTro.UI.Converters
                 // field.
                 if (rec.UX.IsFocused && !nofocus)
                 {
-                    color = Colors.Cyan.MakeTransparent(192);
+                    color = BrilaTro.Helpers.Tools.MakeTransparent(Colors.Cyan, 192);
                     return new SolidColorBrush(color);
                 }
 
@@ -51,12 +51,12 @@ namespace BrilaTro.UI.Converters
                 if (rec.HasFlag(VerificationStatus.ParameterNotPresent) || (availability != null && availability != Availability.ResultFirst))
                 {
                     // Gray
-                    color = Colors.Gray.MakeTransparent(192);
+                    color = BrilaTro.Helpers.Tools.MakeTransparent(Colors.Gray, 192);
                 }
                 else if (rec.IsTrained)
                 {
                     // magenta
-                    color = Colors.Magenta.MakeTransparent(192);
+                    color = BrilaTro.Helpers.Tools.MakeTransparent(Colors.Magenta, 192);
                 }
                 else
                 {
@@ -74,9 +74,9 @@ namespace BrilaTro.UI.Converters
                 if (parameter is float threshold)
                 {
                     if (isattachment)
-                        return new SolidColorBrush(Colors.Cyan.MakeTransparent(192));
+                        return new SolidColorBrush(BrilaTro.Helpers.Tools.MakeTransparent(Colors.Cyan, 192));
                     else
-                        return new SolidColorBrush(Helpers.Tools.GetConfidenceColor(threshold, true).MakeTransparent(192));
+                        return new SolidColorBrush(BrilaTro.Helpers.Tools.MakeTransparent(BrilaTro.Helpers.Tools.GetConfidenceColor(threshold, true), 192));
                 }
             }
             return new SolidColorBrush(Colors.Gray);
