@@ -1,5 +1,3 @@
-// Held out by #if until 005's BrilaTroAssistant.Core.cs and Tools.cs compile (they wait on 007's Tools.cs); they pass with them in.
-#if ASSISTANT_CORE_IN_BUILD
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using BrilaTro.Assistant;
@@ -193,4 +191,3 @@ public class BrilaTroAssistantTests
         Assert.Contains(nameof(PromptDataPackage.User), changed);
     }
 }
-#endif
