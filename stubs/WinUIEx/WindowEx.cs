@@ -23,4 +23,8 @@ public static class WindowExtensions
         if (window.AppWindow.Presenter is OverlappedPresenter presenter)
             presenter.Maximize();
     }
+
+    /// <summary>Moves and sizes the window (screen pixels) through its AppWindow.</summary>
+    public static void MoveAndResize(this Window window, int x, int y, int width, int height)
+        => window.AppWindow.MoveAndResize(new Windows.Graphics.RectInt32(x, y, width, height));
 }
