@@ -87,7 +87,7 @@ public class EnumMultiSelectionControl<T> : ContentControl where T : Enum
         if (d is not EnumMultiSelectionControl<T> ctrl) return;
         if (e.NewValue is T vals)
         {
-            List<T> valuesCheck = vals.EnumsFlagsToList();
+            List<T> valuesCheck = BrilaTro.Helpers.Tools.EnumsFlagsToList(vals);
             // Values is reassigned only when the two sets differ, ignoring order. Setting Values
             // with IsCombinedFlag on writes CombinedValues again, so this check is what stops the
             // two callbacks from calling each other forever.

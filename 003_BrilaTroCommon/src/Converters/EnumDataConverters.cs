@@ -168,7 +168,7 @@ public class EnumDataBrushContrastConverter: EnumDataColorConverter
 		// Transparent or missing colours fall back to the ThemeColor resource.
 		if(color is Color col && col != Colors.Transparent)
 		{
-			return new SolidColorBrush(col.ContrastColor());
+			return new SolidColorBrush(BrilaTro.Helpers.Tools.ContrastColor(col));
 		}
 		
 		return Application.Current.Resources["ThemeColor"] as SolidColorBrush;
