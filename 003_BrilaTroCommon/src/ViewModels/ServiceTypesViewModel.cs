@@ -26,7 +26,7 @@ namespace BrilaTro.Common.ViewModels
     [Microsoft.UI.Xaml.Data.Bindable]
     public class ServiceTypesViewModel : BaseDataViewModel<ServiceTypeViewModel, ServiceTypesNavigation>
     {
-        private ProjectViewModel _project;
+        private API.ProjectViewModel _project;
         private ParameterDefViewModel _dependent;
         private string _engineFilter;
         private ParameterDefViewModel _selectedPD;
@@ -41,7 +41,7 @@ namespace BrilaTro.Common.ViewModels
             ServiceChargesCommand = new RelayCommand<ServiceTypeViewModel>(ViewServiceCharges);
         }
 
-        public ProjectViewModel Project { get => _project; set => SetProperty(ref _project, value); }
+        public API.ProjectViewModel Project { get => _project; set => SetProperty(ref _project, value); }
         public string Info { get => _info; set => SetProperty(ref _info, value); }
         public ObservableCollection<ServiceTypesGroup> GroupedData { get => _groupedData; set => SetProperty(ref _groupedData, value); }
         public ParameterDefViewModel Dependent { get => _dependent; set => SetProperty(ref _dependent, value); }
@@ -72,7 +72,7 @@ namespace BrilaTro.Common.ViewModels
             // Reuses the filter and dependent stored by the last LoadServicesAsync call.
             await LoadServicesAsync(Project, EngineFilter, Dependent);
         }
-        public async Task LoadServicesAsync(ProjectViewModel project, string enginefilter, ParameterDefViewModel dependentservice = null, string info = null)
+        public async Task LoadServicesAsync(API.ProjectViewModel project, string enginefilter, ParameterDefViewModel dependentservice = null, string info = null)
         {
             this.SetBusy();
             // A null info keeps the current prompt rather than clearing it.
@@ -86,7 +86,7 @@ namespace BrilaTro.Common.ViewModels
             this.HideBusy();
         }
 
-        public void LoadServices(ProjectViewModel project, ObservableCollection<ServiceTypeViewModel> services)
+        public void LoadServices(API.ProjectViewModel project, ObservableCollection<ServiceTypeViewModel> services)
         {
             Project = project;
             Data = new ObservableCollection<ServiceTypeViewModel>(services);

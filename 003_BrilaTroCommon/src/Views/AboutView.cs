@@ -84,13 +84,13 @@ namespace BrilaTro.Common.Views
         public void NavigateTo(string uri)
         {
             // Only writes a trace notification. Nothing is navigated here.
-            Debug($"Navigate to {uri}", Notification, Navigated, Trace);
+            Debug($"Navigate to {uri}", NotificationArea.Notification, level: NotificationLevel.Trace);
         }
 
         public void NavigateToString(string text)
         {
             // Logs the length, not the content. Null text logs an empty length.
-            Debug($"Navigate to Text {text?.Length}", Notification, Navigated, Trace);
+            Debug($"Navigate to Text {text?.Length}", NotificationArea.Notification, level: NotificationLevel.Trace);
         }
         public override async ValueTask DisposeAsync(bool forceGC = false)
         {

@@ -157,14 +157,14 @@ namespace BrilaTro.Common.Views
                 // returns null instead of throwing, so null means the dialog was never shown.
                 if (Helpers.Tools.HasOpenDialog())
                 {
-                    AddError(ErrorLevel.Critical, "Attempted to open a ContentDialog while another ContentDialog is already open.");
+                    AddError(ErrorLevel.Error, "Attempted to open a ContentDialog while another ContentDialog is already open.");
                     return null;
                 }
                 return await base.ShowAsync();
             }
             catch (Exception ex)
             {
-                AddError(ErrorLevel.Critical, ex.Message, ex);
+                AddError(ErrorLevel.Error, ex.Message, ex);
             }
             return null;
         }

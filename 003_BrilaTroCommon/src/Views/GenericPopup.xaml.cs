@@ -888,13 +888,13 @@ public partial class GenericPopup : BaseControl
     {
         if (CanManipulate && !FullSizeDesired)
         {
-            brdLeft.SetCursor(InputSystemCursorShape.SizeWestEast);
-            brdTop.SetCursor(InputSystemCursorShape.SizeNorthSouth);
-            brdRight.SetCursor(InputSystemCursorShape.SizeWestEast);
-            brdBottom.SetCursor(InputSystemCursorShape.SizeNorthSouth);
-            grdTitle.SetCursor(InputSystemCursorShape.SizeAll);
-            btnMaximise.SetCursor(InputSystemCursorShape.Arrow);
-            btnRestore.SetCursor(InputSystemCursorShape.Arrow);
+            BrilaTro.Helpers.Tools.SetCursor(brdLeft, InputSystemCursorShape.SizeWestEast);
+            BrilaTro.Helpers.Tools.SetCursor(brdTop, InputSystemCursorShape.SizeNorthSouth);
+            BrilaTro.Helpers.Tools.SetCursor(brdRight, InputSystemCursorShape.SizeWestEast);
+            BrilaTro.Helpers.Tools.SetCursor(brdBottom, InputSystemCursorShape.SizeNorthSouth);
+            BrilaTro.Helpers.Tools.SetCursor(grdTitle, InputSystemCursorShape.SizeAll);
+            BrilaTro.Helpers.Tools.SetCursor(btnMaximise, InputSystemCursorShape.Arrow);
+            BrilaTro.Helpers.Tools.SetCursor(btnRestore, InputSystemCursorShape.Arrow);
         }
     }
 
@@ -922,7 +922,7 @@ public partial class GenericPopup : BaseControl
             // Leaving Popup and Rectangle sources unhandled lets those manipulations pass on.
             switch (e.OriginalSource)
             {
-                case Popup:
+                case Microsoft.UI.Xaml.Controls.Primitives.Popup:
                 case Microsoft.UI.Xaml.Shapes.Rectangle:
                     e.Handled = false;
 

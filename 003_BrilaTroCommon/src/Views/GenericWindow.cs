@@ -91,7 +91,7 @@ public class GenericWindow<TVW,TVM,TNav> : GenericWindow, ITelemetryProvider, IA
         {
             AppWindow.Title = this.Title;
 
-            var tb = new TitleBar { 
+            var tb = new BrilaTro.Common.Controls.TitleBar { 
                 Config = Tools.MainViewModel.Context.Config,
             };            
 

@@ -46,7 +46,7 @@ public sealed partial class MessageView : MessageViewX
             // Guarantees a ':' so StrBefore has a delimiter to cut at.
             if (!VM.Subject.Contains(":"))
                 VM.Subject += ":";
-            VM.Subject = VM.Subject.StrBefore(":") + " " + VM.SenderAddress;
+            VM.Subject = DorsaFen.Utilities.StrBefore(VM.Subject, ":") + " " + VM.SenderAddress;
         }
     }
 

@@ -10,7 +10,7 @@ namespace BrilaTro.Common.Views
 			Initialize(new System.Action(InitializeComponent));
 			Icon = new FontIconSource()
 			{
-				Glyph = BrilaTro.Helpers.Tools.Glyph(0xE8C7)
+				Glyph = BrilaTro.Common.Tools.Glyph(0xE8C7)
 			};
 		}
 	}

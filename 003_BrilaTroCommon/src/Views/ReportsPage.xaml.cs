@@ -23,6 +23,6 @@ public sealed partial class ReportsPage : ReportsPageX
     {
         Initialize(InitializeComponent);
 
-        Icon = new FontIconSource() { Glyph = BrilaTro.Helpers.Tools.Glyph(0xE9F9) };
+        Icon = new FontIconSource() { Glyph = BrilaTro.Common.Tools.Glyph(0xE9F9) };
     }
 }
