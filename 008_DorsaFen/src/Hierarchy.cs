@@ -174,4 +174,107 @@ public class Hierarchy<T, R> : List<T>, IHierarchy<T, R>, INotifyPropertyChanged
             if (!depth) item.Recurse(action, ctx, depth, indent + 1);
         }
     }
+    /// <summary>
+    /// Rows are the descendants in Recurse order (node before its children), counted from 0.
+    /// The new item goes before the node at row: as its child when indent is deeper than that
+    /// node's indent, else as its sibling. Without a row it goes into this node's own list.
+    /// index, when given, is the position in the chosen list. Returns the item's row.
+    /// </summary>
+    public virtual int InsertItem(T item, int? row, int? indent, int? index)
+    {
+        var rows = Rows();
+        Hierarchy<T, R> target = this;
+        var pos = Count;
+        if (row is >= 0 && row < rows.Count)
+        {
+            var (at, atIndent) = rows[row.Value];
+            if (indent > atIndent) { target = at; pos = 0; }
+            else { target = (Hierarchy<T, R>)at.Parent ?? this; pos = target.IndexOf(at); if (pos < 0) pos = target.Count; }
+        }
+        if (index is >= 0) pos = Math.Min(index.Value, target.Count);
+        target.Attach(item, pos);
+        return Rows().FindIndex(r => ReferenceEquals(r.Node, item));
+    }
+
+    public virtual IEnumerable<T> InsertItems(T[] items, int? row, int? indent, int? index)
+    {
+        // Each item lands after the one before it.
+        foreach (var item in items)
+        {
+            var at = InsertItem(item, row, indent, index);
+            if (row != null) row = at + 1;
+            if (index != null) index++;
+        }
+        return items;
+    }
+
+    /// <summary>
+    /// Puts item in place of the node at row and returns that row; without a node there it is
+    /// inserted as InsertItem does.
+    /// </summary>
+    public virtual int ReplaceItem(T item, int? row, int? indent, int? index)
+    {
+        var rows = Rows();
+        if (row is >= 0 && row < rows.Count)
+        {
+            var old = rows[row.Value].Node;
+            var list = (Hierarchy<T, R>)old.Parent ?? this;
+            var pos = list.IndexOf(old);
+            if (pos >= 0)
+            {
+                list.RemoveAt(pos);
+                list.Attach(item, pos);
+                return row.Value;
+            }
+        }
+        return InsertItem(item, row, indent, index);
+    }
+
+    /// <summary>
+    /// Removes every descendant matching predicate (tested as in All). count is how many went;
+    /// row and indent give where the first of them stood, null when none matched.
+    /// </summary>
+    public virtual void RemoveItems(Func<T, int, int, bool> predicate, out int count, out int? row, out int? indent)
+    {
+        var rows = Rows();
+        var matches = All(predicate) ?? new List<T>();
+        count = 0;
+        row = null;
+        indent = null;
+        for (var i = 0; i < rows.Count; i++)
+        {
+            if (!matches.Contains(rows[i].Node)) continue;
+            row ??= i;
+            indent ??= rows[i].Indent;
+        }
+        foreach (var node in matches)
+        {
+            var list = (Hierarchy<T, R>)node.Parent ?? this;
+            if (!list.Remove(node) && !Remove(node)) continue;
+            count++;
+            list.Renumber();
+        }
+        Renumber();
+    }
+
+    private List<(T Node, int Indent)> Rows()
+    {
+        var rows = new List<(T Node, int Indent)>();
+        Recurse((n, i, d) => rows.Add((n, d)));
+        return rows;
+    }
+
+    private void Attach(T item, int pos)
+    {
+        Insert(pos, item);
+        ((Hierarchy<T, R>)item).Parent = this as T;
+        item.Depth = Depth + 1;
+        Renumber();
+    }
+
+    private void Renumber()
+    {
+        // Index stays one-based, as the constructor gives it.
+        for (var i = 0; i < Count; i++) this[i].Index = i + 1;
+    }
 }

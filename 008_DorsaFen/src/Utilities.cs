@@ -339,7 +339,7 @@ public static class Utilities
         }
 
 
-        public static bool IsValidUri(string URL)
+        public static bool IsValidUri(this string URL)
         {
             return urlregex.IsMatch(URL);
         }
@@ -369,7 +369,7 @@ public static class Utilities
         }
 
 
-        public static bool IsInvertParameter(object parameter)
+        public static bool IsInvertParameter(this object parameter)
         {
             if (parameter is string araram)
             {
@@ -430,7 +430,7 @@ public static class Utilities
             };
         }
 
-        public static byte[] JSonSerializeBinary(object o, System.Text.Json.JsonSerializerOptions opt = null)
+        public static byte[] JSonSerializeBinary(this object o, System.Text.Json.JsonSerializerOptions opt = null)
         {
             var jsonstring = System.Text.Json.JsonSerializer.Serialize(o, opt);
             return System.Text.Encoding.UTF8.GetBytes(jsonstring);
@@ -1157,7 +1157,7 @@ public static class Utilities
         }
 
 
-        public static string CleanupText(string text)
+        public static string CleanupText(this string text)
         {
             try
             {
@@ -1195,7 +1195,7 @@ public static class Utilities
             return str.Substring(pos + strtofind.Length);
         }
 
-        public static string StrAfterLast(string str, string strtofind)
+        public static string StrAfterLast(this string str, string strtofind)
         {
             if (string.IsNullOrEmpty(str)) return null;
             if (strtofind == null) return null;
@@ -1204,7 +1204,7 @@ public static class Utilities
             return s[s.Length - 1];
         }
 
-        public static string StrBefore(string str, string strtofind)
+        public static string StrBefore(this string str, string strtofind)
         {
             if (string.IsNullOrEmpty(str)) return null;
             if (string.IsNullOrEmpty(strtofind)) return null;
@@ -1548,7 +1548,7 @@ public static class Utilities
         {
             return MakeFieldName(Name, Separator, true);
         }
-        public static string MakeFieldName(string Name, string Separator = "_", bool fAllowDot = false)
+        public static string MakeFieldName(this string Name, string Separator = "_", bool fAllowDot = false)
         {
             System.Text.StringBuilder sb = new System.Text.StringBuilder();
             if (string.IsNullOrEmpty(Name)) return sb.ToString();
