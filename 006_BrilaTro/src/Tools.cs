@@ -1337,7 +1337,7 @@ public static partial class Tools
     /// Returns true when any matching setting's converted DefaultValue equals value. Values that
     /// fail to convert are ignored, so a setting that cannot be read never counts as equal.
     /// </summary>
-    public static bool IsSetting<T>(ParameterDefViewModel item, string name, ValueType vt, T value)
+    public static bool IsSetting<T>(this ParameterDefViewModel item, string name, ValueType vt, T value)
     {
         var children = GetSettings(item, name, vt);
         foreach (var child in children)

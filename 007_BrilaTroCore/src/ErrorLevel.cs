@@ -10,5 +10,6 @@ public enum ErrorLevel
     Info,
     Debug,
     Trace,
-    Exception
+    Exception,
+    NoError
 }

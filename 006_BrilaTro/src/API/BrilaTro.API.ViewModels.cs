@@ -2133,7 +2133,7 @@ namespace BrilaTro.API
         private string _comment;
         private string _result;
         private string _body;
-        private string _data;
+        private ObservableCollection<DocumentDataViewModel> _data;
         private string _className;
         private string _storageType;
         private string _assetLocation;
@@ -2267,7 +2267,7 @@ namespace BrilaTro.API
             set => SetProperty(ref this._body, value);
         }
         [JsonPropertyName("Data")]
-        public string Data
+        public ObservableCollection<DocumentDataViewModel> Data
         {
             get => this._data;
             set => SetProperty(ref this._data, value);
@@ -2962,24 +2962,53 @@ namespace BrilaTro.API
     [System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "14.4.0.0 (NJsonSchema v11.3.2.0 (Newtonsoft.Json v13.0.0.0))")]
     public partial class UserEditViewModel : BindableBase
     {
+        private string _id;
         private string _userName;
+        private string _fullName;
         private string _email;
+        private string _jobTitle;
+        private string _phoneNumber;
         private string _currentPassword;
         private string _newPassword;
         private string _confirmPassword;
         private string _captchaToken;
 
+        [JsonPropertyName("Id")]
+        public string Id
+        {
+            get => this._id;
+            set => SetProperty(ref this._id, value);
+        }
         [JsonPropertyName("UserName")]
         public string UserName
         {
             get => this._userName;
             set => SetProperty(ref this._userName, value);
         }
+        [JsonPropertyName("FullName")]
+        public string FullName
+        {
+            get => this._fullName;
+            set => SetProperty(ref this._fullName, value);
+        }
+        public string DisplayName => $"{FullName} <{UserName}>";
         [JsonPropertyName("Email")]
         public string Email
         {
             get => this._email;
             set => SetProperty(ref this._email, value);
+        }
+        [JsonPropertyName("JobTitle")]
+        public string JobTitle
+        {
+            get => this._jobTitle;
+            set => SetProperty(ref this._jobTitle, value);
+        }
+        [JsonPropertyName("PhoneNumber")]
+        public string PhoneNumber
+        {
+            get => this._phoneNumber;
+            set => SetProperty(ref this._phoneNumber, value);
         }
         [JsonPropertyName("CurrentPassword")]
         public string CurrentPassword

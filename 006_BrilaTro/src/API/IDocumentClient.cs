@@ -169,7 +169,7 @@ namespace BrilaTro.API
 
         /// <summary>findLatestChild</summary>
         /// <exception cref="ApiException">A server side error occurred.</exception>
-        System.Threading.Tasks.Task<PortalResponse<System.Collections.ObjectModel.ObservableCollection<DocumentViewModel>>> FindLatestChildAsync(string userId, System.Nullable<int> projectId, System.Nullable<int> stpdId, System.Nullable<UsageType> usage, System.Collections.Generic.List<DocumentStatus> statuses, string filename, string classname, System.Nullable<int> masterid);
+        System.Threading.Tasks.Task<PortalResponse<System.Collections.ObjectModel.ObservableCollection<DocumentViewModel>>> FindLatestChildAsync(string userId, System.Nullable<int> projectId, System.Nullable<int> stpdId, System.Nullable<UsageType> usage, System.Collections.Generic.List<DocumentStatus> statuses = default, string filename = default, string classname = default, System.Nullable<int> masterid = default);
 
         /// <summary>findLatestChild</summary>
         /// <exception cref="ApiException">A server side error occurred.</exception>
@@ -193,7 +193,7 @@ namespace BrilaTro.API
 
         /// <summary>Returns the number of extended document</summary>
         /// <exception cref="ApiException">A server side error occurred.</exception>
-        System.Threading.Tasks.Task<PortalResponse<int>> GetExtendedCountAsync(string userId, System.Nullable<int> projectId, System.Nullable<int> stpdId, System.Nullable<UsageType> usage, System.Collections.Generic.List<DocumentStatus> statuses, string classname, string filename, string filetype, System.Nullable<System.DateTime> start, System.Nullable<System.DateTime> end, System.Nullable<int> masterid, string comment, string result, string resultId, System.Nullable<int> resultIndex, string externalId, string docGuid, System.Nullable<int> id);
+        System.Threading.Tasks.Task<PortalResponse<int>> GetExtendedCountAsync(string userId, System.Nullable<int> projectId, System.Nullable<int> stpdId, System.Nullable<UsageType> usage, System.Collections.Generic.List<DocumentStatus> statuses = default, string classname = default, string filename = default, string filetype = default, System.Nullable<System.DateTime> start = default, System.Nullable<System.DateTime> end = default, System.Nullable<int> masterid = default, string comment = default, string result = default, string resultId = default, System.Nullable<int> resultIndex = default, string externalId = default, string docGuid = default, System.Nullable<int> id = default);
 
         /// <summary>Returns the number of extended document</summary>
         /// <exception cref="ApiException">A server side error occurred.</exception>

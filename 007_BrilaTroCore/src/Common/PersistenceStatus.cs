@@ -9,6 +9,8 @@ namespace BrilaTro.Core.Common
         Exists, 
         NotAdded, 
         ProjectFound, 
-        ProjectNotFound
+        ProjectNotFound,
+        WriteError,
+        ExistingProductionError
     }
 }

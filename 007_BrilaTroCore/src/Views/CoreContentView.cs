@@ -132,6 +132,7 @@ public class CoreContentView<TVM, TNav> : UserControl, ICoreContentView<TVM, TNa
         vm.OnCommandAction += OnVMOnCommandAction;
         vm.OnExportToExcelAsync += VM_OnExportToExcelAsync;
         vm.NavigationParameterChanged += OnNavigationParameterChangedAsync;
+        vm.FilterChanged += OnVMFilterChanged;
         HookNavigationParameter(vm.NavigationParameter);
     }
 
@@ -143,6 +144,7 @@ public class CoreContentView<TVM, TNav> : UserControl, ICoreContentView<TVM, TNa
         vm.OnCommandAction -= OnVMOnCommandAction;
         vm.OnExportToExcelAsync -= VM_OnExportToExcelAsync;
         vm.NavigationParameterChanged -= OnNavigationParameterChangedAsync;
+        vm.FilterChanged -= OnVMFilterChanged;
         HookNavigationParameter(null);
     }
 
@@ -188,6 +190,10 @@ public class CoreContentView<TVM, TNav> : UserControl, ICoreContentView<TVM, TNa
     public virtual async Task OnNavigationPropertyChangedAsync(object? sender, string? propertyName) => await Task.CompletedTask;
     public virtual async Task OnNavigationParameterChangedAsync(object? sender, TNav e) => await Task.CompletedTask;
     public virtual void OnVMOnCommandAction(object? sender, string? action) { }
+    /// <summary>
+    /// Runs when the view model raises FilterChanged; a view that acts on the filter sets Handled.
+    /// </summary>
+    public virtual void OnVMFilterChanged(object? sender, NavFilterEventArgs e) { }
     public virtual async Task VM_OnExportToExcelAsync(object? sender, EventArgs args) => await Task.CompletedTask;
     public virtual async Task OnVMRefreshAsync(object? sender, EventArgs? e) => await Task.CompletedTask;
     public virtual async Task OnVMRefreshedAsync(object? sender, EventArgs? e) => await Task.CompletedTask;
@@ -443,6 +449,15 @@ public class CoreContentView<TVM, TNav> : UserControl, ICoreContentView<TVM, TNa
         if (IsDisposed)
             return;
         IsDisposed = true;
+        await PrivateUnloaded(forceGC);
+    }
+
+    /// <summary>
+    /// The release work of DisposeAsync. A view that holds its own controls releases them in an
+    /// override, then calls the base.
+    /// </summary>
+    public virtual async ValueTask PrivateUnloaded(bool forceGC)
+    {
         try
         {
             UnregisterTheme();
