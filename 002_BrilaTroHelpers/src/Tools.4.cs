@@ -269,6 +269,34 @@ public static partial class Tools
         return null;
     }
 
+    /// <summary>
+    /// Hands the exception to the registered ExceptionHandler, as the file helpers above do.
+    /// </summary>
+    public static void HandleException(this Exception exception) => Ioc.Default.GetRequiredService<ExceptionHandler>().Handle(exception);
+
+    /// <summary>
+    /// A decoder for the image in the stream; for a PDF, of its first page rendered to an image.
+    /// </summary>
+    public static async Task<Windows.Graphics.Imaging.BitmapDecoder> GetBitmapDecoderWithPdfSupport(Windows.Storage.Streams.IRandomAccessStream strm)
+    {
+        if (strm == null) return null;
+        strm.Seek(0);
+        bool isPdf;
+        using (var head = strm.CloneStream().AsStreamForRead())
+            isPdf = BrilaTro.Tools.IsPdf(head);
+        if (isPdf)
+        {
+            var pdf = await Windows.Data.Pdf.PdfDocument.LoadFromStreamAsync(strm);
+            if (pdf.PageCount == 0) return null;
+            using var page = pdf.GetPage(0);
+            var rendered = new Windows.Storage.Streams.InMemoryRandomAccessStream();
+            await page.RenderToStreamAsync(rendered);
+            return await Windows.Graphics.Imaging.BitmapDecoder.CreateAsync(rendered);
+        }
+        strm.Seek(0);
+        return await Windows.Graphics.Imaging.BitmapDecoder.CreateAsync(strm);
+    }
+
     public static async Task<StorageFile> OpenFileFromOperatingSystem(string fileExtension)
     {
         try

@@ -589,7 +589,7 @@ public static partial class Tools {
         return AppWindow.GetFromWindowId(lId);
     }
 
-    public static (Windows.Foundation.Size MonitorSize, float aspect) GetActiveMonitorSize(Window window) {
+    public static (Windows.Foundation.Size MonitorSize, float aspect, float DPIChangeRatio) GetActiveMonitorSize(Window window) {
         var hWnd = WinRT.Interop.WindowNative.GetWindowHandle(window);
         var mon = new MONITORINFOEX {
             cbSize = (uint)Marshal.SizeOf(typeof(MONITORINFOEX))
@@ -618,6 +618,9 @@ public static partial class Tools {
 
         var monitorSize = new Windows.Foundation.Size(w, h);
 
-        return (MonitorSize: monitorSize, aspect: wa);
+        // The window's DPI over the 96 of 100% scaling: 144 DPI (150%) gives 1.5.
+        var dpiRatio = GetDpiForWindow(hWnd) / 96f;
+
+        return (MonitorSize: monitorSize, aspect: wa, DPIChangeRatio: dpiRatio);
     }
 }

@@ -161,6 +161,11 @@ public static partial class Tools
         return (string.IsNullOrEmpty(family) ? null : family, glyph);
     }
 
+    /// <summary>
+    /// The character of the icon-font code point written in hex ("E711" gives U+E711).
+    /// </summary>
+    public static string Glyph(string hex) => char.ConvertFromUtf32(int.Parse(hex, System.Globalization.NumberStyles.HexNumber));
+
     public static FontIcon GetFontIcon(this string icon, double? fontSize = null)
     {
         var (family, glyph) = GetGlyphFromFontFamilyIcon(icon);

@@ -38,6 +38,9 @@ public static partial class Tools
     [DllImport("user32.dll")]
     private static extern nint MonitorFromWindow(nint hwnd, uint dwFlags);
 
+    [DllImport("user32.dll")]
+    private static extern uint GetDpiForWindow(nint hwnd);
+
     [DllImport("user32", SetLastError = true, CharSet = CharSet.Auto)]
     internal static extern bool GetMonitorInfo(nint hmonitor, ref MONITORINFOEX info);
 

@@ -1868,6 +1868,20 @@ public static partial class Tools
         return IsPdfByExt(Path.GetExtension(filename));
     }
 
+    /// <summary>
+    /// True when the stream starts with the PDF signature "%PDF"; the stream's position is kept.
+    /// </summary>
+    public static bool IsPdf(this Stream stream)
+    {
+        if (stream == null || !stream.CanSeek) return false;
+        var pos = stream.Position;
+        stream.Position = 0;
+        var head = new byte[4];
+        var read = stream.Read(head, 0, head.Length);
+        stream.Position = pos;
+        return read == head.Length && Encoding.ASCII.GetString(head) == "%PDF";
+    }
+
     public static bool IsFaxFile(string filename)
     {
         return IsFaxByExt(Path.GetExtension(filename));

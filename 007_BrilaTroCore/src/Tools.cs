@@ -54,7 +54,7 @@ public static class Tools
     {
         AddError(new Error() { Code = Code, Level = Level, Message = Message, Details = Details });
     }
-    public static void AddError(System.Exception ex)
+    public static void AddError(this System.Exception ex)
     {
         // One exception can expand into several errors. A null list adds nothing.
         Error.GetErrors(ex)?.ForEach(AddError);

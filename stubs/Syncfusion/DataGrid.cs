@@ -188,6 +188,11 @@ namespace Syncfusion.UI.Xaml.DataGrid
         public IList<DataColumnBase> VisibleColumns { get; } = new List<DataColumnBase>();
         public FrameworkElement Element { get; set; }
     }
+    /// <summary>The data context a cell is given: the row's record, read by name as Record.</summary>
+    public class DataContextHelper
+    {
+        public object Record { get; set; }
+    }
     public class GridRowInfo
     {
         public GridRowInfo(int rowIndex, object rowData) { RowIndex = rowIndex; RowData = rowData; }
