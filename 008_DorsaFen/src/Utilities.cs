@@ -339,7 +339,7 @@ public static class Utilities
         }
 
 
-        public static bool IsValidUri(this string URL)
+        public static bool IsValidUri(string URL)
         {
             return urlregex.IsMatch(URL);
         }
@@ -369,7 +369,7 @@ public static class Utilities
         }
 
 
-        public static bool IsInvertParameter(this object parameter)
+        public static bool IsInvertParameter(object parameter)
         {
             if (parameter is string araram)
             {
@@ -1204,7 +1204,7 @@ public static class Utilities
             return s[s.Length - 1];
         }
 
-        public static string StrBefore(this string str, string strtofind)
+        public static string StrBefore(string str, string strtofind)
         {
             if (string.IsNullOrEmpty(str)) return null;
             if (string.IsNullOrEmpty(strtofind)) return null;
