@@ -615,7 +615,7 @@ namespace BrilaTro.Common
 
                 // With no prefix the string starts with an underscore, as in "_Weight"; the Trim
                 // removes outer underscores left after MakeFieldName.
-                string final = $"{prefix}_{name}".MakeFieldName().Trim('_');
+                string final = Utilities.MakeFieldName($"{prefix}_{name}").Trim('_');
 
                 if (item.Category == ParameterDefinitionCategory.Section)
                 {

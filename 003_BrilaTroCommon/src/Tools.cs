@@ -276,7 +276,7 @@ public static partial class Tools
     var result = await DisplayMultiSelectActionSheetAsync<string>(heading, acceptMessage , Cancel, services.Select(r => nameFunc(r)).ToArray());
 
     // The first value is true when the dialog closed with the primary (accept) button.
-    return (result.result == ContentDialogResult.Primary, services.Where(r => result.options.Contains(nameFunc(r))).ToList());
+    return (result.res == ContentDialogResult.Primary, services.Where(r => result.selectedValues.Contains(nameFunc(r))).ToList());
   }
 
   public static async Task<T> PickAsync<T>(IEnumerable<T> data, string heading, Func<T, string> getDisplay, Func<T, string, bool> isMatch, bool allowNoSelection = false)

@@ -63,7 +63,7 @@ public class BaseViewModel<TNav> : CoreViewModel<TNav>, IBaseViewModel<TNav> whe
 
         // A project change is forwarded only when this view model has a property of the same name.
         // This lets bindings to mirrored properties refresh without relaying every project change.
-        if (this.GetProperty(e.PropertyName) is not null)
+        if (Tools.GetProperty(this, e.PropertyName) is not null)
             RaisePropertyChanged(e.PropertyName);
     }
     
@@ -376,5 +376,14 @@ public class BaseViewModel<TNav> : CoreViewModel<TNav>, IBaseViewModel<TNav> whe
     public override async ValueTask DisposeAsync()
     {
         await base.DisposeAsync().ConfigureAwait(false);
+    }
+
+    public virtual string GetErrorsMessage(Exception ex)
+    {
+        var sb = new System.Text.StringBuilder();
+        var errors = Error.GetErrors(ex);
+        errors.ForEach(e => { sb.AppendLine(e.Message); });
+
+        return sb.ToString();
     }
 }
