@@ -1,4 +1,5 @@
 using BrilaTro.API;
+using BrilaTro.Common.Converters;
 using DorsaFen;
 using System;
 using System.Collections.Generic;
@@ -18,9 +19,8 @@ using System.Threading.Tasks;
 using ValueType = BrilaTro.API.ValueType;
 
 
-namespace BrilaTro;
+namespace BrilaTro.Common;
 
-// Held out of the build: SortIconState is defined in 003 (BrilaTro.Common.Converters), which 006 cannot reference.
 public static partial class Tools
 {
     public static (SortField, SortDirection) Convert(SortIconState sortstate)
@@ -73,7 +73,7 @@ public static partial class Tools
     /// Each column cycles ascending, then descending, then none. Any other starting state,
     /// including another column's sort, restarts at ascending. An unknown command clears the sort.
     /// </summary>
-    public static SortIconState ToggleSortState(string command, SortIconState sortstate)
+    public static SortIconState ToggleSortState(this string command, SortIconState sortstate)
     {
         switch (command)
         {
