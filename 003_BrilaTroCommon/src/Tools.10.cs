@@ -382,7 +382,7 @@ namespace BrilaTro.Common
         /// null options or an empty options array gives false. Enum.HasFlag with a zero-valued
         /// option is true for any st.
         /// </summary>
-        public static bool IsServiceOption(ServiceTypeViewModel st, params ServiceOptions[] options)
+        public static bool IsServiceOption(this ServiceTypeViewModel st, params ServiceOptions[] options)
         {
             if (options != null)
             {

@@ -296,8 +296,8 @@ namespace BrilaTro.Common
                 InfoBadge km = new()
                 {
                     Value = cat.Sum(r => r.Count).ToString(),
-                    Foreground = new SolidColorBrush(BrilaTro.Helpers.Tools.ContrastColor(GetEnumColorFromContext(cat.Key, alpha: 225))),
-                    Background = GetEnumColorBrushFromContext(cat.Key, alpha: 225)
+                    Foreground = new SolidColorBrush(BrilaTro.Helpers.Tools.ContrastColor(GetEnumColorFromContext(cat.Key, opacity: 225))),
+                    Background = GetEnumColorBrushFromContext(cat.Key, opacity: 225)
                 };
                 ToolTipService.SetToolTip(km, cat.Key);
                 vwBadges.Children.Add(km);
@@ -333,8 +333,8 @@ namespace BrilaTro.Common
                 InfoBadge cnt = new()
                 {
                     Value = cat.Sum(r => r.Count).ToString(),
-                    Foreground = new SolidColorBrush(BrilaTro.Helpers.Tools.ContrastColor(GetEnumColorFromContext(cat.Key, alpha: 225))),
-                    Background = GetEnumColorBrushFromContext(cat.Key, alpha: 225)
+                    Foreground = new SolidColorBrush(BrilaTro.Helpers.Tools.ContrastColor(GetEnumColorFromContext(cat.Key, opacity: 225))),
+                    Background = GetEnumColorBrushFromContext(cat.Key, opacity: 225)
                 };
                 ToolTipService.SetToolTip(cnt, cat.Key);
                 vwBadges.Children.Add(cnt);

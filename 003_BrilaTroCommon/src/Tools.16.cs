@@ -46,7 +46,7 @@ namespace BrilaTro.Common
                             stpd.Id,
                             UsageType.Exemplar,
                             new List<DocumentStatus> { DocumentStatus.Production, DocumentStatus.Inprotest },
-                            parentDocId: doc.Id
+                            masterid: doc.Id
                         );
 
                         // If this lookup throws, no later case matches an Exemplar without a
@@ -114,7 +114,7 @@ namespace BrilaTro.Common
                             project.Id,
                             stpd.Id,
                             UsageType.Student,
-                            parentDocId: doc.Id
+                            masterid: doc.Id
                         );
                         return (doc, response.Result?.FirstOrDefault());
                     }
@@ -148,7 +148,7 @@ namespace BrilaTro.Common
                             project.Id,
                             stpd.Id,
                             UsageType.Student,
-                            parentDocId: parentdoc.Id
+                            masterid: parentdoc.Id
                         );
                         return (parentdoc, response.Result?.FirstOrDefault());
                     }

@@ -146,7 +146,7 @@ namespace BrilaTro.Common
             };
         }
 
-        public static EnumDataViewModel? GetEnumDataFromContext(object? value)
+        public static EnumDataViewModel? GetEnumDataFromContext(this object? value)
         {
             // This returns the view model passed in as is, or the context's entry for an enum
             // value. Any other value, a missing context or any exception gives null.

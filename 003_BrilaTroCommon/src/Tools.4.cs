@@ -19,6 +19,17 @@ using ProjectViewModel = BrilaTro.API.ProjectViewModel;
 namespace BrilaTro.Common;
 public static partial class Tools
 {
+    /// <summary>
+    /// The document as this part's view model: the same object when it already is one, else a copy of its members; null for null.
+    /// </summary>
+    public static ViewModels.DocumentViewModel? GetDocumentViewModel(this DocumentViewModel? doc)
+    {
+        if (doc is null or ViewModels.DocumentViewModel) return doc as ViewModels.DocumentViewModel;
+        var vm = new ViewModels.DocumentViewModel();
+        BrilaTro.Helpers.Tools.AssignByMembers(doc, vm);
+        return vm;
+    }
+
 
 
 
@@ -63,12 +74,12 @@ public static partial class Tools
 
                 var resultdocs = await ctx.DocumentClient.FindLatestChildAsync(userId: userId,
                                                                                projectId: project.Id,
-                                                                               templateDefId: stpd.Id,
+                                                                               stpdId: stpd.Id,
                                                                                usage: usage ?? UsageType.Result,
-                                                                               status: null,
-                                                                               searchText: null,
-                                                                               className: null,
-                                                                               parentId: doc.Id);
+                                                                               statuses: null,
+                                                                               filename: null,
+                                                                               classname: null,
+                                                                               masterid: doc.Id);
                 resultdoc = resultdocs.Result?.FirstOrDefault();
             }
             catch (SwaggerException ex)
@@ -82,16 +93,16 @@ public static partial class Tools
                     // outer one, so a failure here is still logged and yields null.
                     var resultdocs = await ctx.DocumentClient.FindLatestChildAsync(userId: userId,
                                                                                    projectId: project.Id,
-                                                                                   templateDefId: stpd.Id,
+                                                                                   stpdId: stpd.Id,
                                                                                    usage: UsageType.Verification,
-                                                                                   status: 
+                                                                                   statuses: 
                                                                                    [
                                                                                         DocumentStatus.AdminRejected,
                                                                                         DocumentStatus.UserSubmitted,
                                                                                    ],
-                                                                                   searchText: null,
-                                                                                   className: null,
-                                                                                   parentId: doc.Id);
+                                                                                   filename: null,
+                                                                                   classname: null,
+                                                                                   masterid: doc.Id);
                     resultdoc = resultdocs.Result?.FirstOrDefault();
                 }
             }
@@ -115,13 +126,13 @@ public static partial class Tools
 
             var docs = await ctx.DocumentClient.FindLatestChildAsync(userId: userId,
                                                                            projectId: project.Id,
-                                                                           templateDefId: stpd.Id,
+                                                                           stpdId: stpd.Id,
                                                                            usage: usage ?? UsageType.Result,   
 
-                                                                           status: null,
-                                                                           searchText: null,
-                                                                           className: null,
-                                                                           parentId: doc.Id);
+                                                                           statuses: null,
+                                                                           filename: null,
+                                                                           classname: null,
+                                                                           masterid: doc.Id);
             resultdocs = docs.Result!;
         }
         catch (SwaggerException ex)
@@ -133,16 +144,16 @@ public static partial class Tools
                 // reaches the caller.
                 var docs = await ctx.DocumentClient.FindLatestChildAsync(userId: userId,
                                                                                projectId: project.Id,
-                                                                               templateDefId: stpd.Id,
+                                                                               stpdId: stpd.Id,
                                                                                usage: UsageType.Verification,
-                                                                               status:
+                                                                               statuses:
                                                                                [
                                                                                     DocumentStatus.AdminRejected,
                                                                                     DocumentStatus.UserSubmitted,
                                                                                ],
-                                                                               searchText: null,
-                                                                               className: null,
-                                                                               parentId: doc.Id);
+                                                                               filename: null,
+                                                                               classname: null,
+                                                                               masterid: doc.Id);
                 resultdocs = docs.Result!;
             }
         }
@@ -172,7 +183,7 @@ public static partial class Tools
         //get selected verification(img) doc in hierarchy instead if not provided
         if (selectedDoc == null && doc != null)
         {
-            var children = await ctx.DocumentClient.GetCompleteHierarchyAsync(doc.MasterId);
+            var children = await ctx.DocumentClient.GetHierarchyAsync(doc.MasterId);
             // Only the first verification document of the hierarchy is taken. When both inputs are
             // null, both outputs stay null.
             selectedDoc = children.Result?.Documents?.Where(d => d.Usage == UsageType.Verification).FirstOrDefault();
@@ -238,7 +249,7 @@ public static partial class Tools
 
         try
         {
-            var result = await ctx.DocumentClient.GetExtendedCountAsync(userId: userId, projectId: project.Id, templateDefId: stpd.Id, usage: UsageType.Label, className: className);
+            var result = await ctx.DocumentClient.GetExtendedCountAsync(userId: userId, projectId: project.Id, stpdId: stpd.Id, usage: UsageType.Label, classname: className);
             if (result.StatusCode >= 200 && result.StatusCode < 300)
             {
                 return result.Result;
@@ -257,7 +268,7 @@ public static partial class Tools
 
         try
         {
-            var result = await ctx.DocumentClient.GetExtendedCountAsync(userId: userId, projectId: project.Id, templateDefId: stpd.Id, usage: UsageType.Learn, className: className);
+            var result = await ctx.DocumentClient.GetExtendedCountAsync(userId: userId, projectId: project.Id, stpdId: stpd.Id, usage: UsageType.Learn, classname: className);
             if (result.StatusCode >= 200 && result.StatusCode < 300)
             {
                 return result.Result;

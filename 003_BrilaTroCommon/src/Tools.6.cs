@@ -340,7 +340,7 @@ public static partial class Tools
                 // Parameters with Column children get a list of per-column result sets, limited to
                 // results whose parent is this parameter. Other parameters get their first result,
                 // or null when the document has none.
-                dynamic? paramValue = parameter.Children.Any(p=>p.Grouping == GroupingType.Column)? parameter.Children.Where(p=>p.Grouping == GroupingType.Column).Select(p => new { key = p.Name, value = results.Result.Where(r=>r.Id==p.Id && r.ParentParamId == parameter.ParamId).Select(r=>new {r.ParamIndex, r.Value})}).ToList() : results.Result.Where(p => p.Id == parameter.Id).Select(p=>new{Key=parameter.Name,Value=p.Value}).FirstOrDefault();
+                dynamic? paramValue = parameter.Children.Any(p=>p.Grouping == GroupingType.Column)? parameter.Children.Where(p=>p.Grouping == GroupingType.Column).Select(p => new { key = p.Name, value = results.Result.Where(r=>r.Id==p.Id && r.ParentParamId == parameter.Id).Select(r=>new {r.ParamIndex, r.Value})}).ToList() : results.Result.Where(p => p.Id == parameter.Id).Select(p=>new{Key=parameter.Name,Value=p.Value}).FirstOrDefault();
 
                 // Add normal doc parameters
                 switch (parameter.Grouping)
@@ -563,7 +563,7 @@ public static partial class Tools
             if (file is null)
                 return;
             using (var stream = await file.OpenReadAsync())
-                ctrl.XamlString = await stream.ReadTextAsync();
+                ctrl.XAML = await new StreamReader(stream.AsStreamForRead()).ReadToEndAsync();
         }
         catch (Exception ex)
         {

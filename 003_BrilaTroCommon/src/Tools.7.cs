@@ -5,6 +5,7 @@ using BrilaTro.Core;
 using BrilaTro.Core.Views;
 using BrilaTro.Helpers;
 using BrilaTro.Helpers.Controls;
+using DorsaFen;
 #if WINDOWS
 using CommunityToolkit.WinUI.Notifications;
 #endif
@@ -126,10 +127,10 @@ namespace BrilaTro.Common
                         (List<FileInfo> trainFiles, List<FileInfo> testFiles) = SplitTrainingTesting(category.Value.ToList(), categoryCount, ratioForTrainingAndTesting);
                         var fileData = testFiles.ToDictionary(f => f.Name, f => File.ReadAllBytes(f.FullName));
                         var res = await ctx.DocumentClient.UploadAdvAsync(fileData, service.Id, user.Id, project.Id, category.Key.Id, DocumentStatus.TrainingCompleted,
-                            UsageType.Classification, Comment: "Category: " + category.Key.Name, HashTags: null);
+                            UsageType.Classification, comment: "Category: " + category.Key.Name);
                         fileData = trainFiles.ToDictionary(f => f.Name, f => File.ReadAllBytes(f.FullName));
                         var res1 = await ctx.DocumentClient.UploadAdvAsync(fileData, service.Id, user.Id, project.Id, null, DocumentStatus.TrainingCompleted,
-                            UsageType.Validation, Comment: "Category: " + category.Key.Name, HashTags: $"{category.Key.Id}");
+                            UsageType.Validation, comment: "Category: " + category.Key.Name);
 
                     }
                     catch (Exception exc)
@@ -318,23 +319,15 @@ namespace BrilaTro.Common
             string accept, string cancel, IntPtr? uiContext = null,
             params (string Name, string Value)[] inputValues)
         {
-            DisplayActionSheet dlg = new DisplayActionSheet(title, message, accept, cancel, inputValues);
-            var result = await dlg.ShowAsync(uiContext);
-            if (result == ContentDialogResult.Primary)
-            {
-                return new (string n,string v)[] { new(inputValues[0].Name, dlg.PrimaryInputValue),
-                    new (inputValues[1].Name, dlg.SecondaryInputValue)};
-            }
-            return null;
+            // The input dialog of BrilaTro.Core (one text box per value) answers for this part too.
+            return await BrilaTro.Core.Tools.DisplayInputAsync(title, message, accept, cancel, uiContext, inputValues);
         }
 
         public static async Task<string> DisplaySelectionAsync
             (string title, string message, string accept,
             string cancel, IntPtr? uiContext = null, params string[] selectionValues)
         {
-            DisplayActionSheet dlg = new DisplayActionSheet(title, message, accept, cancel, selectionValues);
-            var result = await dlg.ShowAsync(uiContext);
-            return result == ContentDialogResult.Primary ? dlg.SelectedItem : null;
+            return await BrilaTro.Core.Tools.DisplaySelectionAsync(title, message, accept, cancel, uiContext, selectionValues);
         }
 
         public static async Task<string?> DisplayActionSheetAsync(string title, string cancel, string? destruction, params string[] options)
@@ -388,7 +381,7 @@ namespace BrilaTro.Common
         public static async Task<(ContentDialogResult res, List<T> selectedValues)> DisplayMultiSelectActionSheetAsync<T>(string title, string accept, string cancel,
             string? displayMemberName, bool enableSearch, params T[] options)
         {
-            var dlg = new MultiselectActionSheet<T>(title, accept, cancel, displayMemberName, enableSearch, options);
+            var dlg = new DisplayMultiSelectActionSheet(title, accept, cancel, enableSearch, options.Cast<object>().ToArray()) { DisplayMemberPath = displayMemberName };
             var result = await dlg.ShowAsync();
             if (result == ContentDialogResult.Primary && dlg.SelectedItems != null)
             {

@@ -78,7 +78,7 @@ namespace BrilaTro.Common
                 return null;
 
             // The parameter is built before userId is escaped below, so it keeps the unescaped id.
-            var nav = new BundlesNavigationParameter(userId) { SelectedBundle = selectedBundle, SelectedProject = selectedProject };
+            var nav = new BundlesNavigationParameter(userId) { SelectedBundle = selectedBundle, SelectedProject = new(selectedProject) };
             if (await DisplayAlertAsync($"Secure Payment for {selectedProject.Name} - {selectedBundle.Name}", $"In order to capture payments you will be redirected to a secure payments processor.\nDo you wish to proceed?", "Ok", Cancel))
             {
                 // The id is escaped because it is placed in a query string, where reserved

@@ -20,6 +20,8 @@ public static partial class Tools
     /// The text of the icon-font character with that code point (0xE946 gives the Segoe glyph U+E946).
     /// </summary>
     public static string Glyph(this int code) => char.ConvertFromUtf32(code);
+    public static string Glyph(string hex) => global::BrilaTro.Helpers.Tools.Glyph(hex);
+    public static Task<Windows.Graphics.Imaging.BitmapDecoder> GetBitmapDecoderWithPdfSupport(Windows.Storage.Streams.IRandomAccessStream strm) => global::BrilaTro.Helpers.Tools.GetBitmapDecoderWithPdfSupport(strm);
 
     public static (string FontFamily, string Glyph) GetGlyphFromFontFamilyIcon(string icon) => global::BrilaTro.Helpers.Tools.GetGlyphFromFontFamilyIcon(icon);
 
@@ -64,7 +66,7 @@ public static partial class Tools
     public static List<T> FindChildrenOfType<T>(DependencyObject element) where T : class => global::BrilaTro.Helpers.Tools.FindChildrenOfType<T>(element);
     public static void SetChecked<T>(ICollection<KeyValueCheckPair<T, string>> options, ICollection<T> values) where T : Enum => global::BrilaTro.Helpers.Tools.SetChecked<T>(options, values);
     public static void SetChecked<T>(this IList<KeyValueCheckPair<T, string>> options, IList<T> values) where T : Enum => global::BrilaTro.Helpers.Tools.SetChecked<T>(options, values);
-    public static object GetFieldValue(object o, string member) => global::BrilaTro.Helpers.Tools.GetFieldValue(o, member);
+    public static object GetFieldValue(this object o, string member) => global::BrilaTro.Helpers.Tools.GetFieldValue(o, member);
     public static List<string> GetEnumValues(string typename, bool isAssemblyQualifiedName = true) => global::BrilaTro.Helpers.Tools.GetEnumValues(typename, isAssemblyQualifiedName);
     public static Task RunInUIThreadAsync(DispatcherQueue dispatcherQueue, Action task, DispatcherQueuePriority priority = DispatcherQueuePriority.Low, Action? onComplete = null, Action<Exception>? onError = null, Action? onFinally = null) => global::BrilaTro.Helpers.Tools.RunInUIThreadAsync(dispatcherQueue, task, priority, onComplete, onError, onFinally);
     public static Task RunInUIThreadAsync(DependencyObject uIElement, Action task, DispatcherQueuePriority priority = DispatcherQueuePriority.Low, Action? onComplete = null, Action<Exception>? onError = null, Action? onFinally = null) => global::BrilaTro.Helpers.Tools.RunInUIThreadAsync(uIElement, task, priority, onComplete, onError, onFinally);
@@ -85,7 +87,7 @@ public static partial class Tools
     public static void ClearChecked<T>(this IList<KeyValueCheckPair<T, string>> options) where T : Enum => global::BrilaTro.Helpers.Tools.ClearChecked<T>(options);
     public static void CopyTextToClipboard(string text, string additionalInformation = null) => global::BrilaTro.Helpers.Tools.CopyTextToClipboard(text, additionalInformation);
     public static void CopyTextToClipboard<T>(string text, string additionalInformation = null) => global::BrilaTro.Helpers.Tools.CopyTextToClipboard<T>(text, additionalInformation);
-    public static object? ConvertToType(object o, string typeName) => global::BrilaTro.Helpers.Tools.ConvertToType(o, typeName);
+    public static object? ConvertToType(this object o, string typeName) => global::BrilaTro.Helpers.Tools.ConvertToType(o, typeName);
     public static void AddToGrid(this Grid grd, FrameworkElement ctrl, int row = 0, int col = 0, int rowspan = 0, int colspan = 0) => global::BrilaTro.Helpers.Tools.AddToGrid(grd, ctrl, row, col, rowspan, colspan);
     public static string SplitCamelCase(this string input) => global::BrilaTro.Helpers.Tools.SplitCamelCase(input);
     public static void SetPropertyValue(this object o, string member, object value, bool privateProperty = false) => global::BrilaTro.Helpers.Tools.SetPropertyValue(o, member, value, privateProperty);

@@ -1912,7 +1912,7 @@ public static partial class Tools
         return IsHtmlFileByExt(DorsaFen.ContentTypes.GetFileExtension(contenttype ?? string.Empty));
     }
 
-    public static bool IsPictureContentType(string contenttype)
+    public static bool IsPictureContentType(this string contenttype)
     {
         // The switch compares the content type exactly, so only lowercase names are recognised.
         // The fallback does lowercase the value to catch any type containing "bitmap".

@@ -326,6 +326,8 @@ public static class Tools
         return new(res, cd.Options.ToArray());
     }
 
+    public static List<T> FindChildrenOfType<T>(DependencyObject element) where T : class => Helpers.Tools.FindChildrenOfType<T>(element);
+
     public static async Task<(string? Name, string? Value)[]?> DisplayInputAsync(string title,
         string message,
         string accept,

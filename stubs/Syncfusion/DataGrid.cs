@@ -154,17 +154,24 @@ namespace Syncfusion.UI.Xaml.DataGrid
     public class IncrementalList<T> : ObservableCollection<T>, Microsoft.UI.Xaml.Data.ISupportIncrementalLoading
     {
         readonly Action<uint, int> load;
+        readonly Func<System.Threading.CancellationToken, uint, int, Task<IList<T>>> loadAsync;
         public IncrementalList(Action<uint, int> loadMoreItemsAction) => load = loadMoreItemsAction;
+        public IncrementalList(Func<System.Threading.CancellationToken, uint, int, Task<IList<T>>> loadMoreItemsAsync) => loadAsync = loadMoreItemsAsync;
         public int MaxItemCount { get; set; } = int.MaxValue;
         public bool HasMoreItems => Count < MaxItemCount;
         bool isBusy;
         public bool IsLoading => isBusy;
         public void LoadItems(IEnumerable<T> items) { foreach (var i in items) Add(i); }
         public Windows.Foundation.IAsyncOperation<Microsoft.UI.Xaml.Data.LoadMoreItemsResult> LoadMoreItemsAsync(uint count) =>
-            System.Runtime.InteropServices.WindowsRuntime.AsyncInfo.Run(async _ =>
+            System.Runtime.InteropServices.WindowsRuntime.AsyncInfo.Run(async ct =>
             {
                 isBusy = true; var before = Count;
-                try { await Task.Run(() => load?.Invoke(count, before)); } finally { isBusy = false; }
+                try
+                {
+                    if (loadAsync != null) LoadItems(await loadAsync(ct, count, before) ?? []);
+                    else await Task.Run(() => load?.Invoke(count, before));
+                }
+                finally { isBusy = false; }
                 return new Microsoft.UI.Xaml.Data.LoadMoreItemsResult { Count = (uint)Math.Max(0, Count - before) };
             });
     }

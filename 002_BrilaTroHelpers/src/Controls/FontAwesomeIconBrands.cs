@@ -1195,6 +1195,14 @@ public enum FontAwesomeIconBrands
     [Description("Keybase")]
     Keybase = 0xf4f5,
     
+    /// <summary>
+    /// The key glyph (code point of the solid set) that the sign-in scheme icons use for API keys.
+    /// </summary>
+    [IconId("key")]
+    [IconCategory("Font Awesome 5 Brands")]
+    [Description("Key")]
+    Key = 0xf084,
+    
     [IconId("keycdn")]
     [IconCategory("Font Awesome 5 Brands")]
     [Description("KeyCDN")]

@@ -559,7 +559,7 @@ namespace BrilaTro.Common.Controls
 
             sortStateIcon.SetBinding(FaSolidIcon.IconProperty, new Binding()
             {
-                Source = FontAwesomeIconSolid.sort
+                Source = FontAwesomeIconSolid.Sort
             });
 
             listSortButton.SetBinding(Button.CommandProperty, new Binding()

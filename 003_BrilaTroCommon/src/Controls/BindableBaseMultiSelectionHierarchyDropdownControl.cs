@@ -673,7 +673,7 @@ namespace BrilaTro.Common.Controls
             searchContainer.SetBinding(UIElement.VisibilityProperty, new Binding { Source = Visibility.Collapsed });
             listSearchControl.SetBinding(SearchControl<T>.DataProperty, new Binding { Source = new List<object>() });
             listSearchControl.SetBinding(SearchControl<T>.FilteredDataProperty, new Binding { Source = new List<object>() });
-            sortStateIcon.SetBinding(FaSolidIcon.IconProperty, new Binding { Source = FontAwesomeIconSolid.FaSolidCaretDown });
+            sortStateIcon.SetBinding(FaSolidIcon.IconProperty, new Binding { Source = FontAwesomeIconSolid.CaretDown });
             listSortButton.SetBinding(Button.CommandProperty, new Binding { Source = new object() });
 
             treeViewValues.SetBinding(TreeView.ItemTemplateProperty, new Binding { Source = new DataTemplate() });

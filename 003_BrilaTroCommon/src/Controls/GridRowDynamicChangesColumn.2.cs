@@ -12,7 +12,7 @@ using Windows.System;
 
 namespace BrilaTro.Common.Controls
 {
-    public sealed partial class GridRowDynamicChangesColumn : BrilaTroGridTemplateColumn, IComponentConnector
+    public sealed partial class GridRowDynamicChangesColumn : BrilaTroGridTemplateColumn
     {
 
         /// <summary>

@@ -77,7 +77,7 @@ namespace BrilaTro.Common.Controls
             }
 
             // Raise common discard pipeline
-            OnDiscardClicked(this, e, data);
+            OnDiscardClicked(e, data);
         }
     }
 }

@@ -52,12 +52,12 @@ public sealed partial class GridRowDynamicChangesColumn : BrilaTroGridTemplateCo
         this.DataGrid.ItemsSourceChanged += DataGrid_ItemsSourceChanged;
     }
 
-    private void DataGrid_ItemsSourceChanged(object sender, GridItemsSourceChangedEventArgs e)
+    private void DataGrid_ItemsSourceChanged(object sender, Syncfusion.UI.Xaml.DataGrid.GridItemsSourceChangedEventArgs e)
     {
         LoadOriginalValues();
     }
 
-    private void DataGrid_AddNewRowInitiating(object sender, AddNewRowInitiatingEventArgs e)
+    private void DataGrid_AddNewRowInitiating(object sender, Syncfusion.UI.Xaml.DataGrid.AddNewRowInitiatingEventArgs e)
     {
     }
 

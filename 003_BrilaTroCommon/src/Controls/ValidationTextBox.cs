@@ -313,6 +313,10 @@ namespace BrilaTro.Common.Controls
             base.Height = value;
             this.MinHeight = value;
         }
+        /// <summary>
+        /// Set from XAML (ResendView); nothing in the box animates yet.
+        /// </summary>
+        public bool UseAnimation { get; set; }
         #endregion Public Properties
 
         #region Dependency Properties

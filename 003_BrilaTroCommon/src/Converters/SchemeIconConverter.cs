@@ -24,7 +24,7 @@ namespace BrilaTro.Common.Converters {
             var icon = (value as string)?.ToLower() switch {
                 "azuread" => FontAwesomeIconBrands.Microsoft,
                 "facebook" => FontAwesomeIconBrands.Facebook,
-                "google" => FontAwesomeIconBrands.Google,
+                "google" => FontAwesomeIconBrands.GoogleLogo,
                 "twitter" => FontAwesomeIconBrands.Twitter,
                 "github" => FontAwesomeIconBrands.GitHub,
                 "linkedin" => FontAwesomeIconBrands.LinkedIn,

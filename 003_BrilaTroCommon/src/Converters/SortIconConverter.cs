@@ -21,7 +21,21 @@ public enum SortIconState
     StatusAscending,
     StatusDescending,
     CategoryAscending,
-    CategoryDescending
+    CategoryDescending,
+    // Direction-only names of the list controls and action sheets: they sort by name (their XAML asks the icon for "name").
+    Unset = None,
+    Neutral = None,
+    Ascending = NameAscending,
+    SortUp = NameAscending,
+    Descending = NameDescending,
+    Desc = NameDescending,
+    SortDown = NameDescending,
+    // ProjectsViewModel's names.
+    SortByIdAsc = IdAscending,
+    SortByNameAsc = NameAscending,
+    SortByNameDesc = NameDescending,
+    SortByDateAsc = DateAscending,
+    SortByDateDesc = DateDescending
 }
 
 /// <summary>

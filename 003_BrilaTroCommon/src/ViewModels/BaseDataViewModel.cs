@@ -95,6 +95,15 @@ namespace BrilaTro.Common.ViewModels
         public AsyncRelayCommand<T> UndeleteCommand { get; private set; }
 
         // Currently is configured for soft deletion with the possibility to undelete.
+        /// <summary>
+        /// Runs the task without waiting for it (from synchronous handlers); a failure goes to onError.
+        /// </summary>
+        protected static async void Await(Task task, Action<Exception> onError)
+        {
+            try { await task; }
+            catch (Exception ex) { onError?.Invoke(ex); }
+        }
+
         public virtual async Task DeleteCommandActionAsync(T rec)
         {
             // A null record leaves every state unchanged.

@@ -249,7 +249,7 @@ public class BaseViewModel<TNav> : CoreViewModel<TNav>, IBaseViewModel<TNav> whe
     public override async Task<bool> ShowLegalTCAsync() 
     {
         // The cached document is used when present; otherwise it is fetched.
-        DocumentDataViewModel dd = Context.DocDataTC;
+        API.DocumentDataViewModel dd = Context.DocDataTC;
         if (dd is null)
             dd = await Context.GetLegalDocumentTCAsync();
 
@@ -300,7 +300,7 @@ public class BaseViewModel<TNav> : CoreViewModel<TNav>, IBaseViewModel<TNav> whe
 
     public override async Task<bool> ShowLegalPPAsync() 
     {
-        DocumentDataViewModel dd = Context.DocDataPP;
+        API.DocumentDataViewModel dd = Context.DocDataPP;
         if (dd is null)
             dd = await Context.GetLegalDocumentPPAsync();
         

@@ -9,9 +9,9 @@ namespace BrilaTro.Common.ViewModels;
 [Bindable]
 public class DocNavigationParameter : BaseNavigationParameter
 {
-    private DocumentDataViewModel? _dd;
+    private API.DocumentDataViewModel? _dd;
 
-    public DocumentDataViewModel? DocData
+    public API.DocumentDataViewModel? DocData
     {
         get => _dd;
         set => SetProperty(ref _dd, value);
@@ -21,14 +21,14 @@ public class DocNavigationParameter : BaseNavigationParameter
 [Bindable]
 public class DocViewModel : BaseViewModel<DocNavigationParameter>
 {
-    private DocumentDataViewModel? _dd;
+    private API.DocumentDataViewModel? _dd;
 
     public DocViewModel()
     {
         Title = "Info";
     }
 
-    public DocumentDataViewModel? DocData
+    public API.DocumentDataViewModel? DocData
     {
         get => _dd;
         set => SetProperty(ref _dd, value);

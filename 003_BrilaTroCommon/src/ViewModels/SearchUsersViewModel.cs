@@ -93,7 +93,7 @@ public class SearchUsersViewModel : BaseDataViewModel<GroupRoleUserViewModel, Se
             var users = localRoles
                 .Where(r => r.ProjectId == projectId && r.Type.HasFlag(role))
                 .SelectMany(r => r.Users)
-                .Where(p => p.Status == GroupStatus.Active);
+                .Where(p => p.Status == GroupRoleUserStatus.Active);
 
             foreach (GroupRoleUserViewModel user in users) {
 
@@ -135,7 +135,7 @@ public class SearchUsersViewModel : BaseDataViewModel<GroupRoleUserViewModel, Se
             var users = response.Result
                 .Where(r => r.Type.HasFlag(role))
                 .SelectMany(r => r.Users)
-                .Where(u => u.Status == GroupStatus.Active);
+                .Where(u => u.Status == GroupRoleUserStatus.Active);
 
             foreach (GroupRoleUserViewModel user in users) {
 

@@ -87,7 +87,7 @@ public class GenericWindow<TVW,TVM,TNav> : GenericWindow, ITelemetryProvider, IA
     public async override Task<ContentDialogResult?> ShowAsync(bool awaitClose = true)
     {
         // The body runs on the UI thread at low priority; x is whatever the body returns.
-        var x = await BrilaTro.Helpers.Tools.RunInUIThreadAsync(this,async () =>
+        var x = await BrilaTro.Helpers.Tools.RunInUIThreadAsync<ContentDialogResult?>(this,async () =>
         {
             AppWindow.Title = this.Title;
 
@@ -239,7 +239,7 @@ public class GenericWindow : BaseControl
 
     public virtual async Task<ContentDialogResult?> ShowAsync(bool awaitClose = true)
     {
-        var x = await BrilaTro.Helpers.Tools.RunInUIThreadAsync(this,async () =>
+        var x = await BrilaTro.Helpers.Tools.RunInUIThreadAsync<ContentDialogResult?>(this,async () =>
         {
             var content = CreateContent();
             content.ResultAction = r => result = r;

@@ -18,7 +18,7 @@ namespace BrilaTro.API {
 
     System.Threading.Tasks.Task<PortalResponse<ParameterDefViewModel>> CreateAsync(string userId, System.Nullable<int> projectId, ParameterDefViewModel service, System.Threading.CancellationToken cancellationToken);
     /// <returns>Success</returns>
-    System.Threading.Tasks.Task<PortalResponse<ParameterDefViewModel>> InitializeAsync(string userId, System.Nullable<int> projectId, System.Nullable<int> stpdId, System.Nullable<int> classId);
+    System.Threading.Tasks.Task<PortalResponse<ParameterDefViewModel>> InitializeAsync(string userId, System.Nullable<int> projectId, System.Nullable<int> stpdId, System.Nullable<int> classId = default);
     
     /// <returns>Success</returns>
     /// <exception cref="BrilaTroException">A server side error occurred.</exception>

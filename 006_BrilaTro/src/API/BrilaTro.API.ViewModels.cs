@@ -767,7 +767,7 @@ namespace BrilaTro.API
         private string _projectName;
         private DateTime? _start;
         private DateTime? _end;
-        private GroupStatus _status;
+        private GroupRoleUserStatus _status;
 
         [JsonPropertyName("Id")]
         public int Id
@@ -854,7 +854,7 @@ namespace BrilaTro.API
             set => SetProperty(ref this._end, value);
         }
         [JsonPropertyName("Status")]
-        public GroupStatus Status
+        public GroupRoleUserStatus Status
         {
             get => this._status;
             set => SetProperty(ref this._status, value);
@@ -2589,6 +2589,7 @@ namespace BrilaTro.API
     {
         private int _id;
         private string _name;
+        private string _description;
         private BundleType _type;
         private int _count;
         private decimal _price;
@@ -2607,6 +2608,12 @@ namespace BrilaTro.API
         {
             get => this._name;
             set => SetProperty(ref this._name, value);
+        }
+        [JsonPropertyName("Description")]
+        public string Description
+        {
+            get => this._description;
+            set => SetProperty(ref this._description, value);
         }
         [JsonPropertyName("Type")]
         public BundleType Type

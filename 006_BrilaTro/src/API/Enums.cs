@@ -722,6 +722,22 @@ namespace BrilaTro.API
         Inactive = 2,
     }
 
+    /// <summary>
+    /// Kinds of links (EnumType.LinkType); their names and descriptions come from the server's enum table.
+    /// </summary>
+    public enum LinkType
+    {
+        None = 0,
+    }
+
+    /// <summary>
+    /// Payment intents the payment page takes (its "intent" query value is the member name).
+    /// </summary>
+    public enum PaymentIntent
+    {
+        CAPTURE,
+    }
+
     [System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "14.4.0.0 (NJsonSchema v11.3.2.0 (Newtonsoft.Json v13.0.0.0))")]
     [System.Flags]
     public enum OptionStatusFlags

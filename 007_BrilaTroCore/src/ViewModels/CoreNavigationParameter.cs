@@ -41,6 +41,8 @@ public class CoreNavigationParameter : BindableBase, ICoreNavigationParameter
         NavigationService.NavigationParameters[Id] = this;
     }
 
+    public CoreNavigationParameter(string userId) : this() => UserId = userId;
+
     public Guid Id { get; private set; }
     public Guid NavigationObjectGuid { get => _navigationObjectGuid; set => SetProperty(ref _navigationObjectGuid, value); }
     public Guid NavigationSvcGuid { get => _navigationSvcGuid; set => SetProperty(ref _navigationSvcGuid, value); }
@@ -115,12 +117,30 @@ public class CoreNavigationParameter : BindableBase, ICoreNavigationParameter
         set
         {
             if (SetProperty(ref _pageIndex, value))
+            {
                 RaisePropertyChanged(nameof(PageNo));
+                RaisePropertyChanged(nameof(SelectedPageNo));
+            }
         }
     }
 
     public int PageNo => PageIndex + 1;
-    public int PageCount { get => _pageCount; set => SetProperty(ref _pageCount, value); }
+
+    public int PageCount
+    {
+        get => _pageCount;
+        set
+        {
+            if (SetProperty(ref _pageCount, value))
+                RaisePropertyChanged(nameof(Pages));
+        }
+    }
+
+    /// <summary>
+    /// The page numbers (from 1) the paging control offers; choosing one sets PageIndex.
+    /// </summary>
+    public IList<int> Pages => Enumerable.Range(1, PageCount).ToList();
+    public int SelectedPageNo { get => PageNo; set { if (value > 0) PageIndex = value - 1; } }
 
     public int TotalCount
     {

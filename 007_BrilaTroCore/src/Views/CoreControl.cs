@@ -46,7 +46,7 @@ public partial class CoreControl : UserControl, ICoreControl, INotification, IEr
     protected virtual void RegisterTheme() { }
     protected virtual void UnregisterTheme() { }
 
-    public virtual void Initialize(Action? initializeComponent)
+    public virtual void Initialize(Action? initializeComponent = null)
     {
         try
         {
