@@ -575,6 +575,7 @@ namespace BrilaTro.API
         private string _userDisplayName;
         private ObservableCollection<GroupViewModel> _children;
         private ObservableCollection<ProjectViewModel> _projects;
+        private string _tenantName;
 
         [JsonPropertyName("Id")]
         public int Id
@@ -671,6 +672,12 @@ namespace BrilaTro.API
         {
             get => this._projects;
             set => SetProperty(ref this._projects, value);
+        }
+        [JsonPropertyName("TenantName")]
+        public string TenantName
+        {
+            get => this._tenantName;
+            set => SetProperty(ref this._tenantName, value);
         }
     }
 
@@ -3196,6 +3203,9 @@ namespace BrilaTro.API
         private int? _serviceId;
         private string _message;
         private DateTime _dTC;
+        private string _comment;
+        private string _errorMessage;
+        private string _stackTrace;
 
         [JsonPropertyName("Id")]
         public int Id
@@ -3238,6 +3248,24 @@ namespace BrilaTro.API
         {
             get => this._dTC;
             set => SetProperty(ref this._dTC, value);
+        }
+        [JsonPropertyName("Comment")]
+        public string Comment
+        {
+            get => this._comment;
+            set => SetProperty(ref this._comment, value);
+        }
+        [JsonPropertyName("ErrorMessage")]
+        public string ErrorMessage
+        {
+            get => this._errorMessage;
+            set => SetProperty(ref this._errorMessage, value);
+        }
+        [JsonPropertyName("StackTrace")]
+        public string StackTrace
+        {
+            get => this._stackTrace;
+            set => SetProperty(ref this._stackTrace, value);
         }
     }
 
