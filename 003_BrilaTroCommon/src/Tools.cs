@@ -112,6 +112,11 @@ public static partial class Tools
 
   public static IBrilaTroApp GetApp() => Application.Current as IBrilaTroApp;
 
+  /// <summary>The area, event and level of the start-up messages (the defaults of Debug).</summary>
+  public static BrilaTro.API.NotificationArea DefaultArea => BrilaTro.API.NotificationArea.None;
+  public static BrilaTro.API.NotificationEvent DefaultEvent => BrilaTro.API.NotificationEvent.MethodCall;
+  public static BrilaTro.API.NotificationLevel DefaultLevel => BrilaTro.API.NotificationLevel.Debug;
+
   public static void Debug(string msg, BrilaTro.API.NotificationArea area = BrilaTro.API.NotificationArea.None, BrilaTro.API.NotificationEvent evnt = BrilaTro.API.NotificationEvent.MethodCall, BrilaTro.API.NotificationLevel level = BrilaTro.API.NotificationLevel.Debug) => BrilaTro.Core.Tools.Debug(msg, area, evnt, level);
 
   public static void InitNewWindow(WindowEx window)
@@ -237,7 +242,7 @@ public static partial class Tools
     // null project.
     return (!string.IsNullOrEmpty(destroy) && string.Equals(projectname, destroy), projects.FirstOrDefault(r => string.Equals(nameFunc(r), projectname, StringComparison.OrdinalIgnoreCase)));
   }
-  public static async Task<(bool cancelled, TransactionsAuditViewModel transaction)> PickTransactionAsync(IEnumerable<TransactionsAuditViewModel> transactions, string heading, bool allowNoSelection)
+  public static async Task<(bool cancelled, TransactionsAuditViewModel transaction)> PickTransactionAsync(IEnumerable<TransactionsAuditViewModel> transactions, string heading, bool allowNoSelection = false)
   {
     Func<TransactionsAuditViewModel, string> nameFunc = ta => $"Date: {ta.DTC} Tokens: {ta.Qty} Balance: {ta.CreditBalance} Project:{ta.ProjectName}<{ta.ProjectId}> (Id: {ta.Id})";
 
