@@ -23,7 +23,7 @@ namespace BrilaTro.UI.ViewModels
             Data = await Context.GetDataTypesAsync();
 
             // Icons are refreshed after every load so they match the freshly fetched types.
-            Tools.UpdateDataTypeIcons(Data, Context.EnumData, false);
+            BrilaTro.Common.Tools.UpdateDataTypeIcons(Data, Context.EnumData, false);
         }
 
         /// <summary>
@@ -41,7 +41,7 @@ namespace BrilaTro.UI.ViewModels
                 case "Delete":
                 case "Save":
                     if (!res)
-                        return Context.UserHasPermission(Permission.MasterDataAdmin);
+                        return Context.UserHasPermission(Permissions.AdminMasterDataPermissionValue);
                     break;
                 case "Cancel":
                     return true;

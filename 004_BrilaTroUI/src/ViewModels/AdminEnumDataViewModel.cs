@@ -40,7 +40,7 @@ namespace BrilaTro.UI.ViewModels
                 case "Delete":
                 case "Save":
                     if (!res)
-                        return Context.UserHasPermission(Permission.MasterDataAdmin);
+                        return Context.UserHasPermission(Permissions.AdminMasterDataPermissionValue);
                     break;
                 case "Cancel":
                     return true;

@@ -4,6 +4,7 @@ using BrilaTro.Helpers.Common;
 using CommunityToolkit.Mvvm.ComponentModel;
 using Microsoft.Extensions.Hosting;
 using Microsoft.UI.Xaml.Data;
+using ProjectViewModel = BrilaTro.API.ProjectViewModel;
 
 namespace BrilaTro.UI.ViewModels
 {

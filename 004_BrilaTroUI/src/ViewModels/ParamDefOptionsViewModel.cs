@@ -39,6 +39,7 @@ namespace BrilaTro.UI.ViewModels
 
         public event EventHandler<DorsaFen.BaseOption> OnOptionChanged;
         public event EventHandler OnSaveChanges;
+        BaseParamDefNavigation IDataTypeViewModel.NavigationParameter => NavigationParameter;
 
         public virtual void OptionChanged(DorsaFen.BaseOption option)
         {
@@ -247,6 +248,14 @@ namespace BrilaTro.UI.ViewModels
             return results;
         }
 
+        /// <summary>
+        /// The base version has no option type to parse the data into, so it returns null.
+        /// </summary>
+        public virtual Task<BaseOption> SetDataTypeAsync(ParameterDefViewModel pd, ParameterDefSettingViewModel setting, DataTypeViewModel dt)
+        {
+            return Task.FromResult<BaseOption>(null);
+        }
+
         public virtual async Task ExecuteOnParamDefSavedAsync()
         {
             if(OnParamDefSavedAsync != null)
@@ -314,7 +323,7 @@ namespace BrilaTro.UI.ViewModels
             return true;
         }
 
-        public override void Dispose()
+        public virtual void Dispose()
         {
             // The ValueTask is not awaited, so Dispose returns before the base disposal has
             // finished.

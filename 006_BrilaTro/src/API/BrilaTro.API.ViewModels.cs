@@ -2540,6 +2540,7 @@ namespace BrilaTro.API
         private string _color;
         private string _description;
         private string _info;
+        private int _id;
 
         [JsonPropertyName("Type")]
         public EnumType Type
@@ -2588,6 +2589,12 @@ namespace BrilaTro.API
         {
             get => this._info;
             set => SetProperty(ref this._info, value);
+        }
+        [JsonPropertyName("Id")]
+        public int Id
+        {
+            get => this._id;
+            set => SetProperty(ref this._id, value);
         }
     }
 
