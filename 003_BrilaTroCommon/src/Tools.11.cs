@@ -85,6 +85,46 @@ namespace BrilaTro.Common
             }
         }
 
+        static bool? _lastConnectivity;
+
+        /// <summary>
+        /// The heartbeat of MainViewModel: the portal answers a cheap request (its system date) when the network is up.
+        /// A change of that state goes out as a ConnectivityChangedMessage; the first check after start sends only a loss.
+        /// </summary>
+        public static async Task CheckHeartBeatAsync()
+        {
+            var ctx = GetContext();
+            if (ctx == null)
+                return;
+
+            bool connected = System.Net.NetworkInformation.NetworkInterface.GetIsNetworkAvailable();
+            if (connected)
+            {
+                try
+                {
+                    using var cts = new System.Threading.CancellationTokenSource(TimeSpan.FromSeconds(10));
+                    await ctx.SystemClient.GetSystemDateAsync(cts.Token);
+                }
+                catch (SwaggerException)
+                {
+                    // The portal answered, if with an error status.
+                }
+                catch (Exception)
+                {
+                    connected = false;
+                }
+            }
+
+            if (_lastConnectivity == connected || (_lastConnectivity == null && connected))
+            {
+                _lastConnectivity = connected;
+                return;
+            }
+
+            _lastConnectivity = connected;
+            BrilaTro.Core.MessageBus.Send(new BrilaTro.Core.MessageBus.ConnectivityChangedMessage(connected));
+        }
+
         /// <summary>
         /// A packaged app is updated through its package: true when the portal names a later version than appversion
         /// (LatestVersion is then set), so the user can be sent to the installer.

@@ -317,68 +317,6 @@ public static partial class Tools
                     });
     }
 
-    public static async Task LoadAssistantAsync()
-    {
-        try
-        {
-            Common.Tools.Debug("Load Assistant: Start", Common.Tools.DefaultArea, Common.Tools.DefaultEvent, Common.Tools.DefaultLevel);
-
-            // Get context
-            var ctx = Helpers.Tools.GetContext();
-
-            if (ctx == null)
-                return;
-
-            var (endpoint, deploymentOrModelId, apikey) = await GetHashInfo(ctx);
-
-            Common.Tools.Debug("Load Assistant: Get Assistant", Common.Tools.DefaultArea, Common.Tools.DefaultEvent, Common.Tools.DefaultLevel);
-
-            var assistant = BrilaTro.Assistant.Tools.GetAssistant();
-            if (assistant == null)
-            {
-                return;
-            }
-
-            Common.Tools.Debug("Load Assistant: Load", Common.Tools.DefaultArea, Common.Tools.DefaultEvent, Common.Tools.DefaultLevel);
-
-            var error = assistant.Load(endpoint, deploymentOrModelId, apikey);
-
-            // Check for error
-            if (!string.IsNullOrEmpty(error))
-            {
-                Common.Tools.Debug("Load Assistant: Exception", Common.Tools.DefaultArea, Common.Tools.DefaultEvent, Common.Tools.DefaultLevel);
-                Common.Tools.Debug(error, Common.Tools.DefaultArea, Common.Tools.DefaultEvent, Common.Tools.DefaultLevel);
-
-                return;
-            }
-
-            Common.Tools.Debug("Load Assistant: Build", Common.Tools.DefaultArea, Common.Tools.DefaultEvent, Common.Tools.DefaultLevel);
-            BuildAssistant();
-
-            Common.Tools.Debug("Load Assistant: Done", Common.Tools.DefaultArea, Common.Tools.DefaultEvent, Common.Tools.DefaultLevel);
-        }
-        catch (Exception e)
-        {
-            Common.Tools.Debug("Load Assistant: Exception", Common.Tools.DefaultArea, Common.Tools.DefaultEvent, Common.Tools.DefaultLevel);
-            Common.Tools.Debug($"{e}", Common.Tools.DefaultArea, Common.Tools.DefaultEvent, Common.Tools.DefaultLevel);
-        }
-    }
-
-    public static void BuildAssistant()
-    {
-        var assistant = BrilaTro.Assistant.Tools.GetAssistant();
-        if (assistant == null)
-        {
-            return;
-        }
-
-        assistant.Kernel.Plugins.AddFromType<ProjectPlugin>();
-        assistant.Kernel.Plugins.AddFromType<DatasetPlugin>();
-        assistant.Kernel.Plugins.AddFromType<ResultPlugin>();
-        assistant.Kernel.Plugins.AddFromType<DocumentPlugin>();
-        assistant.Kernel.Plugins.AddFromType<WorkItemPlugin>();
-    }
-
 
     public static bool CheckInstance()
     {

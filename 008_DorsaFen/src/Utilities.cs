@@ -44,7 +44,7 @@ public static class Utilities
             return Enum.GetValues(typeof(T)).Cast<T>().ToList();
         }
 
-        public static List<string> GetEnumValues(string typename)
+        public static List<string> GetEnumValues(this string typename)
         {
             var names = new List<string>();
             Type type = null;

@@ -15,11 +15,11 @@ namespace BrilaTro.Common.Controls;
 /// Shows the OIDC login page in a WebView2 popup and returns the redirect address, or UserCancel if
 /// the popup closes first.
 /// </summary>
-public sealed class AuthenticationBrowser : IdentityModel.OidcClient.Browser.IBrowser
+public sealed class AuthenticationBrowser : Duende.IdentityModel.OidcClient.Browser.IBrowser
 {
 
-    IdentityModel.OidcClient.Browser.BrowserOptions _options;
-    public async Task<IdentityModel.OidcClient.Browser.BrowserResult> InvokeAsync(IdentityModel.OidcClient.Browser.BrowserOptions options, System.Threading.CancellationToken cancellationToken = default)
+    Duende.IdentityModel.OidcClient.Browser.BrowserOptions _options;
+    public async Task<Duende.IdentityModel.OidcClient.Browser.BrowserResult> InvokeAsync(Duende.IdentityModel.OidcClient.Browser.BrowserOptions options, System.Threading.CancellationToken cancellationToken = default)
     {
         var signinWindow = new BrilaTro.Common.Views.GenericPopup { Title = "Sign In", CloseButtonText = "Cancel"};
         var result = await BrilaTro.Helpers.Tools.RunInUIThreadAsync(signinWindow, async () =>
@@ -34,9 +34,9 @@ public sealed class AuthenticationBrowser : IdentityModel.OidcClient.Browser.IBr
             var closed = false;
             var semaphoreSlim = new SemaphoreSlim(0, 1);
             // Stays UserCancel unless the redirect is reached before the popup closes.
-            var browserResult = new IdentityModel.OidcClient.Browser.BrowserResult
+            var browserResult = new Duende.IdentityModel.OidcClient.Browser.BrowserResult
             {
-                ResultType = IdentityModel.OidcClient.Browser.BrowserResultType.UserCancel
+                ResultType = Duende.IdentityModel.OidcClient.Browser.BrowserResultType.UserCancel
             };
 
             var webView = new AFWebView
@@ -65,7 +65,7 @@ public sealed class AuthenticationBrowser : IdentityModel.OidcClient.Browser.IBr
                     webView?.CoreWebView2?.Stop();
                     webView?.Close();
 
-                    browserResult = new IdentityModel.OidcClient.Browser.BrowserResult { ResultType = IdentityModel.OidcClient.Browser.BrowserResultType.Success, Response = new Uri(e.Uri).AbsoluteUri };
+                    browserResult = new Duende.IdentityModel.OidcClient.Browser.BrowserResult { ResultType = Duende.IdentityModel.OidcClient.Browser.BrowserResultType.Success, Response = new Uri(e.Uri).AbsoluteUri };
 
                     signinWindow?.Hide(true);
 

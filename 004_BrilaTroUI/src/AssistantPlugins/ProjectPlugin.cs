@@ -4,7 +4,6 @@ using Microsoft.SemanticKernel;
 using BrilaTro.API;
 using BrilaTro.UI.ViewModels;
 using System.Linq;
-using BrilaTro.UI.Helpers;
 using DorsaFen;
 using BrilaTro.Common;
 using ValueType = BrilaTro.API.ValueType;

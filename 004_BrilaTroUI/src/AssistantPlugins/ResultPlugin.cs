@@ -605,7 +605,7 @@ public class ResultPlugin
             resultDefName = resultDefName.Replace(" ", string.Empty);
 
         // attempt to find the field/label among the service children result definitions
-        var serviceResultDefs = Tools.GetAllChildren(service, (r, d) => r.Category != ParameterDefinitionCategory.Result || !settingType.HasValue || r.ValueType == settingType);
+        IEnumerable<ParameterDefViewModel> serviceResultDefs = Tools.GetAllChildren(service, (r, d) => r.Category != ParameterDefinitionCategory.Result || !settingType.HasValue || r.ValueType == settingType);
 
         // The locally held service tree may not have its result children loaded. When the filtered
         // set is empty, a full hierarchy restricted to Result definitions is fetched from the
@@ -626,7 +626,7 @@ public class ResultPlugin
                 true,
                 true,
                 [ParameterDefinitionCategory.Result],
-                settingTypes: settingType == null ? null : [settingType]);
+                vts: settingType == null ? null : [settingType]);
 
             if (response.StatusCode >= 200 && response.StatusCode < 300 && response.Result != null)
             {

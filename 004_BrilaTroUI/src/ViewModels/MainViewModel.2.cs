@@ -21,6 +21,7 @@ using Windows.Storage;
 using Windows.System.Threading;
 using WinRT.Interop;
 using Application = Microsoft.UI.Xaml.Application;
+using DocumentsSummary = BrilaTro.API.DocumentsSummary;
 using Microsoft.AppCenter.Crashes;
 using Microsoft.AppCenter.Analytics;
 using static BrilaTro.Core.MessageBus;

@@ -1,10 +1,10 @@
 using BrilaTro.Common.Models;
 using BrilaTro.Helpers;
 using CommunityToolkit.Mvvm.ComponentModel;
-using IdentityModel;
-using IdentityModel.Client;
-using IdentityModel.OidcClient;
-using IdentityModel.OidcClient.Browser;
+using Duende.IdentityModel;
+using Duende.IdentityModel.Client;
+using Duende.IdentityModel.OidcClient;
+using Duende.IdentityModel.OidcClient.Browser;
 using Microsoft.UI.Dispatching;
 using Microsoft.UI.Text;
 using Microsoft.UI.Xaml.Controls;
@@ -103,7 +103,7 @@ namespace BrilaTro.UI.ViewModels
             {
                 if (!connectionStatus)
                 {
-                    SendWarning($"Network Status", $"Poor or no network connectivity detected.", duration: TimeSpan.FromSeconds(30));
+                    SendWarning($"Network Status", $"Poor or no network connectivity detected.", timeout: TimeSpan.FromSeconds(30));
                     // The sticky busy state stays until connectivity returns and HideBusy is
                     // called. The warning itself lasts 30 seconds.
                     SetBusySticky("Poor network connectivity");
@@ -131,8 +131,8 @@ namespace BrilaTro.UI.ViewModels
                             // LParam is read as a COPYDATASTRUCT. Its lpData carries the
                             // serialized activation arguments that are handed to
                             // NavigateLaunchArgs.
-                            var cds = default(Tools.COPYDATASTRUCT);
-                            cds = (Tools.COPYDATASTRUCT)Marshal.PtrToStructure(message.LParam, typeof(Tools.COPYDATASTRUCT));
+                            var cds = default(global::BrilaTro.Helpers.Tools.COPYDATASTRUCT);
+                            cds = (global::BrilaTro.Helpers.Tools.COPYDATASTRUCT)Marshal.PtrToStructure(message.LParam, typeof(global::BrilaTro.Helpers.Tools.COPYDATASTRUCT));
                             // WParam holds the identifier as the eight raw bytes of a ulong,
                             // decoded as UTF-8. The identifier is therefore at most eight
                             // characters, and shorter ones arrive padded with NUL characters.
@@ -315,7 +315,7 @@ namespace BrilaTro.UI.ViewModels
 
             _loginBusy = true;
 
-            var dialogResult = await BrilaTro.Common.Tools.DisplayAlertAsync("Logout", UserSessions.Count > 1 ? "Logout of the current session or all sessions?" : "Logout of the current session?", acceptButton: UserSessions.Count > 1 ? "Logout Current Session" : "Logout", cancelButton: "Cancel", buttonForCancel: UserSessions.Count > 1 ? "Logout All Sessions" : null);
+            var dialogResult = await BrilaTro.Common.Tools.DisplayAlertAsync("Logout", UserSessions.Count > 1 ? "Logout of the current session or all sessions?" : "Logout of the current session?", UserSessions.Count > 1 ? "Logout Current Session" : "Logout", UserSessions.Count > 1 ? "Logout All Sessions" : null, "Cancel");
 
             // None is the Cancel button. Secondary exists only with more than one session, where
             // it means "Logout All Sessions". Primary logs out just the current session.
@@ -359,7 +359,7 @@ namespace BrilaTro.UI.ViewModels
 
                     var url = await client.PrepareLogoutAsync(logoutRequest);
 
-                    SendToast($"Logout", $"Sending logout request, please wait.", duration: TimeSpan.FromSeconds(10));
+                    SendToast($"Logout", $"Sending logout request, please wait.", timeout: TimeSpan.FromSeconds(10));
 
                     await Context.LogoutAsync();
                 }

@@ -64,7 +64,7 @@ public partial class MainViewModel: BaseViewModel<BaseNavigationParameter>
         try
         {
             var dlg = new ProcessDialog("Debug", "Close", null);
-            await dlg.VM.ProcessAsync("Realtime debug", OpenDebugConnection, null, null, wi => true, true);
+            await dlg.VM.ProcessAsync("Realtime debug", StartRealtimeDebugAsync, null, null, wi => true, true);
             await dlg.ShowAsync();
             // The debug connection is closed only after the dialog has been dismissed.
             await dlg.VM.CloseConnectionAsync();

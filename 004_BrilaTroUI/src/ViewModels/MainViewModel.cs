@@ -428,7 +428,7 @@ namespace BrilaTro.UI.ViewModels
                         {
                             profilepicture = await Common.Tools.ConvertToBitmapImageAsync(buffer);
 
-                            Common.Tools.SetUserProfileImage(CurrentUserSession, profilepicture: profilepicture);
+                            Common.Tools.SetUserProfileImage(CurrentUserSession, profilepicture);
                         }
                     }
                 }
