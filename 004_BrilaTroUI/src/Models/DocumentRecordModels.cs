@@ -8,7 +8,6 @@ using Syncfusion.UI.Xaml.Grid;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Runtime.CompilerServices;
-using static BrilaTro.UI.Services.NotificationService;
 
 namespace BrilaTro.UI.Models
 {
