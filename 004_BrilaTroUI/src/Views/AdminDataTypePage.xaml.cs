@@ -18,6 +18,6 @@ public sealed partial class AdminDataTypePage : AdminDataTypePageX
     {
         Initialize(InitializeComponent);
         // Fixed icon this page shows in navigation.
-        Icon = new FontIconSource() { Glyph = Tools.Glyph(0xE809) };
+        Icon = new FontIconSource() { Glyph = BrilaTro.Common.Tools.Glyph(0xE809) };
     }
 }

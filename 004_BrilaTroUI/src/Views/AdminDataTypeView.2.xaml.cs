@@ -40,7 +40,7 @@ namespace BrilaTro.UI.Views
             VM.SelectedItem = selectedItem;
             // SelectedIndex counts data rows from zero while RowColumnIndex counts grid rows, so
             // one is added for the header row.
-            _ = dataGrid.ScrollInView(new RowColumnIndex(dataGrid.SelectedIndex + 1, 0));
+            dataGrid.ScrollInView(new RowColumnIndex(dataGrid.SelectedIndex + 1, 0));
         }
 
         /// <summary>
@@ -54,7 +54,7 @@ namespace BrilaTro.UI.Views
                 var index = rowFullHeights.FirstOrDefault(f => f.Value).Key;
                 if(rowFullHeights[index])
                 {
-                    _ = dataGrid.ScrollInView(new RowColumnIndex(index, 0));
+                    dataGrid.ScrollInView(new RowColumnIndex(index, 0));
                     rowFullHeights[index] = false;
                 }
             }

@@ -1,3 +1,4 @@
+using BrilaTro.Common;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Common.Views;
 using BrilaTro.UI.ViewModels;

@@ -231,7 +231,7 @@ return verification;
             return;
         }
         var ser = setting.CompileResults;
-        var compileResults = Tools.DeserializeObject<Dictionary<string, string>>(ref ser);
+        var compileResults = BrilaTro.Helpers.Tools.DeserializeObject<Dictionary<string, string>>(ref ser);
         // Results are stored as a serialized map from compilation name to output text, and a name
         // missing from that map keeps the previous result.
         if (compileResults != null && compileResults.ContainsKey(compilation))

@@ -20,7 +20,7 @@ public class GridCellPlaceHolderRenderer : GridCellTemplateRenderer
         base.OnEnteredEditMode(dataColumn, currentRendererElement);
         // Without a ContentPresenter in the template, edit mode starts without moving keyboard
         // focus.
-        ContentPresenter child = Tools.FindChildOfType<ContentPresenter>((DependencyObject)currentRendererElement, 0, 0);
+        ContentPresenter child = BrilaTro.Helpers.Tools.FindChildOfType<ContentPresenter>((DependencyObject)currentRendererElement, 0, 0);
         if (child != (ContentPresenter)null)
         {
             // Removing first keeps exactly one handler when editing starts repeatedly on the same
@@ -39,7 +39,7 @@ public class GridCellPlaceHolderRenderer : GridCellTemplateRenderer
         ContentPresenter contentPresenter = sender as ContentPresenter;
         if (contentPresenter == null)
             return;
-        TextBox child = Tools.FindChildOfType<TextBox>((DependencyObject)contentPresenter, 0, 0);
+        TextBox child = BrilaTro.Helpers.Tools.FindChildOfType<TextBox>((DependencyObject)contentPresenter, 0, 0);
         if (child != (TextBox)null)
             ((Control)child).Focus(FocusState.Programmatic);
     }
@@ -49,6 +49,6 @@ public class GridCellPlaceHolderRenderer : GridCellTemplateRenderer
       FrameworkElement currentRendererElement)
     {
         base.OnEditingComplete(dataColumn, currentRendererElement);
-        List<TextBlock> textBlockList = Tools.FindChildrenOfType<TextBlock>((DependencyObject)currentRendererElement);
+        List<TextBlock> textBlockList = BrilaTro.Helpers.Tools.FindChildrenOfType<TextBlock>((DependencyObject)currentRendererElement);
     }
 }

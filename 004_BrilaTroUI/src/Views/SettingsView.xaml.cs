@@ -30,7 +30,7 @@ public sealed partial class SettingsView : SettingsViewX
 	protected override void OnInitialize()
 	{
 		base.OnInitialize();
-		Icon = new FontIconSource { Glyph = Helpers.Tools.Glyph(0xEF58) };
+		Icon = new FontIconSource { Glyph = BrilaTro.Common.Tools.Glyph(0xEF58) };
 	}
 
 	public string Version

@@ -1698,7 +1698,7 @@ namespace BrilaTro.API
         private bool? _isCaseSensative;
         private bool? _isReplacementCaseSensative;
         private OptionStatusFlags? _clearBefore;
-        private bool? _compileResults;
+        private string _compileResults;
         private bool? _cleanupValuesBefore;
         private bool? _cleanupValuesAfter;
         private bool? _validateValuesBefore;
@@ -1831,7 +1831,7 @@ namespace BrilaTro.API
             set => SetProperty(ref this._clearBefore, value);
         }
         [JsonPropertyName("CompileResults")]
-        public bool? CompileResults
+        public string CompileResults
         {
             get => this._compileResults;
             set => SetProperty(ref this._compileResults, value);
