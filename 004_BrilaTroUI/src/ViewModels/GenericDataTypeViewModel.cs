@@ -30,7 +30,7 @@ namespace BrilaTro.UI.ViewModels
         {
             await Task.FromResult(true);
         }
-        public override Task<BaseOption> SetParamDefAsync(ParameterDefViewModel pd, ParameterDefSettingViewModel setting, bool isManagement, string info, Func<ParameterDefViewModel, Task> onParamDefSavedAsync)
+        public override Task<BaseOption> SetParamDefAsync(ParameterDefViewModel pd, ParameterDefSettingViewModel setting = null, bool isManagement = false, string info = null, Func<ParameterDefViewModel, Task> onParamDefSavedAsync = null)
         {
             return DataTypeVM.SetParamDefAsync(pd, setting, isManagement, info, onParamDefSavedAsync);
         }

@@ -52,7 +52,7 @@ public partial interface IDataTypeViewModel : ICoreViewModel
     /// <summary>
     /// onParamDefSavedAsync receives the parameter definition and is awaited as a Task.
     /// </summary>
-    Task<BaseOption> SetParamDefAsync(ParameterDefViewModel pd, ParameterDefSettingViewModel Setting, bool isManagement, string info, Func<ParameterDefViewModel, Task> onParamDefSavedAsync);
+    Task<BaseOption> SetParamDefAsync(ParameterDefViewModel pd, ParameterDefSettingViewModel Setting = null, bool isManagement = false, string info = null, Func<ParameterDefViewModel, Task> onParamDefSavedAsync = null);
     Task<BaseOption> SetDataTypeAsync(ParameterDefViewModel pd, ParameterDefSettingViewModel Setting, DataTypeViewModel dt);
 
     Task<ParameterDefSettingViewModel> UpdateParamDefAsync(ParameterDefViewModel pd, bool requireSetting);

@@ -210,7 +210,7 @@ namespace BrilaTro.UI.ViewModels
                 AddError(ex);
             }
         }
-        public virtual async Task<BaseOption> SetParamDefAsync(ParameterDefViewModel pd, ParameterDefSettingViewModel setting, bool isConfiguration, string info, Func<ParameterDefViewModel, Task> onParamDefSavedAsync)
+        public virtual async Task<BaseOption> SetParamDefAsync(ParameterDefViewModel pd, ParameterDefSettingViewModel setting = null, bool isConfiguration = false, string info = null, Func<ParameterDefViewModel, Task> onParamDefSavedAsync = null)
         {
             NavigationParameter.Project = Persistence?.GetProject(pd.ProjectId);
             // An explicit ServiceId wins. Otherwise a service-category parameter uses its

@@ -15,12 +15,14 @@ using ScrollMode = Microsoft.UI.Xaml.Controls.ScrollMode;
 using ValueType = BrilaTro.API.ValueType;
 using CommunityToolkit.Mvvm.ComponentModel;
 using BrilaTro.Helpers;
+using BrilaTro.Common;
 
 namespace BrilaTro.UI.Views
 {
     /// <summary>
     /// Wrapper for DataTypeViewX, responsible for dynamically adding a DataTypeControl to the layout
     /// </summary>
+    [ObservableObject]
     public sealed partial class DataTypeView : DataTypeViewX
     {
         public delegate void DataTypeChangedEventHandler(BaseDataTypeControl sender);

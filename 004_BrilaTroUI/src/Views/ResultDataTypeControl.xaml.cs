@@ -351,10 +351,8 @@ public sealed partial class ResultDataTypeControl : ResultDataTypeControlX
 
         switch (e.PropertyName)
         {
-            // nameof yields only the plain string "Availability". It matches the property-changed
-            // name raised by PD whatever its concrete type. Other property changes leave
-            // visibility alone, since only Availability affects it.
-            case nameof(VariableDataTypeViewModel.Availability):
+            // Other property changes leave visibility alone, since only Availability affects it.
+            case nameof(ParameterDefViewModel.Availability):
 
                 this.DetermineVisibility(this.ShowHidden);
                 break;
