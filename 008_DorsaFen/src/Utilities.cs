@@ -85,7 +85,7 @@ public static class Utilities
             return GetEnumKeyValues(GetEnumValues<T>().Cast<T>().ToList());
         }
 
-        public static List<KeyValueCheckPair<T, string>> GetEnumKeyValues<T>(List<T> values) where T : Enum
+        public static List<KeyValueCheckPair<T, string>> GetEnumKeyValues<T>(this List<T> values) where T : Enum
         {
             return values.ConvertAll(e => new KeyValueCheckPair<T, string>(e, $"{e}"));
         }

@@ -6,7 +6,7 @@ using System.Linq;
 
 namespace BrilaTro.Common.ViewModels
 {
-    public class TransactionsAuditGroup : BaseVirtualizedGroup<TransactionsAuditViewModel, TransactionsAuditGroup>
+    public class TransactionsAuditGroup : BaseVirtualizedGroup<BrilaTro.API.TransactionsAuditViewModel, TransactionsAuditGroup>
     {
         public int DebitProjectId { get; set; }
 
@@ -22,18 +22,18 @@ namespace BrilaTro.Common.ViewModels
 
         public DateTime? LastTxnDate { get; set; }
 
-        public ObservableCollection<TransactionsAuditViewModel> Credits { get; set; }
+        public ObservableCollection<BrilaTro.API.TransactionsAuditViewModel> Credits { get; set; }
 
         public TransactionsAuditGroup()
         {
         }
 
-        public TransactionsAuditGroup(TransactionsAuditViewModel group, IList<TransactionsAuditGroup> items)
+        public TransactionsAuditGroup(BrilaTro.API.TransactionsAuditViewModel group, IList<TransactionsAuditGroup> items)
             : base(group, items)
         {
         }
 
-        public TransactionsAuditGroup(TransactionsAuditViewModel group, IList<TransactionsAuditGroup> items, ObservableCollection<TransactionsAuditViewModel> credits)
+        public TransactionsAuditGroup(BrilaTro.API.TransactionsAuditViewModel group, IList<TransactionsAuditGroup> items, ObservableCollection<BrilaTro.API.TransactionsAuditViewModel> credits)
             : base(group, items)
         {
             Credits = credits;

@@ -101,7 +101,7 @@ namespace BrilaTro.Common.ViewModels
             return string.Join(", ", roles.Select(r => r.Name));
         }
 
-        public static string GenerateProjectsText(IEnumerable<GroupRoleViewModel> roles, IEnumerable<ProjectViewModel> projects)
+        public static string GenerateProjectsText(IEnumerable<GroupRoleViewModel> roles, IEnumerable<BrilaTro.API.ProjectViewModel> projects)
         {
             // Prefers the role's own Project, then looks up ProjectId in projects. A role matching
             // neither adds an empty entry, e.g. "A, , B".

@@ -21,7 +21,7 @@ public class AdminUserSettingsViewModel : BaseDataViewModel<SettingViewModel, Us
         SetBusy("Loading System Configuration...");
         await base.LoadAsync(n);
         // Without an explicit UserId in the navigation, the current user's settings are loaded.
-        PortalResponse<ObservableCollection<SettingViewModel>> result = await Context.UserSettingsClient.GetAllAsync(n.UserId ?? CurrentUserId, useCache: true);
+        PortalResponse<ObservableCollection<SettingViewModel>> result = await Context.UserSettingsClient.GetAllAsync(n.UserId ?? CurrentUserId, null, null);
         Data = result.Result;
         HideBusy();
     }

@@ -184,8 +184,8 @@ public class AdminUsersViewModel:BaseDataViewModel<UserViewModel, AdminUsersNavi
                 {
                     OverrideDefaultTitle = true,
                     FilterStart = DateTime.UtcNow.AddDays(-1).Date,
-                    FilterEnd = EndOfTheDay(DateTime.UtcNow),
-                    Title = "Events " + Tools.GetPageTitleImpersonation(NavigationParameter)
+                    FilterEnd = DateTime.UtcNow.EndOfTheDay(),
+                    Title = "Events " + BrilaTro.Common.Tools.GetPageTitleImpersonation(NavigationParameter)
                 }); 
                 break;
             case "Resend":
@@ -229,7 +229,7 @@ public class AdminUsersViewModel:BaseDataViewModel<UserViewModel, AdminUsersNavi
                     async (l, r) =>
                     {
                         var editVM = new UserEditViewModel();
-                        AssignByProperties(r, editVM);
+                        r.AssignByProperties(editVM);
                         await Context.AccountClient.UpdateAsync(editVM);
                     },
                     (l, r) => Context.AccountClient.DeleteAsync(r.Id));

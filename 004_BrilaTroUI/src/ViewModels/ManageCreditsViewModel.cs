@@ -13,7 +13,7 @@ using System.Threading.Tasks;
 namespace BrilaTro.UI.ViewModels;
 
 [Microsoft.UI.Xaml.Data.Bindable]
-public partial class ManageCreditsViewModel : BaseDataViewModel<ProjectViewModel, ManageCreditsNavigation>
+public partial class ManageCreditsViewModel : BaseDataViewModel<BrilaTro.API.ProjectViewModel, ManageCreditsNavigation>
 {
 	[ObservableProperty]
 	private bool _isTransfer;
@@ -22,19 +22,19 @@ public partial class ManageCreditsViewModel : BaseDataViewModel<ProjectViewModel
 	private decimal _amount;
 
 	[ObservableProperty]
-	private ICollection<ProjectViewModel> _fromProjects;
+	private ICollection<BrilaTro.API.ProjectViewModel> _fromProjects;
 
 	[ObservableProperty]
-	private ICollection<ProjectViewModel> _toProjects;
+	private ICollection<BrilaTro.API.ProjectViewModel> _toProjects;
 
 	[ObservableProperty]
 	private ICollection<GroupRoleViewModel> _projectUserLinks;
 
 	[ObservableProperty]
-	private ProjectViewModel _selectedFromProject;
+	private BrilaTro.API.ProjectViewModel _selectedFromProject;
 
 	[ObservableProperty]
-	private ProjectViewModel _selectedToProject;
+	private BrilaTro.API.ProjectViewModel _selectedToProject;
 
 	[ObservableProperty]
 	private string _comment;
@@ -155,7 +155,7 @@ public partial class ManageCreditsViewModel : BaseDataViewModel<ProjectViewModel
 	/// Returns null when not transferring, which leaves no source list; in a transfer a source must
 	/// hold at least the amount, so with an amount of 50 a balance of 49.99 is left out.
 	/// </summary>
-	public ICollection<ProjectViewModel> GetFromProjects(ICollection<ProjectViewModel> projects, decimal amount)
+	public ICollection<BrilaTro.API.ProjectViewModel> GetFromProjects(ICollection<BrilaTro.API.ProjectViewModel> projects, decimal amount)
 	{
 		if (!IsTransfer) return null;
 
@@ -175,7 +175,7 @@ public partial class ManageCreditsViewModel : BaseDataViewModel<ProjectViewModel
 				.ToList();
 	}
 
-	public ICollection<ProjectViewModel> GetToProjects(ICollection<ProjectViewModel> projects)
+	public ICollection<BrilaTro.API.ProjectViewModel> GetToProjects(ICollection<BrilaTro.API.ProjectViewModel> projects)
 	{
 		// When credits are being created, every loaded project (all of them active) can be the
 		// destination, whatever role the user holds.

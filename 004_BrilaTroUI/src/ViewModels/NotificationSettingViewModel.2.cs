@@ -115,7 +115,7 @@ public class NotificationSettingViewModel : BaseDataViewModel<ContactViewModel, 
             .ToList()
             .ForEach(c =>
             {
-                var newRow = Tools.DeepClone(c);
+                var newRow = BrilaTro.Helpers.Tools.DeepClone(c);
                 newRow.EditableValueState = EditableState.Add;
                 // Add new row
                 contacts.Add(newRow);

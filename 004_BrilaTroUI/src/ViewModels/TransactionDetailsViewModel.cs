@@ -64,8 +64,8 @@ public class TransactionDetailsViewModel : BasePersistenceVirtualizedGroupViewMo
     set => SetProperty(ref _rawTransactionData, value);
   }
 
-  private ObservableCollection<ProjectViewModel> _projects;
-  public ObservableCollection<ProjectViewModel> Projects {
+  private ObservableCollection<BrilaTro.API.ProjectViewModel> _projects;
+  public ObservableCollection<BrilaTro.API.ProjectViewModel> Projects {
     get => _projects;
     set => SetProperty(ref _projects, value);
   }
@@ -378,7 +378,7 @@ public class TransactionDetailsViewModel : BasePersistenceVirtualizedGroupViewMo
     return RawTransactionData?.FirstOrDefault(t => t.Id == runId && t.RelatedTxnId == Id);
   }
 
-  public ProjectViewModel FindProject(int? id) => Projects?.FirstOrDefault(p => p.Id == id);
+  public BrilaTro.API.ProjectViewModel FindProject(int? id) => Projects?.FirstOrDefault(p => p.Id == id);
 
   public ParameterDefViewModel? FindService(int? id) {
     ParameterDefViewModel? service = Services?.FirstOrDefault(s => s.Id == id);
@@ -464,7 +464,7 @@ public class TransactionDetailsViewModel : BasePersistenceVirtualizedGroupViewMo
 
     SetBusy($"Loading details {selectedItem.ProjectName} {selectedItem.ServiceName}...");
 
-    ProjectViewModel? project = null;
+    BrilaTro.API.ProjectViewModel? project = null;
     // A failed project fetch is ignored. A minimal project is then built from the transaction's
     // own fields, so the tab can still open.
     try {
@@ -472,7 +472,7 @@ public class TransactionDetailsViewModel : BasePersistenceVirtualizedGroupViewMo
     } catch { }
 
     if (project == null) {
-      project = new ProjectViewModel { Id = selectedItem.ProjectId, Name = selectedItem.ProjectName };
+      project = new BrilaTro.API.ProjectViewModel { Id = selectedItem.ProjectId, Name = selectedItem.ProjectName };
     }
 
     ParameterDefViewModel? stpd = null;
@@ -545,17 +545,17 @@ public class TransactionDetailsViewModel : BasePersistenceVirtualizedGroupViewMo
         Persistence?.UpdateService(project, service, false);
       }
 
-      DocumentViewModel? parentDoc = null, resultDoc = null;
+      BrilaTro.API.DocumentViewModel? parentDoc = null, resultDoc = null;
 
       // Only verification and training results have a document pair. For any other usage, both
       // documents stay null and the parent-not-found error is shown.
       if (selectedDoc.Result.Usage is UsageType.VerificationResult || selectedDoc.Result.Usage is UsageType.VerificationResultRaw) {
-        (parentDoc, resultDoc) = await Tools.GetVerificationDocsAsync(Context!, UserId ?? CurrentUserId, project, service, result: selectedDoc.Result);
+        (parentDoc, resultDoc) = await BrilaTro.Common.Tools.GetVerificationDocsAsync(Context!, UserId ?? CurrentUserId, project, service, null, selectedDoc.Result);
       } else if (selectedDoc.Result.Usage is UsageType.TrainingResult || selectedDoc.Result.Usage is UsageType.TrainingResultRaw) {
-        (parentDoc, resultDoc) = await Tools.GetTrainingDocsAsync(Context!, UserId ?? CurrentUserId, project, service, result: selectedDoc.Result);
+        (parentDoc, resultDoc) = await BrilaTro.Common.Tools.GetTrainingDocsAsync(Context!, UserId ?? CurrentUserId, project, service, null, selectedDoc.Result);
         // Training results that have no training document fall back to label documents.
         if (resultDoc == null) {
-          (parentDoc, resultDoc) = await Tools.GetLabelDocsAsync(Context!, UserId ?? CurrentUserId, project, service, result: selectedDoc.Result);
+          (parentDoc, resultDoc) = await BrilaTro.Common.Tools.GetLabelDocsAsync(Context!, UserId ?? CurrentUserId, project, service, null, selectedDoc.Result);
         }
       }
 
@@ -603,19 +603,19 @@ public class TransactionDetailsViewModel : BasePersistenceVirtualizedGroupViewMo
     // Each collection is disposed, cleared and set to null before the base dispose runs, so
     // bindings release their items.
     if (Projects != null) {
-      await Projects.DisposeBindableBaseAsync();
+      await BrilaTro.Common.Tools.DisposeBindableBaseAsync(Projects);
       Projects.Clear();
       Projects = null;
     }
 
     if (Services != null) {
-      await Services.DisposeBindableBaseAsync();
+      await BrilaTro.Common.Tools.DisposeBindableBaseAsync(Services);
       Services.Clear();
       Services = null;
     }
 
     if (RawTransactionData != null) {
-      await RawTransactionData.DisposeBindableBaseAsync();
+      await BrilaTro.Common.Tools.DisposeBindableBaseAsync(RawTransactionData);
       RawTransactionData.Clear();
       RawTransactionData = null;
     }

@@ -30,7 +30,7 @@ namespace BrilaTro.UI.ViewModels
 		private double _totalDepositTransactions;
 		private double _totalUsage;
 		private double _totalDeposits;
-		private ObservableCollection<ProjectViewModel> _projects;
+		private ObservableCollection<BrilaTro.API.ProjectViewModel> _projects;
 		private List<KeyValuePair<int, double>> _usagehourly;
 		private List<KeyValuePair<string, double>> _usageWeekday;
 		private ObservableCollection<int> _days;
@@ -78,7 +78,7 @@ namespace BrilaTro.UI.ViewModels
 			set => base.SetProperty(ref this._totalDeposits, value);
 		}
 
-		public ObservableCollection<ProjectViewModel> Projects
+		public ObservableCollection<BrilaTro.API.ProjectViewModel> Projects
 		{
 			get => this._projects;
 			set => base.SetProperty(ref this._projects, value);
@@ -148,7 +148,7 @@ namespace BrilaTro.UI.ViewModels
 		{
 			if (this.NavigationParameter.Project != null)
 			{
-				this.Projects = new ObservableCollection<ProjectViewModel>() { this.NavigationParameter.Project };
+				this.Projects = new ObservableCollection<BrilaTro.API.ProjectViewModel>() { this.NavigationParameter.Project };
 
 				// Services are seeded from the project or projects only when the persisted list is
 				// empty. A null list is left as is.
@@ -345,7 +345,7 @@ namespace BrilaTro.UI.ViewModels
 			await Task.FromResult(true);
 		}
 
-		public ProjectViewModel FindProject(int? id)
+		public BrilaTro.API.ProjectViewModel FindProject(int? id)
 		{
 			return this.Projects?.FirstOrDefault(p => p.Id == id);
 		}
@@ -475,7 +475,7 @@ namespace BrilaTro.UI.ViewModels
 
 			this.SetBusy($"Loading details {selectedItem.ProjectName} {selectedItem.ServiceName}...");
 
-			ProjectViewModel project = null;
+			BrilaTro.API.ProjectViewModel project = null;
 			ParameterDefViewModel stpd = null;
 
 			try
@@ -490,7 +490,7 @@ namespace BrilaTro.UI.ViewModels
 			// name is used, so the details tab still opens.
 			if (project is null)
 			{
-				project = new ProjectViewModel
+				project = new BrilaTro.API.ProjectViewModel
 				{
 					Id = selectedItem.ProjectId,
 					Name = selectedItem.ProjectName
@@ -576,8 +576,8 @@ namespace BrilaTro.UI.ViewModels
 				}
 
 				// Load associated docs
-				DocumentViewModel doc = null;
-				DocumentViewModel restDoc = null;
+				BrilaTro.API.DocumentViewModel doc = null;
+				BrilaTro.API.DocumentViewModel restDoc = null;
 
 				// The document's usage decides how the parent and result documents are found. Any
 				// other usage leaves doc null and ends at the error below.
@@ -585,18 +585,18 @@ namespace BrilaTro.UI.ViewModels
 				{
 					case UsageType.Verification:
 					case UsageType.Documentation:
-						(doc, restDoc) = await Common.Tools.GetVerificationDocsAsync(this.Context, this.UserId ?? this.CurrentUserId, project, service, result: selectedDoc.Result);
+						(doc, restDoc) = await BrilaTro.Common.Tools.GetVerificationDocsAsync(this.Context, this.UserId ?? this.CurrentUserId, project, service, null, selectedDoc.Result);
 						break;
 
 					case UsageType.Training:
 					case UsageType.Label:
-						(doc, restDoc) = await Common.Tools.GetTrainingDocsAsync(this.Context, this.UserId ?? this.CurrentUserId, project, service, result: selectedDoc.Result);
+						(doc, restDoc) = await BrilaTro.Common.Tools.GetTrainingDocsAsync(this.Context, this.UserId ?? this.CurrentUserId, project, service, null, selectedDoc.Result);
 
 						// Training and Label documents fall back to the label lookup when no
 						// result document was found.
 						if (restDoc is null)
 						{
-							(doc, restDoc) = await Common.Tools.GetLabelDocsAsync(this.Context, this.UserId ?? this.CurrentUserId, project, service, result: selectedDoc.Result);
+							(doc, restDoc) = await BrilaTro.Common.Tools.GetLabelDocsAsync(this.Context, this.UserId ?? this.CurrentUserId, project, service, null, selectedDoc.Result);
 						}
 						break;
 				}
@@ -657,7 +657,7 @@ namespace BrilaTro.UI.ViewModels
 			// Bound project items are disposed before the collection is cleared and released.
 			if (this.Projects != null)
 			{
-				await this.Projects.DisposeBindableBaseAsync();
+				await BrilaTro.Common.Tools.DisposeBindableBaseAsync(this.Projects);
 				this.Projects.Clear();
 			}
 

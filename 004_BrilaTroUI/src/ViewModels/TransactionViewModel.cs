@@ -499,12 +499,12 @@ public partial class TransactionViewModel : BasePersistenceGroupViewModel<Accoun
             var statement = await Context.ProjectClient.GetStatementAsync(
                 userId: (!NavigationParameter.AllUsers ? (NavigationParameter.UserId ?? UserId ?? CurrentUserId) : null),
                 projectId: NavigationParameter.Project?.Id,
-                serviceId: NavigationParameter.ServiceId,
+                stpdId: NavigationParameter.ServiceId,
                 groupId: null,
-                filterStart: NavigationParameter.FilterStart,
-                filterEnd: NavigationParameter.FilterEnd,
+                fromDate: NavigationParameter.FilterStart,
+                toDate: NavigationParameter.FilterEnd,
                 allRelated: NavigationParameter.AllRelated,
-                intervalFilter: (NavigationParameter.IntervalFilter?.TotalNanoseconds > 0 ? NavigationParameter.IntervalFilter : null));
+                interval: (NavigationParameter.IntervalFilter?.TotalNanoseconds > 0 ? NavigationParameter.IntervalFilter : null));
 
             return statement.Result;
         }
@@ -604,7 +604,7 @@ public partial class TransactionViewModel : BasePersistenceGroupViewModel<Accoun
 
             SetBusy($"Loading details {selectedItem.Project} {selectedItem.Service}...");
 
-            ProjectViewModel? project = null;
+            BrilaTro.API.ProjectViewModel? project = null;
             GroupViewModel? group = null;
             ParameterDefViewModel? stpd = null;
 
@@ -616,7 +616,7 @@ public partial class TransactionViewModel : BasePersistenceGroupViewModel<Accoun
 
             if (project == null)
             {
-                project = new ProjectViewModel() { Id = selectedItem.ProjectId.Value, Name = selectedItem.Project };
+                project = new BrilaTro.API.ProjectViewModel() { Id = selectedItem.ProjectId.Value, Name = selectedItem.Project };
             }
 
             if (selectedItem.GroupId != null)
@@ -727,8 +727,8 @@ public partial class TransactionViewModel : BasePersistenceGroupViewModel<Accoun
 
         SetBusy($"Loading service");
 
-        ProjectViewModel? project = await Context.GetProjectAsync(UserId, selectedItem.ProjectId);
-        ParameterDefViewModel? stpd = await Tools.LoadServiceAsync(Context, project, selectedItem.ServiceId.Value);
+        BrilaTro.API.ProjectViewModel? project = await Context.GetProjectAsync(UserId, selectedItem.ProjectId);
+        ParameterDefViewModel? stpd = await BrilaTro.Tools.LoadServiceAsync(Context, project, selectedItem.ServiceId.Value, null, true, true, false, false);
 
         SetBusy($"Opening Service");
         PushTab<ServicePage, ProjectServiceNavigation>(new ProjectServiceNavigation(UserId ?? CurrentUserId)
@@ -764,11 +764,11 @@ public partial class TransactionViewModel : BasePersistenceGroupViewModel<Accoun
 
     public override async ValueTask DisposeAsync(bool forceGC = true)
     {
-        await _balances.DisposeBindableBaseAsync();
+        await BrilaTro.Common.Tools.DisposeBindableBaseAsync(_balances);
         _balances?.Clear();
         _balances = null;
 
-        await Wallets.DisposeBindableBaseAsync();
+        await BrilaTro.Common.Tools.DisposeBindableBaseAsync(Wallets);
         Wallets?.Clear();
         Wallets = null;
 

@@ -329,7 +329,7 @@ namespace BrilaTro.UI.ViewModels
             // are included in the next send.
             foreach (UserViewModel user in FoundUsers.Where(u => u.UX.IsChecked))
             {
-                InviteUserViewModel newUser = new InviteUserViewModel(user, InviteType.Existing);
+                InviteUserViewModel newUser = new InviteUserViewModel(user, InviteType.ExistingUser);
                 newUser.UX.IsChecked = true;
 
                 InviteUsers.Add(newUser);
@@ -349,7 +349,7 @@ namespace BrilaTro.UI.ViewModels
                 FullName = inviteEmail,
                 Email = inviteEmail,
                 InviteMessage = inviteMessage,
-                InviteType = InviteType.New
+                InviteType = InviteType.Email
             };
 
             InviteUsers.Add(user);
@@ -405,13 +405,13 @@ namespace BrilaTro.UI.ViewModels
                 {
                     switch (user.InviteType)
                     {
-                        case InviteType.Existing:
+                        case InviteType.ExistingUser:
                             // An existing account is linked rather than e-mailed. It is linked one
                             // user at a time, so failures can be attributed to that user.
                             await LinkUsersAsync(NavigationParameter.Group, new List<InviteUserViewModel>(1) { user }, groupRoles, false, false);
                             
                             break;
-                        case InviteType.New:
+                        case InviteType.Email:
                             await InviteUserAsync(user.FullName, user.InviteMessage, groupRoles);
 
                             break;
@@ -436,7 +436,7 @@ namespace BrilaTro.UI.ViewModels
             {
                 // OnCompleted runs only when every user succeeded. With any failure the dialog
                 // stays open with the error log instead.
-                OnCompleted();
+                OnCompleted(SelectedItem);
 
                 SendToast("Invite Users", "User invites successfully sent.");
             }
@@ -514,7 +514,7 @@ namespace BrilaTro.UI.ViewModels
         public async Task LinkUsersAsync()
         {
             // Filter to link only foundusers.
-            await LinkUsersAsync(NavigationParameter.Group, InviteUsers.Where(iu => iu.InviteType == InviteType.Existing).ToList(), new List<GroupRoleViewModel>(1) { NavigationParameter.GroupRole }, false, true);
+            await LinkUsersAsync(NavigationParameter.Group, InviteUsers.Where(iu => iu.InviteType == InviteType.ExistingUser).ToList(), new List<GroupRoleViewModel>(1) { NavigationParameter.GroupRole }, false, true);
         }
 
 

@@ -232,7 +232,7 @@ public partial class UserGroupManagementViewModel : BaseDataViewModel<GroupRoleV
         var groups = GetPissibleGroups();
 
         // A null pick, whether from cancelling or from no choice, ends the method without changes.
-        var (changed, existinggrp) = await Common.Tools.PickGroupAsync(groups);
+        var (changed, existinggrp) = await BrilaTro.Common.Tools.PickGroupAsync(groups, "Select a group", "Cancel", null);
 
         if (existinggrp == null)
         {
@@ -284,7 +284,7 @@ public partial class UserGroupManagementViewModel : BaseDataViewModel<GroupRoleV
 
         var groups = GetPissibleGroups();
 
-        var (changed, existinggrp) = await Common.Tools.PickGroupAsync(groups);
+        var (changed, existinggrp) = await BrilaTro.Common.Tools.PickGroupAsync(groups, "Select a group", "Cancel", null);
 
         if (existinggrp == null)
         {
@@ -337,7 +337,7 @@ public partial class UserGroupManagementViewModel : BaseDataViewModel<GroupRoleV
 
         var groups = GetPissibleGroups();
 
-        var (changed, existinggrp) = await Common.Tools.PickGroupAsync(groups);
+        var (changed, existinggrp) = await BrilaTro.Common.Tools.PickGroupAsync(groups, "Select a group", "Cancel", null);
 
         if (existinggrp == null)
         {

@@ -74,7 +74,7 @@ namespace BrilaTro.UI.ViewModels
         {
             // The tenant-level group comes first, then the current group, then its children, then
             // the tenant group's children; the list can hold the same group more than once.
-            var bigGroup = Tools.GetGroup(NavigationParameter.Groups, NavigationParameter.Group.TenantId);
+            var bigGroup = BrilaTro.Tools.GetGroup(NavigationParameter.Groups, NavigationParameter.Group.TenantId);
 
             var groupids = new List<GroupViewModel>();
 
@@ -122,7 +122,7 @@ namespace BrilaTro.UI.ViewModels
                 return;
             }
 
-            await SearchForUsersAsync(UserSearchText, token);
+            await SearchRoleMember(UserSearchText, token);
         }
 
         private async Task RefreshUserRolesAsync(UserGroupUserRolesViewModel user)

@@ -35,11 +35,11 @@ public partial class UserGroupManagementViewModel : BaseDataViewModel<GroupRoleV
         UnhookUsersEvents(Users);
 
         //These call UXBindableBase Dispose which unhooks event listeners and performs the ToDispose routines.
-        await Tools.DisposeBindableBaseAsync(VisibleData);
-        await Tools.DisposeBindableBaseAsync(Users);
-        await Tools.DisposeBindableBaseAsync(VisibleUsers);
-        await Tools.DisposeBindableBaseAsync(FoundUsers);
-        await Tools.DisposeBindableBaseAsync(InviteUsers);
+        await BrilaTro.Common.Tools.DisposeBindableBaseAsync(VisibleData);
+        await BrilaTro.Common.Tools.DisposeBindableBaseAsync(Users);
+        await BrilaTro.Common.Tools.DisposeBindableBaseAsync(VisibleUsers);
+        await BrilaTro.Common.Tools.DisposeBindableBaseAsync(FoundUsers);
+        await BrilaTro.Common.Tools.DisposeBindableBaseAsync(InviteUsers);
 
         SelectedUser?.Dispose();
         SelectedUser = null;
@@ -244,50 +244,6 @@ public partial class UserGroupManagementViewModel : BaseDataViewModel<GroupRoleV
         await Task.FromResult(true);
     }
 
-    public async Task ViewUserTransactionsAsync(UserGroupUserRolesViewModel roleUser)
-    {
-        try
-        {
-            if (roleUser is null)
-            {
-                SendToast("View Transactions", "Please select a user");
-                return;
-            }
-            
-            // The id pairs this loading notice with the HideNotice call in the dialog's HideBusy
-            // callback. The notice is cleared by the dialog, not by this method.
-            var id = GetId();
-            var description = "Loading transactions";
-            NotifyLoading(description, id);
-
-            var result = await LoadUserTransactionsAsync(roleUser);
-            
-            await DialogManager.ShowDialogAsync<TransactionDialog>(new TransactionDialogData
-            {
-                RoleUser = roleUser,
-                Transactions = result.Result ?? [],
-                UserTransactions = result.Result ?? [],
-                HideBusy = () =>
-                {
-                    HideNotice(id, description);
-                },
-                LoadUserTransactions = LoadUserTransactionsAsync,
-                LoadUserCredit =  async () =>
-                {
-                    var creditResult =
-                        await Context.MarketPlaceClient.GetUserCreditBalanceAsync(roleUser.Group.UserId);
-                    return creditResult;
-                }
-            });
-        }
-        catch (Exception ex)
-        {
-            SendException("View Transactions", "An exception occurred while viewing transactions",
-                $"Exception: {ex.Message} for {roleUser.Group.UserId}");
-            ErrorLog.AddError(ex);
-        }
-    }
-
     public async Task ViewAuditAsync(UserGroupUserRolesViewModel groupsUser)
     {
         try
@@ -302,26 +258,6 @@ public partial class UserGroupManagementViewModel : BaseDataViewModel<GroupRoleV
 
             // Audit and service event tabs are keyed by the member's Group.Id.
             PushTab<AuditPage, AuditNavigationParameter>(new(groupsUser.Group.Id));
-        }
-        catch (Exception ex)
-        {
-            AddError(ex);
-        }
-    }
-
-    public async Task ViewServiceEventsAsync(UserGroupUserRolesViewModel groupsUser)
-    {
-        try
-        {
-            if (groupsUser is null)
-            {
-                SendToast("Services", "Please select an item");
-                return;
-            }
-
-            await Task.CompletedTask;
-
-            PushTab<ServiceEventsPage, ServiceDetailsNavigationParameter>(new(groupsUser.Group.Id));
         }
         catch (Exception ex)
         {

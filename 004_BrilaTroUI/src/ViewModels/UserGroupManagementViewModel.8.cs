@@ -33,7 +33,7 @@ public partial class UserGroupManagementViewModel : BaseDataViewModel<GroupRoleV
             }
 
             // Without a selected role the statement is not scoped to a project.
-            ProjectViewModel project = null;
+            BrilaTro.API.ProjectViewModel project = null;
             if (SelectedItem is not null)
             {
                 project = await Context.GetProjectAsync(null, SelectedItem.ProjectId);

@@ -57,9 +57,9 @@ public partial class UserGroupManagementViewModel : BaseDataViewModel<GroupRoleV
         ManageWorkflowCommand = new AsyncRelayCommand<UserGroupUserRolesViewModel>(ManageWorkflowActionAsync);
         TransferCreditCommand = new RelayCommand<UserGroupUserRolesViewModel>(TransferCredits);
 
-        ViewUserTransactionsCommand = new AsyncRelayCommand<UserGroupUserRolesViewModel>(ViewUserTransactionsAsync);
+        ViewUserTransactionsCommand = new AsyncRelayCommand<UserGroupUserRolesViewModel>(ViewTransactionsAsync);
         ViewAuditCommand = new AsyncRelayCommand<UserGroupUserRolesViewModel>(ViewAuditAsync);
-        ViewServiceEventCommand = new AsyncRelayCommand<UserGroupUserRolesViewModel>(ViewServiceEventsAsync);
+        ViewServiceEventCommand = new AsyncRelayCommand<UserGroupUserRolesViewModel>(GoToServiceEventsAsync);
 
         // The role and member remove commands share one method name. Overloads pick the version by
         // argument type.
@@ -233,7 +233,7 @@ public partial class UserGroupManagementViewModel : BaseDataViewModel<GroupRoleV
     /// Single-role version: each user gets one row, and the roles and projects text come from this
     /// one role. Returns null for null input or if building fails.
     /// </summary>
-    public ObservableCollection<UserGroupUserRolesViewModel> GetUsers(ICollection<GroupRoleUserViewModel> users, GroupRoleViewModel role, bool showRemoved = false)
+    public ObservableCollection<UserGroupUserRolesViewModel> GetUsers(ICollection<BrilaTro.API.GroupRoleUserViewModel> users, GroupRoleViewModel role, bool showRemoved = false)
     {
         if (users == null) return null;
 
@@ -270,14 +270,14 @@ public partial class UserGroupManagementViewModel : BaseDataViewModel<GroupRoleV
     /// <summary>
     /// Tags every link with the same role's name, project id and project name.
     /// </summary>
-    private ObservableCollection<GroupRoleUserViewModel> AsCommonGroupRoleUserViewModelCollection(ICollection<GroupRoleUserViewModel> users, GroupRoleViewModel role)
+    private ObservableCollection<BrilaTro.Common.ViewModels.GroupRoleUserViewModel> AsCommonGroupRoleUserViewModelCollection(ICollection<BrilaTro.API.GroupRoleUserViewModel> users, GroupRoleViewModel role)
     {
         if (users == null || role == null) return null;
 
-        var result = new ObservableCollection<GroupRoleUserViewModel>();
+        var result = new ObservableCollection<BrilaTro.Common.ViewModels.GroupRoleUserViewModel>();
         foreach (var item in users)
         {
-            result.Add(new GroupRoleUserViewModel(item, role.Name, role.ProjectId, GetRoleProjectName(role)));
+            result.Add(new BrilaTro.Common.ViewModels.GroupRoleUserViewModel(item, role.Name, role.ProjectId, GetRoleProjectName(role)));
         }
 
         return result;
@@ -287,17 +287,17 @@ public partial class UserGroupManagementViewModel : BaseDataViewModel<GroupRoleV
     /// Looks up each link's own role. A link whose role is not in the list still gets a row, with
     /// null role name and project id.
     /// </summary>
-    private ObservableCollection<GroupRoleUserViewModel> AsCommonGroupRoleUserViewModelCollection(ICollection<GroupRoleUserViewModel> users, ICollection<GroupRoleViewModel> roles)
+    private ObservableCollection<BrilaTro.Common.ViewModels.GroupRoleUserViewModel> AsCommonGroupRoleUserViewModelCollection(ICollection<BrilaTro.API.GroupRoleUserViewModel> users, ICollection<GroupRoleViewModel> roles)
     {
         if (users == null || roles == null) return null;
 
-        var result = new ObservableCollection<GroupRoleUserViewModel>();
+        var result = new ObservableCollection<BrilaTro.Common.ViewModels.GroupRoleUserViewModel>();
         foreach (var user in users)
         {
             // Matches on GroupRoleId. If the role is missing, role stays null and is passed on as
             // null.
             var role = roles.FirstOrDefault(r => r.Id == user.GroupRoleId);
-            result.Add(new GroupRoleUserViewModel(user, role?.Name, role?.ProjectId, GetRoleProjectName(role)));
+            result.Add(new BrilaTro.Common.ViewModels.GroupRoleUserViewModel(user, role?.Name, role?.ProjectId, GetRoleProjectName(role)));
         }
 
         return result;
@@ -405,6 +405,16 @@ public partial class UserGroupManagementViewModel : BaseDataViewModel<GroupRoleV
     #region Internal Functionality
 
     CancellationTokenSource _cancelSearch;
+
+    /// <summary>
+    /// Starts a search for the current UserSearchText, cancelling the one still waiting.
+    /// </summary>
+    private void SearchUser()
+    {
+        _cancelSearch?.Cancel();
+        _cancelSearch = new CancellationTokenSource();
+        _ = SearchTextChangedAsync(_cancelSearch.Token);
+    }
 
     /// <summary>
     /// The old Users collection must be unhooked before it is replaced, so its event handlers do

@@ -1,7 +1,6 @@
 using BrilaTro.API;
 using BrilaTro.Common;
 using BrilaTro.Common.ViewModels;
-using BrilaTro.SDK.ModelRequests;
 using BrilaTro.UI.Views;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
@@ -16,7 +15,7 @@ namespace BrilaTro.UI.ViewModels
     /// Represents the view model for the user group overview page.
     /// </summary>
     [Microsoft.UI.Xaml.Data.Bindable]
-    public class UserGroupOverviewViewModel : BaseDataViewModel<GroupViewModel, UserGroupsNavigation>
+    public partial class UserGroupOverviewViewModel : BaseDataViewModel<GroupViewModel, UserGroupsNavigation>
     {
         #region ObservableProperties
 
@@ -105,7 +104,7 @@ namespace BrilaTro.UI.ViewModels
                 // UserId takes precedence over the current user's id, so the screen can list
                 // another user's groups when UserId is set.
                 PortalResponse<ObservableCollection<GroupViewModel>> response =
-                    await Context.GroupClient.GetByUserAsync((UserId ?? CurrentUserId)!);
+                    await Context.GroupClient.GetByUserAsync((UserId ?? CurrentUserId)!, null);
 
                 // A load only counts as successful with a 2xx status and a non-null result;
                 // otherwise Data and VisibleData keep their previous contents.
@@ -389,7 +388,7 @@ namespace BrilaTro.UI.ViewModels
             try
             {
                 var answerResult = await DisplayInputAsync("Confirm Deletion",
-                    "Please enter \"Yes\" to confirm deletion");
+                    "Please enter \"Yes\" to confirm deletion", "Confirm", "Cancel");
 
                 // A null answer means the input dialog was dismissed, and the deletion is
                 // abandoned.
@@ -450,7 +449,7 @@ namespace BrilaTro.UI.ViewModels
         /// <param name="data">The collection of user groups.</param>
         /// <param name="groupId">The ID of the user group to retrieve.</param>
         /// <returns>The user group with the specified ID, or null if not found.</returns>
-        private GroupViewModel? GetGroupById(IList<GroupViewModel> data, int groupId)
+        private GroupViewModel? GetGroupById(IList<GroupViewModel> data, int? groupId)
         {
             GroupViewModel? tg = null;
 
@@ -483,7 +482,7 @@ namespace BrilaTro.UI.ViewModels
         {
             // The items in VisibleData are disposed before the collection is cleared. Data points
             // to the same instance after a load, so Data is emptied here too.
-            await Tools.DisposeBindableBaseAsync(VisibleData);
+            await BrilaTro.Common.Tools.DisposeBindableBaseAsync(VisibleData);
             VisibleData?.Clear();
             VisibleData = null;
             ApproveGroupInviteCommand = null;

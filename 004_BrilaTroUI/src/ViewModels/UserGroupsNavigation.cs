@@ -56,7 +56,7 @@ namespace BrilaTro.UI.ViewModels
             GroupRole = null;
             // The role items are disposed before the collection is emptied; clearing first would
             // leave nothing to dispose.
-            await GroupRoles.DisposeBindableBaseAsync();
+            await BrilaTro.Common.Tools.DisposeBindableBaseAsync(GroupRoles);
             GroupRoles?.Clear();
             GroupRoles = null;
             GroupRoleUser?.Dispose();

@@ -7,15 +7,15 @@ using DorsaFen;
 
 namespace BrilaTro.UI.ViewModels
 {
-    using RelayCommandGRU = RelayCommand<GroupRoleUserViewModel>;
+    using RelayCommandGRU = RelayCommand<BrilaTro.API.GroupRoleUserViewModel>;
     
     [Bindable]
     public partial class UserGroupsPendingInvitesViewModel
-        : BaseDataViewModel<GroupRoleUserViewModel, UserGroupsNavigation>
+        : BaseDataViewModel<BrilaTro.API.GroupRoleUserViewModel, UserGroupsNavigation>
     {
         public UserGroupsPendingInvitesViewModel()
         {
-            CancelInviteCommand = new RelayCommand<GroupRoleUserViewModel>(CancelInvite);
+            CancelInviteCommand = new RelayCommand<BrilaTro.API.GroupRoleUserViewModel>(CancelInvite);
         }
 
         public RelayCommandGRU CancelInviteCommand { get; private set; }
@@ -43,7 +43,7 @@ namespace BrilaTro.UI.ViewModels
 
             try
             {
-                var d = new ObservableCollection<GroupRoleUserViewModel>();
+                var d = new ObservableCollection<BrilaTro.API.GroupRoleUserViewModel>();
 
                 // Without preloaded roles, all roles of the group are fetched; if that call fails,
                 // roles stays null or empty.
@@ -124,14 +124,14 @@ namespace BrilaTro.UI.ViewModels
             base.OnPropertyChanged(args);
         }
 
-        protected void CancelInvite(GroupRoleUserViewModel user)
+        protected void CancelInvite(BrilaTro.API.GroupRoleUserViewModel user)
         {
             // Fire-and-forget, because the relay command takes a synchronous delegate; errors are
             // caught inside CancelInviteAsync.
             _ = CancelInviteAsync(user);
         }
 
-        protected async Task CancelInviteAsync(GroupRoleUserViewModel user)
+        protected async Task CancelInviteAsync(BrilaTro.API.GroupRoleUserViewModel user)
         {
             if (user == null)
                 return;
@@ -162,7 +162,7 @@ namespace BrilaTro.UI.ViewModels
         }
         
 
-        private int? GetUserRoleProjectId(GroupRoleUserViewModel user)
+        private int? GetUserRoleProjectId(BrilaTro.API.GroupRoleUserViewModel user)
         {
             if (user == null || NavigationParameter.GroupRoles == null)
                 return null;

@@ -40,6 +40,12 @@ namespace BrilaTro.UI.ViewModels
         [ObservableProperty]
         public partial WorkItemMethod? Method { get; set; }
 
+        /// <summary>
+        /// A comment handed to the work-item dialog; null keeps the dialog's own.
+        /// </summary>
+        [ObservableProperty]
+        public partial string Comment { get; set; }
+
         public WorkFlowItemBaseNavigation()
         {
 

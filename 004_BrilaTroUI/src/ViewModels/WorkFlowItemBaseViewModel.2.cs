@@ -88,53 +88,6 @@ namespace BrilaTro.UI.ViewModels
 		[ObservableProperty]
 		private WorkflowReasonViewModel _customReason;
 
-		/// <summary>
-		/// Taken from the first action entry matching the work item's action; null when none
-		/// matches.
-		/// </summary>
-		public DateTimeOffset? ActionDate => SelectedItem?.Actions?.FirstOrDefault(a => a.Action == WorkItem?.Action)?.CreatedDateTime;
-
-		public String? ActionBy => SelectedItem?.Actions?.FirstOrDefault(a => a.Action == WorkItem?.Action)?.ApplicationUser?.DisplayName;
-
-		public String? ActionTo
-		{
-			get
-			{
-				// Every action falls to the default case, which gives the assignee's name.
-				switch (SelectedItem?.Action)
-				{
-					default:
-						return SelectedItem?.AssigneeUser?.DisplayName;
-				}
-			}
-		}
-
-		/// <summary>
-		/// Gets the workflow ageing color for the currently selected workflow item.
-		/// </summary>
-		public SolidColorBrush SelectedWorkflowAgingColor => SelectedItem.Workflow.AgingColor;
-
-		/// <summary>
-		/// Gets the workflow ageing percentage for the currently selected workflow item.
-		/// </summary>
-		public int? SelectedWorkflowAging => SelectedItem.Workflow.AgingPercentage;
-
-		public SolidColorBrush SelectedItemAgeingColor => SelectedItem?.AgingColor;
-
-		/// <summary>
-		/// Gets the item ageing percentage for the currently selected workflow item.
-		/// </summary>
-		public int? SelectedItemAging => SelectedItem?.AgingPercentage;
-
-
-		public SolidColorBrush WorkItemAgingColor => WorkItem?.AgingColor;
-
-		public int? WorkItemAging => WorkItem?.AgingPercentage;
-
-		/// <summary>
-		/// True only at exactly 100; a null percentage gives false.
-		/// </summary>
-		public bool IsExpired => WorkItem?.AgingPercentage == 100;
 
 		public WorkFlowItemBaseViewModel() : base()
 		{
@@ -143,7 +96,7 @@ namespace BrilaTro.UI.ViewModels
 		/// <summary>
 		/// Routes the untyped call to the typed overload so derived overrides run.
 		/// </summary>
-		public async override Task LoadAsync(CoreNavigationParameter n)
+		public async Task LoadAsync(CoreNavigationParameter n)
 		{
 			await LoadAsync(n as WorkFlowItemBaseNavigation);
 		}
@@ -163,8 +116,8 @@ namespace BrilaTro.UI.ViewModels
             await LoadCurrentUserRoles();
 			await LoadAllRolesAsync();
 
-			// Loaded after WorkItem is set because the reason filter reads its action.
-			await LoadWorkflowReasonsAsync();
+			// Loaded after WorkItem is set: the reason dataset is looked up from its service.
+			await LoadReasonDatasetAsync();
 
 			// A null comment keeps the current value.
 			if (n.Comment != null)
@@ -180,50 +133,19 @@ namespace BrilaTro.UI.ViewModels
 
 			if (SelectedItem != null)
 			{
-				SelectedItem.Action = WorkItem?.Action;
-				SelectedItem.Status = WorkItem?.Status;
+				SelectedItem.Action = WorkItem.Action;
+				SelectedItem.Status = WorkItem.Status;
 			}
 		}
 
 
-
-		private async Task LoadWorkflowReasonsAsync()
-		{
-            SetBusy("Updating workflow reasons...");
-            // Cleared first so bindings see the list change before the new one arrives.
-            WorkflowReasons = null;
-
-            WorkflowReasons = new ObservableCollection<WorkflowReasonViewModel>((await Context.GetWorkflowReasonsAsync()).Result);
-
-			if (WorkflowReasons == null)
-				return;
-
-            switch (WorkItem.Action)
-            {
-                // For approvals, only reasons whose code is "wkfapprove", ignoring case, remain.
-                // Null codes are dropped, and the first match is preselected, or none. Other
-                // actions keep the full list and leave WorkflowReason unchanged.
-                case WorkItemAction.APPROVE:
-                    WorkflowReasons = new ObservableCollection<WorkflowReasonViewModel>(
-						WorkflowReasons
-						.Where(s => s.Code?.ToLower().Equals("wkfapprove") ?? false));
-
-					WorkflowReason = WorkflowReasons.FirstOrDefault();
-					break;
-            }
-
-        }
 
 		public async Task LoadAllRolesAsync()
 		{
 			SetBusy("Updating role list...");
 			Roles = null;
 
-			// A null navigation counts as false and loads the narrower role list.
-			if (CoreNavigation?.ReturnAllRoles ?? false)
-				Roles = new ObservableCollection<GroupViewModel>((await Context.GetAllRolesAsync()).Result);
-			else
-				Roles = new ObservableCollection<GroupViewModel>(await Context.GetRolesAsync());
+			Roles = new ObservableCollection<GroupViewModel>(await Context.GetRolesAsync());
         }
 
         public async Task LoadCurrentUserRoles()
@@ -231,7 +153,7 @@ namespace BrilaTro.UI.ViewModels
 			SetBusy("Updating role list...");
 			UserRoles = null;
 			// Loads the roles of CurrentUser.
-			UserRoles = new ObservableCollection<GroupViewModel>(await Context.GetUserRolesAsync(CurrentUser.Id));
+			UserRoles = new ObservableCollection<GroupViewModel>(await Context.GetGroupsByUserAsync(CurrentUser.Id));
         }
 
         public async Task LoadAuditAsync()
@@ -240,24 +162,5 @@ namespace BrilaTro.UI.ViewModels
 			DocumentAudit = SelectedAudit != null ? await Context.GetDocumentAuditAsync(SelectedAudit.DocumentId, SelectedAudit.Id) : null;
 		}
 
-		[RelayCommand]
-		public async Task ViewAuditItemAsync()
-		{
-			// Does nothing until LoadAuditAsync has loaded an audit. The document is fetched again
-			// on each call.
-			if (DocumentAudit != null)
-			{
-				await Context.Navigation.NavigateModelAsync<ViewAuditViewModel, ViewAuditNavigation>(new ViewAuditNavigation()
-				{
-					Action = SelectedAudit != null ? SelectedAudit?.Action : null,
-					Created = SelectedAudit != null ? SelectedAudit?.CreatedDateTime : null,
-					CreatedBy = SelectedAudit != null ? SelectedAudit?.UserId : null,
-					Document = SelectedAudit != null ? await Context.DocumentClient.GetByIdAsync(SelectedAudit.DocumentId) : null,
-					DocumentId = SelectedAudit?.DocumentId,
-					State = new DocumentAudit(DocumentAudit.BeforeState),
-					WindowTitle = $"Audit for {SelectedAudit?.Id}"
-				}, NavigationOption.WINDOW);
-			}
-		}
 	}
 }

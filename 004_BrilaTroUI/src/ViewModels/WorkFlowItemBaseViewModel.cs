@@ -53,7 +53,7 @@ namespace BrilaTro.UI.ViewModels
                 {
                     // The service is looked up first in the cached project tree and fetched from
                     // the server only when absent there.
-                    service = Tools.GetChild(Context.Projects?.FirstOrDefault(p => p.Id == (service?.ProjectId ?? SelectedItem.Project?.Id))
+                    service = BrilaTro.Tools.GetChild(Context.Projects?.FirstOrDefault(p => p.Id == (service?.ProjectId ?? SelectedItem.Project?.Id))
                         ?.Services, serviceId);
                     if (service == null)
                         service = await Context.GetServiceAsync(serviceId);
@@ -61,7 +61,7 @@ namespace BrilaTro.UI.ViewModels
                 else
                 if (service == null && SelectedItem.ServiceId != null)
                 {
-                    service = Tools.GetChild(Context.Projects?.FirstOrDefault(p => p.Id == SelectedItem.Project?.Id)
+                    service = BrilaTro.Tools.GetChild(Context.Projects?.FirstOrDefault(p => p.Id == SelectedItem.Project?.Id)
                         ?.Services, SelectedItem.ServiceId);
                     if (service == null)
                         service = await Context.GetServiceAsync(SelectedItem.ServiceId);

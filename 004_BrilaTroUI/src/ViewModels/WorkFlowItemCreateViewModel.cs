@@ -64,13 +64,13 @@ namespace BrilaTro.UI.ViewModels
 
                 foreach (var document in NavigationParameter.Documents)
 				{
-					SetProgress(progress, $"Creating workflow item: {document}", advanceProgressBar: true);
+					SetProgress(progress, $"Creating workflow item: {document}");
 
 					// A chosen reason is sent as CUSTOM. Its KeyId fills both key and id, the code
 					// falls back to the name, and the name prefers the description. For example,
 					// Code null, Name "A" and Description "B" send code "A" and name "B".
-					var response = await Context.WorkItemClient.CreateExAsync(document.Id, comment: comment, method: method, action: action, targetUserId: targetUser?.Id,
-						reason: workflowReason != null ? WorkItemReason.CUSTOM : null, reasonKeyId: workflowReason?.KeyId, reasonId: workflowReason?.KeyId, reasonCode: workflowReason?.Code ?? workflowReason?.Name, reasonName: workflowReason?.Description ?? workflowReason?.Name, reasonDescription: workflowReason?.Description, roles: roles?.ToList());
+					var response = await Context.WorkItemClient.CreateExAsync(document.Id, shredId: null, comment: comment, method: method, action: action, graceperiod: null, toGroupId: null, toUserId: targetUser?.Id,
+						reason: workflowReason != null ? WorkItemReason.CUSTOM : null, reasonLookup: workflowReason?.KeyId, reasonRecord: workflowReason?.KeyId, reasonCode: workflowReason?.Code ?? workflowReason?.Name, reasonDescription: workflowReason?.Description ?? workflowReason?.Name, reasonComment: workflowReason?.Description, roles: roles?.ToList());
 
 					// Only a 2xx response with a result counts as created.
 					if (response.StatusCode >= 200 && response.StatusCode < 300 && response.Result != null)

@@ -33,8 +33,8 @@ namespace BrilaTro.UI.ViewModels
         {
 			base.SetProperties();
 
-			// A null item method becomes the enum's default value rather than null.
-			EscalationMethod = SelectedItem.Method.GetValueOrDefault();
+			// The escalation starts from the item's own method.
+			EscalationMethod = SelectedItem.Method;
 		}
 	}
 }

@@ -50,7 +50,7 @@ public class WorkItemInfoControlViewModel : BaseDataViewModel<WorkItemViewModel,
 
         ShredConfidence = Math.Round(Convert.ToDouble(this.SelectedItem.Shred?.Verifications?.FirstOrDefault()?.Confidence) * 100, 2);
 
-        ShredConfidenceColor = Tools.GetConfidenceColor(Convert.ToDouble(this.SelectedItem.Shred?.Verifications?.FirstOrDefault()?.Confidence), Colors.DarkGreen, 200);
+        ShredConfidenceColor = BrilaTro.Helpers.Tools.GetConfidenceColor(Convert.ToDouble(this.SelectedItem.Shred?.Verifications?.FirstOrDefault()?.Confidence), Colors.DarkGreen, 200);
 
         ShredStatus = this.SelectedItem.Shred?.Verifications?.FirstOrDefault()?.Status;
     }

@@ -96,7 +96,7 @@ public class WorkItemsKanbanViewModel : WorkItemViewModel, IKanbanModel
     /// Recomputed on every read and has no backing field, so it updates only when
     /// RaiseWorkItemChanges announces it.
     /// </summary>
-    public Color ShredConfidenceColor => Tools.GetConfidenceColor(Convert.ToDouble(this.ShredVerification?.Confidence, CultureInfo.InvariantCulture), Colors.DarkGreen, 200);
+    public Color ShredConfidenceColor => BrilaTro.Helpers.Tools.GetConfidenceColor(Convert.ToDouble(this.ShredVerification?.Confidence, CultureInfo.InvariantCulture), Colors.DarkGreen, 200);
 
     private async Task OnDeletedAsync()
     {

@@ -29,8 +29,8 @@ public class WorkItemsNavigation : BaseNavigationParameter
     /// </summary>
     public int? ProjectId { get => _projectId; set => SetProperty(ref _projectId, value); }
     private int? _projectId;
-    public ProjectViewModel Project { get => _project; set => SetProperty(ref _project, value); }
-    private ProjectViewModel _project;
+    public BrilaTro.API.ProjectViewModel Project { get => _project; set => SetProperty(ref _project, value); }
+    private BrilaTro.API.ProjectViewModel _project;
     public WorkItemAction? WorkItemActionFilter { get => _workitemactionfilter; set => SetProperty(ref _workitemactionfilter, value); }
     public WorkItemMethod? WorkItemMethodFilter { get => _workitemmethodfilter; set => SetProperty(ref _workitemmethodfilter, value); }
     public WorkItemStatus? WorkItemStatusFilter { get => _workitemstatusfilter; set => SetProperty(ref _workitemstatusfilter, value); }

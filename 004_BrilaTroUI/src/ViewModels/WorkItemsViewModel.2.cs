@@ -55,7 +55,7 @@ public partial class WorkItemsViewModel : BaseDataViewModel<WorkItemsKanbanViewM
 
         // "All" is always the first entry and starts checked, so no filter applies until the user
         // picks specific items. Only the first occurrence of each Id is kept.
-        Projects = [new ProjectViewModel { Name = "All", UX = new() { IsChecked = true } }];
+        Projects = [new BrilaTro.API.ProjectViewModel { Name = "All", UX = new() { IsChecked = true } }];
         workqueue.Where(p => p.Project != null)
             .Select(p => p.Project).DistinctBy(p => p.Id).ToList()
             .ForEach(Projects.Add);
@@ -123,7 +123,7 @@ public partial class WorkItemsViewModel : BaseDataViewModel<WorkItemsKanbanViewM
         var owner = _checkedWorkItems.All(a => CurrentUserId == a.Project?.UserId);
         var admin = Context.IsAdmin();
         // Items with no project are checked against project id 0.
-        var roleGroup = _checkedWorkItems.All(a => Context.IsProjectUserInRole(CurrentUserId, a.Project?.Id ?? 0, types: [GroupRoleType.Administrator, GroupRoleType.Manager]));
+        var roleGroup = _checkedWorkItems.All(a => Context.IsProjectUserInRole(CurrentUserId, a.Project?.Id ?? 0, roles: [GroupRoleType.Administrator, GroupRoleType.Manager]));
 
         return (owner || admin || roleGroup) && AnyChecked;
     }
@@ -146,13 +146,13 @@ public partial class WorkItemsViewModel : BaseDataViewModel<WorkItemsKanbanViewM
                 ClearFilters();
                 break;
             case "BulkTransfer":
-                await BulkTransferAsync(GetChecked());
+                await TransferAllAsync(GetChecked());
                 break;
             case "BulkEscalate":
-                await BulkEscalateAsync(GetChecked());
+                await EscalateWorkItemAsync(GetChecked());
                 break;
             case "BulkReject":
-                await BulkRejectAsync(GetChecked());
+                await RejectWorkItemAsync(GetChecked());
                 break;
             // New, Update and Delete are swallowed here on purpose so they do not reach the base
             // handler.
@@ -178,7 +178,7 @@ public partial class WorkItemsViewModel : BaseDataViewModel<WorkItemsKanbanViewM
 
         // Each role's flag value is split into its individual flags, and duplicates across
         // projects are removed.
-        return projectRoles.SelectMany(r => Tools.EnumsFlagsToList<GroupRoleType>(r.Type)).Distinct().ToList();
+        return projectRoles.SelectMany(r => BrilaTro.Common.Tools.EnumsFlagsToList<GroupRoleType>(r.Type)).Distinct().ToList();
     }
 
     public async Task<bool> ProcessWorkItemAsync(WorkItemProcessCallback processDetails)
@@ -294,13 +294,13 @@ public partial class WorkItemsViewModel : BaseDataViewModel<WorkItemsKanbanViewM
         switch (p.Type)
         {
             case WorkItemType.Document:
-                await VerifyDocActionAsync(p, processDetails);
+                await VerifyDocument(p, processDetails);
                 return true;
             case WorkItemType.Shred:
-                await VerifyShredActionAsync(p, processDetails);
+                await VerifyShred(p, processDetails);
                 return true;
             case WorkItemType.DataSet:
-                await VerifyDataSetActionAsync(p, processDetails);
+                await VerifyDataSet(p, processDetails);
                 return true;
             default:
                 return false;
@@ -309,17 +309,17 @@ public partial class WorkItemsViewModel : BaseDataViewModel<WorkItemsKanbanViewM
 
     private async Task VerifyShredActionAsync(WorkItemViewModel p)
     {
-        await VerifyShredActionAsync(p, null);
+        await VerifyShred(p, null);
     }
 
     private async Task VerifyDocActionAsync(WorkItemViewModel p)
     {
-        await VerifyDocActionAsync(p, null);
+        await VerifyDocument(p, null);
     }
 
     private async Task VerifyDataSetActionAsync(WorkItemViewModel p)
     {
-        await VerifyDataSetActionAsync(p, null);
+        await VerifyDataSet(p, null);
     }
 
 
@@ -327,40 +327,40 @@ public partial class WorkItemsViewModel : BaseDataViewModel<WorkItemsKanbanViewM
     {
         if (kanban == null) return false;
         var p = Data.FirstOrDefault(d => d.Id == kanban.Id);
-        var updated = await TransferActionAsync(p, processDetails);
+        var updated = await ProcessWorkItemTransfer(p, processDetails);
         return updated;
 
     }
 
     private async Task<bool> TransferActionAsync(WorkItemViewModel p)
     {
-        return await TransferActionAsync(p, null);
+        return await ProcessWorkItemTransfer(p, null);
     }
 
     public async Task<bool> EscalateActionFromKanBanAsync(WorkItemsKanbanViewModel kanban, WorkItemProcessCallback processDetails)
     {
         if (kanban == null) return false;
         var p = Data.FirstOrDefault(d => d.Id == kanban.Id);
-        var updated = await EscalateActionAsync(p, processDetails);
+        var updated = await EscelateWorkItemAsync(p, processDetails);
         return updated;
     }
 
     public async Task<bool> EscalateActionAsync(WorkItemViewModel p)
     {
-        return await EscalateActionAsync(p, null);
+        return await EscelateWorkItemAsync(p, null);
     }
 
     public async Task<bool> RejectActionFromKanBanAsync(WorkItemsKanbanViewModel kanban, WorkItemProcessCallback processDetails)
     {
         if (kanban == null) return false;
         var p = Data.FirstOrDefault(d => d.Id == kanban.Id);
-        var updated = await RejectActionAsync(p, processDetails);
+        var updated = await ProcessWorkItemReject(p, processDetails);
         return updated;
     }
 
     public async Task<bool> RejectActionAsync(WorkItemViewModel p)
     {
-        return await RejectActionAsync(p, null);
+        return await ProcessWorkItemReject(p, null);
     }
 
     public async Task CopyLinkActionAsync(WorkItemsKanbanViewModel rec)
@@ -380,7 +380,7 @@ public partial class WorkItemsViewModel : BaseDataViewModel<WorkItemsKanbanViewM
     {
         // The card is marked Updated before deleting and is not reset here.
         rec.EditableValueState = EditableState.Updated;
-        await DeleteActionAsync(rec, null);
+        await Grid_ButtonDeleteAsync(rec);
     }
 
     /// <summary>

@@ -185,7 +185,7 @@ namespace BrilaTro.UI.ViewModels
 
                         // Service type and service come from the item's Service and ServiceId;
                         // both can be null through the ?. chain.
-                        if(await Context.IsWorkflowReasonEnabledAsync(workItem?.Service?.ServiceTypeId, workItem?.ServiceId))
+                        if(await BrilaTro.Common.Tools.IsWorkflowReasonEnabledAsync(Context, workItem?.Service?.ServiceTypeId, workItem?.ServiceId))
                         {
                             string headerText = "Select a workflow item deletion reason";
                             string continueText = "Submit";
@@ -286,7 +286,7 @@ namespace BrilaTro.UI.ViewModels
         {
             bool canProceed = false;
 
-            if(await Context.IsWorkflowReasonEnabledAsync(workItem?.Service?.ServiceTypeId, workItem?.ServiceId))
+            if(await BrilaTro.Common.Tools.IsWorkflowReasonEnabledAsync(Context, workItem?.Service?.ServiceTypeId, workItem?.ServiceId))
             {
                 string headerText = "Select a workflow item deletion reason";
                 string continueText = "Submit";

@@ -210,7 +210,7 @@ public partial class WorkItemsViewModel : BaseDataViewModel<WorkItemsKanbanViewM
                 NavigationParameter.FilterStart, NavigationParameter.FilterEnd, NavigationParameter.WorkItemTypeFilter is WorkItemType.None ? null : NavigationParameter.WorkItemTypeFilter,
                 NavigationParameter.WorkItemActionFilter is WorkItemAction.None ? null : NavigationParameter.WorkItemActionFilter,
                 NavigationParameter.WorkItemStatusFilter is WorkItemStatus.None ? null : NavigationParameter.WorkItemStatusFilter,
-                NavigationParameter.DocIdFilter, NavigationParameter.ShredIdFilter, NavigationParameter.CommentFilter, null, null);
+                NavigationParameter.DocIdFilter, NavigationParameter.ShredIdFilter, NavigationParameter.CommentFilter, null, null, null, null);
 
             // Work items without a Project object are skipped here, so a project known only by
             // ProjectId gets no project users loaded.

@@ -283,7 +283,7 @@ public partial class WorkItemsViewModel : BaseDataViewModel<WorkItemsKanbanViewM
         var currentData = data.Where( d => Data.FirstOrDefault( k => k.Id == d.Id ) is null ).ToList();
         foreach ( var item in currentData )
         {
-            var kanbanItem = new WorkItemsKanbanViewModel( item ) { Title = Tools.GetWorkItemTitle( item ) };
+            var kanbanItem = new WorkItemsKanbanViewModel( item ) { Title = BrilaTro.Common.Tools.GetWorkItemTitle( item ) };
             kanbanItem.Description = item.Project?.Name;
             kanbanItem.DocCategory = item.DocCategory;
             kanbanItem.Category = item.Status.ToString();
@@ -297,7 +297,7 @@ public partial class WorkItemsViewModel : BaseDataViewModel<WorkItemsKanbanViewM
                 ? null
                 : new WorkItemsKanbanViewModel( data.FirstOrDefault( da => da.Id == item.Parent?.Id ) )
                 {
-                    Title = Tools.GetWorkItemTitle( data.FirstOrDefault( da => da.Id == item.Parent?.Id ) ),
+                    Title = BrilaTro.Common.Tools.GetWorkItemTitle( data.FirstOrDefault( da => da.Id == item.Parent?.Id ) ),
                     Description = data.FirstOrDefault( da => da.Id == item.Parent?.Id )?.Project?.Name,
                     Category = data.FirstOrDefault( da => da.Id == item.Parent?.Id )
                               ?.Status.ToString()
@@ -326,35 +326,5 @@ public partial class WorkItemsViewModel : BaseDataViewModel<WorkItemsKanbanViewM
                                                 }
                                             }
                                         } );
-    }
-
-    private async Task LoadWorkItems( bool loadSummary = false )
-    {
-        var response = await Context.WorkItemClient.QueryAsync( SearchString,
-                                                                Type,
-                                                                new List<WorkItemStatus> { WorkItemStatus.Pending },
-                                                                UserId,
-                                                                default( int? ),
-                                                                default( int? ),
-                                                                Tags.Select( t => t.Id ),
-                                                                default( bool? ),
-                                                                default( int? ),
-                                                                default(bool?),
-                                                                default( int? ),
-                                                                Start,
-                                                                Count,
-                                                                Sorts.Any() ? Sorts : default );
-        if ( response.Success && response.Result is not null )
-        {
-            // Source is replaced with the Guids of this page alone, while the board keeps the
-            // cards added by earlier loads.
-            Source = response.Result.AsEnumerable().Select( d => d.Guid ).ToList();
-            await SetWorkItems( response.Result );
-        }
-        else
-        {
-            // A failed or empty response turns off ReLoad, and existing cards stay as they are.
-            ReLoad = false;
-        }
     }
 }

@@ -57,6 +57,7 @@ namespace BrilaTro.UI.ViewModels
 
         public bool? Result { get; set; }
         public bool ViewOnly { get; set; }
+        public WorkflowReasonViewModel? WorkflowReason { get; set; }
     }
 
     public partial class WorkItemsViewModel : BaseDataViewModel<WorkItemsKanbanViewModel, WorkItemsNavigation>
@@ -150,7 +151,7 @@ namespace BrilaTro.UI.ViewModels
             // cancelled or failed save leaves the item unchanged.
             if (saved)
             {
-                UpdateItemStatus(p, processDetails);
+                await UpdateItemStatusAsync(p, processDetails);
                 OnWorkItemProcessed(this, processDetails);
             }
             // The popup is disposed here by hand, unlike the verification popups, which are
@@ -173,7 +174,7 @@ namespace BrilaTro.UI.ViewModels
             };
             // Item1 is passed as the document and Item2 as the verification document in the
             // navigation below.
-            var dataDocs = await Tools.GetVerificationDocsAsync(Context, UserId ?? CurrentUserId, p.Project, p.Service,
+            var dataDocs = await BrilaTro.Common.Tools.GetVerificationDocsAsync(Context, UserId ?? CurrentUserId, p.Project, p.Service,
                 null, p.Document);
             // The progress view is enabled before loading, so it can show while the view model
             // loads.

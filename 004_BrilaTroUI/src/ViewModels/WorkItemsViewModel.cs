@@ -31,7 +31,7 @@ namespace BrilaTro.UI.ViewModels
 
         private List<RoleViewModel> _allRoles;
 
-        private ObservableCollection<ProjectViewModel> _projects;
+        private ObservableCollection<BrilaTro.API.ProjectViewModel> _projects;
 
         private ObservableCollection<ParameterDefViewModel> _services;
 
@@ -81,7 +81,7 @@ namespace BrilaTro.UI.ViewModels
             set=>SetProperty(ref _allRoles, value);
         }
 
-        public ObservableCollection<ProjectViewModel> Projects
+        public ObservableCollection<BrilaTro.API.ProjectViewModel> Projects
         {
             get => _projects;
             set => SetProperty(ref _projects, value);
@@ -309,9 +309,14 @@ namespace BrilaTro.UI.ViewModels
         {
             try
             {
-                var wi = await Context.WorkItemClient.GetWorkQueueAsync(WorkItemsKanbanViewModel.LoadWorkQueueRequestAsync(NavigationParameter));
+                // The same query as LoadWorkQueueAsync, built from the navigation filters.
+                var wi = await Context.WorkItemClient.GetAsync(UserId ?? CurrentUserId, NavigationParameter.Project?.Id ?? NavigationParameter.ProjectId,
+                    NavigationParameter.FilterStart, NavigationParameter.FilterEnd, NavigationParameter.WorkItemTypeFilter is WorkItemType.None ? null : NavigationParameter.WorkItemTypeFilter,
+                    NavigationParameter.WorkItemActionFilter is WorkItemAction.None ? null : NavigationParameter.WorkItemActionFilter,
+                    NavigationParameter.WorkItemStatusFilter is WorkItemStatus.None ? null : NavigationParameter.WorkItemStatusFilter,
+                    NavigationParameter.DocIdFilter, NavigationParameter.ShredIdFilter, NavigationParameter.CommentFilter, null, null, null, null);
 
-                if (wi.Succeeded)
+                if (wi.StatusCode is >= 200 and < 300)
                 {
                     if (wi.Result == null || wi.Result.Count == 0)
                     {
@@ -335,7 +340,7 @@ namespace BrilaTro.UI.ViewModels
             }
             catch (Exception ex)
             {
-                this.Logger.LogError("Error loading work queue:{message}\n{stack}", ex.Message, ex.StackTrace);
+                AddError(ex);
             }
             
         }

@@ -300,7 +300,7 @@ namespace BrilaTro.API
 
         /// <returns>Success</returns>
         /// <exception cref="SwaggerException">A server side error occurred.</exception>
-        public virtual System.Threading.Tasks.Task<PortalResponse<System.Collections.ObjectModel.ObservableCollection<UserViewModel>>> FindAsync(System.String filter, System.Nullable<System.Int32> groupId)
+        public virtual System.Threading.Tasks.Task<PortalResponse<System.Collections.ObjectModel.ObservableCollection<UserViewModel>>> FindAsync(System.String filter, System.Nullable<System.Int32> groupId = null)
         {
             return FindAsync(filter, groupId, System.Threading.CancellationToken.None);
         }
@@ -350,7 +350,7 @@ namespace BrilaTro.API
 
         /// <returns>Success</returns>
         /// <exception cref="SwaggerException">A server side error occurred.</exception>
-        public virtual System.Threading.Tasks.Task<PortalResponse<System.Int32>> GetUserCountAsync(System.String filter, System.Nullable<System.Int32> groupId)
+        public virtual System.Threading.Tasks.Task<PortalResponse<System.Int32>> GetUserCountAsync(System.String filter, System.Nullable<System.Int32> groupId = null)
         {
             return GetUserCountAsync(filter, groupId, System.Threading.CancellationToken.None);
         }
@@ -446,7 +446,7 @@ namespace BrilaTro.API
 
         /// <returns>Success</returns>
         /// <exception cref="SwaggerException">A server side error occurred.</exception>
-        public virtual System.Threading.Tasks.Task<PortalResponse<System.Collections.ObjectModel.ObservableCollection<UserViewModel>>> GetPagedAsync(System.String filter, System.Nullable<System.Int32> page, System.Nullable<System.Int32> pageSize, System.Nullable<System.Int32> groupId)
+        public virtual System.Threading.Tasks.Task<PortalResponse<System.Collections.ObjectModel.ObservableCollection<UserViewModel>>> GetPagedAsync(System.String filter, System.Nullable<System.Int32> page, System.Nullable<System.Int32> pageSize, System.Nullable<System.Int32> groupId = null)
         {
             return GetPagedAsync(filter, page, pageSize, groupId, System.Threading.CancellationToken.None);
         }
@@ -1231,7 +1231,7 @@ namespace BrilaTro.API
 
         /// <returns>Success</returns>
         /// <exception cref="SwaggerException">A server side error occurred.</exception>
-        public virtual System.Threading.Tasks.Task<PortalResponse<System.String>> Enable2FAAsync(System.String userId, System.String provider)
+        public virtual System.Threading.Tasks.Task<PortalResponse<System.String>> Enable2FAAsync(System.String userId, System.String provider = null)
         {
             return Enable2FAAsync(userId, provider, System.Threading.CancellationToken.None);
         }

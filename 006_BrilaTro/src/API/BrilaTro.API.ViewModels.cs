@@ -690,7 +690,7 @@ namespace BrilaTro.API
         private int? _projectId;
         private string _name;
         private GroupRoleType _type;
-        private GroupStatus _status;
+        private GroupRoleStatus _status;
         private GroupViewModel _group;
         private ProjectViewModel _project;
         private ObservableCollection<GroupRoleUserViewModel> _users;
@@ -732,7 +732,7 @@ namespace BrilaTro.API
             set => SetProperty(ref this._type, value);
         }
         [JsonPropertyName("Status")]
-        public GroupStatus Status
+        public GroupRoleStatus Status
         {
             get => this._status;
             set => SetProperty(ref this._status, value);
@@ -1358,12 +1358,12 @@ namespace BrilaTro.API
         private DateTime? _open;
         private DateTime? _closed;
         private DateTime? _dueDate;
-        private int? _reasonCode;
+        private string _reasonCode;
         private string _reasonComment;
         private string _reasonDescription;
-        private string _reasonLookup;
-        private string _reasonRecord;
-        private string _reason;
+        private int? _reasonLookup;
+        private int? _reasonRecord;
+        private WorkItemReason? _reason;
         private string _docCategory;
         private WorkItemViewModel _parent;
         private ProjectViewModel _project;
@@ -1380,6 +1380,9 @@ namespace BrilaTro.API
         private float? _shredConfidence;
         private VerificationStatus? _shredStatus;
         private VerificationViewModel _shredVerification;
+        private int? _shredId;
+        private DateTime _dTC;
+        private DateTime _dTM;
 
         [JsonPropertyName("Id")]
         public int Id
@@ -1472,7 +1475,7 @@ namespace BrilaTro.API
             set => SetProperty(ref this._dueDate, value);
         }
         [JsonPropertyName("ReasonCode")]
-        public int? ReasonCode
+        public string ReasonCode
         {
             get => this._reasonCode;
             set => SetProperty(ref this._reasonCode, value);
@@ -1490,19 +1493,19 @@ namespace BrilaTro.API
             set => SetProperty(ref this._reasonDescription, value);
         }
         [JsonPropertyName("ReasonLookup")]
-        public string ReasonLookup
+        public int? ReasonLookup
         {
             get => this._reasonLookup;
             set => SetProperty(ref this._reasonLookup, value);
         }
         [JsonPropertyName("ReasonRecord")]
-        public string ReasonRecord
+        public int? ReasonRecord
         {
             get => this._reasonRecord;
             set => SetProperty(ref this._reasonRecord, value);
         }
         [JsonPropertyName("Reason")]
-        public string Reason
+        public WorkItemReason? Reason
         {
             get => this._reason;
             set => SetProperty(ref this._reason, value);
@@ -1602,6 +1605,24 @@ namespace BrilaTro.API
         {
             get => this._shredVerification;
             set => SetProperty(ref this._shredVerification, value);
+        }
+        [JsonPropertyName("ShredId")]
+        public int? ShredId
+        {
+            get => this._shredId;
+            set => SetProperty(ref this._shredId, value);
+        }
+        [JsonPropertyName("DTC")]
+        public DateTime DTC
+        {
+            get => this._dTC;
+            set => SetProperty(ref this._dTC, value);
+        }
+        [JsonPropertyName("DTM")]
+        public DateTime DTM
+        {
+            get => this._dTM;
+            set => SetProperty(ref this._dTM, value);
         }
     }
 
@@ -1878,6 +1899,7 @@ namespace BrilaTro.API
         private DateTime _dtm;
         private ObservableCollection<ClassesViewModel> _classes;
         private ObservableCollection<ParameterDefViewModel> _services;
+        private AccountBalanceItem _balance;
 
         [JsonPropertyName("Id")]
         public int Id
@@ -1956,6 +1978,12 @@ namespace BrilaTro.API
         {
             get => this._services;
             set => SetProperty(ref this._services, value);
+        }
+        [JsonPropertyName("Balance")]
+        public AccountBalanceItem Balance
+        {
+            get => this._balance;
+            set => SetProperty(ref this._balance, value);
         }
     }
 
@@ -2667,19 +2695,21 @@ namespace BrilaTro.API
         private DateTime _dTC;
         private int? _documentId;
         private string _documentName;
-        private int? _projectId;
+        private int _projectId;
         private string _projectName;
         private int? _serviceId;
         private string _serviceName;
         private string _userName;
         private string _group;
         private int? _bundleId;
-        private int? _runId;
+        private string _runId;
         private int? _relatedTxnId;
         private bool _isCredit;
         private int _qty;
-        private decimal _price;
+        private double _price;
         private decimal? _creditBalance;
+        private string _bundleName;
+        private string _auditUserName;
 
         [JsonPropertyName("Id")]
         public int Id
@@ -2706,7 +2736,7 @@ namespace BrilaTro.API
             set => SetProperty(ref this._documentName, value);
         }
         [JsonPropertyName("ProjectId")]
-        public int? ProjectId
+        public int ProjectId
         {
             get => this._projectId;
             set => SetProperty(ref this._projectId, value);
@@ -2748,7 +2778,7 @@ namespace BrilaTro.API
             set => SetProperty(ref this._bundleId, value);
         }
         [JsonPropertyName("RunId")]
-        public int? RunId
+        public string RunId
         {
             get => this._runId;
             set => SetProperty(ref this._runId, value);
@@ -2772,7 +2802,7 @@ namespace BrilaTro.API
             set => SetProperty(ref this._qty, value);
         }
         [JsonPropertyName("Price")]
-        public decimal Price
+        public double Price
         {
             get => this._price;
             set => SetProperty(ref this._price, value);
@@ -2782,6 +2812,18 @@ namespace BrilaTro.API
         {
             get => this._creditBalance;
             set => SetProperty(ref this._creditBalance, value);
+        }
+        [JsonPropertyName("BundleName")]
+        public string BundleName
+        {
+            get => this._bundleName;
+            set => SetProperty(ref this._bundleName, value);
+        }
+        [JsonPropertyName("AuditUserName")]
+        public string AuditUserName
+        {
+            get => this._auditUserName;
+            set => SetProperty(ref this._auditUserName, value);
         }
     }
 
@@ -3109,7 +3151,7 @@ namespace BrilaTro.API
     {
         private string _email;
         private string _message;
-        private string _roleId;
+        private int _roleId;
 
         [JsonPropertyName("Email")]
         public string Email
@@ -3124,7 +3166,7 @@ namespace BrilaTro.API
             set => SetProperty(ref this._message, value);
         }
         [JsonPropertyName("RoleId")]
-        public string RoleId
+        public int RoleId
         {
             get => this._roleId;
             set => SetProperty(ref this._roleId, value);
@@ -3666,7 +3708,7 @@ namespace BrilaTro.API
         private string _service;
         private string _serviceType;
         private string _info;
-        private bool _isTransfer;
+        private bool? _isTransfer;
         private decimal? _cR;
         private decimal? _dR;
         private int? _cRCount;
@@ -3727,7 +3769,7 @@ namespace BrilaTro.API
             set => SetProperty(ref this._info, value);
         }
         [JsonPropertyName("IsTransfer")]
-        public bool IsTransfer
+        public bool? IsTransfer
         {
             get => this._isTransfer;
             set => SetProperty(ref this._isTransfer, value);
@@ -3860,7 +3902,8 @@ namespace BrilaTro.API
         private NotificationEvent _event;
         private NotificationType _type;
         private bool _enabled;
-        private ObservableCollection<ContactViewModel> _contacts;
+        private System.Collections.Generic.Dictionary<string, string> _contacts;
+        private ObservableCollection<int> _contactIds;
 
         [JsonPropertyName("Event")]
         public NotificationEvent Event
@@ -3881,10 +3924,16 @@ namespace BrilaTro.API
             set => SetProperty(ref this._enabled, value);
         }
         [JsonPropertyName("Contacts")]
-        public ObservableCollection<ContactViewModel> Contacts
+        public System.Collections.Generic.Dictionary<string, string> Contacts
         {
             get => this._contacts;
             set => SetProperty(ref this._contacts, value);
+        }
+        [JsonPropertyName("ContactIds")]
+        public ObservableCollection<int> ContactIds
+        {
+            get => this._contactIds;
+            set => SetProperty(ref this._contactIds, value);
         }
     }
 

@@ -26,13 +26,13 @@ namespace BrilaTro.API
         System.Threading.Tasks.Task<PortalResponse<UserViewModel>> GetByIdAsync(System.String userid, System.Threading.CancellationToken cancellationToken);
         System.Threading.Tasks.Task<PortalResponse<UserViewModel>> GetByUserNameAsync(System.String userName);
         System.Threading.Tasks.Task<PortalResponse<UserViewModel>> GetByUserNameAsync(System.String userName, System.Threading.CancellationToken cancellationToken);
-        System.Threading.Tasks.Task<PortalResponse<System.Collections.ObjectModel.ObservableCollection<UserViewModel>>> FindAsync(System.String filter, System.Nullable<System.Int32> groupId);
+        System.Threading.Tasks.Task<PortalResponse<System.Collections.ObjectModel.ObservableCollection<UserViewModel>>> FindAsync(System.String filter, System.Nullable<System.Int32> groupId = null);
         System.Threading.Tasks.Task<PortalResponse<System.Collections.ObjectModel.ObservableCollection<UserViewModel>>> FindAsync(System.String filter, System.Nullable<System.Int32> groupId, System.Threading.CancellationToken cancellationToken);
-        System.Threading.Tasks.Task<PortalResponse<System.Int32>> GetUserCountAsync(System.String filter, System.Nullable<System.Int32> groupId);
+        System.Threading.Tasks.Task<PortalResponse<System.Int32>> GetUserCountAsync(System.String filter, System.Nullable<System.Int32> groupId = null);
         System.Threading.Tasks.Task<PortalResponse<System.Int32>> GetUserCountAsync(System.String filter, System.Nullable<System.Int32> groupId, System.Threading.CancellationToken cancellationToken);
         System.Threading.Tasks.Task<PortalResponse<System.Collections.ObjectModel.ObservableCollection<UserViewModel>>> GetAllAsync(System.Nullable<System.Int32> groupId);
         System.Threading.Tasks.Task<PortalResponse<System.Collections.ObjectModel.ObservableCollection<UserViewModel>>> GetAllAsync(System.Nullable<System.Int32> groupId, System.Threading.CancellationToken cancellationToken);
-        System.Threading.Tasks.Task<PortalResponse<System.Collections.ObjectModel.ObservableCollection<UserViewModel>>> GetPagedAsync(System.String filter, System.Nullable<System.Int32> page, System.Nullable<System.Int32> pageSize, System.Nullable<System.Int32> groupId);
+        System.Threading.Tasks.Task<PortalResponse<System.Collections.ObjectModel.ObservableCollection<UserViewModel>>> GetPagedAsync(System.String filter, System.Nullable<System.Int32> page, System.Nullable<System.Int32> pageSize, System.Nullable<System.Int32> groupId = null);
         System.Threading.Tasks.Task<PortalResponse<System.Collections.ObjectModel.ObservableCollection<UserViewModel>>> GetPagedAsync(System.String filter, System.Nullable<System.Int32> page, System.Nullable<System.Int32> pageSize, System.Nullable<System.Int32> groupId, System.Threading.CancellationToken cancellationToken);
         System.Threading.Tasks.Task<PortalResponse<System.Boolean>> UpdateAsync(UserEditViewModel user);
         System.Threading.Tasks.Task<PortalResponse<System.Boolean>> UpdateAsync(UserEditViewModel user, System.Threading.CancellationToken cancellationToken);
@@ -64,7 +64,7 @@ namespace BrilaTro.API
         System.Threading.Tasks.Task<PortalResponse<System.Collections.ObjectModel.ObservableCollection<System.String>>> Get2FAProvidersAsync(System.String userId, System.Threading.CancellationToken cancellationToken);
         System.Threading.Tasks.Task<PortalResponse<System.Boolean>> Verify2FATokenAsync(System.String userId, System.String provider, System.String token);
         System.Threading.Tasks.Task<PortalResponse<System.Boolean>> Verify2FATokenAsync(System.String userId, System.String provider, System.String token, System.Threading.CancellationToken cancellationToken);
-        System.Threading.Tasks.Task<PortalResponse<System.String>> Enable2FAAsync(System.String userId, System.String provider);
+        System.Threading.Tasks.Task<PortalResponse<System.String>> Enable2FAAsync(System.String userId, System.String provider = null);
         System.Threading.Tasks.Task<PortalResponse<System.String>> Enable2FAAsync(System.String userId, System.String provider, System.Threading.CancellationToken cancellationToken);
         System.Threading.Tasks.Task<FileResponse> Disable2FAAsync(System.String userId);
         System.Threading.Tasks.Task<FileResponse> Disable2FAAsync(System.String userId, System.Threading.CancellationToken cancellationToken);

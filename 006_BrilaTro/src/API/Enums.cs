@@ -985,6 +985,19 @@ namespace BrilaTro.API
         Full = 3,
     }
 
+    /// <summary>
+    /// States of a group role link (EnumType.GroupRoleStatus), as the view models compare them.
+    /// </summary>
+    public enum GroupRoleStatus
+    {
+        None = 0,
+        Available = 1,
+        Joined = 2,
+        Accepted = 3,
+        Active = 4,
+        Deleted = 5,
+    }
+
     public enum GroupRoleUserStatus
     {
         None = 0,
