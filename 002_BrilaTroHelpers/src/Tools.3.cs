@@ -698,7 +698,7 @@ public static partial class Tools
         return Color.FromArgb(a, col.Value.R, col.Value.G, col.Value.B);
     }
 
-    public static Color GetConfidenceColor(double c, bool isBackground, bool isSelected, Color selectedBorderColor, Color finalcolor, byte opacity = 200)
+    public static Color GetConfidenceColor(double c, bool isBackground = false, bool isSelected = false, Color selectedBorderColor = default, Color finalcolor = default, byte opacity = 200)
     {
         // A selected background uses the supplied colour, so the confidence colour does not hide
         // the selection. The finalcolor argument is passed on but is never read in the colour

@@ -13,4 +13,13 @@ public enum ProjectActionType
     Purchase,
     Bundles,
     Services,
+    // The running-action states ActionTypeEnabledConverter (004) tests: None when no action runs.
+    None,
+    Process,
+    ClassDocs,
+    ClassifyDoc,
+    DefDocs,
+    Buying,
+    Bundle,
+    Service,
 }

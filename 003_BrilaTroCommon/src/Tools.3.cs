@@ -737,4 +737,19 @@ public static partial class Tools
     {
         Config = new();
     }
+
+    /// <summary>
+    /// The layout of a field whose definition has the grouping: the layout of the same name, None
+    /// when there is none.
+    /// </summary>
+    public static Layout GetLayout(GroupingType? grouping)
+        => grouping is GroupingType g && Enum.TryParse<Layout>(g.ToString(), out var layout) ? layout : Layout.None;
+
+    /// <summary>
+    /// A layout passes a grouping filter when no filter is set or the filter holds the grouping of
+    /// the same name.
+    /// </summary>
+    public static bool IsFilterMatch(this ICollection<GroupingType>? filters, Layout layout)
+        => filters is null || filters.Count == 0 ||
+           (Enum.TryParse<GroupingType>(layout.ToString(), out var grouping) && filters.Contains(grouping));
 }

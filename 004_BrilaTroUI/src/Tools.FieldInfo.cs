@@ -63,7 +63,7 @@ namespace BrilaTro.UI;
 
 public static partial class Tools
 {
-    public static SolidColorBrush GetBackgroundBrush(object value, object parameter)
+    public static SolidColorBrush GetBackgroundBrush(object value, object parameter = null)
     {
         if (value is FieldInfoHierarchy fieldH)
             value = fieldH.Rec;
@@ -175,7 +175,7 @@ public static partial class Tools
         return new SolidColorBrush(Colors.Transparent);
     }
 
-    public static SolidColorBrush GetBorderBrush(object value, object parameter)
+    public static SolidColorBrush GetBorderBrush(object value, object parameter = null)
     {
         if (value is FieldInfoHierarchy fieldH)
             value = fieldH.Rec;
@@ -248,7 +248,7 @@ public static partial class Tools
         return new SolidColorBrush(Colors.Gray);
     }
 
-    public static SolidColorBrush GetConfidenceBrush(object value, object parameter)
+    public static SolidColorBrush GetConfidenceBrush(object value, object parameter = null)
     {
         if (value is FieldInfoHierarchy fieldH)
             value = fieldH.Rec;
@@ -291,7 +291,7 @@ public static partial class Tools
         return new SolidColorBrush(Colors.Gray);
     }
 
-    public static Visibility GetLayoutVisibility(object value, object parameter)
+    public static Visibility GetLayoutVisibility(object value, object parameter = null)
     {
         bool visibility = false;
         bool invert = false;
@@ -373,7 +373,7 @@ public static partial class Tools
         return Helpers.Tools.MakeVisibility(visibility);
     }
 
-    public static DoubleCollection GetFieldInfoStrokeDashArray(object value, object parameter)
+    public static DoubleCollection GetFieldInfoStrokeDashArray(object value, object parameter = null)
     {
         if (value is bool isSelected)
         {
@@ -444,7 +444,7 @@ public static partial class Tools
         };
     }
 
-    public static Double GetFieldInfoStrokeThicknes(object value, object parameter)
+    public static Double GetFieldInfoStrokeThicknes(object value, object parameter = null)
     {
         double multiplier = 1;
         if (parameter is double @double)
@@ -475,7 +475,7 @@ public static partial class Tools
         return 2.0;
     }
 
-    public static Thickness GetFieldInfoThickness(object value, object parameter)
+    public static Thickness GetFieldInfoThickness(object value, object parameter = null)
     {
         if (value is bool isSelected)
         {

@@ -30,6 +30,7 @@ using DocumentViewModel = BrilaTro.API.DocumentViewModel;
 using ProjectViewModel = BrilaTro.API.ProjectViewModel;
 using SortColumnDescription = Syncfusion.UI.Xaml.Grids.SortColumnDescription;
 using ValueType = BrilaTro.API.ValueType;
+using Layout = BrilaTro.Common.Layout;
 
 namespace BrilaTro.UI;
 
@@ -63,7 +64,7 @@ public static partial class Tools
     public static ParameterDefViewModel GetChild(ICollection<ParameterDefViewModel> items, int? id) => global::BrilaTro.Tools.GetChild(items, id);
     public static ParameterDefViewModel GetChild(ParameterDefViewModel item, string name = null, List<ParameterDefinitionCategory?> categories = null, List<GroupingType?> groupings = null, List<ValueType?> vts = null, List<Availability?> avl = null, int? classId = null) => global::BrilaTro.Tools.GetChild(item, name, categories, groupings, vts, avl, classId);
     public static ParameterDefViewModel GetChild(List<ParameterDefViewModel> items, string name = null, List<ParameterDefinitionCategory?> categories = null, List<GroupingType?> groupings = null, List<ValueType?> vts = null, List<Availability?> avl = null, int? classId = null) => global::BrilaTro.Tools.GetChild(items, name, categories, groupings, vts, avl, classId);
-    public static Color GetConfidenceColor(double c, bool isBackground, bool isSelected, Color selectedBorderColor, Color finalcolor, byte opacity = 200) => global::BrilaTro.Helpers.Tools.GetConfidenceColor(c, isBackground, isSelected, selectedBorderColor, finalcolor, opacity);
+    public static Color GetConfidenceColor(double c, bool isBackground = false, bool isSelected = false, Color selectedBorderColor = default, Color finalcolor = default, byte opacity = 200) => global::BrilaTro.Helpers.Tools.GetConfidenceColor(c, isBackground, isSelected, selectedBorderColor, finalcolor, opacity);
     public static Color GetConfidenceColor(double c, Color finalcolor, byte opacity = 200) => global::BrilaTro.Helpers.Tools.GetConfidenceColor(c, finalcolor, opacity);
     public static bool IsServiceOption(IContext ctx, ProjectViewModel p, ServiceTypeViewModel st, params ServiceOptions[] options) => global::BrilaTro.Common.Tools.IsServiceOption(ctx, p, st, options);
     public static bool IsServiceOption(IContext ctx, ParameterDefViewModel s, ServiceTypeViewModel st, params ServiceOptions[] options) => global::BrilaTro.Common.Tools.IsServiceOption(ctx, s, st, options);
@@ -189,4 +190,6 @@ public static partial class Tools
     public static Task<ParameterDefViewModel> GetServiceAsync(int? serviceId) => global::BrilaTro.Common.Tools.GetServiceAsync(serviceId);
     public static ServiceTypeViewModel GetServiceType(int? serviceTypeId) => global::BrilaTro.Common.Tools.GetServiceType(serviceTypeId);
     public static T GetResource<T>(string resourceName) => global::BrilaTro.Common.Tools.GetResource<T>(resourceName);
+    public static Layout GetLayout(GroupingType? grouping) => global::BrilaTro.Common.Tools.GetLayout(grouping);
+    public static bool IsFilterMatch(ICollection<GroupingType>? filters, Layout layout) => global::BrilaTro.Common.Tools.IsFilterMatch(filters, layout);
 }

@@ -70,7 +70,7 @@ namespace BrilaTro.UI.Converters
 					enumString = enumString.Replace("!", string.Empty);
 					invert = true;
 				}
-				var enumRoles = enumString.ConvertNamesToEnums<GroupRoleType>(["|", ",", ":", ";"]);
+				var enumRoles = Tools.ConvertNamesToEnums<GroupRoleType>(enumString, "|", ",", ":", ";");
 
 				var ictx = Tools.GetContext();
 				if((ictx.ProjectUserLinks?.Count ?? 0) == 0)

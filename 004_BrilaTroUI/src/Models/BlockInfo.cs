@@ -64,7 +64,7 @@ public class BlockInfo : IAsyncDisposable {
     public static BlockInfo? FromBoxString(string? box) {
         if (box is null)
             return null;
-        BlockInfoPlateRA? b = box.DeserializeObject<BlockInfoPlateRA>();
+        BlockInfoPlateRA? b = BrilaTro.Helpers.Tools.DeserializeObject<BlockInfoPlateRA>(box);
         return FromBox(b);
     }
     public static BlockInfo? FromBox(BlockInfoPlateRA? b) {
@@ -78,8 +78,10 @@ public class BlockInfo : IAsyncDisposable {
             ret = new(new Point(b.Values[0].X, b.Values[0].Y), new Point(b.Values[1].X, b.Values[1].Y), new Point(b.Values[3].X, b.Values[3].Y), new Point(b.Values[2].X, b.Values[2].Y));
         return ret;
     }
+    public BlockInfo Clone() => new BlockInfo(this);
+
     public async Task<BlockInfo> CloneAsync() {
-        BlockInfo ret = await this.DeepCloneAsync<BlockInfo>();
+        BlockInfo ret = await BrilaTro.Helpers.Tools.DeepCloneAsync<BlockInfo>(this);
         return ret;
     }
 
@@ -155,7 +157,7 @@ public class BlockInfo : IAsyncDisposable {
     public string ToBox() {
         // The single block is wrapped in a list, so the text is a JSON array, not one object.
         List<BlockInfoPlateRA> b = [ToBlockInfo()];
-        return b.SerializeObject(new JsonSerializerOptions());
+        return BrilaTro.Helpers.Tools.SerializeObject(b, new JsonSerializerOptions());
     }
 
     public override string ToString() {

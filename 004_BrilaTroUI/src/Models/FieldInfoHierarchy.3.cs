@@ -34,7 +34,7 @@ namespace BrilaTro.UI.Models
 				return field;
 			}
 
-			var pageChildGroupings = GetChildPdGrouping2(field, Layout.TABLE_ROW, isRoot);
+			var pageChildGroupings = GetChildPdGrouping(field, Layout.TABLE_ROW);
 			foreach (var map in pageChildGroupings)
 			{
 				var fieldDef = paramDefs.FirstOrDefault(f => f.Id == map.Item3.FirstOrDefault()?.Rec?.Parameter.ParamDefId);
@@ -246,7 +246,7 @@ namespace BrilaTro.UI.Models
 									{
 										List<FieldInfoHierarchy> fs2 = new List<FieldInfoHierarchy>();
 
-										var colCellGroups2 = pageCells.Where(c => c.Count > 0).GroupBy(c => new q<string>(c.Rec.Name)).Select(gc => gc).ToArray();
+										var colCellGroups2 = pageCells.Where(c => c.Count > 0).GroupBy(c => c.Rec.Name).Select(gc => gc).ToArray();
 										foreach (var colCellGroup2 in colCellGroups2)
 										{
 											var cols = colCellGroup2.ToArray();
@@ -358,7 +358,7 @@ namespace BrilaTro.UI.Models
 											// Non-leaf matches are grouped by name, and each group
 											// becomes one sub-row node that shares tableCell's
 											// record.
-											var collection = rows.Where(c => c.Count() > 0).GroupBy(c => new q<string>(c.Rec.Name)).Select(gc => gc).ToArray();
+											var collection = rows.Where(c => c.Count() > 0).GroupBy(c => c.Rec.Name).Select(gc => gc).ToArray();
 											for (int i = 0; i < collection.Length; i++)
 											{
 												FieldInfoHierarchy tableRow2 = null;

@@ -68,9 +68,55 @@ public partial class FieldInfoHierarchy : Hierarchy<FieldInfoHierarchy, FieldInf
         if (field == null) return await Task.FromResult(field);
         field.Recurse(async (f, d, i) =>
         {
-            await GenerateTableBoundingBoxAsync(f);
+            await UpdateTableBlockInfoAsync(f);
         });
         return await Task.FromResult(field);
+    }
+
+    /// <summary>
+    /// Recomputes a table's box from its cells only when the table has children and its own box
+    /// is empty, zero-sized or at the origin, so a box that is already set is kept.
+    /// </summary>
+    private static async Task UpdateTableBlockInfoAsync(FieldInfoHierarchy table)
+    {
+        if (table is
+            {
+                Rec:
+                {
+                    Layout: Layout.Table,
+                    Parameter.Children.Count: > 0
+                }
+            } &&
+            (table.Rec.IsBlockInfoEmpty || table.Rec.BlockInfo.IsZero() || table.Rec.BlockInfo.IsZeroOrigin()))
+        {
+            // LINQ Min and Max on nullable values skip nulls and give null only when no child
+            // has a shape, and the range check below then leaves the table unchanged.
+            var bbleft = table.Min(t => t.Rec.BlockInfo?.Shape.Left);
+            var bbtop = table.Min(t => t.Rec.BlockInfo?.Shape.Top);
+
+            var bbright = table.Max(t => t.Rec.BlockInfo?.Shape.Right);
+
+            var bbwidth = bbright - bbleft;
+
+            // The height is taken from the column whose leftmost cell lies furthest right,
+            // using the bottom of its last cell.
+            var tBC = table.OrderByDescending(o => o.Max(t => t.Rec.BlockInfo?.Shape.Left));
+            var bbheight = tBC.FirstOrDefault()?.LastOrDefault()?.Rec?.BlockInfo?.Shape.Bottom - bbtop;
+
+            // Null or negative extents fail these patterns, so a partial or inverted box is
+            // never stored.
+            if (bbleft is >= 0 && bbtop is >= 0 && bbwidth is >= 0 && bbheight is >= 0)
+            {
+                // For example, cells spanning left 10, top 20, right 110 and bottom 80 give a
+                // 100 by 60 rectangle, before Grow widens it by 15 on each axis.
+                var bbox = new BasicPoly(new Windows.Foundation.Rect(Convert.ToSingle(bbleft.Value),
+                    Convert.ToSingle(bbtop.Value), Convert.ToSingle(bbwidth.Value),
+                    Convert.ToSingle(bbheight.Value)));
+                table.Rec.BlockInfo = new BlockInfo(table.Rec.PageIndex, bbox.Grow(15, 15));
+
+                await Task.FromResult(true);
+            }
+        }
     }
 
     public static async Task<FieldInfoHierarchy> ScaleBlockInfoRecursivelyAsync(FieldInfoHierarchy field, IList<double> scales, IList<DocumentDataViewModel> pages, int? stId)

@@ -43,7 +43,7 @@ namespace BrilaTro.UI.Models
                     .Where(c => c.Rec.BlockInfo.IsZeroOrigin() == false) // not blank
                     .Where(c => c.Rec.IsDeleted == false)
                     .Where(c => isExisting ? c.Adorner != null && c.CanvasElement != null : true )
-                    .GroupBy(c=>c.Rec.BlockInfo.RowIndex)
+                    .GroupBy(c => c.Rec.Parameter?.RowIndex ?? c.Rec.Parameter?.Index ?? c.Index)
                     .Select(g=> new { 
                             Index= g.Key, 
                             Count= g.Count(),
@@ -79,7 +79,7 @@ namespace BrilaTro.UI.Models
                     .SelectMany(r => r.Children)
                     .Where(c => c.Rec.IsDeleted == false)
                     .Where(c => pageIndex != null ? c.Rec.PageIndex == pageIndex : true)
-                    .GroupBy(c => (index: c.Rec.BlockInfo.RowIndex, pageIndex: c.Rec.PageIndex))
+                    .GroupBy(c => (index: c.Rec.Parameter?.RowIndex ?? c.Rec.Parameter?.Index ?? c.Index, pageIndex: c.Rec.PageIndex ?? 0))
                     .Select(g => new
                     {
                         Index     = g.Key.index,

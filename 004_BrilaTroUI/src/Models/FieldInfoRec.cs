@@ -261,6 +261,25 @@ public class FieldInfoRec : API.BindableBase, IAsyncDisposable
         set => SetProperty(ref _parameter, value);
     }
 
+    // The parameter's keys, read through the record.
+    public int? Id => Parameter?.Id;
+
+    public int? ParameterId => Parameter?.Id;
+
+    public ParameterDefViewModel? ParamDef => Parameter?.ParamDef;
+
+    public int? ParamDefId => Parameter?.ParamDefId;
+
+    public int? ParamIndex => Parameter?.Index;
+
+    public int? Index => Parameter?.Index;
+
+    /// <summary>
+    /// Where the field stands in its layout: the parameter's index, compared with the definition's
+    /// LayoutIndex when a parent is looked up.
+    /// </summary>
+    public int? LayoutIndex => Parameter?.Index;
+
     /// <summary>
     /// Has no change notification. Call RaiseBlockInfoChanges after assigning.
     /// </summary>
@@ -1021,8 +1040,8 @@ public class FieldInfoRec : API.BindableBase, IAsyncDisposable
         if (cloneMembers)
         {
             clonedRec = new FieldInfoRec();
-            Helpers.Tools.AssignByMembers(this, clonedRec!, useMemberInfo: true, 
-                excludedMemberInfoNames: ["BlockInfo", nameof(FieldInfoRec.Parameter), nameof(FieldInfoRec.UX)]);
+            Helpers.Tools.AssignByMembers(this, clonedRec!, false,
+                "BlockInfo", nameof(FieldInfoRec.Parameter), nameof(FieldInfoRec.UX));
             
         }
         else
@@ -1051,8 +1070,8 @@ public class FieldInfoRec : API.BindableBase, IAsyncDisposable
         if (cloneMembers)
         {
             clonedfield = new FieldInfoRec();
-            Helpers.Tools.AssignByMembers(this, clonedfield, useMemberInfo: true, 
-                excludedMemberInfoNames: ["BlockInfo", nameof(FieldInfoRec.Parameter), nameof(FieldInfoRec.UX)]);
+            Helpers.Tools.AssignByMembers(this, clonedfield, false,
+                "BlockInfo", nameof(FieldInfoRec.Parameter), nameof(FieldInfoRec.UX));
         }
         else
         {

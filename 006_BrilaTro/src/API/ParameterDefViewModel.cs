@@ -6,6 +6,7 @@ namespace BrilaTro.API
 {
     public partial class ParameterDefViewModel
     {
+        private int? _layoutIndex;
         /// <summary>
         /// The value type under the name the export and data set code reads it by.
         /// </summary>
@@ -21,6 +22,12 @@ namespace BrilaTro.API
 
         [JsonIgnore]
         public int? ParentAsInt => ParentId;
+        [JsonPropertyName("LayoutIndex")]
+        public int? LayoutIndex
+        {
+            get => this._layoutIndex;
+            set => SetProperty(ref this._layoutIndex, value);
+        }
     }
 
     public partial class ProjectViewModel

@@ -26,6 +26,8 @@ using BrilaTro.UI.Converters;
 using BrilaTro.API;
 using DorsaFen;
 using Rectangle = Microsoft.UI.Xaml.Shapes.Rectangle;
+using DispatcherQueuePriority = Microsoft.UI.Dispatching.DispatcherQueuePriority;
+using Layout = BrilaTro.Common.Layout;
 
 namespace BrilaTro.Controls
 {
@@ -552,8 +554,8 @@ namespace BrilaTro.Controls
 
 			switch (e.PropertyName)
 			{
-				case nameof(RecUXInfo.IsSelected):
-				case nameof(RecUXInfo.IsChecked):
+				case nameof(UXProperties.IsSelected):
+				case nameof(UXProperties.IsChecked):
 					if (Rec != null && (Rec.UX.IsSelected || Rec.UX.IsChecked))
 					{
 						_storyboard?.Begin();
@@ -572,7 +574,7 @@ namespace BrilaTro.Controls
 					}
 					break;
 
-				case nameof(RecUXInfo.IsFocused):
+				case nameof(UXProperties.IsFocused):
 					// Thumbs are built lazily on the first focus and only recoloured after that.
 					if (Rec != null && (Rec.UX.IsSelected || Rec.UX.IsChecked || Rec.UX.IsFocused))
 					{
@@ -608,7 +610,7 @@ namespace BrilaTro.Controls
 		{
 			switch (e.PropertyName)
 			{
-				case nameof(AnchorParameter.Index):
+				case nameof(DocumentParameterViewModel.Index):
 					if (Field != null)
 					{
 						Index = Field.Rec.Parameter.Index;
