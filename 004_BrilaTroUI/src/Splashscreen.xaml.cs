@@ -46,8 +46,8 @@ namespace BrilaTro.UI
             // by 675.
             BrilaTro.Helpers.Tools.ResizeWindow(this, Convert.ToInt32(700 * monitor.DPIChangeRatio), Convert.ToInt32(450 * monitor.DPIChangeRatio));
             // Centring reads the window size after the resize, so the resize must come first.
-            var w = (int)((monitor.Size.Width - appW.Size.Width) / 2);
-            var h = (int)((monitor.Size.Height - appW.Size.Height) / 2);
+            var w = (int)((monitor.MonitorSize.Width - appW.Size.Width) / 2);
+            var h = (int)((monitor.MonitorSize.Height - appW.Size.Height) / 2);
             BrilaTro.Helpers.Tools.MoveWindow(this, w, h);
             BrilaTro.Helpers.Tools.RemoveWindowStyle(this);
             BrilaTro.Helpers.Tools.SetWindowTopMost(this);

@@ -676,16 +676,16 @@ public partial class BaseVerificationControl : UserControl, IBaseVerificationCon
     protected virtual void UpdateBrushes() 
     {
         ContainerBorderBrush = HasError == true
-            ? "ThemeErrorBrush".GetResource<SolidColorBrush>()
-            : "ThemeColor".GetResource<SolidColorBrush>();
+            ? BrilaTro.Helpers.Tools.GetResource<SolidColorBrush>("ThemeErrorBrush")
+            : BrilaTro.Helpers.Tools.GetResource<SolidColorBrush>("ThemeColor");
 
         ContainerBorderSize = HasError == true
             ? new(2)
             : new(1);
 
         ResultBrush = HasError == true
-            ? "ThemeErrorBrush".GetResource<SolidColorBrush>()
-            : "ThemeAccentColor".GetResource<SolidColorBrush>();
+            ? BrilaTro.Helpers.Tools.GetResource<SolidColorBrush>("ThemeErrorBrush")
+            : BrilaTro.Helpers.Tools.GetResource<SolidColorBrush>("ThemeAccentColor");
     }
 
     protected virtual void UpdateElementAlignmentOnFocus(bool isFocused) 

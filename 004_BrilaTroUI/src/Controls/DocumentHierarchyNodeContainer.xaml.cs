@@ -565,7 +565,7 @@ public sealed partial class DocumentHierarchyNodeContainer : BaseControl
                 }
             }
 
-            Tools.Add(cvsFlow, container, new(x, y));
+            Tools.Add(cvsFlow, container, new Point(x, y));
 
             switch (ContainerType)
             {
@@ -683,7 +683,7 @@ public sealed partial class DocumentHierarchyNodeContainer : BaseControl
 
         // add and manually calc its size to 
         // get it's undefined/cacluate its orig size/position
-        Tools.Add(cvsFlow, control, new(x, y));
+        Tools.Add(cvsFlow, control, new Point(x, y));
         // The control is measured with a finite height so its DesiredSize is known immediately.
         // Both the connection offset and the next child's placement use it.
         control.Measure(new(double.PositiveInfinity, 1000));

@@ -126,10 +126,10 @@ namespace BrilaTro.UI.Controls
             // not subscribed until the images are loaded.
             ImageCollection = imageKeys.ToList().ConvertAll(c => new ImageKeyValuePair(c.Key, c.Value)).ToObservableCollection();
             // Images load one at a time, in list order.
-            await ImageCollection.ToAsyncEnumerable().ForEachAwaitAsync(async record =>
+            foreach (var record in ImageCollection.ToList())
             {
                 await record.LoadImageSourceAsync();
-            });
+            }
 
             // Subscribing only after loading keeps the image loads themselves from pushing changes
             // back into ImageKeys.

@@ -7,7 +7,6 @@ using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Documents;
 using Microsoft.UI.Xaml.Media;
 using Microsoft.UI.Xaml.Media.Imaging;
-using UIHelper = BrilaTro.UI.WinUI.Common.Helpers.UIHelper;
 using Layout = BrilaTro.Common.Layout;
 
 namespace BrilaTro.UI.Controls;
@@ -73,7 +72,7 @@ public sealed partial class VerificationTableControl : BaseVerificationControl, 
         this.HasError = this.Columns.Any(i => i.HasError == true);
     }
 
-    public override (BaseVerificationControl control, BaseVerificationControl parentControl) FindItemPair(int? parameterId, int? parameterDefId, int? index, int? pageIndex, Layout? layout)
+    public override (BaseVerificationControl? Original, BaseVerificationControl? Edited) FindItemPair(int? parameterId, int? parameterDefId, int? index, int? pageIndex, Layout? layout)
     {
         // A positive ParameterId matches on the id alone. Otherwise the match needs definition id,
         // index, page index and layout to all agree.

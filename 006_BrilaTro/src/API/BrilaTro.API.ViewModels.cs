@@ -2500,6 +2500,10 @@ namespace BrilaTro.API
         private UsageType _usage;
         private DocumentViewModel _data;
         private ObservableCollection<DocumentTreeNode> _nodes;
+        private string _contentType;
+        private string _filename;
+        private int? _classId;
+        private string _result;
 
         [JsonPropertyName("Id")]
         public int Id
@@ -2554,6 +2558,30 @@ namespace BrilaTro.API
         {
             get => this._nodes;
             set => SetProperty(ref this._nodes, value);
+        }
+        [JsonPropertyName("ContentType")]
+        public string ContentType
+        {
+            get => this._contentType;
+            set => SetProperty(ref this._contentType, value);
+        }
+        [JsonPropertyName("Filename")]
+        public string Filename
+        {
+            get => this._filename;
+            set => SetProperty(ref this._filename, value);
+        }
+        [JsonPropertyName("ClassId")]
+        public int? ClassId
+        {
+            get => this._classId;
+            set => SetProperty(ref this._classId, value);
+        }
+        [JsonPropertyName("Result")]
+        public string Result
+        {
+            get => this._result;
+            set => SetProperty(ref this._result, value);
         }
     }
 
