@@ -54,13 +54,13 @@ namespace BrilaTro.UI.ViewModels
         }
     }
 
-    public class DocumentAuditTrailDataViewModel: VerificationViewModel
+    public class DocumentAuditTrailDataViewModel: BrilaTro.API.VerificationViewModel
     {
         public DocumentAuditTrailDataViewModel()
         {
 
         }
-        public DocumentAuditTrailDataViewModel(VerificationViewModel verification) : this()
+        public DocumentAuditTrailDataViewModel(BrilaTro.API.VerificationViewModel verification) : this()
         { 
             verification.AssignByProperties(this);
         }

@@ -82,7 +82,7 @@ namespace BrilaTro.UI.ViewModels
         }
 
 
-        public override async Task<ObservableCollection<DocumentViewModel>> LoadObservableAsync(int? pageNo, int? pageSize)
+        public async Task<ObservableCollection<DocumentViewModel>> LoadObservableAsync(int? pageNo, int? pageSize)
         {
             if (Disposed)
                 return [];

@@ -1,6 +1,5 @@
 using BrilaTro.API;
 using BrilaTro.Common;
-using BrilaTro.Common.Messaging;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Common.Views;
 using BrilaTro.Core;
@@ -56,7 +55,7 @@ public partial class DocumentsViewModel : BasePersistenceDataViewModel<DocumentV
         base.DisposeAsync(forceGC).ConfigureAwait(false);
     }
 
-    private void OnCustomTrainingMessage(DocumentsViewModel vm, CustomTrainingMessage t)
+    private void OnCustomTrainingMessage(DocumentsViewModel vm, BrilaTro.Common.MessageBus.CustomTrainingMessage t)
     {
         RefreshCustomTraining(t.Value);
         return;

@@ -196,7 +196,7 @@ namespace BrilaTro.UI.ViewModels
             await Task.FromResult(true);
         }
 
-        public async Task SetVerificationAsync(ProjectViewModel project, int? stpdid, DocumentViewModel doc, DocumentViewModel resultdoc, DocumentDataViewModel data, FieldInfoHierarchy field, double providerScale, bool isAdvanced, bool reload = false)
+        public async Task SetVerificationAsync(BrilaTro.API.ProjectViewModel project, int? stpdid, DocumentViewModel doc, DocumentViewModel resultdoc, DocumentDataViewModel data, FieldInfoHierarchy field, double providerScale, bool isAdvanced, bool reload = false)
         {
             this.SetBusy("Loading verification data...");
 

@@ -8,7 +8,7 @@ using Microsoft.UI.Xaml.Data;
 namespace BrilaTro.UI.ViewModels
 {
     [Bindable]
-    public class VerificationsViewModel : BaseDataViewModel<VerificationViewModel, BaseNavigationParameter>
+    public class VerificationsViewModel : BaseDataViewModel<BrilaTro.API.VerificationViewModel, BaseNavigationParameter>
     {
         public VerificationsViewModel()
         {
@@ -25,7 +25,7 @@ namespace BrilaTro.UI.ViewModels
             HideBusy();
         }
 
-        public void SetVerifications(in ObservableCollection<VerificationViewModel>? verifications)
+        public void SetVerifications(in ObservableCollection<BrilaTro.API.VerificationViewModel>? verifications)
         {
             SetBusy();
 
