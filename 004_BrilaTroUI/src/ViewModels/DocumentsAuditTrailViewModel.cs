@@ -43,8 +43,8 @@ public class DocumentsAuditTrailViewModel : BasePersistenceDataViewModel<Documen
         
         // Only the first sort column is sent to the server; any further columns are ignored.
         var sortColumn = NavigationParameter.SortColumnDescriptions.FirstOrDefault();
-        var sortField = Tools.ConvertSortField(sortColumn);
-        var sortDirection = Tools.ConvertSortDirection(sortColumn);
+        var sortField = BrilaTro.Common.Tools.ConvertSortField(sortColumn);
+        var sortDirection = BrilaTro.Common.Tools.ConvertSortDirection(sortColumn);
         
         var from = NavigationParameter.FilterStart;
         var to = NavigationParameter.FilterEnd;
@@ -68,28 +68,30 @@ public class DocumentsAuditTrailViewModel : BasePersistenceDataViewModel<Documen
             NavigationParameter.IncludeAllLinkedDocs ? null : NavigationParameter.ServiceId,
             NavigationParameter.FilterUsage,
             NavigationParameter.FilterStatuses,
-            filterFilename: NavigationParameter.FilterFilename,
-            filterFiletype: NavigationParameter.FilterFileType,
-            filterStart: from,
-            filterEnd: to,
-            filterMasterId: NavigationParameter.Doc?.Id ?? NavigationParameter.FilterMasterId,
-            parameterCategories: NavigationParameter.ParameterCategories,
-            pageIndex: NavigationParameter.PageIndex, 
+            classname: null,
+            filename: NavigationParameter.FilterFilename,
+            filetype: NavigationParameter.FilterFileType,
+            start: from,
+            end: to,
+            masterid: NavigationParameter.Doc?.Id ?? NavigationParameter.FilterMasterId,
+            includeparamdefcategories: NavigationParameter.ParameterCategories,
+            pageNo: NavigationParameter.PageIndex, 
             pageSize: NavigationParameter.PageSize,
-            sortBy: sortField,
+            sortField: sortField,
             sortDirection: sortDirection,
-            filterComment: NavigationParameter.FilterComment,
-            filterResult: NavigationParameter.FilterResult,
-            filterResultID: NavigationParameter.FilterResultId,
-            excludeResult: null,
-            filterExternalId: NavigationParameter.FilterExternalId,
-            categoryId: NavigationParameter.FilterCategory?.Id,
-            docId: NavigationParameter.FilterDocId
+            comment: NavigationParameter.FilterComment,
+            result: NavigationParameter.FilterResult,
+            resultId: NavigationParameter.FilterResultId,
+            resultIndex: null,
+            externalId: NavigationParameter.FilterExternalId,
+            docGuid: null,
+            classId: NavigationParameter.FilterCategory?.Id,
+            id: NavigationParameter.FilterDocId
         );
         
         var users = await Context.RolesClient.GetAllAsync();
         var roles =DorsaFen.Utilities.Join(users.Result, "|", r => r.Name);
-        var marketUsers = await Context.MarketPlaceClient.GetProjectUsersAsync(NavigationParameter.Project?.Id, roles);
+        var marketUsers = await Context.MarketPlaceClient.GetProjectUsersAsync(NavigationParameter.Project?.Id, roles, null, null);
 
         // A user can appear under several roles, so duplicates are removed first, because
         // ToDictionary throws on a repeated key.

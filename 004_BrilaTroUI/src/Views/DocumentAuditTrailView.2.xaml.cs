@@ -1,5 +1,4 @@
 using BrilaTro.Core;
-using BrilaTro.UI.Tools;
 using BrilaTro.UI.ViewModels;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Input;

@@ -21,7 +21,7 @@ public sealed partial class DocumentsAuditTrailView : DocumentsAuditTrailViewX
 
     public override async Task VM_OnExportToExcelAsync(object sender, EventArgs args)
     {
-        await Tools.ExportBrilaTroDataGridToExcelAsync(grdData);
+        await BrilaTro.Common.Tools.ExportBrilaTroDataGridToExcelAsync(grdData);
     }
 
     private void TextBlock_Tapped(object sender, TappedRoutedEventArgs e)
