@@ -39,6 +39,7 @@ namespace BrilaTro.UI.ViewModels
 
         public event EventHandler<DorsaFen.BaseOption> OnOptionChanged;
         public event EventHandler OnSaveChanges;
+        BaseParamDefNavigation IDataTypeViewModel.NavigationParameter => NavigationParameter;
 
         public virtual void OptionChanged(DorsaFen.BaseOption option)
         {
@@ -209,7 +210,7 @@ namespace BrilaTro.UI.ViewModels
                 AddError(ex);
             }
         }
-        public virtual async Task<BaseOption> SetParamDefAsync(ParameterDefViewModel pd, ParameterDefSettingViewModel setting, bool isConfiguration, string info, Func<ParameterDefViewModel, Task> onParamDefSavedAsync)
+        public virtual async Task<BaseOption> SetParamDefAsync(ParameterDefViewModel pd, ParameterDefSettingViewModel setting = null, bool isConfiguration = false, string info = null, Func<ParameterDefViewModel, Task> onParamDefSavedAsync = null)
         {
             NavigationParameter.Project = Persistence?.GetProject(pd.ProjectId);
             // An explicit ServiceId wins. Otherwise a service-category parameter uses its
@@ -245,6 +246,14 @@ namespace BrilaTro.UI.ViewModels
 
             var results = await SetDataTypeAsync(SelectedItem, Setting, DataType);
             return results;
+        }
+
+        /// <summary>
+        /// The base version has no option type to parse the data into, so it returns null.
+        /// </summary>
+        public virtual Task<BaseOption> SetDataTypeAsync(ParameterDefViewModel pd, ParameterDefSettingViewModel setting, DataTypeViewModel dt)
+        {
+            return Task.FromResult<BaseOption>(null);
         }
 
         public virtual async Task ExecuteOnParamDefSavedAsync()
@@ -314,7 +323,7 @@ namespace BrilaTro.UI.ViewModels
             return true;
         }
 
-        public override void Dispose()
+        public virtual void Dispose()
         {
             // The ValueTask is not awaited, so Dispose returns before the base disposal has
             // finished.
