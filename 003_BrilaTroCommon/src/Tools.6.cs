@@ -552,6 +552,19 @@ public static partial class Tools
         return await Task.FromResult(docs);
     }
 
+    /// <summary>
+    /// Lets the user pick files of any type and makes one document per file, as
+    /// ConvertFileDataToDocsAsync does. A cancelled picker gives null.
+    /// </summary>
+    public static async Task<List<(string, DocumentViewModel)>?> SelectFilesAsync(string userId, int projectId, int stpdid,
+        UsageType usage, DocumentStatus status, int? classId, int? masterid = null)
+    {
+        var files = await BrilaTro.Helpers.Tools.PickFilesAsync("*");
+        if (files == null || files.Count == 0)
+            return null;
+        return await ConvertFileDataToDocsAsync(files, userId, projectId, stpdid, usage, status, classId, masterid);
+    }
+
 
 
 	public static async Task FindLoadXamlFileAsync(IXamlPresenter ctrl, string value)

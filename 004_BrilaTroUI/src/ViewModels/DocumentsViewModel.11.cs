@@ -20,7 +20,7 @@ namespace BrilaTro.UI.ViewModels
         /// with a toast or a plain break when they fail. Any name not matched here falls through to
         /// the base class, so a new case whose name equals a base command hides the base behaviour.
         /// </summary>
-        public async Task cms(string p)
+        public override async Task CommandActionAsync(string p)
         {
             switch (p)
             {
@@ -42,9 +42,9 @@ namespace BrilaTro.UI.ViewModels
                     PushTab<ExportPage, ExportNavigation>(new ExportNavigation(BrilaTro.Helpers.Tools.DeepClone(ref exportNav))
                     {
                         FilterUsage = UsageType.Outbound,
-                        IsVerification = true
-                    },
-                                                          isSimpleView: NavigationParameter.IsSimpleView);
+                        IsVerification = true,
+                        IsSimpleView = NavigationParameter.IsSimpleView
+                    });
                     break;
                 case "ExportResults":
                     await ExportVerificationResultsAsync();
@@ -221,15 +221,15 @@ namespace BrilaTro.UI.ViewModels
                     var pcc = await BrilaTro.Common.Tools.PickClassAsync(Categories, "Please select a category", "Cancel", "No Selection");
                     // Only the Cancel answer stops here. "No Selection" goes on with a null cls,
                     // and that null Id is passed on to clear the category of each document.
-                    if (pcc.clsCategory == "Cancel") break;
-                    if (await DisplayAlertAsync("Set Category", $"Are you sure you want to update {checkClass.Count} document(s) to {pcc.cls?.Name ?? "No selection"}?", "Yes", "No"))
+                    if (pcc.Item1 == "Cancel") break;
+                    if (await DisplayAlertAsync("Set Category", $"Are you sure you want to update {checkClass.Count} document(s) to {pcc.Item2?.Name ?? "No selection"}?", "Yes", "No"))
                     {
                         // Each document's category is updated in sequence, so a failure stops the
                         // loop with the earlier documents already changed.
                         await foreach (var d in checkClass.ToAsyncEnumerable())
                         {
                             SetBusy($"Updating {d.Filename}...");
-                            await UpdateDocumentClassAsync(d, pcc.cls?.Id);
+                            await UpdateDocumentClassAsync(d, pcc.Item2?.Id);
                         }
                         SendToast("Update", "Completed");
                     }
@@ -279,10 +279,10 @@ namespace BrilaTro.UI.ViewModels
                         break;
                     }
                     var movepnp = await BrilaTro.Common.Tools.PickProjectAsync(Context.Projects, "Please select a destination project");
-                    if (movepnp.pnv == null) break;
+                    if (movepnp.project == null) break;
                     // Services are made distinct before they go into the dialog, so a service
                     // listed more than once in the project shows only once.
-                    var movesrv = Tools.GetServices(movepnp.pnv.Services).Distinct().ToObservableCollection();
+                    var movesrv = Tools.GetServices(movepnp.project.Services).Distinct().ToObservableCollection();
                     var movesrvdlg = new ServiceSelectDialog("Please select a target service", "Ok", "Cancel");
                     movesrvdlg.VM.LoadServices(NavigationParameter.Project, movesrv);
                     var moveSelDlg = await movesrvdlg.ShowAsync(null, 0);
@@ -296,7 +296,7 @@ namespace BrilaTro.UI.ViewModels
                     if (await DisplayAlertAsync("Move", $"Are you sure you want to move {movecheck.Count} {movepdfd1.Key}/{movepdfd2.Key} document(s) to {movesrvdlg.VM.SelectedItem.Name}?", "Yes", "No"))
                     {
                         SendToast("Move", $"Moving documents");
-                        var resp = await Context.DocumentClient.MoveAsync(movepnp.pnv.Id,
+                        var resp = await Context.DocumentClient.MoveAsync(movepnp.project.Id,
                                                                           movesrvdlg.VM.SelectedItem.Id,
                                                                           movepdfd1.Key,
                                                                           movepdfd2.Key,
@@ -326,8 +326,8 @@ namespace BrilaTro.UI.ViewModels
                     break;
                 case "MoveBulk":
                     var movePnp = await BrilaTro.Common.Tools.PickProjectAsync(Context.Projects, "Please select a destination project");
-                    if (movePnp.pnv == null) break;
-                    var moveServices = Tools.GetServices(movePnp.pnv.Services);
+                    if (movePnp.project == null) break;
+                    var moveServices = Tools.GetServices(movePnp.project.Services);
                     var moveSrvDlg = new ServiceSelectDialog("Please select a target service", "Ok", "Cancel");
                     // Bulk move passes the current ServiceId and a true flag to the dialog, unlike
                     // the per-item move. The Id of the chosen target service is used as the
@@ -353,7 +353,7 @@ namespace BrilaTro.UI.ViewModels
                                                                    NavigationParameter.ServiceId,
                                                                    moveSDfd1.Key,
                                                                    moveSDfd3.Key,
-                                                                   movePnp.pnv.Id,
+                                                                   movePnp.project.Id,
                                                                    moveSrvDlg.VM.SelectedItem.Id,
                                                                    moveSDfd2.Key,
                                                                    moveSDfd4.Key);
@@ -380,8 +380,8 @@ namespace BrilaTro.UI.ViewModels
                         break;
                     }
                     var copypnp = await BrilaTro.Common.Tools.PickProjectAsync(Context.Projects, "Please select a destination project");
-                    if (copypnp.pnv == null) break;
-                    var copysrv = Tools.GetServices(copypnp.pnv.Services).Distinct().ToObservableCollection();
+                    if (copypnp.project == null) break;
+                    var copysrv = Tools.GetServices(copypnp.project.Services).Distinct().ToObservableCollection();
                     var copysrvdlg = new ServiceSelectDialog("Please select a target service", "Ok", "Cancel");
                     copysrvdlg.VM.LoadServices(NavigationParameter.Project, copysrv);
                     var copySelDlg = await copysrvdlg.ShowAsync(null, 0);
@@ -393,7 +393,7 @@ namespace BrilaTro.UI.ViewModels
                     if (await DisplayAlertAsync("Copy", $"Are you sure you want to copy {copycheck.Count} {copypdfd1.Key}/{copypdfd2.Key} document(s) to {copysrvdlg.VM.SelectedItem.Name}?", "Yes", "No"))
                     {
                         SendToast("Copy", $"Copy documents");
-                        var resp = await Context.DocumentClient.CopyAsync(copypnp.pnv.Id,
+                        var resp = await Context.DocumentClient.CopyAsync(copypnp.project.Id,
                                                                           copysrvdlg.VM.SelectedItem.Id,
                                                                           copypdfd1.Key,
                                                                           copypdfd2.Key,
@@ -425,8 +425,8 @@ namespace BrilaTro.UI.ViewModels
                         break;
                     }
                     var copyBpnp = await BrilaTro.Common.Tools.PickProjectAsync(Context.Projects, "Please select a destination project");
-                    if (copyBpnp.pnv == null) break;
-                    var copyBsrv = Tools.GetServices(copyBpnp.pnv.Services);
+                    if (copyBpnp.project == null) break;
+                    var copyBsrv = Tools.GetServices(copyBpnp.project.Services);
                     var copyBsrvDlg = new ServiceSelectDialog("Please select a destination service", "Ok", "Cancel");
                     copyBsrvDlg.VM.LoadServices(NavigationParameter.Project, copyBsrv, null, true);
                     var copyBSelDlg = await copyBsrvDlg.ShowAsync(null, 0);
@@ -449,7 +449,7 @@ namespace BrilaTro.UI.ViewModels
                                                                    Service.Id,
                                                                    copyBPdfd1.Key,
                                                                    copyBPdfd3.Key,
-                                                                   copyBpnp.pnv.Id,
+                                                                   copyBpnp.project.Id,
                                                                    copyBsrvDlg.VM.SelectedItem.Id,
                                                                    copyBPdfd2.Key,
                                                                    copyBPdfd4.Key,
@@ -477,14 +477,14 @@ namespace BrilaTro.UI.ViewModels
                         list.Add(ClassType.Training);
                     }
                     var bpccSource = await BrilaTro.Common.Tools.PickClassAsync(Categories, $"Please select a source category for {bPfd2.Key}.", "Cancel", "No selection", list.ToArray());
-                    string bPccSourceAction = bpccSource.clsCategory;
-                    var bSourceCls = bpccSource.cls;
+                    string bPccSourceAction = bpccSource.Item1;
+                    var bSourceCls = bpccSource.Item2;
                     // A missing source or target class ends the command. Unlike SetCategory, a
                     // bulk change to "No selection" is not possible.
                     if (bSourceCls is null) break;
                     var bpccTarget = await BrilaTro.Common.Tools.PickClassAsync(Categories, $"Please select a target category for {bPfd2.Key}.", "Cancel", "No selection", list.ToArray());
-                    string bPccTargetAction = bpccTarget.clsCategory;
-                    var bTargetCls = bpccTarget.cls;
+                    string bPccTargetAction = bpccTarget.Item1;
+                    var bTargetCls = bpccTarget.Item2;
                     if (bTargetCls is null) break;
                     if (await DisplayAlertAsync("Bulk Category Update", $"Are you sure you want to bulk update documents from {bPfd1.Key}/{bPfd2.Key} category {bSourceCls.Name} to {bTargetCls.Name}?", "Yes", "No"))
                     {
@@ -516,8 +516,7 @@ namespace BrilaTro.UI.ViewModels
                     var paramsDoc = NavigationParameter.Doc;
                     // Project and Doc are deep cloned for the same reason. The parameters tab
                     // edits its own copies, and this page keeps its own.
-                    PushTab<DocumentsParamsPage, DocumentsParamsNavigation>(new DocumentsParamsNavigation(userId) { Project = BrilaTro.Helpers.Tools.DeepClone(ref paramsProject), ServiceId = NavigationParameter.ServiceId, Doc = BrilaTro.Helpers.Tools.DeepClone(ref paramsDoc) },
-                                                                            isSimpleView: NavigationParameter.IsSimpleView);
+                    PushTab<DocumentsParamsPage, DocumentsParamsNavigation>(new DocumentsParamsNavigation(userId) { Project = BrilaTro.Helpers.Tools.DeepClone(ref paramsProject), ServiceId = NavigationParameter.ServiceId, Doc = BrilaTro.Helpers.Tools.DeepClone(ref paramsDoc), IsSimpleView = NavigationParameter.IsSimpleView });
                     HideBusy();
                     break;
                 case "View":
@@ -540,7 +539,7 @@ namespace BrilaTro.UI.ViewModels
                     await CommandShowDocumentHierarchyActionAsync(NavigationParameter.Doc);
                     break;
                 case "ShowNodeResults":
-                    await ShowResultsAsync(SelectedNode);
+                    await ShowResultsAsync(SelectedNode?.Data);
                     break;
                 case "ViewNode":
                     // With no node selected, the first node of the hierarchy is viewed. If the
@@ -574,14 +573,14 @@ namespace BrilaTro.UI.ViewModels
                         Project = BrilaTro.Helpers.Tools.DeepClone(ref parentProject), 
                         ServiceId = NavigationParameter.ServiceId, 
                         Doc = BrilaTro.Common.Tools.GetDocumentViewModel(pr.Result), 
-                        ParameterCategories = BrilaTro.Helpers.Tools.DeepClone(ref parentCategories) 
+                        ParameterCategories = BrilaTro.Helpers.Tools.DeepClone(ref parentCategories),
+                        IsSimpleView = NavigationParameter.IsSimpleView
                     };
-                    PushTab<DocumentsPage, DocumentsNavigation>(doc,
-                                                                isSimpleView: NavigationParameter.IsSimpleView);
+                    PushTab<DocumentsPage, DocumentsNavigation>(doc);
                     HideBusy();
                     break;
                 case "ShowParentHierarchy":
-                    await ShowDocumentParentHierarchyAsync(NavigationParameter.Doc);
+                    await ShowInHierarchyAsync(NavigationParameter.Doc);
                     break;
                 case "Process":
                     // Only Recording documents are processed. The open document is preferred, and
@@ -610,9 +609,6 @@ namespace BrilaTro.UI.ViewModels
                 case "ProcessChecked":
                     await ProcessCheckedDocumentsAsync();
                     break;
-                case "ProcessStandalone":
-                    await ProcessStandaloneAsync();
-                    break;
                 case "Train":
                     // Training and layout analysis both need a service type. Without one, a toast
                     // names the project, and nothing runs.
@@ -621,7 +617,7 @@ namespace BrilaTro.UI.ViewModels
                         SendToast("Service Type", $"Service type not set for training {NavigationParameter.Project.Name}");
                         break;
                     }
-                    await TrainAsync();
+                    await DataGridTrainAsync();
                     break;
                 case "AnalyzeLayout":
                     if (Service is null)
@@ -629,13 +625,13 @@ namespace BrilaTro.UI.ViewModels
                         SendToast("Service Type", $"Service type not set for pre-training {NavigationParameter.Project.Name}");
                         break;
                     }
-                    await AnalyzeLayoutAsync(false);
+                    await AnalyzeAsync(false);
                     break;
                 case "Verify":
-                    await VerifyDocumentAsync(SelectedItem);
+                    await VerifyDocAsync(SelectedItem);
                     break;
                 case "Record":
-                    await ProcessRecordingAsync();
+                    await RecordToggleAsync();
                     break;
                 case "ExportToExcel":
                     await ExportToExcelAsync();
@@ -647,13 +643,13 @@ namespace BrilaTro.UI.ViewModels
                     await UnflagForTestingAsync(GetChecked());
                     break;
                 case "CreateWorkItem":
-                    await CreateWorkItemAsync(GetChecked());
+                    await CreateWorkItemForDocumentsAsync(GetChecked());
                     break;
                 case "RerunAllVerifcations":
                     await RerunAllVerificationsAsync(GetChecked());
                     break;
                 default:
-                    await base.cms(p);
+                    await base.CommandActionAsync(p);
                     break;
             }
         }

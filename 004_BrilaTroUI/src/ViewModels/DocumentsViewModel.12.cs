@@ -29,8 +29,8 @@ namespace BrilaTro.UI.ViewModels
                 {
                      Project = Tools.DeepClone(NavigationParameter?.Project),
                      ServiceId = NavigationParameter.ServiceId,
-                     Doc = Tools.DeepClone(v)
-                }, isSimpleView: NavigationParameter.IsSimpleView);
+                     Doc = BrilaTro.Common.Tools.GetDocumentViewModel(Tools.DeepClone(v))
+                }, null, NavigationParameter.IsSimpleView);
             }
             else
             {
@@ -38,8 +38,8 @@ namespace BrilaTro.UI.ViewModels
                 {
                      Project = Tools.DeepClone(NavigationParameter?.Project),
                      ServiceId = NavigationParameter.ServiceId,
-                     Doc = Tools.DeepClone(v)
-                }, isSimpleView: NavigationParameter.IsSimpleView);
+                     Doc = BrilaTro.Common.Tools.GetDocumentViewModel(Tools.DeepClone(v))
+                }, null, NavigationParameter.IsSimpleView);
             }
         }
 
@@ -54,11 +54,11 @@ namespace BrilaTro.UI.ViewModels
                 {
                     Project = Tools.DeepClone(NavigationParameter?.Project),
                     ServiceId = NavigationParameter.ServiceId,
-                    Doc = Tools.DeepClone(v),
+                    Doc = BrilaTro.Common.Tools.GetDocumentViewModel(Tools.DeepClone(v)),
                     IsSimpleView = true,
                     IsManagement = true,
                     IncludeAllLinkedDocs = false
-                }, isSimpleView: NavigationParameter.IsSimpleView);
+                }, null, NavigationParameter.IsSimpleView);
 
                 await Task.FromResult(true);
             }
@@ -83,10 +83,10 @@ namespace BrilaTro.UI.ViewModels
             {
                 Project = Tools.DeepClone(NavigationParameter?.Project),
                 ServiceId = NavigationParameter.ServiceId,
-                Doc = v,
+                Doc = BrilaTro.Common.Tools.GetDocumentViewModel(v),
                 ParameterCategories = Tools.DeepClone(NavigationParameter.ParameterCategories),
                 IncludeAllLinkedDocs = true
-            }, isSimpleView: NavigationParameter.IsSimpleView);
+            }, null, NavigationParameter.IsSimpleView);
 
             HideBusy();
         }
@@ -112,7 +112,7 @@ namespace BrilaTro.UI.ViewModels
             var dialog = new WorkFlowItemCreateViewDialog(null, "Create", "Cancel", new WorkFlowItemBaseNavigation()
             {
                 Action = action,
-                Documents = BrilaTro.Common.Tools.GetAPIDocumentViewModels(docs),
+                Documents = docs,
                 Method = WorkItemMethod.Manual,
                 Roles = roles,
                 SelectedRole = GroupRoleType.Verifier

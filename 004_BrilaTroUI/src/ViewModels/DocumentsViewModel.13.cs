@@ -10,6 +10,7 @@ using Microsoft.UI.Xaml.Data;
 using Microsoft.UI.Xaml.Media;
 using Syncfusion.UI.Xaml.Grid;
 using DocumentViewModel = BrilaTro.Common.ViewModels.DocumentViewModel;
+using ServiceOptions = BrilaTro.API.ServiceOptions;
 
 namespace BrilaTro.UI.ViewModels
 {
@@ -50,7 +51,6 @@ namespace BrilaTro.UI.ViewModels
                 if (Service != null)
                 {
                     SetPrePostProcessingEnabled(Service);
-                    LoadSettingsAsync();
                     NavigationParameter.ServiceType = Context.GetServiceType(Service.ServiceTypeId);
                     // Processing needs both the service permission check and an inbox view.
                     CanProcess = Tools.CanDoService(Context, NavigationParameter.Project, Service, NavigationParameter.ServiceType, "Process") && NavigationParameter.IsInbox;
@@ -82,7 +82,7 @@ namespace BrilaTro.UI.ViewModels
         }
 
 
-        public async Task<ObservableCollection<DocumentViewModel>> LoadObservableAsync(int? pageNo, int? pageSize)
+        public async Task<ObservableCollection<BrilaTro.API.DocumentViewModel>> LoadObservableAsync(int? pageNo, int? pageSize)
         {
             if (Disposed)
                 return [];

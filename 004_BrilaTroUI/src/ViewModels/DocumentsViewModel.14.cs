@@ -140,8 +140,7 @@ namespace BrilaTro.UI.ViewModels
           d1, !NavigationParameter.LoadChildren ? NavigationParameter.FilterMasterId : NavigationParameter.Doc?.Id ?? NavigationParameter.FilterMasterId,
           NavigationParameter.FilterComment,
           NavigationParameter.FilterResult, NavigationParameter.FilterResultId,
-          filterWorkflowItemId: null, filterExternalId: NavigationParameter.FilterExternalId, filterDocIdString: null,
-          filterSourceType:null, cancel: CancelAll.Token);
+          null, NavigationParameter.FilterExternalId, null, NavigationParameter.FilterDocId, CancelAll.Token);
         // The page can be torn down while the count is awaited, so NavigationParameter is checked
         // again before use.
         if (NavigationParameter != null)

@@ -39,7 +39,7 @@ namespace BrilaTro.UI.ViewModels
             // null.
             var project = Helpers.Tools.DeepClone(ref currentProject) ?? (await Context.ProjectClient.GetUserProjectAsync(UserId ?? CurrentUserId, newDoc.ProjectId)).Result;
             var allCategories = NavigationParameter.AllCategories;
-            PushTab<DocumentAuditTrailPage, DocumentAuditTrailNavigation>(new DocumentAuditTrailNavigation { UserId = UserId ?? CurrentUserId, Project = Helpers.Tools.DeepClone(ref project), AllCategories = Helpers.Tools.DeepClone<ObservableCollection<ClassesViewModel>>(ref allCategories), ServiceId = NavigationParameter.ServiceId, Doc = newDoc }, null, NavigationParameter.IsSimpleView);
+            PushTab<DocumentAuditTrailPage, DocumentAuditTrailNavigation>(new DocumentAuditTrailNavigation { UserId = UserId ?? CurrentUserId, Project = Helpers.Tools.DeepClone(ref project), AllCategories = Helpers.Tools.DeepClone<ObservableCollection<ClassesViewModel>>(ref allCategories), ServiceId = NavigationParameter.ServiceId, Doc = BrilaTro.Common.Tools.GetDocumentViewModel(newDoc) }, null, NavigationParameter.IsSimpleView);
         }
 
         public async Task ProcessAllAsync()
@@ -53,7 +53,7 @@ namespace BrilaTro.UI.ViewModels
             }
             // The stpd id falls back from ServiceId to Service.Id and then to 0. Force is always
             // true.
-            var popup = new ProcessOptionsPopup("Process Documents", "Process", "Cancel", new ProcessOptionsNavigationParameter { PEP = new ProcessExecutionParameter() { ProjectId = NavigationParameter.Project.Id, StpdId = NavigationParameter.ServiceId ?? NavigationParameter.Service?.Id ?? 0, UserId = UserId ?? Context.CurrentUserId, Force = true, DocIds = docs.Select(d => d.Id).ToList() }, InfoText = $"Please select the options to process {this.Service.Name} on {NavigationParameter.Project.Name}" });
+            var popup = new ProcessOptionsPopup("Process Documents", "Process", "Cancel", new ProcessOptionsNavigationParameter { PEP = new ProcessExecutionParameter() { ProjectId = NavigationParameter.Project.Id, StpdId = NavigationParameter.ServiceId ?? Service?.Id ?? 0, UserId = UserId ?? Context.CurrentUserId, Force = true, DocIds = docs.Select(d => d.Id).ToList() }, InfoText = $"Please select the options to process {this.Service.Name} on {NavigationParameter.Project.Name}" });
             var r = await popup.ShowAsync();
             // Processing runs only when the primary (Process) button closes the dialog.
             if (r == ContentDialogResult.Primary)
@@ -103,7 +103,7 @@ namespace BrilaTro.UI.ViewModels
                 {
                     // Unlike the batch path, UserId is sent here with no fallback to the current
                     // user.
-                    await Tools.ProcessDocumentsAsync(Context, new ProcessExecutionParameter { ProjectId = NavigationParameter.Project.Id, StpdId = NavigationParameter.ServiceId ?? NavigationParameter.Service?.Id ?? 0, UserId = UserId, Force = true, DocIds = [doc.Id] }, "Process documents", true);
+                    await Tools.ProcessDocumentsAsync(Context, new ProcessExecutionParameter { ProjectId = NavigationParameter.Project.Id, StpdId = NavigationParameter.ServiceId ?? Service?.Id ?? 0, UserId = UserId, Force = true, DocIds = [doc.Id] }, "Process documents", true);
                     SetBusy("Retrieving document results...");
                     var response = await Context.DocumentClient.GetDocumentAsync(doc.Id);
                     if (response.StatusCode == 200 && response.Result != null)

@@ -1,4 +1,6 @@
 using BrilaTro.API;
+using DorsaFen;
+using ServiceOptions = BrilaTro.API.ServiceOptions;
 using BrilaTro.Common;
 using BrilaTro.Common.Views;
 using BrilaTro.Common.ViewModels;
@@ -68,16 +70,16 @@ namespace BrilaTro.UI.ViewModels
                     {
                         Project = NavigationParameter?.Project.DeepClone(),
                         ServiceId = NavigationParameter.ServiceId,
-                        Doc = retDoc,
-                        ParentDoc = doc.DeepClone(),
+                        Doc = BrilaTro.Common.Tools.GetDocumentViewModel(retDoc),
+                        ParentDoc = BrilaTro.Common.Tools.GetDocumentViewModel(doc.DeepClone()),
                     }, null, NavigationParameter.IsSimpleView);
                 else
                     PushTab<DocumentsResultsPage, DocumentsParamsNavigation>(new DocumentsParamsNavigation
                     {
                         Project = NavigationParameter?.Project.DeepClone(),
                         ServiceId = NavigationParameter.ServiceId,
-                        Doc = retDoc,
-                        ParentDoc = doc.DeepClone()
+                        Doc = BrilaTro.Common.Tools.GetDocumentViewModel(retDoc),
+                        ParentDoc = BrilaTro.Common.Tools.GetDocumentViewModel(doc.DeepClone())
                     }, null, NavigationParameter.IsSimpleView);
             }
         }
@@ -169,7 +171,7 @@ namespace BrilaTro.UI.ViewModels
 
 							// 09/28/23 - Determines if the user is able to verify the document from this parent doc
 							vmDoc.CanVerify = Tools.CanDoDocument(Context, this, NavigationParameter, vmDoc, 
-								UserId ?? CurrentUserId!);
+								UserId ?? CurrentUserId!, "Process");
 
 							// These notifications are raised explicitly so the grid redraws the
 							// status columns after the member copy.

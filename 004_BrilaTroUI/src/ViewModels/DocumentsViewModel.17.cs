@@ -103,10 +103,10 @@ namespace BrilaTro.UI.ViewModels
             SetBusy($"Open Training for {doc.Filename}");
             // The project is cloned so the verification tab cannot mutate the list's navigation
             // state; the server is only asked when no project is available locally.
-            ProjectViewModel project = NavigationParameter.Project.DeepClone();
+            BrilaTro.API.ProjectViewModel project = NavigationParameter.Project.DeepClone();
             if (project == null)
             {
-                PortalResponse<ProjectViewModel> res = await Context.ProjectClient.GetUserProjectAsync(UserId ?? CurrentUserId, doc.ProjectId);
+                PortalResponse<BrilaTro.API.ProjectViewModel> res = await Context.ProjectClient.GetUserProjectAsync(UserId ?? CurrentUserId, doc.ProjectId);
                 project = res.Result;
             }
             PushTab<DocumentVerificationPage, VerificationNavigation>(new VerificationNavigation
@@ -115,11 +115,12 @@ namespace BrilaTro.UI.ViewModels
                 Project = project.DeepClone(),
                 AllCategories = NavigationParameter.AllCategories.DeepClone(),
                 ServiceId = NavigationParameter.ServiceId,
-                Doc = trainedDoc.DeepClone(),
+                Doc = BrilaTro.Common.Tools.GetDocumentViewModel(trainedDoc.DeepClone()),
                 PrevDoc = PrevSelectedItem.DeepClone(),
-                VerificationDoc = doc.DeepClone(),
-                Info = "Create custom training labels"
-            }, null, NavigationParameter.IsSimpleView);
+                VerificationDoc = BrilaTro.Common.Tools.GetDocumentViewModel(doc.DeepClone()),
+                Info = "Create custom training labels",
+                IsSimpleView = NavigationParameter.IsSimpleView
+            });
             HideBusy();
         }
 
@@ -130,7 +131,7 @@ namespace BrilaTro.UI.ViewModels
             {
                 SetBusy("Reading files...");
                 List<FileData> fileData = await BrilaTro.Helpers.Tools.ConvertStorageFilesToFileDataAsync(files, (count, total, percentage) => 
-                    SetProgress(percentage, $"Uploading document {count} of {total}", isPercent:true));
+                    SetProgress(percentage, $"Uploading document {count} of {total}"));
                 // A null result stops the upload entirely and clears the busy indicator before
                 // returning.
                 if (fileData == null)
@@ -140,7 +141,7 @@ namespace BrilaTro.UI.ViewModels
                 }
                 List<(string, API.DocumentViewModel)> docs = await Common.Tools.ConvertFileDataToDocsAsync(fileData, UserId ?? CurrentUserId, NavigationParameter.Project.Id,
                     NavigationParameter.ServiceId ?? Service?.Id ?? 0, UsageType.Train,
-                    DocumentStatus.Saved);
+                    DocumentStatus.Saved, docClassId);
                 // Without a class id, the choice of class is left to the user during upload.
                 if (!docClassId.HasValue)
                     await UploadDocumentsAsync(docs, null); // if not specified upload as user selects

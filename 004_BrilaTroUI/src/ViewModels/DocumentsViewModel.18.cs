@@ -135,7 +135,7 @@ public partial class DocumentsViewModel : BasePersistenceDataViewModel<BrilaTro.
                 else
                     Data.Add(vm);
             }
-            TriggerOnSave();
+            TriggerOnSaveSelectedItem();
         }
         catch (Exception ex)
         {
@@ -181,10 +181,11 @@ public partial class DocumentsViewModel : BasePersistenceDataViewModel<BrilaTro.
                 Project = prj,
                 AllCategories = BrilaTro.Helpers.Tools.DeepClone(ref allCategories),
                 ServiceId = vdoc.ServiceId,
-                Doc = BrilaTro.Helpers.Tools.DeepClone(ref doc),
-                VerificationDoc = BrilaTro.Helpers.Tools.DeepClone(ref vdoc),
-                Info = "Please verify the document information"
-            }, IsSimpleView: NavigationParameter.IsSimpleView);
+                Doc = BrilaTro.Common.Tools.GetDocumentViewModel(BrilaTro.Helpers.Tools.DeepClone(ref doc)),
+                VerificationDoc = BrilaTro.Common.Tools.GetDocumentViewModel(BrilaTro.Helpers.Tools.DeepClone(ref vdoc)),
+                Info = "Please verify the document information",
+                IsSimpleView = NavigationParameter.IsSimpleView
+            });
         }
         catch (SwaggerException sex)
         {

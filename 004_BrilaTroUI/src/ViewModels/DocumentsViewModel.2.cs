@@ -118,9 +118,9 @@ namespace BrilaTro.UI.ViewModels
             {
                 foreach (var docd in DocHierarchy)
                 {
-                    if (docd.Data != null)
+                    if (docd.Data?.Data != null)
                     {
-                        foreach (var d in docd.Data)
+                        foreach (var d in docd.Data.Data)
                         {
                             d.Data = null;
                             d.Preview = null;
@@ -196,6 +196,8 @@ namespace BrilaTro.UI.ViewModels
             await LoadDocumentsAsync(updateSummary, loadPreviews, previewPagesCount);
 
         }
+        private bool _NavigatingNew;
+
         public override async Task<bool> OnNavigateAsync(IGenericPage p, ICoreContentView v, Microsoft.UI.Xaml.Navigation.NavigationEventArgs e, DocumentsNavigation n)
         {
             try
@@ -242,7 +244,7 @@ namespace BrilaTro.UI.ViewModels
             }
             catch (Exception ex)
             {
-                _logger.LogError("OnNavigateAsync: {exception}", ex);
+                AddError(ex);
                 return await Task.FromResult(false);
             }
         }
@@ -256,12 +258,11 @@ namespace BrilaTro.UI.ViewModels
                 NavigationParameter.Doc = n.Doc;
                 if (n.Doc != null && Data != null && Data.Any())
                 {
-                    foreach (var d in Data)
+                    // The loaded instance of the navigated document becomes the selected row.
+                    var selected = Data.FirstOrDefault(d => d.Id == n.Doc.Id);
+                    if (selected != null)
                     {
-                        if (d.ViewIndex == n.Doc.ViewIndex)
-                        {
-                            d.Selected = true;
-                        }
+                        SelectedItem = selected;
                     }
                 }
 
@@ -274,17 +275,17 @@ namespace BrilaTro.UI.ViewModels
                     await LoadBoxAsync(int.Parse(n.LaunchUri.Segments[1].Trim('/')), int.Parse(n.LaunchUri.Segments[2].Trim('/')));
                     return;
                 }
-                string userId = n.UserId ?? CurrentUserId;
-                await LoadDocumentsAsync(userId, n.GetRichEditData, n.SetRichEditData);
+                UserId = n.UserId ?? CurrentUserId;
+                await LoadDocumentsAsync(getRichEditData, setRichEditData);
             }
             catch (Exception ex)
             {
-                _logger.LogError(ex.Message, ex);
+                AddError(ex);
             }
             finally
             {
-                ReEvaluateBindings();
-                await UpdatePagingAsync();
+                RaisePropertyChanged(string.Empty);
+                await LoadDocumentsPagingAsync();
                 EnableNavPropertyChanges();
             }
         }
@@ -306,7 +307,7 @@ namespace BrilaTro.UI.ViewModels
             // If the project has no matching service, the document's raw service id is used
             // instead.
             NavigationParameter.ServiceId = service?.Id ?? docr.Result.ServiceId;
-            NavigationParameter.Doc = docr.Result;
+            NavigationParameter.Doc = BrilaTro.Common.Tools.GetDocumentViewModel(docr.Result);
             await LoadDocumentsAsync(NavigationParameter);
             SetProgress(100, "Done", TimeSpan.FromSeconds(1));
         }
@@ -461,7 +462,7 @@ namespace BrilaTro.UI.ViewModels
             {
                 previewtypes = new List<DocumentDataType?> { DocumentDataType.File, DocumentDataType.Text };
             }
-            var previews = await LoadPreviewsAsync(NavigationParameter.Doc, previewtypes: previewtypes);
+            var previews = await LoadPreviewsAsync(NavigationParameter.Doc, ddtypes: previewtypes);
             DocPreviews = previews;
             SelectedPreview = DocPreviews?.FirstOrDefault();
         }
@@ -469,8 +470,8 @@ namespace BrilaTro.UI.ViewModels
         {
             // Clearing the flag before loading makes the hierarchy load again on the next document
             // load.
-            NavigationParameter.DocHierarchyLoaded = false;
-            await LoadDocumentsAsync(n.GetRichEditData, n.SetRichEditData);
+            DocHierarchy = null;
+            await LoadDocumentsAsync(getRichEditData, setRichEditData);
         }
     }
 }

@@ -96,7 +96,7 @@ namespace BrilaTro.UI.ViewModels
                         // documents gives 25.
                         SetProgress(100f * cnt / Data.Count, "Loading " + d.Filename);
 
-                        var (Doc, LayoutDoc) = await Tools.GetLabelDocsAsync(Context, UserId ?? CurrentUserId,
+                        var (Doc, LayoutDoc) = await BrilaTro.Common.Tools.GetLabelDocsAsync(Context, UserId ?? CurrentUserId,
                             NavigationParameter.Project, Service,
                             null, d);
 
@@ -216,7 +216,7 @@ namespace BrilaTro.UI.ViewModels
             // The range is 1-based. For example, pageIndex 2 with pageSize 25 shows "51 to 75
             // (Page 3)". If either value is null, the interpolated numbers come out empty.
             SetBusy($"Load documents: {(pageIndex + 1) * pageSize - pageSize + 1} to {(pageIndex + 1) * pageSize} of {NavigationParameter.TotalCount} documents (Page {pageIndex + 1})",
-                _cancelLoadTokenSource);
+                cancellationToken: _cancelLoadTokenSource);
             try
             {
                 if (Data != null)
@@ -310,34 +310,8 @@ namespace BrilaTro.UI.ViewModels
             {
                 return new ObservableCollection<ApiDocumentViewModel>();
             }
-            var result = await Context.DocumentClient.SearchAsync(NavigationParameter.Project.Id,
-                NavigationParameter.FilterStringPropName,
-                NavigationParameter.FilterStringPropValue, NavigationParameter.FilterType, NavigationParameter.FilterStart,
-                NavigationParameter.FilterEnd,
-                OrderProperty, OrderDescending, pageNo, pageSize);
-            return result.Result;
-        }
-
-        public async Task LoadSettingsAsync()
-        {
-            if (NavigationParameter == null)
-            {
-                return;
-            }
-            if (Context.Settings?.FilterStatuses != null)
-            {
-                // Only raises a change notification here; the filter statuses themselves are not
-                // applied.
-                RaisePropertyChanged(nameof(DocumentStatuses.Completed));
-            }
-            // A positive stored page size replaces the current one and resets to the first page
-            // before reloading.
-            if (Context.Settings?.PageSize > 0)
-            {
-                NavigationParameter.PageSize = Context.Settings.PageSize;
-                NavigationParameter.PageIndex = 0;
-                await LoadDocumentsAsync();
-            }
+            // The page is read through GetExtendedAsync with the navigation filters.
+            return await LoadObservableAsync(pageNo, pageSize);
         }
 
         public override void OnSelectionChanged(in DocumentViewModel item)
@@ -405,12 +379,12 @@ namespace BrilaTro.UI.ViewModels
 
             // Everyone else goes through the per-document permission check for cp and the given
             // permissions.
-            return Tools.CanDoDocument(Context,d,cp, permissions);
+            return BrilaTro.Common.Tools.CanDoDocument(Context,d,cp, permissions);
         }
 
         public async Task CommandOpenDocActionAsync(ApiDocumentViewModel d)
         {
-            await OpenDocumentActionAsync(d);
+            await OpenDocumentAsync(d);
         }
 
         public void CommandProcessAction(in ApiDocumentViewModel d)
@@ -449,7 +423,7 @@ namespace BrilaTro.UI.ViewModels
         public async Task CommandVerifyDocActionAsync(ApiDocumentViewModel d)
         {
             SetBusy($"Verify {d.Filename}");
-            await VerifyDocumentAsync(d);
+            await VerifyDocAsync(d);
             HideBusy();
         }
 
@@ -461,7 +435,7 @@ namespace BrilaTro.UI.ViewModels
         public async Task CommandAuditDocActionAsync(ApiDocumentViewModel d)
         {
             SetBusy($"Open document audit trail: {d.Filename}");
-            await OpenDocumentAuditAsync(d); HideBusy();
+            await AuditTrail_Click(d); HideBusy();
         }
 
         public async Task CommandTrainDocActionAsync(ApiDocumentViewModel d)

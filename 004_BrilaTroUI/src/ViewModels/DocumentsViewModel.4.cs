@@ -2,7 +2,6 @@ using BrilaTro.API;
 using BrilaTro.Common;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Core;
-using BrilaTro.Core.Navigation;
 using BrilaTro.Core.ViewModels;
 using BrilaTro.Helpers;
 using BrilaTro.UI.Controls;
@@ -56,7 +55,8 @@ public partial class DocumentsViewModel : BasePersistenceDataViewModel<BrilaTro.
                 nav.LoadChildren = false;
                 nav.FilterUsage = response.Result.Usage;
 
-                PushTab<DocumentsPage, DocumentsNavigation>(nav, IsSimpleView: NavigationParameter.IsSimpleView);
+                nav.IsSimpleView = NavigationParameter.IsSimpleView;
+                PushTab<DocumentsPage, DocumentsNavigation>(nav);
 
                 HideBusy();
             }
@@ -183,76 +183,33 @@ public partial class DocumentsViewModel : BasePersistenceDataViewModel<BrilaTro.
             nav.LoadChildren = false;
             nav.FilterUsage = response.Result.Usage;
 
-            PushTab<DocumentsPage, DocumentsNavigation>(nav, IsSimpleView: NavigationParameter.IsSimpleView);
+            nav.IsSimpleView = NavigationParameter.IsSimpleView;
+            PushTab<DocumentsPage, DocumentsNavigation>(nav);
 
             HideBusy();
         }
         else
         {
-            SetBusy($"Fetching results for {doc.Filename}...");
-
-            var assist = Ioc.Default.GetRequiredService<IAssistantController>();
-
-            var page = await assist.GetPageAsync();
-            await page.DisplayFromNavigationAsync(Context, new DocumentResultsNavigation(doc));
-
-            HideBusy();
+            // The document's own results open in the results tab.
+            await ResultDocAsync(doc);
         }
     }
 
 
     public async Task CommandShowDocumentHierarchyActionAsync(DocumentViewModel doc)
     {
-        // When the cache check reports an error, the method returns without showing anything.
-        var error = Context.CheckCache(UsageType.Unspecified);
-        if (!string.IsNullOrEmpty(error))
-            return;
-
-        var tree = new DocumentTreeViewModel();
-        tree.DocGridListEnabled = new bool[]
+        await Task.FromResult(true);
+        var project = NavigationParameter?.Project;
+        // The hierarchy tab gets its own copies of the project and document, as the params view
+        // model's command does.
+        PushTab<DocumentsHierarchyPage, DocumentsNavigation>(new DocumentsNavigation(UserId ?? CurrentUserId)
         {
-            false
-        };
-        tree.NavigationParameter = NavigationParameter;
-        await tree.OnNavigatedToAsync(Context, new DocumentTreeNavigation(doc.Id));
-        tree.DocumentDoubleClick(tree.SelectedDocument);
-        // The flag is set again after navigation and the double-click, so it holds whatever value
-        // those calls left behind.
-        tree.DocGridListEnabled = new bool[]
-        {
-            false
-        };
-        HideBusy();
+            Project = BrilaTro.Helpers.Tools.DeepClone(ref project),
+            ServiceId = NavigationParameter.ServiceId,
+            Doc = BrilaTro.Common.Tools.GetDocumentViewModel(BrilaTro.Helpers.Tools.DeepClone(ref doc)),
+            IsSimpleView = NavigationParameter.IsSimpleView
+        });
     }
-
-    public async Task ShowDocumentParentHierarchyAsync(DocumentViewModel doc)
-    {
-        // A top-level document shows its own tree, while a child document shows the tree of its
-        // parent.
-        if (doc.MasterId == null)
-        {
-            var tree = new DocumentTreeViewModel();
-            tree.ShowDetail = false;
-            tree.DocGridListEnabled = new bool[]
-            {
-                false
-            };
-            tree.SelectedDocument = doc;
-
-            var assist = Ioc.Default.GetRequiredService<IAssistantController>();
-            var page = await assist.GetPageAsync();
-            await page.DisplayFromNavigationAsync(Context, new DocumentTreeNavigation(doc));
-            return;
-        }
-
-        var prnt = await Context.DocumentClient.GetDocumentAsync(doc.MasterId);
-        var docItem = prnt.Result;
-
-        var assist2 = Ioc.Default.GetRequiredService<IAssistantController>();
-        var page2 = await assist2.GetPageAsync();
-        await page2.DisplayFromNavigationAsync(Context, new DocumentTreeNavigation(docItem));
-    }
-
 
     protected virtual void SetHeadings()
     {
@@ -465,7 +422,7 @@ public partial class DocumentsViewModel : BasePersistenceDataViewModel<BrilaTro.
     {
         try
         {
-            await Tools.ManageDocumentAsync(Context, doc, Service, DocumentAction.View);
+            await BrilaTro.Common.Tools.PromptForSaveAsDocumentAsync(Context, doc, Service, DocumentAction.View);
         }
         catch (Exception e)
         {
@@ -481,7 +438,7 @@ public partial class DocumentsViewModel : BasePersistenceDataViewModel<BrilaTro.
         {
             // Data is requested from the master when the node has one, so the result may hold
             // entries for several documents.
-            var response = await Context.DocumentClient.GetDataAsync(node.MasterId ?? node.Id, new List<DocumentDataType?> { node.Type ?? default });
+            var response = await Context.DocumentClient.GetDataAsync(node.MasterId ?? node.Id, null);
             // Matches are tried in order: the data id, then data owned by the node, then data
             // owned by the master.
             var docdata = response.Result.FirstOrDefault(dd => dd.Id == node.Id);
@@ -524,7 +481,7 @@ public partial class DocumentsViewModel : BasePersistenceDataViewModel<BrilaTro.
     {
         try
         {
-            await Tools.ManageDocumentAsync(Context, doc, Service, DocumentAction.Save);
+            await BrilaTro.Common.Tools.PromptForSaveAsDocumentAsync(Context, doc, Service, DocumentAction.Save);
         }
         catch (Exception e)
         {
@@ -539,7 +496,7 @@ public partial class DocumentsViewModel : BasePersistenceDataViewModel<BrilaTro.
 
         try
         {
-            await Tools.ManageDocumentsAsync(Context, docs, Service, DocumentAction.Save);
+            await BrilaTro.Common.Tools.DownloadDocumentsAsync(docs, Context, Service, DocumentAction.Save);
             SendToast("Document Download Complete", "");
         }
         catch (Exception e)
@@ -610,18 +567,18 @@ public partial class DocumentsViewModel : BasePersistenceDataViewModel<BrilaTro.
                 }
                 else
                 {
-                    // Other types create the record first and then stream the content using the
-                    // operation handle that was returned.
-                    docp = await Context.DocumentClient.AddFileOnlyAsync(doc, new DocumentDataViewModel { ContentType = file.ContentType });
+                    // Other types are sent like PDFs: read into memory and added with the record.
+                    DocumentDataViewModel d = new DocumentDataViewModel { ContentType = file.ContentType };
+                    stream = await file.OpenStreamForReadAsync();
+                    d.Data = new byte[(int)stream.Length];
+                    stream.Position = 0;
+                    stream.Read(d.Data, 0, d.Data.Length);
+
+                    docp = await Context.DocumentClient.AddFileOnlyAsync(doc, d);
                     if (docp != null)
                     {
                         Data.Add(Tools.GetDocumentViewModel(docp));
                     }
-
-                    stream = await file.OpenStreamForReadAsync();
-
-                    await Context.DocumentClient.UpdateBlobAsync(docp.OperationHandle ?? "", OperationOption.Complete, stream);
-
                 }
             }
 

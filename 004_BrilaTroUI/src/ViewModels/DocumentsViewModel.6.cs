@@ -367,9 +367,9 @@ public partial class DocumentsViewModel : BasePersistenceDataViewModel<DocumentV
                new(_utilitiesOnPublish??true, "Run any post processing services"),
                new(_webhooksOnPublish??true, "Run any post processing webhooks")]);
 
-        if(result.Result == Microsoft.UI.Xaml.Controls.ContentDialogResult.None)
+        if(result.result == Microsoft.UI.Xaml.Controls.ContentDialogResult.None)
             return; // Cancelled
-        var restart = result.Result == Microsoft.UI.Xaml.Controls.ContentDialogResult.Primary;
+        var restart = result.result == Microsoft.UI.Xaml.Controls.ContentDialogResult.Primary;
 
         var action_message = restart?"Restarting": "Continuing";
 
@@ -383,10 +383,10 @@ public partial class DocumentsViewModel : BasePersistenceDataViewModel<DocumentV
 
                 // The rerun targets destdoc, the verification copy that GetVerificationDocsAsync
                 // resolves for this document, not the selected document itself.
-                var (srcdoc, destdoc) = await BrilaTro.Common.Tools.GetVerificationDocsAsync(Context, UserId ?? CurrentUserId, NavigationParameter.Project, Service, document);
+                var (srcdoc, destdoc) = await BrilaTro.Common.Tools.GetVerificationDocsAsync(Context, UserId ?? CurrentUserId, NavigationParameter.Project, Service, NavigationParameter.Doc, document);
                 // The option flags are passed by position, in the order the dialog lists them:
                 // code, workflow code, services, webhooks.
-                var response = await Context.VerificationClient.RerunAllAsync(destdoc.Id, restart, result.Options[0].Enabled, result.Options[1].Enabled, result.Options[2].Enabled, result.Options[3].Enabled, false);
+                var response = await Context.VerificationClient.RerunAllAsync(destdoc.Id, restart, result.options[0].Enabled, result.options[1].Enabled, result.options[2].Enabled, result.options[3].Enabled, false);
                 Debug(action_message + " verification completed", NotificationArea.All, NotificationEvent.General, NotificationLevel.Verbose);
             }
         }

@@ -18,46 +18,6 @@ namespace BrilaTro.UI.ViewModels;
 
 public partial class DocumentsViewModel : BasePersistenceDataViewModel<BrilaTro.Common.ViewModels.DocumentViewModel, DocumentsNavigation>
 {
-    private async Task OpenDocumentAuditAsync(API.DocumentViewModel selectedDoc)
-    {
-        // Documents that are Ready or ReadyForTraining are processed directly. Others go through
-        // pre-processing unless the simple editor is in use.
-        if (selectedDoc.Status == DocumentStatus.Ready || selectedDoc.Status == DocumentStatus.ReadyForTraining)
-        {
-           await ProcessDocumentNoSignalRAsync(selectedDoc);
-        }
-        else
-        {
-            if (IsSimpleDocumentEditor())
-            {
-                await ProcessDocumentNoSignalRAsync(selectedDoc);
-            }
-            else
-            {
-                await PreProcessDocument(selectedDoc);
-            }
-        }
-    }
-
-    private async Task ProcessDocumentNoSignalRAsync(BrilaTro.API.DocumentViewModel selectedDoc)
-    {
-        if (selectedDoc == null)
-            return;
-
-        var response = await Context.ServicesClient.ProcessAsync(UserId ?? CurrentUserId, selectedDoc.ProjectId, selectedDoc.ServiceId, [selectedDoc.Id]);
-        if (response.StatusCode == 200 && response.Result != null)
-        {
-            // This reassigns only the local parameter, so the processed result does not reach the
-            // caller or the list.
-            selectedDoc = response.Result.FirstOrDefault();
-            SendToast("Document Processed", "Document Successfully Processed");
-        }
-        else
-        {
-            SendToast("Document Not Processed", "Document could not be processed.");
-        }
-    }
-
     private async Task TrainDocumentAsync(API.DocumentViewModel selectedDoc)
     {
         // If the checks below fail, the method returns without calling HideBusy.
@@ -65,7 +25,7 @@ public partial class DocumentsViewModel : BasePersistenceDataViewModel<BrilaTro.
 
         // The label docs are looked up for SelectedItem, not for the selectedDoc argument.
         var docsResult = await Tools.GetLabelDocsAsync(Context, UserId ?? CurrentUserId, NavigationParameter.Project, Service, null, SelectedItem);
-        if (docsResult.LabelDoc == null || docsResult.ResultDoc == null)
+        if (docsResult.vdoc == null || docsResult.tdoc == null)
         {
             SendToast("Train document", "This document cannot be trained, please run pre-training step");
             return;
@@ -78,9 +38,9 @@ public partial class DocumentsViewModel : BasePersistenceDataViewModel<BrilaTro.
             AllCategories = NavigationParameter.AllCategories,
             FilterCategory = NavigationParameter.FilterCategory,
             ServiceId = NavigationParameter.ServiceId,
-            Doc = docsResult.ResultDoc,
+            Doc = BrilaTro.Common.Tools.GetDocumentViewModel(docsResult.tdoc),
             PrevDoc = (PrevSelectedItem),
-            VerificationDoc = docsResult.LabelDoc,
+            VerificationDoc = BrilaTro.Common.Tools.GetDocumentViewModel(docsResult.vdoc),
             Info = "Create custom training labels",
             IsPreviewsExpand = false,
             IsStudio = true
@@ -143,8 +103,8 @@ public partial class DocumentsViewModel : BasePersistenceDataViewModel<BrilaTro.
             return;
 
         var docs = await Tools.GetLabelDocsAsync(Context, UserId ?? CurrentUserId, NavigationParameter.Project, Service, null, SelectedItem);
-        var sampleDoc = docs.LabelDoc;
-        var selectedDoc = docs.ResultDoc;
+        var sampleDoc = docs.vdoc;
+        var selectedDoc = docs.tdoc;
 
         // Both the label and the result document are needed. If either is missing, the
         // pre-training step has not run.
@@ -163,9 +123,9 @@ public partial class DocumentsViewModel : BasePersistenceDataViewModel<BrilaTro.
             AllCategories = NavigationParameter.AllCategories,
             FilterCategory = NavigationParameter.FilterCategory,
             ServiceId = NavigationParameter.ServiceId,
-            Doc = sampleDoc,
+            Doc = BrilaTro.Common.Tools.GetDocumentViewModel(sampleDoc),
             PrevDoc = PrevSelectedItem, 
-            VerificationDoc = selectedDoc,
+            VerificationDoc = BrilaTro.Common.Tools.GetDocumentViewModel(selectedDoc),
             Info = "Create custom training labels",
             IsPreviewsExpand = false,
             IsStudio = true

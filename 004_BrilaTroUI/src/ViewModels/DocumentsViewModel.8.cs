@@ -21,10 +21,10 @@ namespace BrilaTro.UI.ViewModels
 				NavigationParameter.ServiceId,
 				usageType,
 				documentStatuses,
-				folder: null,
-				count: null,
-				timeSpan: UserPreferences?.DocTimeSpan,
-				onlyActiveSchemas: true);
+				classname: null,
+				masterid: null,
+				interval: UserPreferences?.DocTimeSpan,
+				getLabelledStats: true);
 
 			var results = data.Result;
 
@@ -143,13 +143,13 @@ namespace BrilaTro.UI.ViewModels
 					NavigationParameter.Project?.Id,
 					NavigationParameter.ServiceId,
 					searchText,
-					folderId: null,
-					take: null,
-					typeFilter: UsageType.ConfigSet,
-					status: null,
-					beforeId: beforeId,
-					afterId: afterId,
-					categoryId: NavigationParameter.FilterCategory?.Id);
+					pdId: null,
+					docId: null,
+					docUsage: UsageType.ConfigSet,
+					docStatus: null,
+					docFrom: beforeId,
+					docTo: afterId,
+					classId: NavigationParameter.FilterCategory?.Id);
 
 				var returnData = new List<DocumentViewModel>();
 
@@ -299,7 +299,7 @@ namespace BrilaTro.UI.ViewModels
 
 			SetBusy("Loading service users...");
 
-			var response = await Context.GroupClient.GetByUserAsync(UserId ?? CurrentUserId);
+			var response = await Context.GroupClient.GetByUserAsync(UserId ?? CurrentUserId, true);
 
 			foreach (GroupViewModel group in response.Result)
 			{

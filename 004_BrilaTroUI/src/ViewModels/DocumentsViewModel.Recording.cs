@@ -82,8 +82,8 @@ namespace BrilaTro.UI.ViewModels
                                 // The service falls back from the navigation parameter to the
                                 // current service, then to 0; the user falls back to
                                 // CurrentUserId.
-                                var doc = await Context.DocumentClient.UploadAdvAsync(files, NavigationParameter.ServiceId ?? Service?.Id ?? 0, userId: UserId ?? CurrentUserId,
-                                    NavigationParameter.Project.Id, parentDocId: NavigationParameter.Doc?.Id, status: DocumentStatus.Processing, usage: UsageType.Document);
+                                var doc = await Context.DocumentClient.UploadAdvAsync(files, NavigationParameter.ServiceId ?? Service?.Id ?? 0, UserId ?? CurrentUserId,
+                                    NavigationParameter.Project.Id, null, DocumentStatus.Processing, UsageType.Document, masterid: NavigationParameter.Doc?.Id);
                                 SendToast("Recording", $"Recording uploaded");
                             }
                             catch (Exception ex)
@@ -93,7 +93,7 @@ namespace BrilaTro.UI.ViewModels
                             // Runs whether the upload succeeded or failed, so the busy indicator
                             // is always hidden and the list refreshed.
                             HideBusy();
-                            await base.RefreshAsync(force: true);
+                            await base.RefreshAsync(checkUnsaved: false);
                         }
                     };
                 }
@@ -118,7 +118,7 @@ namespace BrilaTro.UI.ViewModels
                     UserId = UserId,
                     Force = true,
                     DocIds = new()
-                }, taskName: "Process documents");
+                }, heading: "Process documents");
             }
             catch
             { }
@@ -163,8 +163,9 @@ namespace BrilaTro.UI.ViewModels
             {
                 Project = proj,
                 ServiceId = servid,
-                Doc = parent
-            }, isSimple: NavigationParameter.IsSimpleView);
+                Doc = BrilaTro.Common.Tools.GetDocumentViewModel(parent),
+                IsSimpleView = NavigationParameter.IsSimpleView
+            });
             HideBusy();
         }
     }

@@ -29,6 +29,8 @@ using Windows.Media.Capture;
 using Windows.UI.Popups;
 using DocumentViewModel = BrilaTro.API.DocumentViewModel;
 using DocumentsSummary = BrilaTro.API.DocumentsSummary;
+using MessageBus = BrilaTro.Common.MessageBus;
+using ServiceOptions = BrilaTro.API.ServiceOptions;
 
 namespace BrilaTro.UI.ViewModels
 {
@@ -171,7 +173,7 @@ namespace BrilaTro.UI.ViewModels
             base.CreateSubscriptions();
             // The handler receives the view model as vm but calls RefreshCustomTraining on the
             // captured this instead.
-            MessageBus.Subscribe<DocumentsViewModel, CustomTrainingMessage>(this, (vm, t) =>
+            MessageBus.Subscribe<DocumentsViewModel, MessageBus.CustomTrainingMessage>(this, (vm, t) =>
             {
                 RefreshCustomTraining(t.Value);
             });
