@@ -9,6 +9,14 @@ namespace BrilaTro.Common.Views
     /// </summary>
     public class ServiceTypesSelectDialog : GenericPopup<ServiceTypesSelectView, ServiceTypesViewModel, ServiceTypesNavigation>
     {
+        /// <summary>
+        /// The callers take the choice only on a Primary result, so a dialog given only a title
+        /// gets Ok and Cancel buttons.
+        /// </summary>
+        public ServiceTypesSelectDialog(string title) : this(title, "Ok", "Cancel")
+        {
+        }
+
         public ServiceTypesSelectDialog(string title, string closeButtonText, ServiceTypesNavigation nav = null) : base(title, closeButtonText, nav)
         {
         }

@@ -21,7 +21,7 @@ using DocumentsSummary = BrilaTro.API.DocumentsSummary;
 
 namespace BrilaTro.UI.ViewModels
 {
-    public class BaseProjectViewModel<TNav> : BaseSelectedViewModel<ProjectViewModel, TNav> where TNav : BaseProjectNavigation, IBaseNavigationParameter, new()
+    public class BaseProjectViewModel<TNav> : BaseSelectedViewModel<API.ProjectViewModel, TNav> where TNav : BaseProjectNavigation, IBaseNavigationParameter, new()
     {
         public BaseProjectViewModel()
         {
@@ -51,7 +51,7 @@ namespace BrilaTro.UI.ViewModels
             Persistence?.GetServicesByInstance(_instanceId, true) :
             Persistence?.GetServicesByInstance(_instanceId, true)?.Where(s => Context.GetServiceType(s.ServiceTypeId)?.Status == ServiceTypeStatus.Public)?.ToObservableCollection();
 
-        protected override void HookPersistence(int? instanceId = null, ProjectViewModel project = null)
+        protected override void HookPersistence(int? instanceId = null, API.ProjectViewModel project = null)
         {
             // An instance that is already hooked is left alone. This avoids a second hook and
             // repeated change notifications for Categories and Services.
@@ -67,7 +67,7 @@ namespace BrilaTro.UI.ViewModels
 
         protected override void PersistenceProjectPropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            if (sender is not ProjectViewModel p)
+            if (sender is not API.ProjectViewModel p)
                 return;
 
             // Only changes on the project this view shows are forwarded. Before SelectedItem is
@@ -254,7 +254,7 @@ namespace BrilaTro.UI.ViewModels
             }
         }
 
-        public virtual async Task OpenServiceTabAsync(ProjectViewModel project, ParameterDefViewModel service, bool loadPreviews, bool loadSummary, int? summaryServiceId, bool loadService = false)
+        public virtual async Task OpenServiceTabAsync(API.ProjectViewModel project, ParameterDefViewModel service, bool loadPreviews, bool loadSummary, int? summaryServiceId, bool loadService = false)
         {
             try
             {
@@ -552,7 +552,7 @@ namespace BrilaTro.UI.ViewModels
             }
             return base.NavigationPropertyChangedAsync(args);
         }
-        public async Task CloneProjectAsync(ProjectViewModel project, int? serviceId = null)
+        public async Task CloneProjectAsync(API.ProjectViewModel project, int? serviceId = null)
         {
             try
             {

@@ -28,10 +28,10 @@ namespace BrilaTro.UI.ViewModels
         private ParameterDefViewModel _srcService;
 
         [ObservableProperty]
-        private ProjectViewModel _destProject;
+        private API.ProjectViewModel _destProject;
 
         [ObservableProperty]
-        private ProjectViewModel _newDestProject = new ProjectViewModel();
+        private API.ProjectViewModel _newDestProject = new API.ProjectViewModel();
 
         [ObservableProperty]
         private ParameterDefViewModel _destService;
@@ -227,7 +227,7 @@ namespace BrilaTro.UI.ViewModels
                     return;
                 }
 
-                var collection = new System.Collections.ObjectModel.ObservableCollection<ProjectViewModel>();
+                var collection = new System.Collections.ObjectModel.ObservableCollection<API.ProjectViewModel>();
                 foreach (var p in result!.Result)
                 {
                     // Only projects the user may administer are offered as destinations.
@@ -293,7 +293,7 @@ namespace BrilaTro.UI.ViewModels
         /// Returns the chosen service, or null when there is no project, no services, the pick is
         /// cancelled, or an error occurs.
         /// </summary>
-        public async Task<ParameterDefViewModel> SelectServiceAsync(ProjectViewModel project)
+        public async Task<ParameterDefViewModel> SelectServiceAsync(API.ProjectViewModel project)
         {
             SetBusy("Loading Available Services...");
             try
@@ -352,7 +352,7 @@ namespace BrilaTro.UI.ViewModels
         /// Returns null on a non-2xx or empty response, which SaveChangesAsync reports as a failed
         /// project creation.
         /// </summary>
-        public async Task<ProjectViewModel> CreateProjectAsync(int? groupId, ProjectViewModel project)
+        public async Task<API.ProjectViewModel> CreateProjectAsync(int? groupId, API.ProjectViewModel project)
         {
             SetBusy("Creating new project...");
 

@@ -227,10 +227,10 @@ namespace BrilaTro.UI.ViewModels
 
             // Paging, sort field and sort direction are sent to the server, so the data holds only
             // the current page.
-            var res = await Context.DataSetClient.GetByIdAsync(PD.Id, filter:true,
-                pageIndex: NavigationParameter?.PageIndex,
+            var res = await Context.DataSetClient.GetByIdAsync(PD.Id, includeData: true,
+                pageNo: NavigationParameter?.PageIndex,
                 pageSize: NavigationParameter?.PageSize,
-                fieldId: FieldId,
+                sortFieldDefId: FieldId,
                 sortDirection: NavigationParameter?.SortByDirection);
             DataSet = res.Result;
 
@@ -1167,7 +1167,7 @@ namespace BrilaTro.UI.ViewModels
                 SendToast("Save Dataset", $"Dataset changes saved successfully.");
 
                 // Reload the dataset definitions
-                var refreshed = await Context.DataSetClient.GetByIdAsync(PD.Id, filter: false);
+                var refreshed = await Context.DataSetClient.GetByIdAsync(PD.Id, includeData: false);
                 if (refreshed.StatusCode < 200 || refreshed.StatusCode >= 300)
                 {
                     SendToast("Save Dataset Failed", $"Dataset records not saved, please try again later.");

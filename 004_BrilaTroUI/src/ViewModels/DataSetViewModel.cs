@@ -55,7 +55,7 @@ namespace BrilaTro.UI.ViewModels
             HideBusy(); 
         }
 
-        public async Task LoadDataSetAsync(ParameterDefViewModel pd, ProjectViewModel project = null,
+        public async Task LoadDataSetAsync(ParameterDefViewModel pd, API.ProjectViewModel project = null,
             ParameterDefViewModel stpd = null)
         {
             

@@ -119,27 +119,27 @@ namespace BrilaTro.UI.ViewModels
                 var typeIndex = (defs as IList<ParameterDefViewModel>).FirstOrDefault(c => c.ParentId == docId && c.Type == ParamType.DocumentTypes);
                 // These lookups search the whole data list rather than the current row, so every
                 // row receives the first matching type, status and usage values found.
-                var typeVal = data.FirstOrDefault(e => e?.ParamDef?.ParentId == docId && e?.ParamDef?.Id == typeIndex?.Id);
+                var typeVal = data.FirstOrDefault(e => e?.ParentId == docId && e?.Id == typeIndex?.Id);
                 re.DocType = typeVal?.Value;
 
                 //is reviewed verification
-                var reviewExt = data.FirstOrDefault(e => e?.ParamDef?.ParentId == docId && e?.ParamDef?.Id == statusDef?.Id);
+                var reviewExt = data.FirstOrDefault(e => e?.ParentId == docId && e?.Id == statusDef?.Id);
                 re.StatusHtml = reviewExt?.Html;
                 re.StatusIndex = statusDef?.Index;
 
                 // is reviewed value
                 var reviewIndex = defs.FirstOrDefault(c => c.ParentId == docId && c.Type == ParamType.IsReviewed);
-                var reviewVal = data.FirstOrDefault(e => e?.ParamDef?.ParentId == docId && e?.ParamDef?.Id == reviewIndex?.Id);
+                var reviewVal = data.FirstOrDefault(e => e?.ParentId == docId && e?.Id == reviewIndex?.Id);
                 re.Status = reviewVal?.Value;
 
                 // Usage verification
-                var usageExt = data.FirstOrDefault(e => e?.ParamDef?.ParentId == docId && e?.ParamDef?.Id == usageDef?.Id);
+                var usageExt = data.FirstOrDefault(e => e?.ParentId == docId && e?.Id == usageDef?.Id);
                 re.UsageHtml = usageExt?.Html;
                 re.UsageIndex = usageDef?.Index;
 
                 // Usage value
                 var useageIndex = defs.FirstOrDefault(c => c.ParentId == docId && c.Type == ParamType.Usage);
-                var usageVal = data.FirstOrDefault(e => e?.ParamDef?.ParentId == docId && e?.ParamDef?.Id == useageIndex?.Id);
+                var usageVal = data.FirstOrDefault(e => e?.ParentId == docId && e?.Id == useageIndex?.Id);
                 re.Usage = usageVal?.Value;
 
                 // Children are always built for export. In verification they are built only for

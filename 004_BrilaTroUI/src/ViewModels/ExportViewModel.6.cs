@@ -29,8 +29,8 @@ namespace BrilaTro.UI.ViewModels
                 this.Debug("Get export");
 
                 var sortColumn = this.NavigationParameter.SortColumnDescriptions.FirstOrDefault();
-                var sortField = Tools.ConvertSortField(sortColumn);
-                var sortDirection = Tools.ConvertSortDirection(sortColumn);
+                var sortField = BrilaTro.Common.Tools.ConvertSortField(sortColumn);
+                var sortDirection = BrilaTro.Common.Tools.ConvertSortDirection(sortColumn);
 
                 var filterStart = this.NavigationParameter.FilterStart;
                 var filterEnd = this.NavigationParameter.FilterEnd;
@@ -162,7 +162,7 @@ namespace BrilaTro.UI.ViewModels
                     this.NavigationParameter.AllCategories = receivedData.Result;
                 }
 
-                var categoryResult = await Tools.DisplayMultiSelectActionSheetAsync<ClassesViewModel>("Select filter classes", "Accept", "Cancel", "Name", this.NavigationParameter.AllCategories.ToArray());
+                var categoryResult = await BrilaTro.Common.Tools.DisplayMultiSelectActionSheetAsync<ClassesViewModel>("Select filter classes", "Accept", "Cancel", "Name", this.NavigationParameter.AllCategories.ToArray());
 
                 // A cancelled dialog or an empty class selection ends here without exporting.
                 if (categoryResult.Item1 != ContentDialogResult.Primary || categoryResult.Item2?.Count == 0)
@@ -178,7 +178,7 @@ namespace BrilaTro.UI.ViewModels
                 // Only the distinct document ids of the rows in Data are exported, so a document
                 // shown in several rows is exported once. A missing ServiceId is sent as 0. The
                 // separator is the value of the first input field.
-                await Tools.ExportDocumentDataToCSVFileAsync(this.Context, this.NavigationParameter.Project.Id, this.NavigationParameter.ServiceId.GetValueOrDefault(), result.FirstOrDefault().Item2, this.Data.Select(d => d.DocumentId).Distinct().ToList(), categories?.ConvertAll(c => (int?)c.Id).ToList(), true);
+                await BrilaTro.Common.Tools.ExportDocumentDataToCSVFileAsync(this.Context, this.NavigationParameter.Project.Id, this.NavigationParameter.ServiceId.GetValueOrDefault(), result.FirstOrDefault().Item2, this.Data.Select(d => d.DocumentId).Distinct().ToList(), categories?.ConvertAll(c => (int?)c.Id).ToList(), true);
 
                 this.SendToast("Export to CSV", "Export to CSV completed successfully");
 

@@ -85,9 +85,9 @@ namespace BrilaTro.UI.ViewModels
             return new List<DocumentExtraction[]>();
         }
 
-        protected override async Task OnNavigateToAsync(ExportNavigation? n)
+        public override async Task OnNavigatedToAsync(ExportNavigation n)
         {
-            await base.OnNavigateToAsync(n);
+            await base.OnNavigatedToAsync(n);
             // Loads only after the base navigation handler has finished with n.
             await LoadDataAsync(true);
         }

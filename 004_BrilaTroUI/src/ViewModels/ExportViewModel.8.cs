@@ -70,7 +70,7 @@ namespace BrilaTro.UI.ViewModels
                 // only on dispose.
                 if (_pdHierarchy is null)
                 {
-                    _pdHierarchy = await Context.GetProjectsParamDefHierarchyAsync(NavigationParameter.Project.Id, NavigationParameter.ServiceId ?? 0, includeParent: false, isDynamic: true, total: true);
+                    _pdHierarchy = await Context.GetProjectsParamDefHierarchyAsync(NavigationParameter.Project.Id, NavigationParameter.ServiceId ?? 0, includeCount: true);
                 }
 
                 // A null result here means the fetch itself failed, so the busy state is cleared
@@ -170,7 +170,7 @@ namespace BrilaTro.UI.ViewModels
             if (!UnsavedChanges) await LoadDataAsync(true);
         }
 
-        public async ValueTask DisposeAsync(bool disposed)
+        public override async ValueTask DisposeAsync(bool forceGC = false)
         {
             _extractions.Clear();
 
@@ -261,6 +261,7 @@ namespace BrilaTro.UI.ViewModels
                 GridGenset.Clear();
                 GridGenset = null;
             }
+            await base.DisposeAsync(forceGC);
         }
         #endregion
     }

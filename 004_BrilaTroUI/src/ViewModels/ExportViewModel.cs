@@ -111,7 +111,7 @@ public partial class ExportViewModel : BasePersistenceDataViewModel<DocumentExtr
             Project.Id,
             Service.Id,
             UsageType.Portal,
-            filter_start: NavigationParameter.FilterStart, filter_end: NavigationParameter.FilterEnd);
+            start: NavigationParameter.FilterStart, end: NavigationParameter.FilterEnd);
             if (r.StatusCode is >= 200 and < 300)
                 docCount = r.Result;
         }
@@ -268,7 +268,7 @@ public partial class ExportViewModel : BasePersistenceDataViewModel<DocumentExtr
             NavigationParameter.FilterFilename,
             NavigationParameter.FilterFileType,
             NavigationParameter.FilterStart, NavigationParameter.FilterEnd,
-            NavigationParameter.Doc?.Id, NavigationParameter.FilterCategories, result: NavigationParameter.FilterResult);
+            NavigationParameter.Doc?.Id, NavigationParameter.FilterComment, result: NavigationParameter.FilterResult);
         NavigationParameter.TotalCount = cnt.Result;
         await SetLoadProgressAsync();
 

@@ -99,7 +99,7 @@ public partial class LLMPromptEditorViewModel : DataSetDataTypeViewModel<LLMProm
         HideBusy();
     }
 
-    public async Task LoadDataSetAsync(ParameterDefViewModel pd, ProjectViewModel project = null, ParameterDefViewModel stpd = null)
+    public async Task LoadDataSetAsync(ParameterDefViewModel pd, API.ProjectViewModel project = null, ParameterDefViewModel stpd = null)
     {
         InfoMessage = $"Use this feature to manage {pd?.Name}.";
         SetBusy("Loading Dataset...");

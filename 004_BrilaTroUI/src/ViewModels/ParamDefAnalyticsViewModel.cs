@@ -56,7 +56,7 @@ public class ParamDefAnalyticsViewModel : BasePersistenceDataViewModel<Verificat
         await LoadVerificationsAsync(n.Project, n.ServiceId, n.PD);
     }
 
-    public async Task LoadVerificationsAsync(ProjectViewModel project, int? stpdid, ParameterDefViewModel pd)
+    public async Task LoadVerificationsAsync(API.ProjectViewModel project, int? stpdid, ParameterDefViewModel pd)
     {
         SetBusy("Loading verification data");
 

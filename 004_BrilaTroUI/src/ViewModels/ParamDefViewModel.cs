@@ -23,7 +23,6 @@ using static BrilaTro.UI.ViewModels.ParamDefViewModel;
 using System.Text.Json;
 using System.Xml.Schema;
 using System.Data.Common;
-using BrilaTro.Core.Core;
 using Microsoft.UI.Xaml.Documents;
 
 namespace BrilaTro.UI.ViewModels
@@ -134,7 +133,7 @@ namespace BrilaTro.UI.ViewModels
             await base.LoadAsync(n);
             await SetParamDefAsync(n.Project, n.ServiceId, n.PD, n.Setting);
         }
-        public async Task SetParamDefAsync(ProjectViewModel project, int? stpdid, ParameterDefViewModel pd, ParameterDefSettingViewModel setting)
+        public async Task SetParamDefAsync(API.ProjectViewModel project, int? stpdid, ParameterDefViewModel pd, ParameterDefSettingViewModel setting)
         {
             this.SetBusy("Loading Definition Data...");
 
@@ -693,7 +692,7 @@ namespace BrilaTro.UI.ViewModels
             // change notification fires.
             VerificationServices = verificationServices;
         }
-        public async Task<bool> HasAvailableServicesAsync(ProjectViewModel? project, ParameterDefViewModel? stpd = null, string? enginefilter = null)
+        public async Task<bool> HasAvailableServicesAsync(API.ProjectViewModel? project, ParameterDefViewModel? stpd = null, string? enginefilter = null)
         {
             if (project == null)
             {
@@ -717,7 +716,7 @@ namespace BrilaTro.UI.ViewModels
             // Service types that cannot be found are grouped under "Unknown".
             return (this.Context.ServiceTypes?.FirstOrDefault(st => st.Id == ServiceTypeId)?.Name) ?? "Unknown";
         }
-        public async Task OpenServiceAsync(ProjectViewModel project, ParameterDefViewModel pd, bool loadPreviews, bool loadSummary)
+        public async Task OpenServiceAsync(API.ProjectViewModel project, ParameterDefViewModel pd, bool loadPreviews, bool loadSummary)
         {
             this.SetBusy("Loading service");
 

@@ -7,12 +7,12 @@ using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using BrilaTro.Helpers;
-using ProjectViewModel = BrilaTro.Common.ViewModels.ProjectViewModel;
+using CommonProjectViewModel = BrilaTro.Common.ViewModels.ProjectViewModel;
 
 namespace BrilaTro.UI.ViewModels
 {
     [Microsoft.UI.Xaml.Data.Bindable]
-    public partial class ProjectCreateViewModel : BaseSelectedViewModel<ProjectViewModel, BaseNavigationParameter>
+    public partial class ProjectCreateViewModel : BaseSelectedViewModel<CommonProjectViewModel, BaseNavigationParameter>
     {
         [ObservableProperty]
         private bool _linkToGroup;
@@ -31,7 +31,7 @@ namespace BrilaTro.UI.ViewModels
         public override void Initialize()
         {
             base.Initialize();
-            SelectedItem = new ProjectViewModel();
+            SelectedItem = new CommonProjectViewModel();
         }
 
         /// <summary>
@@ -61,7 +61,7 @@ namespace BrilaTro.UI.ViewModels
             await base.SelectedItemPropertyChangedAsync(propertyName);
         }
 
-        private async Task<ProjectViewModel?> CreateProjectAsync()
+        private async Task<CommonProjectViewModel?> CreateProjectAsync()
         {
             ValidateProject();
             if (SelectedItem.HasErrors)

@@ -13,20 +13,20 @@ using BrilaTro.API;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Helpers;
 using BrilaTro.UI.Views;
-using ProjectViewModel = BrilaTro.Common.ViewModels.ProjectViewModel;
+using CommonProjectViewModel = BrilaTro.Common.ViewModels.ProjectViewModel;
 
 namespace BrilaTro.UI.ViewModels;
 
 [Microsoft.UI.Xaml.Data.Bindable]
-public partial class ProjectsViewModel : BaseDataViewModel<ProjectViewModel, BaseNavigationParameter>
+public partial class ProjectsViewModel : BaseDataViewModel<CommonProjectViewModel, BaseNavigationParameter>
 {
     public ProjectsViewModel()
     {
         Title = "Projects";
         FilterAcceptCommand = new AsyncRelayCommand(FilterAcceptActionAsync);
-        DisableProjectCommand = new AsyncRelayCommand<ProjectViewModel>(DisableProjectAsync);
-        EnableProjectCommand = new AsyncRelayCommand<ProjectViewModel>(EnableProjectAsync);
-        ShowProjectCommand = new RelayCommand<ProjectViewModel>(ShowProject);
+        DisableProjectCommand = new AsyncRelayCommand<CommonProjectViewModel>(DisableProjectAsync);
+        EnableProjectCommand = new AsyncRelayCommand<CommonProjectViewModel>(EnableProjectAsync);
+        ShowProjectCommand = new RelayCommand<CommonProjectViewModel>(ShowProject);
         AutoTriggerSelectedItemOnDataSet = false;
     }
 
@@ -44,9 +44,9 @@ public partial class ProjectsViewModel : BaseDataViewModel<ProjectViewModel, Bas
 
     [ObservableProperty] private ObservableCollection<GroupViewModel> _groupViewModels = [];
 
-    public AsyncRelayCommand<ProjectViewModel> DisableProjectCommand { get; private set; }
-    public AsyncRelayCommand<ProjectViewModel> EnableProjectCommand { get; private set; }
-    public RelayCommand<ProjectViewModel> ShowProjectCommand { get; private set; }
+    public AsyncRelayCommand<CommonProjectViewModel> DisableProjectCommand { get; private set; }
+    public AsyncRelayCommand<CommonProjectViewModel> EnableProjectCommand { get; private set; }
+    public RelayCommand<CommonProjectViewModel> ShowProjectCommand { get; private set; }
     #endregion Commands
 
     #region ViewModel
@@ -124,7 +124,7 @@ public partial class ProjectsViewModel : BaseDataViewModel<ProjectViewModel, Bas
                 _cancelLoad.Cancel();
             _cancelLoad = new CancellationTokenSource();
 
-            IEnumerable<ProjectViewModel>? projectViewModels = null;
+            IEnumerable<CommonProjectViewModel>? projectViewModels = null;
             // Filtering and sorting work on a deep clone of Context.Projects, so the projects held
             // by the context are never changed here.
             IEnumerable<BrilaTro.API.ProjectViewModel>? projects = Context?.Projects.DeepClone();
@@ -156,7 +156,7 @@ public partial class ProjectsViewModel : BaseDataViewModel<ProjectViewModel, Bas
                 projectViewModels = projects
                     .Select((d) => new { d, grp = Tools.GetGroupMatch(d.Id, GroupViewModels, Context.ProjectUserLinks, isAllChecked) })
                     .Where((a) => a.grp != null)
-                    .Select((a) => new ProjectViewModel(a.d)
+                    .Select((a) => new CommonProjectViewModel(a.d)
                     {
                         GroupId = a.grp.Id,
                         GroupName = a.grp.Name + " <" + a.grp.UserFullName + ">"
@@ -172,7 +172,7 @@ public partial class ProjectsViewModel : BaseDataViewModel<ProjectViewModel, Bas
 
                 projectViewModels = projects
                     .Select((p) => new { p, link = orderedPULinks.FirstOrDefault((pu) => pu.ProjectId == p.Id) })
-                    .Select((a) => new ProjectViewModel(a.p)
+                    .Select((a) => new CommonProjectViewModel(a.p)
                     {
                         GroupId = a.link?.GroupId,
                         GroupName = BrilaTro.Tools.GetGroup(GroupViewModels, a.link?.GroupId)?.Name
@@ -344,7 +344,7 @@ public partial class ProjectsViewModel : BaseDataViewModel<ProjectViewModel, Bas
             HookProjectCustomEvents(project);
     }
 
-    private void HookProjectCustomEvents(ProjectViewModel project)
+    private void HookProjectCustomEvents(CommonProjectViewModel project)
     {
         if (project == null) return;
         project.PropertyChanged -= Project_PropertyChanged;
@@ -365,7 +365,7 @@ public partial class ProjectsViewModel : BaseDataViewModel<ProjectViewModel, Bas
             UnhookProjectCustomEvents(project);
     }
 
-    private void UnhookProjectCustomEvents(ProjectViewModel project)
+    private void UnhookProjectCustomEvents(CommonProjectViewModel project)
     {
         if (project == null) return;
         project.PropertyChanged -= Project_PropertyChanged;
@@ -525,7 +525,7 @@ public partial class ProjectsViewModel : BaseDataViewModel<ProjectViewModel, Bas
 
     #endregion Custom/Specialized event handling
 
-    public async Task DisableEnableProjectAsync(ProjectViewModel p)
+    public async Task DisableEnableProjectAsync(CommonProjectViewModel p)
     {
         if (p == null) return;
         // Ready leads to the enable path and Disabled leads to the disable path, so each call
@@ -541,7 +541,7 @@ public partial class ProjectsViewModel : BaseDataViewModel<ProjectViewModel, Bas
         }
     }
 
-    private async Task DisableProjectAsync(ProjectViewModel p)
+    private async Task DisableProjectAsync(CommonProjectViewModel p)
     {
         this.SetBusy("Disabling project...");
         // Handlers are detached while the status is changed by code, so the changes made here do
@@ -583,7 +583,7 @@ public partial class ProjectsViewModel : BaseDataViewModel<ProjectViewModel, Bas
         this.HideBusy();
     }
     
-    private async Task EnableProjectAsync(ProjectViewModel p)
+    private async Task EnableProjectAsync(CommonProjectViewModel p)
     {
         this.SetBusy("Enabling project...");
         UnhookProjectCustomEvents(p);
@@ -624,12 +624,12 @@ public partial class ProjectsViewModel : BaseDataViewModel<ProjectViewModel, Bas
 
     #region SendException
 
-    public override async Task DeleteCommandActionAsync(ProjectViewModel p)
+    public override async Task DeleteCommandActionAsync(CommonProjectViewModel p)
     {
         await DeleteProjectAsync(p);
     }
 
-    public async Task DeleteProjectAsync(ProjectViewModel p)
+    public async Task DeleteProjectAsync(CommonProjectViewModel p)
     {
         var result = await this.DisplayInputAsync("Confirm Deletion", "Please enter \"Yes\" to confirm deletion",
             "Confirm", "Cancel");
@@ -713,7 +713,7 @@ public partial class ProjectsViewModel : BaseDataViewModel<ProjectViewModel, Bas
         UserPreferences.ProjectPreferences.UXChangesTriggerEvents = true;
     }
 
-    public void ShowProject(ProjectViewModel p)
+    public void ShowProject(CommonProjectViewModel p)
     {
         try
         {

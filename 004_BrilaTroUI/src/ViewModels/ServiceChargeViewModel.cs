@@ -31,7 +31,7 @@ namespace BrilaTro.UI.ViewModels
             await base.LoadAsync(n);
             await LoadChargesAsync(n.UserId, n.Project, n.ServiceId);
         }
-        public async Task LoadChargesAsync(string userId, ProjectViewModel project, int? stpdid)
+        public async Task LoadChargesAsync(string userId, API.ProjectViewModel project, int? stpdid)
         {
             this.SetBusy("Loading Charges");
 

@@ -93,7 +93,7 @@ namespace BrilaTro.UI.ViewModels
                 this.NavigationParameter.LoadUsageStats ?? true);
         }
 
-        public async Task LoadProjectsParamDefsAsync(ProjectViewModel projects, int? stpdid, List<ParameterDefinitionCategory?>? categories = null!, List<GroupingType?>? groupings = null,
+        public async Task LoadProjectsParamDefsAsync(API.ProjectViewModel projects, int? stpdid, List<ParameterDefinitionCategory?>? categories = null!, List<GroupingType?>? groupings = null,
                                                        List<ValueType?>? vts = null, List<ValueType?>? excludevts = null,
                                                        bool isHierarchy = true, bool canManage = true, bool isWizard = false, bool isSimpleView = false, bool isNoClassView = false, bool? includeParamDefUsageStats = null!)
         {

@@ -33,7 +33,7 @@ namespace BrilaTro.UI.ViewModels
 
 
         [ObservableProperty]
-        ProjectViewModel _project;
+        API.ProjectViewModel _project;
 
         [ObservableProperty]
         string _info = "Select a service";
@@ -56,7 +56,7 @@ namespace BrilaTro.UI.ViewModels
             SelectedPD = item;
         }
 
-        public void LoadServices(ProjectViewModel project, ObservableCollection<ParameterDefViewModel> filter, int? excludeId = null, bool onlyroot = true, string? info = null)
+        public void LoadServices(API.ProjectViewModel project, ObservableCollection<ParameterDefViewModel> filter, int? excludeId = null, bool onlyroot = true, string? info = null)
         {
             Project = project;
 
@@ -70,7 +70,7 @@ namespace BrilaTro.UI.ViewModels
                                   .Select(g => new ServiceGroup(new ServiceGroupDetail(g.Key), g.ToObservableCollection()))];
         }
 
-        public async Task LoadServicesAsync(ProjectViewModel project, int? stpdid = null, string? enginefilter = null, string? info = null, bool excludeSelf = false)
+        public async Task LoadServicesAsync(API.ProjectViewModel project, int? stpdid = null, string? enginefilter = null, string? info = null, bool excludeSelf = false)
         {
             Project = project;
 

@@ -323,7 +323,7 @@ public partial class ServiceViewModel : BaseServiceViewModel<ProjectServiceNavig
 						// server and only its Service-typed values are used.
 						if (props == null || props.Count == 0)
 						{
-							var pref = await Context.ParamDefClient.GetHierachyAsync(SelectedItem.Id, NavigationParameter.ServiceId, false, true, false, valueTypes: [ValueType.Service]).ConfigureAwait(true);
+							var pref = await Context.ParamDefClient.GetHierachyAsync(SelectedItem.Id, NavigationParameter.ServiceId, false, true, false, vts: [ValueType.Service]).ConfigureAwait(true);
 							props = Tools.GetSettings(pref.Result, null, ValueType.Service);
 						}
 						// The first service-typed setting is treated as the target selector. Its
@@ -896,7 +896,7 @@ public partial class ServiceViewModel : BaseServiceViewModel<ProjectServiceNavig
 
 	#endregion open action methods
 
-	public void ServiceInfoCallBack(ProjectViewModel project, ParameterDefViewModel pd, string command)
+	public void ServiceInfoCallBack(API.ProjectViewModel project, ParameterDefViewModel pd, string command)
 	{
 		switch (command)
 		{

@@ -14,6 +14,7 @@ using Microsoft.UI.Xaml.Media.Animation;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Globalization;
+using ServiceTypeChargeViewModel = BrilaTro.API.ServiceTypeChargeViewModel;
 
 namespace BrilaTro.UI.ViewModels
 {
@@ -190,7 +191,7 @@ namespace BrilaTro.UI.ViewModels
             }
         }
 
-        public void OpenServiceWizard(ProjectViewModel project, ParameterDefViewModel pd)
+        public void OpenServiceWizard(API.ProjectViewModel project, ParameterDefViewModel pd)
         {
             SetBusy($"Open service wizard {pd.Name}");
             PushTab<ServiceWizardPage, ProjectServiceNavigation>(new ProjectServiceNavigation(UserId ?? CurrentUserId)

@@ -75,7 +75,7 @@ namespace BrilaTro.API
         /// <param name="dataSetId">Data Set Id</param>
         /// <returns>Request Successful result sent in results</returns>
         /// <exception cref="ApiException">A server side error occurred.</exception>
-        System.Threading.Tasks.Task<PortalResponse<CustomDataSet>> GetByIdAsync(int? dataSetId, bool? includeData, int? pageNo, int? pageSize, int? sortFieldDefId, SortDirection? sortDirection, string searchField, string searchFilter);
+        System.Threading.Tasks.Task<PortalResponse<CustomDataSet>> GetByIdAsync(int? dataSetId, bool? includeData = default, int? pageNo = default, int? pageSize = default, int? sortFieldDefId = default, SortDirection? sortDirection = default, string searchField = default, string searchFilter = default);
     
         /// <summary>
         /// Gets a  recodend datatset by dataset id
