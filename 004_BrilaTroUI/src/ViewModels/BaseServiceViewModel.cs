@@ -93,7 +93,7 @@ namespace BrilaTro.UI.ViewModels
 
         public ServiceTypeViewModel ServiceType => Context.GetServiceType(Service?.ServiceTypeId);
 
-        protected override void HookPersistence(int? instanceId = null, ProjectViewModel project = null)
+        protected override void HookPersistence(int? instanceId = null, API.ProjectViewModel project = null)
         {
             // If persistence already holds this instance, hooking is skipped entirely, including
             // the Service change notification.
@@ -156,7 +156,7 @@ namespace BrilaTro.UI.ViewModels
             base.OpenService(pd, loadPreviews, loadSummary, summaryServiceId);
         }
 
-        public  override void OpenServiceTab(ProjectViewModel project, ParameterDefViewModel pd, bool loadPreviews, bool loadSummary, int? summaryServiceId, bool loadService = false)
+        public override async Task OpenServiceTabAsync(API.ProjectViewModel project, ParameterDefViewModel pd, bool loadPreviews, bool loadSummary, int? summaryServiceId, bool loadService = false)
         {
             if (pd == null) return;
             if (pd.Category == ParameterDefinitionCategory.ServiceReference)
@@ -168,11 +168,11 @@ namespace BrilaTro.UI.ViewModels
                 {
                     // Same rule as in OpenService: without a resolved actor child, the tab is not
                     // opened. The user is asked to pick a dependency instead.
-                    SelectDependencyAsync(pd).Await();
+                    await SelectDependencyAsync(pd);
                     return;
                 }
             }
-            base.OpenServiceTab(project, pd, loadPreviews, loadSummary, summaryServiceId, loadService);
+            await base.OpenServiceTabAsync(project, pd, loadPreviews, loadSummary, summaryServiceId, loadService);
         }
 
         public async Task SelectDependencyAsync(ParameterDefViewModel pd)

@@ -203,18 +203,16 @@ public partial class LLMPromptEditorViewModel : DataSetDataTypeViewModel<LLMProm
         base.OnPropertyChanged(args);
     }
 
-    public override void EndEdit()
+    public void EndEdit()
     {
         if (NavigationParameter.IsResponseFormatConfiguration && SelectedPrompt.Config != null)
             SelectedPrompt.Config.EndEdit();
-        base.EndEdit();
     }
 
-    public override void CancelEdit()
+    public void CancelEdit()
     {
         if (NavigationParameter.IsResponseFormatConfiguration && SelectedPrompt.Config != null)
             SelectedPrompt.Config.CancelEdit();
-        base.CancelEdit();
     }
 
     private void HookSelectedPrompt()

@@ -141,16 +141,3 @@ public class ParamDefAnalyticsViewModel : BasePersistenceDataViewModel<Verificat
         return response2.Result;
     }
 }
-
-/// <summary>
-/// A generic chart row with up to four text keys and a summed value; Key3 is not filled by this
-/// view model.
-/// </summary>
-public class AnalyticRecord
-{
-    public string Key0 { get; set; }
-    public string Key1 { get; set; }
-    public string Key2 { get; set; }
-    public string Key3 { get; set; }
-    public double Value { get; set; }
-}

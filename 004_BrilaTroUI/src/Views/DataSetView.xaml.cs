@@ -1,4 +1,3 @@
-using BrilaTro.Common.Extensions;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Common.Views;
 using BrilaTro.Core;

@@ -371,7 +371,7 @@ public sealed partial class ServiceWizardView : ServiceWizardViewX
     {
         // Opens the current service in its own tab from the tapped name, using the selected item
         // from the view model.
-        VM.OpenServiceTab(VM.SelectedItem, VM.Service);
+        _ = VM.OpenServiceTabAsync(VM.SelectedItem, VM.Service, false, false, null);
     }
 
     public override async Task OnNavigationPropertyChangedAsync(object sender, string propertyName)

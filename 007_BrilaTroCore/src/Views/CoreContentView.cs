@@ -127,6 +127,7 @@ public class CoreContentView<TVM, TNav> : UserControl, ICoreContentView<TVM, TNa
     {
         RemoveVMEvents(vm);
         vm.PropertyChanged += VM_PropertyChanged;
+        vm.PropertyChanging += VM_PropertyChanging;
         vm.OnRefreshAsync += OnVMRefreshAsync;
         vm.OnRefreshedAsync += OnVMRefreshedAsync;
         vm.OnCommandAction += OnVMOnCommandAction;
@@ -139,6 +140,7 @@ public class CoreContentView<TVM, TNav> : UserControl, ICoreContentView<TVM, TNa
     private void RemoveVMEvents(TVM vm)
     {
         vm.PropertyChanged -= VM_PropertyChanged;
+        vm.PropertyChanging -= VM_PropertyChanging;
         vm.OnRefreshAsync -= OnVMRefreshAsync;
         vm.OnRefreshedAsync -= OnVMRefreshedAsync;
         vm.OnCommandAction -= OnVMOnCommandAction;
@@ -171,6 +173,18 @@ public class CoreContentView<TVM, TNav> : UserControl, ICoreContentView<TVM, TNa
         }
     }
 
+    private void VM_PropertyChanging(object? sender, PropertyChangingEventArgs e)
+    {
+        try
+        {
+            OnVMPropertyChanging(sender, e.PropertyName);
+        }
+        catch (Exception ex)
+        {
+            AddError(ex);
+        }
+    }
+
     private void NavigationParameter_PropertyChanged(object? sender, PropertyChangedEventArgs e)
         => _ = OnNavigationPropertyChangedInternalAsync(sender, e.PropertyName);
 
@@ -187,6 +201,10 @@ public class CoreContentView<TVM, TNav> : UserControl, ICoreContentView<TVM, TNa
     }
 
     public virtual void OnVMPropertyChanged(object? sender, string? PropertyName) { }
+    /// <summary>
+    /// Runs before a view-model property takes its new value (the view can let go of the old one).
+    /// </summary>
+    public virtual void OnVMPropertyChanging(object? sender, string? PropertyName) { }
     public virtual async Task OnNavigationPropertyChangedAsync(object? sender, string? propertyName) => await Task.CompletedTask;
     public virtual async Task OnNavigationParameterChangedAsync(object? sender, TNav e) => await Task.CompletedTask;
     public virtual void OnVMOnCommandAction(object? sender, string? action) { }
