@@ -99,7 +99,7 @@ public partial class LLMPromptEditorViewModel : DataSetDataTypeViewModel<LLMProm
         HideBusy();
     }
 
-    public async Task LoadDataSetAsync(ParameterDefViewModel pd, ProjectViewModel project = null, ParameterDefViewModel stpd = null)
+    public async Task LoadDataSetAsync(ParameterDefViewModel pd, API.ProjectViewModel project = null, ParameterDefViewModel stpd = null)
     {
         InfoMessage = $"Use this feature to manage {pd?.Name}.";
         SetBusy("Loading Dataset...");
@@ -203,18 +203,16 @@ public partial class LLMPromptEditorViewModel : DataSetDataTypeViewModel<LLMProm
         base.OnPropertyChanged(args);
     }
 
-    public override void EndEdit()
+    public void EndEdit()
     {
         if (NavigationParameter.IsResponseFormatConfiguration && SelectedPrompt.Config != null)
             SelectedPrompt.Config.EndEdit();
-        base.EndEdit();
     }
 
-    public override void CancelEdit()
+    public void CancelEdit()
     {
         if (NavigationParameter.IsResponseFormatConfiguration && SelectedPrompt.Config != null)
             SelectedPrompt.Config.CancelEdit();
-        base.CancelEdit();
     }
 
     private void HookSelectedPrompt()
