@@ -56,7 +56,7 @@ public class ParamDefAnalyticsViewModel : BasePersistenceDataViewModel<Verificat
         await LoadVerificationsAsync(n.Project, n.ServiceId, n.PD);
     }
 
-    public async Task LoadVerificationsAsync(ProjectViewModel project, int? stpdid, ParameterDefViewModel pd)
+    public async Task LoadVerificationsAsync(API.ProjectViewModel project, int? stpdid, ParameterDefViewModel pd)
     {
         SetBusy("Loading verification data");
 
@@ -140,17 +140,4 @@ public class ParamDefAnalyticsViewModel : BasePersistenceDataViewModel<Verificat
         var response2 = await Context.VerificationClient.GetSummaryAsync(NavigationParameter.Project.Id, NavigationParameter.ServiceId, NavigationParameter.PD.Id, true);
         return response2.Result;
     }
-}
-
-/// <summary>
-/// A generic chart row with up to four text keys and a summed value; Key3 is not filled by this
-/// view model.
-/// </summary>
-public class AnalyticRecord
-{
-    public string Key0 { get; set; }
-    public string Key1 { get; set; }
-    public string Key2 { get; set; }
-    public string Key3 { get; set; }
-    public double Value { get; set; }
 }
