@@ -1,6 +1,5 @@
 using BrilaTro.Common;
 
-using BrilaTro.UI.Pages;
 
 using Microsoft.UI.Xaml;
 
