@@ -300,7 +300,7 @@ namespace BrilaTro.Common
 
         #region Data
 
-        public static async Task<(WorkItemViewModel, ProjectViewModel, ParameterDefViewModel, DocumentViewModel, VerificationViewModel)?> ResolveWorkItemAsync(BrilaTro.API.IContext ctx, Uri LaunchUri)
+        public static async Task<(WorkItemViewModel Work, ProjectViewModel Project, ParameterDefViewModel Param, DocumentViewModel Doc, VerificationViewModel Verification)?> ResolveWorkItemAsync(BrilaTro.API.IContext ctx, Uri LaunchUri)
         {
             (WorkItemViewModel, ProjectViewModel, ParameterDefViewModel, DocumentViewModel, VerificationViewModel)? wic = await Tools.ResolveWorkItemAsync(ctx, int.Parse(LaunchUri.Segments[1].Trim('/')));
             return wic;

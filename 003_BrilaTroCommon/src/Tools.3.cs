@@ -752,4 +752,12 @@ public static partial class Tools
     public static bool IsFilterMatch(this ICollection<GroupingType>? filters, Layout layout)
         => filters is null || filters.Count == 0 ||
            (Enum.TryParse<GroupingType>(layout.ToString(), out var grouping) && filters.Contains(grouping));
+
+    /// <summary>
+    /// The grouping of the same name for each layout that has one, in order (the inverse of
+    /// GetLayout); a null list gives an empty one.
+    /// </summary>
+    public static List<GroupingType> ConvertToGroupingList(IEnumerable<Layout>? layouts)
+        => layouts?.Select(l => Enum.TryParse<GroupingType>(l.ToString(), out var g) ? (GroupingType?)g : null)
+                   .Where(g => g.HasValue).Select(g => g!.Value).ToList() ?? [];
 }

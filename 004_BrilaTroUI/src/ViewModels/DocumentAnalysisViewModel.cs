@@ -13,7 +13,7 @@ namespace BrilaTro.UI.ViewModels;
 /// hierarchy and derives totals and per-name summaries from it.
 /// </summary>
 public class DocumentAnalysisViewModel
-	: BasePersistenceDataViewModel<ParameterDefViewModel, AnalysisNavigation>
+	: BrilaTro.Common.ViewModels.BasePersistenceDataViewModel<ParameterDefViewModel, AnalysisNavigation>
 {
     public DocumentAnalysisViewModel()
     {
@@ -85,7 +85,7 @@ public class DocumentAnalysisViewModel
 
 		// Verification definitions are passed as the category filter, so Data becomes the lookup
 		// for nodes and missing ParamDefs.
-		Data = Service.GetAllChildren(null, new List<ParameterDefinitionCategory?> { ParameterDefinitionCategory.Verification });
+		Data = Tools.GetAllChildren(Service, categories: new List<ParameterDefinitionCategory?> { ParameterDefinitionCategory.Verification }, includeRoot: true);
 		Fields = fields;
 
 		await LoadTreeNodesAsync(Service);
@@ -260,11 +260,11 @@ public class DocumentAnalysisViewModel
 	{
 		// Completed task only; the tab is pushed synchronously.
 		await Task.FromResult(true);
-		PushTab<DocumentsHierarchyPage, DocumentsNavigation>(new DocumentsNavigation(UserId ?? CurrentUserId)
+		PushTab<DocumentsHierarchyPage, BrilaTro.Common.ViewModels.DocumentsNavigation>(new BrilaTro.Common.ViewModels.DocumentsNavigation(UserId ?? CurrentUserId)
         {
             Project = NavigationParameter?.Project,
             ServiceId = NavigationParameter.ServiceId,
-            Doc = doc
+            Doc = BrilaTro.Common.Tools.GetDocumentViewModel(doc)
         });
 	}
 }

@@ -95,7 +95,7 @@ namespace BrilaTro.UI.ViewModels
             {
                 SetBusy("Loading parameters children");
                 if (NavigationParameter.Doc == null && NavigationParameter.ParentDoc != null)
-                    NavigationParameter.Doc = await BrilaTro.Common.Tools.GetResultDocAsync(Context,UserId??CurrentUserId,NavigationParameter?.Project,Service, NavigationParameter.ParentDoc);
+                    NavigationParameter.Doc = BrilaTro.Common.Tools.GetDocumentViewModel(await BrilaTro.Common.Tools.GetResultDocAsync(Context,UserId??CurrentUserId,NavigationParameter?.Project,Service, NavigationParameter.ParentDoc));
                 // With no document to show, busy is cleared here because the early return skips
                 // the HideBusy at the end.
                 if (NavigationParameter.Doc == null)

@@ -150,7 +150,7 @@ namespace BrilaTro.UI.ViewModels
             // shape give a factor of 2, so every field rectangle is doubled before cropping.
             var widthprovider = (double)imgdata!.Width!;
             var factor = widthprovider / fieldPoly.Width;
-            await SetVerificationAsync(prj, service.Id, maindoc, doc, imgdata, field, factor, false);
+            await SetVerificationAsync(prj, service.Id, BrilaTro.Common.Tools.GetDocumentViewModel(maindoc), BrilaTro.Common.Tools.GetDocumentViewModel(doc), DocumentDataViewModel.Convert(imgdata), field, factor, false);
             HideBusy();
         }
 
@@ -276,7 +276,7 @@ namespace BrilaTro.UI.ViewModels
 
         }
 
-        public async Task LoadVerificationsAsync(ObservableCollection<VerificationViewModel> verifications)
+        public async Task LoadVerificationsAsync(ObservableCollection<BrilaTro.API.VerificationViewModel> verifications)
         {
             await this.VerVM!.LoadAsync(new BaseNavigationParameter());
             this.VerVM!.SetVerifications(in verifications);
@@ -312,7 +312,7 @@ namespace BrilaTro.UI.ViewModels
             var result = await this.DisplayAlertAsync("Reject", $"Are you sure you want to reject the shred {SelectedItem.Rec.Name}?", "Yes", "No");
             if (result)
             {
-                var resp = await this.Context.WorkItemClient.RejectShredAsync(SelectedItem.Rec.Parameter.DocumentId, SelectedItem.Rec?.Parameter?.Id, null, null, null, "Verification Rejected");
+                var resp = await this.Context.WorkItemClient.RejectShredAsync(SelectedItem.Rec.Parameter.DocumentId, SelectedItem.Rec?.Parameter?.Id, null, null, null, "Verification Rejected", null, null, null, null, null, null, null);
 
                 SendToast("Reject", "Shred Rejected");
             }
@@ -333,7 +333,7 @@ namespace BrilaTro.UI.ViewModels
             {
                 // The follow-up task is an internal "Verify" item with an Accept action and a
                 // 24-hour window.
-                await this.Context.WorkItemClient.CreateAsync(SelectedItem.Rec?.Parameter?.DocumentId, SelectedItem.Rec?.Parameter?.Id, "Verify", WorkItemMethod.Internal, WorkItemAction.Accept, TimeSpan.FromHours(24));
+                await this.Context.WorkItemClient.CreateAsync(SelectedItem.Rec?.Parameter?.DocumentId, SelectedItem.Rec?.Parameter?.Id, "Verify", WorkItemMethod.Internal, WorkItemAction.Accept, TimeSpan.FromHours(24), null, null, null, null, null, null, null, null, null);
                 SendToast("Workflow", "Workflow created");
             }
             // WorkFlowCreated is raised with the dialog result even when no workflow was created.
@@ -477,7 +477,7 @@ namespace BrilaTro.UI.ViewModels
             }
             return new Error(ErrorLevel.Error, "No Lon/Lat info in map data");
         }
-        public static (decimal? latitude, decimal? longitude, string address, Error err) GetMapLocation(IEnumerable<VerificationViewModel> verifications)
+        public static (decimal? latitude, decimal? longitude, string address, Error err) GetMapLocation(IEnumerable<BrilaTro.API.VerificationViewModel> verifications)
         {
             // Newest verifications come first, ordered by DT and then by Id when DT is equal. The
             // loop stops at the first one that gives both coordinates, so older data is read only
