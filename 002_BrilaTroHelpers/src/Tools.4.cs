@@ -1108,7 +1108,7 @@ public static partial class Tools
         return results;
     }
 
-    public static bool SpanContains(string value, string target, string separator = ",")
+    public static bool SpanContains(this string value, string target, string separator = ",")
     {
         // With no separator in the value, the whole value is compared untrimmed. Otherwise each
         // segment is trimmed before an ordinal comparison, so "a, b" contains "b".

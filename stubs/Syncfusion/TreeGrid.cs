@@ -308,6 +308,7 @@ namespace Syncfusion.UI.Xaml.TreeGrid
             View = ItemsSource is IEnumerable e ? new TreeGridView(this, e) : null;
             ItemsSourceChanged?.Invoke(this, new GridItemsSourceChangedEventArgsTree(this));
         }
+        public void ClearFilters() { if (View == null) return; View.Filter = null; View.Refresh(); }
         public void ExpandAllNodes() { foreach (var n in TreeNodes.Flatten(View?.Nodes ?? new TreeNodes())) n.IsExpanded = true; }
         public void CollapseAllNodes() { foreach (var n in TreeNodes.Flatten(View?.Nodes ?? new TreeNodes())) n.IsExpanded = false; }
         public void ExpandNode(TreeNode node) { if (node != null) node.IsExpanded = true; }

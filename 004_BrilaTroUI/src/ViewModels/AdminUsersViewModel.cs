@@ -4,6 +4,7 @@ using BrilaTro.API;
 using BrilaTro.Common;
 using BrilaTro.Common.Controls;
 using BrilaTro.Common.ViewModels;
+using BrilaTro.Common.Views;
 using BrilaTro.UI.Views;
 using DorsaFen;
 using Microsoft.UI.Xaml.Data;

@@ -218,31 +218,8 @@ public partial class EditUserViewModel : BaseSelectedViewModel<UserEditViewModel
 
         if (IsNewUser)
         {
-            if (BeforeCreateAsync != null && !await BeforeCreateAsync())
-                return;
-
-            SetBusy("Creating user...");
-            try
-            {
-                var created = NavigationParameter.GroupRole != null
-                    ? (await Context.AccountClient.GroupCreateAsync(CurrentUserId, NavigationParameter.GroupRole.Id, null, SelectedItem)).StatusCode
-                    : (await Context.AccountClient.CreateAsync(SelectedItem)).StatusCode;
-                if (created is >= 200 and < 300)
-                {
-                    SendToast("Create User", $"User {SelectedItem.DisplayName} created.");
-                    OnCompleted(SelectedItem);
-                }
-                else
-                {
-                    SendError("Create User", "The user could not be created.");
-                }
-            }
-            catch (Exception ex)
-            {
-                AddError(ex);
-                SendException("Create User", "An exception occurred while creating the user. Please see the error log for more information.");
-            }
-            HideBusy();
+            if (await CreateSelectedUserAsync())
+                OnCompleted(SelectedItem);
             return;
         }
 
@@ -276,6 +253,38 @@ public partial class EditUserViewModel : BaseSelectedViewModel<UserEditViewModel
             SendException("Save User", "An exception occurred while saving the user. Please see the error log for more information.");
         }
         HideBusy();
+    }
+
+    /// <summary>
+    /// Creates the edited user, through the group role when the navigation has one; false when
+    /// BeforeCreateAsync refuses or the server does not create it.
+    /// </summary>
+    public async Task<bool> CreateSelectedUserAsync()
+    {
+        if (SelectedItem == null) return false;
+        if (BeforeCreateAsync != null && !await BeforeCreateAsync())
+            return false;
+
+        var created = false;
+        SetBusy("Creating user...");
+        try
+        {
+            var status = NavigationParameter.GroupRole != null
+                ? (await Context.AccountClient.GroupCreateAsync(CurrentUserId, NavigationParameter.GroupRole.Id, null, SelectedItem)).StatusCode
+                : (await Context.AccountClient.CreateAsync(SelectedItem)).StatusCode;
+            created = status is >= 200 and < 300;
+            if (created)
+                SendToast("Create User", $"User {SelectedItem.DisplayName} created.");
+            else
+                SendError("Create User", "The user could not be created.");
+        }
+        catch (Exception ex)
+        {
+            AddError(ex);
+            SendException("Create User", "An exception occurred while creating the user. Please see the error log for more information.");
+        }
+        HideBusy();
+        return created;
     }
 
     public async Task LoadAPIKeyAsync()

@@ -164,7 +164,7 @@ public partial class TransactionViewModel : BasePersistenceGroupViewModel<Accoun
 
         // Whether "all" (Id -1) is checked is computed once and passed to every match, rather than
         // re-read per project.
-        bool isAllChecked = Tools.IsChecked(GroupViewModels, -1);
+        bool isAllChecked = BrilaTro.Tools.IsChecked(GroupViewModels, -1);
         // Groups with no ProjectId are dropped before matching, because GetGroupMatch takes a
         // non-null project Id.
         var balances = _allBalances

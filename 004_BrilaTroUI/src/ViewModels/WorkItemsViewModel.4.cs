@@ -59,7 +59,7 @@ public partial class WorkItemsViewModel : BaseDataViewModel<WorkItemsKanbanViewM
                     };
 
 
-                    var dialog = new WorkFlowItemEscalationDialog(vw: null, cSubmit, cCancel, parameter: vm);
+                    var dialog = new WorkFlowItemEscalationDialog(null, cSubmit, cCancel, vm);
                     // This uses the first item's project, falling back to its ProjectId. All items
                     // in the group share a ProjectId, so the user list matches every item being
                     // escalated.
@@ -94,16 +94,16 @@ public partial class WorkItemsViewModel : BaseDataViewModel<WorkItemsKanbanViewM
                                 // SwaggerException on one item is recorded and does not stop the
                                 // rest of the group.
                                 var item = await Context.WorkItemClient.EscelateAsync(work.Id, dialog.VM.EscalationMethod,
-                                    dialog.VM.Comment, null, targetUserId: dialog.VM.EscalationMethod == WorkItemMethod.Transfer
+                                    dialog.VM.Comment, null, toUserId: dialog.VM.EscalationMethod == WorkItemMethod.Transfer
                                         ? dialog.VM.TargetUser.Id
                                         : null,
-                                    escalationGracePeriod: dialog.VM.GracePeriod,
+                                    graceperiod: dialog.VM.GracePeriod,
                                     WorkItemReason.FlowStateChange,
-                                    workflowReasonMasterId: dialog.VM.SelectedWorkflowReason?.KeyId,
-                                    reasonCodeMasterId: dialog.VM.SelectedWorkflowReason?.KeyId,
+                                    reasonLookup: dialog.VM.SelectedWorkflowReason?.KeyId,
+                                    reasonRecord: dialog.VM.SelectedWorkflowReason?.KeyId,
                                     reasonCode: dialog.VM.SelectedWorkflowReason?.Code ?? dialog.VM.SelectedWorkflowReason
                                         ?.Name,
-                                    reasonBrief: dialog.VM.SelectedWorkflowReason?.Name ?? dialog.VM.SelectedWorkflowReason
+                                    reasonDescription: dialog.VM.SelectedWorkflowReason?.Name ?? dialog.VM.SelectedWorkflowReason
                                         ?.Description, dialog.VM.SelectedWorkflowReason?.Description);
 
 
@@ -173,7 +173,7 @@ public partial class WorkItemsViewModel : BaseDataViewModel<WorkItemsKanbanViewM
                     };
 
 
-                    var dialog = new WorkFlowItemRejectDialog(vw: null, cSubmit, cCancel, parameter: vm);
+                    var dialog = new WorkFlowItemRejectDialog(null, cSubmit, cCancel, vm);
                     await dialog.VW.EnableProjectUsersAsync(types.First().Project?.Id ?? types.First().ProjectId,
                         ProjectRoles, role);
                     await dialog.VW.LoadInfoAsync();

@@ -9,8 +9,8 @@ public sealed partial class AdminUserSettingsPage
     {
         InitializeComponent();
 
-        // The page icon is built from a code point via Tools.Glyph rather than a literal glyph
+        // The page icon is built from a code point via BrilaTro.Common.Tools.Glyph rather than a literal glyph
         // string.
-        Icon = new FontIconSource { Glyph = Tools.Glyph(0xE80A) };
+        Icon = new FontIconSource { Glyph = BrilaTro.Common.Tools.Glyph(0xE80A) };
     }
 }

@@ -6,7 +6,7 @@ using BrilaTro.Common.Views;
 using BrilaTro.Core.Views;
 using BrilaTro.UI.ViewModels;
 using Syncfusion.UI.Xaml.Grid;
-using ProjectViewModel = BrilaTro.Common.ViewModels.ProjectViewModel;
+using ProjectViewModel = BrilaTro.API.ProjectViewModel;
 
 namespace BrilaTro.UI.Views;
 

@@ -96,7 +96,7 @@ namespace BrilaTro.UI.Views
                 // The short delay gives the busy overlay a chance to render before the export
                 // blocks the UI thread.
                 await Task.Delay(500);
-                StorageFile? excelFile = await Tools.ExportBrilaTroDataGridToExcelAsValuesAsync(dataGrid, null, true, CellsExportValuesHandler);
+                StorageFile? excelFile = await BrilaTro.Common.Tools.ExportBrilaTroDataGridToExcelAsValuesAsync(dataGrid, null, true, CellsExportValuesHandler);
                 // A null file means nothing was written, for example when the user cancels, so the
                 // heading steps are skipped.
                 if (excelFile == null)
@@ -109,13 +109,13 @@ namespace BrilaTro.UI.Views
                 {
                     // Only a service filter appends the service name to the heading, for example
                     // "Transaction Details Listing: Alpha | Storage".
-                    if (!VM.NavigationParameter.ServiceId.HasValue) await Tools.AddHeadingToExcelWorkbookAsync($"Transaction Details Listing: {VM.NavigationParameter.Project.Name}", excelFile, 1, 1, "Sheet 1");
-                    else if (VM.NavigationParameter?.Project is not null) await Tools.AddHeadingToExcelWorkbookAsync($"Transaction Details Listing: {VM.NavigationParameter.Project.Name} | {VM.Service?.Name}", excelFile, 1, 1, "Sheet 1");
+                    if (!VM.NavigationParameter.ServiceId.HasValue) await BrilaTro.Common.Tools.AddHeadingToExcelWorkbookAsync($"Transaction Details Listing: {VM.NavigationParameter.Project.Name}", excelFile, 1, 1, "Sheet 1");
+                    else if (VM.NavigationParameter?.Project is not null) await BrilaTro.Common.Tools.AddHeadingToExcelWorkbookAsync($"Transaction Details Listing: {VM.NavigationParameter.Project.Name} | {VM.Service?.Name}", excelFile, 1, 1, "Sheet 1");
                 }
                 // This runs even without a project, and the null-forgiving operator means it
                 // throws if NavigationParameter is null; the catch below then reports the error.
-                await Tools.AddSubheadingToExcelWorkbookAsync($"Period: {VM.NavigationParameter!.FilterStart} - {VM.NavigationParameter!.FilterEnd}", excelFile, 2, 1, "Sheet 1");
-                await Tools.AddTextToExcelWorkbookAsync("", excelFile, 3, 1, "Sheet 1");
+                await BrilaTro.Common.Tools.AddSubheadingToExcelWorkbookAsync($"Period: {VM.NavigationParameter!.FilterStart} - {VM.NavigationParameter!.FilterEnd}", excelFile, 2, 1, "Sheet 1");
+                await BrilaTro.Common.Tools.AddTextToExcelWorkbookAsync("", excelFile, 3, 1, "Sheet 1");
             }
             catch (Exception err)
             {
@@ -205,31 +205,31 @@ namespace BrilaTro.UI.Views
                                 {
                                     Name = "Transactions",
                                     Format = "'Total Transactions: {Sum:n}'",
-                                    MappingName = $"{nameof(BrilaTro.API.TransactionsAuditViewModel.Group)}.{nameof(TransactionsAuditGroup.Qty)}",
+                                    MappingName = $"{nameof(BrilaTro.API.TransactionsAuditViewModel.Group)}.{nameof(BrilaTro.API.TransactionsAuditViewModel.Qty)}",
                                     SummaryType = SummaryType.DoubleAggregate,
                                 },
                                 new GridSummaryColumn
                                 {
                                     Name = "Totals",
                                     Format = "'Total Usage: {Sum:n}'",
-                                    MappingName = $"{nameof(BrilaTro.API.TransactionsAuditViewModel.Group)}.{nameof(TransactionsAuditGroup.Price)}",
+                                    MappingName = $"{nameof(BrilaTro.API.TransactionsAuditViewModel.Group)}.{nameof(BrilaTro.API.TransactionsAuditViewModel.Price)}",
                                     SummaryType = SummaryType.DoubleAggregate
                                 },
                             ]
                         }
                     ];
-                    e.GridViewDefinition.DataGrid.Columns.Add(new BrilaTroGridTextColumn { HeaderText = "Date", MappingName = $"{nameof(BrilaTro.API.TransactionsAuditViewModel.Group)}.{nameof(TransactionsAuditGroup.DTC)}", Width = 150 });
-                    e.GridViewDefinition.DataGrid.Columns.Add(new BrilaTroGridTextColumn { HeaderText = "Username", MappingName = $"{nameof(BrilaTro.API.TransactionsAuditViewModel.Group)}.{nameof(TransactionsAuditGroup.UserName)}", Width = 300 });
-                    e.GridViewDefinition.DataGrid.Columns.Add(new BrilaTroGridNumericColumn { HeaderText = "# Transactions", MappingName = $"{nameof(BrilaTro.API.TransactionsAuditViewModel.Group)}.{nameof(TransactionsAuditGroup.Qty)}", TextAlignment = Microsoft.UI.Xaml.TextAlignment.Left });
-                    e.GridViewDefinition.DataGrid.Columns.Add(new BrilaTroGridNumericColumn { HeaderText = "Usage", MappingName = $"{nameof(BrilaTro.API.TransactionsAuditViewModel.Group)}.{nameof(TransactionsAuditGroup.Price)}", TextAlignment = Microsoft.UI.Xaml.TextAlignment.Left });
-                    e.GridViewDefinition.DataGrid.Columns.Add(new BrilaTroGridTextColumn { HeaderText = "Transaction Id", MappingName = $"{nameof(BrilaTro.API.TransactionsAuditViewModel.Group)}.{nameof(TransactionsAuditGroup.Id)}" });
-                    e.GridViewDefinition.DataGrid.Columns.Add(new BrilaTroGridTextColumn { HeaderText = "Related Transaction Id", MappingName = $"{nameof(BrilaTro.API.TransactionsAuditViewModel.Group)}.{nameof(TransactionsAuditGroup.RelatedTxnId)}" });
-                    e.GridViewDefinition.DataGrid.Columns.Add(new BrilaTroGridTemplateColumn { HeaderText = "Transaction Reference", MappingName = $"{nameof(BrilaTro.API.TransactionsAuditViewModel.Group)}.{nameof(TransactionsAuditGroup.RunId)}", SetCellBoundValue = true });
+                    e.GridViewDefinition.DataGrid.Columns.Add(new BrilaTroGridTextColumn { HeaderText = "Date", MappingName = $"{nameof(BrilaTro.API.TransactionsAuditViewModel.Group)}.{nameof(BrilaTro.API.TransactionsAuditViewModel.DTC)}", Width = 150 });
+                    e.GridViewDefinition.DataGrid.Columns.Add(new BrilaTroGridTextColumn { HeaderText = "Username", MappingName = $"{nameof(BrilaTro.API.TransactionsAuditViewModel.Group)}.{nameof(BrilaTro.API.TransactionsAuditViewModel.UserName)}", Width = 300 });
+                    e.GridViewDefinition.DataGrid.Columns.Add(new BrilaTroGridNumericColumn { HeaderText = "# Transactions", MappingName = $"{nameof(BrilaTro.API.TransactionsAuditViewModel.Group)}.{nameof(BrilaTro.API.TransactionsAuditViewModel.Qty)}", TextAlignment = Microsoft.UI.Xaml.TextAlignment.Left });
+                    e.GridViewDefinition.DataGrid.Columns.Add(new BrilaTroGridNumericColumn { HeaderText = "Usage", MappingName = $"{nameof(BrilaTro.API.TransactionsAuditViewModel.Group)}.{nameof(BrilaTro.API.TransactionsAuditViewModel.Price)}", TextAlignment = Microsoft.UI.Xaml.TextAlignment.Left });
+                    e.GridViewDefinition.DataGrid.Columns.Add(new BrilaTroGridTextColumn { HeaderText = "Transaction Id", MappingName = $"{nameof(BrilaTro.API.TransactionsAuditViewModel.Group)}.{nameof(BrilaTro.API.TransactionsAuditViewModel.Id)}" });
+                    e.GridViewDefinition.DataGrid.Columns.Add(new BrilaTroGridTextColumn { HeaderText = "Related Transaction Id", MappingName = $"{nameof(BrilaTro.API.TransactionsAuditViewModel.Group)}.{nameof(BrilaTro.API.TransactionsAuditViewModel.RelatedTxnId)}" });
+                    e.GridViewDefinition.DataGrid.Columns.Add(new BrilaTroGridTemplateColumn { HeaderText = "Transaction Reference", MappingName = $"{nameof(BrilaTro.API.TransactionsAuditViewModel.Group)}.{nameof(BrilaTro.API.TransactionsAuditViewModel.RunId)}", SetCellBoundValue = true });
                     e.GridViewDefinition.DataGrid.Columns.Add(new BrilaTroGridTemplateColumn
                     {
                         CellTemplate = Application.Current.Resources["TransactionDocumentIdLinkDataTemplate"] as DataTemplate,
                         HeaderText = "Document Reference",
-                        MappingName = $"{nameof(BrilaTro.API.TransactionsAuditViewModel.Group)}.{nameof(TransactionsAuditGroup.DocumentId)}",
+                        MappingName = $"{nameof(BrilaTro.API.TransactionsAuditViewModel.Group)}.{nameof(BrilaTro.API.TransactionsAuditViewModel.DocumentId)}",
                         SetCellBoundValue = true
                     });
                     break;

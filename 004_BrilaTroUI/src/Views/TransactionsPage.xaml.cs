@@ -8,8 +8,8 @@ public sealed partial class TransactionsPage : TransactionsPageX
     public TransactionsPage()
     {
         InitializeComponent();
-        // Tools.Glyph turns the code point into glyph text, and this icon marks the page in the
+        // BrilaTro.Common.Tools.Glyph turns the code point into glyph text, and this icon marks the page in the
         // app's navigation menu.
-        Icon = new FontIconSource { Glyph = Tools.Glyph(0xe9f2) };
+        Icon = new FontIconSource { Glyph = BrilaTro.Common.Tools.Glyph(0xe9f2) };
     }
 }

@@ -39,7 +39,7 @@ public sealed partial class TransactionsView : TransactionsViewX
 	{
 		base.OnInitialize();
 
-		Icon ??= new FontIconSource() { Glyph = Glyph(TablerIcons.File_spreadsheet_fill) };
+		Icon ??= new FontIconSource() { Glyph = BrilaTro.Common.Tools.Glyph(0xe9f2) };
 	}
 
 	protected override void OnInitialized()

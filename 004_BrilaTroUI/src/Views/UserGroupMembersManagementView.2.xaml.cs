@@ -148,7 +148,7 @@ namespace BrilaTro.UI.Views
             
             // This has to run before AddUpdateRoleUser so the view model gets user.Group with the
             // new user's values applied.
-            Tools.AssignByMembers(u, user.Group, true);
+            BrilaTro.Common.Tools.AssignByMembers(u, user.Group, true);
             
             VM.AddUpdateRoleUser(user);
 

@@ -7,7 +7,7 @@ namespace BrilaTro.UI.Views
     {
         public UserGroupsEditView()
         {
-            this.Initialize(InitializeComponent, true);
+            this.Initialize(InitializeComponent);
         }
 
         /// <summary>

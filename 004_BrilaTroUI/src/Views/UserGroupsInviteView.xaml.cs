@@ -119,7 +119,7 @@ namespace BrilaTro.UI.Views
         async Task FocusSearch()
         {
             await Task.Delay(150);
-            Tools.RunInUIThread(this, () =>
+            BrilaTro.Common.Tools.RunInUIThread(this, () =>
             {
                 asbSearch.Focus(FocusState.Programmatic);
             });            

@@ -18,6 +18,6 @@ public sealed partial class UserGroupsPage : UserGroupsPageX
     {
         Initialize(InitializeComponent);
         // Set after Initialize so the icon is assigned once the component is built.
-        Icon = new FontIconSource { Glyph = UIConstants.IconGroups };
+        Icon = new FontIconSource { Glyph = "\uE902" };
     }
 }

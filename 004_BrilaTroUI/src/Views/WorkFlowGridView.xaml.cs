@@ -64,6 +64,6 @@ public sealed partial class WorkFlowGridView : WorkFlowGridViewX
 	public override async Task VM_OnExportToExcelAsync(object sender, EventArgs args)
 	{
 		// The Id column is left out of the export.
-		await Tools.ExportBrilaTroTreeGridToExcelAsync(this.tgItems, new List<string> { "Id" }, true);
+		await BrilaTro.Common.Tools.ExportBrilaTroTreeGridToExcelAsync(this.tgItems, new List<string> { "Id" }, true);
 	}
 }

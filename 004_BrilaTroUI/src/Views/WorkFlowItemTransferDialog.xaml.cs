@@ -42,4 +42,12 @@ public partial class WorkFlowItemTransferDialog : GenericPopup<WorkFlowItemTrans
         // secondary-button handler that many times per click.
         this.SecondaryButtonClicked += WorkFlowItemTransferDialog_SecondaryButtonClick;
     }
+
+    /// <summary>
+    /// The secondary button leaves the dialog without a transfer, like the close button.
+    /// </summary>
+    private void WorkFlowItemTransferDialog_SecondaryButtonClick(GenericPopup sender)
+    {
+        sender.Hide();
+    }
 }

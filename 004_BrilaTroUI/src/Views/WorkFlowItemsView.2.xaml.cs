@@ -80,7 +80,7 @@ public sealed partial class WorkFlowItemsView : WorkFlowItemsViewX
     }
     void LoadView()
     {
-        if (VM.UserPreferences.WorkflowPreferences.WorkflowView == WorkflowView.Grid)
+        if (VM.UserPreferences.WorkflowPreferences.WorkflowView == WorkflowView.DataGrid)
         {
             // Pivot.SelectedItem is bound two-way to SelectedPivot, so setting it here raises the
             // "SelectedPivot" change, and OnVMPropertyChanged then builds the matching child view.
@@ -106,8 +106,8 @@ public sealed partial class WorkFlowItemsView : WorkFlowItemsViewX
                 // changes only check whether filters reset.
                 await VM.LoadWorkQueueAsync(true, true);
                 break;
-            case nameof(IFilterableViewModel.FilterEnd):
-            case nameof(IFilterableViewModel.FilterStart):
+            case nameof(WorkItemsNavigation.FilterEnd):
+            case nameof(WorkItemsNavigation.FilterStart):
                 VM.CheckResetFilters();
                 break;
             default:
@@ -120,7 +120,7 @@ public sealed partial class WorkFlowItemsView : WorkFlowItemsViewX
     private void Expander_Expanded(object sender, EventArgs e)
     {
         // Summary counts load only when the expander opens, not on navigation.
-        Await(VM.LoadSummaryDataAsync());
+        DorsaFen.Utilities.Await(VM.LoadSummaryDataAsync());
     }
 
 

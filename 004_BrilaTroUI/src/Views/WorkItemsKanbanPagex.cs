@@ -80,7 +80,7 @@ namespace BrilaTro.UI.Views
             {
                 if (done)
                 {
-                    VM.UpdateItemStatus(content,wd);
+                    _ = VM.UpdateItemStatusAsync(content, wd);
                     VM.OnWorkItemProcessed(this, wd);
                 }
             };
@@ -94,6 +94,22 @@ namespace BrilaTro.UI.Views
             };
 
             await VM.ProcessWorkItemAsync(wp);
+        }
+
+        /// <summary>
+        /// A card dropped on another column asks for the work item to move to that column's status.
+        /// </summary>
+        private async void KbnWorkFlow_CardDragEnd(object sender, KanbanDragEndEventArgs args)
+        {
+            if (args.SelectedCard?.Content is not WorkItemsKanbanViewModel content || string.IsNullOrEmpty(args.TargetKey))
+                return;
+            await ProcessColumnUpdateAsync(args.SelectedColumnIndex, args.SelectedCardIndex, content, args.TargetKey);
+        }
+
+        private void KbnWorkFlow_CardTapped(object sender, KanbanTappedEventArgs args)
+        {
+            if (args.SelectedCard?.Content is WorkItemsKanbanViewModel content)
+                VM.SelectedItem = content;
         }
 
         private void UpdateColumns(int originColumnIndex, int selectedCardItemIndex,string targetType)

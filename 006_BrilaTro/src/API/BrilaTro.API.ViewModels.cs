@@ -3726,6 +3726,7 @@ namespace BrilaTro.API
         private int? _crOutCount;
         private int? _crOutQty;
         private decimal? _balance;
+        private string _userId;
 
         [JsonPropertyName("Seq")]
         public int? Seq
@@ -3840,6 +3841,12 @@ namespace BrilaTro.API
         {
             get => this._balance;
             set => SetProperty(ref this._balance, value);
+        }
+        [JsonPropertyName("UserId")]
+        public string UserId
+        {
+            get => this._userId;
+            set => SetProperty(ref this._userId, value);
         }
     }
 

@@ -334,7 +334,7 @@ namespace BrilaTro.API
 
         /// <returns>Success</returns>
         /// <exception cref="SwaggerException">A server side error occurred.</exception>
-        public virtual Task<PortalResponse<ObservableCollection<WorkItemViewModel>>> EscelateAsync(int? id, WorkItemMethod? method, string comment, int? toGroupId, string toUserId, TimeSpan? graceperiod, WorkItemReason? reason, int? reasonLookup, int? reasonRecord, string reasonCode, string reasonDescription, string reasonComment, List<GroupRoleType> roles)
+        public virtual Task<PortalResponse<ObservableCollection<WorkItemViewModel>>> EscelateAsync(int? id, WorkItemMethod? method, string comment, int? toGroupId, string toUserId, TimeSpan? graceperiod, WorkItemReason? reason, int? reasonLookup, int? reasonRecord, string reasonCode, string reasonDescription, string reasonComment, List<GroupRoleType> roles = null)
         {
             return EscelateAsync(id, method, comment, toGroupId, toUserId, graceperiod, reason, reasonLookup, reasonRecord, reasonCode, reasonDescription, reasonComment, roles, System.Threading.CancellationToken.None);
         }
@@ -408,7 +408,7 @@ namespace BrilaTro.API
 
         /// <returns>Success</returns>
         /// <exception cref="SwaggerException">A server side error occurred.</exception>
-        public virtual Task<PortalResponse<WorkItemViewModel>> TransferAsync(int? id, string toUserId, string comment, int? toGroupId, WorkItemMethod? method, WorkItemReason? reason, int? reasonLookup, int? reasonRecord, string reasonCode, string reasonDescription, string reasonComment, List<GroupRoleType> roles)
+        public virtual Task<PortalResponse<WorkItemViewModel>> TransferAsync(int? id, string toUserId, string comment, int? toGroupId, WorkItemMethod? method, WorkItemReason? reason, int? reasonLookup, int? reasonRecord, string reasonCode, string reasonDescription, string reasonComment, List<GroupRoleType> roles = null)
         {
             return TransferAsync(id, toUserId, comment, toGroupId, method, reason, reasonLookup, reasonRecord, reasonCode, reasonDescription, reasonComment, roles, System.Threading.CancellationToken.None);
         }

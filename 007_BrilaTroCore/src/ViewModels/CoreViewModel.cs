@@ -712,7 +712,7 @@ public class CoreViewModel<TNav> : ObservableRecipient, ICoreViewModel<TNav>, IA
     #endregion Alerts
 
     #region Notifications
-    protected void Debug(string msg, NotificationArea area = NotificationArea.User, NotificationEvent evnt = NotificationEvent.Debug, NotificationLevel level = NotificationLevel.Dump)
+    public void Debug(string msg, NotificationArea area = NotificationArea.User, NotificationEvent evnt = NotificationEvent.Debug, NotificationLevel level = NotificationLevel.Dump)
     {
         if (!IsDebugEnabled)
             return;
