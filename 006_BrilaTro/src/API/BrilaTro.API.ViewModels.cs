@@ -3754,6 +3754,7 @@ namespace BrilaTro.API
         private int? _crOutCount;
         private int? _crOutQty;
         private decimal? _balance;
+        private string _userId;
 
         [JsonPropertyName("Seq")]
         public int? Seq
@@ -3868,6 +3869,12 @@ namespace BrilaTro.API
         {
             get => this._balance;
             set => SetProperty(ref this._balance, value);
+        }
+        [JsonPropertyName("UserId")]
+        public string UserId
+        {
+            get => this._userId;
+            set => SetProperty(ref this._userId, value);
         }
     }
 
