@@ -435,7 +435,7 @@ namespace BrilaTro.Common
             return (pdef, false);
         }
 
-        public static ObservableCollection<ParameterDefViewModel> GetTopLevelParameterDefinitions(IEnumerable<ParameterDefViewModel> data)
+        public static ObservableCollection<ParameterDefViewModel> GetTopLevelParameterDefinitions(this IEnumerable<ParameterDefViewModel> data)
         {
             if (data == null)
                 return null;

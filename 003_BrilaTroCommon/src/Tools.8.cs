@@ -50,7 +50,7 @@ namespace BrilaTro.Common
         /// Sorts each level by Name. Each node's Children is replaced with a new sorted collection,
         /// so the input nodes are modified. Null input gives an empty collection.
         /// </summary>
-        public static ObservableCollection<ParameterDefViewModel> OrderParameterDefinitionChildren(IEnumerable<ParameterDefViewModel> data)
+        public static ObservableCollection<ParameterDefViewModel> OrderParameterDefinitionChildren(this IEnumerable<ParameterDefViewModel> data)
         {
             ObservableCollection<ParameterDefViewModel> children = new();
 
@@ -261,7 +261,7 @@ namespace BrilaTro.Common
             return children;
         }
 
-        public static ParameterDefViewModel FindParamaterDefinitionParent(IEnumerable<ParameterDefViewModel> data, ParameterDefViewModel child)
+        public static ParameterDefViewModel FindParamaterDefinitionParent(this IEnumerable<ParameterDefViewModel> data, ParameterDefViewModel child)
         {
             ParameterDefViewModel match = null;
 

@@ -78,7 +78,7 @@ public static class Tools
         }
     }
 
-    public static async Task DisposeBindableBaseAsync<T>(IEnumerable<T> data)
+    public static async Task DisposeBindableBaseAsync<T>(this IEnumerable<T> data)
         where T : BindableBase
     {
         // Null or empty input returns at once.

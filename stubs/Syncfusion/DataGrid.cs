@@ -316,7 +316,8 @@ namespace Syncfusion.UI.Xaml.DataGrid
         public bool CanExcludeHiddenColumns { get; set; }
         public AutoFitRange AutoFitMode { get; set; }
     }
-    public class AutoScroller { public bool AutoScrolling { get; set; } public bool IsEnabled { get; set; } = true; public double InsideScrollMargin { get; set; } }
+    public enum AutoScrollOrientation { None, Horizontal, Vertical, Both }
+    public class AutoScroller { public AutoScrollOrientation AutoScrolling { get; set; } = AutoScrollOrientation.Both; public bool IsEnabled { get; set; } = true; public double InsideScrollMargin { get; set; } }
     public class DataGridColumnSizer : DataGridRowColumnSizer<SfDataGrid>
     {
         public DataGridColumnSizer() { }

@@ -28,6 +28,18 @@ public partial class BrilaTroDataGrid : SfDataGrid
     public static readonly DependencyProperty AllowChooseColumnsProperty = DependencyProperty.Register(
         nameof(AllowChooseColumns), typeof(bool), typeof(BrilaTroDataGrid), new PropertyMetadata(true));
 
+    public static readonly DependencyProperty CanFilterProperty = DependencyProperty.Register(
+        nameof(CanFilter), typeof(bool), typeof(BrilaTroDataGrid), new PropertyMetadata(true));
+
+    public static readonly DependencyProperty AllowDragColumnsProperty = DependencyProperty.Register(
+        nameof(AllowDragColumns), typeof(bool), typeof(BrilaTroDataGrid), new PropertyMetadata(true));
+
+    public static readonly DependencyProperty AllowDumpColumnsProperty = DependencyProperty.Register(
+        nameof(AllowDumpColumns), typeof(bool), typeof(BrilaTroDataGrid), new PropertyMetadata(true));
+
+    public static readonly DependencyProperty AllowDumpRowsProperty = DependencyProperty.Register(
+        nameof(AllowDumpRows), typeof(bool), typeof(BrilaTroDataGrid), new PropertyMetadata(true));
+
     /// <summary>
     /// This default collection instance is shared by every grid that doesn't set its own.
     /// </summary>
@@ -441,6 +453,33 @@ public partial class BrilaTroDataGrid : SfDataGrid
     {
         get => (bool)GetValue(AllowChooseColumnsProperty);
         set => SetValue(AllowChooseColumnsProperty, value);
+    }
+
+    /// <summary>
+    /// Whether the grid offers its column filters.
+    /// </summary>
+    public bool CanFilter
+    {
+        get => (bool)GetValue(CanFilterProperty);
+        set => SetValue(CanFilterProperty, value);
+    }
+
+    public bool AllowDragColumns
+    {
+        get => (bool)GetValue(AllowDragColumnsProperty);
+        set => SetValue(AllowDragColumnsProperty, value);
+    }
+
+    public bool AllowDumpColumns
+    {
+        get => (bool)GetValue(AllowDumpColumnsProperty);
+        set => SetValue(AllowDumpColumnsProperty, value);
+    }
+
+    public bool AllowDumpRows
+    {
+        get => (bool)GetValue(AllowDumpRowsProperty);
+        set => SetValue(AllowDumpRowsProperty, value);
     }
 
     public Collection<string> ExcludeChooseColumns

@@ -43,14 +43,14 @@ namespace BrilaTro.UI.Views
         /// Runs when any part of the tile is tapped, header or queued documents. VM must be set
         /// before then, or this throws on the null reference.
         /// </summary>
-        private void Service_Tapped(object sender, TappedRoutedEventArgs e)
+        private async void Service_Tapped(object sender, TappedRoutedEventArgs e)
         {
             // Marks the tap as handled so it does not bubble on to the containing controls.
             e.Handled = true;
             // The busy notice is raised before OpenService and cleared only after it returns, so
             // it covers the whole call.
             VM.SetBusy("Loading service");
-            VM.OpenService(WorkItem);
+            await VM.OpenServiceAsync(WorkItem);
             VM.HideBusy();
         }
     }

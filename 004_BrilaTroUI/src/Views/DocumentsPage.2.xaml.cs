@@ -13,7 +13,6 @@ using Windows.ApplicationModel.DataTransfer;
 using Windows.Storage;
 using Windows.Storage.Pickers;
 using WinUIEx;
-using Document = BrilaTro.API.Document;
 using DocumentViewModel = BrilaTro.Common.ViewModels.DocumentViewModel;
 
 

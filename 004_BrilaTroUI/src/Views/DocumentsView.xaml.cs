@@ -174,13 +174,13 @@ namespace BrilaTro.UI.Views
             flyout.ShowAt(textBlock);
             return;
 
-            void TextEditFlyout_PrimaryButtonClicked(object s, RoutedEventArgs a)
+            async void TextEditFlyout_PrimaryButtonClicked(object s, RoutedEventArgs a)
             {
                 // Editor change notification is switched off while the comment is assigned and
                 // saved, then switched back on afterwards.
                 document.PropertyChangeTriggerEditorChange = false;
                 document.Comment = flyout.Text;
-                VM.UpdateDocumentRecord(document);
+                await VM.UpdateDocumentRecordAsync(document);
                 document.PropertyChangeTriggerEditorChange = true;
                 flyout.Hide();
             }
@@ -274,7 +274,7 @@ namespace BrilaTro.UI.Views
             // ignored.
             switch (column)
             {
-                case nameof(DocumentViewModel.Category):
+                case "Category":
                 {
                     VM.CheckByCategoryName(value);
                     break;
@@ -299,7 +299,7 @@ namespace BrilaTro.UI.Views
 
             switch (column)
             {
-                case nameof(DocumentViewModel.Category):
+                case "Category":
                 {
                     VM.UncheckByCategoryName(value);
                     break;
