@@ -576,6 +576,13 @@ namespace BrilaTro.API
         private ObservableCollection<GroupViewModel> _children;
         private ObservableCollection<ProjectViewModel> _projects;
         private string _tenantName;
+        private string _domain;
+        private int _userCount;
+        private int _projectCount;
+        private DateTime _dTC;
+        private DateTime _dTM;
+        private string _vATNo;
+        private string _address;
 
         [JsonPropertyName("Id")]
         public int Id
@@ -679,6 +686,48 @@ namespace BrilaTro.API
             get => this._tenantName;
             set => SetProperty(ref this._tenantName, value);
         }
+        [JsonPropertyName("Domain")]
+        public string Domain
+        {
+            get => this._domain;
+            set => SetProperty(ref this._domain, value);
+        }
+        [JsonPropertyName("UserCount")]
+        public int UserCount
+        {
+            get => this._userCount;
+            set => SetProperty(ref this._userCount, value);
+        }
+        [JsonPropertyName("ProjectCount")]
+        public int ProjectCount
+        {
+            get => this._projectCount;
+            set => SetProperty(ref this._projectCount, value);
+        }
+        [JsonPropertyName("DTC")]
+        public DateTime DTC
+        {
+            get => this._dTC;
+            set => SetProperty(ref this._dTC, value);
+        }
+        [JsonPropertyName("DTM")]
+        public DateTime DTM
+        {
+            get => this._dTM;
+            set => SetProperty(ref this._dTM, value);
+        }
+        [JsonPropertyName("VATNo")]
+        public string VATNo
+        {
+            get => this._vATNo;
+            set => SetProperty(ref this._vATNo, value);
+        }
+        [JsonPropertyName("Address")]
+        public string Address
+        {
+            get => this._address;
+            set => SetProperty(ref this._address, value);
+        }
     }
 
     [System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "14.4.0.0 (NJsonSchema v11.3.2.0 (Newtonsoft.Json v13.0.0.0))")]
@@ -694,6 +743,10 @@ namespace BrilaTro.API
         private GroupViewModel _group;
         private ProjectViewModel _project;
         private ObservableCollection<GroupRoleUserViewModel> _users;
+        private DateTime? _start;
+        private DateTime? _end;
+        private DateTime _dTC;
+        private DateTime _dTM;
 
         [JsonPropertyName("Id")]
         public int Id
@@ -755,6 +808,30 @@ namespace BrilaTro.API
             get => this._users;
             set => SetProperty(ref this._users, value);
         }
+        [JsonPropertyName("Start")]
+        public DateTime? Start
+        {
+            get => this._start;
+            set => SetProperty(ref this._start, value);
+        }
+        [JsonPropertyName("End")]
+        public DateTime? End
+        {
+            get => this._end;
+            set => SetProperty(ref this._end, value);
+        }
+        [JsonPropertyName("DTC")]
+        public DateTime DTC
+        {
+            get => this._dTC;
+            set => SetProperty(ref this._dTC, value);
+        }
+        [JsonPropertyName("DTM")]
+        public DateTime DTM
+        {
+            get => this._dTM;
+            set => SetProperty(ref this._dTM, value);
+        }
     }
 
     [System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "14.4.0.0 (NJsonSchema v11.3.2.0 (Newtonsoft.Json v13.0.0.0))")]
@@ -775,6 +852,8 @@ namespace BrilaTro.API
         private DateTime? _start;
         private DateTime? _end;
         private GroupRoleUserStatus _status;
+        private DateTime _dTC;
+        private DateTime _dTM;
 
         [JsonPropertyName("Id")]
         public int Id
@@ -865,6 +944,18 @@ namespace BrilaTro.API
         {
             get => this._status;
             set => SetProperty(ref this._status, value);
+        }
+        [JsonPropertyName("DTC")]
+        public DateTime DTC
+        {
+            get => this._dTC;
+            set => SetProperty(ref this._dTC, value);
+        }
+        [JsonPropertyName("DTM")]
+        public DateTime DTM
+        {
+            get => this._dTM;
+            set => SetProperty(ref this._dTM, value);
         }
     }
 
@@ -3918,6 +4009,7 @@ namespace BrilaTro.API
         private bool _enabled;
         private System.Collections.Generic.Dictionary<string, string> _contacts;
         private ObservableCollection<int> _contactIds;
+        private string _name;
 
         [JsonPropertyName("Event")]
         public NotificationEvent Event
@@ -3948,6 +4040,12 @@ namespace BrilaTro.API
         {
             get => this._contactIds;
             set => SetProperty(ref this._contactIds, value);
+        }
+        [JsonPropertyName("Name")]
+        public string Name
+        {
+            get => this._name;
+            set => SetProperty(ref this._name, value);
         }
     }
 
