@@ -737,4 +737,27 @@ public static partial class Tools
     {
         Config = new();
     }
+
+    /// <summary>
+    /// The layout of a field whose definition has the grouping: the layout of the same name, None
+    /// when there is none.
+    /// </summary>
+    public static Layout GetLayout(GroupingType? grouping)
+        => grouping is GroupingType g && Enum.TryParse<Layout>(g.ToString(), out var layout) ? layout : Layout.None;
+
+    /// <summary>
+    /// A layout passes a grouping filter when no filter is set or the filter holds the grouping of
+    /// the same name.
+    /// </summary>
+    public static bool IsFilterMatch(this ICollection<GroupingType>? filters, Layout layout)
+        => filters is null || filters.Count == 0 ||
+           (Enum.TryParse<GroupingType>(layout.ToString(), out var grouping) && filters.Contains(grouping));
+
+    /// <summary>
+    /// The grouping of the same name for each layout that has one, in order (the inverse of
+    /// GetLayout); a null list gives an empty one.
+    /// </summary>
+    public static List<GroupingType> ConvertToGroupingList(IEnumerable<Layout>? layouts)
+        => layouts?.Select(l => Enum.TryParse<GroupingType>(l.ToString(), out var g) ? (GroupingType?)g : null)
+                   .Where(g => g.HasValue).Select(g => g!.Value).ToList() ?? [];
 }
