@@ -28,7 +28,7 @@ namespace BrilaTro.Common
         /// apart. Null or empty classtypes shows every class. Otherwise classes with a null Type
         /// are left out.
         /// </summary>
-        public static async Task<(string?, ClassesViewModel?)> PickClassAsync(IEnumerable<ClassesViewModel> classes, string message, string cancel, string destruct, params ClassType?[] classtypes)
+        public static async Task<(string? text, ClassesViewModel? category)> PickClassAsync(IEnumerable<ClassesViewModel> classes, string message, string cancel, string destruct, params ClassType?[] classtypes)
         {
             // Step 1: Build the button captions for the filtered classes
             var buttons = classes

@@ -70,7 +70,7 @@ namespace BrilaTro.Common
             return null;
         }
 
-        public static async Task<ParameterDefViewModel> OnSetDependencyAsync(ParameterDefViewModel pd, ProjectViewModel project, string userId)
+        public static async Task<ParameterDefViewModel> ShowServiceTypeSelectAsync(string userId, ProjectViewModel project, ParameterDefViewModel pd)
         {
             // Keep the original id, because pd may be swapped for its parent below, and the delete
             // and local removal must target the original.

@@ -127,7 +127,7 @@ public static class Utilities
             return GetEnumValues<T>().ConvertAll(e => Convert.ToInt32(e));
         }
 
-        public static List<int> EnumsToInts<T>(IEnumerable<T> values) where T : Enum
+        public static List<int> EnumsToInts<T>(this IEnumerable<T> values) where T : Enum
         {
             return values.ToList().ConvertAll(e => Convert.ToInt32(e));
         }

@@ -246,7 +246,7 @@ namespace BrilaTro.UI.Controls
 
         public async Task<ParameterDefViewModel?> SelectParameterDefAsync()
         {
-            ParamDefSelectDialog dlg = new ParamDefSelectDialog($"Select a parameter for {ParameterName}");
+            ParamDefSelectDialog dlg = new ParamDefSelectDialog($"Select a parameter for {ParameterName}", "Ok", "Cancel");
             // The dialog must stay alive after it is hidden, because VM.SelectedItem is read once
             // ShowAsync returns.
             dlg.AutoDisposeOnHide = false;
@@ -260,7 +260,7 @@ namespace BrilaTro.UI.Controls
                 try
                 {
                     //-- get list
-                    var resultAll = await Helpers.Tools.GetContext().ParamDefClient.GetHierachyAsync(argProjectID: this.Service.ProjectId, argParentID: this.Service.Id, argIncludeProjectItems: false, argAllAfterParentID:true, argAllBeforeParentID:true,argFilterbyCategory:
+                    var resultAll = await Helpers.Tools.GetContext().ParamDefClient.GetHierachyAsync(this.Service.ProjectId, this.Service.Id, false, true, true,
                         new List<ParameterDefinitionCategory?>() { ParameterDefinitionCategory.ASSET_ITEM });
                     // Only a 2xx status replaces the list. Any other status keeps whatever Service
                     // returned, which may be null or empty.

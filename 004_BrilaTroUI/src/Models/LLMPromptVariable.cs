@@ -44,7 +44,7 @@ namespace BrilaTro.UI.Models
             PropertyChangeTriggerEditorChange = true;
         }
 
-        public LLMPromptVariable(string name, int? paramDefId, bool concatenateValues, bool autoDetect) : this()
+        public LLMPromptVariable(string name, int? paramDefId = null, bool concatenateValues = false, bool autoDetect = false) : this()
         {
             VariableName = name;
             ParamDefId = paramDefId;

@@ -70,12 +70,12 @@ public class ParamDefAnalyticsViewModel : BasePersistenceDataViewModel<Verificat
         if (NavigationParameter.ServiceId != stpdid || Service == null)
             NavigationParameter.ServiceId = stpdid;
 
-        // When no service is resolved, it is fetched and stored in persistence without saving, so
-        // later reads of Service find it.
+        // When no service is resolved, it is fetched and stored in persistence, so later reads of
+        // Service find it.
         if (Service == null)
         {
             var s = await Context.GetServiceAsync(stpdid);
-            Persistence?.UpdateService(project, s, saveAfter: false);
+            Persistence?.UpdateService(project, s, false);
         }
 
         #endregion

@@ -133,7 +133,7 @@ public class ParamDefSettingsViewModel : BaseDataViewModel<SettingsOption, BaseP
         pd.TagList = [];
         NavigationParameter.PD.TagList.ToList().ForEach(t => pd.TagList.Add(t));
 
-        await Tools.ShowParamDefSettingsPopupAsync(UserId ?? CurrentUserId, pd, NavigationParameter, [pd], this, Context, SelectedItem, read: true);
+        await Tools.ShowParamDefSettingsPopupAsync(UserId ?? CurrentUserId, pd, NavigationParameter, [pd], this, Context, SelectedItem, isHistory: true);
     }
 
     public async Task ShowCodeDiffViewAsync()

@@ -56,6 +56,12 @@ namespace BrilaTro.UI.ViewModels
         }
         public override bool RebindChildrenOnChanged { get { return true; } }
 
+        /// <summary>
+        /// Called by the tree view when Data changes (the base has already rebound the rows);
+        /// tells whether there are definitions to show.
+        /// </summary>
+        public bool OnDataChanged() => Data?.Count > 0;
+
         public async Task LoadAsync(BaseParamDefNavigation n, ObservableCollection<ParameterDefViewModel>? paramdefs = null)
         {
             // The base load runs only when the navigation target changes; reloading the same Id
@@ -216,7 +222,7 @@ namespace BrilaTro.UI.ViewModels
             if (pd == null) return;
             try
             {
-                ParameterDefViewModel newPd = BrilaTro.Common.Tools.CreateNewChildParamDefViewModel(pd, NavigationParameter.ServiceId);
+                ParameterDefViewModel newPd = BrilaTro.Common.Tools.CreateNewChildParamDefViewModel(pd, NavigationParameter.ServiceId, null, null);
                 newPd = await ShowParamDefSettingsPopupAsync(newPd);
                 // A clone that still has the default Id is treated as never created and is not
                 // added to the tree.

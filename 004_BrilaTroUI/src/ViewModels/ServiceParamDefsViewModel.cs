@@ -4,6 +4,7 @@ using BrilaTro.Core.Views;
 using BrilaTro.Helpers;
 using BrilaTro.UI.ViewModels;
 using BrilaTro.UI.Views;
+using DorsaFen;
 using CommunityToolkit.Mvvm.ComponentModel;
 using HtmlAgilityPack;
 using Microsoft.UI.Xaml.Media.Animation;
@@ -19,6 +20,7 @@ using System.Threading.Tasks;
 using Windows.Storage;
 using Windows.System;
 using ValueType = BrilaTro.API.ValueType;
+using ServiceOptions = BrilaTro.API.ServiceOptions;
 
 namespace BrilaTro.UI.ViewModels
 {
@@ -361,7 +363,7 @@ namespace BrilaTro.UI.ViewModels
                             return;
                         }
 
-                        var dt = await BrilaTro.Common.Tools.PickDataTypeAsync(Context!.DataTypes);
+                        var dt = await BrilaTro.Common.Tools.PickDataTypeAsync(Context!.DataTypes, null, "Please select the data type");
                         if (dt == null)
                             return;
 
@@ -628,7 +630,7 @@ namespace BrilaTro.UI.ViewModels
                             return;
                         }
 
-                        var result = await BrilaTro.Common.Tools.PickClassAsync(this.Categories, "Select a Document Category");
+                        var result = await BrilaTro.Common.Tools.PickClassAsync(this.Categories, "Select a Document Category", "Cancel", null);
                         if (result.category == null)
                             return;
 

@@ -159,7 +159,7 @@ namespace BrilaTro.UI.Views
                 return;
             }
 
-            var useTemplatePromptApproach = service.GetSetting<string>("UseTemplatePromptApproach");
+            var useTemplatePromptApproach = service.GetSetting<string>("UseTemplatePromptApproach", BrilaTro.API.ValueType.Boolean, null);
 
             // bool.TryParse ignores case, so "True" and "false" both parse; a missing or
             // unparsable value hides the child-prompt toggle.

@@ -6,8 +6,7 @@ using Microsoft.UI.Xaml.Controls;
 namespace BrilaTro.UI.Views;
 
 /// <summary>
-/// Dialog for a single parameter definition; the in parameter is copied into a local for the base's
-/// ref argument.
+/// Dialog for a single parameter definition; the in parameter is handed on to the base as is.
 /// </summary>
 public class ParamDefDialog : GenericPopup<ParamDefView, ParamDefViewModel, ParamDefNavigation>
 {
@@ -15,8 +14,8 @@ public class ParamDefDialog : GenericPopup<ParamDefView, ParamDefViewModel, Para
     /// <summary>
     /// Overloads choose the button set; nav is optional.
     /// </summary>
-    public ParamDefDialog(string title, string closeButtonText, in ParamDefNavigation nav = null) : base(title, closeButtonText, ref nav) { }
-    public ParamDefDialog(string title, string primaryButtonText, string closeButtonText, in ParamDefNavigation nav = null) : base(title, primaryButtonText, closeButtonText, ref nav) { }
-    public ParamDefDialog(string title, string primaryButtonText, string secondaryButtonText, string closeButtonText, in ParamDefNavigation nav = null) : base(title, primaryButtonText, secondaryButtonText, closeButtonText, ref nav) { }
+    public ParamDefDialog(string title, string closeButtonText, in ParamDefNavigation nav = null) : base(title, closeButtonText, in nav) { }
+    public ParamDefDialog(string title, string primaryButtonText, string closeButtonText, in ParamDefNavigation nav = null) : base(title, primaryButtonText, closeButtonText, in nav) { }
+    public ParamDefDialog(string title, string primaryButtonText, string secondaryButtonText, string closeButtonText, in ParamDefNavigation nav = null) : base(title, primaryButtonText, secondaryButtonText, closeButtonText, in nav) { }
 
 }

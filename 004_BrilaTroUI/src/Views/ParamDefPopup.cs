@@ -16,15 +16,15 @@ namespace BrilaTro.UI.Views
         /// <summary>
         /// Every constructor wires the events, whichever button set is chosen.
         /// </summary>
-        public ParamDefPopup(string title, string closeButtonText, in ParamDefNavigation nav = null) : base(title, closeButtonText, ref nav)
+        public ParamDefPopup(string title, string closeButtonText, in ParamDefNavigation nav = null) : base(title, closeButtonText, in nav)
         {
             InitPopupEvents();
         }
-        public ParamDefPopup(string title, string primaryButtonText, string closeButtonText, in ParamDefNavigation nav = null) : base(title, primaryButtonText, closeButtonText, ref nav)
+        public ParamDefPopup(string title, string primaryButtonText, string closeButtonText, in ParamDefNavigation nav = null) : base(title, primaryButtonText, closeButtonText, in nav)
         {
             InitPopupEvents();
         }
-        public ParamDefPopup(string title, string primaryButtonText, string secondaryButtonText, string closeButtonText, in ParamDefNavigation nav = null) : base(title, primaryButtonText, secondaryButtonText, closeButtonText, ref nav)
+        public ParamDefPopup(string title, string primaryButtonText, string secondaryButtonText, string closeButtonText, in ParamDefNavigation nav = null) : base(title, primaryButtonText, secondaryButtonText, closeButtonText, in nav)
         {
             InitPopupEvents();
         }

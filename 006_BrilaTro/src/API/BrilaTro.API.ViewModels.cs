@@ -1809,7 +1809,9 @@ namespace BrilaTro.API
         private bool? _invert;
         private bool? _isCaseSensative;
         private bool? _isReplacementCaseSensative;
-        private OptionStatusFlags? _clearBefore;
+        private OptionStatusFlags _clearBefore;
+        private OptionStatusFlags _clearAfter;
+        private bool? _abortOnValidationError;
         private string _compileResults;
         private bool? _cleanupValuesBefore;
         private bool? _cleanupValuesAfter;
@@ -1937,10 +1939,22 @@ namespace BrilaTro.API
             set => SetProperty(ref this._isReplacementCaseSensative, value);
         }
         [JsonPropertyName("ClearBefore")]
-        public OptionStatusFlags? ClearBefore
+        public OptionStatusFlags ClearBefore
         {
             get => this._clearBefore;
             set => SetProperty(ref this._clearBefore, value);
+        }
+        [JsonPropertyName("ClearAfter")]
+        public OptionStatusFlags ClearAfter
+        {
+            get => this._clearAfter;
+            set => SetProperty(ref this._clearAfter, value);
+        }
+        [JsonPropertyName("AbortOnValidationError")]
+        public bool? AbortOnValidationError
+        {
+            get => this._abortOnValidationError;
+            set => SetProperty(ref this._abortOnValidationError, value);
         }
         [JsonPropertyName("CompileResults")]
         public string CompileResults

@@ -16,7 +16,7 @@ namespace BrilaTro.API
 
         /// <returns>Success</returns>
         /// <exception cref="SwaggerException">A server side error occurred.</exception>
-        public virtual System.Threading.Tasks.Task<PortalResponse<CustomDataSet>> GetAsync(int? docId, int? defId, bool? includeData, int? pageNo, int? pageSize, int? sortFieldDefId, SortDirection? sortDirection, string searchField, string searchFilter)
+        public virtual System.Threading.Tasks.Task<PortalResponse<CustomDataSet>> GetAsync(int? docId, int? defId, bool? includeData, int? pageNo = null, int? pageSize = null, int? sortFieldDefId = null, SortDirection? sortDirection = null, string searchField = null, string searchFilter = null)
         {
             return GetAsync(docId, defId, includeData, pageNo, pageSize, sortFieldDefId, sortDirection, searchField, searchFilter, System.Threading.CancellationToken.None);
         }
@@ -146,7 +146,7 @@ namespace BrilaTro.API
 
         /// <returns>Success</returns>
         /// <exception cref="SwaggerException">A server side error occurred.</exception>
-        public virtual System.Threading.Tasks.Task<PortalResponse<CustomDataSet>> GetByDefAsync(int? projectId, int? stpdId, int? pdId, bool? includeData, int? pageNo, int? pageSize, int? sortFieldDefId, SortDirection? sortDirection, string searchField, string searchFilter)
+        public virtual System.Threading.Tasks.Task<PortalResponse<CustomDataSet>> GetByDefAsync(int? projectId, int? stpdId, int? pdId, bool? includeData, int? pageNo = null, int? pageSize = null, int? sortFieldDefId = null, SortDirection? sortDirection = null, string searchField = null, string searchFilter = null)
         {
             return GetByDefAsync(projectId, stpdId, pdId, includeData, pageNo, pageSize, sortFieldDefId, sortDirection, searchField, searchFilter, System.Threading.CancellationToken.None);
         }

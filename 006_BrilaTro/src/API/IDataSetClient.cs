@@ -18,7 +18,7 @@ namespace BrilaTro.API
         /// <param name="defId">Attribute Definition Id for the requested data set</param>
         /// <returns>Request Successful result sent in results</returns>
         /// <exception cref="ApiException">A server side error occurred.</exception>
-        System.Threading.Tasks.Task<PortalResponse<CustomDataSet>> GetAsync(int? docId, int? defId, bool? includeData, int? pageNo, int? pageSize, int? sortFieldDefId, SortDirection? sortDirection, string searchField, string searchFilter);
+        System.Threading.Tasks.Task<PortalResponse<CustomDataSet>> GetAsync(int? docId, int? defId, bool? includeData, int? pageNo = null, int? pageSize = null, int? sortFieldDefId = null, SortDirection? sortDirection = null, string searchField = null, string searchFilter = null);
     
         /// <summary>
         /// Gets a  recodend datatset by either a docId (for a doc level recordset) or a defId (defining the service recordset)
@@ -57,7 +57,7 @@ namespace BrilaTro.API
         /// <param name="pdId">Attribute Definition Id for the requested dataset</param>
         /// <returns>Request Successful result sent in results</returns>
         /// <exception cref="ApiException">A server side error occurred.</exception>
-        System.Threading.Tasks.Task<PortalResponse<CustomDataSet>> GetByDefAsync(int? projectId, int? stpdId, int? pdId, bool? includeData, int? pageNo, int? pageSize, int? sortFieldDefId, SortDirection? sortDirection, string searchField, string searchFilter);
+        System.Threading.Tasks.Task<PortalResponse<CustomDataSet>> GetByDefAsync(int? projectId, int? stpdId, int? pdId, bool? includeData, int? pageNo = null, int? pageSize = null, int? sortFieldDefId = null, SortDirection? sortDirection = null, string searchField = null, string searchFilter = null);
     
         /// <summary>
         /// Gets a  recodend datatset by either a project, service and attribute definition

@@ -329,6 +329,16 @@ public class CoreContentView<TVM, TNav> : UserControl, ICoreContentView<TVM, TNa
     #endregion Blade items
 
     #region Progress
+    /// <summary>
+    /// Switches the overlay on, as CoreControl.EnableProgressView does; the overlay follows this
+    /// view's own VM.
+    /// </summary>
+    public virtual void EnableProgressView(ICoreViewModel? vm = null)
+    {
+        AutoProgress = true;
+        AddProgressView();
+    }
+
     public virtual void AddProgressView()
     {
         if (VM is null || Content is not Grid grid)
