@@ -110,18 +110,9 @@ public static partial class Tools
         }
     }
 
-    public static void BuildAssistant()
-    {
-        var assistant = BrilaTro.Assistant.Tools.GetAssistant();
-        if (assistant == null)
-        {
-            return;
-        }
-
-        assistant.Kernel.Plugins.AddFromType<ProjectPlugin>();
-        assistant.Kernel.Plugins.AddFromType<DatasetPlugin>();
-        assistant.Kernel.Plugins.AddFromType<ResultPlugin>();
-        assistant.Kernel.Plugins.AddFromType<DocumentPlugin>();
-        assistant.Kernel.Plugins.AddFromType<WorkItemPlugin>();
-    }
+    /// <summary>
+    /// Registers the assistant plugins (Tools.Assistant.Plugins.cs, held out until the plugins'
+    /// areas compile).
+    /// </summary>
+    static partial void BuildAssistant();
 }

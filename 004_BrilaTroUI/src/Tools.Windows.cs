@@ -68,7 +68,7 @@ public static partial class Tools
         if (tvi == null)
             return null;
 
-        Views.NavigationWindow newWindow = new Views.NavigationWindow();
+        Views.NavigationWindow newWindow = new Views.NavigationWindow(title, "Close");
         await newWindow.ShowAsync();
         newWindow.AddTab(tvi);
 
