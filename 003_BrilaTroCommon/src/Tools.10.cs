@@ -32,6 +32,12 @@ namespace BrilaTro.Common
     public static partial class Tools
     {
         /// <summary>
+        /// The dataset editor's form: checks the "DataSet" permission on the service.
+        /// </summary>
+        public static bool CanDoService(IContext ctx, ProjectViewModel project = null, ParameterDefViewModel Service = null, ServiceTypeViewModel serviceType = null)
+            => CanDoService(ctx, project, Service, serviceType, "DataSet");
+
+        /// <summary>
         /// Decides whether the current view user may perform the action named by checkPermission on
         /// the service definition stpd. It returns false when ctx is null, no view user is set,
         /// stpd is null, or the service type cannot be resolved. st and project may be passed as

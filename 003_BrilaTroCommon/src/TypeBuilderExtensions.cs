@@ -17,7 +17,7 @@ namespace BrilaTro.Common
         public const string SystemIdFieldName = "InternalSystemId";
         public const string KeyValueFieldName = "InternalKeyValue";
 
-        public static ObservableCollection<object> GenerateDataTableFromDataSet(CustomDataSet dataset, int minRows = 0)
+        public static ObservableCollection<object> GenerateDataTableFromDataSet(this CustomDataSet dataset, int minRows = 0)
         {
             var items = new ObservableCollection<object>();
             foreach (var rec in dataset.Data)
@@ -76,7 +76,7 @@ namespace BrilaTro.Common
                 data.Add(CreateDummyRecord(dataset, dataset.KeyDefId, $"{Guid.NewGuid()}"));
             }
         }
-        public static object CreateDummyRecord(CustomDataSet dataset, int keyId, string keyValue, bool isSelected = false)
+        public static object CreateDummyRecord(this CustomDataSet dataset, int keyId, string keyValue, bool isSelected = false)
         {
             dynamic expandoObject = new ExpandoObject();
             expandoObject.InternalSystemId = keyId;
@@ -104,7 +104,7 @@ namespace BrilaTro.Common
             return expando;
         }
 
-        public static CustomDataSet MergeGeneratedDataTableIntoDataSet(CustomDataSet dataset, IEnumerable<dynamic> data)
+        public static CustomDataSet MergeGeneratedDataTableIntoDataSet(this CustomDataSet dataset, IEnumerable<dynamic> data)
         {
             // A failure on one record ends the loop, but records merged before it stay changed and
             // the dataset is still returned.
@@ -191,7 +191,7 @@ namespace BrilaTro.Common
             return dataset;
         }
 
-        public static DataTable CreateDataTableFromDynamicDataTable(IEnumerable<dynamic> data, IEnumerable<ParameterDefViewModel> columnDefinitions)
+        public static DataTable CreateDataTableFromDynamicDataTable(this IEnumerable<dynamic> data, IEnumerable<ParameterDefViewModel> columnDefinitions)
         {
             DataTable dataTable = new DataTable();
             try
@@ -253,7 +253,7 @@ namespace BrilaTro.Common
             RenameFieldAsync(data, newFieldName, oldFieldName);
         }
 
-        public static async Task RenameFieldAsync(IEnumerable<dynamic> data, string newFieldName, string oldFieldName)
+        public static async Task RenameFieldAsync(this IEnumerable<dynamic> data, string newFieldName, string oldFieldName)
         {
             await foreach (var i in data.ToAsyncEnumerable())
             {
@@ -271,7 +271,7 @@ namespace BrilaTro.Common
         {
             RemoveFieldAsync(data, fieldName);
         }
-        public static async Task RemoveFieldAsync(IEnumerable<dynamic> data, string fieldName)
+        public static async Task RemoveFieldAsync(this IEnumerable<dynamic> data, string fieldName)
         {
             await foreach (var i in data.ToAsyncEnumerable())
             {

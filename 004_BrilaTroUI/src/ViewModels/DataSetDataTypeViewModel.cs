@@ -809,7 +809,7 @@ namespace BrilaTro.UI.ViewModels
             try
             {
                 this.SetBusy("Importing Records...");
-                var importData = file.DataArray.JSonDeserializeBinary<CustomDataSet>();
+                var importData = DorsaFen.Utilities.JSonDeserializeBinary<CustomDataSet>(file.DataArray);
 
                 var check = await Tools.DisplayAlertAsync("Duplicate Check", $"Do you want to check for duplicate values in your upload data?", "Yes", "No");
                 var importDataFile = importData.Data;
@@ -1439,7 +1439,7 @@ namespace BrilaTro.UI.ViewModels
         public ExpandoObject CopyRecord(object record)
         {
             // A deep copy is used so that edits to the duplicate do not affect the source row.
-            return (record == null) ? null : record.DeepClone(typeof(ExpandoObject)) as ExpandoObject;
+            return (record == null) ? null : BrilaTro.Helpers.Tools.DeepClone(record, typeof(ExpandoObject)) as ExpandoObject;
         }
         #endregion
 
