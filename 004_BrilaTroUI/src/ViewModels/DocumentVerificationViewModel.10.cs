@@ -1,7 +1,6 @@
 using BrilaTro.API;
 using BrilaTro.Common;
 using BrilaTro.Common.ViewModels;
-using BrilaTro.Core.Operations;
 using BrilaTro.Core.ViewModels;
 using BrilaTro.Core.Views;
 using BrilaTro.Helpers;

@@ -1,6 +1,5 @@
 using BrilaTro.API;
 using BrilaTro.Common;
-using BrilaTro.Core.Models;
 using BrilaTro.UI.Converters;
 using BrilaTro.UI.Models;
 using System.Collections.ObjectModel;
