@@ -1,4 +1,3 @@
-using Syncfusion.UI.Xaml.ChartAnalytics;
 using Windows.UI;
 
 namespace BrilaTro.UI.Controls

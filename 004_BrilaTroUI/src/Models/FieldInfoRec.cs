@@ -542,6 +542,11 @@ public class FieldInfoRec : API.BindableBase, IAsyncDisposable
     public bool IsBlockInfoEmpty => BlockInfo == null || BlockInfo.IsEmpty();
 
     /// <summary>
+    /// A record can be verified when it holds a parameter that is not deleted.
+    /// </summary>
+    public bool IsVerifiable() => Parameter != null && !IsDeleted;
+
+    /// <summary>
     /// Rebuilds per-character confidence by comparing the new text with the baseline text, position
     /// by position. The comparison covers only positions that exist in the new value, the baseline
     /// value and the baseline confidences. Matching characters keep their baseline confidence. A
