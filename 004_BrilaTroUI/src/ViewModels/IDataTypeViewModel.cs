@@ -56,6 +56,7 @@ public partial interface IDataTypeViewModel : ICoreViewModel
     Task<BaseOption> SetDataTypeAsync(ParameterDefViewModel pd, ParameterDefSettingViewModel Setting, DataTypeViewModel dt);
 
     Task<ParameterDefSettingViewModel> UpdateParamDefAsync(ParameterDefViewModel pd, bool requireSetting);
+    Task<ParameterDefViewModel> SelectParameterDefAsync(string label);
     Task<ParameterDefSettingViewModel> GetSettingAsync(ParameterDefViewModel pd);
     Task<ParameterDefSettingViewModel> FindCreateSettingAsync(ParameterDefViewModel pd, string userId);
 

@@ -1,5 +1,6 @@
 using BrilaTro.API;
 using BrilaTro.Common;
+using BrilaTro.Core;
 using BrilaTro.UI.Models;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;

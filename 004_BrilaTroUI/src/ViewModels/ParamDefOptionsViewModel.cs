@@ -272,6 +272,21 @@ namespace BrilaTro.UI.ViewModels
             return Task.FromResult(Setting);
         }
 
+        public async Task<ParameterDefViewModel> SelectParameterDefAsync(string label)
+        {
+            var dialog = new ParamDefSelectDialog($"Select a parameter for {label}", "Ok","Cancel");
+            var data = BrilaTro.Tools.GetResults(Service);
+            dialog.VM.Data = new ObservableCollection<ParameterDefViewModel>(data);
+
+            var results = await dialog.ShowAsync();
+            // The selection is returned only when the primary button is pressed and a row is
+            // chosen. Cancel or no selection gives null.
+            if (results == ContentDialogResult.Primary && dialog.VM.SelectedItem != null)
+                return dialog.VM.SelectedItem;
+            else
+                return null;
+        }
+
         public virtual async Task<ParameterDefSettingViewModel> GetSettingAsync(ParameterDefViewModel pd)
         {
             var setting = await Context.GetSettingAsync(pd.Id, BrilaTro.Common.Tools.GetSettingType(pd.Category));
