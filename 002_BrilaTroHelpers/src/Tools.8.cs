@@ -131,7 +131,7 @@ public static partial class Tools
     /// Shows the given system cursor over the element (and, with includeChildren, over each of its
     /// descendants, which otherwise keep a cursor of their own).
     /// </summary>
-    public static void SetCursor(UIElement element, InputSystemCursorShape shape, bool includeChildren = false)
+    public static void SetCursor(this UIElement element, InputSystemCursorShape shape, bool includeChildren = false)
     {
         if (element == null)
             return;

@@ -179,7 +179,7 @@ public static partial class Tools
         return false;
     }
 
-    public static async Task<StorageFile> ExportBrilaTroDataGridToExcelAsync(BrilaTroDataGrid grid, List<string> excludeColumns = null, bool openAfterSave = true, DataGridCellExcelExport cellsExportHandler = null)
+    public static async Task<StorageFile> ExportBrilaTroDataGridToExcelAsync(this BrilaTroDataGrid grid, List<string> excludeColumns = null, bool openAfterSave = true, DataGridCellExcelExport cellsExportHandler = null)
     {
         // Text mode writes the cells' displayed text. The Value variant below writes the
         // underlying values instead.

@@ -62,7 +62,7 @@ public sealed partial class DataSetView : DataSetViewX
             // The display mode is copied before the data type is loaded, so the load runs in the
             // current mode.
             ctrlDT.IsSimpleView = IsSimpleView;
-            ctrlDT.ChangeDataType(VM.NavigationParameter.DatasetPD,showSelection:true);
+            ctrlDT.ChangeDataType(VM.NavigationParameter.DatasetPD);
             // Assigned only after ChangeDataType, so the view model holds the editor state loaded
             // for this dataset.
             VM.GenericDataTypeVM = ctrlDT.VM;
@@ -77,11 +77,11 @@ public sealed partial class DataSetView : DataSetViewX
         
         // Only a change to DatasetPD reloads the editor; other property changes go straight to the
         // base.
-        if (propertyName == nameof(VM.DatasetPD))
+        if (propertyName == nameof(VM.NavigationParameter.DatasetPD))
         {
             SetBusy($"Loading {VM.Service.Name} dataset");
             ctrlDT.IsSimpleView = IsSimpleView;
-            ctrlDT.ChangeDataType(VM.NavigationParameter.DatasetPD,showSelection:true);
+            ctrlDT.ChangeDataType(VM.NavigationParameter.DatasetPD);
             VM.GenericDataTypeVM = ctrlDT.VM;
             HideBusy();
         }

@@ -11,7 +11,6 @@ using Microsoft.UI.Xaml.Controls.Primitives;
 using Microsoft.UI.Xaml.Input;
 using Syncfusion.UI.Xaml.Grids.ScrollAxis;
 using Syncfusion.UI.Xaml.DataGrid;
-using Syncfusion.UI.Xaml.DataGrid.Events;
 using Syncfusion.UI.Xaml.DataGrid.Export;
 using Syncfusion.UI.Xaml.Grids;
 using System.Collections;
@@ -62,6 +61,8 @@ public sealed partial class DataTypeDataSetControl : DataTypeDataSetControlX
     {
 
     }
+    private void NavigationParameter_PropertyChanged(object? sender, PropertyChangedEventArgs e)
+        => _ = NavigationParameter_PropertyChangedAsync(sender, e);
     private async Task NavigationParameter_PropertyChangedAsync(object? sender, PropertyChangedEventArgs e)
     {
         switch (e.PropertyName)

@@ -33,7 +33,7 @@ public class CoreNavigationParameter : BindableBase, ICoreNavigationParameter
     private bool _forceReload;
     private bool _forceSimpleView;
     private nint? _appWindowId;
-    private SortDirection _sortByDirection;
+    private SortDirection? _sortByDirection;
 
     public CoreNavigationParameter()
     {
@@ -174,7 +174,7 @@ public class CoreNavigationParameter : BindableBase, ICoreNavigationParameter
     /// Window handle of the window the page is shown in; dialogs open over it.
     /// </summary>
     public nint? AppWindowId { get => _appWindowId; set => SetProperty(ref _appWindowId, value); }
-    public SortDirection SortByDirection { get => _sortByDirection; set => SetProperty(ref _sortByDirection, value); }
+    public SortDirection? SortByDirection { get => _sortByDirection; set => SetProperty(ref _sortByDirection, value); }
 
     /// <summary>
     /// True once disposal has begun; view models stop reloading on changes from then on.
