@@ -28,7 +28,7 @@ namespace BrilaTro.UI.Views
         /// Releases the popup's event hooks, tree grids and bound collections so the control can be
         /// collected after it closes.
         /// </summary>
-        public async ValueTask DisposeAsync()
+        public override async ValueTask DisposeAsync()
         {
             // Unhooked before NewCustomTrainingDefinition is set to null further down; once the
             // reference is cleared the handlers could no longer be removed.
@@ -68,7 +68,7 @@ namespace BrilaTro.UI.Views
             DataTypes = null;
 
             // Bindings are cleared last, after every bound property is null.
-            await ClearBindingsAsync();
+            await base.DisposeAsync();
         }
     }
 }

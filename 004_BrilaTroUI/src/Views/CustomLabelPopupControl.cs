@@ -357,7 +357,7 @@ public partial class CustomLabelPopupControl : BaseControl, IAsyncDisposable
         // default DataType is null.
         DataTypes = Context.DataTypes.Where(d => d.Category.GetValueOrDefault().HasFlag(DataTypeCategory.Primitive)).OrderBy(d => d.Name).ToObservableCollection();
         // Set default type to be integer
-        Options.DataType = DataTypes.FirstOrDefault(d => d.Id == ValueType.Integer);
+        Options.DataType = DataTypes.FirstOrDefault(d => d.Id == BrilaTro.API.ValueType.Integer);
 
     }
 

@@ -18,12 +18,10 @@ using Syncfusion.UI.Xaml.TreeGrid;
 using BrilaTro.Common;
 using BrilaTro.API;
 using BrilaTro.Services;
-using static BrilaTro.Services.DataService;
 using BrilaTro.UI;
 using Microsoft.UI.Xaml.Shapes;
 using Microsoft.UI.Composition;
 using Syncfusion.UI.Xaml.Grids.ScrollAxis;
-using BrilaTro.Common.Brushes;
 using Microsoft.UI.Xaml.Controls.Primitives;
 using Microsoft.UI.Xaml.Media.Imaging;
 using Microsoft.UI.Xaml.Data;
@@ -31,7 +29,6 @@ using Windows.Storage.Streams;
 using System.Security.Cryptography;
 using Syncfusion.UI.Xaml.Grids;
 using Syncfusion.UI.Xaml.TreeGrid.Helpers;
-using BrilaTro.Common.Helpers;
 using Syncfusion.UI.Xaml.Data;
 namespace BrilaTro.UI.Views
 {
@@ -171,10 +168,6 @@ namespace BrilaTro.UI.Views
                 if (node != null) return node;
             }
             return node;
-        }
-        public override async ValueTask DisposeAsync()
-        {
-            await base.DisposeAsync();
         }
 
     }
