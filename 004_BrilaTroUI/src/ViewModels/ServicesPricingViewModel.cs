@@ -1,4 +1,5 @@
 using BrilaTro.API;
+using BrilaTro.API.Messages;
 using BrilaTro.Common;
 using BrilaTro.Common.Controls;
 using BrilaTro.Common.ViewModels;
@@ -23,7 +24,7 @@ namespace BrilaTro.UI.ViewModels
     /// chosen type be created as a service in one of the user's projects.
     /// </summary>
     [Microsoft.UI.Xaml.Data.Bindable]
-    public class ServicesPricingViewModel : BaseDataViewModel<ServiceTypeViewModel, ServicesPricingNavigation>
+    public partial class ServicesPricingViewModel : BaseDataViewModel<ServiceTypeViewModel, ServicesPricingNavigation>
     {
         ObservableCollection<ServiceTypesGroup> _groupedData = new();
 
@@ -86,7 +87,7 @@ namespace BrilaTro.UI.ViewModels
             try
             {
                 var data = await Context.GetServiceTypesAsync(n?.EngineFilter);
-                return data?.Where(s => s.Availability != Availability.NoLists && s.Status != ParameterDefinitionStatus.System).ToObservableCollection();
+                return data?.Where(s => s.Availability != Availability.NoLists && s.Status != ServiceTypeStatus.System).ToObservableCollection();
             }
             catch (Exception exc)
             {
@@ -191,17 +192,8 @@ namespace BrilaTro.UI.ViewModels
             }
         }
 
-        public void OpenServiceWizard(API.ProjectViewModel project, ParameterDefViewModel pd)
-        {
-            SetBusy($"Open service wizard {pd.Name}");
-            PushTab<ServiceWizardPage, ProjectServiceNavigation>(new ProjectServiceNavigation(UserId ?? CurrentUserId)
-            {
-                Project = project,
-                ServiceId = pd.Id,
-                IsWizard = true
-            });
-            HideBusy();
-        }
+        // The service wizard page of the project area opens from ServicesPricingViewModel.Proj.cs.
+        partial void OpenServiceWizard(API.ProjectViewModel project, ParameterDefViewModel pd);
 
         public override Task NavigationPropertyChangedAsync(PropertyChangedEventArgs args)
         {

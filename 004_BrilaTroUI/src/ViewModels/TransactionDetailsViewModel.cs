@@ -31,7 +31,7 @@ using Tools = BrilaTro.Common.Tools;
 
 namespace BrilaTro.UI.ViewModels;
 [Microsoft.UI.Xaml.Data.Bindable]
-public class TransactionDetailsViewModel : BasePersistenceVirtualizedGroupViewModel<TransactionsAuditGroup, TransactionsAuditViewModel, TransactionsAuditGroup, TransactionDetailsNavigation> {
+public partial class TransactionDetailsViewModel : BasePersistenceVirtualizedGroupViewModel<TransactionsAuditGroup, TransactionsAuditViewModel, TransactionsAuditGroup, TransactionDetailsNavigation> {
   public TransactionDetailsViewModel() {
     Title = "Transaction Details";
     ProjectDetailsCommand = new AsyncRelayCommand<TransactionsAuditViewModel>(ProjectDetailsDelegateActionAsync);
@@ -571,13 +571,7 @@ public class TransactionDetailsViewModel : BasePersistenceVirtualizedGroupViewMo
         return;
       }
 
-      PushTab<DocumentVerificationPage, VerificationNavigation>(new VerificationNavigation(UserId ?? CurrentUserId) {
-        Doc = parentDoc,
-        Project = project,
-        ServiceId = service.Id,
-        VerificationDoc = resultDoc,
-        ViewOnly = true
-      });
+      OpenVerificationTab(parentDoc, project, service, resultDoc);
 
     } catch (SwaggerException ex) {
       // A 404 is reported as a missing document. Other statuses show the full exception. Both
@@ -623,4 +617,6 @@ public class TransactionDetailsViewModel : BasePersistenceVirtualizedGroupViewMo
     await base.DisposeAsync(forceGC);
   }
   #endregion
+
+  partial void OpenVerificationTab(BrilaTro.API.DocumentViewModel parentDoc, BrilaTro.API.ProjectViewModel project, ParameterDefViewModel service, BrilaTro.API.DocumentViewModel resultDoc);
 }

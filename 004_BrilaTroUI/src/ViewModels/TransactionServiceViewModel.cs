@@ -23,7 +23,7 @@ using BindableAttribute = Microsoft.UI.Xaml.Data.BindableAttribute;
 namespace BrilaTro.UI.ViewModels
 {
 	[Bindable]
-	public class TransactionServiceViewModel : BasePersistenceVirtualizedDataViewModel<TransactionsAuditViewModel, TransactionDetailsNavigation>
+	public partial class TransactionServiceViewModel : BasePersistenceVirtualizedDataViewModel<TransactionsAuditViewModel, TransactionDetailsNavigation>
 	{
 		private int _maxItems;
 		private double _totalUsageTransactions;
@@ -615,16 +615,7 @@ namespace BrilaTro.UI.ViewModels
 					return;
 				}
 
-				// Navigate to DocumentVerificationPage
-				this.PushTab<DocumentVerificationPage, VerificationNavigation>(
-					new VerificationNavigation(this.UserId ?? this.CurrentUserId)
-					{
-						Doc = doc,
-						Project = project,
-						ServiceId = service.Id,
-						VerificationDoc = restDoc,
-						ViewOnly = true
-					});
+				this.OpenVerificationTab(doc, project, service, restDoc);
 			}
 			catch (SwaggerException ex)
 			{
@@ -665,5 +656,7 @@ namespace BrilaTro.UI.ViewModels
 
 			await base.DisposeAsync(forceGC);
 		}
+
+		partial void OpenVerificationTab(BrilaTro.API.DocumentViewModel doc, BrilaTro.API.ProjectViewModel project, ParameterDefViewModel service, BrilaTro.API.DocumentViewModel restDoc);
 	}
 }

@@ -731,13 +731,7 @@ public partial class TransactionViewModel : BasePersistenceGroupViewModel<Accoun
         ParameterDefViewModel? stpd = await BrilaTro.Tools.LoadServiceAsync(Context, project, selectedItem.ServiceId.Value, null, true, true, false, false);
 
         SetBusy($"Opening Service");
-        PushTab<ServicePage, ProjectServiceNavigation>(new ProjectServiceNavigation(UserId ?? CurrentUserId)
-        {
-            Project = project.DeepClone(),
-            ServiceId = stpd.Id,
-            LoadPreviews = false,
-            LoadSummary = true
-        });
+        OpenServiceTab(project, stpd);
 
         HideBusy();
     }
@@ -781,4 +775,6 @@ public partial class TransactionViewModel : BasePersistenceGroupViewModel<Accoun
 
         await base.DisposeAsync(forceGC);
     }
+
+    partial void OpenServiceTab(BrilaTro.API.ProjectViewModel? project, ParameterDefViewModel? stpd);
 }

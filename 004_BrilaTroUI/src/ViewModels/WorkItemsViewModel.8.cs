@@ -115,124 +115,33 @@ namespace BrilaTro.UI.ViewModels
             }
         }
 
-        private async Task VerifyDataSet(WorkItemViewModel? p, WorkItemProcessCallback? processDetails = null)
+        // The data-set popup (datatype area) and the verification popups (verification area) open from
+        // WorkItemsViewModel.DataType.cs and WorkItemsViewModel.Verif.cs.
+        private Task VerifyDataSet(WorkItemViewModel? p, WorkItemProcessCallback? processDetails = null)
         {
-            if (p == null)
-            {
-                return;
-            }
-
-            if (p.Def == null)
-            {
-                SendToast("Verify DataSet Error", "Could not open DataSet for verification, please try again later...");
-                return;
-            }
-
-            var popup = new DataSetDialog("Please verify the DataSet data to ensure the document can be processed.",
-                "Save", "Cancel", null) { CanManipulate = true, EnableToastNotifications = true };
-            SetBusy("Loading DataSet Verification...");
-            await popup.VM.LoadAsync(new DataSetNavigation()
-            {
-                Project = p.Project,
-                ServiceId = p.ServiceId,
-                DatasetPD = p.Def
-            });
-            SetBusy("Waiting for verification...");
-            var dialogResult = await popup.ShowAsync();
-            // Only the primary button counts as a save; the save call can still turn it into a
-            // failure.
-            var saved = dialogResult == ContentDialogResult.Primary;
-            if (saved)
-            {
-                saved = await popup.VM.SaveDataSetForResultAsync();
-            }
-
-            // Status update and the processed notification run only after a successful save; a
-            // cancelled or failed save leaves the item unchanged.
-            if (saved)
-            {
-                await UpdateItemStatusAsync(p, processDetails);
-                OnWorkItemProcessed(this, processDetails);
-            }
-            // The popup is disposed here by hand, unlike the verification popups, which are
-            // created with AutoDisposeOnHide.
-            popup.Dispose();
-            HideBusy();
+            var shown = Task.CompletedTask;
+            ShowDataSetVerification(p, processDetails, ref shown);
+            return shown;
         }
 
-        private async Task VerifyDocument(WorkItemViewModel? p, WorkItemProcessCallback? processDetails = null)
+        private Task VerifyDocument(WorkItemViewModel? p, WorkItemProcessCallback? processDetails = null)
         {
-            if (p == null)
-            {
-                return;
-            }
-
-            SetBusy("Loading Document Verification...");
-            var popup = new DocumentVerificationPopup("Document Verification", "Cancel", null)
-            {
-                FullSizeDesired = true, CanManipulate = true, AutoDisposeOnHide = true, EnableToastNotifications = true
-            };
-            // Item1 is passed as the document and Item2 as the verification document in the
-            // navigation below.
-            var dataDocs = await BrilaTro.Common.Tools.GetVerificationDocsAsync(Context, UserId ?? CurrentUserId, p.Project, p.Service,
-                null, p.Document);
-            // The progress view is enabled before loading, so it can show while the view model
-            // loads.
-            popup.VW.EnableProgressView();
-            await popup.LoadVMAsync(new VerificationNavigation()
-            {
-                Project = p.Project,
-                ServiceId = p.Service?.Id ?? p.ServiceId,
-                UserId = UserId ?? CurrentUserId,
-                VerificationDoc = dataDocs.Item2,
-                Doc = dataDocs.Item1,
-                Info = "Please verify the document information",
-                WorkDetails = processDetails
-            });
-            // Subscribes to the popup's events before it is shown, so events raised while it is
-            // open are received.
-            popup.SubscribeToEvents();
-            SetBusy("Waiting for verification...");
-            var dialogResult = await popup.ShowAsync();
-            HideBusy();
+            var shown = Task.CompletedTask;
+            ShowDocumentVerification(p, processDetails, ref shown);
+            return shown;
         }
 
-        private async Task VerifyShred(WorkItemViewModel? p, WorkItemProcessCallback? processDetails = null)
+        private Task VerifyShred(WorkItemViewModel? p, WorkItemProcessCallback? processDetails = null)
         {
-            if (p == null)
-            {
-                return;
-            }
-
-            // With no callback supplied, a default one is built whose ViewOnly value comes from
-            // the item.
-            if (processDetails == null)
-            {
-                processDetails = new WorkItemProcessCallback()
-                {
-                    ViewOnly = IsViewOnly(p)
-                };
-            }
-
-
-            SetBusy("Loading Shred Verification...");
-            var popup = new VerificationPopup("Shred Verification", "Cancel", new VerificationNavigation()
-            {
-                Project = p.Project,
-                ServiceId = p.Service?.Id ?? p.ServiceId,
-                UserId = UserId ?? CurrentUserId,
-                VerificationId = p.VerificationId!.Value,
-                WorkDetails = processDetails
-            })
-            {
-                FullSizeDesired = true, CanManipulate = true, AutoDisposeOnHide = true, EnableToastNotifications = true
-            };
-            // Enables the progress view and subscribes to events before the dialog is shown.
-            popup.VW.EnableProgressView();
-            popup.SubscribeToEvents();
-            SetBusy("Waiting for verification...");
-            var dialogResult = await popup.ShowAsync();
-            HideBusy();
+            var shown = Task.CompletedTask;
+            ShowShredVerification(p, processDetails, ref shown);
+            return shown;
         }
+
+        partial void ShowDataSetVerification(WorkItemViewModel? p, WorkItemProcessCallback? processDetails, ref Task shown);
+
+        partial void ShowDocumentVerification(WorkItemViewModel? p, WorkItemProcessCallback? processDetails, ref Task shown);
+
+        partial void ShowShredVerification(WorkItemViewModel? p, WorkItemProcessCallback? processDetails, ref Task shown);
     }
 }

@@ -55,7 +55,7 @@ public sealed partial class ServiceChargesView : ServiceChargesViewX
         // Icon used for this page wherever the page is listed or tabbed.
         this.Icon = new FontIconSource
         {
-            Glyph = BrilaTro.Helpers.Tools.Glyph(0xE91C)
+            Glyph = BrilaTro.Common.Tools.Glyph(0xE91C)
         };
     }
 

@@ -579,6 +579,9 @@ namespace BrilaTro.API
         private string _domain;
         private int _userCount;
         private int _projectCount;
+        private int _groupCount;
+        private int _roleCount;
+        private ObservableCollection<GroupRoleViewModel> _roles;
         private DateTime _dTC;
         private DateTime _dTM;
         private string _vATNo;
@@ -703,6 +706,24 @@ namespace BrilaTro.API
         {
             get => this._projectCount;
             set => SetProperty(ref this._projectCount, value);
+        }
+        [JsonPropertyName("GroupCount")]
+        public int GroupCount
+        {
+            get => this._groupCount;
+            set => SetProperty(ref this._groupCount, value);
+        }
+        [JsonPropertyName("RoleCount")]
+        public int RoleCount
+        {
+            get => this._roleCount;
+            set => SetProperty(ref this._roleCount, value);
+        }
+        [JsonPropertyName("Roles")]
+        public ObservableCollection<GroupRoleViewModel> Roles
+        {
+            get => this._roles;
+            set => SetProperty(ref this._roles, value);
         }
         [JsonPropertyName("DTC")]
         public DateTime DTC

@@ -1020,6 +1020,7 @@ namespace BrilaTro.API.Messages
         Inactive = 2,
         Public = 3,
         Stable = 4,
+        System = 5,
     }
 }
 
