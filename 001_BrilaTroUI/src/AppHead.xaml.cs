@@ -5,7 +5,7 @@ using Microsoft.UI.Xaml.Markup;
 
 namespace BrilaTro.UI
 {
-    public sealed partial class AppHead : App, IXamlMetadataProvider
+    public sealed partial class AppHead : App
     {
 
         /// <summary>

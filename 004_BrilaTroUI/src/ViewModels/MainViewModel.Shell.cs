@@ -1,5 +1,4 @@
 using System;
-using System.Globalization;
 using System.Threading.Tasks;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Common.Views;
@@ -8,8 +7,8 @@ using BrilaTro.Helpers.Common;
 namespace BrilaTro.UI.ViewModels;
 
 /// <summary>
-/// The views the start and the links open, each a top-level page of NavigationRootView, which
-/// sets OpenPage.
+/// The views the start and the links open (MainViewModel.4.cs names them), each a top-level page
+/// of NavigationRootView, which sets OpenPage.
 /// </summary>
 public partial class MainViewModel : BaseViewModel<BaseNavigationParameter>
 {
@@ -18,81 +17,46 @@ public partial class MainViewModel : BaseViewModel<BaseNavigationParameter>
     /// </summary>
     public Action<string, LaunchUri?>? OpenPage { get; set; }
 
-    public void CreateAboutView() => OpenPage?.Invoke("About", null);
-
-    public void CreateProjectsView() => OpenPage?.Invoke("Projects", null);
-
-    public void CreateWorkItemView() => OpenPage?.Invoke("WorkFlowItems", null);
-
     public void ShowView(string p, LaunchUri? uri = null)
     {
         switch (p)
         {
-            case "ShowLogs":
-                OpenPage?.Invoke("Logs", uri);
+            case "ShowLogs": OpenPage?.Invoke("Logs", uri); break;
+            case "ShowErrors": OpenPage?.Invoke("Errors", uri); break;
+            case "MainActivate": OpenPage?.Invoke("Activate", uri); break;
+            // The reset link carries the token the Change Password page takes.
+            case "MainReset": OpenPage?.Invoke("ChangePassword", uri); break;
+            case "MainProjects": OpenPage?.Invoke("Projects", uri); break;
+            case "MainService": OpenPage?.Invoke("Service", uri); break;
+            case "MainVerify": OpenPage?.Invoke("Verification", uri); break;
+            case "MainDataSet": OpenPage?.Invoke("DataSet", uri); break;
+            case "MainServiceUsers": OpenPage?.Invoke("AdminUsers", uri); break;
+            case "MainDocumentQueue": OpenPage?.Invoke("DocumentQueue", uri); break;
+            case "MainWorkFlow":
+            case "MainWorkItem": OpenPage?.Invoke("WorkFlowItems", uri); break;
+            case "Login": _ = ShowLoginPopupAsync(uri); break;
+            case "MainProject":
+            case "MainInbox":
+            case "MainOutbox":
+            case "MainDoc":
+            case "MainVerifyDoc":
+            case "MarketplaceDetail":
+            case "MainWizard":
+                SendToast("Launch", $"{uri?.Host ?? p} cannot be opened from a link.");
                 break;
-            case "ShowErrors":
-                OpenPage?.Invoke("Errors", uri);
-                break;
-            default:
-                OpenPage?.Invoke(p, uri);
-                break;
+            default: OpenPage?.Invoke(p, uri); break;
         }
     }
 
-    public async Task NavigateUriAsync(LaunchUri uri)
+    /// <summary>
+    /// Password sign-in (LoginView), with the link's user name filled in.
+    /// </summary>
+    private async Task ShowLoginPopupAsync(LaunchUri? uri)
     {
-        if (uri == null)
-            return;
-
-        // A link that needs a signed-in user asks for the sign-in first, with the link's user name
-        // filled in; without a sign-in the page stays closed.
-        if (!IsLoggedIn && IsLoginRequired(uri))
-        {
-            var popup = new LoginPopup("Login", "Cancel");
-            popup.SubscribeEvents();
-            if (!string.IsNullOrEmpty(uri.UserInfo) && popup.VM?.SelectedItem is { } user)
-                user.UserName = uri.UserInfo.Split(':')[0];
-            await popup.ShowAsync();
-
-            if (!IsLoggedIn)
-            {
-                SendToast("Launch", $"Login is required to open {uri.Host}.");
-                return;
-            }
-        }
-
-        ShowView(uri);
-    }
-
-    private static bool IsLoginRequired(Uri uri)
-    {
-        return uri.Host.ToLower(CultureInfo.InvariantCulture) switch
-        {
-            "activate" => false,
-            "reset" => false,
-            _ => true,
-        };
-    }
-
-    public void ShowView(LaunchUri uri)
-    {
-        LaunchUri = uri;
-        switch (uri.Host.ToLower(CultureInfo.InvariantCulture))
-        {
-            case "activate": ShowView("Activate", uri); LaunchUri = null; break;
-            case "reset": ShowView("ChangePassword", uri); LaunchUri = null; break;
-            case "projects": ShowView("Projects", uri); break;
-            case "service": ShowView("Service", uri); break;
-            case "verify": ShowView("Verification", uri); break;
-            case "groupinvitationaccept": ShowView("AcceptGroupInvite", uri); break;
-            case "manageusers": ShowView("AdminUsers", uri); break;
-            case "documentqueue": ShowView("DocumentQueue", uri); break;
-            case "workflow":
-            case "workitem": ShowView("WorkFlowItems", uri); break;
-            default:
-                SendToast("Launch", $"{uri.Host} cannot be opened from a link.");
-                break;
-        }
+        var popup = new LoginPopup("Login", "Cancel");
+        popup.SubscribeEvents();
+        if (!string.IsNullOrEmpty(uri?.UserInfo) && popup.VM?.SelectedItem is { } user)
+            user.UserName = uri.UserInfo.Split(':')[0];
+        await popup.ShowAsync();
     }
 }
