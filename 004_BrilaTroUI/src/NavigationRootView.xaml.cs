@@ -132,9 +132,23 @@ public sealed partial class NavigationRootView : NavigationRootViewX, INavigatio
     /// </summary>
     partial void OpenWorkQueue(string tag, WorkItemType type);
 
+    private static readonly HashSet<string> CommandTags = new()
+    {
+        "VerificationQueue", "ExtractionQueue", "ClassificationQueue", "EmailQueue", "Register", "ShowErrors", "ShowLogs", "FirstAid",
+    };
+
     private void NavView_ItemInvoked(NavigationView sender, NavigationViewItemInvokedEventArgs args)
     {
-        if (args.InvokedItemContainer?.Tag is string tag)
+        if (args.InvokedItemContainer?.Tag is not string tag)
+            return;
+        // The items of MainViewModel's commands go through the command, which keeps its guards
+        // (queues while logged in, Register while logged out).
+        if (CommandTags.Contains(tag))
+        {
+            if (VM.Command.CanExecute(tag))
+                VM.Command.Execute(tag);
+        }
+        else
             OpenPage(tag, null);
     }
 
@@ -222,6 +236,15 @@ public sealed partial class NavigationRootView : NavigationRootViewX, INavigatio
         var svc = (tabMain.SelectedItem as TabViewItem)?.Tag as NavigationService;
         NavigationService.ActiveNavigationService = svc;
         pageHeader.NavSvc = svc;
+    }
+
+    /// <summary>
+    /// A tab dragged out of the window goes on in a window of its own (Tools.ShowNewNavWindowAsync).
+    /// </summary>
+    private async void TabMain_TabDroppedOutside(TabView sender, TabViewTabDroppedOutsideEventArgs args)
+    {
+        sender.TabItems.Remove(args.Tab);
+        await Tools.ShowNewNavWindowAsync(args.Tab, args.Tab.Header?.ToString());
     }
 
     private void TabMain_TabCloseRequested(TabView sender, TabViewTabCloseRequestedEventArgs args)
