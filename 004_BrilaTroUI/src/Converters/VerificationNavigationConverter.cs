@@ -5,6 +5,7 @@ using Microsoft.UI.Xaml.Data;
 
 using BrilaTro.Common.ViewModels;
 using BrilaTro.API;
+using BrilaTro.Common;
 using BrilaTro.Helpers;
 using BrilaTro.UI.ViewModels;
 

@@ -30,6 +30,7 @@ using Windows.Security.Cryptography;
 using Windows.Storage.Streams;
 using System.Threading.Channels;
 using DocumentDataViewModel = BrilaTro.Common.ViewModels.DocumentDataViewModel;
+using ServiceOptions = BrilaTro.API.ServiceOptions;
 
 namespace BrilaTro.UI.ViewModels
 {

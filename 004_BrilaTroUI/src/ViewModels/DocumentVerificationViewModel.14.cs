@@ -24,6 +24,7 @@ using TextBlock = Microsoft.UI.Xaml.Controls.TextBlock;
 using TextBox = Microsoft.UI.Xaml.Controls.TextBox;
 using ValueType = BrilaTro.API.ValueType;
 using DocumentDataViewModel = BrilaTro.Common.ViewModels.DocumentDataViewModel;
+using ProjectViewModel = BrilaTro.API.ProjectViewModel;
 
 namespace BrilaTro.UI.ViewModels
 {

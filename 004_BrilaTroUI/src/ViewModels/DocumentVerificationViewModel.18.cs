@@ -10,6 +10,7 @@ using Microsoft.UI.Xaml.Media;
 using Syncfusion.XlsIO;
 using Microsoft.UI.Xaml.Data;
 using DocumentDataViewModel = BrilaTro.Common.ViewModels.DocumentDataViewModel;
+using DocumentViewModel = BrilaTro.Common.ViewModels.DocumentViewModel;
 
 namespace BrilaTro.UI.ViewModels;
 

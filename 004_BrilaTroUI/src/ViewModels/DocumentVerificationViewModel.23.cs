@@ -23,6 +23,7 @@ using System.Threading.Tasks;
 using Windows.UI;
 using ValueType = BrilaTro.API.ValueType;
 using DocumentDataViewModel = BrilaTro.Common.ViewModels.DocumentDataViewModel;
+using DocumentViewModel = BrilaTro.Common.ViewModels.DocumentViewModel;
 
 namespace BrilaTro.UI.ViewModels;
 

@@ -19,6 +19,8 @@ using BrilaTro.Common.Views;
 using Microsoft.UI;
 using BrilaTro.Core;
 using DocumentDataViewModel = BrilaTro.Common.ViewModels.DocumentDataViewModel;
+using DocumentViewModel = BrilaTro.Common.ViewModels.DocumentViewModel;
+using MessageBus = BrilaTro.Common.MessageBus;
 
 namespace BrilaTro.UI.ViewModels;
 

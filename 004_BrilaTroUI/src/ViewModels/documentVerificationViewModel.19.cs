@@ -8,6 +8,7 @@ using DorsaFen;
 using static DorsaFen.Utilities;
 using ValueType = BrilaTro.API.ValueType;
 using DocumentDataViewModel = BrilaTro.Common.ViewModels.DocumentDataViewModel;
+using static BrilaTro.Helpers.Tools;
 namespace BrilaTro.UI.ViewModels
 {
     public partial class DocumentVerificationViewModel : BasePersistenceDataViewModel<DocumentDataViewModel, VerificationNavigation>
