@@ -579,6 +579,9 @@ namespace BrilaTro.API
         private string _domain;
         private int _userCount;
         private int _projectCount;
+        private int _groupCount;
+        private int _roleCount;
+        private ObservableCollection<GroupRoleViewModel> _roles;
         private DateTime _dTC;
         private DateTime _dTM;
         private string _vATNo;
@@ -703,6 +706,24 @@ namespace BrilaTro.API
         {
             get => this._projectCount;
             set => SetProperty(ref this._projectCount, value);
+        }
+        [JsonPropertyName("GroupCount")]
+        public int GroupCount
+        {
+            get => this._groupCount;
+            set => SetProperty(ref this._groupCount, value);
+        }
+        [JsonPropertyName("RoleCount")]
+        public int RoleCount
+        {
+            get => this._roleCount;
+            set => SetProperty(ref this._roleCount, value);
+        }
+        [JsonPropertyName("Roles")]
+        public ObservableCollection<GroupRoleViewModel> Roles
+        {
+            get => this._roles;
+            set => SetProperty(ref this._roles, value);
         }
         [JsonPropertyName("DTC")]
         public DateTime DTC
@@ -1809,7 +1830,9 @@ namespace BrilaTro.API
         private bool? _invert;
         private bool? _isCaseSensative;
         private bool? _isReplacementCaseSensative;
-        private OptionStatusFlags? _clearBefore;
+        private OptionStatusFlags _clearBefore;
+        private OptionStatusFlags _clearAfter;
+        private bool? _abortOnValidationError;
         private string _compileResults;
         private bool? _cleanupValuesBefore;
         private bool? _cleanupValuesAfter;
@@ -1937,10 +1960,22 @@ namespace BrilaTro.API
             set => SetProperty(ref this._isReplacementCaseSensative, value);
         }
         [JsonPropertyName("ClearBefore")]
-        public OptionStatusFlags? ClearBefore
+        public OptionStatusFlags ClearBefore
         {
             get => this._clearBefore;
             set => SetProperty(ref this._clearBefore, value);
+        }
+        [JsonPropertyName("ClearAfter")]
+        public OptionStatusFlags ClearAfter
+        {
+            get => this._clearAfter;
+            set => SetProperty(ref this._clearAfter, value);
+        }
+        [JsonPropertyName("AbortOnValidationError")]
+        public bool? AbortOnValidationError
+        {
+            get => this._abortOnValidationError;
+            set => SetProperty(ref this._abortOnValidationError, value);
         }
         [JsonPropertyName("CompileResults")]
         public string CompileResults
