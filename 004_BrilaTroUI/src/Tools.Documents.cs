@@ -58,6 +58,7 @@ using WinUIEx;
 using System.Text.Json;
 using ProjectViewModel = BrilaTro.API.ProjectViewModel;
 using Rectangle = Microsoft.UI.Xaml.Shapes.Rectangle;
+using ServiceOptions = BrilaTro.API.ServiceOptions;
 
 namespace BrilaTro.UI;
 

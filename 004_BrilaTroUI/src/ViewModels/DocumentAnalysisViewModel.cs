@@ -106,7 +106,7 @@ public class DocumentAnalysisViewModel
 		ServiceTypeViewModel stype = Context.GetServiceType(stpd.ServiceTypeId);
 
 		ObservableCollection<ServiceTypeChargeViewModel> stcharges = await Context.GetServiceTypeChargesAsync(stype.Id);
-		ObservableCollection<ServiceChargeViewModel> charges = await Context.GetServiceChargesAsync(stpd.Id);
+		ObservableCollection<BrilaTro.API.ServiceChargeViewModel> charges = await Context.GetServiceChargesAsync(stpd.Id);
 
 		// Charges are already fetched before this check; with no fields TreeNodes keeps its
 		// previous value instead of being cleared.

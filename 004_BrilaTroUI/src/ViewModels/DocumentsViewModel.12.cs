@@ -91,6 +91,9 @@ namespace BrilaTro.UI.ViewModels
             HideBusy();
         }
 
+        // The roles come from WorkItemsViewModel (work-item area), in DocumentsViewModel.Work.cs.
+        partial void GetUserRoles(List<GroupRoleViewModel> users, ref List<GroupRoleType> roles);
+
         /// <summary>
         /// Review replaces Verify only when the service has Verification and lacks NoReview; a null
         /// ServiceType keeps Verify.
@@ -105,7 +108,8 @@ namespace BrilaTro.UI.ViewModels
             }
 
             var users = await LoadProjectUsersAsync();
-            var roles = WorkItemsViewModel.GetUserRoles(users);
+            List<GroupRoleType> roles = null;
+            GetUserRoles(users, ref roles);
 
             // Roles come from the same users list passed to EnableProjectUsersAsync, so the role
             // choices and user list stay consistent.

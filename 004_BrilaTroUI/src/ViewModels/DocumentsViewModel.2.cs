@@ -366,9 +366,11 @@ namespace BrilaTro.UI.ViewModels
             {
                 _ = LoadCustomLabellingStatisticsAsync(NavigationParameter.FilterUsage.GetValueOrDefault(), NavigationParameter.FilterStatuses);
             }
-            if (loadBuilderVM && BuilderVM != null)
+            if (loadBuilderVM)
             {
-                await LoadDesignerAsync();
+                Task designer = Task.CompletedTask;
+                LoadBuilderDesigner(ref designer);
+                await designer;
             }
             // When both rich-edit callbacks are given, this is the single-document editor path,
             // and it needs a current document.

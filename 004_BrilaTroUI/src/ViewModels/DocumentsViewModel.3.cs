@@ -440,7 +440,9 @@ namespace BrilaTro.UI.ViewModels
 
         public async Task CommandTrainDocActionAsync(ApiDocumentViewModel d)
         {
-            await TrainDocumentAsync(d);
+            Task trained = Task.CompletedTask;
+            TrainDocument(d, ref trained);
+            await trained;
         }
 
         public async Task CommandProcessDocActionAsync(ApiDocumentViewModel d)

@@ -42,13 +42,9 @@ public partial class DocumentsViewModel : BasePersistenceDataViewModel<DocumentV
         // being cleared.
         DisposeCommands();
         await ResetDataAsync(true);
-        if (BuilderVM is not null)
-        {
-            // BuilderVM is disposed and awaited before the reference is cleared, so its own
-            // cleanup finishes first.
-            await BuilderVM.DisposeAsync();
-        }
-        BuilderVM = null;
+        Task builderDisposed = Task.CompletedTask;
+        DisposeBuilder(ref builderDisposed);
+        await builderDisposed;
         RawTextPreview = null;
         ServiceType?.Dispose();
         UsageTypes = null;

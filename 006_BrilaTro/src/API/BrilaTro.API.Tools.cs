@@ -133,6 +133,14 @@ namespace BrilaTro.API
                 Status = doc.Status,
                 Usage = doc.Usage,
                 Data = doc,
+                ContentType = doc.ContentType,
+                Filename = doc.Filename,
+                ClassId = doc.ClassId,
+                Result = doc.Result,
+                Comment = doc.Comment,
+                FileType = doc.FileType,
+                Availability = doc.Availability,
+                OriginId = doc.OriginId,
                 Nodes = new ObservableCollection<DocumentTreeNode>(),
             };
 

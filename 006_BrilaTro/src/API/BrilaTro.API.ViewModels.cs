@@ -2258,6 +2258,7 @@ namespace BrilaTro.API
         private long? _contentLength;
         private string _comment;
         private string _result;
+        private string _resultId;
         private string _body;
         private ObservableCollection<DocumentDataViewModel> _data;
         private string _className;
@@ -2385,6 +2386,12 @@ namespace BrilaTro.API
         {
             get => this._result;
             set => SetProperty(ref this._result, value);
+        }
+        [JsonPropertyName("ResultId")]
+        public string ResultId
+        {
+            get => this._resultId;
+            set => SetProperty(ref this._resultId, value);
         }
         [JsonPropertyName("Body")]
         public string Body
@@ -2595,6 +2602,10 @@ namespace BrilaTro.API
         private string _filename;
         private int? _classId;
         private string _result;
+        private string _comment;
+        private string _fileType;
+        private Availability _availability;
+        private int? _originId;
 
         [JsonPropertyName("Id")]
         public int Id
@@ -2673,6 +2684,30 @@ namespace BrilaTro.API
         {
             get => this._result;
             set => SetProperty(ref this._result, value);
+        }
+        [JsonPropertyName("Comment")]
+        public string Comment
+        {
+            get => this._comment;
+            set => SetProperty(ref this._comment, value);
+        }
+        [JsonPropertyName("FileType")]
+        public string FileType
+        {
+            get => this._fileType;
+            set => SetProperty(ref this._fileType, value);
+        }
+        [JsonPropertyName("Availability")]
+        public Availability Availability
+        {
+            get => this._availability;
+            set => SetProperty(ref this._availability, value);
+        }
+        [JsonPropertyName("OriginId")]
+        public int? OriginId
+        {
+            get => this._originId;
+            set => SetProperty(ref this._originId, value);
         }
     }
 
