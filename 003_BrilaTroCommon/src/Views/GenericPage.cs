@@ -98,6 +98,12 @@ public class GenericPage<TVW, TVM, TNav> : Page, IGenericPage<TVW, TVM, TNav>
             // Must follow initializeComponent, because the content view only exists in this page's
             // tree once the components are built.
             var vw = Tools.FindChildOfType<TVW>(this);
+            // A page whose markup holds no content view hosts a new one, as GenericWindow does.
+            if (vw == null)
+            {
+                vw = new TVW();
+                Content = vw;
+            }
             // Both are held weakly, so VW and VM become null once nothing else keeps the view or
             // view model alive.
             _vw = new WeakReference<TVW>(vw);

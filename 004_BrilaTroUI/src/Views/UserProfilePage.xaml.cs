@@ -19,7 +19,7 @@ namespace BrilaTro.UI.Views
     {
         public UserProfilePage()
         {
-            this.InitializeComponent();
+            this.Initialize(InitializeComponent);
             // The More symbol is assigned after InitializeComponent, replacing any icon the XAML
             // set.
             this.Icon = new SymbolIconSource { Symbol = Symbol.More };
