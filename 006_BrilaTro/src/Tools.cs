@@ -1334,6 +1334,11 @@ public static partial class Tools
     }
 
     /// <summary>
+    /// A Boolean setting, as the execute-before/after flags are stored.
+    /// </summary>
+    public static bool IsSetting(this ParameterDefViewModel item, string name, bool value) => IsSetting(item, name, ValueType.Boolean, value);
+
+    /// <summary>
     /// Returns true when any matching setting's converted DefaultValue equals value. Values that
     /// fail to convert are ignored, so a setting that cannot be read never counts as equal.
     /// </summary>

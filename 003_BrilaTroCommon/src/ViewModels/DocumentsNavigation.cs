@@ -35,6 +35,11 @@ public partial class DocumentsNavigation : BaseServiceNavigation
     public bool IsManagement { get; set; } = true;
 
     /// <summary>
+    /// Set when the list is opened for all of a project's documents (no service chosen).
+    /// </summary>
+    public bool ShowAll { get; set; }
+
+    /// <summary>
     /// Documents list ascending by default. There is no UserViewModel constructor here.
     /// </summary>
     public DocumentsNavigation() : base()

@@ -18,10 +18,11 @@ using System.Diagnostics;
 using System.Runtime.CompilerServices;
 using ValueType = BrilaTro.API.ValueType;
 using DocumentsSummary = BrilaTro.API.DocumentsSummary;
+using BrilaTro.API.Messages;
 
 namespace BrilaTro.UI.ViewModels
 {
-    public class BaseProjectViewModel<TNav> : BaseSelectedViewModel<API.ProjectViewModel, TNav> where TNav : BaseProjectNavigation, IBaseNavigationParameter, new()
+    public partial class BaseProjectViewModel<TNav> : BaseSelectedViewModel<API.ProjectViewModel, TNav> where TNav : BaseProjectNavigation, IBaseNavigationParameter, new()
     {
         public BaseProjectViewModel()
         {
@@ -187,12 +188,12 @@ namespace BrilaTro.UI.ViewModels
             {
                // The wizard gets a deep copy of the project, so edits there do not change this
                // view's SelectedItem.
-               PushTab<ServiceWizardPage, ProjectServiceNavigation>(new ProjectServiceNavigation(UserId ?? CurrentUserId)
+               PushTabServiceWizardPage(new ProjectServiceNavigation(UserId ?? CurrentUserId)
                 {
                     Project = Tools.DeepClone(SelectedItem),
                     ServiceId = service.Id,
                     IsWizard = true
-                }, container: false);
+                });
             }, DispatcherQueuePriority.Low);
             HideBusy();
         }
@@ -214,7 +215,7 @@ namespace BrilaTro.UI.ViewModels
                     default:
                         if (IsSimpleView)
                         {
-                            Push<BasicServicePage, ProjectServiceNavigation>(new ProjectServiceNavigation()
+                            PushBasicServicePage(new ProjectServiceNavigation()
                             {
                                 UserId = UserId ?? CurrentUserId,
                                 Project = Tools.DeepClone(SelectedItem),
@@ -275,7 +276,7 @@ namespace BrilaTro.UI.ViewModels
 
                 if (IsSimpleView)
                 {
-                    PushTab<BasicServicePage, ProjectServiceNavigation>(new ProjectServiceNavigation()
+                    PushTabBasicServicePage(new ProjectServiceNavigation()
                     {
                         UserId = UserId ?? CurrentUserId,
                         Project = Tools.DeepClone(project ?? SelectedItem),
@@ -284,7 +285,7 @@ namespace BrilaTro.UI.ViewModels
                         LoadPreviews = loadPreviews,
                         LoadSummary = loadSummary,
                         SummaryServiceId = summaryServiceId
-                    }, container: false);
+                    });
                 }
                 else
                 {
@@ -297,7 +298,7 @@ namespace BrilaTro.UI.ViewModels
                         LoadPreviews = loadPreviews,
                         LoadSummary = loadSummary,
                         SummaryServiceId = summaryServiceId
-                    }, container: false);
+                    });
                 }
                 HideBusy();
             }
@@ -313,21 +314,12 @@ namespace BrilaTro.UI.ViewModels
             SetBusy($"Open service code {stpd.Name}");
 
             // The first Grouping child with value type Tab is preferred as the definition to show.
-            var child = Tools.GetChild(stpd.Children.ToList(), categories: new() { ParameterDefinitionCategory.Grouping }, valueTypes: new() { ValueType.Tab });
+            var child = Tools.GetChild(stpd.Children.ToList(), categories: new() { ParameterDefinitionCategory.Grouping }, vts: new() { ValueType.Tab });
             // The server hierarchy is queried only when Children is present and empty. A non-empty
             // list with no matching child yields null.
-            var defToShow = child ?? (stpd?.Children?.Count == 0 ? Tools.GetChild(await Context.GetProjectsParamDefHierarchyAsync(projectId, stpd.Id), categories: new() { ParameterDefinitionCategory.Grouping }, valueTypes: new() { ValueType.Tab }) : null);
+            var defToShow = child ?? (stpd?.Children?.Count == 0 ? Tools.GetChild(await Context.GetProjectsParamDefHierarchyAsync(projectId, stpd.Id), categories: new() { ParameterDefinitionCategory.Grouping }, vts: new() { ValueType.Tab }) : null);
 
-            PushTab<ParamDefPage, ParamDefNavigation>(new ParamDefNavigation(UserId ?? CurrentUserId)
-            {
-                Project = Tools.DeepClone(NavigationParameter.Project),
-                ServiceId = defToShow.Id,
-                PD = defToShow,
-                ShowDetailed = true,
-                ShowRequirement = true,
-                IsManagement = true,
-                IsPopup = false
-            }, container: false);
+            PushTabParamDefPage(defToShow);
             HideBusy();
         }
 
@@ -416,7 +408,7 @@ namespace BrilaTro.UI.ViewModels
 
         public virtual void ShowDocs(ParameterDefViewModel service, UsageType pt, List<DocumentStatus> ds, List<ParameterDefinitionCategory?> parametercategories = null)
         {
-            Push<DocumentsPage, DocumentsNavigation>(new DocumentsNavigation()
+            PushDocumentsPage(new DocumentsNavigation()
             {
                 UserId = UserId ?? CurrentUserId,
                 Project = Tools.DeepClone(SelectedItem),
@@ -430,7 +422,7 @@ namespace BrilaTro.UI.ViewModels
         public void ServiceConfigure(ParameterDefViewModel service)
         {
             SetBusy($"Configure service {service.Name}");
-            Push<ServiceParamDefsPage, BaseParamDefNavigation>(new BaseParamDefNavigation(UserId ?? CurrentUserId)
+            PushServiceParamDefsPage(new BaseParamDefNavigation(UserId ?? CurrentUserId)
             {
                 Project = Tools.DeepClone(SelectedItem),
                 ServiceId = service.Id,
@@ -443,7 +435,7 @@ namespace BrilaTro.UI.ViewModels
         {
             // IsInbox and IsTraining are derived from the usage, so the page's flags always agree
             // with FilterUsage. Status filters are cleared.
-            Push<DocumentsPage, DocumentsNavigation>(new DocumentsNavigation()
+            PushDocumentsPage(new DocumentsNavigation()
             {
                 UserId = UserId ?? CurrentUserId,
                 Project = Tools.DeepClone(SelectedItem),
@@ -461,7 +453,7 @@ namespace BrilaTro.UI.ViewModels
 
         public void OpenServiceDocumentsTab(ParameterDefViewModel service, UsageType usage, List<ParameterDefinitionCategory?> categories = null)
         {
-            PushTab<DocumentsPage, DocumentsNavigation>(new DocumentsNavigation()
+            PushTabDocumentsPage(new DocumentsNavigation()
             {
                 UserId = UserId ?? CurrentUserId,
                 Project = Tools.DeepClone(SelectedItem),
@@ -473,7 +465,7 @@ namespace BrilaTro.UI.ViewModels
                 IsTraining = usage == UsageType.Training,
                 AllCategories = Tools.DeepClone(NavigationParameter.AllCategories),
                 LoadSummary = true
-            }, container: false);
+            });
         }
 
         #endregion
@@ -624,5 +616,15 @@ namespace BrilaTro.UI.ViewModels
             Summary = null;
             await base.DisposeAsync(forceGC).ConfigureAwait(false);
         }
+
+        // Pages of areas that are not in the build yet open through these; each is implemented in
+        // BaseProjectViewModel.<Area>.cs, which stays out until that area compiles.
+        partial void PushTabServiceWizardPage(ProjectServiceNavigation n);
+        partial void PushBasicServicePage(ProjectServiceNavigation n);
+        partial void PushTabBasicServicePage(ProjectServiceNavigation n);
+        partial void PushDocumentsPage(DocumentsNavigation n);
+        partial void PushServiceParamDefsPage(BaseParamDefNavigation n);
+        partial void PushTabDocumentsPage(DocumentsNavigation n);
+        partial void PushTabParamDefPage(ParameterDefViewModel defToShow);
     }
 }

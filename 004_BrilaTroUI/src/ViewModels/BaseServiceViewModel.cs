@@ -11,7 +11,7 @@ using DorsaFen;
 using Microsoft.UI.Dispatching;
 using Microsoft.UI.Xaml.Controls;
 using ValueType = BrilaTro.API.ValueType;
-using DocumentViewModel = BrilaTro.Common.ViewModels.DocumentViewModel;
+using DocumentViewModel = BrilaTro.API.DocumentViewModel;
 using DocumentDataViewModel = BrilaTro.Common.ViewModels.DocumentDataViewModel;
 
 namespace BrilaTro.UI.ViewModels
@@ -107,7 +107,7 @@ namespace BrilaTro.UI.ViewModels
             Persistence?.UpdateServiceByInstance(_instanceId, service, force);
         }
 
-        public async Task ReloadServiceAsync(bool includeSettings = true, bool includeChildren = true, bool includeCounts = false, bool raiseChanges = true)
+        public async Task ReloadServiceAsync(bool includeSettings = true, bool includeChildren = true, bool includeCounts = false, bool raiseChanges = true, bool loadPreviews = false)
         {
             // Both the project and a service id are needed to query the hierarchy. Without them,
             // the reload does nothing.
@@ -131,6 +131,9 @@ namespace BrilaTro.UI.ViewModels
                 if (raiseChanges) RaisePropertyChanged(nameof(Service));
                 await Task.FromResult(true);
             }, priority: DispatcherQueuePriority.Low);
+            // The previews are built from the reloaded service, as LoadAsync builds them.
+            if (loadPreviews)
+                await LoadPreviewsAsync(UsageType.All, new List<DocumentDataType?> { DocumentDataType.Image, DocumentDataType.Text }, null);
         }
 
         public override void OpenService(ParameterDefViewModel pd, bool loadPreviews, bool loadSummary, int? summaryServiceId)
@@ -245,7 +248,7 @@ namespace BrilaTro.UI.ViewModels
             Debug("Load Preview Documents Done");
         }
 
-        public virtual async Task LoadPreviewImagesAsync(List<DocumentDataType?> types, int? imagesCount)
+        public virtual async Task LoadPreviewImagesAsync(List<DocumentDataType?> types, int? imagesCount = null)
         {
             Previews = await BrilaTro.Common.Tools.LoadPreviewImagesAsync(Context, PreviewDocs, Service, types,
                 imagesCount);
@@ -287,7 +290,7 @@ namespace BrilaTro.UI.ViewModels
             // This expects the named container child to exist; setting is dereferenced below
             // without a null check.
             var setting = pd.GetChildOneLevel(settingContainerName,
-                valueType: ValueType.None);
+                vt: ValueType.None);
             // Only the first existing before/after setting is updated; any further ones are left
             // as they are.
             var ebefore = setting.GetBeforeProcessSettings()?.FirstOrDefault();

@@ -35,10 +35,10 @@ namespace BrilaTro.UI.ViewModels
         public CategoriesNavigation(LaunchUri uri) : base(uri)
         { }
 
-        public CategoriesNavigation(ProjectViewModel project) : base(project)
+        public CategoriesNavigation(API.ProjectViewModel project) : base(project)
         { }
 
-        public CategoriesNavigation(ProjectViewModel project, ParameterDefViewModel service) : base(project, service)
+        public CategoriesNavigation(API.ProjectViewModel project, ParameterDefViewModel service) : base(project, service)
         { }
 
     }

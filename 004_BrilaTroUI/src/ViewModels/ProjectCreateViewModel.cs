@@ -159,7 +159,7 @@ namespace BrilaTro.UI.ViewModels
         /// </summary>
         public override async Task CommandActionAsync(string p)
         {
-            if (p == nameof(IrisCommand.Create))
+            if (p == "Create")
             {
                 //First create the project
                 var project = await CreateProjectAsync();

@@ -44,11 +44,13 @@ using Windows.Storage;
 using Windows.System;
 using Windows.UI.Popups;
 using WinUI = Microsoft.UI;
+using ServiceOptions = BrilaTro.API.ServiceOptions;
+using DocumentsSummary = BrilaTro.API.DocumentsSummary;
 
 namespace BrilaTro.UI.ViewModels
 {
     [Bindable]
-    public class ProjectViewModel : BaseProjectViewModel<BaseProjectNavigation>
+    public partial class ProjectViewModel : BaseProjectViewModel<BaseProjectNavigation>
     {
         private bool _isOwner = false;
 
@@ -185,7 +187,7 @@ namespace BrilaTro.UI.ViewModels
 
             // Not awaited, so the summary loads alongside the services and its faults do not reach
             // this method.
-            LoadSummaryAsync();
+            LoadSummaryAsync(null);
 
             this.SetProgress(50, $"Load project services {NavigationParameter.Project?.Name}");
             await LoadServicesAsync();
@@ -231,7 +233,7 @@ namespace BrilaTro.UI.ViewModels
                     {
                         if(SelectedService is not null)
                         {
-                            OpenService(SelectedService);
+                            OpenService(SelectedService, false, true, null);
                             // Clearing the selection right after opening lets the same service be
                             // picked again; setting it to null comes back through this switch and
                             // the null check stops it there.
@@ -370,7 +372,7 @@ namespace BrilaTro.UI.ViewModels
 
                 case "Transactions":
                     {
-                        Push<TransactionDetailsPage, TransactionDetailsNavigation>(new TransactionDetailsNavigation()
+                        PushTransactionDetailsPage(new TransactionDetailsNavigation()
                         {
                             Project = SelectedItem,
                         });
@@ -401,7 +403,7 @@ namespace BrilaTro.UI.ViewModels
 
                 case "AllDocs":
                     {
-                        this.Push<DocumentsPage, DocumentsNavigation>(new DocumentsNavigation()
+                        this.PushDocumentsPage(new DocumentsNavigation()
                         {
                             Project = SelectedItem,
                             ServiceId = null,
@@ -416,7 +418,7 @@ namespace BrilaTro.UI.ViewModels
 
                 case "WorkFlow":
                     {
-                        this.PushTab<WorkFlowItemsPage, WorkItemsNavigation>(new WorkItemsNavigation()
+                        this.PushTabWorkFlowItemsPage(new WorkItemsNavigation()
                         {
                             Project = SelectedItem,
                         });
@@ -466,5 +468,11 @@ namespace BrilaTro.UI.ViewModels
         }
         #endregion
 
+
+        // Pages of areas that are not in the build yet open through these; each is implemented in
+        // ProjectViewModel.<Area>.cs, which stays out until that area compiles.
+        partial void PushTransactionDetailsPage(TransactionDetailsNavigation n);
+        partial void PushDocumentsPage(DocumentsNavigation n);
+        partial void PushTabWorkFlowItemsPage(WorkItemsNavigation n);
     }
 }

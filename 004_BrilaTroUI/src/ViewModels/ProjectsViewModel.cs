@@ -147,7 +147,7 @@ public partial class ProjectsViewModel : BaseDataViewModel<CommonProjectViewMode
             
             // Computed once before the query so the "all groups" check (group id -1) is not
             // repeated for every project passed to Tools.GetGroupMatch.
-            bool isAllChecked = GroupViewModels.IsChecked(-1); // Cache result
+            bool isAllChecked = BrilaTro.Tools.IsChecked(GroupViewModels, -1); // Cache result
 
             // Group matching is used only when both the user links and the group list exist.
             // Projects without a matching group are dropped. GroupName has the form "Name
@@ -274,7 +274,7 @@ public partial class ProjectsViewModel : BaseDataViewModel<CommonProjectViewMode
         {
             case "SortByName":
             case "SortByDate":
-                SortState = p.ToggleSortState(SortState);
+                SortState = BrilaTro.Common.Tools.ToggleSortState(p, SortState);
                 await RefreshAsync();
                 break;
             default:
@@ -512,13 +512,13 @@ public partial class ProjectsViewModel : BaseDataViewModel<CommonProjectViewMode
         if (sender is not ParameterDefViewModel service) return;
         switch (e.PropertyName)
         {
-            case nameof(ServiceUX.IsFiltered):
+            case nameof(UXProperties.IsFiltered):
                 // IsFiltered is used as a one-shot trigger. It is reset to false before opening,
                 // so the set that follows raises the event again and returns at once.
                 if (!service.UX.IsFiltered) return;
                 service.UX.IsFiltered = false;
                 var project = Data.FirstOrDefault(p => p.Id == service.ProjectId);
-                OpenService(project, service, false, true, null);
+                _ = OpenServiceAsync(project, service, false, true, null);
                 break;
         }
     }
@@ -619,7 +619,7 @@ public partial class ProjectsViewModel : BaseDataViewModel<CommonProjectViewMode
         if (project == null) return;
         // Copies the server result onto the context's project of the same Id, but not its Children
         // or Services.
-        p.AssignByMembers(project, true, nameof(project.Children), nameof(project.Services));
+        p.AssignByMembers(project, true, "Children", nameof(project.Services));
     }
 
     #region SendException
@@ -663,7 +663,7 @@ public partial class ProjectsViewModel : BaseDataViewModel<CommonProjectViewMode
         bool loadPreviews, bool loadSummary, int? summaryServiceId)
     {
         if (IsSimpleView)
-            this.Push<BasicServicePage, ProjectServiceNavigation>(new(UserId ?? CurrentUserId)
+            this.PushBasicServicePage(new(UserId ?? CurrentUserId)
             {
                 Project = project.DeepClone(),
                 ServiceId = pd.Id,
@@ -755,4 +755,8 @@ public partial class ProjectsViewModel : BaseDataViewModel<CommonProjectViewMode
     #endregion Dispose
 
     #endregion ViewModel
+
+    // Pages of areas that are not in the build yet open through these; each is implemented in
+    // ProjectsViewModel.<Area>.cs, which stays out until that area compiles.
+    partial void PushBasicServicePage(ProjectServiceNavigation n);
 }

@@ -1,6 +1,7 @@
 using BrilaTro.API;
 using BrilaTro.Common;
 using BrilaTro.Common.ViewModels;
+using BrilaTro.Core;
 using DorsaFen;
 using System.Collections.ObjectModel;
 using System.ComponentModel;

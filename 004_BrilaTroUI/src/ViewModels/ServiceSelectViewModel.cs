@@ -74,7 +74,7 @@ namespace BrilaTro.UI.ViewModels
         {
             Project = project;
 
-            var resp = await Context.ProjectClient.GetServicesAsync(CurrentUserId, Project.Id, enginefilter: enginefilter);
+            var resp = await Context.ProjectClient.GetServicesAsync(CurrentUserId, Project.Id, null, enginefilter);
 
             if (stpdid is not null)
             {

@@ -17,9 +17,10 @@ using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using DorsaFen;
 using Windows.Storage;
-using Tools = BrilaTro.Common.Tools;
+using Tools = BrilaTro.UI.Tools;
+using ServiceOptions = BrilaTro.API.ServiceOptions;
 using DocumentDataViewModel = BrilaTro.Common.ViewModels.DocumentDataViewModel;
-using DocumentViewModel = BrilaTro.Common.ViewModels.DocumentViewModel;
+using DocumentViewModel = BrilaTro.API.DocumentViewModel;
 
 [Microsoft.UI.Xaml.Data.Bindable]
 public partial class ServiceViewModel : BaseServiceViewModel<ProjectServiceNavigation>
@@ -238,11 +239,11 @@ public partial class ServiceViewModel : BaseServiceViewModel<ProjectServiceNavig
 				OpenServiceWizard(Service);
 				break;
 			case "InitExecuteBeforeAfter":
-				await InitProcessExecutionAsync(Service, deepAfter: true);
+				await InitProcessExecutionAsync(Service, false, true);
 				break;
 			case "AddService":
 				var dialog = new ServiceTypesSelectDialog("Please select a service");
-				var task = dialog.VM.LoadServicesAsync(SelectedItem, prompt: $"Please select a new service to add to {Service.Name}");
+				var task = dialog.VM.LoadServicesAsync(SelectedItem, null, info: $"Please select a new service to add to {Service.Name}");
 
 				await task.ConfigureAwait(true);
 
@@ -264,7 +265,7 @@ public partial class ServiceViewModel : BaseServiceViewModel<ProjectServiceNavig
 				break;
 			case "AddVerificationService":
 				dialog = new ServiceTypesSelectDialog("Please select a service");
-				task = dialog.VM.LoadServicesAsync(SelectedItem, "BrilaTro.Engines.IVerificationRuleService", prompt: $"Please select a verification service to add to {Service.Name}");
+				task = dialog.VM.LoadServicesAsync(SelectedItem, "BrilaTro.Engines.IVerificationRuleService", info: $"Please select a verification service to add to {Service.Name}");
 
 				await task.ConfigureAwait(true);
 
@@ -287,7 +288,7 @@ public partial class ServiceViewModel : BaseServiceViewModel<ProjectServiceNavig
 				break;
 			case "AddUtility":
 				dialog = new ServiceTypesSelectDialog("Please select a service");
-				task = dialog.VM.LoadServicesAsync(SelectedItem, "BrilaTro.Engines.IUtilityEngine", prompt: $"Select a utility to add to {Service.Name}");
+				task = dialog.VM.LoadServicesAsync(SelectedItem, "BrilaTro.Engines.IUtilityEngine", info: $"Select a utility to add to {Service.Name}");
 
 				await task.ConfigureAwait(true);
 
@@ -306,7 +307,7 @@ public partial class ServiceViewModel : BaseServiceViewModel<ProjectServiceNavig
 				break;
 			case "SelectServiceTarget":
 				var tdialog = new ServiceSelectDialog("Please select a service");
-				var per = tdialog.VM.LoadServicesAsync(SelectedItem, null, $"Select a target service for {Service.Name}");
+				var per = tdialog.VM.LoadServicesAsync(SelectedItem, null, info: $"Select a target service for {Service.Name}");
 				await per.ConfigureAwait(true);
 
 				var ttask = tdialog.ShowAsync();
@@ -380,7 +381,7 @@ public partial class ServiceViewModel : BaseServiceViewModel<ProjectServiceNavig
 				OpenDocumentKeys();
 				break;
 			case "ParamDefs":
-				OpenAllParamDefs(Service);
+				_ = OpenAllParamDefsAsync(Service);
 				break;
 			case "Classes":
 				OpenCategories();
@@ -472,12 +473,12 @@ public partial class ServiceViewModel : BaseServiceViewModel<ProjectServiceNavig
                     return;
 				}
 				SetBusy("Opening Service");
-				PushTab<BrilaTro.UI.Views.ServiceChargesPage, ServiceChargesNavigation>(new ServiceChargesNavigation(UserId ?? CurrentUserId) { Project = Tools.DeepClone(SelectedItem), ServiceId = NavigationParameter.ServiceId });
+				PushTabServiceChargesPage(new ServiceChargesNavigation(UserId ?? CurrentUserId) { Project = Tools.DeepClone(SelectedItem), ServiceId = NavigationParameter.ServiceId });
 				HideBusy();
 				break;
 			case "Transactions":			// mobile
 				SetBusy($"Loading transaction details for {Service?.Name}");
-				PushTab<BrilaTro.UI.Views.TransactionDetailsPage, TransactionDetailsNavigation>(new TransactionDetailsNavigation(UserId ?? CurrentUserId) { ServiceType = null, ServiceId = null, Project = Tools.DeepClone(SelectedItem) });
+				PushTabTransactionDetailsPage(new TransactionDetailsNavigation(UserId ?? CurrentUserId) { ServiceType = null, ServiceId = null, Project = Tools.DeepClone(SelectedItem) });
 				break;
 			case "Events":  // mobile
 				SetBusy($"Loading events {Service?.Name}");
@@ -582,7 +583,7 @@ public partial class ServiceViewModel : BaseServiceViewModel<ProjectServiceNavig
 				DocumentStatus docStatus = DocumentStatus.Received;
 				int? batchId = null;
 				int? parentId = null;
-                var res = await Tools.SelectFilesAsync(userId, projectId, serviceId, usageType, docStatus, batchId, parentId, true).ConfigureAwait(true);
+                var res = await Tools.SelectFilesAsync(userId, projectId, serviceId, usageType, docStatus, batchId, parentId).ConfigureAwait(true);
 				await UploadPreviewsAsync(res.Select(d => d.Item2).ToList()).ConfigureAwait(true);
                 break;
             case "Export":
@@ -603,7 +604,7 @@ public partial class ServiceViewModel : BaseServiceViewModel<ProjectServiceNavig
 				expPar.Title = "Service Documents Field Report";
 				expPar.OverrideDefaultTitle = true;
 
-				PushTab<BrilaTro.UI.Views.ExportPage, ExportNavigation>(expPar);
+				PushTabExportPage(expPar);
 				break;
 			case "ExportVerification":
 				var expPar1 = new ExportNavigation
@@ -621,7 +622,7 @@ public partial class ServiceViewModel : BaseServiceViewModel<ProjectServiceNavig
 				expPar1.OverrideDefaultTitle = true;
 				expPar1.IsMasterDetail = true;
 
-				PushTab<BrilaTro.UI.Views.ExportPage, ExportNavigation>(expPar1);
+				PushTabExportPage(expPar1);
 
 				break; 
             case "ExportProvider":
@@ -641,7 +642,7 @@ public partial class ServiceViewModel : BaseServiceViewModel<ProjectServiceNavig
 				expPar2.IsMasterDetail = true;
 				expPar2.IsVerification = false;
 
-				PushTab<BrilaTro.UI.Views.ExportPage, ExportNavigation>(expPar2);
+				PushTabExportPage(expPar2);
 
 				break;
 			case "AuditTrail":
@@ -835,7 +836,7 @@ public partial class ServiceViewModel : BaseServiceViewModel<ProjectServiceNavig
 	{
         SetBusy($"Open settings {Service?.Name}");
 
-        Push<BrilaTro.UI.Views.ServiceParamDefsPage, BaseParamDefNavigation>(new BaseParamDefNavigation(UserId ?? CurrentUserId)
+        PushServiceParamDefsPage(new BaseParamDefNavigation(UserId ?? CurrentUserId)
         {
             Project = Tools.DeepClone(SelectedItem),
             ServiceId = NavigationParameter.ServiceId,
@@ -860,7 +861,7 @@ public partial class ServiceViewModel : BaseServiceViewModel<ProjectServiceNavig
 	{
         SetBusy($"Open keys {Service?.Name}");
 
-        PushTab<BrilaTro.UI.Views.ServiceParamDefsPage, BaseParamDefNavigation>(new BaseParamDefNavigation(UserId ?? CurrentUserId)
+        PushTabServiceParamDefsPage(new BaseParamDefNavigation(UserId ?? CurrentUserId)
         {
             Project = Tools.DeepClone(SelectedItem),
             ServiceId = NavigationParameter.ServiceId,
@@ -877,13 +878,13 @@ public partial class ServiceViewModel : BaseServiceViewModel<ProjectServiceNavig
 		SetBusy($"Open definitions {Service?.Name}");
 		// When required settings are missing, the service is reloaded first. The passed definition
 		// is then looked up again in the new tree, unless it is the root service.
-		if (Tools.AnySettingsMissing(pd.Children, initialize: true))                    // if there required fields that are not set
+		if (Tools.AnySettingsMissing(pd.Children))                    // if there required fields that are not set
 		{
 			await ReloadServiceAsync(true, loadPreviews: true).ConfigureAwait(true);
 			if (pd.Id != Service.Id)
 				pd = Tools.GetChild(Service, pd.Id);
 		}
-		PushTab<BrilaTro.UI.Views.ServiceParamDefsPage, BaseParamDefNavigation>(new BaseParamDefNavigation(UserId ?? CurrentUserId) { Project = Tools.DeepClone(SelectedItem), ServiceId = pd.Id, CanManage = true, IsSimpleView = false, OverrideDefaultTitle = true, Title = $"All Definitions {Tools.GetPageTitleImpersonation(NavigationParameter)}" });
+		PushTabServiceParamDefsPage(new BaseParamDefNavigation(UserId ?? CurrentUserId) { Project = Tools.DeepClone(SelectedItem), ServiceId = pd.Id, CanManage = true, IsSimpleView = false, OverrideDefaultTitle = true, Title = $"All Definitions {Tools.GetPageTitleImpersonation(NavigationParameter)}" });
 		HideBusy();
 	}
 
@@ -904,7 +905,7 @@ public partial class ServiceViewModel : BaseServiceViewModel<ProjectServiceNavig
                 OpenServiceLog(pd);
                 break;
             case "OpenAllParamDefs":
-                OpenAllParamDefs(pd);
+                _ = OpenAllParamDefsAsync(pd);
                 break;
 			case "OpenService":
                 OpenService(pd, false, true, pd.Id);
@@ -943,36 +944,7 @@ public partial class ServiceViewModel : BaseServiceViewModel<ProjectServiceNavig
 				});
 				break;
 			case "SwitchServiceDependency":
-				Tools.RunInUIThread(DispatcherQueue, async () =>
-				{
-                    var svc = await Tools.ShowServiceTypeSelectAsync(UserId ?? CurrentUserId, project, pd).ConfigureAwait(true);
-                    if (svc is not null)
-                    {
-                        // The replacement goes into the old service's parent folder in the current
-                        // tree. If the folder or the old entry is missing, nothing changes.
-                        var folder = Tools.GetChild(Service, pd.ParentId);
-                        if (folder is not null)
-                        {
-                            var old = folder.Children.FirstOrDefault(s => s.Id == pd.Id);
-                            if (old is not null)
-                            {
-                                var idxOld = folder.Children.IndexOf(old);
-                                folder.Children.Remove(old);
-                                // IndexOf on an item that was just found is never -1 here.
-                                // Inserting at that index keeps the new service in the old one's
-                                // position.
-                                if (idxOld > -1)
-                                {
-                                    folder.Children.Insert(idxOld, svc);
-                                }
-                                else
-                                {
-                                    folder.Children.Add(svc);
-                                }
-                            }
-                        }
-                    }
-                });
+				SwitchServiceDependency(project, pd);
                 break;
 		}
 	}
@@ -1012,7 +984,7 @@ public partial class ServiceViewModel : BaseServiceViewModel<ProjectServiceNavig
         UserPreferences.Save();
     }
 
-	partial void OnWizardServiceIdChanged(int? value)
+    partial void OnWizardServiceIdChanged(int? value)
 	{
         var sp = UserPreferences.ProjectPreferences.ServiceSettings.FirstOrDefault(s => s.ServiceId == (Service?.Id ?? NavigationParameter.ServiceId));
         if (sp is null) return;
@@ -1040,4 +1012,13 @@ public partial class ServiceViewModel : BaseServiceViewModel<ProjectServiceNavig
     }
 
     #endregion property change callbacks
+
+    // Pages of areas that are not in the build yet open through these; each is implemented in
+    // ServiceViewModel.<Area>.cs, which stays out until that area compiles.
+    partial void PushTabServiceChargesPage(ServiceChargesNavigation n);
+    partial void PushTabTransactionDetailsPage(TransactionDetailsNavigation n);
+    partial void PushTabExportPage(ExportNavigation n);
+    partial void PushServiceParamDefsPage(BaseParamDefNavigation n);
+    partial void PushTabServiceParamDefsPage(BaseParamDefNavigation n);
+    partial void SwitchServiceDependency(API.ProjectViewModel project, ParameterDefViewModel pd);
 }

@@ -14,7 +14,7 @@ public sealed partial class ProjectCreateView : ProjectCreateViewX
 
 	public ProjectCreateView()
 	{
-		this.Initialize(InitializeComponent, false);
+		this.Initialize(InitializeComponent);
 	}
 
     public override void OnVMOnCommandAction(object sender, string action)

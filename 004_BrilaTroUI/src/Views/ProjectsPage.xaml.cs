@@ -3,7 +3,7 @@ using BrilaTro.Common.Views;
 using BrilaTro.UI.ViewModels;
 using BrilaTro.UI.Views;
 using Microsoft.UI.Xaml.Controls;
-using static BrilaTro.Helpers.Tools;
+using static BrilaTro.UI.Tools;
 namespace BrilaTro.UI.Views;
 
 /// <summary>

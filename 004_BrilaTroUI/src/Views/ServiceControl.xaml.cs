@@ -232,7 +232,7 @@ namespace BrilaTro.UI.Views
             this.RemovePDEvents(PD);
             this.RemoveVMEvents(VM);
 
-            DropShadowContainer dew = FindChildOfType<DropShadowContainer>(this);
+            DropShadowContainer dew = this.FindChildOfType<DropShadowContainer>();
 
             if (dew is not null)
             {

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using BrilaTro.API;
 using BrilaTro.Common.Views;
 using DorsaFen;
+using BrilaTro.API.Messages;
 using Microsoft.UI.Xaml;
 using Exception = System.Exception;
 using ValueType = BrilaTro.API.ValueType;

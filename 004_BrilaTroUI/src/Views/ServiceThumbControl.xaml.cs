@@ -61,12 +61,12 @@ namespace BrilaTro.UI.Views
 
             // The service is loaded before the project's classes, and both are needed before
             // OpenService.
-            var stpd = await Tools.LoadServiceAsync(VM.Context, Project, PD.Id, null, true, true);
+            var stpd = await Tools.LoadServiceAsync(VM.Context, Project, PD.Id, null, true, true, false);
             var classes = await VM.Context.GetClassesAsync(Project.Id);
 
             VM.SetBusy("Opening Service");
 
-            VM.OpenService(Project, classes, stpd);
+            VM.OpenService(Project, classes, stpd, false, true, null);
 
             VM.HideBusy();
         }

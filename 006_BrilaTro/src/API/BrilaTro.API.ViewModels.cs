@@ -1991,6 +1991,7 @@ namespace BrilaTro.API
         private ObservableCollection<ClassesViewModel> _classes;
         private ObservableCollection<ParameterDefViewModel> _services;
         private AccountBalanceItem _balance;
+        private int _totalDocsCount;
 
         [JsonPropertyName("Id")]
         public int Id
@@ -2075,6 +2076,12 @@ namespace BrilaTro.API
         {
             get => this._balance;
             set => SetProperty(ref this._balance, value);
+        }
+        [JsonPropertyName("TotalDocsCount")]
+        public int TotalDocsCount
+        {
+            get => this._totalDocsCount;
+            set => SetProperty(ref this._totalDocsCount, value);
         }
     }
 
