@@ -2026,6 +2026,7 @@ namespace BrilaTro.API
         private ObservableCollection<ClassesViewModel> _classes;
         private ObservableCollection<ParameterDefViewModel> _services;
         private AccountBalanceItem _balance;
+        private int _totalDocsCount;
 
         [JsonPropertyName("Id")]
         public int Id
@@ -2110,6 +2111,12 @@ namespace BrilaTro.API
         {
             get => this._balance;
             set => SetProperty(ref this._balance, value);
+        }
+        [JsonPropertyName("TotalDocsCount")]
+        public int TotalDocsCount
+        {
+            get => this._totalDocsCount;
+            set => SetProperty(ref this._totalDocsCount, value);
         }
     }
 
