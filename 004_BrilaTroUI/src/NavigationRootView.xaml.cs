@@ -182,6 +182,7 @@ public sealed partial class NavigationRootView : NavigationRootViewX, INavigatio
             case "Logs": Open<CommonViews.LogsPage, LogsNavigation>(tag, "Logs", uri); break;
             case "About": Open<CommonViews.AboutPage, BaseNavigationParameter>(tag, "About", uri); break;
             case "Settings": Open<SettingsPage, BaseNavigationParameter>(tag, "Settings", uri); break;
+            case "Profile": Open<UserProfilePage, EditUserNavigation>(tag, "Profile", uri, n => n.UserId = VM.CurrentUserId); break;
             case "AcceptGroupInvite": Open<UserGroupAcceptInvitePage, UserGroupsNavigation>(tag, "Group Invitation", uri); break;
         }
     }
