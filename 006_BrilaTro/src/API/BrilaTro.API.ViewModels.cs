@@ -579,6 +579,9 @@ namespace BrilaTro.API
         private string _domain;
         private int _userCount;
         private int _projectCount;
+        private int _groupCount;
+        private int _roleCount;
+        private ObservableCollection<GroupRoleViewModel> _roles;
         private DateTime _dTC;
         private DateTime _dTM;
         private string _vATNo;
@@ -703,6 +706,24 @@ namespace BrilaTro.API
         {
             get => this._projectCount;
             set => SetProperty(ref this._projectCount, value);
+        }
+        [JsonPropertyName("GroupCount")]
+        public int GroupCount
+        {
+            get => this._groupCount;
+            set => SetProperty(ref this._groupCount, value);
+        }
+        [JsonPropertyName("RoleCount")]
+        public int RoleCount
+        {
+            get => this._roleCount;
+            set => SetProperty(ref this._roleCount, value);
+        }
+        [JsonPropertyName("Roles")]
+        public ObservableCollection<GroupRoleViewModel> Roles
+        {
+            get => this._roles;
+            set => SetProperty(ref this._roles, value);
         }
         [JsonPropertyName("DTC")]
         public DateTime DTC
@@ -2005,6 +2026,7 @@ namespace BrilaTro.API
         private ObservableCollection<ClassesViewModel> _classes;
         private ObservableCollection<ParameterDefViewModel> _services;
         private AccountBalanceItem _balance;
+        private int _totalDocsCount;
 
         [JsonPropertyName("Id")]
         public int Id
@@ -2089,6 +2111,12 @@ namespace BrilaTro.API
         {
             get => this._balance;
             set => SetProperty(ref this._balance, value);
+        }
+        [JsonPropertyName("TotalDocsCount")]
+        public int TotalDocsCount
+        {
+            get => this._totalDocsCount;
+            set => SetProperty(ref this._totalDocsCount, value);
         }
     }
 
@@ -2272,6 +2300,7 @@ namespace BrilaTro.API
         private long? _contentLength;
         private string _comment;
         private string _result;
+        private string _resultId;
         private string _body;
         private ObservableCollection<DocumentDataViewModel> _data;
         private string _className;
@@ -2399,6 +2428,12 @@ namespace BrilaTro.API
         {
             get => this._result;
             set => SetProperty(ref this._result, value);
+        }
+        [JsonPropertyName("ResultId")]
+        public string ResultId
+        {
+            get => this._resultId;
+            set => SetProperty(ref this._resultId, value);
         }
         [JsonPropertyName("Body")]
         public string Body
@@ -2609,6 +2644,10 @@ namespace BrilaTro.API
         private string _filename;
         private int? _classId;
         private string _result;
+        private string _comment;
+        private string _fileType;
+        private Availability _availability;
+        private int? _originId;
 
         [JsonPropertyName("Id")]
         public int Id
@@ -2687,6 +2726,30 @@ namespace BrilaTro.API
         {
             get => this._result;
             set => SetProperty(ref this._result, value);
+        }
+        [JsonPropertyName("Comment")]
+        public string Comment
+        {
+            get => this._comment;
+            set => SetProperty(ref this._comment, value);
+        }
+        [JsonPropertyName("FileType")]
+        public string FileType
+        {
+            get => this._fileType;
+            set => SetProperty(ref this._fileType, value);
+        }
+        [JsonPropertyName("Availability")]
+        public Availability Availability
+        {
+            get => this._availability;
+            set => SetProperty(ref this._availability, value);
+        }
+        [JsonPropertyName("OriginId")]
+        public int? OriginId
+        {
+            get => this._originId;
+            set => SetProperty(ref this._originId, value);
         }
     }
 
