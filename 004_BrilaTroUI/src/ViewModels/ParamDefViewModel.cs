@@ -40,6 +40,17 @@ namespace BrilaTro.UI.ViewModels
         private bool _isResult = true;
         private Dictionary<int, string> _resultConstants = new();
 
+        public ParamDefViewModel() : base()
+        {
+            Title = "Param Def";
+            RemoveDependancyCommand = new RelayCommand<DepentantValue>(DeleteCommandActionInternal);
+            RemoveVerificationServiceCommand = new AsyncRelayCommand<ParameterDefViewModel>(RemoveVerificationServiceAsync);
+            OpenVerificationServiceCommand = new RelayCommand<VerificationService>(OpenVerificationServiceAsync);
+            InitConditionsCommand = new AsyncRelayCommand(InitConditionsAsync);
+            AddConditionCommand = new AsyncRelayCommand(AddEmptyConditionAsync);
+            RemoveConditionCommand = new AsyncRelayCommand<RuleFilter>(RemoveConditionAsync);
+        }
+
         public RelayCommand<DepentantValue> RemoveDependancyCommand { get; }
         public AsyncRelayCommand<ParameterDefViewModel> RemoveVerificationServiceCommand { get; }
         public RelayCommand<VerificationService> OpenVerificationServiceCommand { get; }
@@ -400,6 +411,62 @@ namespace BrilaTro.UI.ViewModels
             this.HideBusy();
 
         }
+        public override async Task CommandActionAsync(string p)
+        {
+            switch (p)
+            {
+                case "Save":
+                case "Update":
+                    await CheckSaveAsync();
+                    break;
+                case "AddVerification":
+                    ServiceSelectDialog dlg = new ServiceSelectDialog("Select a verification service", "Ok", "Cancel");
+                    await dlg.VM.LoadServicesAsync(this.NavigationParameter.Project, this.NavigationParameter.ServiceId, "BrilaTro.Engines.IVerificationRuleService");
+                    // The dialog is only shown when there is at least one verification service to
+                    // choose from.
+                    if (dlg.VM.GroupedData.Any())
+                    {
+                        var result = await dlg.ShowAsync();
+                        if (result == Microsoft.UI.Xaml.Controls.ContentDialogResult.Primary)
+                        {
+                            if (dlg.VM.SelectedItem != null)
+                            {
+                                await AddVerificationServiceOptionAsync(dlg.VM.SelectedItem);
+                            }
+                        }
+                    }
+                    else
+                    {
+                        this.SendToast("Add Verification Service", "No verification services available. Add a verification service to link it here.");
+                    }
+                    break;
+                case "AddDependantParameter":
+                    var depName = await BrilaTro.Helpers.Tools.ShowInputDialogAsync("Add Dependancy", $"Please provide a name for this dependency parameter.");
+                    // Blank names are ignored, so every dependency has a name.
+                    if (!string.IsNullOrWhiteSpace(depName))
+                    {
+                        this.Option.Input.Add(new DepentantValue() { Name = depName});
+                    }
+                    break;
+                case "InitMap":
+                    // The map is set to null first so InitSubstitution rebuilds it from scratch.
+                    this.Option.Substitution = null;
+                    this.Option.InitSubstitution();
+                    this.SendToast("Replacement Mapping Initialized", "Replacement Mapping has been successfully initialized");
+                    break;
+                case "TestDictionary":
+                    var search = await BrilaTro.Helpers.Tools.ShowInputDialogAsync("Test Dictionary", $"Please enter the text you want to test against the dictionary");
+                    var message = this.Option.DictionaryTest(search, false);
+                    await this.DisplayAlertAsync("Test Results", message, "Ok");
+
+                    break;
+                case "Close":
+                    break;
+                default:
+                    await base.CommandActionAsync(p);
+                    break;
+            }
+        }
 
         protected override void OnPropertyChanged(System.ComponentModel.PropertyChangedEventArgs e)
         {
@@ -504,6 +571,10 @@ namespace BrilaTro.UI.ViewModels
             return setting;
         }
 
+        public void OpenVerificationServiceAsync(VerificationService service)
+        {
+            _ = OpenServiceAsync(service.Project, service.PD, false, true);
+        }
         public async Task RemoveVerificationServiceAsync(ParameterDefViewModel pd)
         {
             if (pd == null)
@@ -644,6 +715,30 @@ namespace BrilaTro.UI.ViewModels
         {
             // Service types that cannot be found are grouped under "Unknown".
             return (this.Context.ServiceTypes?.FirstOrDefault(st => st.Id == ServiceTypeId)?.Name) ?? "Unknown";
+        }
+        public async Task OpenServiceAsync(API.ProjectViewModel project, ParameterDefViewModel pd, bool loadPreviews, bool loadSummary)
+        {
+            this.SetBusy("Loading service");
+
+            // A service that is already cached is used as is; otherwise it is loaded.
+            var service = this.Persistence.GetService(project, pd.Id);
+            if (service == null)
+            {
+                service = await Tools.LoadServiceAsync(this.Context, project, pd.Id, null, true, true, false);
+            }
+            this.SetBusy("Opening service");
+
+            PushTab<ServicePage, ProjectServiceNavigation>(
+                 new ProjectServiceNavigation(this.UserId ?? this.CurrentUserId)
+                 {
+                     Project = BrilaTro.Helpers.Tools.DeepClone(ref project)!,
+                     ServiceId = service?.Id,
+                     LoadPreviews = loadPreviews,
+                     LoadSummary = loadSummary
+                 });
+
+            this.HideBusy();
+
         }
 
         private ValidationResult? ValidateDefintion(object sender, string propertyName)
