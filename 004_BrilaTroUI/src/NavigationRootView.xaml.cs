@@ -127,12 +127,28 @@ public sealed partial class NavigationRootView : NavigationRootViewX, INavigatio
         }
     }
 
-    private void OpenWorkQueue(string tag, WorkItemType type)
-        => Open<WorkFlowItemsPage, WorkItemsNavigation>(tag, tag, null, n => n.WorkItemTypeFilter = type);
+    /// <summary>
+    /// Opens Work Items filtered by the queue's work-item type (NavigationRootView.Work.cs).
+    /// </summary>
+    partial void OpenWorkQueue(string tag, WorkItemType type);
+
+    private static readonly HashSet<string> CommandTags = new()
+    {
+        "VerificationQueue", "ExtractionQueue", "ClassificationQueue", "EmailQueue", "Register", "ShowErrors", "ShowLogs", "FirstAid",
+    };
 
     private void NavView_ItemInvoked(NavigationView sender, NavigationViewItemInvokedEventArgs args)
     {
-        if (args.InvokedItemContainer?.Tag is string tag)
+        if (args.InvokedItemContainer?.Tag is not string tag)
+            return;
+        // The items of MainViewModel's commands go through the command, which keeps its guards
+        // (queues while logged in, Register while logged out).
+        if (CommandTags.Contains(tag))
+        {
+            if (VM.Command.CanExecute(tag))
+                VM.Command.Execute(tag);
+        }
+        else
             OpenPage(tag, null);
     }
 
@@ -142,20 +158,16 @@ public sealed partial class NavigationRootView : NavigationRootViewX, INavigatio
     /// </summary>
     public void OpenPage(string tag, LaunchUri? uri)
     {
+        OpenWorkPage(tag, uri);
+        OpenProjPage(tag, uri);
+        OpenDocsPage(tag, uri);
+        OpenVerifPage(tag, uri);
+        OpenDataTypePage(tag, uri);
         switch (tag)
         {
-            case "Projects": Open<ProjectsPage, BaseNavigationParameter>(tag, "Projects", uri); break;
-            case "DocumentQueue": Open<DocumentQueuePage, DocumentQueueNavigation>(tag, "Document Queue", uri); break;
-            case "WorkFlowItems": Open<WorkFlowItemsPage, WorkItemsNavigation>(tag, "Work Items", uri); break;
-            case "Verification": Open<VerificationPage, VerificationNavigation>(tag, "Verification", uri); break;
-            case "DataSet": Open<DataSetPage, DataSetNavigation>(tag, "Data Sets", uri); break;
-            case "ServicesPricing": Open<ServicesPricingPage, ServicesPricingNavigation>(tag, "Services Pricing", uri); break;
             case "Reports": Open<CommonViews.ReportsPage, ReportsNavigation>(tag, "Reports", uri); break;
-            case "UserGroups": Open<UserGroupsPage, UserGroupsNavigation>(tag, "Groups", uri); break;
             case "Notifications": Open<CommonViews.NotificationsPage, NotificationsNavigation>(tag, "Notifications", uri); break;
-            case "Transactions": Open<TransactionsPage, TransactionsNavigation>(tag, "Transactions", uri); break;
             case "Payments": Open<CommonViews.PaymentsPage, PaymentsNavigation>(tag, "Payments", uri); break;
-            case "AdminUsers": Open<AdminUsersPage, AdminUsersNavigation>(tag, "Users", uri); break;
             case "AdminRoles": Open<AdminRolesPage, BaseNavigationParameter>(tag, "Roles", uri); break;
             case "AdminDataType": Open<AdminDataTypePage, BaseNavigationParameter>(tag, "Data Types", uri); break;
             case "AdminEnumData": Open<AdminEnumDataPage, BaseNavigationParameter>(tag, "Enum Data", uri); break;
@@ -170,10 +182,17 @@ public sealed partial class NavigationRootView : NavigationRootViewX, INavigatio
             case "Logs": Open<CommonViews.LogsPage, LogsNavigation>(tag, "Logs", uri); break;
             case "About": Open<CommonViews.AboutPage, BaseNavigationParameter>(tag, "About", uri); break;
             case "Settings": Open<SettingsPage, BaseNavigationParameter>(tag, "Settings", uri); break;
-            case "Service": Open<ServicePage, ProjectServiceNavigation>(tag, "Service", uri); break;
+            case "Profile": Open<UserProfilePage, EditUserNavigation>(tag, "Profile", uri, n => n.UserId = VM.CurrentUserId); break;
             case "AcceptGroupInvite": Open<UserGroupAcceptInvitePage, UserGroupsNavigation>(tag, "Group Invitation", uri); break;
         }
     }
+
+    // The pages of the areas still held out open in pieces of their own (NavigationRootView.<Area>.cs).
+    partial void OpenWorkPage(string tag, LaunchUri? uri);
+    partial void OpenProjPage(string tag, LaunchUri? uri);
+    partial void OpenDocsPage(string tag, LaunchUri? uri);
+    partial void OpenVerifPage(string tag, LaunchUri? uri);
+    partial void OpenDataTypePage(string tag, LaunchUri? uri);
 
     private void Open<TPage, TNav>(string tag, string header, LaunchUri? uri, Action<TNav>? init = null)
         where TPage : Page, IGenericPage<TNav>
@@ -218,6 +237,15 @@ public sealed partial class NavigationRootView : NavigationRootViewX, INavigatio
         var svc = (tabMain.SelectedItem as TabViewItem)?.Tag as NavigationService;
         NavigationService.ActiveNavigationService = svc;
         pageHeader.NavSvc = svc;
+    }
+
+    /// <summary>
+    /// A tab dragged out of the window goes on in a window of its own (Tools.ShowNewNavWindowAsync).
+    /// </summary>
+    private async void TabMain_TabDroppedOutside(TabView sender, TabViewTabDroppedOutsideEventArgs args)
+    {
+        sender.TabItems.Remove(args.Tab);
+        await Tools.ShowNewNavWindowAsync(args.Tab, args.Tab.Header?.ToString());
     }
 
     private void TabMain_TabCloseRequested(TabView sender, TabViewTabCloseRequestedEventArgs args)

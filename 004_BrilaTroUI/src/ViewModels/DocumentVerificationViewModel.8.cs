@@ -1,6 +1,5 @@
 using BrilaTro.API;
 using BrilaTro.Common;
-using BrilaTro.Core.Models;
 using BrilaTro.UI.Converters;
 using BrilaTro.UI.Models;
 using System.Collections.ObjectModel;
@@ -20,6 +19,8 @@ using BrilaTro.Common.Views;
 using Microsoft.UI;
 using BrilaTro.Core;
 using DocumentDataViewModel = BrilaTro.Common.ViewModels.DocumentDataViewModel;
+using DocumentViewModel = BrilaTro.Common.ViewModels.DocumentViewModel;
+using MessageBus = BrilaTro.Common.MessageBus;
 
 namespace BrilaTro.UI.ViewModels;
 
