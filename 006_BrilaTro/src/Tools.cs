@@ -1251,7 +1251,7 @@ public static partial class Tools
         return GetAllChildren(item, (string)null, ServiceParamDefCategories, null, ServiceValueTypes, null, depth, null, 0, true, true, filter);
     }
 
-    public static ObservableCollection<ParameterDefViewModel> GetServices(ObservableCollection<ParameterDefViewModel> items, ICollection<ParameterDefViewModel> filter = null, int? depth = null)
+    public static ObservableCollection<ParameterDefViewModel> GetServices(this ObservableCollection<ParameterDefViewModel> items, ICollection<ParameterDefViewModel> filter = null, int? depth = null)
     {
         return GetAllChildren(items, (string)null, ServiceParamDefCategories, null, ServiceValueTypes, null, depth, null, 0, true, filter);
     }

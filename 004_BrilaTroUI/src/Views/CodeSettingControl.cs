@@ -247,6 +247,10 @@ return verification;
     {
         BrilaTro.Common.Tools.Debug(args.ToString());
     }
+    private async void txtCode_Loading(object sender, RoutedEventArgs e)
+    {
+        await CodeLoadingAsync();
+    }
     async Task CodeLoadingAsync()
     {
         txtCode.Options.Folding = true;

@@ -72,7 +72,7 @@ public sealed partial class DataTypeServiceControl : DataTypeServiceControlX
         // Excludes the service being edited and the parameter's parent service; if GetServices
         // returns null, the list passed on is null too.
         var childServices = VM.NavigationParameter.Project.Services.GetServices()?.Where(s => s.Id != VM.NavigationParameter.ServiceId && s.Id != VM.SelectedItem.ParentId).ToObservableCollection();
-        vwServiceSelect.VM.LoadServices(VM.NavigationParameter.Project, childServices, selectedServiceId: VM.NavigationParameter.ServiceId);
+        vwServiceSelect.VM.LoadServices(VM.NavigationParameter.Project, childServices);
         vwServiceSelect.VM.SetSelectedById(VM.ServicePD?.Id);
 
         // Detach before attaching so repeated refreshes leave exactly one handler on the
