@@ -47,7 +47,7 @@ namespace BrilaTro.UI.ViewModels
 
                 if (param.Grouping == BrilaTro.API.GroupingType.Panel)
                 {
-                    VerificationViewModel? v = c.GetLastVerification();
+                    BrilaTro.API.VerificationViewModel? v = c.GetLastVerification();
                     dynamic dynobj = new ExpandoObject();
                     dynobj.DocId = docId;
                     dynobj.GroupingName = !string.IsNullOrWhiteSpace(param?.Label) ? param.Label : param.Name;
@@ -222,7 +222,7 @@ namespace BrilaTro.UI.ViewModels
                     // row, with Value and Confidence cells and a nested Children list.
                     if (depth > 1 && param.Grouping != GroupingType.Cluster && param.Grouping != GroupingType.Booleans)
                     {
-                        VerificationViewModel? v = c.GetLastVerification();
+                        BrilaTro.API.VerificationViewModel? v = c.GetLastVerification();
                         dynamic dynobj = new ExpandoObject();
                         dynobj.DocId = docId;
                         dynobj.GroupingName = !string.IsNullOrWhiteSpace(param?.Label) ? param.Label : param.Name;

@@ -18,10 +18,11 @@ namespace BrilaTro.UI.ViewModels
     /// work item and the layouts offered for selection.
     /// </summary>
     [Bindable]
-    public partial class VerificationNavigation : DocumentsNavigation
+    public class VerificationNavigation : DocumentsNavigation
     {
         private DocumentViewModel _verifcationDoc;
         private bool _viewOnly;
+        private WorkItemProcessCallback _workDetails;
         private WorkItemViewModel _workItem;
         /// <summary>
         /// Each new instance starts with its own default lists, so clearing one instance's lists on
@@ -52,7 +53,15 @@ namespace BrilaTro.UI.ViewModels
 
         public DocumentViewModel VerificationDoc { get => _verifcationDoc; set => SetProperty(ref _verifcationDoc, value); }
 
+        /// <summary>
+        /// The screen is read-only when set directly or when the work details mark it view-only;
+        /// setting false cannot override the work details.
+        /// </summary>
+        public bool ViewOnly { get => _viewOnly || (WorkDetails?.ViewOnly ?? false); set => SetProperty(ref _viewOnly, value); }
+
         public int? ParamDefId { get; set; }
+
+        public WorkItemProcessCallback WorkDetails { get => _workDetails; set => SetProperty(ref _workDetails, value); }
 
         public List<Layout> SelectableLayouts { get => _selectableLayouts; set => SetProperty(ref _selectableLayouts, value); }
 
@@ -71,6 +80,17 @@ namespace BrilaTro.UI.ViewModels
         public List<GroupingType> IntersectingValueGroupings { get => _intersectingValueGroupings; set => SetProperty(ref _intersectingValueGroupings, value); }
 
         public WorkItemViewModel WorkItem { get => _workItem; set => SetProperty(ref _workItem, value); }
+
+        public WorkItemAction? WorkItemAction => WorkDetails?.Content?.Action;
+
+        /// <summary>
+        /// Actionable only in the Processing, ValidReaction, ValidResponse or UserClaimed states;
+        /// no work details or no content gives false.
+        /// </summary>
+        public bool IsActionableWorkItem => WorkDetails?.Content?.Status == WorkItemStatus.Processing ||
+                                            WorkDetails?.Content?.Status == WorkItemStatus.ValidReaction ||
+                                            WorkDetails?.Content?.Status == WorkItemStatus.ValidResponse ||
+                                            WorkDetails?.Content?.Status == WorkItemStatus.UserClaimed;
 
         public bool IsPreviewsExpand { get; set; }
 
@@ -93,6 +113,30 @@ namespace BrilaTro.UI.ViewModels
             Project = workDetails.Value.Project;
             ServiceId = workDetails.Value.Param.Id;
             DocId = workDetails.Value.Work.DocumentId;
+        }
+
+        /// <summary>
+        /// Disposes the document and work item, then clears and drops the layout lists before the
+        /// base releases its own state.
+        /// </summary>
+        public override async ValueTask DisposeAsync()
+        {
+            VerificationDoc?.Dispose();
+            VerificationDoc = null;
+            WorkDetails = null;
+            WorkItem?.Dispose();
+            WorkItem = null;
+            SelectableLayouts?.Clear();
+            SelectableLayouts = null;
+            SelectableForTrainingLayouts?.Clear();
+            SelectableForTrainingLayouts = null;
+            SelectableForIntersectingLayouts?.Clear();
+            SelectableForIntersectingLayouts = null;
+            MultiSelectableLayouts?.Clear();
+            MultiSelectableLayouts = null;
+            IntersectingValueGroupings?.Clear();
+            IntersectingValueGroupings = null;
+            await base.DisposeAsync();
         }
     }
 }

@@ -27,11 +27,6 @@ namespace BrilaTro.UI.ViewModels
         private WorkItemsViewModel? _workItemsVM = null;
         [ObservableProperty]
         private ImageSource? _preview = null;
-        public VerificationViewModel()
-        {
-            Title = "Verification";
-            ShowHierarchyCommand = (new AsyncRelayCommand<DocumentViewModel>(CommandShowDocumentHierarchyActionAsync));
-        }
         public AsyncRelayCommand<DocumentViewModel> ShowHierarchyCommand { get; } 
 
         List<ParameterDefViewModel>? _fieldDefinitions = null;
@@ -438,17 +433,6 @@ namespace BrilaTro.UI.ViewModels
             await base.CommandActionAsync(p);
         }
 
-        public async Task CommandShowDocumentHierarchyActionAsync(DocumentViewModel doc)
-        {
-            await Task.FromResult(true);
-            var project = NavigationParameter?.Project;
-            this.PushTab<DocumentsHierarchyPage, DocumentsNavigation>(new DocumentsNavigation(this.UserId ?? this.CurrentUserId)
-            {
-                Project = BrilaTro.Helpers.Tools.DeepClone(ref project)!,
-                ServiceId = NavigationParameter!.ServiceId,
-                Doc = doc
-            });
-        }
         public static async Task<Error> ShowFieldInMapAsync(FieldInfoHierarchy? field)
         {
             if (field == null)
