@@ -2026,6 +2026,7 @@ namespace BrilaTro.API
         private ObservableCollection<ClassesViewModel> _classes;
         private ObservableCollection<ParameterDefViewModel> _services;
         private AccountBalanceItem _balance;
+        private int _totalDocsCount;
 
         [JsonPropertyName("Id")]
         public int Id
@@ -2110,6 +2111,12 @@ namespace BrilaTro.API
         {
             get => this._balance;
             set => SetProperty(ref this._balance, value);
+        }
+        [JsonPropertyName("TotalDocsCount")]
+        public int TotalDocsCount
+        {
+            get => this._totalDocsCount;
+            set => SetProperty(ref this._totalDocsCount, value);
         }
     }
 
@@ -2293,6 +2300,7 @@ namespace BrilaTro.API
         private long? _contentLength;
         private string _comment;
         private string _result;
+        private string _resultId;
         private string _body;
         private ObservableCollection<DocumentDataViewModel> _data;
         private string _className;
@@ -2420,6 +2428,12 @@ namespace BrilaTro.API
         {
             get => this._result;
             set => SetProperty(ref this._result, value);
+        }
+        [JsonPropertyName("ResultId")]
+        public string ResultId
+        {
+            get => this._resultId;
+            set => SetProperty(ref this._resultId, value);
         }
         [JsonPropertyName("Body")]
         public string Body
@@ -2630,6 +2644,10 @@ namespace BrilaTro.API
         private string _filename;
         private int? _classId;
         private string _result;
+        private string _comment;
+        private string _fileType;
+        private Availability _availability;
+        private int? _originId;
 
         [JsonPropertyName("Id")]
         public int Id
@@ -2708,6 +2726,30 @@ namespace BrilaTro.API
         {
             get => this._result;
             set => SetProperty(ref this._result, value);
+        }
+        [JsonPropertyName("Comment")]
+        public string Comment
+        {
+            get => this._comment;
+            set => SetProperty(ref this._comment, value);
+        }
+        [JsonPropertyName("FileType")]
+        public string FileType
+        {
+            get => this._fileType;
+            set => SetProperty(ref this._fileType, value);
+        }
+        [JsonPropertyName("Availability")]
+        public Availability Availability
+        {
+            get => this._availability;
+            set => SetProperty(ref this._availability, value);
+        }
+        [JsonPropertyName("OriginId")]
+        public int? OriginId
+        {
+            get => this._originId;
+            set => SetProperty(ref this._originId, value);
         }
     }
 
