@@ -39,7 +39,7 @@ namespace BrilaTro.UI.ViewModels
                     var exportNav = NavigationParameter;
                     // The navigation parameter is deep cloned, so the export tab can change its
                     // own copy of the filters without touching this screen's state.
-                    PushExportTab(new ExportNavigation(BrilaTro.Helpers.Tools.DeepClone(ref exportNav))
+                    PushTab<ExportPage, ExportNavigation>(new ExportNavigation(BrilaTro.Helpers.Tools.DeepClone(ref exportNav))
                     {
                         FilterUsage = UsageType.Outbound,
                         IsVerification = true,
@@ -476,8 +476,5 @@ namespace BrilaTro.UI.ViewModels
         }
 
         partial void ServiceTargetCommand(string p, ref Task done);
-
-        // ExportPage opens from DocumentsViewModel.Export.cs until ExportViewModel compiles.
-        partial void PushExportTab(ExportNavigation nav);
     }
 }

@@ -38,7 +38,7 @@ namespace BrilaTro.UI.ViewModels
                     await LoadAllRecordsAsync();
                     break;
                 case "ExportCSV":
-                    await ExportToCSV();
+                    await ExportToCSVAsync();
                     break;
                 case "ExportJSON":
                     await ExportToJSON();
@@ -59,25 +59,6 @@ namespace BrilaTro.UI.ViewModels
         #endregion
 
         #region helpers
-        private async Task ExportToCSV()
-        {
-            // Each extra column binds through the indexer Extras[key] and takes its header from
-            // the dictionary value.
-            var columns = _columns.Select(c => (ColumnName: c.Value, DataField: $"Extras[{c.Key}]")).ToList();
-            // The fixed document fields go in front, so the spreadsheet always starts with File,
-            // DocType, Status, Usage, Category, Effective before the extras.
-            columns.InsertRange(0, new List<(string ColumnName, string DataField)>
-            {
-                ("File", nameof(API.DocumentExtraction.FileName)),
-                ("DocType", nameof(API.DocumentExtraction.DTC)),
-                ("Status", nameof(API.DocumentExtraction.Status)),
-                ("Usage", nameof(API.DocumentExtraction.Usage)),
-                ("Category", nameof(API.DocumentExtraction.Category)),
-                ("Effective", nameof(API.DocumentExtraction.Effective))
-            });
-
-            await ExportToCsv.ExportToCsvAsync(columns, RawData);
-        }
 
         private async Task ExportToJSON()
         {
@@ -87,15 +68,15 @@ namespace BrilaTro.UI.ViewModels
                 // These names are passed to the export as a list of members to leave out, so
                 // view-state and identifier members stay out of the JSON file.
                 await Tools.ExportDictionaryToFileAsync(Genset, true, [
-                    nameof(Background),
-                    nameof(Tooltip),
+                    "Background",
+                    "Tooltip",
                     nameof(UX),
-                    nameof(PropertyChangeTriggerEditorChange),
+                    "PropertyChangeTriggerEditorChange",
                     nameof(OnValidateProperty),
-                    nameof(EditableValueState),
-                    nameof(HasErrors),
-                    nameof(Data.Id),
-                    nameof(DocumentParameterViewModel.PDId)
+                    "EditableValueState",
+                    "HasErrors",
+                    "Id",
+                    "PDId"
                 ]);
                 SendToast("Export to JSON", "Export to JSON completed successfully");
             }

@@ -31,7 +31,7 @@ namespace BrilaTro.UI.ViewModels
         {
             var nav_list = new List<object>();
             var children = data
-                .GroupBy(_ => new { _.DocId, _.DocFileName, _.DocStatus, _.DocUsage, _.DocCategory, _.DocDt })
+                .GroupBy(_ => new { DocId = _.DocumentId, _.DocFileName, _.DocStatus, _.DocUsage, _.DocCategory, _.DocDt })
                 .Select(g => g)
                 .ToList()
                 .ToAsyncEnumerable();
@@ -52,7 +52,7 @@ namespace BrilaTro.UI.ViewModels
                     // the same records as the group in rec. That makes the cost grow with rows
                     // times documents.
                     var data_filter = data.Where(_ =>
-                        (_.DocId == rec.Key.DocId) &&
+                        (_.DocumentId == rec.Key.DocId) &&
                         (_.DocFileName == rec.Key.DocFileName) &&
                         (_.DocDt == rec.Key.DocDt) &&
                         (_.DocStatus == rec.Key.DocStatus) &&

@@ -75,21 +75,22 @@ namespace BrilaTro.UI.ViewModels
                         var response = await this.Context.VerificationClient.GetExtendedAsync(
                             userId: this.UserId ?? this.CurrentUserId,
                             projectId: this.NavigationParameter.Project.Id,
-                            serviceId: this.NavigationParameter.ServiceId,
+                            stpdId: this.NavigationParameter.ServiceId,
                             usage: this.NavigationParameter.FilterUsage,
-                            checkStatuses: this.NavigationParameter.FilterStatuses,
-                            category: this.NavigationParameter.FilterCategory?.Name,
+                            statuses: this.NavigationParameter.FilterStatuses,
+                            classname: this.NavigationParameter.FilterCategory?.Name,
                             filename: this.NavigationParameter.FilterFilename,
-                            fileType: this.NavigationParameter.FilterFileType,
-                            fileDateStart: filterStart,
-                            fileDateEnd: filterEnd,
-                            masterId: this.NavigationParameter.Doc?.Id,
-                            pageIndex: i,
+                            filetype: this.NavigationParameter.FilterFileType,
+                            start: filterStart,
+                            end: filterEnd,
+                            masterid: this.NavigationParameter.Doc?.Id,
+                            pageNo: i,
                             pageSize: chunkSize,
                             sortField: sortField,
                             sortDirection: sortDirection,
-                            filterComment: this.NavigationParameter.FilterComment,
-                            filterResult: this.NavigationParameter.FilterResult);
+                            comment: this.NavigationParameter.FilterComment,
+                            result: this.NavigationParameter.FilterResult,
+                            latestResultDoc: null);
 
                         verificationSummaries.Add(response.Result.ToArray());
                     }
@@ -101,21 +102,22 @@ namespace BrilaTro.UI.ViewModels
                     var response = await this.Context.VerificationClient.GetExtendedAsync(
                         userId: this.UserId ?? this.CurrentUserId,
                         projectId: this.NavigationParameter.Project.Id,
-                        serviceId: this.NavigationParameter.ServiceId,
+                        stpdId: this.NavigationParameter.ServiceId,
                         usage: this.NavigationParameter.FilterUsage,
-                        checkStatuses: this.NavigationParameter.FilterStatuses,
-                        category: this.NavigationParameter.FilterCategory?.Name,
+                        statuses: this.NavigationParameter.FilterStatuses,
+                        classname: this.NavigationParameter.FilterCategory?.Name,
                         filename: this.NavigationParameter.FilterFilename,
-                        fileType: this.NavigationParameter.FilterFileType,
-                        fileDateStart: filterStart,
-                        fileDateEnd: filterEnd,
-                        masterId: this.NavigationParameter.Doc?.Id,
-                        pageIndex: this.NavigationParameter.PageIndex,
+                        filetype: this.NavigationParameter.FilterFileType,
+                        start: filterStart,
+                        end: filterEnd,
+                        masterid: this.NavigationParameter.Doc?.Id,
+                        pageNo: this.NavigationParameter.PageIndex,
                         pageSize: this.NavigationParameter.PageSize,
                         sortField: sortField,
                         sortDirection: sortDirection,
-                        filterComment: this.NavigationParameter.FilterComment,
-                        filterResult: this.NavigationParameter.FilterResult);
+                        comment: this.NavigationParameter.FilterComment,
+                        result: this.NavigationParameter.FilterResult,
+                            latestResultDoc: null);
 
                     verificationSummaries.Add(response.Result.ToArray());
                 }

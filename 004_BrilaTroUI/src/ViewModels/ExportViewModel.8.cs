@@ -102,7 +102,7 @@ namespace BrilaTro.UI.ViewModels
 
                 foreach (var extraction in _extractions)
                 {
-                    var genext = await CreateSummaryMasterDetailAsync(extraction, Definitions, ChildDepth, NavigationParameter.IsVerification);
+                    var genext = await CreateGroupedMasterDetailChildrenAsync(extraction.ToList(), Definitions, NavigationParameter.IsVerification, ChildDepth);
 
                     genset.AddRange(genext);
                     await SetLoadProgressAsync();
@@ -159,7 +159,7 @@ namespace BrilaTro.UI.ViewModels
                 await LoadDataAsync(false);
             }
 
-            await NavigationParameterChangedAsync(args);
+            await NavigationPropertyChangedAsync(args);
         }
 
         protected override async Task NavigatingToAsync(bool checkUnsaved = true)
@@ -170,99 +170,6 @@ namespace BrilaTro.UI.ViewModels
             if (!UnsavedChanges) await LoadDataAsync(true);
         }
 
-        public override async ValueTask DisposeAsync(bool forceGC = false)
-        {
-            _extractions.Clear();
-
-            if (DataSet != null)
-            {
-                // DataSet feeds the grid, so it is cleared through the dispatcher on the UI
-                // thread.
-                await Dispatcher.EnqueueAsync(() => DataSet.Clear());
-            }
-
-            if (_pdHierarchy != null)
-            {
-                _pdHierarchy.Endorsers?.Clear();
-                _pdHierarchy.Categories?.Clear();
-                _pdHierarchy.Forms?.Clear();
-                _pdHierarchy.Groups?.Clear();
-                _pdHierarchy.Lists?.Clear();
-                _pdHierarchy.Signatures?.Clear();
-                _pdHierarchy.Recipients?.Clear();
-                _pdHierarchy.Tags?.Clear();
-                _pdHierarchy.Endorsers = null;
-                _pdHierarchy.Categories = null;
-                _pdHierarchy.Forms = null;
-                _pdHierarchy.Groups = null;
-                _pdHierarchy.Lists = null;
-                _pdHierarchy.Signatures = null;
-                _pdHierarchy.Recipients = null;
-                _pdHierarchy.Tags = null;
-                _pdHierarchy = null;
-                _extractions = null;
-                _docs?.Clear();
-                _docs = null;
-            }
-
-            if (Definitions != null)
-            {
-                // The returned tasks are not awaited, so definition disposal may still be running
-                // after Clear.
-                Definitions.ForEach(def => def.DisposeAsync());
-                Definitions.Clear();
-                Definitions = null;
-            }
-
-            if (Items != null)
-            {
-                foreach (object item in Items)
-                {
-                    // Reset any changes made due to MVVM
-                    PropertyInfo reasonProperty = item.GetType().GetProperty(nameof(ParameterDataViewModel.Reasons));
-
-                    // Can be a dapper row, so never assume
-                    if (reasonProperty != null)
-                    {
-                        var reasons = reasonProperty.GetValue(item) as List<ReasonDataViewModel>;
-                        reasons?.Clear();
-                    }
-
-                    PropertyInfo options = item.GetType().GetProperty(nameof(ParameterDataViewModel.Options));
-
-                    if (options != null)
-                    {
-                        var opts = options.GetValue(item) as List<BaseDefViewModel>;
-                        opts?.Clear();
-                    }
-                }
-            }
-
-            if (Columns != null)
-            {
-                Columns.Clear();
-                Columns = null;
-            }
-
-            if (_dataset != null)
-            {
-                _dataset.Clear();
-                _dataset = null;
-            }
-
-            // GridGenset is released only when Genset is already null.
-            if (Genset != null)
-            {
-                Genset.Clear();
-                Genset = null;
-            }
-            else if (GridGenset != null)
-            {
-                GridGenset.Clear();
-                GridGenset = null;
-            }
-            await base.DisposeAsync(forceGC);
-        }
         #endregion
     }
 }

@@ -88,7 +88,7 @@ public partial class ExportViewModel : BasePersistenceDataViewModel<DocumentExtr
     /// </summary>
     public override async Task RefreshAsync(bool checkUnsaved = true)
     {
-        await LoadDataAsync();
+        await LoadDataAsync(true);
     }
 
     /// <summary>
@@ -96,7 +96,7 @@ public partial class ExportViewModel : BasePersistenceDataViewModel<DocumentExtr
     /// </summary>
     public override async Task LoadAsync(ExportNavigation n)
     {
-        await LoadDataAsync();
+        await LoadDataAsync(true);
     }
 
     /// <summary>
@@ -141,14 +141,14 @@ public partial class ExportViewModel : BasePersistenceDataViewModel<DocumentExtr
                 NavigationParameter.FilterFileType,
                 start, end,
                 NavigationParameter.Doc?.Id,
-                page: pageNo,
-                page_size: pageSize,
-                sort_field: sortField,
-                sort_dir: sortDirection,
+                pageNo: pageNo,
+                pageSize: pageSize,
+                sortField: sortField,
+                sortDirection: sortDirection,
                 comment: NavigationParameter.FilterComment,
                 result: NavigationParameter.FilterResult);
             if (r.StatusCode is >= 200 and < 300)
-                docs = r.Result;
+                docs = r.Result.Select(d => BrilaTro.Common.Tools.GetDocumentViewModel(d)).ToObservableCollection();
         }
         catch (Exception ex)
         {
@@ -229,7 +229,7 @@ public partial class ExportViewModel : BasePersistenceDataViewModel<DocumentExtr
             Availability.Shared,
             null
         };
-        var _defs = BrilaTro.Tools.GetAllChildren(from_hierarchy, null, categories, groupings, null, availabilities).ToObservableCollection();
+        var _defs = BrilaTro.Tools.GetAllChildren(from_hierarchy, null, categories, groupings, null, availabilities, callcount: 0).ToObservableCollection();
         // If the cached hierarchy yields no definitions, the hierarchy is fetched again and the
         // lookup retried once. Passing retry false on that call stops it from recursing further.
         if (_defs?.Count == 0 && retry)
@@ -277,8 +277,9 @@ public partial class ExportViewModel : BasePersistenceDataViewModel<DocumentExtr
         // With 250 records and chunkSize 500, this gives (250 / 500) + 1 = 1 page. An exact
         // multiple of chunkSize adds a trailing page that may be empty.
         int pageCnt = (total / chunkSize) + 1;
-        var sortField = Enum.TryParse(NavigationParameter.CurrentSortColumn?.Header?.ToString(), out SortField field) ? field : SortField.DateCreated;
-        var sortDir = NavigationParameter.Ascending ? SortDirection.ASC : SortDirection.DESC;
+        var sortColumn = NavigationParameter.SortColumnDescriptions.FirstOrDefault();
+        var sortField = BrilaTro.Common.Tools.ConvertSortField(sortColumn);
+        var sortDir = BrilaTro.Common.Tools.ConvertSortDirection(sortColumn);
 
         List<DocumentExtraction[]> extractions = new();
         for (int i = 1; i <= pageCnt ; i++)

@@ -30,6 +30,11 @@ namespace BrilaTro.API
         private decimal? _charge;
         private string _provider;
         private string _result;
+        private string _docFileName;
+        private System.DateTime? _docDt;
+        private DocumentStatus? _docStatus;
+        private UsageType? _docUsage;
+        private string _docCategory;
     
         [JsonPropertyName("DocumentId")]
         public int DocumentId { get => _documentId; set => SetProperty(ref _documentId, value, "DocumentId"); }
@@ -103,6 +108,20 @@ namespace BrilaTro.API
         [JsonPropertyName("Result")]
         public string Result { get => _result; set => SetProperty(ref _result, value, "Result"); }
 
+        [JsonPropertyName("DocFileName")]
+        public string DocFileName { get => _docFileName; set => SetProperty(ref _docFileName, value, "DocFileName"); }
+
+        [JsonPropertyName("DocDt")]
+        public System.DateTime? DocDt { get => _docDt; set => SetProperty(ref _docDt, value, "DocDt"); }
+
+        [JsonPropertyName("DocStatus")]
+        public DocumentStatus? DocStatus { get => _docStatus; set => SetProperty(ref _docStatus, value, "DocStatus"); }
+
+        [JsonPropertyName("DocUsage")]
+        public UsageType? DocUsage { get => _docUsage; set => SetProperty(ref _docUsage, value, "DocUsage"); }
+
+        [JsonPropertyName("DocCategory")]
+        public string DocCategory { get => _docCategory; set => SetProperty(ref _docCategory, value, "DocCategory"); }
 
         public override string ToString()
         {
