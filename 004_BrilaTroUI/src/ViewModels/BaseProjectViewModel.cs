@@ -319,7 +319,16 @@ namespace BrilaTro.UI.ViewModels
             // list with no matching child yields null.
             var defToShow = child ?? (stpd?.Children?.Count == 0 ? Tools.GetChild(await Context.GetProjectsParamDefHierarchyAsync(projectId, stpd.Id), categories: new() { ParameterDefinitionCategory.Grouping }, vts: new() { ValueType.Tab }) : null);
 
-            PushTabParamDefPage(defToShow);
+            PushTab<ParamDefPage, ParamDefNavigation>(new ParamDefNavigation(UserId ?? CurrentUserId)
+            {
+                Project = Tools.DeepClone(NavigationParameter.Project),
+                ServiceId = defToShow.Id,
+                PD = defToShow,
+                ShowDetailed = true,
+                ShowRequirement = true,
+                IsManagement = true,
+                IsPopup = false
+            });
             HideBusy();
         }
 
@@ -422,7 +431,7 @@ namespace BrilaTro.UI.ViewModels
         public void ServiceConfigure(ParameterDefViewModel service)
         {
             SetBusy($"Configure service {service.Name}");
-            PushServiceParamDefsPage(new BaseParamDefNavigation(UserId ?? CurrentUserId)
+            Push<ServiceParamDefsPage, BaseParamDefNavigation>(new BaseParamDefNavigation(UserId ?? CurrentUserId)
             {
                 Project = Tools.DeepClone(SelectedItem),
                 ServiceId = service.Id,
@@ -623,8 +632,6 @@ namespace BrilaTro.UI.ViewModels
         partial void PushBasicServicePage(ProjectServiceNavigation n);
         partial void PushTabBasicServicePage(ProjectServiceNavigation n);
         partial void PushDocumentsPage(DocumentsNavigation n);
-        partial void PushServiceParamDefsPage(BaseParamDefNavigation n);
         partial void PushTabDocumentsPage(DocumentsNavigation n);
-        partial void PushTabParamDefPage(ParameterDefViewModel defToShow);
     }
 }

@@ -372,7 +372,7 @@ namespace BrilaTro.UI.ViewModels
 
                 case "Transactions":
                     {
-                        PushTransactionDetailsPage(new TransactionDetailsNavigation()
+                        Push<TransactionDetailsPage, TransactionDetailsNavigation>(new TransactionDetailsNavigation()
                         {
                             Project = SelectedItem,
                         });
@@ -418,7 +418,7 @@ namespace BrilaTro.UI.ViewModels
 
                 case "WorkFlow":
                     {
-                        this.PushTabWorkFlowItemsPage(new WorkItemsNavigation()
+                        this.PushTab<WorkFlowItemsPage, WorkItemsNavigation>(new WorkItemsNavigation()
                         {
                             Project = SelectedItem,
                         });
@@ -471,8 +471,6 @@ namespace BrilaTro.UI.ViewModels
 
         // Pages of areas that are not in the build yet open through these; each is implemented in
         // ProjectViewModel.<Area>.cs, which stays out until that area compiles.
-        partial void PushTransactionDetailsPage(TransactionDetailsNavigation n);
         partial void PushDocumentsPage(DocumentsNavigation n);
-        partial void PushTabWorkFlowItemsPage(WorkItemsNavigation n);
     }
 }

@@ -473,12 +473,12 @@ public partial class ServiceViewModel : BaseServiceViewModel<ProjectServiceNavig
                     return;
 				}
 				SetBusy("Opening Service");
-				PushTabServiceChargesPage(new ServiceChargesNavigation(UserId ?? CurrentUserId) { Project = Tools.DeepClone(SelectedItem), ServiceId = NavigationParameter.ServiceId });
+				PushTab<BrilaTro.UI.Views.ServiceChargesPage, ServiceChargesNavigation>(new ServiceChargesNavigation(UserId ?? CurrentUserId) { Project = Tools.DeepClone(SelectedItem), ServiceId = NavigationParameter.ServiceId });
 				HideBusy();
 				break;
 			case "Transactions":			// mobile
 				SetBusy($"Loading transaction details for {Service?.Name}");
-				PushTabTransactionDetailsPage(new TransactionDetailsNavigation(UserId ?? CurrentUserId) { ServiceType = null, ServiceId = null, Project = Tools.DeepClone(SelectedItem) });
+				PushTab<BrilaTro.UI.Views.TransactionDetailsPage, TransactionDetailsNavigation>(new TransactionDetailsNavigation(UserId ?? CurrentUserId) { ServiceType = null, ServiceId = null, Project = Tools.DeepClone(SelectedItem) });
 				break;
 			case "Events":  // mobile
 				SetBusy($"Loading events {Service?.Name}");
@@ -836,7 +836,7 @@ public partial class ServiceViewModel : BaseServiceViewModel<ProjectServiceNavig
 	{
         SetBusy($"Open settings {Service?.Name}");
 
-        PushServiceParamDefsPage(new BaseParamDefNavigation(UserId ?? CurrentUserId)
+        Push<BrilaTro.UI.Views.ServiceParamDefsPage, BaseParamDefNavigation>(new BaseParamDefNavigation(UserId ?? CurrentUserId)
         {
             Project = Tools.DeepClone(SelectedItem),
             ServiceId = NavigationParameter.ServiceId,
@@ -861,7 +861,7 @@ public partial class ServiceViewModel : BaseServiceViewModel<ProjectServiceNavig
 	{
         SetBusy($"Open keys {Service?.Name}");
 
-        PushTabServiceParamDefsPage(new BaseParamDefNavigation(UserId ?? CurrentUserId)
+        PushTab<BrilaTro.UI.Views.ServiceParamDefsPage, BaseParamDefNavigation>(new BaseParamDefNavigation(UserId ?? CurrentUserId)
         {
             Project = Tools.DeepClone(SelectedItem),
             ServiceId = NavigationParameter.ServiceId,
@@ -884,7 +884,7 @@ public partial class ServiceViewModel : BaseServiceViewModel<ProjectServiceNavig
 			if (pd.Id != Service.Id)
 				pd = Tools.GetChild(Service, pd.Id);
 		}
-		PushTabServiceParamDefsPage(new BaseParamDefNavigation(UserId ?? CurrentUserId) { Project = Tools.DeepClone(SelectedItem), ServiceId = pd.Id, CanManage = true, IsSimpleView = false, OverrideDefaultTitle = true, Title = $"All Definitions {Tools.GetPageTitleImpersonation(NavigationParameter)}" });
+		PushTab<BrilaTro.UI.Views.ServiceParamDefsPage, BaseParamDefNavigation>(new BaseParamDefNavigation(UserId ?? CurrentUserId) { Project = Tools.DeepClone(SelectedItem), ServiceId = pd.Id, CanManage = true, IsSimpleView = false, OverrideDefaultTitle = true, Title = $"All Definitions {Tools.GetPageTitleImpersonation(NavigationParameter)}" });
 		HideBusy();
 	}
 
@@ -944,7 +944,36 @@ public partial class ServiceViewModel : BaseServiceViewModel<ProjectServiceNavig
 				});
 				break;
 			case "SwitchServiceDependency":
-				SwitchServiceDependency(project, pd);
+				Tools.RunInUIThread(DispatcherQueue, async () =>
+				{
+                    var svc = await Tools.ShowServiceTypeSelectAsync(UserId ?? CurrentUserId, project, pd).ConfigureAwait(true);
+                    if (svc is not null)
+                    {
+                        // The replacement goes into the old service's parent folder in the current
+                        // tree. If the folder or the old entry is missing, nothing changes.
+                        var folder = Tools.GetChild(Service, pd.ParentId);
+                        if (folder is not null)
+                        {
+                            var old = folder.Children.FirstOrDefault(s => s.Id == pd.Id);
+                            if (old is not null)
+                            {
+                                var idxOld = folder.Children.IndexOf(old);
+                                folder.Children.Remove(old);
+                                // IndexOf on an item that was just found is never -1 here.
+                                // Inserting at that index keeps the new service in the old one's
+                                // position.
+                                if (idxOld > -1)
+                                {
+                                    folder.Children.Insert(idxOld, svc);
+                                }
+                                else
+                                {
+                                    folder.Children.Add(svc);
+                                }
+                            }
+                        }
+                    }
+                });
                 break;
 		}
 	}
@@ -984,7 +1013,7 @@ public partial class ServiceViewModel : BaseServiceViewModel<ProjectServiceNavig
         UserPreferences.Save();
     }
 
-    partial void OnWizardServiceIdChanged(int? value)
+	partial void OnWizardServiceIdChanged(int? value)
 	{
         var sp = UserPreferences.ProjectPreferences.ServiceSettings.FirstOrDefault(s => s.ServiceId == (Service?.Id ?? NavigationParameter.ServiceId));
         if (sp is null) return;
@@ -1015,10 +1044,5 @@ public partial class ServiceViewModel : BaseServiceViewModel<ProjectServiceNavig
 
     // Pages of areas that are not in the build yet open through these; each is implemented in
     // ServiceViewModel.<Area>.cs, which stays out until that area compiles.
-    partial void PushTabServiceChargesPage(ServiceChargesNavigation n);
-    partial void PushTabTransactionDetailsPage(TransactionDetailsNavigation n);
     partial void PushTabExportPage(ExportNavigation n);
-    partial void PushServiceParamDefsPage(BaseParamDefNavigation n);
-    partial void PushTabServiceParamDefsPage(BaseParamDefNavigation n);
-    partial void SwitchServiceDependency(API.ProjectViewModel project, ParameterDefViewModel pd);
 }
