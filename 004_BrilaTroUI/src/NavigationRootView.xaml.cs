@@ -80,8 +80,9 @@ public sealed partial class NavigationRootView : NavigationRootViewX, INavigatio
         VM.LoginChanged += OnLoginChanged;
 
         VM.StartBackgroundTasks();
-        NavigateLaunchArgs(_launchArgs, _protocolArgs);
+        // The landing page first, so the page of a launch link opens in front of it.
         await VM.TryHandleRequiredActions();
+        NavigateLaunchArgs(_launchArgs, _protocolArgs);
     }
 
     /// <summary>
