@@ -128,10 +128,8 @@ public sealed partial class NavigationRootView : NavigationRootViewX, INavigatio
         }
     }
 
-    /// <summary>
-    /// Opens Work Items filtered by the queue's work-item type (NavigationRootView.Work.cs).
-    /// </summary>
-    partial void OpenWorkQueue(string tag, WorkItemType type);
+    private void OpenWorkQueue(string tag, WorkItemType type)
+        => Open<WorkFlowItemsPage, WorkItemsNavigation>(tag, tag, null, n => n.WorkItemTypeFilter = type);
 
     private static readonly HashSet<string> CommandTags = new()
     {
@@ -159,13 +157,18 @@ public sealed partial class NavigationRootView : NavigationRootViewX, INavigatio
     /// </summary>
     public void OpenPage(string tag, LaunchUri? uri)
     {
-        OpenWorkPage(tag, uri);
-        OpenProjPage(tag, uri);
-        OpenDocsPage(tag, uri);
         OpenVerifPage(tag, uri);
         OpenDataTypePage(tag, uri);
         switch (tag)
         {
+            case "WorkFlowItems": Open<WorkFlowItemsPage, WorkItemsNavigation>(tag, "Work Items", uri); break;
+            case "ServicesPricing": Open<ServicesPricingPage, ServicesPricingNavigation>(tag, "Services Pricing", uri); break;
+            case "UserGroups": Open<UserGroupsPage, UserGroupsNavigation>(tag, "Groups", uri); break;
+            case "Transactions": Open<TransactionsPage, TransactionsNavigation>(tag, "Transactions", uri); break;
+            case "AdminUsers": Open<AdminUsersPage, AdminUsersNavigation>(tag, "Users", uri); break;
+            case "Projects": Open<ProjectsPage, BaseNavigationParameter>(tag, "Projects", uri); break;
+            case "Service": Open<ServicePage, ProjectServiceNavigation>(tag, "Service", uri); break;
+            case "DocumentQueue": Open<DocumentQueuePage, DocumentQueueNavigation>(tag, "Document Queue", uri); break;
             case "Reports": Open<CommonViews.ReportsPage, ReportsNavigation>(tag, "Reports", uri); break;
             case "Notifications": Open<CommonViews.NotificationsPage, NotificationsNavigation>(tag, "Notifications", uri); break;
             case "Payments": Open<CommonViews.PaymentsPage, PaymentsNavigation>(tag, "Payments", uri); break;
@@ -189,9 +192,6 @@ public sealed partial class NavigationRootView : NavigationRootViewX, INavigatio
     }
 
     // The pages of the areas still held out open in pieces of their own (NavigationRootView.<Area>.cs).
-    partial void OpenWorkPage(string tag, LaunchUri? uri);
-    partial void OpenProjPage(string tag, LaunchUri? uri);
-    partial void OpenDocsPage(string tag, LaunchUri? uri);
     partial void OpenVerifPage(string tag, LaunchUri? uri);
     partial void OpenDataTypePage(string tag, LaunchUri? uri);
 
