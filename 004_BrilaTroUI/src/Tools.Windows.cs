@@ -69,7 +69,8 @@ public static partial class Tools
             return null;
 
         Views.NavigationWindow newWindow = new Views.NavigationWindow(title, "Close");
-        await newWindow.ShowAsync();
+        // The window stays open: the tab goes in once it shows.
+        await newWindow.ShowAsync(false);
         newWindow.AddTab(tvi);
 
         return newWindow;
