@@ -96,9 +96,10 @@ namespace BrilaTro.UI.Views
                 return;
             }
 
-            // Same document already loaded: refresh in place instead of rebuilding navigation, so
-            // edits made in text mode show up in the results view.
-            if (vm.NavigationParameter?.ParentDoc == document)
+            // Same document already loaded (the navigation holds a copy, so Ids are compared):
+            // refresh in place instead of rebuilding navigation, so edits made in text mode show
+            // up in the results view.
+            if (vm.NavigationParameter?.ParentDoc?.Id == document.Id)
             {
                 await vm.RefreshAsync(true);
                 return;
@@ -108,7 +109,7 @@ namespace BrilaTro.UI.Views
             {
                 Project = Context.GetProjectLocal(document.ProjectId),
                 ServiceId = document.ServiceId,
-                ParentDoc = document
+                ParentDoc = BrilaTro.Common.Tools.GetDocumentViewModel(document)
             });
         }
     }
