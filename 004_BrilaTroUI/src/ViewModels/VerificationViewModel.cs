@@ -10,6 +10,7 @@ using BrilaTro.Common.ViewModels;
 using DorsaFen;
 using DocumentDataViewModel = BrilaTro.Common.ViewModels.DocumentDataViewModel;
 using DocumentViewModel = BrilaTro.Common.ViewModels.DocumentViewModel;
+using BrilaTro.UI.Views;
 
 namespace BrilaTro.UI.ViewModels
 {
@@ -27,6 +28,11 @@ namespace BrilaTro.UI.ViewModels
         private WorkItemsViewModel? _workItemsVM = null;
         [ObservableProperty]
         private ImageSource? _preview = null;
+        public VerificationViewModel()
+        {
+            Title = "Verification";
+            ShowHierarchyCommand = (new AsyncRelayCommand<DocumentViewModel>(CommandShowDocumentHierarchyActionAsync));
+        }
         public AsyncRelayCommand<DocumentViewModel> ShowHierarchyCommand { get; } 
 
         List<ParameterDefViewModel>? _fieldDefinitions = null;
@@ -433,6 +439,17 @@ namespace BrilaTro.UI.ViewModels
             await base.CommandActionAsync(p);
         }
 
+        public async Task CommandShowDocumentHierarchyActionAsync(DocumentViewModel doc)
+        {
+            await Task.FromResult(true);
+            var project = NavigationParameter?.Project;
+            this.PushTab<DocumentsHierarchyPage, DocumentsNavigation>(new DocumentsNavigation(this.UserId ?? this.CurrentUserId)
+            {
+                Project = BrilaTro.Helpers.Tools.DeepClone(ref project)!,
+                ServiceId = NavigationParameter!.ServiceId,
+                Doc = doc
+            });
+        }
         public static async Task<Error> ShowFieldInMapAsync(FieldInfoHierarchy? field)
         {
             if (field == null)
