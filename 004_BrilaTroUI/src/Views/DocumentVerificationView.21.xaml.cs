@@ -1,17 +1,13 @@
 using BrilaTro.API;
-using BrilaTro.Core.Models;
 using BrilaTro.Core.ViewModels;
 using BrilaTro.Core.Views;
-using BrilaTro.UI.Common;
 using BrilaTro.UI.Models;
-using BrilaTro.UI.Services;
 using BrilaTro.UI.ViewModels;
 using Microsoft.UI.Text;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Input;
 using Microsoft.UI.Windowing;
-using Syncfusion.Windows.PdfViewer;
 using System;
 using System.Collections.Generic;
 using System.Linq;

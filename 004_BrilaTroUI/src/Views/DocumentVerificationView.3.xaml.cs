@@ -6,7 +6,6 @@ using BrilaTro.Core.Views;
 using BrilaTro.Helpers;
 using BrilaTro.UI.Controls;
 #if WINDOWS
-using BrilaTro.UI.Helpers;
 #endif
 using BrilaTro.UI.Models;
 using BrilaTro.UI.ViewModels;

@@ -1,6 +1,4 @@
 using BrilaTro.Common.Views;
-using BrilaTro.Core.Helpers;
-using BrilaTro.SDK.Enums;
 using BrilaTro.UI.ViewModels;
 using Microsoft.Extensions.DependencyInjection;
 

@@ -1,7 +1,6 @@
 using System.Collections.ObjectModel;
 using BrilaTro.Common;
 using BrilaTro.Core;
-using BrilaTro.Extensions;
 using BrilaTro.UI.Models;
 using BrilaTro.UI.ViewModels;
 using Syncfusion.UI.Xaml.Grid;
