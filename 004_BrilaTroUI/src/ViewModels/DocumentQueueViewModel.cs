@@ -16,7 +16,7 @@ namespace BrilaTro.UI.ViewModels
     /// counts per status and usage, filters by text and builds usage statistics.
     /// </summary>
     [Bindable]
-    public partial class DocumentQueueViewModel : BaseDataViewModel<DocumentsSummary, DocumentQueueNavigation>
+    public class DocumentQueueViewModel : BaseDataViewModel<DocumentsSummary, DocumentQueueNavigation>
     {
         public DocumentQueueViewModel () : base()
         {
@@ -328,7 +328,7 @@ namespace BrilaTro.UI.ViewModels
             SetProgress(75, "Open " + project.Name);
 
             // The service tab opens with the summary loaded and previews not loaded.
-            PushServiceTab(new ProjectServiceNavigation(UserId ?? CurrentUserId)
+            PushTab<Views.ServicePage, ProjectServiceNavigation>(new ProjectServiceNavigation(UserId ?? CurrentUserId)
             {
                 Project = project,
                 ServiceId = p.ServiceId,
@@ -339,8 +339,6 @@ namespace BrilaTro.UI.ViewModels
             SetProgress(100, "Done", TimeSpan.FromSeconds(1));
         }
 
-        // ServicePage (project area) opens from DocumentQueueViewModel.Proj.cs.
-        partial void PushServiceTab(ProjectServiceNavigation nav);
 
         public async Task OpenDocumentAsync(DocumentsSummary? p)
         {

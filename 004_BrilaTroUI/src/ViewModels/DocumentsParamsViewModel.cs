@@ -246,7 +246,7 @@ namespace BrilaTro.UI.ViewModels
                         SendToast("Delete", "You did not select a value to delete");
                     break;
                 case "ParamDefs":
-                    PushParamDefsTab(new BaseParamDefNavigation(UserId??CurrentUserId)
+                    PushTab<ServiceParamDefsPage, BaseParamDefNavigation>(new BaseParamDefNavigation(UserId??CurrentUserId)
                     {
                         Project = NavigationParameter.Project,
                         ServiceId = NavigationParameter.ServiceId,
@@ -300,16 +300,9 @@ namespace BrilaTro.UI.ViewModels
             // popup applies changes.
             ParameterDefViewModel pdClone = (field.Rec.Parameter.ParamDef ?? _fieldDefinitions.FirstOrDefault(f => f.Id == field.Rec.Parameter.ParamDefId)).CloneAs<ParameterDefViewModel>();
             SetBusy("Loading Parameter Definition...");
-            Task shown = Task.CompletedTask;
-            ShowParamDefSettings(pdClone, ref shown);
-            await shown;
+            await Tools.ShowParamDefSettingsPopupAsync(UserId??CurrentUserId, pdClone, NavigationParameter, _fieldDefinitions, this, Context, null);
             return pdClone;
         }
-
-        // ServiceParamDefsPage and the parameter-definition settings popup (parameter-definition area)
-        // open from DocumentsParamsViewModel.ParamDef.cs.
-        partial void PushParamDefsTab(BaseParamDefNavigation nav);
-        partial void ShowParamDefSettings(ParameterDefViewModel pdClone, ref Task shown);
         private async Task ParameterRefreshCommandActionAsync(FieldInfoHierarchy field)
         {
             SetBusy("Refreshing Parameter Definition...");

@@ -91,9 +91,6 @@ namespace BrilaTro.UI.ViewModels
             HideBusy();
         }
 
-        // The roles come from WorkItemsViewModel (work-item area), in DocumentsViewModel.Work.cs.
-        partial void GetUserRoles(List<GroupRoleViewModel> users, ref List<GroupRoleType> roles);
-
         /// <summary>
         /// Review replaces Verify only when the service has Verification and lacks NoReview; a null
         /// ServiceType keeps Verify.
@@ -108,8 +105,7 @@ namespace BrilaTro.UI.ViewModels
             }
 
             var users = await LoadProjectUsersAsync();
-            List<GroupRoleType> roles = null;
-            GetUserRoles(users, ref roles);
+            var roles = WorkItemsViewModel.GetUserRoles(users);
 
             // Roles come from the same users list passed to EnableProjectUsersAsync, so the role
             // choices and user list stay consistent.
