@@ -446,9 +446,6 @@ public partial class TransactionViewModel : BasePersistenceGroupViewModel<Accoun
             case "TransferFunds":
                 await Tools.ManageCreditsAsync(this, CurrentUser, true);
                 break;
-            case "ExportToExcel":
-                await ExportToExcelAsync();
-                break;
             default:
                 await base.CommandActionAsync(p);
                 break;

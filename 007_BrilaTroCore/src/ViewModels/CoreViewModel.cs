@@ -508,6 +508,9 @@ public class CoreViewModel<TNav> : ObservableRecipient, ICoreViewModel<TNav>, IA
             case "Refresh":
                 await RefreshAsync();
                 break;
+            case "ExportToExcel":
+                await ExportToExcelAsync();
+                break;
             default:
                 OnCommandAction?.Invoke(this, p);
                 break;
