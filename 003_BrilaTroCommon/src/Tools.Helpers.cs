@@ -89,6 +89,7 @@ public static partial class Tools
     public static void CopyTextToClipboard<T>(string text, string additionalInformation = null) => global::BrilaTro.Helpers.Tools.CopyTextToClipboard<T>(text, additionalInformation);
     public static object? ConvertToType(this object o, string typeName) => global::BrilaTro.Helpers.Tools.ConvertToType(o, typeName);
     public static void AddToGrid(this Grid grd, FrameworkElement ctrl, int row = 0, int col = 0, int rowspan = 0, int colspan = 0) => global::BrilaTro.Helpers.Tools.AddToGrid(grd, ctrl, row, col, rowspan, colspan);
+    public static void RemoveFromGrid(this Grid grd, FrameworkElement element) => global::BrilaTro.Helpers.Tools.RemoveFromGrid(grd, element);
     public static string SplitCamelCase(this string input) => global::BrilaTro.Helpers.Tools.SplitCamelCase(input);
     public static void SetPropertyValue(this object o, string member, object value, bool privateProperty = false) => global::BrilaTro.Helpers.Tools.SetPropertyValue(o, member, value, privateProperty);
     public static string GetCheckedInfo<T>(ICollection<KeyValueCheckPair<T, string>> options, string defaultvalue = "Any") where T : Enum => global::BrilaTro.Helpers.Tools.GetCheckedInfo<T>(options, defaultvalue);

@@ -11,7 +11,7 @@ using ProjectViewModel = BrilaTro.API.ProjectViewModel;
 
 namespace BrilaTro.UI.AssistantPlugins
 {
-	public partial class ProjectPlugin
+	public class ProjectPlugin
 	{
 		[KernelFunction]
 		[Description("Lists available projects. Use this when you need to query or list the user's available projects and services or to find a project / service or confirm a project / service name. You do not need to request permission.")]
@@ -1330,12 +1330,9 @@ namespace BrilaTro.UI.AssistantPlugins
 
 		public static void OpenServiceWizard(ProjectViewModel project, ParameterDefViewModel service, string userId)
 		{
-			PushTabServiceWizardPage(new BrilaTro.Common.ViewModels.ProjectServiceNavigation(userId) {
+			PushTab<Views.ServiceWizardPage, BrilaTro.Common.ViewModels.ProjectServiceNavigation>(new BrilaTro.Common.ViewModels.ProjectServiceNavigation(userId) {
                 Project = project, ServiceId = service.Id, IsWizard = true
             });
 		}
-
-		// Implemented in ProjectPlugin.Wizard.cs, which stays out until ServiceWizardPage compiles.
-		static partial void PushTabServiceWizardPage(BrilaTro.Common.ViewModels.ProjectServiceNavigation n);
 	}
 }

@@ -22,7 +22,7 @@ using BrilaTro.API.Messages;
 
 namespace BrilaTro.UI.ViewModels
 {
-    public partial class BaseProjectViewModel<TNav> : BaseSelectedViewModel<API.ProjectViewModel, TNav> where TNav : BaseProjectNavigation, IBaseNavigationParameter, new()
+    public class BaseProjectViewModel<TNav> : BaseSelectedViewModel<API.ProjectViewModel, TNav> where TNav : BaseProjectNavigation, IBaseNavigationParameter, new()
     {
         public BaseProjectViewModel()
         {
@@ -188,7 +188,7 @@ namespace BrilaTro.UI.ViewModels
             {
                // The wizard gets a deep copy of the project, so edits there do not change this
                // view's SelectedItem.
-               PushTabServiceWizardPage(new ProjectServiceNavigation(UserId ?? CurrentUserId)
+               PushTab<ServiceWizardPage, ProjectServiceNavigation>(new ProjectServiceNavigation(UserId ?? CurrentUserId)
                 {
                     Project = Tools.DeepClone(SelectedItem),
                     ServiceId = service.Id,
@@ -215,7 +215,7 @@ namespace BrilaTro.UI.ViewModels
                     default:
                         if (IsSimpleView)
                         {
-                            PushBasicServicePage(new ProjectServiceNavigation()
+                            Push<BasicServicePage, ProjectServiceNavigation>(new ProjectServiceNavigation()
                             {
                                 UserId = UserId ?? CurrentUserId,
                                 Project = Tools.DeepClone(SelectedItem),
@@ -276,7 +276,7 @@ namespace BrilaTro.UI.ViewModels
 
                 if (IsSimpleView)
                 {
-                    PushTabBasicServicePage(new ProjectServiceNavigation()
+                    PushTab<BasicServicePage, ProjectServiceNavigation>(new ProjectServiceNavigation()
                     {
                         UserId = UserId ?? CurrentUserId,
                         Project = Tools.DeepClone(project ?? SelectedItem),
@@ -417,7 +417,7 @@ namespace BrilaTro.UI.ViewModels
 
         public virtual void ShowDocs(ParameterDefViewModel service, UsageType pt, List<DocumentStatus> ds, List<ParameterDefinitionCategory?> parametercategories = null)
         {
-            PushDocumentsPage(new DocumentsNavigation()
+            Push<DocumentsPage, DocumentsNavigation>(new DocumentsNavigation()
             {
                 UserId = UserId ?? CurrentUserId,
                 Project = Tools.DeepClone(SelectedItem),
@@ -444,7 +444,7 @@ namespace BrilaTro.UI.ViewModels
         {
             // IsInbox and IsTraining are derived from the usage, so the page's flags always agree
             // with FilterUsage. Status filters are cleared.
-            PushDocumentsPage(new DocumentsNavigation()
+            Push<DocumentsPage, DocumentsNavigation>(new DocumentsNavigation()
             {
                 UserId = UserId ?? CurrentUserId,
                 Project = Tools.DeepClone(SelectedItem),
@@ -462,7 +462,7 @@ namespace BrilaTro.UI.ViewModels
 
         public void OpenServiceDocumentsTab(ParameterDefViewModel service, UsageType usage, List<ParameterDefinitionCategory?> categories = null)
         {
-            PushTabDocumentsPage(new DocumentsNavigation()
+            PushTab<DocumentsPage, DocumentsNavigation>(new DocumentsNavigation()
             {
                 UserId = UserId ?? CurrentUserId,
                 Project = Tools.DeepClone(SelectedItem),
@@ -625,13 +625,5 @@ namespace BrilaTro.UI.ViewModels
             Summary = null;
             await base.DisposeAsync(forceGC).ConfigureAwait(false);
         }
-
-        // Pages of areas that are not in the build yet open through these; each is implemented in
-        // BaseProjectViewModel.<Area>.cs, which stays out until that area compiles.
-        partial void PushTabServiceWizardPage(ProjectServiceNavigation n);
-        partial void PushBasicServicePage(ProjectServiceNavigation n);
-        partial void PushTabBasicServicePage(ProjectServiceNavigation n);
-        partial void PushDocumentsPage(DocumentsNavigation n);
-        partial void PushTabDocumentsPage(DocumentsNavigation n);
     }
 }

@@ -66,7 +66,7 @@ public class DocumentAnalysisViewModel
     /// Busy state is raised here and hidden only at the end, so an exception part-way leaves it
     /// shown.
     /// </summary>
-    public async Task LoadAsync(ProjectViewModel project, int? stpdid, DocumentViewModel doc, ObservableCollection<DocumentParameterViewModel> parameters, FieldInfoHierarchy fields)
+    public async Task LoadAsync(API.ProjectViewModel project, int? stpdid, DocumentViewModel doc, ObservableCollection<DocumentParameterViewModel> parameters, FieldInfoHierarchy fields)
 	{
 		SetBusy("Loading Cost Analysis...");
 

@@ -50,7 +50,7 @@ using DocumentsSummary = BrilaTro.API.DocumentsSummary;
 namespace BrilaTro.UI.ViewModels
 {
     [Bindable]
-    public partial class ProjectViewModel : BaseProjectViewModel<BaseProjectNavigation>
+    public class ProjectViewModel : BaseProjectViewModel<BaseProjectNavigation>
     {
         private bool _isOwner = false;
 
@@ -403,7 +403,7 @@ namespace BrilaTro.UI.ViewModels
 
                 case "AllDocs":
                     {
-                        this.PushDocumentsPage(new DocumentsNavigation()
+                        this.Push<DocumentsPage, DocumentsNavigation>(new DocumentsNavigation()
                         {
                             Project = SelectedItem,
                             ServiceId = null,
@@ -468,9 +468,5 @@ namespace BrilaTro.UI.ViewModels
         }
         #endregion
 
-
-        // Pages of areas that are not in the build yet open through these; each is implemented in
-        // ProjectViewModel.<Area>.cs, which stays out until that area compiles.
-        partial void PushDocumentsPage(DocumentsNavigation n);
     }
 }

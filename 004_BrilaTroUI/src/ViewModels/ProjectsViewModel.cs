@@ -663,7 +663,7 @@ public partial class ProjectsViewModel : BaseDataViewModel<CommonProjectViewMode
         bool loadPreviews, bool loadSummary, int? summaryServiceId)
     {
         if (IsSimpleView)
-            this.PushBasicServicePage(new(UserId ?? CurrentUserId)
+            this.Push<BasicServicePage, ProjectServiceNavigation>(new(UserId ?? CurrentUserId)
             {
                 Project = project.DeepClone(),
                 ServiceId = pd.Id,
@@ -755,8 +755,4 @@ public partial class ProjectsViewModel : BaseDataViewModel<CommonProjectViewMode
     #endregion Dispose
 
     #endregion ViewModel
-
-    // Pages of areas that are not in the build yet open through these; each is implemented in
-    // ProjectsViewModel.<Area>.cs, which stays out until that area compiles.
-    partial void PushBasicServicePage(ProjectServiceNavigation n);
 }

@@ -21,6 +21,6 @@ public sealed partial class BasicServicePage : BasicServicePageX
     {
         InitializeComponent();
         // The icon appears in the page header.
-        Icon = new FontIconSource() { Glyph = Helpers.Tools.Glyph(59598) };
+        Icon = new FontIconSource() { Glyph = Tools.Glyph(59598) };
     }
 }

@@ -1,7 +1,9 @@
 #nullable disable
 using BrilaTro.API;
 using BrilaTro.Common.ViewModels;
+using BrilaTro.Common;
 using BrilaTro.Core;
+using DorsaFen;
 using BrilaTro.UI.ViewModels;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;

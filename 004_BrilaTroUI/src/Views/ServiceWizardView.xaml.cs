@@ -24,10 +24,7 @@ public sealed partial class ServiceWizardView : ServiceWizardViewX
     ParamDefsConfigView vwParamDefsConfig;
     ServiceParamDefsView vwParamDefsView;
     ProjectCategoriesView vwCategories;
-    DataSetView vwDataSet;
-    LLMPromptEditorView vwPrompt;
     DocumentsView vwDocs;
-    StudioView vwStudio;
     BrilaTro.Common.Converters.WizardTypeVisibilityConverter visibilityConverter;
 
     public ServiceWizardView() : base()
@@ -150,29 +147,7 @@ public sealed partial class ServiceWizardView : ServiceWizardViewX
 
             // LLM prompt editor
             case WizardType.LLMPrompt:
-
-                grdContent.Children.Clear();
-
-                // add from scratch if one is not available
-                if ((vwPrompt is not null))
-                {
-                    grdContent.Children.Add(vwPrompt);
-                    vwPrompt.Visibility = (Visibility)visibilityConverter.Convert(newWizard, vwPrompt.GetType(), "LLMPrompt", null);
-                }
-                else
-                {
-                    vwPrompt = new LLMPromptEditorView()
-                    {
-                        AutoProgress = true,
-                        IsNested = true,
-                        IsSimpleView = newWizard.Type == WizardType.LLMPrompt || IsSimpleView,
-                        IsWizard = true,
-                    };
-                    grdContent.Children.Add(vwPrompt);
-                    vwPrompt.Visibility = (Visibility)visibilityConverter.Convert(newWizard, vwPrompt.GetType(), "LLMPrompt", null);
-                    VM.PromptVM = vwPrompt.VM;
-                }
-
+                HostPromptEditor(newWizard);
                 break;
 
             case WizardType.ValueTraining:
@@ -180,24 +155,7 @@ public sealed partial class ServiceWizardView : ServiceWizardViewX
             case WizardType.ConnectionLearning:
             case WizardType.DataSet:
             case WizardType.AddDataset:
-
-                // These five step types all share one dataset editor.
-                grdContent.Children.Clear();
-
-                // dispose if one is available
-                if ((vwDataSet is not null))
-                    vwDataSet.DisposeAsync(false);
-
-                vwDataSet = new DataSetView()
-                {
-                    AutoProgress = true,
-                    IsNested = true,
-                    IsSimpleView = newWizard.Type == WizardType.LLMPrompt || IsSimpleView,
-                    IsWizard = true,
-                };
-                grdContent.Children.Add(vwDataSet);
-                vwDataSet.Visibility = (Visibility)visibilityConverter.Convert(newWizard, vwDataSet.GetType(), "DataSet", null);
-                VM.DataSetVM = vwDataSet.VM;
+                HostDataSetEditor(newWizard);
                 break;
 
             // classes
@@ -279,30 +237,9 @@ public sealed partial class ServiceWizardView : ServiceWizardViewX
 
             // labelling studios
             case WizardType.CustomLabelling:
-
-                grdContent.Children.Clear();
-
-                // On reuse the studio goes into grdContent, but a new studio goes into grdStudio.
-                // grdStudio sits in the same cell and is shown only when VM.Categories is not
-                // empty. Unlike the other editors, the studio does not set AutoProgress.
-                if ((vwStudio is not null))
-                {
-                    grdContent.Children.Add(vwStudio);
-                    vwStudio.Visibility = (Visibility)visibilityConverter.Convert(newWizard, vwStudio.GetType(), "CustomLabellingDocs", null);
-                }
-                else
-                {
-                    vwStudio = new StudioView()
-                    {
-                        IsNested = true,
-                        IsWizard = true,
-                    };
-
-                    grdStudio.Children.Add(vwStudio);
-                    vwStudio.Visibility = (Visibility)visibilityConverter.Convert(newWizard, vwStudio.GetType(), "CustomLabellingDocs", null);
-                    VM.StudioVM = vwStudio.VM;
-                }
+                HostStudioEditor(newWizard);
                 break;
+
         }
 
         // This method has nothing real to await, so it completes synchronously.
@@ -328,17 +265,13 @@ public sealed partial class ServiceWizardView : ServiceWizardViewX
             vwParamDefsConfig = null;
         }
 
-        if (vwDataSet?.VM?.Disposed == false)
-        {
-            await vwDataSet.DisposeAsync();
-            vwDataSet = null;
-        }
+        var vwDataSetReset = Task.CompletedTask;
+        ResetDataSetEditor(ref vwDataSetReset);
+        await vwDataSetReset;
 
-        if (vwPrompt?.VM?.Disposed == false)
-        {
-            await vwPrompt.DisposeAsync();
-            vwPrompt = null;
-        }
+        var vwPromptReset = Task.CompletedTask;
+        ResetPromptEditor(ref vwPromptReset);
+        await vwPromptReset;
 
         if (vwCategories?.VM?.Disposed == false)
         {
@@ -358,11 +291,9 @@ public sealed partial class ServiceWizardView : ServiceWizardViewX
             vwParamDefsView = null;
         }
 
-        if (vwStudio?.VM?.Disposed == false)
-        {
-            await vwStudio.DisposeAsync();
-            vwStudio = null;
-        }
+        var vwStudioReset = Task.CompletedTask;
+        ResetStudioEditor(ref vwStudioReset);
+        await vwStudioReset;
     }
 
 
@@ -414,11 +345,13 @@ public sealed partial class ServiceWizardView : ServiceWizardViewX
         if ((vwCategories != null))
             await vwCategories.DisposeAsync(forceGC);
 
-        if ((vwDataSet != null))
-            await vwDataSet.DisposeAsync(forceGC);
+        var vwDataSetDispose = Task.CompletedTask;
+        DisposeDataSetEditor(forceGC, ref vwDataSetDispose);
+        await vwDataSetDispose;
 
-        if ((vwPrompt != null))
-            await vwPrompt.DisposeAsync(forceGC);
+        var vwPromptDispose = Task.CompletedTask;
+        DisposePromptEditor(forceGC, ref vwPromptDispose);
+        await vwPromptDispose;
 
         if ((vwDocs != null))
             await vwDocs.DisposeAsync(forceGC);
@@ -432,8 +365,9 @@ public sealed partial class ServiceWizardView : ServiceWizardViewX
         if ((vwParamDefsView != null))
             await vwParamDefsView.DisposeAsync(forceGC);
 
-        if ((vwStudio != null))
-            await vwStudio.DisposeAsync(forceGC);
+        var vwStudioDispose = Task.CompletedTask;
+        DisposeStudioEditor(forceGC, ref vwStudioDispose);
+        await vwStudioDispose;
 
         // dispose all hosted controls
         if ((lstServices is not null))
@@ -456,12 +390,28 @@ public sealed partial class ServiceWizardView : ServiceWizardViewX
         // The fields are cleared only after the base disposal, so the editors stay reachable while
         // the base tears down.
         vwCategories = null;
-        vwDataSet = null;
-        vwPrompt = null;
         vwDocs = null;
         vwParamDefsGrid = null;
         vwParamDefsConfig = null;
         vwParamDefsView = null;
-        vwStudio = null;
+        ClearDataSetEditor();
+        ClearPromptEditor();
+        ClearStudioEditor();
     }
+
+    // The dataset, LLM prompt and studio editors (views of the datatype, paramdef and verif areas) are
+    // hosted from ServiceWizardView.DataType.cs, .ParamDef.cs and .Verif.cs, which stay out until those
+    // views compile.
+    partial void HostDataSetEditor(WizardViewModel newWizard);
+    partial void HostPromptEditor(WizardViewModel newWizard);
+    partial void HostStudioEditor(WizardViewModel newWizard);
+    partial void ResetDataSetEditor(ref Task done);
+    partial void ResetPromptEditor(ref Task done);
+    partial void ResetStudioEditor(ref Task done);
+    partial void DisposeDataSetEditor(bool forceGC, ref Task done);
+    partial void DisposePromptEditor(bool forceGC, ref Task done);
+    partial void DisposeStudioEditor(bool forceGC, ref Task done);
+    partial void ClearDataSetEditor();
+    partial void ClearPromptEditor();
+    partial void ClearStudioEditor();
 }
