@@ -604,7 +604,7 @@ public partial class ServiceViewModel : BaseServiceViewModel<ProjectServiceNavig
 				expPar.Title = "Service Documents Field Report";
 				expPar.OverrideDefaultTitle = true;
 
-				PushTabExportPage(expPar);
+				PushTab<BrilaTro.UI.Views.ExportPage, ExportNavigation>(expPar);
 				break;
 			case "ExportVerification":
 				var expPar1 = new ExportNavigation
@@ -622,7 +622,7 @@ public partial class ServiceViewModel : BaseServiceViewModel<ProjectServiceNavig
 				expPar1.OverrideDefaultTitle = true;
 				expPar1.IsMasterDetail = true;
 
-				PushTabExportPage(expPar1);
+				PushTab<BrilaTro.UI.Views.ExportPage, ExportNavigation>(expPar1);
 
 				break; 
             case "ExportProvider":
@@ -642,7 +642,7 @@ public partial class ServiceViewModel : BaseServiceViewModel<ProjectServiceNavig
 				expPar2.IsMasterDetail = true;
 				expPar2.IsVerification = false;
 
-				PushTabExportPage(expPar2);
+				PushTab<BrilaTro.UI.Views.ExportPage, ExportNavigation>(expPar2);
 
 				break;
 			case "AuditTrail":
@@ -1041,8 +1041,4 @@ public partial class ServiceViewModel : BaseServiceViewModel<ProjectServiceNavig
     }
 
     #endregion property change callbacks
-
-    // Pages of areas that are not in the build yet open through these; each is implemented in
-    // ServiceViewModel.<Area>.cs, which stays out until that area compiles.
-    partial void PushTabExportPage(ExportNavigation n);
 }

@@ -78,7 +78,9 @@ namespace BrilaTro.UI.Views
 
             this.grdContent.AddHandler(UIElement.PointerWheelChangedEvent, new PointerEventHandler(this.OnVerticalScrollEventHandled), true);
 
-            SetPasteNewRowsController();
+            // Pasted rows are added as new items; the two headers map clipboard columns in order
+            // to Name then Description, matching the grid's column order.
+            this.grdData.ClipboardController = new SfDataGridPasteNewRows<ClassesViewModel, BaseProjectNavigation, ProjectCategoriesViewModel>(this.grdData, this.VM) { CustomHeaders = new List<string>() { nameof(ClassesViewModel.Name), nameof(ClassesViewModel.Description) } };
 
         }
 
@@ -149,8 +151,6 @@ namespace BrilaTro.UI.Views
 
         #endregion Event Handlers
 
-        // Implemented in ProjectCategoriesView.Start.cs, which stays out until SfDataGridPasteNewRows compiles.
-        partial void SetPasteNewRowsController();
     }
 
 
