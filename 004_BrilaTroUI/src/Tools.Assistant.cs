@@ -110,9 +110,22 @@ public static partial class Tools
         }
     }
 
+    public static void BuildAssistant()
+    {
+        var assistant = BrilaTro.Assistant.Tools.GetAssistant();
+        if (assistant == null)
+        {
+            return;
+        }
+
+        assistant.Kernel.Plugins.AddFromType<ProjectPlugin>();
+        assistant.Kernel.Plugins.AddFromType<DatasetPlugin>();
+        AddDocumentPlugins(assistant);
+        assistant.Kernel.Plugins.AddFromType<WorkItemPlugin>();
+    }
+
     /// <summary>
-    /// Registers the assistant plugins (Tools.Assistant.Plugins.cs, held out until the plugins'
-    /// areas compile).
+    /// Registers ResultPlugin and DocumentPlugin (Tools.Assistant.Docs.cs, held out until they compile).
     /// </summary>
-    static partial void BuildAssistant();
+    static partial void AddDocumentPlugins(BrilaTro.Assistant.BrilaTroAssistant assistant);
 }
