@@ -66,14 +66,14 @@ public sealed partial class ExportView : ExportViewX
                 // Loads every record first, so the grid export covers the whole result set and not
                 // just the pages fetched so far.
                 await VM.LoadAllRecordsAsync();
-                ExportBrilaTroDataGridToExcelAsync(grdResults, null, true, CellsExportValuesHandler);
+                grdResults.ExportBrilaTroDataGridToExcelAsync(null, true, CellsExportValuesHandler);
                 HideBusy();
                 break;
             case "ExportExcelNoColor":
                 SetBusy("Exporting to Excel. Please be patient...");
                 await Task.Delay(250);
                 await VM.LoadAllRecordsAsync();
-                ExportBrilaTroDataGridToExcelAsync(grdResults, null, true, null);
+                grdResults.ExportBrilaTroDataGridToExcelAsync(null, true, null);
                 HideBusy();
                 break;
             case "ExportExcelValues":
