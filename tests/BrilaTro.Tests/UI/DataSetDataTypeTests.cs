@@ -14,19 +14,11 @@ namespace BrilaTro.Tests.UI;
 /// Data sets (job 24): the dataset editor's view model fetches the field's records from the portal,
 /// and an import adds records while skipping those whose key value the set already holds.
 /// </summary>
+[Collection("Portal services")]
 public class DataSetDataTypeTests
 {
-    private static async Task<Context> ContextFor(LocalPortal portal)
-    {
-        var config = new Config(portal.BaseUrl, "tests");
-        await config.Init();
-        var ctx = new Context(config);
-        var services = new ServiceCollection();
-        services.AddSingleton<IContext>(ctx);
-        services.AddSingleton<PersistenceService>();
-        BrilaTro.Helpers.Tools.ServiceProvider = services.BuildServiceProvider();
-        return ctx;
-    }
+    // Ioc takes the services once per process: the provider is shared (PortalServices).
+    private static Task<Context> ContextFor(LocalPortal portal) => PortalServices.UseAsync(portal);
 
     [Fact]
     public async Task Load_FetchesTheFieldsDataSet_WithItsRecords()
