@@ -15,6 +15,7 @@ using Windows.Foundation;
 using Windows.Graphics.Imaging;
 using Windows.Media.Ocr;
 using Size = Windows.Foundation.Size;
+using BrilaTro.Core;
 
 namespace BrilaTro.UI.ViewModels;
 

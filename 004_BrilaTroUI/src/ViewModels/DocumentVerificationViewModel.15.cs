@@ -32,6 +32,8 @@ using Orientation = Microsoft.UI.Xaml.Controls.Orientation;
 using System.ComponentModel.Design;
 using DocumentViewModel = BrilaTro.Common.ViewModels.DocumentViewModel;
 using DocumentDataViewModel = BrilaTro.Common.ViewModels.DocumentDataViewModel;
+using DorsaFen;
+using BlockInfo = BrilaTro.UI.Models.BlockInfo;
 
 namespace BrilaTro.UI.ViewModels
 {

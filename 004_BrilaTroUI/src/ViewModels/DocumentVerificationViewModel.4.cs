@@ -8,6 +8,8 @@ using System.Threading.Tasks;
 using static BrilaTro.Tools;
 using System.Linq;
 using DocumentDataViewModel = BrilaTro.Common.ViewModels.DocumentDataViewModel;
+using DorsaFen;
+using ServiceOptions = BrilaTro.API.ServiceOptions;
 
 namespace BrilaTro.UI.ViewModels
 {
