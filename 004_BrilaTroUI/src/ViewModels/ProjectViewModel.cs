@@ -50,7 +50,7 @@ using DocumentsSummary = BrilaTro.API.DocumentsSummary;
 namespace BrilaTro.UI.ViewModels
 {
     [Bindable]
-    public partial class ProjectViewModel : BaseProjectViewModel<BaseProjectNavigation>
+    public class ProjectViewModel : BaseProjectViewModel<BaseProjectNavigation>
     {
         private bool _isOwner = false;
 
@@ -372,7 +372,7 @@ namespace BrilaTro.UI.ViewModels
 
                 case "Transactions":
                     {
-                        PushTransactionDetailsPage(new TransactionDetailsNavigation()
+                        Push<TransactionDetailsPage, TransactionDetailsNavigation>(new TransactionDetailsNavigation()
                         {
                             Project = SelectedItem,
                         });
@@ -403,7 +403,7 @@ namespace BrilaTro.UI.ViewModels
 
                 case "AllDocs":
                     {
-                        this.PushDocumentsPage(new DocumentsNavigation()
+                        this.Push<DocumentsPage, DocumentsNavigation>(new DocumentsNavigation()
                         {
                             Project = SelectedItem,
                             ServiceId = null,
@@ -418,7 +418,7 @@ namespace BrilaTro.UI.ViewModels
 
                 case "WorkFlow":
                     {
-                        this.PushTabWorkFlowItemsPage(new WorkItemsNavigation()
+                        this.PushTab<WorkFlowItemsPage, WorkItemsNavigation>(new WorkItemsNavigation()
                         {
                             Project = SelectedItem,
                         });
@@ -468,11 +468,5 @@ namespace BrilaTro.UI.ViewModels
         }
         #endregion
 
-
-        // Pages of areas that are not in the build yet open through these; each is implemented in
-        // ProjectViewModel.<Area>.cs, which stays out until that area compiles.
-        partial void PushTransactionDetailsPage(TransactionDetailsNavigation n);
-        partial void PushDocumentsPage(DocumentsNavigation n);
-        partial void PushTabWorkFlowItemsPage(WorkItemsNavigation n);
     }
 }
