@@ -24,6 +24,7 @@ public sealed partial class ServiceWizardView : ServiceWizardViewX
     ParamDefsConfigView vwParamDefsConfig;
     ServiceParamDefsView vwParamDefsView;
     ProjectCategoriesView vwCategories;
+    DataSetView vwDataSet;
     DocumentsView vwDocs;
     BrilaTro.Common.Converters.WizardTypeVisibilityConverter visibilityConverter;
 
@@ -155,7 +156,24 @@ public sealed partial class ServiceWizardView : ServiceWizardViewX
             case WizardType.ConnectionLearning:
             case WizardType.DataSet:
             case WizardType.AddDataset:
-                HostDataSetEditor(newWizard);
+
+                // These five step types all share one dataset editor.
+                grdContent.Children.Clear();
+
+                // dispose if one is available
+                if ((vwDataSet is not null))
+                    vwDataSet.DisposeAsync(false);
+
+                vwDataSet = new DataSetView()
+                {
+                    AutoProgress = true,
+                    IsNested = true,
+                    IsSimpleView = newWizard.Type == WizardType.LLMPrompt || IsSimpleView,
+                    IsWizard = true,
+                };
+                grdContent.Children.Add(vwDataSet);
+                vwDataSet.Visibility = (Visibility)visibilityConverter.Convert(newWizard, vwDataSet.GetType(), "DataSet", null);
+                VM.DataSetVM = vwDataSet.VM;
                 break;
 
             // classes
@@ -265,9 +283,11 @@ public sealed partial class ServiceWizardView : ServiceWizardViewX
             vwParamDefsConfig = null;
         }
 
-        var vwDataSetReset = Task.CompletedTask;
-        ResetDataSetEditor(ref vwDataSetReset);
-        await vwDataSetReset;
+        if (vwDataSet?.VM?.Disposed == false)
+        {
+            await vwDataSet.DisposeAsync();
+            vwDataSet = null;
+        }
 
         var vwPromptReset = Task.CompletedTask;
         ResetPromptEditor(ref vwPromptReset);
@@ -345,9 +365,8 @@ public sealed partial class ServiceWizardView : ServiceWizardViewX
         if ((vwCategories != null))
             await vwCategories.DisposeAsync(forceGC);
 
-        var vwDataSetDispose = Task.CompletedTask;
-        DisposeDataSetEditor(forceGC, ref vwDataSetDispose);
-        await vwDataSetDispose;
+        if ((vwDataSet != null))
+            await vwDataSet.DisposeAsync(forceGC);
 
         var vwPromptDispose = Task.CompletedTask;
         DisposePromptEditor(forceGC, ref vwPromptDispose);
@@ -390,28 +409,23 @@ public sealed partial class ServiceWizardView : ServiceWizardViewX
         // The fields are cleared only after the base disposal, so the editors stay reachable while
         // the base tears down.
         vwCategories = null;
+        vwDataSet = null;
         vwDocs = null;
         vwParamDefsGrid = null;
         vwParamDefsConfig = null;
         vwParamDefsView = null;
-        ClearDataSetEditor();
         ClearPromptEditor();
         ClearStudioEditor();
     }
 
-    // The dataset, LLM prompt and studio editors (views of the datatype, paramdef and verif areas) are
-    // hosted from ServiceWizardView.DataType.cs, .ParamDef.cs and .Verif.cs, which stay out until those
-    // views compile.
-    partial void HostDataSetEditor(WizardViewModel newWizard);
+    // The LLM prompt and studio editors (views of the paramdef and verif areas) are hosted from
+    // ServiceWizardView.ParamDef.cs and .Verif.cs, which stay out until those views compile.
     partial void HostPromptEditor(WizardViewModel newWizard);
     partial void HostStudioEditor(WizardViewModel newWizard);
-    partial void ResetDataSetEditor(ref Task done);
     partial void ResetPromptEditor(ref Task done);
     partial void ResetStudioEditor(ref Task done);
-    partial void DisposeDataSetEditor(bool forceGC, ref Task done);
     partial void DisposePromptEditor(bool forceGC, ref Task done);
     partial void DisposeStudioEditor(bool forceGC, ref Task done);
-    partial void ClearDataSetEditor();
     partial void ClearPromptEditor();
     partial void ClearStudioEditor();
 }
