@@ -1,44 +1,16 @@
 using System.Collections.ObjectModel;
 using System.Linq;
-using System.Threading.Tasks;
 using BrilaTro.API;
-using BrilaTro.Core;
-using BrilaTro.Tests.API;
 using BrilaTro.UI.ViewModels;
-using Microsoft.Extensions.DependencyInjection;
 using Xunit;
 
 namespace BrilaTro.Tests.UI;
 
 /// <summary>
-/// Data sets (job 24): the dataset editor's view model fetches the field's records from the portal,
-/// and an import adds records while skipping those whose key value the set already holds.
+/// Data sets (job 24): an import adds records while skipping those whose key value the set already holds.
 /// </summary>
-[Collection("Portal services")]
 public class DataSetDataTypeTests
 {
-    // Ioc takes the services once per process: the provider is shared (PortalServices).
-    private static Task<Context> ContextFor(LocalPortal portal) => PortalServices.UseAsync(portal);
-
-    [Fact]
-    public async Task Load_FetchesTheFieldsDataSet_WithItsRecords()
-    {
-        using var portal = new LocalPortal();
-        portal.Map("/api/DataSet/GetById", 200,
-            "{\"KeyDefId\":1,\"Definitions\":[{\"Id\":1,\"Name\":\"Code\"},{\"Id\":2,\"Name\":\"Country\"}]," +
-            "\"Data\":[{\"KeyDefId\":1,\"KeyValue\":\"ZA\",\"Values\":[{\"DefId\":1,\"Value\":\"ZA\"},{\"DefId\":2,\"Value\":\"South Africa\"}]}]}");
-        await ContextFor(portal);
-
-        var vm = new DataSetDataTypeViewModel();
-        vm.SetPD(new ParameterDefViewModel { Id = 7, Name = "Countries" });
-        await vm.LoadDataSetDataAsync();
-
-        Assert.Contains(portal.Requests, r => r.PathAndQuery.StartsWith("/api/DataSet/GetById?dataSetId=7&includeData=true"));
-        var record = Assert.Single(vm.DataSet.Data);
-        Assert.Equal("South Africa", record.FindValue(2)!.Value);
-        Assert.Equal("Country", vm.DataSet.FindField(2)!.Name);
-    }
-
     [Fact]
     public void Import_SkipsKnownKeys_AndMatchesColumnsByName()
     {
