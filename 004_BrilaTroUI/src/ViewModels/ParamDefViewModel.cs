@@ -223,7 +223,7 @@ namespace BrilaTro.UI.ViewModels
         }
 
 
-        public async Task SetDataTypeVMAsync(IDataTypeViewModel dtVM, Func<ParameterDefViewModel, Task> onParamDefSavedAsync)
+        public async Task SetDataTypeVMAsync(IDataTypeViewModel dtVM, Func<ParameterDefViewModel, Task> onParamDefSavedAsync = null)
         {
             if (dtVM == null)
             {
@@ -236,6 +236,7 @@ namespace BrilaTro.UI.ViewModels
             {
                 this.DataTypeVM.OnOptionChanged -= DataTypeVM_OnOptionChanged;
                 this.DataTypeVM.OnSaveChanges -= DataTypeVM_OnSaveChanges;
+                this.DataTypeVM.PropertyChanged -= DataTypeVM_PropertyChanged;
             }
             this.DataTypeVM = dtVM;
             this.DataTypeVM.SetUpdateAction(UpdateVerificationServiceOption);
@@ -245,6 +246,8 @@ namespace BrilaTro.UI.ViewModels
             this.DataTypeVM.OnOptionChanged += DataTypeVM_OnOptionChanged;
             this.DataTypeVM.OnSaveChanges -= DataTypeVM_OnSaveChanges;
             this.DataTypeVM.OnSaveChanges += DataTypeVM_OnSaveChanges;
+            this.DataTypeVM.PropertyChanged -= DataTypeVM_PropertyChanged;
+            this.DataTypeVM.PropertyChanged += DataTypeVM_PropertyChanged;
 
             // SelectedDataType must be set before this call; a null selection throws here and on
             // the next line.
@@ -265,6 +268,15 @@ namespace BrilaTro.UI.ViewModels
         {
             // Event handlers cannot be awaited, so the async work is handed to Utilities.Await.
             Utilities.Await(DataTypeVMOnOptionChangedAsync(s, o));
+        }
+        /// <summary>
+        /// Raised with the data type view model's unsaved-changes flag whenever that flag changes.
+        /// </summary>
+        public event EventHandler<bool> UnsavedChanged;
+        private void DataTypeVM_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+        {
+            if (e.PropertyName == nameof(UnsavedChanges))
+                UnsavedChanged?.Invoke(this, DataTypeVM.UnsavedChanges);
         }
         private void DataTypeVM_OnSaveChanges(object sender, EventArgs e)
         {

@@ -27,9 +27,11 @@ namespace BrilaTro.UI.Views;
 public sealed partial class ParamDefView : ParamDefViewX
 {
 
+	public DataTypeView? vwDataType { get; set; }
 	public ValidationSettingsView? vwValidation { get; set; }
 	public ParamDefConditionsView? vwConditions { get; set; }
 
+	public VerificationServicesView? vwVerification { get; set; }
 
 	public ParamDefDictionaryView? vwDictionary { get; set; }
 
@@ -43,6 +45,8 @@ public sealed partial class ParamDefView : ParamDefViewX
 	public ParamDefWebAPIView? vwWebAPI { get; set; }
 
 
+	public CodeSettingControl? vwScript { get; set; }
+	public CodeSettingControl? vwWorkflow { get; set; }
 
 
 	public bool IsVisible { get; set; }
@@ -74,8 +78,151 @@ public sealed partial class ParamDefView : ParamDefViewX
 			return;
 		VM.DataTypeVM?.UpdateOptionFromVisual();
 	}
+	public override void OnVMPropertyChanged(object? sender, string PropertyName)
+	{
+		base.OnVMPropertyChanged(sender, PropertyName);
+		// The data-type editor is rebuilt only while the screen is visible; when hidden,
+		// ShowDataTypeView builds it from the current SelectedDataType on the next "Rule"
+		// selection.
+		if (PropertyName == "SelectedDataType" && IsVisible)
+		{
+			ChangeDataTypeView();
+		}
 
+	}
 
+	/// <summary>
+	/// Maps a navigation tag to its settings page; tags without a page, such as "General" and
+	/// "Advanced", collapse the settings area so the inline cards show instead.
+	/// </summary>
+	public async Task ShowSettingAsync(string viewName)
+	{
+		switch (viewName)
+		{
+			case "Rule":
+				ShowDataTypeView();
+				grdSetting.Visibility = Visibility.Visible;
+				break;
+			case "Validation":
+				ShowValidationView();
+				grdSetting.Visibility = Visibility.Visible;
+				break;
+			case "Conditions":
+				ShowConditionsView();
+				grdSetting.Visibility = Visibility.Visible;
+				break;
+			case "Verification":
+				ShowVerificationView();
+				grdSetting.Visibility = Visibility.Visible;
+				break;
+
+			case "Dictionary":
+				ShowDictionaryView();
+				grdSetting.Visibility = Visibility.Visible;
+				break;
+
+			case "Mapping":
+				ShowMappingView();
+				grdSetting.Visibility = Visibility.Visible;
+				break;
+
+			case "Regex":
+				ShowRegexView();
+				grdSetting.Visibility = Visibility.Visible;
+				break;
+
+			case "Dependencies":
+				ShowDependenciesView();
+				grdSetting.Visibility = Visibility.Visible;
+				break;
+
+			case "Script":
+				ShowScriptView();
+				grdSetting.Visibility = Visibility.Visible;
+				break;
+
+			case "Database":
+				ShowDatabaseView();
+				grdSetting.Visibility = Visibility.Visible;
+				break;
+
+			case "Web":
+				ShowWebAPIView();
+				grdSetting.Visibility = Visibility.Visible;
+				break;
+			case "Workflow":
+				ShowWorkflowView();
+				grdSetting.Visibility = Visibility.Visible;
+				break;
+
+			default:
+				grdSetting.Visibility = Visibility.Collapsed;
+				break;
+		}
+
+		// Nothing here awaits real work; this keeps the method async for callers.
+		await Task.FromResult(true);
+	}
+
+	public void ShowDataTypeView()
+	{
+		// With no data type selected there is nothing to edit, so the panel keeps whatever content
+		// it already had.
+		if (VM.SelectedDataType == null) return;
+
+		if (vwDataType == null)
+		{
+			vwDataType = new DataTypeView { IsNested = IsNested, IsPopup = IsPopup, Name = "vwDataType" };
+			var c = vwDataType.ChangeDataType(VM.SelectedDataType, true);
+			// The visual is refreshed only after SetDataTypeVMAsync completes, and at low
+			// dispatcher priority, so the control reads the view model that was just assigned
+			// rather than the previous one.
+			DorsaFen.Utilities.Await(VM.SetDataTypeVMAsync(c.GetVM()), () =>
+			{
+				Tools.RunInUIThread(this, () => { c.UpdateVisualFromVM(); }, Microsoft.UI.Dispatching.DispatcherQueuePriority.Low);
+			});
+
+			// Unsubscribe before subscribing so a second call never adds a second handler; the
+			// data-type view is created once, so this runs once per view instance.
+			VM.UnsavedChanged -= VM_UnsavedChanged;
+			VM.UnsavedChanged += VM_UnsavedChanged;
+
+		}
+		scrlSetting.Content = vwDataType;
+	}
+
+	public void ChangeDataTypeView()
+	{
+		if (VM.SelectedDataType == null) return;
+
+		if (vwDataType == null)
+		{
+			vwDataType = new DataTypeView { IsNested = IsNested, IsPopup = IsPopup, Name = "vwDataType" };
+
+		}
+		// Unlike ShowDataTypeView, this rebuilds the data-type editor on every call, because the
+		// selected data type has changed and the old editor no longer matches it.
+		var c = vwDataType.ChangeDataType(VM.SelectedDataType, true);
+		DorsaFen.Utilities.Await(VM.SetDataTypeVMAsync(c.GetVM()), () =>
+		{
+			Tools.RunInUIThread(this, () => { c.UpdateVisualFromVM(); }, Microsoft.UI.Dispatching.DispatcherQueuePriority.Low);
+		});
+		// The code editor handles its own scrolling, so the outer scroller is disabled for it and
+		// re-enabled for every other data-type editor.
+		if (c is DataTypeCodeControl)
+		{
+			scrlSetting.VerticalScrollBarVisibility = ScrollingScrollBarVisibility.Hidden;
+			scrlSetting.VerticalScrollMode = ScrollingScrollMode.Disabled;
+		}
+		else
+		{
+			scrlSetting.VerticalScrollBarVisibility = ScrollingScrollBarVisibility.Auto;
+			scrlSetting.VerticalScrollMode = ScrollingScrollMode.Enabled;
+		}
+
+		scrlSetting.Content = vwDataType;
+
+	}
 	public void ShowValidationView()
 	{
 		// Each sub-page is created on first use and then reused, but SetVM is called on every show
@@ -98,6 +245,14 @@ public sealed partial class ParamDefView : ParamDefViewX
 		scrlSetting.Content = vwConditions;
 	}
 
+	public void ShowVerificationView()
+	{
+		vwVerification ??= new VerificationServicesView { Name = "vwVerification" };
+		vwVerification.SetVM(VM);
+		scrlSetting.VerticalScrollBarVisibility = ScrollingScrollBarVisibility.Auto;
+		scrlSetting.VerticalScrollMode = ScrollingScrollMode.Enabled;
+		scrlSetting.Content = vwVerification;
+	}
 
 	public void ShowDictionaryView()
 	{
@@ -139,6 +294,30 @@ public sealed partial class ParamDefView : ParamDefViewX
 		scrlSetting.Content = vwDependencies;
 	}
 
+	public void ShowScriptView()
+	{
+		// Script and workflow editors scroll themselves, so the outer scroller is turned off
+		// before they are shown.
+		scrlSetting.VerticalScrollBarVisibility = ScrollingScrollBarVisibility.Hidden;
+		scrlSetting.VerticalScrollMode = ScrollingScrollMode.Disabled;
+
+		vwScript ??= new CodeSettingControl { Name = "vwScript", Compilation = "Script" };
+		// One-way bindings take their source objects as they exist now; if the view model replaces
+		// Option or NavigationParameter, these bindings still point at the old objects until they
+		// are set again.
+		vwScript.SetBinding(CodeSettingControl.VMProperty, new Binding { Path = new PropertyPath("Script"), Mode = BindingMode.OneWay, Source = VM.Option });
+		vwScript.SetBinding(CodeSettingControl.SettingProperty, new Binding { Path = new PropertyPath("Setting"), Mode = BindingMode.OneWay, Source = VM.NavigationParameter });
+		vwScript.SetBinding(CodeSettingControl.ResultConstantsProperty, new Binding { Path = new PropertyPath("ResultConstants"), Mode = BindingMode.OneWay, Source = VM });
+
+		// Remove-then-add keeps exactly one save handler, however many times this page is opened.
+		VM.OnSave -= VM_OnSaveScript;
+		VM.OnSave += VM_OnSaveScript;
+		// The same CodeChanged handler is shared by the script and workflow editors; removing it
+		// first stops repeated visits from marking changes twice.
+		vwScript.CodeChanged -= CodeChanged;
+		vwScript.CodeChanged += CodeChanged;
+		scrlSetting.Content = vwScript;
+	}
 
 
 	public void ShowDatabaseView()
@@ -161,6 +340,27 @@ public sealed partial class ParamDefView : ParamDefViewX
 		scrlSetting.Content = vwWebAPI;
 	}
 
+	public void ShowWorkflowView()
+	{
+		scrlSetting.VerticalScrollBarVisibility = ScrollingScrollBarVisibility.Hidden;
+		scrlSetting.VerticalScrollMode = ScrollingScrollMode.Disabled;
+
+		vwWorkflow ??= new CodeSettingControl { Name = "vwWorkflow", Compilation = "WorkFlow" };
+		vwWorkflow.SetBinding(CodeSettingControl.VMProperty, new Binding { Path = new PropertyPath("WorkFlow"), Mode = BindingMode.OneWay, Source = VM.Option });
+		vwWorkflow.SetBinding(CodeSettingControl.SettingProperty, new Binding { Path = new PropertyPath("Setting"), Mode = BindingMode.OneWay, Source = VM.NavigationParameter });
+		vwWorkflow.SetBinding(CodeSettingControl.ResultConstantsProperty, new Binding { Path = new PropertyPath("ResultConstants"), Mode = BindingMode.OneWay, Source = VM });
+
+		VM.OnSave -= VM_OnSaveWorkFlow;
+		VM.OnSave += VM_OnSaveWorkFlow;
+		vwWorkflow.CodeChanged -= CodeChanged;
+		vwWorkflow.CodeChanged += CodeChanged;
+		scrlSetting.Content = vwWorkflow;
+	}
+
+	private void CodeChanged(CodeSettingControl sender, string code)
+	{
+		VM.SetUnsavedChanges();
+	}
 	/// <summary>
 	/// Passes the data-type editor's dirty flag through to the screen's unsaved-changes state.
 	/// </summary>
@@ -171,16 +371,38 @@ public sealed partial class ParamDefView : ParamDefViewX
 		else
 			VM.ClearUnsavedChanges();
 	}
+	private void VM_OnSaveScript(object? sender, ParameterDefViewModel e)
+	{
+		if (vwScript == null)
+			return;
+		// Rebinds to the current Option, NavigationParameter and view model after a save, since
+		// the save may replace these objects and one-way bindings made earlier would keep the old
+		// ones.
+		vwScript.SetBinding(CodeSettingControl.VMProperty, new Binding { Path = new PropertyPath("Script"), Mode = BindingMode.OneWay, Source = VM.Option });
+		vwScript.SetBinding(CodeSettingControl.SettingProperty, new Binding { Path = new PropertyPath("Setting"), Mode = BindingMode.OneWay, Source = VM.NavigationParameter });
+		vwScript.SetBinding(CodeSettingControl.ResultConstantsProperty, new Binding { Path = new PropertyPath("ResultConstants"), Mode = BindingMode.OneWay, Source = VM });
+
+	}
+	private void VM_OnSaveWorkFlow(object? sender, ParameterDefViewModel e)
+	{
+		if (vwWorkflow == null)
+			return;
+		vwWorkflow.SetBinding(CodeSettingControl.VMProperty, new Binding { Path = new PropertyPath("WorkFlow"), Mode = BindingMode.OneWay, Source = VM.Option });
+		vwWorkflow.SetBinding(CodeSettingControl.SettingProperty, new Binding { Path = new PropertyPath("Setting"), Mode = BindingMode.OneWay, Source = VM.NavigationParameter });
+		vwWorkflow.SetBinding(CodeSettingControl.ResultConstantsProperty, new Binding { Path = new PropertyPath("ResultConstants"), Mode = BindingMode.OneWay, Source = VM });
+	}
 
 	private async void OpenInNewWindowClick(object sender, RoutedEventArgs e) => await OpenNewWindowAsync();
 
 	/// <summary>
-	/// The settings panels show by the selected item's Tag, so an invoked item becomes the selection.
+	/// The settings panels show by the invoked item's Tag (ShowSettingAsync), and the invoked item becomes the selection.
 	/// </summary>
-	private void NavSettings_ItemInvoked(NavigationView sender, NavigationViewItemInvokedEventArgs args)
+	private async void NavSettings_ItemInvoked(NavigationView sender, NavigationViewItemInvokedEventArgs args)
 	{
 		if (args.InvokedItemContainer != null)
 			sender.SelectedItem = args.InvokedItemContainer;
+		if (args.InvokedItemContainer?.Tag is string viewName)
+			await ShowSettingAsync(viewName);
 	}
 
 	/// <summary>
@@ -219,6 +441,43 @@ public sealed partial class ParamDefView : ParamDefViewX
 	}
 
 
+	public override async ValueTask DisposeAsync(bool forceGC = false)
+	{
+		// Save handlers are detached first so a save raised during disposal cannot reach views
+		// that are being disposed.
+		VM.OnSave -= VM_OnSaveScript;
+		VM.OnSave -= VM_OnSaveWorkFlow;
+
+		if (vwConditions != null) await vwConditions.DisposeAsync();
+		if (vwDatabase != null) await vwDatabase.DisposeAsync();
+		if (vwDataType != null) await vwDataType.DisposeAsync();
+		if (vwDependencies != null) await vwDependencies.DisposeAsync();
+		if (vwDictionary != null) await vwDictionary.DisposeAsync();
+		if (vwMapping != null) await vwMapping.DisposeAsync();
+		if (vwRegex != null) await vwRegex.DisposeAsync();
+		if (vwValidation != null) await vwValidation.DisposeAsync();
+		if (vwVerification != null) await vwVerification.DisposeAsync();
+		if (vwWebAPI != null) await vwWebAPI.DisposeAsync();
+		if (vwScript != null) await vwScript.DisposeAsync();
+		if (vwWorkflow != null) await vwWorkflow.DisposeAsync();
+
+		// References are cleared after disposal so that a later Show call builds fresh views
+		// instead of reusing disposed ones.
+		vwConditions = null;
+		vwDatabase = null;
+		vwDataType = null;
+		vwDependencies = null;
+		vwDictionary = null;
+		vwMapping = null;
+		vwRegex = null;
+		vwValidation = null;
+		vwVerification = null;
+		vwWebAPI = null;
+		vwScript = null;
+		vwWorkflow = null;
+
+		await base.DisposeAsync(forceGC).ConfigureAwait(false);
+	}
 
 
 }
