@@ -1,4 +1,5 @@
 // Held out until the paramdef area's LLMPromptEditorView compiles; the lead folds it back into ServiceWizardView.xaml.cs.
+using BrilaTro.API;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.UI.ViewModels;
 using Microsoft.UI.Xaml;
