@@ -1,7 +1,6 @@
 using BrilaTro.API;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
-using System.Linq;
 using System.Threading.Tasks;
 
 namespace BrilaTro.UI;

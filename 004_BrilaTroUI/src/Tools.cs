@@ -58,6 +58,7 @@ using WinUIEx;
 using System.Text.Json;
 using ProjectViewModel = BrilaTro.API.ProjectViewModel;
 using Rectangle = Microsoft.UI.Xaml.Shapes.Rectangle;
+using ServiceOptions = BrilaTro.API.ServiceOptions;
 
 namespace BrilaTro.UI;
 
@@ -95,6 +96,443 @@ public static partial class Tools
         }
 
         return (pos, t, l);
+    }
+
+    public static SolidColorBrush GetBackgroundBrush(object value, object parameter = null)
+    {
+        if (value is FieldInfoHierarchy fieldH)
+            value = fieldH.Rec;
+
+        if (value is FieldInfoRec fieldval)
+        {
+            if (fieldval.UX.IsSelected || fieldval.UX.IsChecked)
+            {
+                switch (fieldval.Layout)
+                {
+                    case Common.Layout.Expanded:
+                        return new SolidColorBrush(Helpers.Tools.MakeTransparent(Colors.Yellow, 32));
+                    case Common.Layout.Collapsed:
+                        return new SolidColorBrush(Helpers.Tools.MakeTransparent(Colors.Red, 32));
+                    case Common.Layout.Selected:
+                        return new SolidColorBrush(Helpers.Tools.MakeTransparent(Colors.YellowGreen, 32));
+                    default:
+                        return new SolidColorBrush(Helpers.Tools.MakeTransparent(selectedcolor, 32));
+                }
+            }
+            else if (fieldval.UX.IsFocused)
+            {
+                return new SolidColorBrush(Helpers.Tools.MakeTransparent(Colors.Cyan, 32));
+            }
+            else if (!fieldval.HasFlag(VerificationStatus.NoMatch) && (fieldval.Parameter?.Availability == Availability.Never))
+            {
+                return new SolidColorBrush(Helpers.Tools.MakeTransparent(Colors.Gray, 64));
+            }
+            else if (fieldval.IsTrained)
+            {
+                return new SolidColorBrush(Helpers.Tools.MakeTransparent(Colors.Magenta, 32));
+            }
+            else
+            {
+                switch (fieldval.Layout)
+                {
+                    case Common.Layout.Expanded:
+                        return new SolidColorBrush(Helpers.Tools.MakeTransparent(Colors.Yellow, 32));
+                    case Common.Layout.Collapsed:
+                        return new SolidColorBrush(Helpers.Tools.MakeTransparent(Colors.Red, 32));
+                    case Common.Layout.Selected:
+                        return new SolidColorBrush(Helpers.Tools.MakeTransparent(Colors.YellowGreen, 32));
+                    default:
+                        return new SolidColorBrush(Helpers.Tools.MakeTransparent(
+                                Helpers.Tools.GetConfidenceColor(fieldval.Confidence, true, false, selectedcolor, finalcolor, (Byte)200), 32));
+                }
+            }
+        }
+        else if (value is FieldInfoHierarchyBasicView fieldh)
+        {
+            if (fieldh.UX.IsSelected || fieldh.UX.IsChecked)
+            {
+                if (fieldh.Layout.HasValue)
+                {
+                    switch (fieldh.Layout.Value)
+                    {
+                        case Common.Layout.Expanded:
+                            return new SolidColorBrush(Helpers.Tools.MakeTransparent(Colors.Yellow, 32));
+                        case Common.Layout.Collapsed:
+                            return new SolidColorBrush(Helpers.Tools.MakeTransparent(Colors.Red, 32));
+                        case Common.Layout.Selected:
+                            return new SolidColorBrush(Helpers.Tools.MakeTransparent(Colors.YellowGreen, 32));
+                    }
+                }
+                return new SolidColorBrush(Helpers.Tools.MakeTransparent(selectedcolor, 32));
+            }
+            else if (fieldh.UX.IsFocused)
+            {
+                return new SolidColorBrush(Helpers.Tools.MakeTransparent(Colors.Cyan, 32));
+            }
+            else if (!fieldh.VerificationStatus.GetValueOrDefault().HasFlag(VerificationStatus.NoMatch) && (fieldh.Availability.GetValueOrDefault().HasFlag(Availability.Never)))
+            {
+                return new SolidColorBrush(Helpers.Tools.MakeTransparent(Colors.Gray, 64));
+            }
+            else if (fieldh.IsTrained == true)
+            {
+                return new SolidColorBrush(Helpers.Tools.MakeTransparent(Colors.Magenta, 32));
+            }
+            else
+            {
+                if (fieldh.Layout.HasValue)
+                {
+                    switch (fieldh.Layout.Value)
+                    {
+                        case Common.Layout.Expanded:
+                            return new SolidColorBrush(Helpers.Tools.MakeTransparent(Colors.Yellow, 32));
+                        case Common.Layout.Collapsed:
+                            return new SolidColorBrush(Helpers.Tools.MakeTransparent(Colors.Red, 32));
+                        case Common.Layout.Selected:
+                            return new SolidColorBrush(Helpers.Tools.MakeTransparent(Colors.YellowGreen, 32));
+                    }
+                }
+                return new SolidColorBrush(Helpers.Tools.MakeTransparent(
+                            Helpers.Tools.GetConfidenceColor(fieldh.Confidence.GetValueOrDefault(), true, false, selectedcolor, finalcolor, (Byte)200), 32));
+            }
+        }
+        else if (value is bool isSelected)
+        {
+            if (parameter is float conf)
+            {
+                if (isSelected)
+                    return new SolidColorBrush(Helpers.Tools.MakeTransparent(selectedcolor, 32));
+                else
+                    return new SolidColorBrush(Helpers.Tools.MakeTransparent(
+                        Helpers.Tools.GetConfidenceColor(conf, true, false, selectedcolor, finalcolor, (Byte)200), 32)); ;
+            }
+        }
+
+        return new SolidColorBrush(Colors.Transparent);
+    }
+
+    public static SolidColorBrush GetBorderBrush(object value, object parameter = null)
+    {
+        if (value is FieldInfoHierarchy fieldH)
+            value = fieldH.Rec;
+
+        if (value is FieldInfoRec fieldval)
+        {
+            if (fieldval.UX.IsSelected || fieldval.UX.IsChecked)
+            {
+                switch (fieldval.Layout)
+                {
+                    case Common.Layout.Expanded:
+                        return new SolidColorBrush(Helpers.Tools.MakeTransparent(selectedcolor, 64));
+                    case Common.Layout.Collapsed:
+                        return new SolidColorBrush(Helpers.Tools.MakeTransparent(selectedcolor, 64));
+                    case Common.Layout.Selected:
+                        return new SolidColorBrush(Helpers.Tools.MakeTransparent(Colors.Yellow, 64));
+                    default:
+                        return new SolidColorBrush(Helpers.Tools.MakeTransparent(selectedcolor, 192));
+                }
+            }
+            else if (fieldval.UX.IsFocused)
+            {
+                return new SolidColorBrush(Helpers.Tools.MakeTransparent(Colors.Cyan, 128));
+            }
+            else if (!fieldval.HasFlag(VerificationStatus.NoMatch) && (fieldval.Parameter?.Availability == Availability.Never))
+            {
+                return new SolidColorBrush(Helpers.Tools.MakeTransparent(Colors.Gray, 128));
+            }
+            else if (fieldval.HasFlag(VerificationStatus.Failed))
+            {
+                return new SolidColorBrush(Colors.Red);
+            }
+            else if (fieldval.HasFlag(VerificationStatus.Changed))
+            {
+                return new SolidColorBrush(Colors.Yellow);
+            }
+            else if (fieldval.IsTrained)
+            {
+                return new SolidColorBrush(Helpers.Tools.MakeTransparent(Colors.Magenta, 128));
+            }
+            else
+            {
+                var color = Helpers.Tools.GetConfidenceColor(fieldval.Confidence, true, false, selectedcolor, finalcolor);
+
+                switch (fieldval.Layout)
+                {
+                    case Common.Layout.Expanded:
+                        return new SolidColorBrush(Helpers.Tools.MakeTransparent(Colors.Red, 64));
+                    case Common.Layout.Collapsed:
+                        return new SolidColorBrush(Helpers.Tools.MakeTransparent(Colors.Yellow, 64));
+                    case Common.Layout.Selected:
+                        return new SolidColorBrush(Helpers.Tools.MakeTransparent(color, 64));
+                    default:
+                        return new SolidColorBrush(Helpers.Tools.MakeTransparent(color, 192));
+                }
+            }
+        }
+        else if (value is bool isSelected)
+        {
+            if (parameter is float conf)
+            {
+                if (isSelected)
+                    return new SolidColorBrush(Helpers.Tools.MakeTransparent(selectedcolor, 192));
+                else
+                    return new SolidColorBrush(Helpers.Tools.MakeTransparent(
+                        Helpers.Tools.GetConfidenceColor(conf, true, false, selectedcolor, finalcolor, (Byte)200), 192)); ;
+            }
+        }
+
+        return new SolidColorBrush(Colors.Gray);
+    }
+
+    public static SolidColorBrush GetConfidenceBrush(object value, object parameter = null)
+    {
+        if (value is FieldInfoHierarchy fieldH)
+            value = fieldH.Rec;
+
+        if (value is FieldInfoRec fieldval)
+        {
+            Windows.UI.Color c = Colors.Black;
+
+            if (fieldval.UX.IsFocused)
+            {
+                return new SolidColorBrush(Helpers.Tools.MakeTransparent(Colors.Cyan, 192));
+            }
+            else if (!fieldval.HasFlag(VerificationStatus.NoMatch) && (fieldval.Parameter?.Availability == Availability.Never))
+            {
+                c = Helpers.Tools.MakeTransparent(Colors.Gray, 192);
+            }
+            else if (fieldval.IsTrained)
+            {
+                c = Helpers.Tools.MakeTransparent(Colors.Magenta, 192);
+            }
+            else
+            {
+                c = Helpers.Tools.GetConfidenceColor(fieldval.Confidence, false, fieldval.UX.IsChecked, selectedcolor, finalcolor);
+            }
+
+            return new SolidColorBrush(c);
+        }
+        else if (value is bool isSelected)
+        {
+            if (parameter is float conf)
+            {
+                if (isSelected)
+                    return new SolidColorBrush(Helpers.Tools.MakeTransparent(selectedcolor, 192));
+                else
+                    return new SolidColorBrush(Helpers.Tools.MakeTransparent(
+                        Helpers.Tools.GetConfidenceColor(conf, true, false, selectedcolor, finalcolor, (Byte)200), 192));
+            }
+        }
+
+        return new SolidColorBrush(Colors.Gray);
+    }
+
+    public static Visibility GetLayoutVisibility(object value, object parameter = null)
+    {
+        bool visibility = false;
+        bool invert = false;
+        List<Common.Layout> Layouts = new List<Common.Layout>();
+
+        FieldInfoHierarchy? item = null;
+        FieldInfoRec? fieldval = null;
+        if (value is FieldInfoHierarchy fieldh)
+        {
+            item = fieldh;
+            fieldval = fieldh.Rec;
+        }
+        else if (value is FieldInfoRec fieldv)
+        {
+            fieldval = fieldv;
+        }
+
+        bool isParent = false;
+        if (parameter is string param)
+        {
+            var parameterSpan = param.AsSpan();
+
+            isParent = parameterSpan.StartsWith("^");
+            if (isParent)
+            {
+                parameterSpan = parameterSpan.Slice(1);
+            }
+
+            invert = parameterSpan.StartsWith("!");
+            if (invert)
+            {
+                parameterSpan = parameterSpan.Slice(1);
+            }
+
+            int start = 0;
+            while (start < parameterSpan.Length)
+            {
+                int index = parameterSpan.Slice(start).IndexOf('|');
+
+                if (index == -1)
+                {
+                    var layoutPart = parameterSpan.Slice(start);
+                    if (!layoutPart.IsEmpty)
+                    {
+                        Layouts.Add(Enum.Parse<Common.Layout>(layoutPart.ToString()));
+                    }
+                    break;
+                }
+
+                var part = parameterSpan.Slice(start, index);
+                if (!part.IsEmpty)
+                {
+                    Layouts.Add(Enum.Parse<Common.Layout>(part.ToString()));
+                }
+                start += index + 1; // Move past the separator
+            }
+        }
+
+        if (isParent)
+        {
+            if ((item?.Parent?.Rec != null) && Layouts.Contains(item.Parent.Rec.Layout))
+            {
+                visibility = true;
+            }
+        }
+        else
+        {
+            if ((fieldval != null) && Layouts.Contains(fieldval.Layout))
+            {
+                visibility = true;
+            }
+        }
+
+        if (invert)
+        {
+            visibility = !visibility;
+        }
+
+        return Helpers.Tools.MakeVisibility(visibility);
+    }
+
+    public static DoubleCollection GetFieldInfoStrokeDashArray(object value, object parameter = null)
+    {
+        if (value is bool isSelected)
+        {
+            if (!isSelected)
+            {
+                return new()
+                {
+                    2.0,
+                    1.0,
+                    2.0,
+                    1.0
+                };
+            }
+            else
+            {
+                return new()
+                {
+                    10.0,
+                    5.0,
+                    10.0,
+                    5.0,
+                };
+            }
+        }
+
+        if (value is FieldInfoHierarchy fieldH)
+            value = fieldH.Rec;
+
+        if (value is FieldInfoRec fieldval)
+        {
+            if (fieldval.UX.IsChecked)
+            {
+                return new()
+                {
+                    2.0,
+                    1.0,
+                    2.0,
+                    1.0,
+                };
+            }
+            else if (fieldval.UX.IsFocused)
+            {
+                return new()
+                {
+                    1.0,
+                    0.0,
+                };
+            }
+            else
+            {
+                return new()
+                {
+                    2.0,
+                    1.0,                    
+                    2.0,
+                    1.0,                    
+                };
+
+            }
+        }
+
+        return new()
+        {
+            2.0,
+            1.0,                    
+            2.0,
+            1.0,                    
+        };
+    }
+
+    public static Double GetFieldInfoStrokeThicknes(object value, object parameter = null)
+    {
+        double multiplier = 1;
+        if (parameter is double @double)
+        {
+            multiplier = @double;
+        }
+
+        if (value is bool isSelected)
+        {
+            return (isSelected ? 10.0 : 2.0) * multiplier;
+        }
+
+        if (value is FieldInfoHierarchy fieldH)
+            value = fieldH.Rec;
+
+        if (value is FieldInfoRec fieldval)
+        {
+            if (fieldval.UX.IsChecked)
+            {
+                return 4.0 * multiplier;
+            }
+            else
+            {
+            return (fieldval.UX.IsFocused ? 5.0 : 2.0) * multiplier;
+            }
+        }
+
+        return 2.0;
+    }
+
+    public static Thickness GetFieldInfoThickness(object value, object parameter = null)
+    {
+        if (value is bool isSelected)
+        {
+            return new(isSelected ? 10.0 : 2.0);
+        }
+
+        if (value is FieldInfoHierarchy fieldH)
+            value = fieldH.Rec;
+
+        if (value is FieldInfoRec fieldval)
+        {
+            if (fieldval.UX.IsChecked)
+            {
+                return new(4.0);
+            }
+            else
+            {
+                return new(fieldval.UX.IsFocused ? 5.0 : 2.0);
+            }
+        }
+
+        return new(2.0);
     }
 
     private static void OnAppUnhandledException(object? sender, Microsoft.UI.Xaml.UnhandledExceptionEventArgs e)
@@ -169,6 +607,194 @@ public static partial class Tools
         SyncfusionLicenseProvider.RegisterLicense($"{licenseSFUI};{licenseSFDOC}");
     }
 
+    public static async Task LoadMainWindow(LaunchActivatedEventArgs args)
+    {
+        Common.Tools.Debug("OnLaunched()", Common.Tools.DefaultArea, Common.Tools.DefaultEvent, Common.Tools.DefaultLevel);
+
+        ShowSplashScreen();
+        await Task.Delay(250);
+
+        string[] clargs = Environment.GetCommandLineArgs();
+        Helpers.Tools.MainWindow = new WindowEx
+        {
+            Content = (UIElement?)null,
+            PersistenceId = "MainWindow",
+            SystemBackdrop = new MicaBackdrop(),
+        };
+        Helpers.Tools.AddAppWindow(Helpers.Tools.MainWindow);
+
+        Common.Tools.InitNewWindow(Helpers.Tools.MainWindow);
+
+        InitAppCenter();
+        // A non-launch activation comes without launch args (ActivationService hands on null).
+        FindCreateRootPage(Helpers.Tools.MainWindow, args?.UWPLaunchActivatedEventArgs, 
+            clargs != null && clargs.Length > 1 ? clargs.Last() : null);
+
+        Helpers.Tools.MainWindow.Activated += MainWindow_Activated;
+        RegisterWindowMessages();
+
+        ((Window)Helpers.Tools.MainWindow).Activate();
+
+        Common.Tools.Debug($"OnLaunched UWP EventArgs: {args?.UWPLaunchActivatedEventArgs?.Kind}", Common.Tools.DefaultArea, Common.Tools.DefaultEvent, Common.Tools.DefaultLevel);
+        Common.Tools.Debug($"OnLaunched Arguments: {args?.Arguments}{Environment.NewLine}CommandLine Args: {clargs}", Common.Tools.DefaultArea, Common.Tools.DefaultEvent, Common.Tools.DefaultLevel);
+    }
+
+    static bool _mainwindowLoaded = false;
+
+    private static void MainWindow_Activated(object sender, WindowActivatedEventArgs args)
+    {
+        if ((_mainwindowLoaded == false) && (args.WindowActivationState == WindowActivationState.CodeActivated))
+        {
+            _mainwindowLoaded = true;
+
+            if (sender is not Window window)
+                return;
+
+            AfterWindowActivated(window.Content);
+        }
+    }
+
+    private static async Task AfterWindowActivated(UIElement? content)
+    {
+        await Task.Delay(1500);
+        Helpers.Tools.MainWindow.Activated -= MainWindow_Activated;
+        if (content != null)
+        {
+            Helpers.Tools.RunInUIThread(content, () =>
+            {
+                ((Window)Helpers.Tools.MainWindow).Maximize();
+            }, Microsoft.UI.Dispatching.DispatcherQueuePriority.Low);
+        }
+        await CloseSplashScreenAsync();
+    }
+
+    public static (NavigationRootPage NavigationRootPage, bool isNew) FindCreateRootPage(Microsoft.UI.Xaml.Window window, 
+        Windows.ApplicationModel.Activation.IActivatedEventArgs e, string? protocolArgs = null)
+    {
+        try
+        {
+            if ((window.Content as NavigationRootPage) is NavigationRootPage root)
+                return (root, false);
+
+            Common.Tools.Debug($"Create NavigationRootPage", Common.Tools.DefaultArea, Common.Tools.DefaultEvent, Common.Tools.DefaultLevel);
+            root = new NavigationRootPage(e, protocolArgs);
+
+            Helpers.Tools.RunInUIThread(root, () =>
+            {
+                window.ExtendsContentIntoTitleBar = true;
+                window.SetTitleBar(root.GetTitleBar());
+            }, Microsoft.UI.Dispatching.DispatcherQueuePriority.Low);
+            window.Content = root;
+            return (root, true);
+        }
+        catch (Exception exc)
+        {
+            Crashes.TrackError(exc);
+            Common.Tools.Debug($"Cannot create root page {exc}", Common.Tools.DefaultArea, Common.Tools.DefaultEvent, Common.Tools.DefaultLevel);
+            throw;
+        }
+    }
+
+    public static async Task InitializeAsync(Application application)
+    {
+        try
+        {
+            var hostBuilder = Tools.StartBuildHost();
+
+            // Avoid serialization errors with navigation param argument
+            BindableBase.AdditionalInternalProperties.Add("NavigationParameter");
+
+            // Create main context for app
+            BrilaTro.API.Config clientConfig = new Config("brilatro");
+            Common.Tools.LoadEndpoint(clientConfig);
+
+            // Set Delegate
+            clientConfig.OnInitHandler = async (c) =>
+            {
+                await Task.FromResult(true);
+            };
+            await clientConfig.Init(null, true, true);
+
+            Common.Tools.LoadAuthCredentialsFromCurrentUser(clientConfig, true, false);
+            var ctx = new BrilaTro.API.Context(clientConfig);
+
+            // Add singleton to builder
+            hostBuilder.ConfigureServices((context, services) =>
+            {
+                Common.Tools.Debug($"Add context to builder services...", Common.Tools.DefaultArea, Common.Tools.DefaultEvent, Common.Tools.DefaultLevel);
+
+                services.AddSingleton<IContext>(ctx);
+            });
+
+            if (Helpers.Tools.IsPackaged)
+            {
+                // Store AppName and AppVersion for logging
+                var ver = Windows.ApplicationModel.Package.Current.Id.Version;
+                clientConfig.AppName = Windows.ApplicationModel.Package.Current.DisplayName ?? "";
+                clientConfig.AppVersion = $"{ver.Major}.{ver.Minor}.{ver.Build}.{ver.Revision}";
+            }
+            else
+            {
+                clientConfig.AppName = application.GetType().Assembly.GetName().Name!;
+                clientConfig.AppVersion = $"{application.GetType().Assembly.GetName().Version}";
+            }
+
+            if (splashscreen != null)
+                splashscreen.SetDataContext(ctx);
+
+            string id = "";
+            string platform = "";
+            switch (System.Environment.OSVersion.Platform)
+            {
+                case PlatformID.Win32NT:
+                    id = "Windows NT";
+                    break;
+                case PlatformID.Unix:
+                    id = "Unix";
+                    break;
+            }
+
+            switch (System.Environment.OSVersion.Platform)
+            {
+                case PlatformID.Win32NT:
+                    platform = System.Environment.Is64BitOperatingSystem ? "Win64" : "Win32";
+                    break;
+
+                case PlatformID.Unix:
+                    id = System.Environment.Is64BitOperatingSystem ? "Unix64" : "Unix32";
+                    break;
+            }
+            clientConfig.AppComment = $"({id} {System.Environment.OSVersion.Version}; {platform}; {(System.Environment.Is64BitOperatingSystem ? "x64" : "x86")})";
+            
+
+            // Add singleton debug logger to builder
+            hostBuilder.ConfigureServices((context, services) =>
+            {
+                services.AddLogging((f) =>
+                {
+                    Common.Tools.Debug($"Add debug logger to builder...", Common.Tools.DefaultArea, Common.Tools.DefaultEvent, Common.Tools.DefaultLevel);
+                    f.AddDebug();
+                });
+            });
+
+            // Add assistant to builder
+            hostBuilder.ConfigureServices(services =>
+            {
+                services.AddSingleton<BrilaTro.Assistant.BrilaTroAssistant>();
+            });
+
+            BuildHost(hostBuilder);
+
+            Microsoft.Extensions.Logging.ILogger<NavigationRootPage>? logger = Helpers.Tools.LoggerFactory?.CreateLogger<NavigationRootPage>();
+            System.ComponentModel.TypeDescriptor.AddProvider(new Common.ExpandoObjectTypeDescriptionProvider(), typeof(ExpandoObject));
+        }
+        catch (Exception exc)
+        {
+            Crashes.TrackError(exc);
+            Common.Tools.Debug($"##### Init Exception: {exc}", Common.Tools.DefaultArea, Common.Tools.DefaultEvent, Common.Tools.DefaultLevel);
+        }
+    }
+
     public static void InitAppCenter()
     {
         AppCenter.Start("YOUR_APPCENTER_APP_SECRET", typeof(Analytics), typeof(Crashes));
@@ -178,7 +804,64 @@ public static partial class Tools
         AppCenter.SetCountryCode(countryCode);
     }
 
+    public static void ShowSplashScreen()
+    {
+        splashscreen = new Splashscreen();
+        splashscreen.Activate();
+
+        Common.Tools.Debug($"Splashscreen Activated.", Common.Tools.DefaultArea, Common.Tools.DefaultEvent, Common.Tools.DefaultLevel);
+    }
+
+    private static Splashscreen? splashscreen;
+
+    public static async Task CloseSplashScreenAsync()
+    {
+        await Task.Delay(1000);
+
+        if (splashscreen != null)
+        {
+            Helpers.Tools.RunInUIThread(splashscreen.Content, new Action(() =>
+            {
+                try
+                {
+                    splashscreen?.Close();
+
+                    Common.Tools.Debug($"Splashscreen Closed.", Common.Tools.DefaultArea, Common.Tools.DefaultEvent, Common.Tools.DefaultLevel);
+                }
+                catch (Exception)
+                {
+                }
+            }), Microsoft.UI.Dispatching.DispatcherQueuePriority.Low);
+        }
+    }
+
     #region ProjectNavigationView Code Sample
+
+    /// App Host
+    ///   
+    public static IHostBuilder StartBuildHost()
+    {
+        Common.Tools.Debug($"Start build host...", Common.Tools.DefaultArea, Common.Tools.DefaultEvent, Common.Tools.DefaultLevel);
+
+        return Host.CreateDefaultBuilder()
+                    .UseContentRoot(AppContext.BaseDirectory)
+                    .ConfigureServices((context, services) =>
+                    {
+                        Common.Tools.Debug($"Configuring builder services...", Common.Tools.DefaultArea, Common.Tools.DefaultEvent, Common.Tools.DefaultLevel);
+
+                        // Default Activation Handler
+                        services.AddTransient<Common.ActivationHandler<LaunchActivatedEventArgs>, Common.DefaultActivationHandler>();
+
+                        // Services
+                        services.AddSingleton<Common.IActivationService, ActivationService>();
+
+                        services.AddTransient<NavigationRootPage>();
+
+                        services.AddTransient<ViewModels.MainViewModel>();
+
+                        services.AddSingleton<Core.PersistenceService>();
+                    });
+    }
 
     public static void BuildHost(IHostBuilder hostBuilder)
     {
@@ -195,6 +878,68 @@ public static partial class Tools
     }
 
     #endregion
+
+    public static async Task LoadAssistantAsync()
+    {
+        try
+        {
+            Common.Tools.Debug("Load Assistant: Start", Common.Tools.DefaultArea, Common.Tools.DefaultEvent, Common.Tools.DefaultLevel);
+
+            // Get context
+            var ctx = Helpers.Tools.GetContext();
+
+            if (ctx == null)
+                return;
+
+            var (endpoint, deploymentOrModelId, apikey) = await GetHashInfo(ctx);
+
+            Common.Tools.Debug("Load Assistant: Get Assistant", Common.Tools.DefaultArea, Common.Tools.DefaultEvent, Common.Tools.DefaultLevel);
+
+            var assistant = BrilaTro.Assistant.Tools.GetAssistant();
+            if (assistant == null)
+            {
+                return;
+            }
+
+            Common.Tools.Debug("Load Assistant: Load", Common.Tools.DefaultArea, Common.Tools.DefaultEvent, Common.Tools.DefaultLevel);
+
+            var error = assistant.Load(endpoint, deploymentOrModelId, apikey);
+
+            // Check for error
+            if (!string.IsNullOrEmpty(error))
+            {
+                Common.Tools.Debug("Load Assistant: Exception", Common.Tools.DefaultArea, Common.Tools.DefaultEvent, Common.Tools.DefaultLevel);
+                Common.Tools.Debug(error, Common.Tools.DefaultArea, Common.Tools.DefaultEvent, Common.Tools.DefaultLevel);
+
+                return;
+            }
+
+            Common.Tools.Debug("Load Assistant: Build", Common.Tools.DefaultArea, Common.Tools.DefaultEvent, Common.Tools.DefaultLevel);
+            BuildAssistant();
+
+            Common.Tools.Debug("Load Assistant: Done", Common.Tools.DefaultArea, Common.Tools.DefaultEvent, Common.Tools.DefaultLevel);
+        }
+        catch (Exception e)
+        {
+            Common.Tools.Debug("Load Assistant: Exception", Common.Tools.DefaultArea, Common.Tools.DefaultEvent, Common.Tools.DefaultLevel);
+            Common.Tools.Debug($"{e}", Common.Tools.DefaultArea, Common.Tools.DefaultEvent, Common.Tools.DefaultLevel);
+        }
+    }
+
+    public static void BuildAssistant()
+    {
+        var assistant = BrilaTro.Assistant.Tools.GetAssistant();
+        if (assistant == null)
+        {
+            return;
+        }
+
+        assistant.Kernel.Plugins.AddFromType<ProjectPlugin>();
+        assistant.Kernel.Plugins.AddFromType<DatasetPlugin>();
+        assistant.Kernel.Plugins.AddFromType<ResultPlugin>();
+        assistant.Kernel.Plugins.AddFromType<DocumentPlugin>();
+        assistant.Kernel.Plugins.AddFromType<WorkItemPlugin>();
+    }
 
     public static async Task CreateDataSetAsync(Common.ViewModels.IBaseViewModel vm, int projectId, int serviceId)
     {
@@ -249,6 +994,139 @@ public static partial class Tools
 
         await vm.RefreshRequestedAsync();
         return;
+    }
+
+    public static bool CanDoDocument(IContext ctx, DocumentsViewModel vm, Common.ViewModels.DocumentsNavigation nav, DocumentViewModel? doc, string? userId, string? checkPermission, params string[] permissions)
+    {
+        if (ctx == null)
+        {
+            return false;
+        }
+
+        if (ctx.CurrentUser == null)
+        {
+            return false;
+        }
+
+        if (nav == null)
+            return false;
+
+        bool isFromThisUser = ctx.IsCurrentUserId(nav.Project?.UserId) || nav.Project == null;
+        bool isadmin = ctx.IsAdmin();
+
+        if (nav.Project == null || nav.ServiceId == null)
+            return false;
+
+        var ispermittedto = ctx.UserHasPermission(permissions);
+
+        bool isProjectMgr = ctx.IsProjectUserInRole(userId ?? ctx.CurrentUserId, doc?.ProjectId ?? nav.Doc?.ProjectId, null, GroupRoleType.Administrator);
+
+        switch (checkPermission)
+        {
+            case "Delete":
+                return (vm.SelectedItem != null) && (isFromThisUser || isadmin || isProjectMgr);
+            case "ShowNodeResults":
+                return vm.SelectedNode != null;
+            case "ViewNode":
+                return vm.SelectedNode != null;
+            case "Parent":
+                if (nav.Doc?.MasterId != null)
+                    return true;
+
+                return vm.SelectedItem?.MasterId != null;
+            case "Verify":
+                return vm.IsVerification && (isFromThisUser || isadmin || isProjectMgr);
+
+            case "Train":
+                return (nav.Project != null) && (isFromThisUser || isadmin || isProjectMgr);
+
+            case "Process":
+                return ((isFromThisUser || isadmin || isProjectMgr) &&
+                        ((doc?.Usage == UsageType.Test) || (nav.Doc?.Usage == UsageType.Test) || (vm.SelectedItem?.Usage == UsageType.Test)));
+            case "ProcessChecked":
+                return (isFromThisUser || isadmin || isProjectMgr) && vm.AnyChecked;
+            case "SetStatus":
+                return (isFromThisUser || isadmin || isProjectMgr) && vm.AnyChecked;
+            case "SetCategory":
+                return (isFromThisUser || isadmin || isProjectMgr) && vm.AnyChecked;
+            case "DeleteChecked":
+                return (isFromThisUser || isadmin || isProjectMgr) && vm.AnyChecked;
+            case "UnDeleteChecked":
+                return (isFromThisUser || isadmin || isProjectMgr) && vm.AnyChecked;
+            case "Copy":
+                return ((nav.Project != null) && (isFromThisUser || isadmin || isProjectMgr) && vm.AnyChecked);
+            case "Move":
+                return ((nav.Project != null) && (isFromThisUser || isadmin || isProjectMgr) && vm.AnyChecked);
+            case "UpdateChecked":
+                return ((nav.Project != null) && (isFromThisUser || isadmin || isProjectMgr) && vm.AnyChecked);
+            case "Download":
+                return isadmin || isProjectMgr || isFromThisUser || ispermittedto || ctx.UserHasPermission("docs.download");
+            case "Record":
+                var s1 = Common.Tools.GetPersistence()?.GetService(nav.Project.Id, nav.ServiceId.Value)
+                    ?? nav.Project.GetService(nav.ServiceId.Value)
+                    ?? ctx.GetProjectLocal(nav.Project.Id).GetService(nav.ServiceId.Value);
+
+                var sType = ctx.GetServiceType(s1.ServiceTypeId);
+                if (sType == null) return false;
+
+                return sType.Options.HasFlag(ServiceOptions.TrainParameterResult);
+        }
+
+        return Common.Tools.CanDoDocument(ctx, nav.Doc, isFromThisUser, isadmin, isProjectMgr, ispermittedto, checkPermission);
+    }
+
+    public async static Task ManageCreditsAsync(Common.ViewModels.IBaseViewModel vm, UserViewModel User, bool isTransfer = false)
+    {
+        var ctx = Helpers.Tools.GetContext();
+        Views.ManageCreditsPopup credit;
+
+        try
+        {
+            decimal? amount = null;
+
+            if (isTransfer)
+            {
+                credit = new Views.ManageCreditsPopup("Transfer Credits", "Submit", "Cancel",
+                    new UI.ViewModels.ManageCreditsNavigation(User)
+                    { IsTransfer = isTransfer });
+            }
+            else
+            {
+                credit = new Views.ManageCreditsPopup("Create Credits", "Submit", "Cancel",
+                    new UI.ViewModels.ManageCreditsNavigation(User)
+                    { IsTransfer = isTransfer });
+            }
+
+            switch (await credit.ShowAsync())
+            {
+                case ContentDialogResult.Primary:
+                    if (credit.VM.Amount >= 0)
+                    {
+                        amount = credit.VM.Amount;
+                    }
+                    else
+                    {
+                        vm.SendError("Invalid Input", "Please enter a valid numeric value.");
+                        return;
+                    }
+
+
+                    if (isTransfer)
+                    {
+                        await TransferCreditsWithCommentsAsync(credit.VM.SelectedFromProject, credit.VM.SelectedToProject, credit.VM.Amount, credit.VM.Comment, vm, ctx);
+                    }
+                    else
+                    {
+                        await CreateCreditsWithComment(credit.VM.SelectedToProject, credit.VM.Amount, credit.VM.Comment, vm, ctx);
+                    }
+                    break;
+            }
+        }
+        catch (Exception exc)
+        {
+            vm?.AddError(exc);
+            vm?.SendException("Transaction Declined", "An unknown error occurred, please check the error log for more information.");
+        }
     }
 
     public static async Task CreateCreditsWithComment(BrilaTro.API.ProjectViewModel toWallet, decimal amount, string comment,
@@ -648,6 +1526,92 @@ public static partial class Tools
         return (null, null, null);
     }
 
+    public static void ShowParamDefSettingsPopup(string userId, in ParameterDefViewModel pd, in Common.ViewModels.BaseServiceNavigation navigationParameter, 
+        in IList<ParameterDefViewModel> parameters, in Common.ViewModels.IBaseViewModel? vm = null,
+        in IContext? ctx = null, in ParameterDefSettingViewModel? setting = null, bool isHistory = false)
+    {
+        _ = ShowParamDefSettingsPopupAsync(userId, pd, navigationParameter, parameters, vm, ctx, setting, isHistory);
+    }
+
+    public static async Task<ContentDialogResult> ShowParamDefSettingsPopupAsync(string userId, ParameterDefViewModel pd, 
+        Common.ViewModels.BaseServiceNavigation navigationParameter, IList<ParameterDefViewModel> parameters, 
+        Common.ViewModels.IBaseViewModel? vm = null,
+        IContext? ctx = null, ParameterDefSettingViewModel? setting = null, bool isHistory = false)
+    {
+        if (navigationParameter == null)
+            return ContentDialogResult.None;
+
+        vm?.SetBusy("Loading Parameter Definition...");
+
+        ParamDefPopup paramPopup = new ParamDefPopup(
+            $"{pd.Name}",
+            !isHistory ? "Ok" : null,
+            !isHistory ? "Accept" : null,
+            !isHistory ? "Cancel" : "Close",
+            new UI.ViewModels.ParamDefNavigation(userId) 
+            { 
+                Project = navigationParameter.Project,
+                ServiceId = navigationParameter.ServiceId,
+                PD = pd,
+                Setting = setting,
+                ShowDetailed = true,
+                ShowRequirement = true,
+                IsManagement = true,
+                IsPopup = true,
+                IsAdvanced = ctx.IsAdmin(),
+            })
+        {
+            AutoHideOnClick = false,
+            FullSizeDesired = true,
+        };
+
+        var result = ContentDialogResult.None;
+        paramPopup.VW.EnableProgressView();
+
+        paramPopup.PrimaryButtonClicked += async (e) =>
+        {
+            var maybeSave = await paramPopup.VM.CheckSaveAsync();
+            if (maybeSave)
+            {
+                var refTo = BrilaTro.Tools.GetChild(parameters, pd.Id);
+                DorsaFen.Utilities.AssignByProperties<ParameterDefViewModel>(paramPopup.VM.SelectedItem, refTo);
+
+                result = ContentDialogResult.Primary;
+
+                paramPopup.Hide(true);
+                paramPopup = null;
+                vm?.HideBusy();
+            }
+        };
+
+        paramPopup.SecondaryButtonClicked += async (e) =>
+        {
+            var maybeSave = await paramPopup.VM.CheckSaveAsync();
+            if (maybeSave)
+            {
+                var refTo = BrilaTro.Tools.GetChild(parameters, pd.Id);
+                DorsaFen.Utilities.AssignByProperties<ParameterDefViewModel>(paramPopup.VM.SelectedItem, refTo);
+                result = ContentDialogResult.Secondary;
+            }
+        };
+
+        paramPopup.CloseButtonClicked += (e) =>
+        {
+            if (result != ContentDialogResult.Secondary)
+            {
+                result = ContentDialogResult.None;
+            }
+
+            paramPopup.Hide(true);
+            paramPopup = null;
+            vm?.HideBusy();
+        };
+
+        await paramPopup.ShowAsync();
+
+        return result;
+    }
+
     public static async Task RestoreSettingAsync(string userId, ParameterDefViewModel pd, 
         ParameterDefSettingViewModel setting, Common.ViewModels.IBaseViewModel? vm = null,
         IContext? ctx = null)
@@ -693,6 +1657,22 @@ public static partial class Tools
         vm?.SendToast("Restore Setting", "Successfully restored the selected setting.");
         if (vm != null)
             await vm.RefreshAsync(true);
+    }
+
+    public static ParameterDefViewModel? GetParameterDefinition(BrilaTro.UI.Models.FieldInfoHierarchy field, ICollection<ParameterDefViewModel> fieldDefs)
+    {
+        if (field == null)
+            return null;
+
+        return GetParameterDefinition(field.Rec, fieldDefs) ?? field.Rec?.Parameter?.ParamDef;
+    }
+
+    public static ParameterDefViewModel? GetParameterDefinition(in FieldInfoRec? rec, in ICollection<ParameterDefViewModel>? fieldDefs)
+    {
+        if (rec == null)
+            return null;
+
+        return GetParameterDefinition(rec.Parameter, fieldDefs) ?? rec.Parameter?.ParamDef;
     }
 
     public static ParameterDefViewModel? GetParameterDefinition(in BrilaTro.API.DocumentParameterViewModel? dp, in ICollection<ParameterDefViewModel>? fieldDefs)
@@ -747,6 +1727,34 @@ public static partial class Tools
         };
     }
 
+    public static async Task<Common.ViewModels.ProjectViewModel?> CreateProject(int? groupId, ProjectViewModel project, Common.ViewModels.IBaseViewModel vm)
+    {
+        var ctx = Helpers.Tools.GetContext();
+        if (project == null || ctx == null) return null;
+
+        project.UserId ??= vm.UserId ?? vm.CurrentUserId;
+
+        var result = await ctx.ProjectClient.CreateAsync(groupId, project);
+        if (result.StatusCode == 200 || result.StatusCode == 201)
+        {
+            await ctx.GetProjectsAsync(vm.UserId ?? vm.CurrentUserId, true);
+            vm.SendToast("New Project", $"The project {project.Name} has been created");
+            vm.PushTab<ProjectPage, Common.ViewModels.BaseProjectNavigation>(new Common.ViewModels.BaseProjectNavigation(result.Result)
+            {
+                UserId = vm.UserId ?? vm.CurrentUserId,
+                Project = result.Result,
+            });
+            vm.Pop();
+            return new Common.ViewModels.ProjectViewModel(result.Result);
+        }
+        else
+        {
+            vm.SendError("New Project Failed", $"Failed to create new project {project.Name}.", null);
+        }
+
+        return null;
+    }
+
     #region Start Protocol Listeners
 
     /// <summary>
@@ -773,6 +1781,78 @@ public static partial class Tools
         }
 
         ActivationRegistrationManager.RegisterForProtocolActivation("brilatro", icopath, "BrilaTro Studio (Fastlane)", exepath);
+    }
+
+    public static bool CheckInstance()
+    {
+        try
+        {
+            var _AppInstanceId = Helpers.Tools.GetAppInstanceId();
+
+            var keyInstance = AppInstance.FindOrRegisterForKey(_AppInstanceId.ToString());
+            var activateArgs = keyInstance.GetActivatedEventArgs();
+
+            keyInstance.Activated -= AppInstance_Activated;
+            keyInstance.Activated += AppInstance_Activated;
+
+            // if there where no arguments supplied, no redirect is neccessary
+            if (activateArgs.Kind != ExtendedActivationKind.Protocol)
+            {
+                Common.Tools.Debug($"Check Instance: No qualifying launch type detected", Common.Tools.DefaultArea, Common.Tools.DefaultEvent, Common.Tools.DefaultLevel);
+                return true;
+            }
+
+            Windows.ApplicationModel.Activation.IProtocolActivatedEventArgs args;
+            if (activateArgs.Data is WinRT.IInspectable)
+            {
+                Common.Tools.Debug($"Check Instance: activateArgs Data is WinRT IInspectable", Common.Tools.DefaultArea, Common.Tools.DefaultEvent, Common.Tools.DefaultLevel);
+
+                args = (Windows.ApplicationModel.Activation.IProtocolActivatedEventArgs)activateArgs.Data;
+
+                Common.Tools.Debug($"Check Instance: activateArgs Uri: {args.Uri.AbsoluteUri}", Common.Tools.DefaultArea, Common.Tools.DefaultEvent, Common.Tools.DefaultLevel);
+            }
+            else
+            {
+                Common.Tools.Debug($"Check Instance: activateArgs Data is IProtocolActivatedEventArgs", Common.Tools.DefaultArea, Common.Tools.DefaultEvent, Common.Tools.DefaultLevel);
+                args = activateArgs.Data as Windows.ApplicationModel.Activation.IProtocolActivatedEventArgs;
+                Common.Tools.Debug($"Check Instance: activateArgs Uri: {args.Uri.AbsoluteUri}", Common.Tools.DefaultArea, Common.Tools.DefaultEvent, Common.Tools.DefaultLevel);
+            }
+
+            Common.Tools.Debug($"Check Instance: Is protocol launch type.", Common.Tools.DefaultArea, Common.Tools.DefaultEvent, Common.Tools.DefaultLevel);
+            Common.Tools.Debug($"Check Instance: Checking app packaging type...", Common.Tools.DefaultArea, Common.Tools.DefaultEvent, Common.Tools.DefaultLevel);
+
+            if (Helpers.Tools.IsPackaged)
+            {
+                Common.Tools.Debug($"Check Instance: Packaged app.", Common.Tools.DefaultArea, Common.Tools.DefaultEvent, Common.Tools.DefaultLevel);
+
+                var instances = AppInstance.GetInstances();
+                Common.Tools.Debug($"Check Instance: Number of running instances: {instances.Count}", Common.Tools.DefaultArea, Common.Tools.DefaultEvent, Common.Tools.DefaultLevel);
+
+                var mainInstance = instances?.Where(w => w.Key != _AppInstanceId.ToString())?.FirstOrDefault();
+                if (mainInstance == null)
+                {
+                    Common.Tools.Debug($"Check Instance: Could not find existing instance", Common.Tools.DefaultArea, Common.Tools.DefaultEvent, Common.Tools.DefaultLevel);
+                    return true;
+                }
+
+                Common.Tools.Debug($"Check Instance: Redirecting to instance", Common.Tools.DefaultArea, Common.Tools.DefaultEvent, Common.Tools.DefaultLevel);
+                RedirectActivationToWinAPI(args, mainInstance);
+
+                return false;
+            }
+            else
+            {
+                Common.Tools.Debug($"Check Instance: Unpackaged app.", Common.Tools.DefaultArea, Common.Tools.DefaultEvent, Common.Tools.DefaultLevel);
+
+                return !RedirectActivationToWinAPIUnpackaged(args, keyInstance);
+            }
+        }
+        catch (Exception exc)
+        {
+            Common.Tools.Debug($"{exc}", Common.Tools.DefaultArea, Common.Tools.DefaultEvent, Common.Tools.DefaultLevel);
+        }
+
+        return true;
     }
 
     public static async Task RedirectActivationTo(AppActivationArguments args, AppInstance keyInstance)
@@ -869,6 +1949,15 @@ public static partial class Tools
         return true;
     }
 
+    private static void AppInstance_Activated(object? sender, AppActivationArguments e)
+    {
+        var root = (Helpers.Tools.MainWindow?.Content as NavigationRootPage);
+        if (root == null)
+            return;
+
+        root.NavigateLaunchArgs(null, null);
+    }
+
     public static void RegisterWindowMessages()
     {
         _messageMonitor = new WinUIEx.Messaging.WindowMessageMonitor(WindowExtensions.GetWindowHandle(Helpers.Tools.MainWindow));
@@ -902,4 +1991,203 @@ public static partial class Tools
         };
     }
 
+    public static async Task ProcessDocumentsAsync(IContext ctx, ProcessExecutionParameter pep, string heading = "Process documents", 
+        bool canRunInBackground = true)
+    {
+        try
+        {
+            Func<HubConnection, Task<Guid>> action = async (conn) => await ctx.RealtimeProcessDocumentsAsync(conn, pep);
+
+            bool isProcessing = false;
+
+            var dlg = new Views.ProcessDialog(null, canRunInBackground ? "Run In Background" : null, "Cancel")
+            {
+                AutoDisposeOnHide = false,
+                IsLightDismissEnabled = false,
+            };
+
+            bool _process(BrilaTro.API.BackgoundWorkItem wi)
+            {
+                dlg.PrimaryButtonText = "";
+                dlg.CloseButtonText = "Close";
+                dlg.VM?.HideBusy();
+
+                if (dlg.VM?.AutoClose == true)
+                {
+                    dlg.Hide();
+                }
+                else if ((dlg.IsOpen == false) && (dlg.VM != null))
+                {
+                    try
+                    {
+                        dlg.VM?.CloseConnectionAsync();
+                    }
+                    catch
+                    {
+                        // ignore
+                    }
+
+                    dlg?.Dispose();
+                }
+
+                return true;
+            }
+
+            async void showPopup(Common.Views.GenericPopup s)
+            {
+                if (!isProcessing)
+                {
+                    isProcessing = true;
+
+                    // Wait for VM.ShowAsync operation to finish
+                    await Task.Delay(500);
+
+                    // open connection
+                    await dlg.VM.ProcessAsync(heading, action, null, null, _process, true);
+                }
+            };
+
+            dlg.PopupShown += showPopup;
+
+            if (pep.UserId == null)
+                pep.UserId = ctx.CurrentUserId;
+
+            // Show Popup
+            dlg.VM?.SetBusy(null);
+            var result = await dlg.ShowAsync();
+
+            if (result == ContentDialogResult.None)
+            {
+                dlg.VM?.HideBusy();
+
+                if (dlg.VM != null)
+                {
+                    try
+                    {
+                        await dlg.VM?.CloseConnectionAsync();
+                    }
+                    catch
+                    {
+                        // ignore
+                    }
+                }
+
+                dlg?.Dispose();
+            }
+            else
+            {
+                dlg.VM?.SetBusy(dlg);
+            }
+        }
+        catch (Exception exc)
+        {
+            Common.Tools.SendToastNotification("Processing Exception", $"An exception occurred during document processing:\n{exc}");
+            Common.Tools.Debug($"Process Document Exception {exc}", Common.Tools.DefaultArea, Common.Tools.DefaultEvent, Common.Tools.DefaultLevel);
+            throw;
+        }
+    }
+
+    public static async Task TrainDocumentsAsync(IContext ctx, string heading, TrainExecutionParameter tep)
+    {
+        try
+        {
+            Func<HubConnection, Task<Guid>> action = async (conn) => await ctx.RealtimeTrainServiceAsync(conn, tep);
+
+            bool isProcessing = false;
+
+            var dlg = new Views.ProcessDialog(null, "Run In Background", "Cancel")
+            {
+                AutoDisposeOnHide = false,
+                IsLightDismissEnabled = false,
+            };
+
+            bool _process(BrilaTro.API.BackgoundWorkItem wi)
+            {
+                dlg.PrimaryButtonText = "";
+                dlg.CloseButtonText = "Close";
+                dlg.VM?.HideBusy();
+
+                if (dlg.VM?.AutoClose == true)
+                {
+                    dlg.Hide();
+                }
+                else if ((dlg.IsOpen == false) && (dlg.VM != null))
+                {
+                    try
+                    {
+                        dlg.VM?.CloseConnectionAsync();
+                    }
+                    catch
+                    {
+                        // ignore
+                    }
+                    dlg?.Dispose();
+                }
+
+                return true;
+            }
+
+            // Subscribe to the process event
+            async void showPopup(Common.Views.GenericPopup s)
+            {
+                if (!isProcessing)
+                {
+                    isProcessing = true;
+
+                    // Wait for VM.ShowAsync operation to finish
+                    await Task.Delay(500);
+
+                    await dlg.VM.ProcessAsync(heading + " service", action, null, null, _process, true);
+                }
+            };
+
+            dlg.PopupShown += showPopup;
+
+            // Show Popup
+            dlg.VM?.SetBusy(null);
+            var result = await dlg.ShowAsync();
+
+            if (result == ContentDialogResult.None)
+            {
+                dlg.VM?.HideBusy();
+
+                if (dlg.VM != null)
+                {
+                    try
+                    {
+                        await dlg.VM?.CloseConnectionAsync();
+                    }
+                    catch
+                    {
+                        // ignore
+                    }
+                }
+
+                dlg?.Dispose();
+            }
+            else
+            {
+                dlg.VM?.SetBusy(dlg);
+            }
+        }
+        catch (Exception exc)
+        {
+            Common.Tools.SendToastNotification("Training Exception", $"An exception occurred during document training:\n{exc}");
+            Common.Tools.Debug($"Train Document Exception {exc}", Common.Tools.DefaultArea, Common.Tools.DefaultEvent, Common.Tools.DefaultLevel);
+            throw;
+        }
+    }
+
+    public static async Task<Views.NavigationWindow> ShowNewNavWindowAsync(TabViewItem tvi, string title = null)
+    {
+        if (tvi == null)
+            return null;
+
+        Views.NavigationWindow newWindow = new Views.NavigationWindow(title, "Close");
+        // The window stays open: the tab goes in once it shows.
+        await newWindow.ShowAsync(false);
+        newWindow.AddTab(tvi);
+
+        return newWindow;
+    }
 }
