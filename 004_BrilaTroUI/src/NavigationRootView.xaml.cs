@@ -157,21 +157,20 @@ public sealed partial class NavigationRootView : NavigationRootViewX, INavigatio
     /// </summary>
     public void OpenPage(string tag, LaunchUri? uri)
     {
-        OpenVerifPage(tag, uri);
-        OpenDataTypePage(tag, uri);
         switch (tag)
         {
-            case "WorkFlowItems": Open<WorkFlowItemsPage, WorkItemsNavigation>(tag, "Work Items", uri); break;
-            case "ServicesPricing": Open<ServicesPricingPage, ServicesPricingNavigation>(tag, "Services Pricing", uri); break;
-            case "UserGroups": Open<UserGroupsPage, UserGroupsNavigation>(tag, "Groups", uri); break;
-            case "Transactions": Open<TransactionsPage, TransactionsNavigation>(tag, "Transactions", uri); break;
-            case "AdminUsers": Open<AdminUsersPage, AdminUsersNavigation>(tag, "Users", uri); break;
             case "Projects": Open<ProjectsPage, BaseNavigationParameter>(tag, "Projects", uri); break;
-            case "Service": Open<ServicePage, ProjectServiceNavigation>(tag, "Service", uri); break;
             case "DocumentQueue": Open<DocumentQueuePage, DocumentQueueNavigation>(tag, "Document Queue", uri); break;
+            case "WorkFlowItems": Open<WorkFlowItemsPage, WorkItemsNavigation>(tag, "Work Items", uri); break;
+            case "Verification": Open<VerificationPage, VerificationNavigation>(tag, "Verification", uri); break;
+            case "DataSet": Open<DataSetPage, DataSetNavigation>(tag, "Data Sets", uri); break;
+            case "ServicesPricing": Open<ServicesPricingPage, ServicesPricingNavigation>(tag, "Services Pricing", uri); break;
             case "Reports": Open<CommonViews.ReportsPage, ReportsNavigation>(tag, "Reports", uri); break;
+            case "UserGroups": Open<UserGroupsPage, UserGroupsNavigation>(tag, "Groups", uri); break;
             case "Notifications": Open<CommonViews.NotificationsPage, NotificationsNavigation>(tag, "Notifications", uri); break;
+            case "Transactions": Open<TransactionsPage, TransactionsNavigation>(tag, "Transactions", uri); break;
             case "Payments": Open<CommonViews.PaymentsPage, PaymentsNavigation>(tag, "Payments", uri); break;
+            case "AdminUsers": Open<AdminUsersPage, AdminUsersNavigation>(tag, "Users", uri); break;
             case "AdminRoles": Open<AdminRolesPage, BaseNavigationParameter>(tag, "Roles", uri); break;
             case "AdminDataType": Open<AdminDataTypePage, BaseNavigationParameter>(tag, "Data Types", uri); break;
             case "AdminEnumData": Open<AdminEnumDataPage, BaseNavigationParameter>(tag, "Enum Data", uri); break;
@@ -187,13 +186,10 @@ public sealed partial class NavigationRootView : NavigationRootViewX, INavigatio
             case "About": Open<CommonViews.AboutPage, BaseNavigationParameter>(tag, "About", uri); break;
             case "Settings": Open<SettingsPage, BaseNavigationParameter>(tag, "Settings", uri); break;
             case "Profile": Open<UserProfilePage, EditUserNavigation>(tag, "Profile", uri, n => n.UserId = VM.CurrentUserId); break;
+            case "Service": Open<ServicePage, ProjectServiceNavigation>(tag, "Service", uri); break;
             case "AcceptGroupInvite": Open<UserGroupAcceptInvitePage, UserGroupsNavigation>(tag, "Group Invitation", uri); break;
         }
     }
-
-    // The pages of the areas still held out open in pieces of their own (NavigationRootView.<Area>.cs).
-    partial void OpenVerifPage(string tag, LaunchUri? uri);
-    partial void OpenDataTypePage(string tag, LaunchUri? uri);
 
     private void Open<TPage, TNav>(string tag, string header, LaunchUri? uri, Action<TNav>? init = null)
         where TPage : Page, IGenericPage<TNav>
