@@ -15,7 +15,7 @@ using PaymentsPage = BrilaTro.Common.Views.PaymentsPage;
 namespace BrilaTro.UI.ViewModels;
 
 [Microsoft.UI.Xaml.Data.Bindable]
-public partial class AdminUsersViewModel:BaseDataViewModel<UserViewModel, AdminUsersNavigation>
+public class AdminUsersViewModel:BaseDataViewModel<UserViewModel, AdminUsersNavigation>
 {
     private ObservableCollection<RoleViewModel>? _allroles;
     private ObservableCollection<RoleViewModel>? _userroles;
@@ -159,13 +159,13 @@ public partial class AdminUsersViewModel:BaseDataViewModel<UserViewModel, AdminU
                 PushTab<AuditPage, AuditNavigationParameter>(new AuditNavigationParameter(SelectedItem!.Id));
                 break;
             case "Projects":
-                PushProjectAreaTab(p);
+                PushTab<ProjectsPage, BaseNavigationParameter>(new BaseNavigationParameter(SelectedItem));
                 break;
             case "Groups":
                 PushTab<UserGroupsPage, UserGroupsNavigation>(new UserGroupsNavigation(SelectedItem));
                 break;
             case "DocumentQueue":
-                PushDocumentQueueTab();
+                PushTab<DocumentQueuePage, DocumentQueueNavigation>(new DocumentQueueNavigation(SelectedItem));
                 break;
             case "WorkFlow":
                 PushTab<WorkFlowItemsPage, WorkItemsNavigation>(new WorkItemsNavigation(SelectedItem)
@@ -178,7 +178,16 @@ public partial class AdminUsersViewModel:BaseDataViewModel<UserViewModel, AdminU
                 await Tools.ManageCreditsAsync(this,SelectedItem,false);
                 break;
             case "Events":
-                PushProjectAreaTab(p);
+                // The busy indicator is shown before the events tab is pushed, because that page
+                // loads its data on opening.
+                SetBusy("Loading events"); 
+                PushTab<ServiceEventsPage, ServiceEventsNavigation>(new ServiceEventsNavigation(SelectedItem!.Id)
+                {
+                    OverrideDefaultTitle = true,
+                    FilterStart = DateTime.UtcNow.AddDays(-1).Date,
+                    FilterEnd = DateTime.UtcNow.EndOfTheDay(),
+                    Title = "Events " + Tools.GetPageTitleImpersonation(NavigationParameter)
+                }); 
                 break;
             case "Resend":
                 var bAct = await DisplayAlertAsync("Resend activation email", $"Are you sure you want to resend activation email to {SelectedItem!.DisplayName}?", "Yes", "No");
@@ -315,9 +324,4 @@ public partial class AdminUsersViewModel:BaseDataViewModel<UserViewModel, AdminU
         // success and failure.
         HideBusy();
     }
-
-    // The pages of the project and document areas open from AdminUsersViewModel.Proj.cs and .Docs.cs.
-    partial void PushProjectAreaTab(string? p);
-
-    partial void PushDocumentQueueTab();
 }

@@ -24,7 +24,7 @@ namespace BrilaTro.UI.ViewModels
     /// chosen type be created as a service in one of the user's projects.
     /// </summary>
     [Microsoft.UI.Xaml.Data.Bindable]
-    public partial class ServicesPricingViewModel : BaseDataViewModel<ServiceTypeViewModel, ServicesPricingNavigation>
+    public class ServicesPricingViewModel : BaseDataViewModel<ServiceTypeViewModel, ServicesPricingNavigation>
     {
         ObservableCollection<ServiceTypesGroup> _groupedData = new();
 
@@ -192,8 +192,17 @@ namespace BrilaTro.UI.ViewModels
             }
         }
 
-        // The service wizard page of the project area opens from ServicesPricingViewModel.Proj.cs.
-        partial void OpenServiceWizard(API.ProjectViewModel project, ParameterDefViewModel pd);
+        public void OpenServiceWizard(API.ProjectViewModel project, ParameterDefViewModel pd)
+        {
+            SetBusy($"Open service wizard {pd.Name}");
+            PushTab<ServiceWizardPage, ProjectServiceNavigation>(new ProjectServiceNavigation(UserId ?? CurrentUserId)
+            {
+                Project = project,
+                ServiceId = pd.Id,
+                IsWizard = true
+            });
+            HideBusy();
+        }
 
         public override Task NavigationPropertyChangedAsync(PropertyChangedEventArgs args)
         {

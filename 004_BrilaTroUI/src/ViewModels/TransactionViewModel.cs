@@ -731,7 +731,13 @@ public partial class TransactionViewModel : BasePersistenceGroupViewModel<Accoun
         ParameterDefViewModel? stpd = await BrilaTro.Tools.LoadServiceAsync(Context, project, selectedItem.ServiceId.Value, null, true, true, false, false);
 
         SetBusy($"Opening Service");
-        OpenServiceTab(project, stpd);
+        PushTab<ServicePage, ProjectServiceNavigation>(new ProjectServiceNavigation(UserId ?? CurrentUserId)
+        {
+            Project = project.DeepClone(),
+            ServiceId = stpd.Id,
+            LoadPreviews = false,
+            LoadSummary = true
+        });
 
         HideBusy();
     }
@@ -775,6 +781,4 @@ public partial class TransactionViewModel : BasePersistenceGroupViewModel<Accoun
 
         await base.DisposeAsync(forceGC);
     }
-
-    partial void OpenServiceTab(BrilaTro.API.ProjectViewModel? project, ParameterDefViewModel? stpd);
 }

@@ -42,13 +42,15 @@ public partial class UserGroupManagementViewModel : BaseDataViewModel<GroupRoleV
             // Falls back to UserId, then CurrentUserId, when the group has no id. The window
             // covers three days back from midnight UTC to the end of today, e.g. on the 10th it
             // runs from the 7th 00:00 to the 10th end of day.
-            OpenServiceEventsTab(groupsUser, project);
+            PushTab<ServiceEventsPage, ServiceEventsNavigation>(new ServiceEventsNavigation(groupsUser.Group.Id ?? UserId ?? CurrentUserId) 
+            { Project = project?.DeepClone(), ServiceId = null,
+                FilterStart = DateTime.UtcNow.AddDays(-3).Date,
+                FilterEnd = DateTime.UtcNow.EndOfTheDay(),
+                EventTypeFilter = null, EventStatusFilter = null}); 
         }
         catch (Exception ex)
         {
             AddError(ex);
         }
     }
-
-    partial void OpenServiceEventsTab(UserGroupUserRolesViewModel groupsUser, BrilaTro.API.ProjectViewModel? project);
 }

@@ -115,15 +115,52 @@ namespace BrilaTro.UI.ViewModels
             }
         }
 
-        // The data-set popup (datatype area) and the verification popups (verification area) open from
-        // WorkItemsViewModel.DataType.cs and WorkItemsViewModel.Verif.cs.
-        private Task VerifyDataSet(WorkItemViewModel? p, WorkItemProcessCallback? processDetails = null)
+        private async Task VerifyDataSet(WorkItemViewModel? p, WorkItemProcessCallback? processDetails = null)
         {
-            var shown = Task.CompletedTask;
-            ShowDataSetVerification(p, processDetails, ref shown);
-            return shown;
+            if (p == null)
+            {
+                return;
+            }
+
+            if (p.Def == null)
+            {
+                SendToast("Verify DataSet Error", "Could not open DataSet for verification, please try again later...");
+                return;
+            }
+
+            var popup = new DataSetDialog("Please verify the DataSet data to ensure the document can be processed.",
+                "Save", "Cancel", null) { CanManipulate = true, EnableToastNotifications = true };
+            SetBusy("Loading DataSet Verification...");
+            await popup.VM.LoadAsync(new DataSetNavigation()
+            {
+                Project = p.Project,
+                ServiceId = p.ServiceId,
+                DatasetPD = p.Def
+            });
+            SetBusy("Waiting for verification...");
+            var dialogResult = await popup.ShowAsync();
+            // Only the primary button counts as a save; the save call can still turn it into a
+            // failure.
+            var saved = dialogResult == ContentDialogResult.Primary;
+            if (saved)
+            {
+                saved = await popup.VM.SaveDataSetForResultAsync();
+            }
+
+            // Status update and the processed notification run only after a successful save; a
+            // cancelled or failed save leaves the item unchanged.
+            if (saved)
+            {
+                await UpdateItemStatusAsync(p, processDetails);
+                OnWorkItemProcessed(this, processDetails);
+            }
+            // The popup is disposed here by hand, unlike the verification popups, which are
+            // created with AutoDisposeOnHide.
+            popup.Dispose();
+            HideBusy();
         }
 
+        // The verification popups (verification area) open from WorkItemsViewModel.Verif.cs.
         private Task VerifyDocument(WorkItemViewModel? p, WorkItemProcessCallback? processDetails = null)
         {
             var shown = Task.CompletedTask;
@@ -137,8 +174,6 @@ namespace BrilaTro.UI.ViewModels
             ShowShredVerification(p, processDetails, ref shown);
             return shown;
         }
-
-        partial void ShowDataSetVerification(WorkItemViewModel? p, WorkItemProcessCallback? processDetails, ref Task shown);
 
         partial void ShowDocumentVerification(WorkItemViewModel? p, WorkItemProcessCallback? processDetails, ref Task shown);
 
