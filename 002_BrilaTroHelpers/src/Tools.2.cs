@@ -166,9 +166,9 @@ namespace BrilaTro.Helpers
             // The protocol prefix is removed before parsing so that the remainder can be treated
             // as an ordinary URI.
             url = url?.Replace("----ms-protocol:", string.Empty);
-            // Matches a user part containing an @ that sits after :// and before a further @, so a
-            // login like name@domain in the user-info section is found.
-            var regex = new Regex(@"(?<=\:\/\/)([\w\-_\.]*\@+[\w\.]+)(?=\@)", RegexOptions.IgnoreCase);
+            // Matches a user part containing an @ that sits after :// and before the password's : or
+            // a further @, so a login like name@domain in the user-info section is found.
+            var regex = new Regex(@"(?<=\:\/\/)([\w\-_\.]*\@+[\w\.]+)(?=[:@])", RegexOptions.IgnoreCase);
             var match = regex.Match(url);
             if (!match.Success)
                 return url;

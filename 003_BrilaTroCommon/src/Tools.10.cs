@@ -475,7 +475,7 @@ namespace BrilaTro.Common
             // direct child has the setting true. The selection loop below reads the setting on
             // each DocumentType's first child instead, so a reload can happen even when matching
             // services would have been found.
-            if (stpd.Children == null || stpd.Children.Count == 0 || !stpd.Children.Any(c=>c.Category==ParameterDefinitionCategory.DocumentType) || !stpd.Children.Any(c=>c.IsSetting<bool>(parameterName,ValueType.Bool,true)))
+            if (stpd.Children == null || stpd.Children.Count == 0 || !stpd.Children.Any(c=>c.Category==ParameterDefinitionCategory.DocumentType) || !stpd.Children.Any(c=>c.IsSetting<bool>(parameterName,ValueType.Boolean,true)))
             {
                 var parent = await ctx.GetProjectsParamDefHierarchyAsync(stpd?.ProjectId, stpd?.Id);
                 // This replaces the caller's Children collection in place, so the caller's model
@@ -493,7 +493,7 @@ namespace BrilaTro.Common
                     if (service.Category == ParameterDefinitionCategory.DocumentType)
                     {
                         // Only the first child of each DocumentType is consulted for the setting.
-                        if (service?.Children?.FirstOrDefault()?.IsSetting<bool>(parameterName, ValueType.Bool, true) ?? false)
+                        if (service?.Children?.FirstOrDefault()?.IsSetting<bool>(parameterName, ValueType.Boolean, true) ?? false)
                         {
                             preservices.Add(service);
                         }
@@ -522,7 +522,7 @@ namespace BrilaTro.Common
 
             foreach (var preservice in preservices)
             {
-                var b = preservice.GetSetting<bool>("Enabled", ValueType.Bool, true);
+                var b = preservice.GetSetting<bool>("Enabled", ValueType.Boolean, true);
                 if (b)
                 {
                     // Calls are awaited one after another in list order, and the response is not
@@ -565,7 +565,7 @@ namespace BrilaTro.Common
 
             foreach (var postservice in postservices)
             {
-                var b = postservice.GetSetting<bool>("Enabled", ValueType.Bool, true);
+                var b = postservice.GetSetting<bool>("Enabled", ValueType.Boolean, true);
                 if (b)
                 {
                     // Each enabled after-process service receives the full id list. The calls are

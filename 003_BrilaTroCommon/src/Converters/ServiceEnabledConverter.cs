@@ -27,7 +27,7 @@ namespace BrilaTro.Common.Converters {
             // Reads the bool "Enabled" setting, passing true as the final argument. Other value
             // types stay false, and so become true when inverted.
             if (value is ParameterDefViewModel def) {
-                retval = BrilaTro.Tools.GetSetting<bool>(def, "Enabled", ValueType.Bool, true);
+                retval = BrilaTro.Tools.GetSetting<bool>(def, "Enabled", ValueType.Boolean, true);
             }
 
             if (DorsaFen.Utilities.IsInvertParameter(parameter))

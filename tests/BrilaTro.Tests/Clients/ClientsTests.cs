@@ -200,4 +200,110 @@ public class ClientsTests
         Assert.Equal(("POST", "/api/Group/AddProjectRoleMembership?groupId=1&projectId=2&userId=3"), (request.Method, request.PathAndQuery));
         Assert.Equal(8, resp.Result.Id);
     }
+
+    /// <summary>Job 3: the activation link's user and token are posted; the portal answers whether it took them.</summary>
+    [Fact]
+    public async Task Account_ActivateAccount_posts_user_and_token_and_reads_the_answer()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/Account/ActivateAccount", 200, "true");
+        var client = new AccountClient(ConfigFor(portal), Http);
+
+        var resp = await client.ActivateAccountAsync(new UserActivateViewModel { UserName = "ann", Token = "t1" });
+
+        var request = Assert.Single(portal.Requests);
+        Assert.Equal(("POST", "/api/Account/ActivateAccount"), (request.Method, request.PathAndQuery));
+        Assert.Contains("\"t1\"", request.Body);
+        Assert.True(resp.Result);
+    }
+
+    /// <summary>Job 4: a refused reset comes back as a false result with status 200, which the page shows as failed.</summary>
+    [Fact]
+    public async Task Account_PasswordReset_reads_a_refusal_as_false()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/Account/PasswordReset", 200, "false");
+        var client = new AccountClient(ConfigFor(portal), Http);
+
+        var resp = await client.PasswordResetAsync(new UserPasswordResetViewModel { UserName = "ann", Token = "t2", Password = "n3w!", ConfirmPassword = "n3w!" });
+
+        Assert.Equal((200, false), (resp.StatusCode, resp.Result));
+        Assert.Contains("\"n3w!\"", Assert.Single(portal.Requests).Body);
+    }
+
+    /// <summary>Job 15: a project is created in the chosen group.</summary>
+    [Fact]
+    public async Task Project_Create_posts_the_project_into_the_group()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/Project/Create", 200, "{\"Id\":12,\"Name\":\"Claims\"}");
+        var client = new ProjectClient(ConfigFor(portal), Http);
+
+        var resp = await client.CreateAsync(4, new ProjectViewModel { Name = "Claims", UserId = "u1" });
+
+        var request = Assert.Single(portal.Requests);
+        Assert.Equal(("POST", "/api/Project/Create?groupId=4"), (request.Method, request.PathAndQuery));
+        Assert.Contains("\"Claims\"", request.Body);
+        Assert.Equal(12, resp.Result.Id);
+    }
+
+    /// <summary>Job 21: a rating of a shared service goes with its comment.</summary>
+    [Fact]
+    public async Task MarketPlace_Rate_sends_the_rating_of_the_service()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/MarketPlace/Rate", 200, "{\"Value\":4,\"Comment\":\"good\"}");
+        var client = new MarketPlaceClient(ConfigFor(portal), Http);
+
+        var resp = await client.RateAsync(7, 4.5, "good & fast");
+
+        var request = Assert.Single(portal.Requests);
+        Assert.Equal(("POST", "/api/MarketPlace/Rate?stpdId=7&rating=4.5&comment=good%20%26%20fast"), (request.Method, request.PathAndQuery));
+        Assert.Equal(4, resp.Result.Value);
+    }
+
+    /// <summary>Job 22: the checked field definitions are deleted in one call.</summary>
+    [Fact]
+    public async Task ParamDef_DeleteMulti_sends_each_definition()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/ParamDef/DeleteMulti", 200, "[{\"Id\":3},{\"Id\":4}]");
+        var client = new ParamDefClient(ConfigFor(portal), Http);
+
+        var resp = await client.DeleteMultiAsync([3, 4]);
+
+        var request = Assert.Single(portal.Requests);
+        Assert.Equal(("DELETE", "/api/ParamDef/DeleteMulti?paramdefids=3&paramdefids=4"), (request.Method, request.PathAndQuery));
+        Assert.Equal([3, 4], resp.Result.Select(d => d.Id));
+    }
+
+    /// <summary>Job 41: consolidating a group's roles names each role.</summary>
+    [Fact]
+    public async Task Group_ConsolidateRoles_sends_the_roles()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/Group/ConsolidateRoles", 200, "{\"Id\":21}");
+        var client = new GroupClient(ConfigFor(portal), Http);
+
+        var resp = await client.ConsolidateRolesAsync(2, null, [5, 6]);
+
+        var request = Assert.Single(portal.Requests);
+        Assert.Equal(("POST", "/api/Group/ConsolidateRoles?groupId=2&groupRoleIds=5&groupRoleIds=6"), (request.Method, request.PathAndQuery));
+        Assert.Equal(21, resp.Result.Id);
+    }
+
+    /// <summary>Job 47: credits move from a transaction to a project as a bundle or a custom amount.</summary>
+    [Fact]
+    public async Task Project_TransferCredits_sends_the_transaction_project_and_amount()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/Project/TransferCredits", 200, "{\"Id\":30}");
+        var client = new ProjectClient(ConfigFor(portal), Http);
+
+        var resp = await client.TransferCreditsAsync("u1", 8, 5, 2, 12.5m, null);
+
+        var request = Assert.Single(portal.Requests);
+        Assert.Equal(("POST", "/api/Project/TransferCredits?userId=u1&transactionId=8&projectId=5&bundleId=2&customAmount=12.5"), (request.Method, request.PathAndQuery));
+        Assert.Equal(30, resp.Result.Id);
+    }
 }

@@ -52,4 +52,18 @@ public class ConvertersRulesTests
         Assert.Equal(true, c.Convert(new ParameterDefViewModel { Availability = Availability.Private }, typeof(bool), "not", ""));
         Assert.Equal(false, c.Convert("x", typeof(bool), "not", ""));
     }
+
+    [Theory]
+    [InlineData("False", null, false)]
+    [InlineData("True", null, true)]
+    [InlineData("False", "!", true)]
+    [InlineData(null, null, true)]
+    public void ServiceEnabled_ReadsTheServicesEnabledSetting(string enabled, string parameter, bool expected)
+    {
+        var service = new ParameterDefViewModel { Id = 3 };
+        if (enabled != null)
+            service.Children = [new ParameterDefViewModel { Name = "Enabled", Category = ParameterDefinitionCategory.Setting, ValueType = BrilaTro.API.ValueType.Boolean, DefaultValue = enabled }];
+
+        Assert.Equal(expected, new ServiceEnabledConverter().Convert(service, typeof(bool), parameter!, ""));
+    }
 }

@@ -1,0 +1,64 @@
+using System.Linq;
+using System.Threading.Tasks;
+using BrilaTro.API;
+using BrilaTro.Tests.API;
+using BrilaTro.UI.AssistantPlugins;
+using Microsoft.Extensions.DependencyInjection;
+using Xunit;
+
+namespace BrilaTro.Tests.UI;
+
+/// <summary>
+/// Job 49: the assistant's kernel functions reach the portal through the app's IContext (Tools.GetContext). The
+/// app's services can be handed over only once per process, so the provider's IContext is the context of the test
+/// that runs now.
+/// </summary>
+[Collection("Common tools state")]
+public class AssistantPluginTests
+{
+    private static IContext _context;
+
+    private static async Task<Context> UseContextAsync(LocalPortal portal)
+    {
+        var config = new Config(portal.BaseUrl, "tests");
+        await config.Init();
+        _context = new Context(config);
+        BrilaTro.Helpers.Tools.ServiceProvider ??= new ServiceCollection().AddTransient(_ => _context).BuildServiceProvider();
+        return (Context)_context;
+    }
+
+    [Fact]
+    public async Task DocumentsCount_FindsProjectAndServiceByName_AndSaysWhenTheProjectIsUnknown()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/Project/GetByUser", 200, "[{\"Id\":5,\"Name\":\"Claims\",\"Services\":[{\"Id\":7,\"Name\":\"Invoice Totals\"}]}]");
+        portal.Map("/api/Document/GetExtendedCount", 200, "3");
+        var ctx = await UseContextAsync(portal);
+        await ctx.GetProjectsAsync("u1");
+
+        var answer = await DocumentPlugin.GetDocumentsCount(projectName: "Claims", serviceName: "invoice totals", statuses: "Received,Verified");
+
+        Assert.Equal("The document count for the provided filtering criteria: 3", answer);
+        var count = portal.Requests.Single(r => r.PathAndQuery.StartsWith("/api/Document/GetExtendedCount?"));
+        Assert.Contains("projectId=5&stpdId=7&statuses=Received&statuses=Verified", count.PathAndQuery);
+
+        Assert.StartsWith("Could not find the project.", await DocumentPlugin.GetDocumentsCount(projectName: "Payroll", serviceName: "Totals"));
+        Assert.Contains(portal.Requests, r => r.PathAndQuery.StartsWith("/api/Project/GetByName?") && r.PathAndQuery.Contains("Payroll"));
+    }
+
+    [Fact]
+    public async Task CreateProject_AddsTheCreatedProjectToTheList()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/Project/GetByUser", 200, "[]");
+        portal.Map("/api/Project/Create", 200, "{\"Id\":8,\"Name\":\"Payroll\"}");
+        var ctx = await UseContextAsync(portal);
+        await ctx.GetProjectsAsync("u1");
+
+        Assert.True(await ProjectPlugin.CreateProjectAsync("Payroll", "Monthly slips"));
+        Assert.False(await ProjectPlugin.CreateProjectAsync(null));
+
+        Assert.Equal(8, Assert.Single(ctx.Projects).Id);
+        Assert.Contains("\"Monthly slips\"", Assert.Single(portal.Requests, r => r.PathAndQuery.StartsWith("/api/Project/Create")).Body);
+    }
+}
