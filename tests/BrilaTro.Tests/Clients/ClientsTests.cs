@@ -306,4 +306,35 @@ public class ClientsTests
         Assert.Equal(("POST", "/api/Project/TransferCredits?userId=u1&transactionId=8&projectId=5&bundleId=2&customAmount=12.5"), (request.Method, request.PathAndQuery));
         Assert.Equal(30, resp.Result.Id);
     }
+
+    /// <summary>Job 25: a page of the documents list, filtered and sorted as the documents page asks.</summary>
+    [Fact]
+    public async Task Document_GetExtended_asks_for_one_filtered_sorted_page()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/Document/GetExtended", 200, "[{\"Id\":31,\"Name\":\"a.pdf\"}]");
+        IDocumentClient client = new DocumentClient(ConfigFor(portal), Http);
+
+        var resp = await client.GetExtendedAsync("u1", 5, 7, UsageType.Inbox, [DocumentStatus.Received], null, "a.pdf", null, null, null, null,
+            pageNo: 2, pageSize: 50, sortField: SortField.DateCreated, sortDirection: SortDirection.DESC);
+
+        var request = Assert.Single(portal.Requests);
+        Assert.Equal("/api/Document/GetExtended?userId=u1&projectId=5&stpdId=7&usage=Inbox&statuses=Received&filename=a.pdf&pageNo=2&pageSize=50&sortField=DateCreated&sortDirection=DESC", request.PathAndQuery);
+        Assert.Equal(31, Assert.Single(resp.Result).Id);
+    }
+
+    /// <summary>Job 46: a pending payment is processed by its id and comes back with its new status.</summary>
+    [Fact]
+    public async Task Payment_ProcessPayment_reads_the_payments_new_status()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/Payment/ProcessPayment", 200, "{\"Id\":6,\"Status\":1}");
+        var client = new PaymentClient(ConfigFor(portal), Http);
+
+        var resp = await client.ProcessPaymentAsync(6);
+
+        var request = Assert.Single(portal.Requests);
+        Assert.Equal(("POST", "/api/Payment/ProcessPayment?paymentId=6"), (request.Method, request.PathAndQuery));
+        Assert.Equal(PaymentStatus.COMPLETE, resp.Result.Status);
+    }
 }
