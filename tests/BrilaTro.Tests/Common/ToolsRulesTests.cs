@@ -84,6 +84,37 @@ public class ToolsRulesTests
         }
     }
 
+    /// <summary>
+    /// Jobs 14 and 16: the projects page's and project page's commands are offered by CanDoProject, from ownership,
+    /// the administrator role, a group observer's link to the project and the project's state.
+    /// </summary>
+    [Theory]
+    [InlineData("owner", "Delete", true)]
+    [InlineData("other", "Delete", false)]
+    [InlineData("admin", "Delete", true)]
+    [InlineData("observer", "Delete", false)]
+    [InlineData("observer", "Open", true)]
+    [InlineData("other", "Open", false)]
+    [InlineData("owner", "Disable", true)]
+    [InlineData("owner", "Enable", false)]
+    [InlineData("other", "New", true)]
+    public void ProjectActions_FollowOwnershipAdminRoleObserverAndState(string viewer, string action, bool allowed)
+    {
+        var ctx = NewContext();
+        ctx.Config.CurrentUser = new UserViewModel { Id = viewer, Roles = [viewer == "admin" ? Roles.Administrator : Roles.User] };
+        ctx.ProjectUserLinks = [new GroupRoleViewModel { ProjectId = 5, Type = GroupRoleType.GroupObserver, Users = [new GroupRoleUserViewModel { UserId = "observer" }] }];
+        var project = new ProjectViewModel { Id = 5, UserId = "owner", Status = ProjectStatus.Enabled, Services = [] };
+        CommonTools.CurrentViewUserId = viewer;
+        try
+        {
+            Assert.Equal(allowed, CommonTools.CanDoProject(ctx, project, action));
+        }
+        finally
+        {
+            CommonTools.CurrentViewUserId = null;
+        }
+    }
+
     private static ParameterDefViewModel Flag(string name, bool value)
         => new() { Name = name, Category = ParameterDefinitionCategory.Setting, ValueType = ValueType.Boolean, DefaultValue = $"{value}" };
 
