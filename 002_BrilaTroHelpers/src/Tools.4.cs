@@ -678,19 +678,22 @@ public static partial class Tools
     private static void InitDefaultJsonSerializerOptions()
     {
         if (_defaultJsonSerializerOptions is not null) return;
-        _defaultJsonSerializerOptions = new JsonSerializerOptions
+        // Built in full before it is shared: a thread that reads the field meanwhile must not get
+        // (and by using it, lock) options without their converters.
+        var options = new JsonSerializerOptions
         {
             IncludeFields = true,
             DefaultIgnoreCondition = JsonIgnoreCondition.WhenWritingNull,
             NumberHandling = JsonNumberHandling.AllowReadingFromString,
             PropertyNameCaseInsensitive = true,
         };
-        _defaultJsonSerializerOptions.Converters.Add(new ExceptionConverter<Exception>());
-        _defaultJsonSerializerOptions.Converters.Add(new ObjectArrayConverter());
-        _defaultJsonSerializerOptions.Converters.Add(new StringConverter());
-        _defaultJsonSerializerOptions.Converters.Add(new IntPtrConverter());
-        _defaultJsonSerializerOptions.Converters.Add(new LaunchUriConverter());
-        _defaultJsonSerializerOptions.Converters.Add(new PageSizeConverter());
+        options.Converters.Add(new ExceptionConverter<Exception>());
+        options.Converters.Add(new ObjectArrayConverter());
+        options.Converters.Add(new StringConverter());
+        options.Converters.Add(new IntPtrConverter());
+        options.Converters.Add(new LaunchUriConverter());
+        options.Converters.Add(new PageSizeConverter());
+        _defaultJsonSerializerOptions = options;
     }
 
     private static void InitSpecialJsonSerializerOptions()
