@@ -337,4 +337,19 @@ public class ClientsTests
         Assert.Equal(("POST", "/api/Payment/ProcessPayment?paymentId=6"), (request.Method, request.PathAndQuery));
         Assert.Equal(PaymentStatus.COMPLETE, resp.Result.Status);
     }
+
+    /// <summary>Job 13: opening a notification flags it as read.</summary>
+    [Fact]
+    public async Task Notification_FlagAsRead_flags_the_one_notification()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/Notification/FlagAsRead", 200, "true");
+        var client = new NotificationClient(ConfigFor(portal), Http);
+
+        var resp = await client.FlagAsReadAsync(14);
+
+        var request = Assert.Single(portal.Requests);
+        Assert.Equal(("POST", "/api/Notification/FlagAsRead?id=14"), (request.Method, request.PathAndQuery));
+        Assert.True(resp.Result);
+    }
 }
