@@ -31,10 +31,10 @@ public partial class TransactionDetailsViewModel
   partial void OpenVerificationTab(BrilaTro.API.DocumentViewModel parentDoc, BrilaTro.API.ProjectViewModel project, ParameterDefViewModel service, BrilaTro.API.DocumentViewModel resultDoc)
   {
     PushTab<DocumentVerificationPage, VerificationNavigation>(new VerificationNavigation(UserId ?? CurrentUserId) {
-      Doc = parentDoc,
+      Doc = BrilaTro.Common.Tools.GetDocumentViewModel(parentDoc),
       Project = project,
       ServiceId = service.Id,
-      VerificationDoc = resultDoc,
+      VerificationDoc = BrilaTro.Common.Tools.GetDocumentViewModel(resultDoc),
       ViewOnly = true
     });
   }

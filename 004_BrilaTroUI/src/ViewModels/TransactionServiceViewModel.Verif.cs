@@ -31,10 +31,10 @@ public partial class TransactionServiceViewModel
 		this.PushTab<DocumentVerificationPage, VerificationNavigation>(
 			new VerificationNavigation(this.UserId ?? this.CurrentUserId)
 			{
-				Doc = doc,
+				Doc = BrilaTro.Common.Tools.GetDocumentViewModel(doc),
 				Project = project,
 				ServiceId = service.Id,
-				VerificationDoc = restDoc,
+				VerificationDoc = BrilaTro.Common.Tools.GetDocumentViewModel(restDoc),
 				ViewOnly = true
 			});
 	}

@@ -49,8 +49,8 @@ namespace BrilaTro.UI.ViewModels
                 Project = p.Project,
                 ServiceId = p.Service?.Id ?? p.ServiceId,
                 UserId = UserId ?? CurrentUserId,
-                VerificationDoc = dataDocs.Item2,
-                Doc = dataDocs.Item1,
+                VerificationDoc = BrilaTro.Common.Tools.GetDocumentViewModel(dataDocs.Item2),
+                Doc = BrilaTro.Common.Tools.GetDocumentViewModel(dataDocs.Item1),
                 Info = "Please verify the document information",
                 WorkDetails = processDetails
             });

@@ -12,9 +12,9 @@ namespace BrilaTro.UI.Views;
 /// </summary>
 public class DocumentVerificationPopup : GenericPopup<DocumentVerificationView, DocumentVerificationViewModel, VerificationNavigation>
 {
-    public DocumentVerificationPopup(string title, string closeButtonText, in VerificationNavigation nav = null) : base(title, closeButtonText, ref nav) { }
-    public DocumentVerificationPopup(string title, string primaryButtonText, string closeButtonText, in VerificationNavigation nav = null) : base(title, primaryButtonText, closeButtonText, ref nav) { }
-    public DocumentVerificationPopup(string title, string primaryButtonText, string secondaryButtonText, string closeButtonText, in VerificationNavigation nav = null) : base(title, primaryButtonText, secondaryButtonText, closeButtonText, ref nav) { }
+    public DocumentVerificationPopup(string title, string closeButtonText, in VerificationNavigation nav = null) : base(title, closeButtonText, in nav) { }
+    public DocumentVerificationPopup(string title, string primaryButtonText, string closeButtonText, in VerificationNavigation nav = null) : base(title, primaryButtonText, closeButtonText, in nav) { }
+    public DocumentVerificationPopup(string title, string primaryButtonText, string secondaryButtonText, string closeButtonText, in VerificationNavigation nav = null) : base(title, primaryButtonText, secondaryButtonText, closeButtonText, in nav) { }
 
     /// <summary>
     /// Must be called explicitly; constructors do not subscribe, and repeated calls add duplicate

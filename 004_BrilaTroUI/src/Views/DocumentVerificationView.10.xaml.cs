@@ -98,7 +98,7 @@ public sealed partial class DocumentVerificationView : DocumentVerificationViewX
                 xOffset = relativeCoords.X / VM.Zoom;
             }
 
-            var elementIndicatorStart = GetElementIndicatorPoint(f.CanvasElement, imgZoom, grdImg, true, xOffset: xOffset, yOffset: yOffset,canvas:in docCanvas);
+            var elementIndicatorStart = GetElementIndicatorPoint(f.CanvasElement, imgZoom, grdImg, true, canvasOffsetX: xOffset, canvasOffsetY: yOffset,elementCanvas:in docCanvas);
 
             var elementIndicatorEnd = GetElementIndicatorPoint(editor, vwContent, grdImg, false, true, 4, -24);
 

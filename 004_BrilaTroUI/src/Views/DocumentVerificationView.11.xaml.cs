@@ -20,7 +20,6 @@ using Microsoft.UI.Xaml.Shapes;
 using PointerRoutedEventArgs = Microsoft.UI.Xaml.Input.PointerRoutedEventArgs;
 using PointerPointProperties = Windows.UI.Input.PointerPointProperties;
 
-using PointerMovementState = BrilaTro.UI.Helpers.Utilities.PointerMovementState;
 using System.Net.Http;
 using Microsoft.UI.Composition.SystemBackdrops;
 using System;

@@ -80,7 +80,7 @@ public sealed partial class DocumentVerificationView : DocumentVerificationViewX
                 cell.Rec.AddVerificationTraining(null);
                 result.Add(cell);
             }
-            else if (rowsize.RowAreaRect.IsZeroOrigin() && cell == null && !isVirtualTable)
+            else if (BrilaTro.Common.Tools.IsZeroOrigin(rowsize.RowAreaRect) && cell == null && !isVirtualTable)
             {
                 if (i - startingIndex > 0 && column.Count() > i - startingIndex + 1 && !column[i - startingIndex - 1].Rec.IsBlockInfoEmpty && !column[i - startingIndex + 1].Rec.IsBlockInfoEmpty)
                 {
@@ -107,7 +107,7 @@ public sealed partial class DocumentVerificationView : DocumentVerificationViewX
 
                 //col row is not aligned so shit it and insert it
                 //Check to see if we need transformation paren
-                var transformationParent = rowsize.RowAreaRect.IsZeroOrigin() && tablerowpd.Grouping != GroupingType.Vertical ? null : FieldInfoHierarchy.GetTransformationParent(table, column.Rec?.Parameter?.ParamDef?.Id ?? column.Rec?.Parameter?.ParamDefId, tablerowpd.Grouping == GroupingType.Horizontal || tablerowpd.Grouping == GroupingType.Matrix ? rowsize.RowIndex : null);
+                var transformationParent = BrilaTro.Common.Tools.IsZeroOrigin(rowsize.RowAreaRect) && tablerowpd.Grouping != GroupingType.Vertical ? null : FieldInfoHierarchy.GetTransformationParent(table, column.Rec?.Parameter?.ParamDef?.Id ?? column.Rec?.Parameter?.ParamDefId, tablerowpd.Grouping == GroupingType.Horizontal || tablerowpd.Grouping == GroupingType.Matrix ? rowsize.RowIndex : null);
 
                 // This replaces the rect above. The top is clamped to at least 10 below the column
                 // top so that a new cell never starts above the column.
@@ -166,7 +166,7 @@ public sealed partial class DocumentVerificationView : DocumentVerificationViewX
         if (field.Rec.Layout == Layout.Table)
             table = field;
         else
-            table = field.FindParentByLayoutRecursively(Layout.Table);
+            table = FieldInfoHierarchy.FindParentByLayoutRecursively(field, Layout.Table);
 
         if (table == null) return paramDefViewModel;
 

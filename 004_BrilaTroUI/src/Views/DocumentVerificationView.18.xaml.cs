@@ -96,22 +96,22 @@ namespace BrilaTro.UI.Views
                 // horizontal ones, and all four branches centre on both axes.
                 if (adtop < verticaloffset || adtop < imgZoom.VerticalOffset)
                 {
-                    Debug("BringFieldIntoCanvasViewAsync - SetZoom 1", NotificationArea.NotificationArea, NotificationEvent.BreakPointer, NotificationLevel.Info);
+                    Debug("BringFieldIntoCanvasViewAsync - SetZoom 1", NotificationArea.None, NotificationEvent.BreakPointer, NotificationLevel.Info);
                     SetZoom(imgZoom.ZoomFactor, horizontaloffset, verticaloffset);
                 }
                 else if (adtop + adheight > imgZoom.VerticalOffset + imgZoom.ActualHeight)
                 {
-                    Debug("BringFieldIntoCanvasViewAsync - SetZoom 2", NotificationArea.NotificationArea, NotificationEvent.BreakPointer, NotificationLevel.Info);
+                    Debug("BringFieldIntoCanvasViewAsync - SetZoom 2", NotificationArea.None, NotificationEvent.BreakPointer, NotificationLevel.Info);
                     SetZoom(imgZoom.ZoomFactor, horizontaloffset, verticaloffset);
                 }
                 else if (adleft < horizontaloffset || adleft < imgZoom.HorizontalOffset)
                 {
-                    Debug("BringFieldIntoCanvasViewAsync - SetZoom 3", NotificationArea.NotificationArea, NotificationEvent.BreakPointer, NotificationLevel.Info);
+                    Debug("BringFieldIntoCanvasViewAsync - SetZoom 3", NotificationArea.None, NotificationEvent.BreakPointer, NotificationLevel.Info);
                     SetZoom(imgZoom.ZoomFactor, horizontaloffset, verticaloffset);
                 }
                 else if (adleft + adwidth > imgZoom.HorizontalOffset + imgZoom.ActualWidth)
                 {
-                    Debug("BringFieldIntoCanvasViewAsync - SetZoom 4", NotificationArea.NotificationArea, NotificationEvent.BreakPointer, NotificationLevel.Info);
+                    Debug("BringFieldIntoCanvasViewAsync - SetZoom 4", NotificationArea.None, NotificationEvent.BreakPointer, NotificationLevel.Info);
                     SetZoom(imgZoom.ZoomFactor, horizontaloffset, verticaloffset);
                 }
             }

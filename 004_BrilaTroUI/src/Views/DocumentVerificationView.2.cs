@@ -6,6 +6,7 @@ using BrilaTro.UI.Models;
 using BrilaTro.UI.ViewModels;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
+using CommunityToolkit.WinUI;
 using DorsaFen;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
@@ -38,29 +39,6 @@ namespace BrilaTro.UI.Views
             return new Point(point.X, point.Y - pages.Where(p => p.Index < pageIndex).Sum(p => p.Height) ?? 0);
         }
 
-        /// <summary>
-        /// State is cleared so the view can be shown again. The bitmap is released before the
-        /// document is cleared.
-        /// </summary>
-        public override async ValueTask DisposeAsync(bool forceGC = false)
-        {
-            VM.IsBusy = false; VM.StatusMessage = string.Empty;
-            VM.Verifications.Clear();
-            if (LastShownDocument != null)
-            {
-                await LastShownDocument.DisposeBitmapAsync();
-            }
-            LastShownDocument?.Clear();
-            FieldCollection.Clear();
-            LastRegexValue = string.Empty;
-            NumFoundFields = 0;
-            activeField = null;
-            if (testingModel != null)
-            {
-                testingModel.PageIndex = 0;
-                testingModel.TestResults.Clear();
-            }
-        }
 
         /// <summary>
         /// Only anchor parameters have children placed this way, and each child is given the
@@ -114,8 +92,8 @@ namespace BrilaTro.UI.Views
                     await Tools.GetLabelDocsAsync(Context, VM.UserId ?? VM.CurrentUserId, VM.NavigationParameter.Project, VM.Service,
                         null, Tools.GetDocumentViewModel(doc));
 
-                parentdoc = selectedParentDoc;
-                doc = selectedDoc;
+                parentdoc = BrilaTro.Common.Tools.GetDocumentViewModel(selectedParentDoc);
+                doc = BrilaTro.Common.Tools.GetDocumentViewModel(selectedDoc);
 
                 if (parentdoc == null || doc == null)
                 {
@@ -138,8 +116,8 @@ namespace BrilaTro.UI.Views
 
             // Page sizes prefer the height and width stored in the parameters and fall back to the
             // document data. The Id and Offset slots are always null here.
-            var docSizes = docData.Result.Select(d => (d.Index, DocumentVerificationViewModel.GetParameterHeight(parameters, d.Index ?? 0) ?? d.Height,
-                DocumentVerificationViewModel.GetParameterWidth(parameters, d.Index ?? 0) ?? d.Width, (int?)null, (Point?)null)).ToList();
+            var docSizes = docData.Result.Select(d => (d.Index, DocumentVerificationViewModel.GetParameterHeight(parameters, d.Index ?? 0, GroupingType.Page) ?? d.Height,
+                DocumentVerificationViewModel.GetParameterWidth(parameters, d.Index ?? 0, GroupingType.Page) ?? d.Width, (int?)null, (Point?)null)).ToList();
 
             return (parameters, docSizes);
         }
@@ -190,8 +168,8 @@ namespace BrilaTro.UI.Views
 
             // Sizes are taken from the current field set first and fall back to the document's
             // page size.
-            var docSizes = docData.Result.Select(d => ((int?)d.Index, (double?)VM.Fields.GetHeight(d.Index ?? 0) ?? d.Height,
-                (double?)VM.Fields.GetWidth(d.Index ?? 0) ?? d.Width, (int?)null, (Point?)null)).ToList();
+            var docSizes = docData.Result.Select(d => ((int?)d.Index, (double?)VM.Fields.GetHeight(d.Index ?? 0, Layout.Page) ?? d.Height,
+                (double?)VM.Fields.GetWidth(d.Index ?? 0, Layout.Page) ?? d.Width, (int?)null, (Point?)null)).ToList();
 
             SetBusyBlocking("Copying Custom Labels to clipboard...");
             await DocumentVerificationViewModel.CopyDocParamsToClipboardAsync(parameters, docSizes);
@@ -207,8 +185,8 @@ namespace BrilaTro.UI.Views
             await DocumentVerificationViewModel.RebuildParametersAsync(docParams, VM.FieldDefinitions);
 
             var docSizes = VM.Data.ToList()
-                .Select(d => ((int?)d.Index, (double?)VM.Fields.GetHeight(d.Index ?? 0) ?? d.Height,
-                (double?)VM.Fields.GetWidth(d.Index ?? 0) ?? d.Width, (int?)null, (Point?)null)).ToList();
+                .Select(d => ((int?)d.Index, (double?)VM.Fields.GetHeight(d.Index ?? 0, Layout.Page) ?? d.Height,
+                (double?)VM.Fields.GetWidth(d.Index ?? 0, Layout.Page) ?? d.Width, (int?)null, (Point?)null)).ToList();
 
             if (docParams == null) { 
                 HideBusy(); 
@@ -261,9 +239,9 @@ namespace BrilaTro.UI.Views
                     // The reset runs before the merge so that a full reset does not clear the
                     // pasted fields.
                     if (fullReset)
-                        await RunOnUIThread(() => ResetDocumentVerification(false));
+                        await DispatcherQueue.EnqueueAsync(() => VM.ResetFieldsAsync(false));
 
-                    if (fields != null && FieldInfoHierarchyExtensions.AnyOrNull(fields))
+                    if (fields != null && fields.Any())
                     {
                         await MergeCopiedFieldsAsync(VM.NavigationParameter.VerificationDoc.Id, fields, docSizes);
                     }
@@ -296,7 +274,7 @@ namespace BrilaTro.UI.Views
 
                 // Create or find the new field in the verification model based on the bounding polygon and parameter details
                 var childCopy = VM.FindCreateNewField(in childClonePoly, childParam.Rec.Parameter.ParamDefId, null, 
-                    childParam.Rec.Parameter.Index, childParam.Index, forceReset: false, 
+                    childParam.Rec.Parameter.Index, childParam.Index, retryIfIndexResultNull: false, 
                     childParam.Rec.PageIndex, isVirtual: childParam.IsVirtual, field);
 
                 // Recursively fill the child field with its own children, applying scaling if needed

@@ -17,7 +17,7 @@ using ValueType = BrilaTro.API.ValueType;
 
 namespace BrilaTro.UI.Views
 {
-    public sealed partial class DocumentVerificationView : DocumentVerificationViewX, IComponentConnector
+    public sealed partial class DocumentVerificationView : DocumentVerificationViewX
     {
         public async Task<FieldInfoHierarchy> DrawNewTableAsync(BasicPoly shape, string name, string initialvalue, ObservableCollection<ParameterDefViewModel> fieldDefinitions, int pageIndex)
         {

@@ -10,6 +10,9 @@ using BrilaTro.UI.Controls;
 using BrilaTro.UI.Models;
 using BrilaTro.UI.ViewModels;
 using System.ComponentModel;
+using Utilities = DorsaFen.Utilities;
+using DataObject = BrilaTro.Common.ViewModels.DocumentDataViewModel;
+using DocumentDataViewModel = BrilaTro.Common.ViewModels.DocumentDataViewModel;
 using Microsoft.UI.Xaml.Controls.Primitives;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
@@ -224,11 +227,11 @@ public sealed partial class DocumentVerificationView :
     public void OpenInNewWindowClick(object sender, RoutedEventArgs args)
     {
         VerificationNavigation nav = new();
-        VM!.NavigationParameter.AssignByProperties<VerificationNavigation>(nav);
+        DorsaFen.Utilities.AssignByProperties(VM!.NavigationParameter, nav);
 
         BrilaTro.Helpers.Tools.RunInUIThread(this, async () =>
         {
-            DocumentVerificationWindow verificationWindow = new(VM.Title, nav: nav);
+            DocumentVerificationWindow verificationWindow = new(VM.Title, "Close", nav: nav);
             verificationWindow.HideButtons = true;
             await verificationWindow.ShowAsync(true);
         }, Microsoft.UI.Dispatching.DispatcherQueuePriority.Low);
@@ -253,7 +256,7 @@ public sealed partial class DocumentVerificationView :
                 }
                 break;
 
-            case nameof(SelectedItem):
+            case nameof(DocumentVerificationViewModel.SelectedItem):
                 {
                     if (lastTrigger.AddMilliseconds(250) < DateTime.Now)
                     {
@@ -304,23 +307,23 @@ public sealed partial class DocumentVerificationView :
         base.OnVMOnCommandAction(sender, action);
         switch (action)
         {
-            case nameof(DocumentVerificationViewModel.CopyFields):
+            case "CopyFields":
                 Utilities.Await(CopyDocumentFieldsToCurrentDocAsync());
                 break;
 
-            case nameof(DocumentVerificationViewModel.CopyFieldsToClipboard):
+            case "CopyFieldsToClipboard":
                 Utilities.Await(CopyDocumentFieldsToClipboardAsync(VM!.NavigationParameter.VerificationDoc!, VM!.NavigationParameter.Doc));
                 break;
-            case nameof(DocumentVerificationViewModel.CopyFieldsFromClipboard):
+            case "CopyFieldsFromClipboard":
                 Utilities.Await(PasteClipboardFieldsToCurrentDocAsync());
                 break;
-            case nameof(DocumentVerificationViewModel.CopyFieldsFromClipboardAsNew):
+            case "CopyFieldsFromClipboardAsNew":
                 Utilities.Await(PasteClipboardFieldsToCurrentDocAsync(true));
                 break;
-            case nameof(DocumentVerificationViewModel.RedrawCanvas):
-                Utilities.Await(DrawCanvasesAsync(0, docCanvas));
+            case "RedrawCanvas":
+                Utilities.Await(DrawPagesAsync(docCanvas, VM.Data, 0));
                 break;
-            case nameof(DocumentVerificationViewModel.RedrawControls):
+            case "RedrawControls":
                 DrawVerificationControlsAsync(true);
                 break;
         }
@@ -447,7 +450,7 @@ public sealed partial class DocumentVerificationView :
             return;
         }
 
-        TriggerDraw(docCanvas, new() { VM!.SelectedItem }, 0);
+        TriggerDraw(docCanvas, new List<DocumentDataViewModel>() { VM!.SelectedItem }, 0);
         if (_ignoreSelectedItemChange)
         {
             _ignoreSelectedItemChange = false;

@@ -104,33 +104,6 @@ public sealed partial class DocumentVerificationView : DocumentVerificationViewX
         mfContextMenu.ShowAt(docCanvas, e.GetPosition(docCanvas));
     }
 
-    private async Task<bool> CheckCanvasInViewAsync(Canvas canvas)
-    {
-        // Retries until layout succeeds; transforms throw while the element is being re-rooted, so
-        // the loop waits and tries again rather than failing.
-        while (true)
-        {
-            try
-            {
-                if (XamlRoot is null)
-                    return false;
-
-                var canvasPoint = canvas.TransformToVisual((UIElement)XamlRoot.Content).TransformPoint(default);
-                var scrollViewerRect = ScrollViewer.TransformToVisual((UIElement)XamlRoot.Content).TransformBounds(new Rect(canvasPoint, canvas.RenderSize));
-                // The canvas counts as in view only if its transformed top is at or above the
-                // scroll viewer's top.
-                if (ScrollViewer.ActualRect.Top < scrollViewerRect.Top)
-                    return false;
-                return true;
-            }
-            catch (Exception ex)
-            {
-                AddError(ex);
-                // wait for the new XamlRoot
-                await Task.Delay(100);
-            }
-        }
-    }
 
     private async Task SelectPageInViewAsync(ScrollView scrollViewer)
     {

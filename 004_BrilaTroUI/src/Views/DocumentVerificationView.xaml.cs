@@ -18,5 +18,5 @@ public sealed partial class DocumentVerificationView : DocumentVerificationViewX
     /// <summary>
     /// Exposed as a property so the view's XAML bindings can reference this converter instance.
     /// </summary>
-    public VisibilityConverter VisibilityConverter { get; set; } = new VisibilityConverter();
+    public BrilaTro.UI.Converters.VerificationVisibilityConverter VisibilityConverter { get; set; } = new BrilaTro.UI.Converters.VerificationVisibilityConverter();
 }
