@@ -18,7 +18,7 @@ public sealed partial class DocumentVerificationView : DocumentVerificationViewX
 	/// Handles one field-menu action by its action name and returns true when the action edits
 	/// data; an unknown action name edits nothing and returns false.
 	/// </summary>
-	private async Task<bool> OnFieldMenuClicked(FieldInfoHierarchy field, string action, Rect rect, Rect? originalRect = null)
+	private async Task<bool> ManipulateTableAsync(FieldInfoHierarchy field, Rect rect, Rect? originalRect, string action)
     {
         bool dataLoaded = false;
         // The table's parameter definition is looked up from the table definitions first, then the
@@ -34,36 +34,6 @@ public sealed partial class DocumentVerificationView : DocumentVerificationViewX
                 dataLoaded = true;
 				var undeletedFields = DeleteTableColumn(field, true);
 				break;
-			case "ChangeColumnDef":
-			{
-				dataLoaded = true;
-				var table = VM.Fields.Find(field.Parent.Rec);
-				if (docCanvas != null)
-				{
-					var location = field.Rec.BlockInfo.Shape;
-					var options = GetUnusedColumns(table, VM.UseableCustomTrainingDefinitions, tableparamdef.Id);
-					var def = options.Distinct().ToObservableCollection();
-					ShowFieldFlyout(in docCanvas, in location, null, null, def, VM.NavigationParameter.VerificationDoc.ClassId,
-						null, async (item, loc, width, options) =>
-						{
-							table.Rec.ClearChanges();
-							table.Rec.BlockInfo.Shape = loc;
-							// The table width is kept at 40 or more, and is 40 when the new shape
-							// is null.
-							table.Rec.BlockInfo.Width = (float)Math.Max(40, loc?.Rect.Width ?? 40);
-							var rows = table.Rows;
-							// With rows, the table height is the sum of row heights plus 23,
-							// rounded up; for example rows of 20.5 and 30 give 74. With no rows,
-							// it is 14 plus 0.2 cm in pixels at the current scale.
-							table.Rec.BlockInfo.Height = rows?.Count > 0 ? (int)Math.Ceiling(rows.Sum(a => a.Rec.BlockInfo?.Height ?? 0) + 23) : (float)(14 + DorsaFen.Utilities.ConvertCMToPixels(VM.DocScale, 0.2f));
-							table.Body.Location = table.Rec.BlockInfo.Shape;
-							var classid = item is DocumentParameterViewModel dp ? dp.ClassId : item.ClassId;
-							var paramdef = VM.UseableCustomTrainingDefinitions.FirstOrDefault(a => a.ClassId == classid) ?? item;
-							await AutoRedactFieldAsync(table.Rec.BlockInfo.ActiveContext, table, paramdef, true, true, true);
-						}, true, false, false);
-				}
-				break;
-			}
 			case "DeleteTable":
 				dataLoaded = true;
 				var table1 = VM.Fields.Find(field.Rec);
@@ -80,39 +50,13 @@ public sealed partial class DocumentVerificationView : DocumentVerificationViewX
 				var filled = FillTableCells(table3, tableparamdef, 0);
 				DrawNewCells(filled, table3, null);
 				break;
-			case "FixTableIndexes":
-				var table4 = VM.Fields.Find(field.Rec);
-				FixTableIndexesAsync(tableparamdef, startRowIndex: 0);
-				break;
-			case "AddColumn":
-			{
-				dataLoaded = true;
-				var table = VM.Fields.Find(field.Rec);
-				if (docCanvas != null)
-				{
-					var loc = rect.Left;
-					// The new column starts at the clicked left edge, 20 below the table top, 200
-					// wide and 25 shorter than the table.
-					var location = new BasicPoly(new Rect(loc, table.Rec.BlockInfo.Shape.Rect.Top + 20, 200, table.Rec.BlockInfo.Shape.Rect.Height - 25));
-					var options = GetUnusedColumns(table, VM.FieldDefinitions, tableparamdef.Id);
-					var def = options?.Distinct()?.ToObservableCollection();
-					ShowFieldFlyout(in docCanvas, in location, null, null, def, VM.NavigationParameter.VerificationDoc.ClassId,
-					CanCreateNewColumn(VM.Service.ServiceTypeId, tableparamdef) ? async (loc, width, text, options) => await ShowCreateNewColumnFlyout(loc, width, text, options) : null, async (item, loc, width, options) =>
-					{
-						var classid = item is DocumentParameterViewModel dp ? dp.ClassId : item.ClassId;
-						var paramdef = VM.UseableCustomTrainingDefinitions.FirstOrDefault(a => a.ClassId == classid) ?? item;
-						await AddColumnToTableAsync(location, table, paramdef);
-					}, true, false, false);
-				}
-				break;
-			}
 			case "FillColumnRows":
 				dataLoaded = true;
 				var table5 = VM.Fields.Find(field.Rec);
 				var table6 = VM.Fields.Find(table5.Parent.Rec);
 				var firstRowIndex = await GetFirstRowIndexAsync(table6);
-				var finalcolumn = FillColumnRows(table6, tableparamdef, field: table5, firstRowIndex: firstRowIndex);
-				DrawNewCells(finalcolumn, table6);
+				var finalcolumn = FillColumnRows(table6, tableparamdef, table5, startingIndex: firstRowIndex);
+				DrawNewCells(finalcolumn, table6, table5);
 				table5 = null;
 				table6 = null;
 				break;
@@ -122,15 +66,13 @@ public sealed partial class DocumentVerificationView : DocumentVerificationViewX
                 var table61 = VM.Fields.Find(table51.Parent.Rec);
                 // Row deletion works on the grandparent of the cell's row, and the indexes are
                 // then fixed for that one row index only.
-                var deletedrow = DeleteTableRow(table61, field.Index, restore: false);
-                FixTableIndexesAsync(tableparamdef, startRowIndex: field.Index, endRowIndex: field.Index);
+                var deletedrow = DeleteTableRow(table61, field.Index, undelete: false);
                 break;
 			case "UndeleteRow":
                 dataLoaded = true;
                 var table52 = VM.Fields.Find(field.Parent.Rec);
 				var table62 = VM.Fields.Find(table52.Parent.Rec);
-				var undeletedrow = DeleteTableRow(table62, field.Index, restore: true);
-				FixTableIndexesAsync(tableparamdef, startRowIndex: field.Index, endRowIndex: field.Index);
+				var undeletedrow = DeleteTableRow(table62, field.Index, undelete: true);
 				break;
 			case "AddRow":
 				dataLoaded = true;
@@ -143,38 +85,38 @@ public sealed partial class DocumentVerificationView : DocumentVerificationViewX
 				{
 					// A field that is not itself a table uses its nearest table ancestor; with
 					// none, nothing is added, though the action still counts as an edit.
-					tableh2 = field.FindParentByLayoutRecursively(Layout.Table);
+					tableh2 = FieldInfoHierarchy.FindParentByLayoutRecursively(field, Layout.Table);
 				}
 				if (tableh2 == null)
 				{
 					break;
 				}
-				var sizes = tableh2.GetRowSizes();
-				var avg = tableh2.GetAverageSpacing(sizes);
+				var sizes = FieldInfoHierarchy.GetRowSizes(tableh2);
+				var avg = FieldInfoHierarchy.GetAverageSpacing(sizes);
 				// The average row height falls back to 25 when the table has no row sizes.
 				var avg2 = sizes?.Count > 0 ? sizes?.Average(r => r.Item4.Height) ?? 25 : 25;
 				// With no rows, twice the average spacing is passed, since there is no existing
 				// row to space from.
-				var addedrow = AppendRowToBottom(tableh2, tableparamdef, VM.NavigationParameter.VerificationDoc.Id, sizes.Count > 0 ? avg : avg * 2, avg2);
-                DrawNewCells(addedrow, tableh2);
-				ShiftExistingTableRowIndexesAsync(tableh2);
+				var addedrow = AppendRowToBottom(tableh2, tableparamdef, VM.NavigationParameter.VerificationDoc.Id, sizes.Count > 0 ? avg : avg * 2, avg2, string.Empty);
+                DrawNewCells(addedrow, tableh2, null);
+				ShiftExistingTableRowIndexesAsync(tableh2, 1);
 				break;
             case "InsertRowAbove":
             {
                 dataLoaded = true;
-                var table2 = VM.Fields.Find(field.Parent.Rec);
-                var parentrow2 = VM.Fields.Find(table2.Parent.Rec);
+                var rowTable2 = VM.Fields.Find(field.Parent.Rec);
+                var parentrow2 = VM.Fields.Find(rowTable2.Parent.Rec);
                 // The insert index is kept at zero or above so a row above the first one lands at
                 // the top.
                 var rows = InsertRow(parentrow2, tableparamdef, VM.NavigationParameter.VerificationDoc.Id, Math.Max(0, field.Index));
-				DrawNewCells(rows, parentrow2, table2);
+				DrawNewCells(rows, parentrow2, rowTable2);
                 break;
             }
             case "InsertRowBelow":
                 dataLoaded = true;
                 var parentrow3 = VM.Fields.Find(field.Parent.Rec);
                 var parentrow4 = VM.Fields.Find(parentrow3.Parent.Rec);
-                var insertedrows = InsertRow(parentrow4, tableparamdef, VM.NavigationParameter.VerificationDoc.Id, field.Index, previous: false);
+                var insertedrows = InsertRow(parentrow4, tableparamdef, VM.NavigationParameter.VerificationDoc.Id, field.Index, insertAbove: false);
 				DrawNewCells(insertedrows, parentrow4, parentrow3);
 				break;
 			case "TableChanged":
@@ -186,19 +128,16 @@ public sealed partial class DocumentVerificationView : DocumentVerificationViewX
 				// While table events are ignored, the action still counts as an edit and marks the
 				// document as changed.
 				if (VM.IgnoreTableEvents) break;
-				// The differences are null when no original rectangle is passed, which sends the
-				// action to the final resize branch.
+				// The differences are null when no original rectangle is passed; then nothing is
+				// shifted.
 				double? rowHeightDiff = rect.Height - originalRect?.Height;
 				double? rowWidthDiff = rect.Width - originalRect?.Width;
 				double? rowPosXDiff = rect.Left - originalRect?.Left;
 				double? rowPosYDiff = rect.Top - originalRect?.Top;
-				// A change in size takes priority over a move: the column is resized and redrawn
-				// even if its position also changed.
+				// A change in size takes priority over a move: a resized column is not shifted (the
+				// resize of its cells, ResizeColumn, is held out in DocumentVerificationView.Foreign.cs).
 				if (rowHeightDiff != null && rowWidthDiff != null && (Math.Abs(rowHeightDiff.Value) != 0 || Math.Abs(rowWidthDiff.Value) != 0))
 				{
-					var texts = ResizeColumn(field, new BasicPoly(rect));
-					var texts2 = texts.resizedFields;
-					DrawNewCells(texts2, null, field);
 				}
 				else if (rowPosXDiff != null && rowPosYDiff != null && (Math.Abs(rowPosYDiff.Value) != 0 || Math.Abs(rowPosXDiff.Value) != 0))
 				{
@@ -207,9 +146,6 @@ public sealed partial class DocumentVerificationView : DocumentVerificationViewX
 				}
 				else
 				{
-					var texts = ResizeColumn(field, new BasicPoly(rect));
-					var texts2 = texts.resizedFields;
-					DrawNewCells(texts2, null, field);
 				}
 				break;
 			// Copying does not set the edit flag, so the document stays unchanged.

@@ -169,7 +169,7 @@ public sealed partial class DocumentVerificationView : DocumentVerificationViewX
                     newPoint = new Windows.Foundation.Point((newPoint.Value.X + horizontalOffset) / VM.Zoom, (newPoint.Value.Y + scrollableHeight.GetValueOrDefault()) / VM.Zoom);
                 }
 
-                BasicPoly? shape = field.Rec.BlockInfo.Shape;
+                BasicPoly shape = field.Rec.BlockInfo.Shape;
 
                 if (widthRatio != null && heightRatio != null)
                 {
@@ -192,7 +192,7 @@ public sealed partial class DocumentVerificationView : DocumentVerificationViewX
                     // The table is marked as copied before the row check, so a table set to zero
                     // rows is skipped and not revisited by recursion.
                     copiedFields.Add(field);
-                    var rowCount = tableRowCounts.FirstOrDefault(c => c.Key.Id == field.Id);
+                    var rowCount = tableRowCounts.FirstOrDefault(c => c.Key == field);
                     // A table missing from the dictionary yields a default pair with value 0, so
                     // it is skipped like a table set to "None".
                     if (rowCount.Value == 0) continue;
@@ -202,7 +202,7 @@ public sealed partial class DocumentVerificationView : DocumentVerificationViewX
                         ? VM.FindCreateNewField(shape, field.Rec.Parameter.ParamDefId,
                             field.Rec.Parameter.Value, field.Rec.Parameter.Index, field.Index,
                             true, newIndex ?? field.Rec.PageIndex, false, null, field.Parent?.Rec?.Parameter?.ParamDefId,
-                            GroupingType.Value, paramDef: field.Rec.Parameter.ParamDefId == 0 ? field.Rec.Parameter.ParamDef : null)
+                            GroupingType.Value, pd: field.Rec.Parameter.ParamDefId == 0 ? field.Rec.Parameter.ParamDef : null)
                         : VM.CreateNewField(shape, field.Rec.Parameter?.ParamDef?.Name ?? field.Rec.Name, "", default,
                             0, newIndex ?? field.Rec.PageIndex, GroupingType.Value, ValueType.TEXT);
                     Canvas canvas = f.Adorner?.GetCanvas();
@@ -258,7 +258,7 @@ public sealed partial class DocumentVerificationView : DocumentVerificationViewX
                 FieldInfoHierarchy newField = VM.FindCreateNewField(shape, field.Rec.Parameter.ParamDefId,
                     "", field.Rec.Parameter.Index, null,
                     true, newIndex ?? field.Rec.PageIndex, field.IsVirtual, null, field.Parent?.Rec?.Parameter?.ParamDefId,
-                    null, paramDef: field.Rec.Parameter.ParamDefId == 0 ? field.Rec.Parameter.ParamDef : null);
+                    null, pd: field.Rec.Parameter.ParamDefId == 0 ? field.Rec.Parameter.ParamDef : null);
 
                 VM.ToggleIntersectingFieldsAsync(newField,
                     VM.NavigationParameter.SelectableForIntersectingLayouts,

@@ -92,7 +92,6 @@ public sealed partial class DocumentVerificationView :
             return;
         }
         ClearSearchEvents();
-        _verificationSearch.ExternalSearch = SearchFields;
     }
 
     private void ClearSearchEvents()
@@ -244,17 +243,6 @@ public sealed partial class DocumentVerificationView :
     {
         switch (PropertyName)
         {
-            case nameof(IsPaused):
-                {
-
-                }
-                break;
-
-            case nameof(SearchText):
-                {
-                    SearchFields();
-                }
-                break;
 
             case nameof(DocumentVerificationViewModel.SelectedItem):
                 {
@@ -272,30 +260,17 @@ public sealed partial class DocumentVerificationView :
         }
     }
 
-    public override async Task OnNavigationPropertyChangedAsync(object sender, string propertyName)
+    /// <summary>
+    /// A selection that follows the last processed one within 250 ms is processed once that
+    /// interval has passed.
+    /// </summary>
+    private async Task WaitAndProcessSelectedItemAsync()
     {
-        switch (propertyName)
-        {
-            case nameof(DocumentVerificationViewModel.CurrentIndex):
-                break;
-            case nameof(DocumentVerificationViewModel.DataSource):
-                {
-                    if (VM!.DataSource == null) return;
-                }
-                break;
-            case nameof(DocumentVerificationViewModel.Fields):
-                {
-                    if (VM!.Fields?.ListView is not null)
-                    {
-                        var selectIndex = VM.NavigationParameter.SelectIndex ?? 0;
-                        _verificationContols?.Selected(VM.Fields.ListView, selectIndex);
-                        VM.NavigationParameter.SelectIndex = null;
-                    }
-                }
-                break;
-
-        }
+        await Task.Delay(250);
+        await ProcessSelectedItemAsync();
+        lastTrigger = DateTime.Now;
     }
+
 
 
     #endregion

@@ -359,31 +359,10 @@ namespace BrilaTro.UI.Views
             Tools.SendToastNotification("Hide Filed", "Field hidden successfully");
         }
 
-        private async Task DoToggleDeleteTrainingValueAsync(FieldInfoHierarchy field)
-        {
-            // Places a 30-wide box 10 units to the right of the adorner's scaled width, at the
-            // same height, with vertical dragging disabled. For example, with location (100,50)
-            // and ScaledWidth 80, the box starts at (190,50).
-            await OnAdornerInfoChangeAsync(field, new BasicPoly { EnableManipulationY = false, Location = field.Adorner.Location + new System.Numerics.Vector2(field.Adorner.ScaledWidth + 10, 0), Width = 30, Height = field.Adorner.Height }, default);
-            // Only enum fields go on to the delete toggle. After a 350 ms delay, the field is
-            // looked up again from its Rec instead of reusing the earlier reference.
-            var fieldCopy = field;
-            field = null;
-            if (fieldCopy.Rec.DataType != DataType.EnumType) return;
-            await Task.Delay(350);
-            field = VM.FindFieldInfoHierarcy(fieldCopy.Rec);
-            if (field == null) return;
-            if (field.CustomProp == null) return;
-            // Flips IsDeleted between "1" and "0" and then pushes the training value through the
-            // normal text-change path.
-            field.CustomProp[KnownProperty.IsDeleted] = field.CustomProp.Bool(KnownProperty.IsDeleted) ? "0" : "1";
-            await DoTextChangedAsync(new FieldInfoRec(field.Rec.ParamDefId, field.CustomProp.Text(KnownProperty.TrainingValue), field.Rec.EntityRelationType, true, field.Rec.PageIndex, field.Rec.Layout, field.Rec.Index.Value));
-        }
 
         private async Task DoAdornerInfoChangeAsync(FieldInfoHierarchy field, BasicPoly shape, BasicPoly originalShape, double scale = 1)
         {
             await OnAdornerInfoChangeAsync(field, shape, originalShape, scale: scale);
-            await RaiseSelectedAdornerChangesAsync(field, scale);
         }
 
         private async Task OnAdornerInfoChangeAsync(FieldInfoHierarchy field, BasicPoly shape, BasicPoly originalShape, bool skipToggleFields = false, bool skipTableChanges = false, double scale = 1)

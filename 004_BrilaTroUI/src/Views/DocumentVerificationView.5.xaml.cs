@@ -106,7 +106,7 @@ public sealed partial class DocumentVerificationView
 
 		if (_verificationContols is not null)
 		{
-			await _verificationContols.SetVerificationFocusedAsync(field, VM.ImageContext.UI is { IsLoaded: true }, true, true);
+			SetVerificationControlFocused(field, true);
 		}
 	}
 
@@ -132,7 +132,7 @@ public sealed partial class DocumentVerificationView
 			}
 			if (_verificationContols is { })
 			{
-				await _verificationContols.SetVerificationFocusedAsync(rec, VM.ImageContext.UI is { IsLoaded: true }, false, false);
+				SetVerificationControlFocused(rec, false);
 			}
 		}
 		else
@@ -152,7 +152,7 @@ public sealed partial class DocumentVerificationView
 
 			if (_verificationContols is not null)
 			{
-				await _verificationContols.SetVerificationFocusedAsync(rec, VM.ImageContext.UI is { IsLoaded: true }, true, true);
+				SetVerificationControlFocused(rec, true);
 			}
 		}
 	}
@@ -232,6 +232,19 @@ public sealed partial class DocumentVerificationView
 
 		VM.ToggleSelectedFields(field, VM.NavigationParameter.SelectableForIntersectingLayouts, VM.FilterGroupings.FilterGroupingsCanvas);
 		_ = ShowFieldValuePopupControlFlyout(field, p, EditorVerifyAction);
+		return true;
+	}
+
+	/// <summary>
+	/// A tap on a field's verification mark opens the field's verification popup.
+	/// </summary>
+	private bool FieldElementVerificationTapped(UIElement element, FieldInfoHierarchy field, Point p, Windows.System.VirtualKeyModifiers keyModifiers)
+	{
+		if (field is null)
+		{
+			return false;
+		}
+		_ = DoVerificationAsync(field);
 		return true;
 	}
 
@@ -371,7 +384,7 @@ public sealed partial class DocumentVerificationView
 					}
 				});
 			}
-			_ = await CopyParametersToClipboardAsync(new List<DocumentParameterViewModel>() { fieldPar }, VM.NavigationParameter.VerificationDoc);
+			await CopyParametersToClipboardAsync(new List<DocumentParameterViewModel>() { fieldPar }, VM.NavigationParameter.VerificationDoc);
 		}
 	}
 

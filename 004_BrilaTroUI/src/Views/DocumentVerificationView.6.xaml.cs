@@ -130,7 +130,7 @@ public sealed partial class DocumentVerificationView : DocumentVerificationViewX
         }
         // A child label goes into its parent's container; any other label goes into the page's
         // top-level container.
-        var container = options.IsChild ? VM.Fields.Find(options.ParentDefinition) : VM.Fields.GetContainer(pageIndex: pageIndex, parentTypeId: null);
+        var container = options.IsChild ? VM.Fields.Find(options.ParentDefinition) : VM.Fields.GetContainer(pageIndex: pageIndex, parentId: null);
         // check if field by that name for that document already exists.
         if (VM.FieldDefinitionExists(fieldname, VM.GetParameterDefinition(container)))
         {
@@ -173,7 +173,7 @@ public sealed partial class DocumentVerificationView : DocumentVerificationViewX
             return;
         }
 
-        var field = VM.FindCreateNewField(shape, existingdef.Id, initialvalue, pageIndex: pageIndex, grouping: options.Grouping, parentTypeId: existingdef.ParentId, container: container);
+        var field = VM.FindCreateNewField(shape, existingdef.Id, initialvalue, null, pageIndex: pageIndex, grouping: options.Grouping, parentPdId: existingdef.ParentId, parent: container);
         DrawField(field);
         await DetermineAdornerPageIndexAsync(field);
         // Anchor children are drawn only after the anchor has its final page index, so they are
@@ -224,7 +224,7 @@ public sealed partial class DocumentVerificationView : DocumentVerificationViewX
              || element is Rectangle)
         {
             ManipulateSelectedAdorners(delta, field);
-            if (type == ManipulationType.Drag)
+            if (type == ManipulationType.Shape)
             {
                 ManipulateRelatedAdorners(delta, field);
             }
@@ -323,9 +323,8 @@ public sealed partial class DocumentVerificationView : DocumentVerificationViewX
                     field.Rec.BlockInfo.Shape = field.Rec.BlockInfo.Shape.Translate(0, -newPage.Height.GetValueOrDefault());
                     field.Adorner.Shape = field.Rec.BlockInfo.Shape;
                 }
-                // The delay lets the page index and shape changes above settle before listeners
-                // react to them.
-                field.TriggerChange(msDelay: 100);
+                // Listeners learn of the page index and shape changes above.
+                field.Rec.RaiseChanges();
             }
         }
         if (ignoreChildren)
@@ -402,7 +401,7 @@ public sealed partial class DocumentVerificationView : DocumentVerificationViewX
             return;
         }
 
-        if (!Tools.CanDoDocument(Context, VM.NavigationParameter.Doc, "Save") && !Tools.CanDoDocument(Context, VM.NavigationParameter.Doc, "Verify"))
+        if (!BrilaTro.Common.Tools.CanDoDocument(Context, VM.NavigationParameter.Doc, "Save") && !BrilaTro.Common.Tools.CanDoDocument(Context, VM.NavigationParameter.Doc, "Verify"))
         {
             //save and verify only for now.
             return;

@@ -158,7 +158,7 @@ public sealed partial class DocumentVerificationView : DocumentVerificationViewX
 		if (VM.IsCanvasPointerPressed)
 		{
 			VM.UncheckAllFields();
-			ClearSelectedAdorners();
+			ClearSelectedAdorners(null, VirtualKeyModifiers.None);
 			VM.SelectedField = null;
 			VM.IndicatorPosition = null;
 		}

@@ -14,12 +14,12 @@ public sealed partial class DocumentVerificationView
     {
         // Row sizes are computed here and reused throughout, so every row index and top below
         // refers to the layout as it was before the insert.
-        var cellRowSizes = table.GetRowSizes(true);
+        var cellRowSizes = FieldInfoHierarchy.GetRowSizes(table, true)?.Select(r => (row: r.Index, padding: r.AvgSize, frame: r.MinSize)).ToList();
         int firstRowIndex = (cellRowSizes?.Count > 0) ? cellRowSizes.Min(r => r.row) : 0;
         int lastRowIndex = (cellRowSizes?.Count > 0) ? cellRowSizes.Max(r => r.row) : 0;
         // Inserting above takes over the target row's index; inserting below takes the next one.
         int newRowIndex = insertAbove ? rowIndex : rowIndex + 1;
-        var avgSpacing = FieldInfoHierarchy.GetAverageSpacing(cellRowSizes);
+        var avgSpacing = FieldInfoHierarchy.GetAverageSpacing(FieldInfoHierarchy.GetRowSizes(table, true));
         // With no measured rows, the new row defaults to a height of 50.
         double avgHeight = (cellRowSizes?.Count > 0) ? cellRowSizes.Average(r => r.padding.Height) : 50;
         double newTop = (cellRowSizes?.Count > 0) ? cellRowSizes.Min(r => r.padding.Top) : (table.Rec.BlockInfo.Shape.Rect.Top + avgSpacing);
@@ -34,7 +34,7 @@ public sealed partial class DocumentVerificationView
         {
             // The target row has no placed geometry, so its top is found by stepping whole rows of
             // height (avgSpacing + avgHeight) from the first or last measured row.
-            if (insertRowInfo.Value.padding.IsZeroOrigin())
+            if (BrilaTro.Common.Tools.IsZeroOrigin(insertRowInfo.Value.padding))
             {
                 double rowHeight = avgSpacing + avgHeight;
                 if (rowIndex <= firstRowIndex)
@@ -71,7 +71,7 @@ public sealed partial class DocumentVerificationView
         {
             // An unplaced neighbour above means there is no real row to displace, so the new row
             // reuses the neighbour's index instead of pushing it down.
-            if (insertAbove && rowInfo.Value.padding.IsZeroOrigin())
+            if (insertAbove && BrilaTro.Common.Tools.IsZeroOrigin(rowInfo.Value.padding))
                 newRowIndex--;
 
             // check if this row in in a different row group as the inserted row would be
@@ -91,14 +91,14 @@ public sealed partial class DocumentVerificationView
         }
 
         // rowInfo is dereferenced unguarded here, so a neighbour row must exist in the row sizes.
-        if (!insertAbove && !rowInfo.Value.padding.IsZeroOrigin())
+        if (!insertAbove && !BrilaTro.Common.Tools.IsZeroOrigin(rowInfo.Value.padding))
             ShiftRowsDown(in table, in tablePd, newRowIndex, avgHeight + avgSpacing, indexOnly, indexOnly);
-        else if (insertAbove && !rowInfo.Value.padding.IsZeroOrigin())
+        else if (insertAbove && !BrilaTro.Common.Tools.IsZeroOrigin(rowInfo.Value.padding))
         {
             // Inserting above first moves rows from the target upward, then pushes rows from the
             // new index downward by one row's height, so the new row gets its own slot between
             // them.
-            ShiftRowsUp(in table, in tablePd, rowIndex, avgHeight + avgSpacing, indexOnly: indexOnly, insertAbove: !insertAbove);
+            ShiftRowsUp(in table, in tablePd, rowIndex, avgHeight + avgSpacing, indexOnly, !insertAbove);
             ShiftRowsDown(in table, in tablePd, newRowIndex, avgHeight + avgSpacing, indexOnly, false);
         }
 
@@ -107,7 +107,7 @@ public sealed partial class DocumentVerificationView
         var cells = CreateRow(in table, in tablePd, newRowIndex, docId, newTop, avgHeight, string.Empty, columnAutoHeight: indexOnly);
         // Existing row indexes are shifted by one after the cells are created; the returned task
         // is not awaited, so this call returns before that shift completes.
-        ShiftExistingTableRowIndexesAsync(table, delta: 1);
+        ShiftExistingTableRowIndexesAsync(table, rowCount: 1);
 
         return cells;
     }
@@ -122,9 +122,9 @@ public sealed partial class DocumentVerificationView
         spacing = double.IsNaN(spacing) ? 10 : spacing;
 
         retval = CreateRow(in table, in tablerowpd,
-                           lastRow.Item2.IsZeroOrigin() ? rowStartIndex.GetValueOrDefault() : lastRow.Item1 + 1,
+                           BrilaTro.Common.Tools.IsZeroOrigin(lastRow.Item2) ? rowStartIndex.GetValueOrDefault() : lastRow.Item1 + 1,
                            docId,
-                           !lastRow.Item2.IsZeroOrigin() ? lastRow.Item2.Bottom + spacing : table.Rec.BlockInfo.Shape.Top + topOffset,
+                           !BrilaTro.Common.Tools.IsZeroOrigin(lastRow.Item2) ? lastRow.Item2.Bottom + spacing : table.Rec.BlockInfo.Shape.Top + topOffset,
                            height, initialvalue, tableAutoHeight, columnAutoHeight);
 
         return retval;
@@ -134,7 +134,7 @@ public sealed partial class DocumentVerificationView
         await foreach (var cell in column.ToAsyncEnumerable())
         {
             if (!FieldInfoHierarchy.ContainsLayout(VM.NavigationParameter.SelectableForIntersectingLayouts, cell.Rec.Layout) && !cell.Rec.IsBlockInfoEmpty && !cell.Rec.BlockInfo.IsZeroOrigin())
-                await DetermineAdornerPageIndexAsync(cell, indexOnly: true);
+                await DetermineAdornerPageIndexAsync(cell, ignoreChildren: true);
         }
     }
     public async Task ShiftTable(FieldInfoHierarchy table, double deltaTop, double deltaLeft)
@@ -148,7 +148,7 @@ public sealed partial class DocumentVerificationView
             // are re-indexed.
             if (!column.Rec.BlockInfo.Shape.IsZeroOrigin)
             {
-                await DetermineAdornerPageIndexAsync(column, indexOnly: true);
+                await DetermineAdornerPageIndexAsync(column, ignoreChildren: true);
                 await ShiftColumn(column, deltaTop, deltaLeft);
             }
         }
@@ -178,7 +178,7 @@ public sealed partial class DocumentVerificationView
             if (tablerowpd.Grouping == GroupingType.Rows || tablerowpd.Grouping == GroupingType.RowColumns)
             {
                 // find parent row record
-                transformParent = table.GetTransformationParent(null, tablerowpd.Grouping == GroupingType.Rows || tablerowpd.Grouping == GroupingType.RowColumns ? rowIndex : null);
+                transformParent = FieldInfoHierarchy.GetTransformationParent(table, null, tablerowpd.Grouping == GroupingType.Rows || tablerowpd.Grouping == GroupingType.RowColumns ? rowIndex : null);
 
                 // if none exists then create a new record
                 transformParent ??= FieldInfoHierarchy.CreateTransformationField(tablerowpd, docId, table.Rec.PageIndex, rowIndex, rowIndex, new BasicPoly(new Rect(table.Rec.BlockInfo.Shape.Left, top, table.Rec.BlockInfo.Shape.Width, height)), VM.FieldDefinitions);

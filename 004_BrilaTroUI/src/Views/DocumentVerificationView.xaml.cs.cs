@@ -76,7 +76,7 @@ public sealed partial class DocumentVerificationView
         { }
     }
 
-    public async Task OnCanvasElementMoved(FieldInfoHierarchy field)
+    public async Task DoToggleDeleteTrainingValueAsync(FieldInfoHierarchy field)
     {
         if (field is not null && field.Rec?.Parameter is not null)
         {
