@@ -374,11 +374,11 @@ namespace BrilaTro.UI.Views
             {
                 // Subtracting the adorner offsets converts the shape back into coordinates without
                 // the display offset before it is handed to the view model.
-                await VM.DoAdornerInfoChangeAsync(field, shape.Translate(-field.Adorner.LeftOffset, -field.Adorner.TopOffset), default, scale: scale, batchProcess: false);
+                await VM.DoAdornerInfoChangeAsync(field, shape.Translate(-field.Adorner.LeftOffset, -field.Adorner.TopOffset), default, scale: scale, isNestedCall: false);
             }
             else
             {
-                await VM.DoAdornerInfoChangeAsync(field, shape.Translate(-field.Adorner.LeftOffset, -field.Adorner.TopOffset), skipToggleFields, scale: scale, batchProcess: false);
+                await VM.DoAdornerInfoChangeAsync(field, shape.Translate(-field.Adorner.LeftOffset, -field.Adorner.TopOffset), skipToggleFields, scale: scale, isNestedCall: false);
             }
 
             await DoTextChangedAsync(field?.Rec);
