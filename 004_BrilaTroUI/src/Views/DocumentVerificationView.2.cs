@@ -6,6 +6,7 @@ using BrilaTro.UI.Models;
 using BrilaTro.UI.ViewModels;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
+using CommunityToolkit.WinUI;
 using DorsaFen;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
@@ -38,29 +39,6 @@ namespace BrilaTro.UI.Views
             return new Point(point.X, point.Y - pages.Where(p => p.Index < pageIndex).Sum(p => p.Height) ?? 0);
         }
 
-        /// <summary>
-        /// State is cleared so the view can be shown again. The bitmap is released before the
-        /// document is cleared.
-        /// </summary>
-        public override async ValueTask DisposeAsync(bool forceGC = false)
-        {
-            VM.IsBusy = false; VM.StatusMessage = string.Empty;
-            VM.Verifications.Clear();
-            if (LastShownDocument != null)
-            {
-                await LastShownDocument.DisposeBitmapAsync();
-            }
-            LastShownDocument?.Clear();
-            FieldCollection.Clear();
-            LastRegexValue = string.Empty;
-            NumFoundFields = 0;
-            activeField = null;
-            if (testingModel != null)
-            {
-                testingModel.PageIndex = 0;
-                testingModel.TestResults.Clear();
-            }
-        }
 
         /// <summary>
         /// Only anchor parameters have children placed this way, and each child is given the
@@ -114,8 +92,8 @@ namespace BrilaTro.UI.Views
                     await Tools.GetLabelDocsAsync(Context, VM.UserId ?? VM.CurrentUserId, VM.NavigationParameter.Project, VM.Service,
                         null, Tools.GetDocumentViewModel(doc));
 
-                parentdoc = selectedParentDoc;
-                doc = selectedDoc;
+                parentdoc = BrilaTro.Common.Tools.GetDocumentViewModel(selectedParentDoc);
+                doc = BrilaTro.Common.Tools.GetDocumentViewModel(selectedDoc);
 
                 if (parentdoc == null || doc == null)
                 {
@@ -138,8 +116,8 @@ namespace BrilaTro.UI.Views
 
             // Page sizes prefer the height and width stored in the parameters and fall back to the
             // document data. The Id and Offset slots are always null here.
-            var docSizes = docData.Result.Select(d => (d.Index, DocumentVerificationViewModel.GetParameterHeight(parameters, d.Index ?? 0) ?? d.Height,
-                DocumentVerificationViewModel.GetParameterWidth(parameters, d.Index ?? 0) ?? d.Width, (int?)null, (Point?)null)).ToList();
+            var docSizes = docData.Result.Select(d => (d.Index, DocumentVerificationViewModel.GetParameterHeight(parameters, d.Index ?? 0, GroupingType.Page) ?? d.Height,
+                DocumentVerificationViewModel.GetParameterWidth(parameters, d.Index ?? 0, GroupingType.Page) ?? d.Width, (int?)null, (Point?)null)).ToList();
 
             return (parameters, docSizes);
         }
@@ -190,8 +168,8 @@ namespace BrilaTro.UI.Views
 
             // Sizes are taken from the current field set first and fall back to the document's
             // page size.
-            var docSizes = docData.Result.Select(d => ((int?)d.Index, (double?)VM.Fields.GetHeight(d.Index ?? 0) ?? d.Height,
-                (double?)VM.Fields.GetWidth(d.Index ?? 0) ?? d.Width, (int?)null, (Point?)null)).ToList();
+            var docSizes = docData.Result.Select(d => ((int?)d.Index, (double?)VM.Fields.GetHeight(d.Index ?? 0, Layout.Page) ?? d.Height,
+                (double?)VM.Fields.GetWidth(d.Index ?? 0, Layout.Page) ?? d.Width, (int?)null, (Point?)null)).ToList();
 
             SetBusyBlocking("Copying Custom Labels to clipboard...");
             await DocumentVerificationViewModel.CopyDocParamsToClipboardAsync(parameters, docSizes);
@@ -207,8 +185,8 @@ namespace BrilaTro.UI.Views
             await DocumentVerificationViewModel.RebuildParametersAsync(docParams, VM.FieldDefinitions);
 
             var docSizes = VM.Data.ToList()
-                .Select(d => ((int?)d.Index, (double?)VM.Fields.GetHeight(d.Index ?? 0) ?? d.Height,
-                (double?)VM.Fields.GetWidth(d.Index ?? 0) ?? d.Width, (int?)null, (Point?)null)).ToList();
+                .Select(d => ((int?)d.Index, (double?)VM.Fields.GetHeight(d.Index ?? 0, Layout.Page) ?? d.Height,
+                (double?)VM.Fields.GetWidth(d.Index ?? 0, Layout.Page) ?? d.Width, (int?)null, (Point?)null)).ToList();
 
             if (docParams == null) { 
                 HideBusy(); 
@@ -261,9 +239,9 @@ namespace BrilaTro.UI.Views
                     // The reset runs before the merge so that a full reset does not clear the
                     // pasted fields.
                     if (fullReset)
-                        await RunOnUIThread(() => ResetDocumentVerification(false));
+                        await DispatcherQueue.EnqueueAsync(() => VM.ResetFieldsAsync(false));
 
-                    if (fields != null && FieldInfoHierarchyExtensions.AnyOrNull(fields))
+                    if (fields != null && fields.Any())
                     {
                         await MergeCopiedFieldsAsync(VM.NavigationParameter.VerificationDoc.Id, fields, docSizes);
                     }
@@ -296,7 +274,7 @@ namespace BrilaTro.UI.Views
 
                 // Create or find the new field in the verification model based on the bounding polygon and parameter details
                 var childCopy = VM.FindCreateNewField(in childClonePoly, childParam.Rec.Parameter.ParamDefId, null, 
-                    childParam.Rec.Parameter.Index, childParam.Index, forceReset: false, 
+                    childParam.Rec.Parameter.Index, childParam.Index, retryIfIndexResultNull: false, 
                     childParam.Rec.PageIndex, isVirtual: childParam.IsVirtual, field);
 
                 // Recursively fill the child field with its own children, applying scaling if needed
@@ -307,170 +285,5 @@ namespace BrilaTro.UI.Views
 
         private bool isHeaderTable => false;
 
-        public async Task<bool> ManipulateTableAsync(FieldInfoHierarchy field, Rect rect, Rect? originalRect,string action)
-        {
-            if (!VM.GetParameterDefinition(field).IsTableField)
-                return false;
-
-            // Handle actions based on the provided action string
-            switch (action)
-            {
-                case "UPDATED":
-                    // If the table has no children, exit
-                    if (field.Children.Count < 1)
-                        break;
-
-                    // Determine if rows are already generated for child fields
-                    var rowsGenerated = field.Children.FirstOrDefault()?.Children.Count > 0;
-                    Task? superTask = null;
-
-                    // Update column headers on the UI thread
-                    await RunOnUIThread(async () =>
-                    {
-                        superTask = VM.UpdateColumnHeaders(); 
-                    });
-
-                    // Iterate through each child field to update its actual position
-                    foreach (var child in field.Children)
-                    {
-                        // Await the UpdateColumnHeaders task if it has been initiated
-                        if (superTask != null)
-                            await superTask;
-
-                        // Get the column header for the current child field
-                        var columnHeaders = VM.GetColumnHeaders().Where(h => child.HasCommonAncestor(h) || h.HasCommonAncestor(child) || h.Overlaps(child));
-                        
-                        // Attempt to clone the actual header rectangle of the current child field
-                        var column = columnHeaders
-                            .OrderBy(h => h.BlockInfo?.DifferenceTo(child.OriginalRectangle) ?? float.PositiveInfinity).FirstOrDefault()?.CopiedClone();
-                        
-                        // If no corresponding column header is found, skip to the next child
-                        if (column == null)
-                            continue;
-                        
-                        // Update the child field's size and position based on the actual header's new position and original offsets
-                        child.FromView(new BasicPoly(rect.Left + originalRect.Value.X - column.X, rect.Top, 0, rect.Height, new Point(originalRect.Value.X - column.X, 0)));
-                        
-                        // Skip updating the rows if rows are already generated for this child
-                        if (rowsGenerated) 
-                            continue;
-
-                        // Cells without block info are skipped because they have no position to
-                        // shift.
-                        var cellChildren = child.Children
-                            .Where(f => f.Rec.BlockInfo != null).ToList();
-
-                        // Otherwise iterate through the children of the current child field, to update its virtual rows/cells
-                        foreach (var cell_child in cellChildren)
-                        {
-                            // Attempt to clone the virtual rectangle of the current rows/cells field
-                            var cellChildClone = cell_child.CopiedClone();
-
-                            // The column is grown so it always covers every cell that has been
-                            // moved. For example, a column bottom of 300 and a cell moved to
-                            // bottom 340 leave the column bottom at 340.
-                            var cellChildBottom = rect.Top + cellChildClone.Bottom - column.Bottom;
-                            var cellChildRight = rect.Left + cellChildClone.Right - column.Right; 
-
-                            column.Bottom = Math.Max(column.Bottom, cellChildBottom);
-                            column.Right = Math.Max(column.Right, cellChildRight); 
-
-                            // Update the position of the cloned row
-                            cell_child.FromView(new BasicPoly(rect.Left + cellChildClone.Left - column.Left, 
-                                rect.Top + cellChildClone.Top - column.Top, 0, rect.Height, 
-                                new Point(cellChildClone.Left - column.Left, cellChildClone.Top - column.Top), isPage: cellChildClone.PageIndex),
-                                scalingActive: false);
-
-                            Debug.WriteLine($"Updated child {child.Index} cell {cell_child.Index} with height from {originalRect.Value.Height} to {rect.Height} and width from {originalRect.Value.Width} to {rect.Width}");
-                        }
-                    }
-                    break;
-
-                case "UNDO":
-                    // Headers that belong to none of this table's columns are reset to their
-                    // original rectangle. They never shrink below the size they had before the
-                    // undo.
-                    var tableMissedHeaders = VM.GetColumnHeaders().Where(h => field.Children.All(f2 => !f2.HasCommonAncestor(h) && !h.HasCommonAncestor(f2)));
-
-                    foreach (var header in tableMissedHeaders)
-                    {
-                        var headerClone = header.CopiedClone();
-                        header.FromView(header.OriginalRectangle);
-
-                        header.Bottom = Math.Max(headerClone.Bottom, header.Bottom);
-                        header.Right = Math.Max(headerClone.Right, header.Right);
-                    }
-
-                    // Get the layout type of the parent for custom table row detection
-                    var layout = field?.Parent?.Rec.ParameterDef.TableRowDetection ?? TableRowDetection.BY_INTERVAL;
-
-                    if (layout == TableRowDetection.CUSTOM)
-                    {
-                        // Iterate through each child field to update its original position
-                        foreach (var child in field.Children.Select(WithField))
-                        {
-                            // Retrieve the column header associated with the current field
-                            var columnHeaders = VM.GetColumnHeaders().Where(h => child.f1.HasCommonAncestor(h) || h.HasCommonAncestor(child.f1) || h.Overlaps(child.f1));
-
-                            // Clone the actual bounds of the column header
-                            var column = columnHeaders
-                                .OrderBy(h => h.BlockInfo?.DifferenceTo(child.f1.OriginalRectangle) ?? float.PositiveInfinity).FirstOrDefault()?.CopiedClone();
-
-                            // If no column header is found, skip to the next child
-                            if (column == null) continue;
-
-                            // Columns and their parents are moved onto the table's page before
-                            // cells are reassigned. AssignCellsToTable can then match them on the
-                            // same page.
-                            child.f1.PageIndex = field.PageIndex;
-                            if (child.f1.Parent != null) child.f1.Parent.PageIndex = field.PageIndex;
-
-                            // Apply selection info to the child field based on the column header's original position
-                            child.f1.Selection = new BasicPoly(rect.Left + originalRect.Value.X - column.X, rect.Top, 0, rect.Height);
-                        }
-
-                        // In CUSTOM mode the cells are reassigned from the restored column
-                        // selections. A null task means there was nothing to wait for.
-                        var task = VM.AssignCellsToTable(field);
-
-                        // If a task is returned, await its completion
-                        if (task != null) await task;
-                    } else
-                    {
-
-                        // Iterate through each child field to update its original position
-                        foreach (var child in field.Children.Select(WithField))
-                        {
-                            // Retrieve the column header associated with the current field
-                            var columnHeaders = VM.GetColumnHeaders().Where(h => child.f1.HasCommonAncestor(h) || h.HasCommonAncestor(child.f1) || h.Overlaps(child.f1));
-
-                            // Clone the actual bounds of the column header
-                            var column = columnHeaders
-                                .OrderBy(h => h.BlockInfo?.DifferenceTo(child.f1.OriginalRectangle) ?? float.PositiveInfinity).FirstOrDefault()?.CopiedClone();
-
-                            // If no column header is found, skip to the next child
-                            if (column == null)
-                                continue;
-
-                            child.f1.PageIndex = field.PageIndex;
-                            if (child.f1.Parent != null) child.f1.Parent.PageIndex = field.PageIndex;
-                        }
-
-                    }
-
-                    // Update the column headers and test the document if needed
-                    var supertask = VM.UpdateColumnHeaders();
-
-                    // If a task is returned, await its completion
-                    if (supertask != null) await supertask;
-
-                    // Column headers are refreshed first so that the table test runs against the
-                    // restored layout.
-                    TestTableDocs(field, true, false);
-                    break;
-            }
-
-            return true;
-        }
     }
 }

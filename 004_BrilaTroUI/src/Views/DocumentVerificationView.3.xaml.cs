@@ -10,6 +10,9 @@ using BrilaTro.UI.Controls;
 using BrilaTro.UI.Models;
 using BrilaTro.UI.ViewModels;
 using System.ComponentModel;
+using Utilities = DorsaFen.Utilities;
+using DataObject = BrilaTro.Common.ViewModels.DocumentDataViewModel;
+using DocumentDataViewModel = BrilaTro.Common.ViewModels.DocumentDataViewModel;
 using Microsoft.UI.Xaml.Controls.Primitives;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
@@ -89,7 +92,6 @@ public sealed partial class DocumentVerificationView :
             return;
         }
         ClearSearchEvents();
-        _verificationSearch.ExternalSearch = SearchFields;
     }
 
     private void ClearSearchEvents()
@@ -224,11 +226,11 @@ public sealed partial class DocumentVerificationView :
     public void OpenInNewWindowClick(object sender, RoutedEventArgs args)
     {
         VerificationNavigation nav = new();
-        VM!.NavigationParameter.AssignByProperties<VerificationNavigation>(nav);
+        DorsaFen.Utilities.AssignByProperties(VM!.NavigationParameter, nav);
 
         BrilaTro.Helpers.Tools.RunInUIThread(this, async () =>
         {
-            DocumentVerificationWindow verificationWindow = new(VM.Title, nav: nav);
+            DocumentVerificationWindow verificationWindow = new(VM.Title, "Close", nav: nav);
             verificationWindow.HideButtons = true;
             await verificationWindow.ShowAsync(true);
         }, Microsoft.UI.Dispatching.DispatcherQueuePriority.Low);
@@ -241,19 +243,8 @@ public sealed partial class DocumentVerificationView :
     {
         switch (PropertyName)
         {
-            case nameof(IsPaused):
-                {
 
-                }
-                break;
-
-            case nameof(SearchText):
-                {
-                    SearchFields();
-                }
-                break;
-
-            case nameof(SelectedItem):
+            case nameof(DocumentVerificationViewModel.SelectedItem):
                 {
                     if (lastTrigger.AddMilliseconds(250) < DateTime.Now)
                     {
@@ -269,30 +260,17 @@ public sealed partial class DocumentVerificationView :
         }
     }
 
-    public override async Task OnNavigationPropertyChangedAsync(object sender, string propertyName)
+    /// <summary>
+    /// A selection that follows the last processed one within 250 ms is processed once that
+    /// interval has passed.
+    /// </summary>
+    private async Task WaitAndProcessSelectedItemAsync()
     {
-        switch (propertyName)
-        {
-            case nameof(DocumentVerificationViewModel.CurrentIndex):
-                break;
-            case nameof(DocumentVerificationViewModel.DataSource):
-                {
-                    if (VM!.DataSource == null) return;
-                }
-                break;
-            case nameof(DocumentVerificationViewModel.Fields):
-                {
-                    if (VM!.Fields?.ListView is not null)
-                    {
-                        var selectIndex = VM.NavigationParameter.SelectIndex ?? 0;
-                        _verificationContols?.Selected(VM.Fields.ListView, selectIndex);
-                        VM.NavigationParameter.SelectIndex = null;
-                    }
-                }
-                break;
-
-        }
+        await Task.Delay(250);
+        await ProcessSelectedItemAsync();
+        lastTrigger = DateTime.Now;
     }
+
 
 
     #endregion
@@ -304,23 +282,23 @@ public sealed partial class DocumentVerificationView :
         base.OnVMOnCommandAction(sender, action);
         switch (action)
         {
-            case nameof(DocumentVerificationViewModel.CopyFields):
+            case "CopyFields":
                 Utilities.Await(CopyDocumentFieldsToCurrentDocAsync());
                 break;
 
-            case nameof(DocumentVerificationViewModel.CopyFieldsToClipboard):
+            case "CopyFieldsToClipboard":
                 Utilities.Await(CopyDocumentFieldsToClipboardAsync(VM!.NavigationParameter.VerificationDoc!, VM!.NavigationParameter.Doc));
                 break;
-            case nameof(DocumentVerificationViewModel.CopyFieldsFromClipboard):
+            case "CopyFieldsFromClipboard":
                 Utilities.Await(PasteClipboardFieldsToCurrentDocAsync());
                 break;
-            case nameof(DocumentVerificationViewModel.CopyFieldsFromClipboardAsNew):
+            case "CopyFieldsFromClipboardAsNew":
                 Utilities.Await(PasteClipboardFieldsToCurrentDocAsync(true));
                 break;
-            case nameof(DocumentVerificationViewModel.RedrawCanvas):
-                Utilities.Await(DrawCanvasesAsync(0, docCanvas));
+            case "RedrawCanvas":
+                Utilities.Await(DrawPagesAsync(docCanvas, VM.Data, 0));
                 break;
-            case nameof(DocumentVerificationViewModel.RedrawControls):
+            case "RedrawControls":
                 DrawVerificationControlsAsync(true);
                 break;
         }
@@ -447,7 +425,7 @@ public sealed partial class DocumentVerificationView :
             return;
         }
 
-        TriggerDraw(docCanvas, new() { VM!.SelectedItem }, 0);
+        TriggerDraw(docCanvas, new List<DocumentDataViewModel>() { VM!.SelectedItem }, 0);
         if (_ignoreSelectedItemChange)
         {
             _ignoreSelectedItemChange = false;
