@@ -66,6 +66,12 @@ public enum Layout
     Value = 61,
     Vertical = 62,
     Virtual = 63,
+    // The layouts the verification studio offers for training and for intersecting fields.
+    Custom = 64,
+    Layout = 65,
+    Text = 66,
+    Verify = 67,
+    VerificationColumn = 68,
     // The upper-case names the table models use for the same layouts.
     UNSET = None,
     CELL = Cell,

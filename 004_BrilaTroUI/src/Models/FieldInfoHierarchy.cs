@@ -12,7 +12,7 @@ namespace BrilaTro.UI.Models
         /// <summary>
         /// Routes training data to the ML serivces - recusively.
         /// </summary>
-        private static List<DocumentParameterViewModel> GetTrainedParameters(in FieldInfoHierarchy field, int serviceTypeId, int? classId, 
+        public static List<DocumentParameterViewModel> GetTrainedParameters(in FieldInfoHierarchy field, int serviceTypeId, int? classId, 
             in List<Layout> traininglayouts, 
             in IList<ParameterDefViewModel> fieldDefinitions, 
             List<DocumentParameterViewModel> parameters = null /*the results container*/, int depth = 0, bool flagAllAsTrained = false, bool reflagAllForTraining = false)

@@ -1455,4 +1455,23 @@ public class FieldInfoRec : API.BindableBase, IAsyncDisposable
         await Task.FromResult(true);
     }
 
+    // What the verification studio (DocumentVerificationViewModel) reads and sets on a record.
+    private string? _customTrainingValue;
+
+    /// <summary>
+    /// The value of the field's custom-training parameter, set when the field is labelled.
+    /// </summary>
+    public string? CustomTrainingValue { get => _customTrainingValue; set => SetProperty(ref _customTrainingValue, value); }
+
+    /// <summary>
+    /// The region of the value on its page: the block's shape, or an empty one without a block.
+    /// </summary>
+    public BasicPoly GetRegion() => BlockInfo?.Shape ?? new BasicPoly();
+
+    /// <summary>
+    /// The record's parameter followed by its children, among which a custom-training parameter
+    /// of the field is looked for.
+    /// </summary>
+    public List<DocumentParameterViewModel> GetParameters() => Parameter == null ? [] : [Parameter, .. Parameter.Children ?? []];
+
 }

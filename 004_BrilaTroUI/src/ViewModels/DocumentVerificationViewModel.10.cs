@@ -62,8 +62,8 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
             return (null, null);
         }
         SetBusy("Retrieving Document's Custom Labels...");
-        var docs = await BrilaTro.Common.Tools.GetLabelDocsAsync(Context, UserId ?? CurrentUserId, NavigationParameter.Project, Service, copyFromDoc: selectedDoc);
-        return docs;
+        var docs = await BrilaTro.Common.Tools.GetLabelDocsAsync(Context, UserId ?? CurrentUserId, NavigationParameter.Project, Service, null, selectedDoc);
+        return (docs.tdoc.GetDocumentViewModel(), docs.vdoc.GetDocumentViewModel());
     }
 
     /// <summary>
@@ -263,7 +263,7 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
     public static async Task<List<DocumentParameterViewModel>> ResetParameterDefinitionsAsync(int projectId, int serviceId, int serviceTypeId, IList<DocumentParameterViewModel> parameters, List<ParameterDefViewModel> paramDefs, int? classId, ParameterDefViewModel oldParentParam = null, bool fullReset = false)
     {
         var newParameters = parameters is not null ? parameters.ToList() : [];
-        await ResetParameterDefinitionsAsync(projectId, serviceId, serviceTypeId, paramDefs, newParameters, classId, oldParentParam, fullReset);
+        await ResetParameterDefinitionsAsync(newParameters, projectId, serviceId, serviceTypeId, paramDefs, classId, fullReset, oldParentParam);
         return newParameters;
     }
 

@@ -64,7 +64,7 @@ public partial class DocumentVerificationViewModel : BrilaTro.Common.ViewModels.
         }
         // Only the first block of each parameter's last verification is checked, and the first
         // parameter on the page with the requested grouping wins; later matches are ignored.
-        var parameter = parameters.FirstOrDefault(pp => pp.LastVerification?.GetBlockInfo()?.FirstOrDefault() is DorsaFen.BlockInfo bi && bi.PageIndex == pageIndex && pp.ParamDef?.Grouping == grouping);
+        var parameter = parameters.FirstOrDefault(pp => pp.LastVerification?.GetBlockInfo()?.FirstOrDefault() is DorsaFen.BlockInfo bi && bi.PageIndex == pageIndex.ToString() && pp.ParamDef?.Grouping == grouping);
         if (parameter == null)
         {
             return null;
@@ -79,7 +79,7 @@ public partial class DocumentVerificationViewModel : BrilaTro.Common.ViewModels.
         {
             return null;
         }
-        var parameter = parameters.FirstOrDefault(pp => pp.LastVerification?.GetBlockInfo()?.FirstOrDefault() is DorsaFen.BlockInfo bi && bi.PageIndex == pageIndex && pp.ParamDef?.Grouping == grouping);
+        var parameter = parameters.FirstOrDefault(pp => pp.LastVerification?.GetBlockInfo()?.FirstOrDefault() is DorsaFen.BlockInfo bi && bi.PageIndex == pageIndex.ToString() && pp.ParamDef?.Grouping == grouping);
         if (parameter == null)
         {
             return null;

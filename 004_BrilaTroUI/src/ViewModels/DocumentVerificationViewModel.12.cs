@@ -28,7 +28,7 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
 
                 // The popup is hidden before the rerun starts, so the rerun runs with the
                 // verification view closed.
-                await RerunVerificationAsync(Doc);
+                await RerunVerificationAsync(SelectedVerField);
                 break;
             case "Prev":
                 {
@@ -38,7 +38,7 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
 
                     // A null result means there is no previous field, and the current selection
                     // stays as it is.
-                    var fieldinfo = SetPrevVerificationField(Doc, false);
+                    var fieldinfo = SetPrevVerificationField(SelectedVerField, false);
                     if (fieldinfo != null)
                     {
                         await vwVerification.VM.SelectFieldAsync(fieldinfo, false);
@@ -47,7 +47,7 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
                 }
             case "Next":
                 {
-                    var fieldinfo = SetNextVerificationField(Doc, false);
+                    var fieldinfo = SetNextVerificationField(SelectedVerField, false);
                     if (fieldinfo != null)
                     {
                         await vwVerification.VM.SelectFieldAsync(fieldinfo, false);

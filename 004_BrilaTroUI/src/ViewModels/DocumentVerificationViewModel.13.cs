@@ -145,7 +145,7 @@ namespace BrilaTro.UI.ViewModels
 
                     // Reloaded so later steps see what post-processing changed; a null result
                     // keeps the local copy.
-                    if (response?.Result != null) NavigationParameter.VerificationDoc = response.Result;
+                    if (response?.Result != null) NavigationParameter.VerificationDoc = response.Result.GetDocumentViewModel();
 
                 }
 

@@ -58,12 +58,12 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
 					// EndEdit commits the pending edit on the selected field's record before the
 					// status is recalculated as accepted.
 					this.SelectedField?.Rec.EndEdit();
-					this.UpdateStatus(isAccepted: true);
+					this.UpdateStatus(true);
 					this.SendToast("Accept Current Verification", "Current Field Verification Accepted.");
 					break;
 				case "AcceptAll":
 					this.AcceptAllVerificationFields();
-					this.UpdateStatus(isAccepted: true);
+					this.UpdateStatus(true);
 					this.SendToast("Accept All Verifications", "All Verification Fields Accepted.");
 					break;
 				case "EnableStudio":
@@ -73,7 +73,7 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
 					// CancelEdit reverts the selected field's record to its last committed values;
 					// the status is then refreshed the same way as for Accept.
 					this.SelectedField?.Rec.CancelEdit();
-					this.UpdateStatus(isAccepted: true);
+					this.UpdateStatus(true);
 					break;
 				case "SaveTrain":
 					await this.TrainAsync(true);
@@ -105,7 +105,7 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
 					break;
 				}
 				case "RerunAllVerifications":
-					await this.RerunAllVerificationAsync();
+					await this.RerunVerificationAsync();
 					break;
 				case "Classify":
 					await this.ClassifyAsync();
@@ -190,7 +190,7 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
 				case "ShowDocumentKeys":
 				{
 					this.SetBusy("Open keys " + base.Service?.Name);
-					ProjectViewModel project = base.NavigationParameter.Project;
+					BrilaTro.API.ProjectViewModel project = base.NavigationParameter.Project;
 					// The project is deep-cloned so the pushed tab works on its own copy rather
 					// than on this view's project.
 					PushTab<ServiceParamDefsPage, BaseParamDefNavigation>(new BaseParamDefNavigation(base.UserId ?? base.CurrentUserId)
@@ -227,7 +227,7 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
 				case "CompleteVerification":
 					break;
 				default:
-					await base.HandleCommand(p);
+					await base.CommandActionAsync(p);
 					break;
 			}
 		}

@@ -49,7 +49,7 @@ namespace BrilaTro.UI.ViewModels
                 // Get the document that is connected to the relevant page
                 var latestDocs = await BrilaTro.Common.Tools.GetVerificationDocsAsync(Context, UserId, Project, Service, null, doc);
 
-                doc = latestDocs.doc1;
+                doc = latestDocs.tdoc.GetDocumentViewModel();
             }
 
             // Create a list of options for training/reprocessing
@@ -78,9 +78,9 @@ namespace BrilaTro.UI.ViewModels
                 await Tools.ProcessDocumentsAsync(Context, opt.VM.SelectedItem, "Reprocess Documents");
                 // Reloads after processing so that the second document of the result, not the one
                 // shown before, becomes the verification document for the refresh.
-                var latestDocs = await BrilaTro.Common.Tools.GetVerificationDocsAsync(Context, UserId, Project, Service, doc);
+                var latestDocs = await BrilaTro.Common.Tools.GetVerificationDocsAsync(Context, UserId, Project, Service, doc, null);
 
-                NavigationParameter.VerificationDoc = latestDocs.doc2;
+                NavigationParameter.VerificationDoc = latestDocs.vdoc.GetDocumentViewModel();
                 await RefreshAsync(true);
             }
         }
@@ -158,7 +158,7 @@ namespace BrilaTro.UI.ViewModels
             {
                 // Flags the field for training before any value changes; RaiseChanges lets the
                 // edit field show the training state.
-                field.Rec.AddVerificationTraining(shouldTrain: true, shouldReset: false);
+                field.Rec.AddVerificationTraining(forceNew: false);
                 field.Rec.RaiseChanges(); // So IsTrainingVisible updated on EditField
             }
 

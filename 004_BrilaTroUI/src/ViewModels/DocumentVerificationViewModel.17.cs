@@ -26,11 +26,11 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
         DisableNavPropertyChanges();
         Loading = true;
 
-        await ResetAllAsync(reload: false);
+        await ResetAllAsync(false);
 
         // Page index is kept only when navigating to the same document again; a different document
         // starts at its first page.
-        if (NavigationParameter?.Doc?.DocumentId != nav?.Doc?.DocumentId)
+        if (NavigationParameter?.Doc?.Id != nav?.Doc?.Id)
             SelectedPageIndex = 0;
         await HandleDocExtraction(nav);
 

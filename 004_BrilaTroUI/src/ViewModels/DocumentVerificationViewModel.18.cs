@@ -86,7 +86,7 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
             if (service.Children?.Count == 0)
             {
                 var hierClient = await Context.ParamDefClient.GetHierachyAsync(project.Id, service.Id,
-                    includeLabels: false, includeTags: false, includeData: true);
+                    false, true, true);
                 // On a non-2xx status the service keeps its empty children and loading continues.
                 if (hierClient.StatusCode >= 200 && hierClient.StatusCode < 300)
                 {

@@ -494,12 +494,12 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
 
 	        n.SelectableForTrainingLayouts =
             [
-                Layout.custom, Layout.table, Layout.column, Layout.form, Layout.layout, Layout.text
+                Layout.Custom, Layout.Table, Layout.Column, Layout.Form, Layout.Layout, Layout.Text
 	        ];
 
 	        n.SelectableForIntersectingLayouts =
             [
-                Layout.verify, Layout.verificationcolumn
+                Layout.Verify, Layout.VerificationColumn
 	        ];
         }
         else
@@ -520,7 +520,7 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
 
 	                n.SelectableForTrainingLayouts =
                     [
-                        Layout.custom, Layout.table, Layout.column, Layout.form, Layout.layout, Layout.text
+                        Layout.Custom, Layout.Table, Layout.Column, Layout.Form, Layout.Layout, Layout.Text
 	                ];
 
 	                break;

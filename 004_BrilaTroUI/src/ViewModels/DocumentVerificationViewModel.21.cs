@@ -119,7 +119,7 @@ namespace BrilaTro.UI.ViewModels
                     // block data.
                     changedFields.ForEach(cf => cf.Rec.ApplyBlockToVerification());
 
-                    List<VerificationViewModel> verificationChanges = changedFields.ConvertAll(r => r.Rec.ToVerification());
+                    List<BrilaTro.API.VerificationViewModel> verificationChanges = changedFields.ConvertAll(r => r.Rec.ToVerification());
                     if (verificationChanges == null)
                     {
                         return publishNoChanges ? await UpdatePublishedDocAsync(showErrors, triggerOnPublish) : true;
@@ -161,7 +161,7 @@ namespace BrilaTro.UI.ViewModels
                                 verificationChanges = changedFields.ConvertAll(r => r.Rec.ToVerification());
                             }
 
-                            PortalResponse<ObservableCollection<VerificationViewModel>> pr = await Context.VerificationClient.VerifyAsync(NavigationParameter.VerificationDoc.Id, verificationChanges);
+                            PortalResponse<ObservableCollection<BrilaTro.API.VerificationViewModel>> pr = await Context.VerificationClient.VerifyAsync(NavigationParameter.VerificationDoc.Id, verificationChanges);
                             // Any status outside 200-299, or a missing result, counts as a
                             // failure; unsaved changes are then kept so the user can try again.
                             if (pr.StatusCode < 200 || pr.StatusCode >= 300 || pr.Result == null)
@@ -173,7 +173,7 @@ namespace BrilaTro.UI.ViewModels
                             // Cleared only after a successful response, so a failed publish leaves
                             // the edits marked as unsaved.
                             ClearUnsavedChanges();
-                            ObservableCollection<VerificationViewModel> verificationsPublished = pr.Result;
+                            ObservableCollection<BrilaTro.API.VerificationViewModel> verificationsPublished = pr.Result;
                             // Recomputed from the current Fields rather than reused, so the join
                             // below matches published verifications against the records now on
                             // screen.

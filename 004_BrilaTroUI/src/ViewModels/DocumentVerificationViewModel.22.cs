@@ -124,7 +124,7 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
 		}
 		else if (doc != null && doc.Status != DocumentStatus.Verified)
 		{
-			NavigationParameter.VerificationDoc = doc;
+			NavigationParameter.VerificationDoc = doc.GetDocumentViewModel();
 			SendToast("Rerun Verification Complete", $"New document status {doc.Status}");
 
         } else

@@ -169,8 +169,8 @@ namespace BrilaTro.UI.ViewModels
                     var respd = await Context.DocumentClient.GetDocumentAsync(n.Doc.Id);
                     if (respd != null && respd.StatusCode >= 200 && respd.StatusCode < 300)
                     {
-                        n.Doc = respd.Result;
-                        this.Service ??= n.WorkDetails.Content?.Service;
+                        n.Doc = respd.Result.GetDocumentViewModel();
+                        n.ServiceId ??= n.WorkDetails.Content?.Service?.Id;
 						// loadParams is true only when the main document loaded and no
 						// verification document was supplied. It forces the project to be fetched
 						// again below, even if one is cached.
@@ -185,13 +185,13 @@ namespace BrilaTro.UI.ViewModels
                         var respd = await Context.DocumentClient.GetDocumentAsync(n.VerificationDoc.Id);
                         if (respd != null && respd.StatusCode >= 200 && respd.StatusCode < 300)
                         {
-                            n.VerificationDoc = respd.Result;
+                            n.VerificationDoc = respd.Result.GetDocumentViewModel();
                             // The training document path sets loadParams only when there is no
                             // main document.
                             loadParams = n.Doc == null;
 						}
 					}
-                    this.Service ??= n.WorkDetails.Content?.Service;
+                    n.ServiceId ??= n.WorkDetails.Content?.Service?.Id;
                 }
 
                 var project = n.Project;
@@ -202,7 +202,7 @@ namespace BrilaTro.UI.ViewModels
                     project = this.Project;
                     if (project == null || loadParams)
                     {
-                        var srp = await Context.ProjectClient.GetProjectAsync(n.Doc.ProjectId);
+                        var srp = await Context.ProjectClient.GetUserProjectAsync(UserId ?? CurrentUserId, n.Doc.ProjectId);
                         if (srp != null && srp.StatusCode >= 200 && srp.StatusCode < 300)
                         {
                             project = srp?.Result;
@@ -214,11 +214,11 @@ namespace BrilaTro.UI.ViewModels
                                     // The current service instance is matched first, then the
                                     // service id carried in the work details. The project's copy
                                     // replaces the current one and is persisted.
-                                    var existing = project.GetService(this.Service) ??
+                                    var existing = project.GetService(this.Service.Id) ??
                                     project.GetService(n.WorkDetails.Content?.Service?.Id);
                                     if (existing != null)
                                     {
-                                        this.Service = existing;
+                                        n.ServiceId = existing.Id;
                                         Persistence?.UpdateService(
                                             project.Id, existing);
                                     }
@@ -252,7 +252,7 @@ namespace BrilaTro.UI.ViewModels
                             : services.Where(x => x.Id == this.Service?.Id).FirstOrDefault();
                         if (service == null || this.Service?.Id != service.Id)
                         {
-                            this.Service = service;
+                            n.ServiceId = service.Id;
                             Persistence?.UpdateService(project.Id, service);
                         }
                     }
@@ -264,8 +264,8 @@ namespace BrilaTro.UI.ViewModels
                     this.SetProgress(55, "Fetching Classes");
                     if ((project ?? Project) != null)
                     {
-                        var sds = await Context.GetClassesAsync(project?.Id ?? Project?.Id, null);
-                        Persistence?.UpdateCategories(sds);
+                        var sds = await Context.GetClassesAsync(project?.Id ?? Project?.Id);
+                        Persistence?.UpdateCategoriesByInstance(_instanceId, sds);
                         RaisePropertyChanged(nameof(Categories));
                     }
                 }
@@ -276,11 +276,11 @@ namespace BrilaTro.UI.ViewModels
                 {
                     // A missing side is built from the other, so both Doc and VerificationDoc are
                     // set from here on.
-                    n.Doc = Tools.FromTrn(n.VerificationDoc, Project, Service);
+                    n.Doc = n.VerificationDoc;
                 }
                 if (n.VerificationDoc == null)
                 {
-                    n.VerificationDoc = Tools.FromTrn(n.Doc, Project, Service);
+                    n.VerificationDoc = n.Doc;
                 }
                 // When the two documents differ and no parameters are loaded, the regions come
                 // from the verification document's parameter instances.
@@ -290,7 +290,7 @@ namespace BrilaTro.UI.ViewModels
                     if (n.VerificationDoc != null)
                     {
                         this.SetProgress(85, $"Fetching verification document regions {n.VerificationDoc.Id}");
-                        var rdp = await Context.DocumentClient.GetDocumentParameterInstancesAsync(n.VerificationDoc.Id);
+                        var rdp = await Context.ParametersClient.GetAsync(n.VerificationDoc.Id, n.ServiceId, null, null, true);
                         if ((rdp != null && rdp.StatusCode >= 200 && rdp.StatusCode < 300) && rdp.Result != null)
                         {
                             n.VerificationDoc.Parameters = rdp.Result;
@@ -308,7 +308,7 @@ namespace BrilaTro.UI.ViewModels
                     if (n.VerificationDoc != null && n.VerificationDoc != n.Doc)
                     {
                         this.SetProgress(95, $"Fetching verification document regions {n.VerificationDoc.Id}");
-                        var rdp = await Context.DocumentClient.GetDocumentParameterInstancesAsync(n.VerificationDoc.Id);
+                        var rdp = await Context.ParametersClient.GetAsync(n.VerificationDoc.Id, n.ServiceId, null, null, true);
                         if ((rdp != null && rdp.StatusCode >= 200 && rdp.StatusCode < 300) && rdp.Result != null)
                         {
                             n.VerificationDoc.Parameters = rdp.Result;
@@ -386,9 +386,9 @@ namespace BrilaTro.UI.ViewModels
                 // hierarchy fetch.
                 if (service.Children?.Count == 0)
                 {
-                    var serviceResp = await Context.ParamDefClient.GetHierachyAsync(projectId: project.Id,
-                                conceptId: service.Id, flatten: false, includeAttributes: false,
-                                includeReferences: true);
+                    var serviceResp = await Context.ParamDefClient.GetHierachyAsync(project.Id,
+                                service.Id, false, true,
+                                true);
                     if (serviceResp.StatusCode >= 200
                                     && serviceResp.StatusCode < 300)
                     {
@@ -423,8 +423,8 @@ namespace BrilaTro.UI.ViewModels
 
                     // Both documents are assigned before the refresh so the parameterless load
                     // refetches the new pair.
-                    NavigationParameter.Doc = docLabel;
-                    NavigationParameter.VerificationDoc = docVerif;
+                    NavigationParameter.Doc = docLabel.GetDocumentViewModel();
+                    NavigationParameter.VerificationDoc = docVerif.GetDocumentViewModel();
                     await LoadDocumentAsync();
                     this.RaisePropertyChanged(nameof(NavigationParameter));
                 }
@@ -452,7 +452,7 @@ namespace BrilaTro.UI.ViewModels
                 var respd = await Context.DocumentClient.GetDocumentAsync(NavigationParameter.Doc.Id);
                 if (respd != null && respd.StatusCode >= 200 && respd.StatusCode < 300 && respd.Result != null)
                 {
-                    NavigationParameter.Doc = respd.Result;
+                    NavigationParameter.Doc = respd.Result.GetDocumentViewModel();
                     // DocId is only updated when it already holds a value, so a navigation set up
                     // by document object stays that way.
                     if (NavigationParameter.DocId != null)
@@ -466,7 +466,7 @@ namespace BrilaTro.UI.ViewModels
                 var resptd = await Context.DocumentClient.GetDocumentAsync(NavigationParameter.VerificationDoc.Id);
                 if (resptd != null && resptd.StatusCode >= 200 && resptd.StatusCode < 300 && resptd.Result != null)
                 {
-                    NavigationParameter.VerificationDoc = resptd.Result;
+                    NavigationParameter.VerificationDoc = resptd.Result.GetDocumentViewModel();
                 }
             }
             Loading = false;
@@ -484,7 +484,7 @@ namespace BrilaTro.UI.ViewModels
                 var docResponse = await Context.DocumentClient.GetDocumentAsync(NavigationParameter.Doc.Id);
                 if (docResponse.StatusCode >= 200 && docResponse.StatusCode < 300 && docResponse.Result != null)
                 {
-                    NavigationParameter.Doc = docResponse.Result;
+                    NavigationParameter.Doc = docResponse.Result.GetDocumentViewModel();
                     if (NavigationParameter.DocId.HasValue)
                     {
                         NavigationParameter.DocId = NavigationParameter.Doc.Id;
@@ -496,7 +496,7 @@ namespace BrilaTro.UI.ViewModels
                 var verificationResponse = await Context.DocumentClient.GetDocumentAsync(NavigationParameter.VerificationDoc.Id);
                 if (verificationResponse.StatusCode >= 200 && verificationResponse.StatusCode < 300 && verificationResponse.Result != null)
                 {
-                    NavigationParameter.VerificationDoc = verificationResponse.Result;
+                    NavigationParameter.VerificationDoc = verificationResponse.Result.GetDocumentViewModel();
                 }
             }
             Loading = false;

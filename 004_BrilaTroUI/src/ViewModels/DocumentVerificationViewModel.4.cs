@@ -44,7 +44,7 @@ namespace BrilaTro.UI.ViewModels
                         // and Data keeps its previous value.
                         if (ResultData?.Any(r => r.Type == DocumentDataType.View) is true)
                         {
-                            Data = await ResultData.LoadPreviewImagesAsync(new List<DocumentDataType?> { DocumentDataType.View });
+                            Data = await Tools.LoadPreviewImagesAsync(ResultData, new List<DocumentDataType?> { DocumentDataType.View });
                         }
                         else if (ResultData == null)
                         {
@@ -75,7 +75,7 @@ namespace BrilaTro.UI.ViewModels
                     }
                     else
                     {
-                        Data = await ResultData.LoadPreviewImagesAsync(new List<DocumentDataType?> { DocumentDataType.View });
+                        Data = await Tools.LoadPreviewImagesAsync(ResultData, new List<DocumentDataType?> { DocumentDataType.View });
                     }
                 }
 
@@ -221,7 +221,7 @@ namespace BrilaTro.UI.ViewModels
             }
             else
             {
-                var definitions  = Service.Children.GetChildrenView(categories: Tools.ResultsCategories);
+                var definitions  = BrilaTro.Tools.GetChildrenView(Service.Children, categories: Tools.ResultsCategories);
 
                 // Any Hidden definition sends loading down the custom training path, the same as
                 // having no definitions at all.
@@ -248,7 +248,7 @@ namespace BrilaTro.UI.ViewModels
             Service.PopulateParameterDefs(parameters);
             // Field definitions are built from the current Parameters, which still hold the
             // previous set, because Parameters is replaced only on the next line.
-            FieldDefinitions = await LoadParameterDefinitions(Parameters, FieldDefinitions, removeLabelled: true, skipCustomDefinition: true);
+            FieldDefinitions = await LoadParameterDefinitions(Parameters, FieldDefinitions);
             Parameters = Common.Tools.OrderDocumentParameterChildrenByVerificationStatus(parameters);
         }
 
@@ -267,7 +267,7 @@ namespace BrilaTro.UI.ViewModels
             }
 
             await UpdateParametersAsync(customTrainingResults.Parameters);
-            await customTrainingResults.TrainingFields.UpdateServiceParameterDefinitionsAsync(Service, false);
+            await BrilaTro.Common.Tools.UpdateServiceParameterDefinitionsAsync(customTrainingResults.TrainingFields, Service, false);
         }
 
         public async Task UpdateParametersAsync(ObservableCollection<DocumentParameterViewModel> parameters)
@@ -288,10 +288,10 @@ namespace BrilaTro.UI.ViewModels
             parameters = parameters.OrderBy(p => p.Id).ToObservableCollection();
 
             // Entries with Renamed status are removed from both sides before the merge.
-            var originalParamsClean = originalParameters.CleanDocumentParametersByStatus(new List<VerificationStatus> { API.VerificationStatus.Renamed });
-            var parameterParamsClean = parameters.CleanDocumentParametersByStatus(new List<VerificationStatus> { API.VerificationStatus.Renamed });
+            var originalParamsClean = BrilaTro.Common.Tools.CleanDocumentParametersByStatus(originalParameters, new List<VerificationStatus> { API.VerificationStatus.Renamed });
+            var parameterParamsClean = BrilaTro.Common.Tools.CleanDocumentParametersByStatus(parameters, new List<VerificationStatus> { API.VerificationStatus.Renamed });
 
-            var clean = parameterParamsClean.MergeDocumentParameters(originalParamsClean).ToObservableCollection();
+            var clean = BrilaTro.Common.Tools.MergeDocumentParameters(parameterParamsClean, originalParamsClean).ToObservableCollection();
 
             // Parameters is cleared first so bindings see a change even when the merged collection
             // matches the old one.

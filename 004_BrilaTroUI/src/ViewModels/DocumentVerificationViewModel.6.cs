@@ -114,7 +114,7 @@ namespace BrilaTro.UI.ViewModels
 				field.Rec.Parameter.Value = field.Rec.Value;
 
 				field.Rec.TrainedStatus = $"Number of Training values {intersectingfields?.Count}";
-				field.Rec.AddVerificationTraining(field.Rec.Value, saveinternal: false);
+				field.Rec.AddVerificationTraining(field.Rec.Value);
 				field.Rec.RaiseChanges(true);
 			}
 
@@ -222,7 +222,7 @@ namespace BrilaTro.UI.ViewModels
 				field.Rec.Value = txt;
 				field.Rec.Parameter.Value = txt;
 
-				field.Rec.AddVerificationTraining(txt, saveinternal: false);
+				field.Rec.AddVerificationTraining(txt);
 			}
 			else
 			{
@@ -231,7 +231,7 @@ namespace BrilaTro.UI.ViewModels
 				field.Rec.Value = field.Rec.Parameter.LatestVerification?.Value;
 				field.Rec.Parameter.Value = field.Rec.Value;
 
-				field.Rec.AddVerificationTraining(field.Rec.Value, saveinternal: false);
+				field.Rec.AddVerificationTraining(field.Rec.Value);
 			}
 		}
 

@@ -48,7 +48,7 @@ namespace BrilaTro.UI.ViewModels
 
             // Loads the new parameter so training panels show it; errors here do not trigger a
             // save.
-            LoadParameterDefinitions(new List<DocumentParameterViewModel> { rec.Parameter }, null, saveOnError: false, addTrainingDefsToPanels: true);
+            LoadParameterDefinitions(new List<DocumentParameterViewModel> { rec.Parameter }, null);
 
             if (!UnsavedChanges) SetUnsavedChanges();
 

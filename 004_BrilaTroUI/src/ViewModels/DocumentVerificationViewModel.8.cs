@@ -264,7 +264,7 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
     public List<DocumentParameterViewModel> GetTrainedParameters(in FieldInfoHierarchy fields,
         bool flagAllForTraining = false, bool reflagAllForTraining = false)
     {
-        return FieldInfoHierarchy.GetTrainedParameters(fields, Service.ServiceTypeId, GetClassId(), NavigationParameter.SelectableForTrainingLayouts, FieldDefinitions, flagAllForTraining, reflagAllForTraining);
+        return FieldInfoHierarchy.GetTrainedParameters(fields, Service.ServiceTypeId, GetClassId(), NavigationParameter.SelectableForTrainingLayouts, FieldDefinitions, flagAllAsTrained: flagAllForTraining, reflagAllForTraining: reflagAllForTraining);
     }
     #endregion
     #region Host Actions
@@ -290,16 +290,16 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
             var p = GetTrainedParameters(Fields, flagAllForTraining, false);
 
             SendToast("Saving", "Load Fields");
-            var resultFields = (await Context.ServicesClient.GetCustomTrainingFieldsAsync(UserId ?? CurrentUserId, Project.Project.Id, Service.Id, GetClassId())).Result;
+            var resultFields = (await Context.ServicesClient.GetCustomTrainingFieldsAsync(UserId ?? CurrentUserId, Project.Id, Service.Id, GetClassId())).Result;
 
             SendToast("Saving", $"Saving training data for \"{Doc.Name}\".");
-            var reply = await Context.ServicesClient.SaveCustomTrainingAsync(UserId ?? CurrentUserId, Project.Project.Id, Service.Id, VerificationDoc.Id, p);
+            var reply = await Context.ServicesClient.SaveCustomTrainingAsync(UserId ?? CurrentUserId, Project.Id, Service.Id, VerificationDoc.Id, p);
 
             // Only parameters that were waiting for training are promoted to LearnConfirmed. Other
             // statuses are left as they are, and this runs only after the save call has returned.
             foreach (var item in p)
-                if (item.VerificationStatus == VerificationStatus.NeedsTraining)
-                    item.VerificationStatus = VerificationStatus.LearnConfirmed;
+                if (item.LatestVerification?.Status == API.VerificationStatus.NeedsTraining)
+                    item.LatestVerification.Status = API.VerificationStatus.LearnConfirmed;
 
             (await NavigationParameter.GetSelectableForTrainingLayousAsync(Context, Project.Id, forceUpdate: true)).DoRebuild();
 
@@ -308,7 +308,7 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
             CustomTrainedParameters = null;
 
             UpdateFieldVerifications(Fields);
-            SendToast("Verification Updated...");
+            SendToast("Verification", "Verification Updated...");
 
             SendCustomTrainingChangedNotification();
 
@@ -324,7 +324,7 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
 
         HideBusy();
         if (err != null)
-            await DisplayAlertAsync("Saving training", $"Error saving training data: \n{err}");
+            await DisplayAlertAsync("Saving training", $"Error saving training data: \n{err}", "OK");
 
         // info is never assigned inside this method, so callers always get null. This includes
         // both a successful save and the early exit when busy.

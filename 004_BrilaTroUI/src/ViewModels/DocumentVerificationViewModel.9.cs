@@ -126,7 +126,7 @@ namespace BrilaTro.UI.ViewModels
             {
                 // The verified status is passed through even when it is null. The returned items
                 // are counted without a null check.
-                var resp = await Context.WorkItemClient.FinalizeAsync(NavigationParameter.VerificationDoc.Id, _verifiedStatus);
+                var resp = await Context.WorkItemClient.FinalizeAsync(NavigationParameter.VerificationDoc.Id, _verifiedStatus, null, null, null, null, null, null);
                 var items = resp.Result;
                 SendToast("Workflow Finalized", $"Finalized all work flow items ({items.Count}) linked to {NavigationParameter.VerificationDoc.Filename}.");
 
@@ -153,7 +153,7 @@ namespace BrilaTro.UI.ViewModels
             {
                 // Rebuilds the work items for the verification record, not for the source
                 // document.
-                var resp = await Context.WorkItemClient.RebuildAsync(NavigationParameter.VerificationDoc.Id);
+                var resp = await Context.WorkItemClient.RebuildAsync(NavigationParameter.VerificationDoc.Id, null, null, null);
                 var items = resp.Result;
                 SendToast("Workflow", $"Work flow items ({items.Count}) linked to {NavigationParameter.VerificationDoc.Filename}.");
 
@@ -184,8 +184,8 @@ namespace BrilaTro.UI.ViewModels
                 {
                     Project = NavigationParameter.Project.DeepClone(),
                     ServiceId = NavigationParameter.ServiceId,
-                    Doc = NavigationParameter.VerificationDoc.DeepClone(),
-                }, simpleView: NavigationParameter.IsSimpleView);
+                    Doc = NavigationParameter.VerificationDoc.DeepClone(), IsSimpleView = NavigationParameter.IsSimpleView,
+                });
             }
             else
             {
@@ -193,8 +193,8 @@ namespace BrilaTro.UI.ViewModels
                 {
                     Project = NavigationParameter.Project.DeepClone(),
                     ServiceId = NavigationParameter.ServiceId,
-                    Doc = NavigationParameter.VerificationDoc.DeepClone(),
-                }, simpleView: NavigationParameter.IsSimpleView);
+                    Doc = NavigationParameter.VerificationDoc.DeepClone(), IsSimpleView = NavigationParameter.IsSimpleView,
+                });
             }
         }
         public void ShowCostAnalysis()
@@ -243,7 +243,7 @@ namespace BrilaTro.UI.ViewModels
                 SendToast("Rerun Verification", "Please select a field value to verify.");
                 return;
             }
-            PortalResponse<ObservableCollection<VerificationViewModel>> verresp = null;
+            PortalResponse<ObservableCollection<BrilaTro.API.VerificationViewModel>> verresp = null;
             // There are three outcomes: Primary restarts verification, Secondary continues it, and
             // any other result leaves the response null.
             var resultActionKey = await this.DisplayAlertAsync("Rerun Verification", $"Are you sure you want to rerun verification on {field.Rec.Name} with value {field.Rec.Parameter.Value}",
@@ -252,14 +252,14 @@ namespace BrilaTro.UI.ViewModels
             {
                 SetBusy("Restart verification");
                 // The trailing true selects the restart behaviour. The continue branch omits it.
-                verresp = await Context.VerificationClient.RerunAsync(NavigationParameter.VerificationDoc.Id, field.Rec.Parameter.Id, true);
+                verresp = await Context.VerificationClient.RerunAsync(NavigationParameter.VerificationDoc.Id, field.Rec.Parameter.Id, true, null);
                 Debug($"Restart verification completed {verresp?.Result?.Count}", BrilaTro.API.NotificationArea.Verification);
                 HideBusy();
             }
             else if (resultActionKey == ContentDialogResult.Secondary)
             {
                 SetBusy("Continue verification");
-                verresp = await Context.VerificationClient.RerunAsync(NavigationParameter.VerificationDoc.Id, field.Rec.Parameter.Id);
+                verresp = await Context.VerificationClient.RerunAsync(NavigationParameter.VerificationDoc.Id, field.Rec.Parameter.Id, null, null);
                 Debug($"Continue verification completed {verresp?.Result?.Count}", BrilaTro.API.NotificationArea.Verification);
                 HideBusy();
             }
@@ -287,7 +287,7 @@ namespace BrilaTro.UI.ViewModels
         {
             try
             {
-                await Tools.ManageDocumentAsync(Context, doc, Service, DocumentAction.Open);
+                await BrilaTro.Common.Tools.PromptForSaveAsDocumentAsync(Context, doc, Service, DocumentAction.View);
             }
             catch (Exception ex)
             {
@@ -308,8 +308,8 @@ namespace BrilaTro.UI.ViewModels
                 NavigationParameter.FilterStatuses?.Count > 0 ? NavigationParameter.FilterStatuses : [DocumentStatus.Duplicate, DocumentStatus.NotMatched, DocumentStatus.PendingUpdate, DocumentStatus.Restore],
                 NavigationParameter.FilterCategory?.Name, NavigationParameter.FilterFilename, NavigationParameter.FilterFileType, null, null, null, NavigationParameter.ParameterCategories,
                 0, 500, sortField, direction, NavigationParameter.FilterComment, NavigationParameter.FilterResult, NavigationParameter.FilterResultId, null, NavigationParameter.FilterExternalId,
-                classificationDocumentId: NavigationParameter.Doc?.ClassId ?? NavigationParameter.VerificationDoc?.ClassId, id: NavigationParameter.FilterDocId);
-            return docResponse.Result;
+                classId: NavigationParameter.Doc?.ClassId ?? NavigationParameter.VerificationDoc?.ClassId, id: NavigationParameter.FilterDocId);
+            return new(docResponse.Result.Select(d => d.GetDocumentViewModel()));
         }
         public string? GetClassName(int? classId)
         {

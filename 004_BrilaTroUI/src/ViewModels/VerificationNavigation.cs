@@ -95,6 +95,11 @@ namespace BrilaTro.UI.ViewModels
         public bool IsPreviewsExpand { get; set; }
 
         /// <summary>
+        /// The layout version custom-training values are labelled against.
+        /// </summary>
+        public int? LayoutVersionId { get; set; }
+
+        /// <summary>
         /// True for a custom-labelling document still pending or processing, or in studio for a
         /// training, evaluation or synthesis document in verification, pending or processing.
         /// </summary>

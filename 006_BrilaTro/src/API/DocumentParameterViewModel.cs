@@ -78,4 +78,21 @@ public class DocumentParameterViewModel : BindableBase
     [JsonPropertyName("ParamDef")] public ParameterDefViewModel? ParamDef { get => _paramDef; set => SetProperty(ref _paramDef, value); }
     [JsonPropertyName("Children")] public ObservableCollection<DocumentParameterViewModel>? Children { get => _children; set => SetProperty(ref _children, value); }
     [JsonPropertyName("Verifications")] public ObservableCollection<VerificationViewModel>? Verifications { get => _verifications; set => SetProperty(ref _verifications, value); }
+
+    // The custom-training links of a parameter that the verification studio reads and sets.
+    ParameterDefViewModel? _paramDefParameter;
+    DocumentViewModel? _verificationDoc;
+    int? _trainingParameterDefId;
+    double? _scaleFactor;
+    int? _layoutVersionId;
+
+    /// <summary>
+    /// The definition a custom-training parameter was labelled for (its CreateSubDoc tells whether
+    /// the labels make a document of their own).
+    /// </summary>
+    [JsonPropertyName("ParamDefParameter")] public ParameterDefViewModel? ParamDefParameter { get => _paramDefParameter; set => SetProperty(ref _paramDefParameter, value); }
+    [JsonPropertyName("VerificationDoc")] public DocumentViewModel? VerificationDoc { get => _verificationDoc; set => SetProperty(ref _verificationDoc, value); }
+    [JsonPropertyName("TrainingParameterDefId")] public int? TrainingParameterDefId { get => _trainingParameterDefId; set => SetProperty(ref _trainingParameterDefId, value); }
+    [JsonPropertyName("ScaleFactor")] public double? ScaleFactor { get => _scaleFactor; set => SetProperty(ref _scaleFactor, value); }
+    [JsonPropertyName("LayoutVersionId")] public int? LayoutVersionId { get => _layoutVersionId; set => SetProperty(ref _layoutVersionId, value); }
 }

@@ -28,6 +28,17 @@ namespace BrilaTro.API
             get => this._layoutIndex;
             set => SetProperty(ref this._layoutIndex, value);
         }
+
+        private bool? _createSubDoc;
+        /// <summary>
+        /// Whether the values labelled for this definition make a document of their own.
+        /// </summary>
+        [JsonPropertyName("CreateSubDoc")]
+        public bool? CreateSubDoc
+        {
+            get => this._createSubDoc;
+            set => SetProperty(ref this._createSubDoc, value);
+        }
     }
 
     public partial class ProjectViewModel
