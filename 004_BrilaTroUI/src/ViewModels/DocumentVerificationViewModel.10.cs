@@ -156,108 +156,6 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
         HideBusy();
     }
 
-    public async Task ShowFieldsViewPopupAsync()
-    {
-        // Definitions loaded earlier are reused, so fields are fetched only on the first open.
-        if (FieldDefinitions is not null)
-        {
-            await DisplayFieldsViewPopupAsync(new DataGridCollectionView(FieldDefinitions), LoadingTrainingFile_Status, TrainingLoadingFile_Progress, AddField_Click, DeleteField_Click);
-            return;
-        }
-        if (NavigationParameter.SelectableForTrainingLayouts == null)
-            NavigationParameter.SelectableForTrainingLayouts = new();
-        SetBusy("Retrieving Fields...", TimeSpan.FromMilliseconds(500));
-        var fields = await Tools.GetAllFieldsForProjectAsync(Context, ProjectId, UserId, NavigationParameter.IsEarlyAccess);
-        var fdefs = new List<ParameterDefViewModel>();
-
-        foreach (var field in fields)
-        {
-            // With an id present, only the definition object is refreshed. Without one, both the
-            // id and the definition are taken from the matched definition.
-            if (field.Parameter.ParamDefId is not null)
-            {
-                var pd = Tools.GetParameterDefinition(field.Parameter.ParamDefId, NavigationParameter.FieldDefinitions);
-                if (pd is not null)
-                    field.Parameter.ParamDef = pd;
-            }
-            else
-            {
-                var pd = Tools.GetParameterDefinition(field.Parameter.ParamDef.Id, NavigationParameter.FieldDefinitions);
-                if (pd is not null)
-                {
-                    field.Parameter.ParamDef = pd;
-                    field.Parameter.ParamDefId = pd.Id;
-                }
-            }
-            bool isSelectableField = IsSelectableField(field);
-            // Each selectable layout is recorded once, by LayoutId.
-            if (isSelectableField && NavigationParameter.SelectableForTrainingLayouts.FirstOrDefault(l => l.Id == field.LayoutId) is null)
-                NavigationParameter.SelectableForTrainingLayouts.Add(new LayoutViewModel { Id = field.LayoutId, Name = field.LayoutName });
-
-            // Definitions are collected once per RowId, and only for rows that have both a row and
-            // a layout id.
-            if (field.RowId != default && field.LayoutId != default && !fdefs.Any(f => f.Id == field.RowId))
-            {
-                if (!isSelectableField)
-                    continue;
-
-                var fd = await Context.PageDefinitionsClient.ReadParameterDefinitionAsync(field.RowId, true);
-
-                // The server copy replaces the local definition when it returns data; otherwise
-                // the existing definition is kept.
-                if (fd.Data is not null)
-                    field.Parameter.ParamDef = fd.Data;
-
-                fdefs.Add(field.Parameter.ParamDef);
-            }
-        }
-        // IsForTraining is set before the prompt, so the layout choice is offered at most once,
-        // even if the user closes it.
-        if (NavigationParameter.IsForTraining == false && NavigationParameter.SelectableForTrainingLayouts.Any())
-        {
-            NavigationParameter.IsForTraining = true;
-            HideBusy();
-            var selectLayout = await DisplayActionSheetAsync("Selectable Layouts Found", "Close", null, NavigationParameter.SelectableForTrainingLayouts.ConvertAll(l => l.Name).ToArray());
-            if (string.IsNullOrEmpty(selectLayout) || selectLayout.Equals("close", StringComparison.InvariantCultureIgnoreCase))
-                return;
-
-            // Layout names are matched case-insensitively and are assumed to be unique, since the
-            // first match is taken.
-            var selectedLayout = NavigationParameter.SelectableForTrainingLayouts.First(l => l.Name.Equals(selectLayout, StringComparison.InvariantCultureIgnoreCase));
-            SetBusy($"Loading Layout {selectedLayout.Name}...");
-            var selectedLayoutData = await Tools.GetLayoutAsync(Context, (int)selectedLayout.Id!);
-            if (selectedLayoutData != null)
-            {
-                // A chosen layout replaces the collected definitions with its own selectable
-                // parameters, deduplicated by Id.
-                fdefs.Clear();
-                foreach (var field in selectedLayoutData.SelectableParameters)
-                {
-                    if (!fdefs.Any(f => f.Id == field.Id))
-                        fdefs.Add(field);
-                }
-            }
-        }
-        HideBusy();
-        await ResetParameterDefinitionsAsync(NavigationParameter.SelectedProject.Id, (int)NavigationParameter.SelectedService!.Id!, (int)NavigationParameter.VerificationDoc.ServiceType, [], fdefs, NavigationParameter.VerificationDoc.ClassId);
-        FieldDefinitions = fdefs;
-
-        // Walks the verification document's parameter tree and adds a tag definition for any
-        // parameter that still has no definition.
-        async Task setPDAsync(IList<DocumentParameterViewModel> parameters)
-        {
-            foreach (var field in parameters)
-            {
-                if (field.ParamDef == null)
-                    AddTagDefinition(field);
-                if (field.Children.Count > 0)
-                    await setPDAsync(field.Children);
-            }
-        }
-        await setPDAsync(NavigationParameter.VerificationDoc.Parameters);
-        await DisplayFieldsViewPopupAsync(new DataGridCollectionView(FieldDefinitions), LoadingTrainingFile_Status, TrainingLoadingFile_Progress, AddField_Click, DeleteField_Click);
-    }
-
     public bool IsSelectableField(in FieldInfoHierarchy field) => FieldInfoHierarchy.IsSelectableField(field, NavigationParameter.SelectableForTrainingLayouts);
 
     public static async Task<List<DocumentParameterViewModel>> ResetParameterDefinitionsAsync(int projectId, int serviceId, int serviceTypeId, IList<DocumentParameterViewModel> parameters, List<ParameterDefViewModel> paramDefs, int? classId, ParameterDefViewModel oldParentParam = null, bool fullReset = false)
@@ -446,12 +344,12 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
             docParamsJson,
             docSizesJson
         };
-        await DataPackageHelper.CopyJsonToClipboardAsync(jsonData.SerializeJson());
+        BrilaTro.Helpers.Tools.CopyTextToClipboard(jsonData.SerializeJson());
     }
 
     public static async Task<IList<DocumentParameterViewModel>> GetParamsFromClipboardAsync()
     {
-        var json = await DataPackageHelper.GetJsonFromClipboardAsync();
+        var json = await BrilaTro.Helpers.Tools.GetTextFromClipboardAsync();
         if (string.IsNullOrEmpty(json))
             return null;
         var jsonObject = json.DeserializeJson<dynamic>();
@@ -470,7 +368,7 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
     /// </summary>
     public static async Task<(IList<DocumentParameterViewModel> docParams, IList<(int? RowId, double? OriginalWidth, double? OriginalHeight, int? Page, Point? TopLeft)> docSizes)?> GetDocParamsFromClipboardAsync()
     {
-        var json = await DataPackageHelper.GetJsonFromClipboardAsync();
+        var json = await BrilaTro.Helpers.Tools.GetTextFromClipboardAsync();
         if (string.IsNullOrEmpty(json))
             return null;
         var jsonObject = json.DeserializeJson<dynamic>();

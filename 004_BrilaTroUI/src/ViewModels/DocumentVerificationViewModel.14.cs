@@ -105,7 +105,7 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
 					break;
 				}
 				case "RerunAllVerifications":
-					await this.RerunAllVerificationAsync();
+					await this.RerunVerificationAsync();
 					break;
 				case "Classify":
 					await this.ClassifyAsync();
@@ -185,7 +185,7 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
 				case "FieldsDebug":
 					// Clears the busy flag before opening the popup.
 					base.IsBusy = false;
-					await this.ShowFieldsViewPopupAsync();
+					await this.DebugField();
 					break;
 				case "ShowDocumentKeys":
 				{

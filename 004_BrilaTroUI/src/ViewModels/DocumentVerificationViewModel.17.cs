@@ -52,10 +52,10 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
         SetFilters(NavigationParameter, Service is not null ? Service.ServiceTypeId : NavigationParameter.ServiceType?.Id);
         EnableNavPropertyChanges();
         // Settings load is not awaited, so navigation completes before settings arrive.
-        _ = LoadSettingsAsync();
+        _ = LoadUserPreferencesAsync(UserId ?? CurrentUserId);
     }
     
-    private async Task GetCustomTrainingFieldsAsync()
+    private async Task LoadCustomTrainingAsync()
     {
         List<ParameterDefViewModel> defs = [];
         int? verificationClassId = GetClassId();

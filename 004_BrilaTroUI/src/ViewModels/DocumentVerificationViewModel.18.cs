@@ -110,11 +110,11 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
             // GetVerificationDocsAsync.
             if (doc.Usage == UsageType.Label)
             {
-                docs = await Tools.GetLabelDocsAsync(cud(), UserId ?? CurrentUserId, project: project, service: service, doc: null, template: doc);
+                docs = await Tools.GetLabelDocsAsync(Context, UserId ?? CurrentUserId, project: project, service: service, doc: null, template: doc);
             }
             else
             {
-                docs = await Tools.GetVerificationDocsAsync(cud(), UserId ?? CurrentUserId, project: project, service: service, doc: null, template: doc);
+                docs = await Tools.GetVerificationDocsAsync(Context, UserId ?? CurrentUserId, project: project, service: service, doc: null, template: doc);
             }
 
             // The pair is usable when either item is set; only when both are null does the

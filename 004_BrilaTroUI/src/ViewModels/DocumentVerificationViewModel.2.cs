@@ -99,10 +99,10 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
         Title = "Verification";
         // The selected item is not triggered automatically when data is set.
         AutoTriggerSelectedItemOnDataSet = false;
-        ShowHierarchyCommand = new AsyncRelayCommand<DocumentViewModel>(CommandShowDocumentHierarchyActionAsync);
+        ShowHierarchyCommand = new AsyncRelayCommand<DocumentViewModel>(ProcessDocumentsAsync);
         ShowProcessingLogCommand = new AsyncRelayCommand<DocumentViewModel>(CommandLogsDocActionAsync);
         // Reprocessing is only enabled when the "Process" verification permission check passes.
-        ReprocessCommand = new AsyncRelayCommand<DocumentViewModel>(CommandReprocessActionAsync, c => CanVerify("Process"));
+        ReprocessCommand = new AsyncRelayCommand<DocumentViewModel>(ProcessDocumentAsync, c => CanVerify("Process"));
     }
 
     #region Controller

@@ -511,9 +511,8 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
 
     public async Task TrainDocumentAsync(List<int> docids = null)
     {
-        // A true result from NotifyContentChangedAsync stops training, so unsaved editor content
-        // is dealt with first.
-        if (await editor.NotifyContentChangedAsync())
+        // Unsaved changes the user keeps stop training, so they are dealt with first.
+        if (await CheckUnsavedChangesAsync())
             return;
 
         SetBusy("Save training tags...");
@@ -722,7 +721,7 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
 
 
             case "Train":
-                if (await editor.NotifyContentChangedAsync())
+                if (await CheckUnsavedChangesAsync())
                     return;
 
                 SetBusy("Save training tags...");
@@ -744,37 +743,7 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
                 break;
 
             case "ParamDefUsage":
-                int? pdid = null;
-                
-                DocumentKeyViewModel keyViewModel = null;
-
-                // For some weird reason the binding returns Text="" rather than null in WinUI3 for the cell
-                pdid = PDId == 0 ? null : PDId;
-
-                if (pdid != null)
-                {
-                    // pdid can no longer be 0 here, because of the mapping above.
-                    if (pdid == 0)
-                        keyViewModel = null;
-                    else 
-                        keyViewModel = (await Context.ParamDefClient.GetUsageAsync((int)pdid))?.Result;
-
-                    // A definition id that returns no usage closes the command without any popup.
-                    if (keyViewModel == null)
-                    {
-                        await Task.CompletedTask; 
-                        return;
-                    }
-                }
-
-                var usage = new DebugPopup(new DebugPopupNavigationParameter()
-                {
-                    ViewModel = new ParameterDefUsageViewModel(Context, keyViewModel),
-                    PopupName = "ParamDef Usage: ",
-                    ObjectType = $"Parameter def id: {PDId}, column title: {PropertyName}, resolved id: {pdid}"
-                });
-
-                await usage.ShowAsync();
+                await HandleCommand(p);
                 break;
 
             case "CopyImageLink":
@@ -782,59 +751,20 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
                 break;
 
             case "AcceptAll":
-                await AcceptAllAsync();
+                await HandleCommand(p);
                 break;
 
             case "Accept":
             case "Undo":
-            {
-                var field = SelectedField;
-
-                if (field == null)
-                    break;
-
-                // Accept and Undo act only on fields that are suspicious or that already have
-                // verification updates. Any other selected field is ignored without a message.
-                if ((field.Rec != null && field.Rec.VerificationStatus == VerificationStatus.Suspicious) ||
-                    (field.Rec?.VerificationUpdates != null && field.Rec.VerificationUpdates.Count > 0))
-                {
-                    var name = field.Rec.Parameter?.ParamDef?.Name;
-
-                    SetBusy("Accept field...");
-
-                    if (p == "Accept")
-                    {
-
-                        await UpdateFieldStatusAsync(in field, p, false, false, false);
-
-                        var val = field.Rec.CustomTrainingValue ?? field.Rec.Parameter?.Value;
-                        // Line breaks in the value are flattened to spaces so the toast shows on
-                        // one line. An empty parameter name drops the "Parameter" prefix.
-                        SendToast("Accepted", $"{(string.IsNullOrEmpty(name) ? "" : "Parameter " + name + ": ")}{val?.Replace("\r", " ").Replace("\n", " ")}");
-                    }
-                    else
-                    {
-                        await UpdateFieldStatusAsync(in field, p, false, false, false);
-
-                        if (field.Rec.IsTrainedParameter)
-                            SendToast("Undone", $"{(string.IsNullOrEmpty(name) ? "" : " " + name + ": ")}{field.Rec.CustomTrainingValue?.Replace("\r", " ").Replace("\n", " ")}");
-                        else
-                            SendToast("Undone", $"{(string.IsNullOrEmpty(name) ? "" : " " + name + ": ")}{field.Rec.Parameter?.Value?.Replace("\r", " ").Replace("\n", " ")}");
-                    }
-
-                    await UpdateStatusAsync();
-
-                    HideBusy();
-                }
+                await HandleCommand(p);
                 break;
-            }
 
             case "Next":
-                await VerifyNextAsync();
+                await HandleCommand(p);
                 break;
 
             case "Prev":
-                await VerifyPrevAsync();
+                await HandleCommand(p);
                 break;
 
             case "PrevPage":
@@ -847,7 +777,7 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
 
             case "Definition":
                 if (SelectedField != null)
-                    await DoVerificationPopupAsync(SelectedField);
+                    await LoadFieldDefinitionsAsync(SelectedField);
                 break;
 
             case "SaveLabelling":
@@ -1076,25 +1006,19 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
                 break;
 
             case "Save":
-                if (await editor.NotifyContentChangedAsync())
+                if (await CheckUnsavedChangesAsync())
                     break;
 
                 await SaveTagButtonSettingsAsync();
-                await SaveDocumentAsync();
+                await PublishAsync();
                 break;
 
             case "FieldsDebug":
-                if (Fields == null)
-                    break;
-
-                var fieldsString = DebugPopupNavigationParameter.FormattedFieldInfo(Fields, depth: FieldDepth);
-
-                await DebugPopup.TreeDebug(fieldsString, "Formatted Document Fields");
-
+                await HandleCommand(p);
                 break;
 
             case "ShowDocumentKeys":
-                _debugDocumentKeysPopup.Show<DocumentKeysObserveView, DocumentKeyViewModel, DocumentKeyViewModel>(doc: NavigationParameter.Doc);
+                await HandleCommand(p);
                 break;
 
             case "CopyWorkFlow":
@@ -1105,14 +1029,14 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
                 await SaveTrainingAsync();
                 
                 await ExecuteWorkFlowAsync(false, false);
-                HandleSelectedChanged(true, true);
+                OnSelectionChanged(SelectedItem);
                 break;
 
             case "FinalizeWorkFlow":
                 await SaveTrainingAsync();
 
                 await ExecuteWorkFlowAsync(true, false);
-                HandleSelectedChanged(true, true);
+                OnSelectionChanged(SelectedItem);
                 break;
 
             case "RerunAllVerifications":
@@ -1121,7 +1045,7 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
         }
 
         // The base handler runs for every command, including those handled above. Commands that
-        // return early, such as "Train" with unsaved editor content, skip it.
+        // return early, such as "Train" with unsaved changes kept, skip it.
         await base.CommandActionAsync(p);
     }
 
@@ -1214,62 +1138,14 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
     #endregion
 
 
-    #region Verification Popup
-
-    public async Task DoVerificationPopupAsync(FieldInfoHierarchy f)
-    {
-        if (f.Rec == null)
-            return;
-
-        // Missing alternates or updates are rebuilt from the current parameter before the popup.
-        // If they are still null afterwards, no popup is shown.
-        if (f.Rec.VerificationAlternates == null || f.Rec.VerificationUpdates == null)
-            f.Rec.ResetNotAccepted(f.Rec.Parameter);
-
-        if (f.Rec.VerificationAlternates != null &&
-            f.Rec.VerificationUpdates != null)
-        {
-            var title = $"{f.Rec.Parameter.ParamDef?.Description ?? f.Rec.Parameter.ParamDef?.Name}";
-
-            var selected = (await VerificationPopup.GetSelectedAlternate(WithVerificationCommand,
-                f.Rec.VerificationUpdates,
-                f.DisplayText,
-                f.Rec.GetAlternates(),
-                f.Rec.VerificationAlternates,
-                Service,
-                title: title, region: f.Rec.Region, info: f.Rec.Info))?.Model as Result;
-
-            if (selected != null)
-            {
-                // The update and the changes after it apply to SelectedField, not to f. Both are
-                // the same only when the popup was opened for the selected field.
-                var resp = await Context.ParametersClient.UpdateAsync(SelectedField.Rec.Parameter,
-                    selected.BaseViewModel);
-
-                if (resp.Result != null && resp.Status == Status.Ok)
-                {
-                    SelectedField.Rec.Parameter = resp.Result;
-                    SelectedField.Rec.Region = selected.Region;
-                    SelectedField.Rec.VerificationStatus = VerificationStatus.Accepted;
-                    SelectedField.Rec.VerificationChanged = true;
-
-                    var fields = await UpdateFieldStatusAsync(in f, "VerificationCommand", false, false, false);
-                }
-            
-            }
-        }
-    }
-    #endregion
-
     #region Publish and Train
 
     public async Task<bool> PublishAsync(bool triggerOnPublish = true, bool showErrors = true, bool publishNoChanges = true)
     {
-        // Pending editor changes are committed first, so the change count below includes them. The
-        // result is ignored, unlike in Save and Train.
-        await editor.NotifyContentChangedAsync();
+        // The edit of the selected field is committed first, so the change count below includes it.
+        SelectedField?.Rec.EndEdit();
 
-        var fields = GetChangedFields(Fields);
+        var fields = FieldInfoHierarchy.GetChangedFields(Fields);
         var updateDetected = fields?.Count > 0;
 
         if (updateDetected || publishNoChanges)
@@ -1284,8 +1160,8 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
                         Service,
                         NavigationParameter.Project,
                         Context,
-                        UserContext.CurrentUser.Id,
-                        UserContext.CurrentProject.Id,
+                        CurrentUser.Id,
+                        NavigationParameter.Project.Id,
                         DocumentStatus.Verified,
                         null);
 
@@ -1296,7 +1172,7 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
                 else
                 {
                     var resp = await Context.DocumentClient.PublishAsync(
-                        type: NavigationParameter is IExecutionParameter ep ? ep.ExecutionMode : ExecutionType.Custom, 
+                        type: NavigationParameter is BrilaTro.Portal.IExecutionParameter ep ? ep.ExecutionMode : ExecutionType.Custom, 
                         userId: UserId ?? CurrentUserId,
                         projectid: NavigationParameter.Project.Id,
                         Service.Id,
@@ -1320,7 +1196,7 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
         // Status is refreshed only when publishing was attempted, with the same condition used
         // above.
         if (updateDetected || publishNoChanges)
-            await UpdateStatusAsync();
+            UpdateStatus();
 
         SendToast(
             "Publish",

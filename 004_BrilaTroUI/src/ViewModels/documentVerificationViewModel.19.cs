@@ -169,7 +169,7 @@ namespace BrilaTro.UI.ViewModels
                 if (fieldDefinitions.FirstOrDefault(f => f.Id == dp.ParamDefId) == null)
                 {
                     var paramDef = new ParameterDefViewModel();
-                    AssignByProperties(dp.ParamDef, paramDef);
+                    Utilities.AssignByProperties(dp.ParamDef, paramDef);
                     fieldDefinitions.Add(paramDef);
                 }
 
