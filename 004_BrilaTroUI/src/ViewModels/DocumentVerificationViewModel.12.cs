@@ -103,7 +103,7 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
         HideBusy();
     }
 
-    private async Task ShowBusyTraining(List<int> docids)
+    public async Task AnalyzeDocumentAsync(List<int> docids = null)
     {
         var popup = new TrainOptionsViewPopup("Analyze Document(s)", "Process", "Cancel", new TrainOptionsNavigationParameter()
         {

@@ -19,6 +19,8 @@ public partial class DocumentVerificationViewModel
     // Cases of CommandActionAsync (.8); the built CommandActionAsync hands these commands to HandleCommand (.14).
     private async Task CommandActionForeignAsync(string p)
     {
+        // The view copies and pastes the fields itself for CopyFields, CopyFieldsToClipboard and
+        // CopyFieldsFromClipboard(AsNew) (DocumentVerificationView.3.xaml.cs OnVMOnCommandAction).
         switch (p)
         {
             case "ParamDefUsage":
@@ -113,6 +115,66 @@ public partial class DocumentVerificationViewModel
                 _debugDocumentKeysPopup.Show<DocumentKeysObserveView, DocumentKeyViewModel, DocumentKeyViewModel>(doc: NavigationParameter.Doc);
                 break;
 
+            case "CopyFields":
+                var fields = Selected.GetSelectedFields();
+
+                if (fields != null && fields.Count > 0)
+                {
+                    try
+                    {
+                        await Clipboard.SetContentAsync(fields);
+                        SendToast("Copy Fields", "Done", TimeSpan.FromSeconds(3));
+                    }
+                    catch (Exception e)
+                    {
+                        await DisplayAlertAsync("Error", $"Error copy fields: \n\n{e.Message}");
+                    }
+                }
+                break;
+
+            case "CopyFieldsToClipboard":
+                SendToast("Copied", $"Copying selected parameters to clipboard...");
+                await CopyRowsToClipboards(Selected);
+                break;
+
+            case "CopyFieldsFromClipboard":
+            case "CopyFieldsFromClipboardAsNew":
+                if (BrilaTro.Helpers.Tools.ClipboardContainsType(typeof(IList<DocumentParameterViewModel>)))
+                {
+                    try
+                    {
+                        SetBusy("Pasting Fields...");
+
+                        var collection = await Clipboard.GetContentAsync<IList<DocumentParameterViewModel>>();
+                        if (collection != null)
+                        {
+                            if (p == "CopyFieldsFromClipboardAsNew")
+                            {
+                                // For pasting as new, the ids and names are cleared so the rows
+                                // are attached as new parameters rather than matched to existing
+                                // ones.
+                                foreach (var row in collection)
+                                {
+                                    row.Name = null;
+                                    row.Id = 0;
+                                }
+                            }
+
+                            await Copy_Attach_Fields(collection);
+
+                            HideBusy();
+                        }
+                        else
+                        {
+                            HideBusy("No Selected Rows");
+                        }
+                    }
+                    catch (Exception e)
+                    {
+                        await DisplayAlertAsync("Error", $"Error copy fields: \n\n{e.Message}");
+                    }
+                }
+                break;
         }
     }
 
@@ -267,5 +329,179 @@ public partial class DocumentVerificationViewModel
         }
     }
     #endregion
+
+
+    // From .8; the built AnalyzeDocumentAsync is the layout-analysis dialog of .12.
+    public async Task AnalyzeDocumentAsync(List<int> docids = null)
+    {
+        // Store any labelled parameters in cache.
+        var fields = NavigationParameter.Data.GetTrainingFields();
+        // The save runs before any page data is cleared and reloaded below, so labelling done in
+        // this session is saved before Data and Page are reset.
+        await SaveTrainingAsync("Saving custom labelling...");
+
+        var pageids = new List<int>();
+        // Explicit document ids take priority over the current page selection. If neither supplies
+        // pages, nothing is analysed and only the refresh below runs.
+        if (docids != null && docids.Count > 0)
+        {
+            SetBusy("Fetching pages...");
+            var result = await Context.DocPageClient.GetDocumentPageIdListAsync(docids);
+
+            if (result.Data != null && result.Data.Count > 0)
+                foreach (var page in result.Data)
+                    pageids.Add(page.Id);
+        }
+        else if (Selected != null && Selected.Count > 0)
+        {
+            SetBusy("Fetching pages...");
+            foreach (var page in Selected)
+                pageids.Add(page.PageInfo.Page.Id);
+        }
+
+        if (pageids.Count > 0)
+        {
+            SetBusy("Analyze pages...");
+            var resp = await Context.DocPageClient.AnalyzeAsync(pageids, Service.Id, AnalysisFlags.Standard);
+
+            if (resp.Status == Status.Ok)
+            {
+                try
+                {
+                    // A single page is rebuilt from the analysis response. Several pages are
+                    // handled in the other branch, which reloads only the document being viewed.
+                    if (pageids.Count == 1)
+                    {
+                        if (resp.Result != null && resp.Result.Count > 0)
+                        {
+                            // id is read here but not used afterwards. The First() call on the
+                            // non-empty result will throw if the first entry has no Doc.
+                            var id = resp.Result.First().Doc.Id;
+
+                            // Clear Existing
+                            FeedbackProvider?.Feedback?.ClearHiddenRegions();
+                            FeedbackProvider?.Feedback?.ClearParameterDefinitions();
+                            FeedbackProvider?.Feedback?.ClearHighlightRegions();
+                            FeedbackProvider?.Feedback?.ClearClassRegions();
+
+                            Clear();
+                            Data.Clear();
+                            Page?.Clear();
+
+                            NavigationParameter.SelectableForTrainingLayouts.Clear();
+
+                            var docs = new CoreCollection<DocumentViewModel>(from d in resp.Result
+                                                                             select d.ToDocumentViewModel());
+
+                            // Every page of every returned document goes into the page source.
+                            // This branch assumes one document, because only
+                            // docs.First().Pages.First() drives the feedback analysis.
+                            var pages = new ObservableCollection<DocumentPageViewModel>(docs.SelectMany(x => x.Pages));
+
+                            SetCoreSource(docs, NotifyCollectionChangedAction.Reset);
+                            Data.SetObservableModelSource(docs, NotifyCollectionChangedAction.Reset);
+                            Page.SetObservableModelSource(pages, NotifyCollectionChangedAction.Reset);
+
+                            await SelectDefaultDocumentAndPageAsync(false);
+
+                            // The default selection is processed once without custom labelling
+                            // before the analysis overlay is updated, and once more afterwards
+                            // with the default custom setting.
+                            SelectionChangedProcessDefault(custom: false);
+
+                            FeedbackProvider?.Feedback?.UpdateControlAnalysis(NavigationParameter.Layout, docs.First().Pages.First(), SelectedField, FieldDefinitions);
+
+                            SetLayoutAnalysisImages(NavigationParameter.Layout);
+
+                            SelectionChangedProcessDefault();
+
+                            FeedbackProvider?.UpdateLabelClasses();
+                        }
+                    }
+                    else if (NavigationParameter.Doc != null)
+                    {
+                        foreach (var d in resp.Result)
+                        {
+                            if (d.Id == NavigationParameter.Doc.Id)
+                            {
+                                var pageids2 = new List<int>();
+                                foreach (var page in d.Pages)
+                                    pageids2.Add(page.Id);
+
+                                SetBusy("Fetch page data...");
+                                // The analysis for the full pageids list is fetched but its result
+                                // is discarded. Only pageids2, the pages of the current document,
+                                // is applied.
+                                await Context.DocPageClient.GetAnalysisAsync(pageids);
+
+                                var pp = await Context.DocPageClient.GetAnalysisAsync(pageids2); ;
+
+                                d.Pages = pp.Result;
+
+                                SetBusy("Analysis test...");
+
+                                Data.Clear();
+                                Clear();
+
+                                // The collection and UX change handlers are detached while the
+                                // sources are swapped, so the Clear and Set calls do not fire
+                                // change processing on half-built data. They are re-attached after
+                                // both sources are set.
+                                ClearCollectionChangedEvent(false);
+                                UXPropertyChanged -= D_UXPropertyChanged;
+
+                                Page?.Clear();
+
+                                NavigationParameter.SelectableForTrainingLayouts.Clear();
+
+                                SetCoreSource(new CoreCollection<DocumentViewModel>() { d.ToDocumentViewModel() });
+
+                                Data.SetObservableModelSource(NavigationParameter.Doc.Parent);
+                                Page.SetObservableModelSource(NavigationParameter.Doc.Pages);
+
+                                // The handler is removed first and added again here, so it is
+                                // attached exactly once, however often this branch runs.
+                                UXPropertyChanged += D_UXPropertyChanged;
+                                SetCollectionChangeEvent(false);
+
+                                var node = DocumentKeyViewModel.CreateOrGetRegionDocumentStructure(VirtualRoot.KeysFolder, VirtualRoot.DocumentsFolder, Doc);
+
+                                // The region document node replaces index 0 of Data. This relies
+                                // on the node being a DocumentDataViewModel; otherwise a null
+                                // entry is inserted.
+                                Data.ApplyCollectionChange(new List<DocumentDataViewModel>() { node as DocumentDataViewModel }, NotifyCollectionChangedAction.Replace, 0);
+
+                                await SelectDefaultDocumentAndPageAsync(false);
+
+                                SelectionChangedProcessDefault(custom: false);
+
+                                FeedbackProvider?.Feedback?.UpdateControlAnalysis(NavigationParameter.Layout, NavigationParameter.Page, SelectedField, FieldDefinitions);
+
+                                SetLayoutAnalysisImages(NavigationParameter.Layout);
+                            }
+                        }
+                    }
+                }
+                catch (Exception ex)
+                {
+                    await DisplayAlertAsync("Analyze Pages", ex.Message);
+                }
+            }
+
+            HideBusy();
+        }
+        else
+        {
+            HideBusy("No pages to analyze");
+        }
+
+        // This runs on every path, including no pages and failed analysis, so the verification
+        // document is always reloaded before the change flags are cleared.
+        await NavigationParameter.VerificationDoc.RefreshAsync(Context);
+
+        ResetChanged();
+
+        
+    }
 
 }
