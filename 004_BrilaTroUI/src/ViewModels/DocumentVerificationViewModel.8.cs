@@ -797,14 +797,14 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
                 await SaveTrainingAsync();
                 
                 await ExecuteWorkFlowAsync(false, false);
-                OnSelectionChanged(SelectedItem);
+                RaisePropertyChanged(nameof(SelectedItem));
                 break;
 
             case "FinalizeWorkFlow":
                 await SaveTrainingAsync();
 
                 await ExecuteWorkFlowAsync(true, false);
-                OnSelectionChanged(SelectedItem);
+                RaisePropertyChanged(nameof(SelectedItem));
                 break;
 
             case "RerunAllVerifications":
