@@ -185,7 +185,7 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
 				case "FieldsDebug":
 					// Clears the busy flag before opening the popup.
 					base.IsBusy = false;
-					await this.ShowFieldsViewPopupAsync();
+					await this.DebugField();
 					break;
 				case "ShowDocumentKeys":
 				{
