@@ -156,7 +156,7 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
         HideBusy();
     }
 
-    public bool IsSelectableField(in FieldInfoHierarchy field) => FieldInfoHierarchy.IsSelectableField(field, NavigationParameter.SelectableForTrainingLayouts);
+    public bool IsSelectableField(in FieldInfoHierarchy field) => FieldInfoHierarchy.IsSelectableField(field, NavigationParameter.SelectableForTrainingLayouts, null);
 
     public static async Task<List<DocumentParameterViewModel>> ResetParameterDefinitionsAsync(int projectId, int serviceId, int serviceTypeId, IList<DocumentParameterViewModel> parameters, List<ParameterDefViewModel> paramDefs, int? classId, ParameterDefViewModel oldParentParam = null, bool fullReset = false)
     {

@@ -104,17 +104,17 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
             }
 
             SetProgress(75, $"Loading documents {service.Name}", null, true);
-            (DocumentViewModel, DocumentViewModel) docs;
+            (BrilaTro.API.DocumentViewModel, BrilaTro.API.DocumentViewModel) docs;
 
             // Label documents are paired by GetLabelDocsAsync; every other usage goes to
             // GetVerificationDocsAsync.
             if (doc.Usage == UsageType.Label)
             {
-                docs = await Tools.GetLabelDocsAsync(Context, UserId ?? CurrentUserId, project: project, service: service, doc: null, template: doc);
+                docs = await Tools.GetLabelDocsAsync(Context, UserId ?? CurrentUserId, project, service, null, doc);
             }
             else
             {
-                docs = await Tools.GetVerificationDocsAsync(Context, UserId ?? CurrentUserId, project: project, service: service, doc: null, template: doc);
+                docs = await Tools.GetVerificationDocsAsync(Context, UserId ?? CurrentUserId, project, service, null, doc);
             }
 
             // The pair is usable when either item is set; only when both are null does the
@@ -130,8 +130,8 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
                 NavigationParameter.Project = project;
                 Persistence?.UpdateService(project.Id, service);
                 // Doc and VerificationDoc are set before LoadDocumentAsync runs.
-                NavigationParameter.Doc = docs.Item1;
-                NavigationParameter.VerificationDoc = docs.Item2;
+                NavigationParameter.Doc = docs.Item1.GetDocumentViewModel();
+                NavigationParameter.VerificationDoc = docs.Item2.GetDocumentViewModel();
                 await LoadDocumentAsync();
                 RaisePropertyChanged(nameof(NavigationParameter));
             }

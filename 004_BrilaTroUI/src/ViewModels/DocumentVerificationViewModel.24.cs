@@ -93,7 +93,7 @@ namespace BrilaTro.UI.ViewModels
 
         private async Task DebugField()
         {
-            FieldsTreeViewPopup paramPopup = new FieldsTreeViewPopup("Field Debug View", "Close",null);
+            FieldsDialog paramPopup = new FieldsDialog("Field Debug View", "Close",null);
             paramPopup.CanManipulate = true;
             paramPopup.FullSizeDesired = true;
             paramPopup.VW.SetVM(this);

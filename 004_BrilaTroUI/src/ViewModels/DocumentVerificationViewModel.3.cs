@@ -321,7 +321,7 @@ namespace BrilaTro.UI.ViewModels
                 {
                     // Categories resolve their parent values only once parameters exist, since the
                     // lookup goes through this model.
-                    this.Categories.Recurse(x => x.GetParentValue(this));
+                    ResolveCategoryParentValues();
                 }
                 await LoadDocumentAsync();
             }
@@ -330,6 +330,11 @@ namespace BrilaTro.UI.ViewModels
                 AddError(cc);
             }
         }
+
+        /// <summary>
+        /// Implemented in the held-out DocumentVerificationViewModel.3.Foreign.cs.
+        /// </summary>
+        partial void ResolveCategoryParentValues();
 
         /// <summary>
         /// Loads by document id from scratch. It resets everything (keeping navigation), then

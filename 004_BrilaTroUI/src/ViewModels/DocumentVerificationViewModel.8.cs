@@ -301,7 +301,7 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
                 if (item.LatestVerification?.Status == API.VerificationStatus.NeedsTraining)
                     item.LatestVerification.Status = API.VerificationStatus.LearnConfirmed;
 
-            (await NavigationParameter.GetSelectableForTrainingLayousAsync(Context, Project.Id, forceUpdate: true)).DoRebuild();
+            SetFilters(NavigationParameter, Service.ServiceTypeId);
 
             // any manual/custom training is now integrated into the regular document parameters
             CustomTrainingDefinitions = null;
@@ -622,7 +622,7 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
                     SendToast("Labelling", "Save custom labelling");
 
                     if (NavigationParameter.VerificationDoc == null)
-                        NavigationParameter.VerificationDoc = await Context.DocumentClient.GetDetailsAsync(NavigationParameter.Doc.Id);
+                        NavigationParameter.VerificationDoc = (await Context.DocumentClient.GetDetailsAsync(NavigationParameter.Doc.Id)).GetDocumentViewModel();
 
                     var field = SelectedField;
                     var parameter = field.Rec.Parameter;
@@ -631,7 +631,7 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
                     // nothing is saved. A parameter with Id 0 is always saved.
                     if (parameter.Value.SmartStringCompare(field.EditText) && parameter.Id != 0)
                     {
-                        await DisplayAlertAsync("Warning", "No change made");
+                        await DisplayAlertAsync("Warning", "No change made", "OK");
                         break;
                     }
 
@@ -653,7 +653,7 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
                         // CustomTrainedParameters to null, which the ??= lines below depend on.
                         await SaveTrainingAsync("Saving custom labelling");
 
-                        currentField = DocumentParameterViewModel.Clone(field.Rec.Parameter, null);
+                        currentField = FieldInfoRec.CloneParameter(field.Rec.Parameter);
 
                         CustomTrainingDefinitions ??= [];
                         CustomTrainingDefinitions.Add(GetParameterDefinition(field));
@@ -670,7 +670,7 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
                             currentField.ParamDef = null;
 
                             // Copy ParamDef 
-                            currentField.ParamDef = ParameterDefViewModel.Clone(parameter.ParamDef);
+                            currentField.ParamDef = FieldInfoRec.CloneParamDef(parameter.ParamDef);
                             currentField.ParamDef.Id = 0;
                             currentField.ParamDef.Name = field.TrainingBracketName;
                         }
@@ -683,11 +683,11 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
 
                         SetBusy("Save pair...");
 
-                        var result = await Context.DocumentClient.ExecuteAsync(ExecutionType.Training, new List<DocumentViewModel> { VerificationDoc }, parameters);
+                        var result = await Context.DocumentClient.ExecuteAsync(ExecutionType.Training, new List<BrilaTro.API.DocumentViewModel> { VerificationDoc }, parameters);
                         // The created parameter is matched by definition name in the first
                         // returned document. A null result leaves currentField null, which is
                         // reported as "Already Exists".
-                        var newField = result.Result?.FirstOrDefault()?.DocumentParameters?.FirstOrDefault(x => x.ParamDef.Name == currentField.ParamDef.Name);
+                        var newField = result.Result?.FirstOrDefault()?.Parameters?.FirstOrDefault(x => x.ParamDef.Name == currentField.ParamDef.Name);
 
                         if (newField != null)
                         {
@@ -709,7 +709,7 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
                         SetBusy("Updating Custom Training Field...");
 
                         currentField.Value = field.EditText;
-                        await currentField.UpdateAsync(Context);
+                        await Context.ServicesClient.SaveCustomTrainingAsync(UserId ?? CurrentUserId, Project.Id, Service.Id, VerificationDoc.Id, [currentField]);
 
                         SetBusy("Updated...");
                     }
@@ -727,7 +727,7 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
 
                         SetBusy("Refresh UI...");
 
-                        await VerificationDoc.RefreshAsync(Context);
+                        NavigationParameter.VerificationDoc = (await Context.DocumentClient.GetDetailsAsync(VerificationDoc.Id)).GetDocumentViewModel();
 
                         SetBusy("Rebuild labelling...");
 
@@ -741,11 +741,11 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
                         
                         MessageBus.Send(new Common.MessageBus.CustomTrainingMessage(info));
 
-                        HideBusy("Custom Training Value Updated");
+                        HideBusy(); SendToast("Labelling", "Custom Training Value Updated");
                     }
                     else
                     {
-                        HideBusy("Custom Training Value Already Exists");
+                        HideBusy(); SendToast("Labelling", "Custom Training Value Already Exists");
                     }
                 }
 
@@ -924,14 +924,13 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
                 {
                     SendToast("Publish", "Completed segment execution...", TimeSpan.FromSeconds(3));
                     
-                    await VerificationDoc.ProcessOnPublishAsync(
-                        Service,
-                        NavigationParameter.Project,
-                        Context,
+                    await Context.DocumentClient.PublishAsync(
+                        ExecutionType.Custom,
                         CurrentUser.Id,
                         NavigationParameter.Project.Id,
+                        Service.Id,
                         DocumentStatus.Verified,
-                        null);
+                        VerificationDoc);
 
                     // OnPublishExecution is set to false straight after, on both paths, so it is
                     // true only between these two statements.
@@ -940,11 +939,11 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
                 else
                 {
                     var resp = await Context.DocumentClient.PublishAsync(
-                        type: NavigationParameter is BrilaTro.Portal.IExecutionParameter ep ? ep.ExecutionMode : ExecutionType.Custom, 
+                        type: NavigationParameter is BrilaTro.Portal.ITrainExecutionParameter ? ExecutionType.Training : ExecutionType.Custom, 
                         userId: UserId ?? CurrentUserId,
                         projectid: NavigationParameter.Project.Id,
                         Service.Id,
-                        DocumentViewModel.DocStatusToVerifiedStatus(VerifiedStatus),
+                        VerifiedStatus ?? DocumentStatus.Verified,
                         doc: VerificationDoc);
                 }
 
@@ -954,7 +953,7 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
             {
                 // A failed publish returns false before UpdateStatusAsync, so the status of the
                 // document is not refreshed.
-                if (showErrors) await DisplayAlertAsync("Error", $"Error publishing changes: {ex.Message}");
+                if (showErrors) await DisplayAlertAsync("Error", $"Error publishing changes: {ex.Message}", "OK");
                 return false;
             }
         }

@@ -230,6 +230,16 @@ namespace BrilaTro.UI.ViewModels
             });
         }
 
+        public void ShowDefinition(in ParameterDefViewModel pd)
+        {
+            PushTab<ParamDefPage, ParamDefNavigation>(new ParamDefNavigation(UserId ?? CurrentUserId)
+            {
+                Project = NavigationParameter.Project.DeepClone(),
+                ServiceId = NavigationParameter.ServiceId,
+                PD = pd.DeepClone(),
+            });
+        }
+
         public void ShowDefinition(FieldInfoHierarchy field)
         {
             var pd = GetParameterDefinition(field);

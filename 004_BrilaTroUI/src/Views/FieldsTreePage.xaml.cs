@@ -35,7 +35,7 @@ public sealed partial class FieldsTreePage : FieldsTreePageX
         // setup.
         Initialize(InitializeComponent);
         // Tab icon glyph built from the code point 0xE748 by the shared helper.
-        Icon = new FontIconSource { Glyph = Tools.Glyph(0xE748) };
+        Icon = new FontIconSource { Glyph = BrilaTro.UI.Tools.Glyph(0xE748) };
     }
 }
 

@@ -3144,6 +3144,9 @@ namespace BrilaTro.API
             }
         }
 
+        public virtual string GetEnhancedImageLink(DocumentViewModel doc)
+            => $"{BaseUrl}api/Document/GetBlob?id={System.Uri.EscapeDataString(ConvertToString(doc.Id, CultureInfo.InvariantCulture))}&types={DocumentDataType.View}";
+
         /// <returns>Success</returns>
         /// <exception cref="SwaggerException">A server side error occurred.</exception>
         public virtual System.Threading.Tasks.Task<DocumentViewModel> GetDetailsAsync(System.Nullable<int> id)

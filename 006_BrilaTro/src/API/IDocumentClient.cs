@@ -402,6 +402,9 @@ namespace BrilaTro.API
         /// <exception cref="ApiException">A server side error occurred.</exception>
         System.Threading.Tasks.Task<DocumentViewModel> GetDetailsAsync(System.Nullable<int> id, System.Threading.CancellationToken cancellationToken);
 
+        /// <summary>The link of the document's view image (its View data from GetBlob), to copy</summary>
+        string GetEnhancedImageLink(DocumentViewModel doc);
+
         /// <summary>Adds a document record with its file, without processing it</summary>
         /// <exception cref="ApiException">A server side error occurred.</exception>
         System.Threading.Tasks.Task<DocumentViewModel> AddFileOnlyAsync(DocumentViewModel doc, DocumentDataViewModel data);
