@@ -92,7 +92,7 @@ public partial class FieldInfoHierarchy
     {
         var shape = field.GetShape().Shrink(IntersectingSchrinkSize);
         return Task.FromResult(fields?.All((f, indent, index) => !ReferenceEquals(f, field) &&
-            IsIntersecting(f, ref shape, pageindex, layouts, filters, isSelectable) && predicate(f, field)) ?? []);
+            IsIntersecting(f, ref shape, pageindex, layouts, filters, isSelectable) && predicate(field, f)) ?? []);
     }
 
     /// <summary>
