@@ -138,7 +138,7 @@ namespace BrilaTro.UI.ViewModels
         /// field tree. This stops disposed fields from raising change callbacks. Fields always ends
         /// up null.
         /// </summary>
-        private async Task ResetFieldsAsync(bool dispose = false)
+        public async Task ResetFieldsAsync(bool dispose = false)
         {
             if (Fields != null)
             {

@@ -1,6 +1,10 @@
 using BrilaTro.API;
+using BrilaTro.Common;
+using BrilaTro.UI.Models;
+using DorsaFen;
 using BrilaTro.UI.Views;
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Text.Json;
 using System.Threading.Tasks;
@@ -133,5 +137,20 @@ public partial class DocumentVerificationViewModel
     {
         SelectedItem = Data?.FirstOrDefault(d => d.Index == SelectedPageIndex - 1) ?? SelectedItem;
         return Task.CompletedTask;
+    }
+
+    /// <summary>
+    /// After a canvas draw: each drawn training field toggles off the selectable fields of the
+    /// intersecting layouts it overlaps (ToggleIntersectingFieldsAsync), one field after another.
+    /// </summary>
+    public void ToggleIntersectingFields(List<Layout> trainingLayouts, List<Layout> intersectingLayouts, List<GroupingType> groupings, List<FieldInfoHierarchy> fields)
+    {
+        async Task toggleAsync()
+        {
+            foreach (var field in fields ?? [])
+                if (trainingLayouts?.Contains(field.Rec?.Layout ?? Layout.None) ?? true)
+                    await ToggleIntersectingFieldsAsync(field, intersectingLayouts, groupings);
+        }
+        Utilities.Await(toggleAsync());
     }
 }

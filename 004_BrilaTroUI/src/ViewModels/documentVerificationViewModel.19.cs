@@ -128,7 +128,7 @@ namespace BrilaTro.UI.ViewModels
         /// parameter to its definition by Id. A null parameter list returns the prepared list
         /// unchanged.
         /// </summary>
-        private static async Task<List<ParameterDefViewModel>> LoadParameterDefinitions(IList<DocumentParameterViewModel> parameters,
+        public static async Task<List<ParameterDefViewModel>> LoadParameterDefinitions(IList<DocumentParameterViewModel> parameters,
             List<ParameterDefViewModel> fieldDefinitions = null, bool clearExistingDefs = true, bool clearNewDefs = false)
         {
             // Unless told otherwise, the caller's list is never changed; a fresh list is built and
