@@ -72,6 +72,10 @@ public enum Layout
     Text = 66,
     Verify = 67,
     VerificationColumn = 68,
+    // The layouts of fields the studio's canvas draw leaves out of its count and draws no status marker for.
+    Layout_ZeroRect = 69,
+    Layout_SizingHandle = 70,
+    Layout_Custom = Custom,
     // The upper-case names the table models use for the same layouts.
     UNSET = None,
     CELL = Cell,

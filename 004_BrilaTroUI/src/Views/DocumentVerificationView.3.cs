@@ -41,7 +41,7 @@ namespace BrilaTro.UI.Views
         public async Task<FieldInfoHierarchy> DrawNewTableAsync(BasicPoly shape, ParameterDefViewModel existingDef, string initialValue, ObservableCollection<ParameterDefViewModel> fieldDefinitions, int pageIndex)
         {
 
-            return await base.VM.AddFieldForTableAsync(shape, initialValue, existingDef, fieldDefinitions, pageIndex);
+            return await DrawNewTable(pageIndex, null, shape, null, existingDef, fieldDefinitions);
         }
 
         public async Task DrawTableAsync(FieldInfoHierarchy table,
@@ -148,7 +148,7 @@ namespace BrilaTro.UI.Views
         public async Task RedrawTableAsync(FieldInfoHierarchy table, IEnumerable<FieldInfoHierarchy> existingColumns,
             double? scaleH = null, double? scaleW = null, ParameterDefViewModel tableparamdef = null, int rowLimit = 0, int? startIndex = null, Point? newPoint = null)
         {
-            await base.VM.RedrawTableFieldsAsync(table, scaleH, scaleW, tableparamdef, rowLimit, startIndex, newPoint);
+            await CreateTableCellsAsync(newPoint, table, tableparamdef, existingColumns, scaleW, scaleH, rowLimit, startIndex);
         }
 
         public async Task OnTableChangedAsync(FieldInfoHierarchy table, Rect rect, Rect? originalRect)

@@ -1,6 +1,7 @@
 #pragma warning disable IDE0130
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading.Tasks;
 using BrilaTro.API;
 using BrilaTro.Common;
@@ -8,6 +9,7 @@ using BrilaTro.Common.Views;
 using BrilaTro.UI.Models;
 using BrilaTro.UI.ViewModels;
 using BrilaTro.UI.Views;
+using Microsoft.Extensions.Logging;
 using Microsoft.UI.Xaml;
 using Windows.Foundation;
 using VerificationViewModel = BrilaTro.UI.ViewModels.VerificationViewModel;
@@ -18,6 +20,13 @@ namespace BrilaTro.UI.Views;
 
 public sealed partial class DocumentVerificationView
 {
+	private ILogger _logger;
+	/// <summary>
+	/// Created on first use, as MainViewModel's; null while Tools.LoggerFactory is not set.
+	/// </summary>
+	private ILogger Logger
+		=> _logger ??= BrilaTro.Helpers.Tools.LoggerFactory?.CreateLogger(GetType());
+
 	private async Task DoTextChangedAsync(FieldInfoHierarchy field)
 	{
 		if (field is null)
@@ -180,7 +189,7 @@ public sealed partial class DocumentVerificationView
 
 	private async Task DoVerificationAsync(FieldInfoHierarchy f)
 	{
-		await VM.DoVerificationPopupAsync(f);
+		await VM.LoadFieldDefinitionsAsync(f);
 	}
 
 	public void DrawField(FieldInfoHierarchy newfield, bool drawVerificationControls = true, bool drawIntersectingFields = true, bool triggerChanges = true)
@@ -191,7 +200,23 @@ public sealed partial class DocumentVerificationView
 	public async Task DrawFieldAsync(FieldInfoHierarchy newfield, bool drawVerificationControls = true, bool drawIntersectingFields = true,
 		bool triggerChanges = true)
 	{
-		await VM.DoDrawFieldAsync(newfield, drawVerificationControls, drawIntersectingFields, triggerChanges);
+		// The field (with its children) is drawn on the canvas of its page as DrawCanvasAsync draws
+		// a page's fields.
+		int pageIndex = newfield?.Rec?.PageIndex ?? VM.SelectedPageIndex;
+		if (newfield is null || pageIndex >= VM.Data.Count)
+			return;
+		var totalScales = VM.Data.Where(d => d.Index < pageIndex).Select(d => d.Height).Sum();
+		await VerificationSurface.DrawFieldAsync(VM.NavigationParameter, VM.MatchPage, VM.TotalScales, docCanvas, pageIndex,
+			new Size(VM.Data[pageIndex].Width ?? 0, VM.Data[pageIndex].Height ?? 0), totalScales ?? 0, 0, newfield,
+			DoToggleDeleteTrainingValueAsync, DoAdornerInfoChangeAsync, VM.GetZoom, VM.GetPointerPosition, FieldElementTapped, FieldElementVerificationTapped,
+			DoCanvasFocusReceivedAsync, FieldElementPointerPressed, FieldElementManipulationDeltaAsync, VM.FilterGroupings.FilterGroupingsCanvas);
+		UpdateCanvasIndicator(newfield);
+		if (drawVerificationControls)
+			await InsertVerificationControlAsync(newfield);
+		if (drawIntersectingFields)
+			await VM.ToggleIntersectingFieldsAsync(newfield, VM.NavigationParameter.SelectableForIntersectingLayouts, VM.NavigationParameter.IntersectingValueGroupings);
+		if (triggerChanges)
+			newfield.Rec?.RaiseChanges();
 	}
 
 	private async Task ControlsFieldElementTapped(FieldInfoRec rec)
@@ -282,7 +307,7 @@ public sealed partial class DocumentVerificationView
 			flyout.Hide();
 		}, completedCallback);
 		flyout.Content = ctrlPopup;
-		ctrlPopup.CreateAction = (f, p) => VM.DoCreateAction(f, p, rootGrid, (value) => changesAccepted = value);
+		ctrlPopup.CreateAction = (f, p) => CreateLabelFromWordLineAsync(f, p);
 		ctrlPopup.ShowDefinitionAction = (field) => VM.ShowDefinition(field);
 		ctrlPopup.TableAction = async (f, p, action) =>
 		{

@@ -139,7 +139,7 @@ public sealed partial class DocumentVerificationView : DocumentVerificationViewX
 
         // This method is async void, so an exception here is not seen by the flyout that called
         // it.
-        field = VM.CreateNewField(shape, fieldname, initialvalue, container, pageIndex: pageIndex, grouping: options.Grouping, dataTypeid: options.DataType.Id);
+        field = VM.CreateNewField(shape, fieldname, initialvalue, container, fieldIndex: null, pageIndex: pageIndex, grouping: options.Grouping, valueType: options.DataType.Id);
         DrawField(field);
         await DetermineAdornerPageIndexAsync(field);
     }

@@ -39,12 +39,12 @@ namespace BrilaTro.UI.Views
                             // their cells follow; otherwise only the field's own shape is updated.
                             if (field.Count > 0 && field.Rec?.Layout == Common.Layout.Table && selectedField.Count > 0 && selectedField.Rec?.Layout == Common.Layout.Table)
                             {
-                                await OnAdornerInfoChangeAsync(field, field.Adorner.OffsetShape, field.Adorner.GetOriginalRect(), skipUpdate: true, skipMovement: false, scale);
+                                await OnAdornerInfoChangeAsync(field, field.Adorner.OffsetShape, field.Adorner.GetOriginalRect(), skipToggleFields: true, skipTableChanges: false, scale: scale);
                                 field?.Adorner?.StoreOriginalRect();
                             }
                             else
                             {
-                                await OnAdornerInfoChangeAsync(field, field.Adorner.OffsetShape, field.Adorner.GetOriginalRect(), skipUpdate: true, skipMovement: true, scale);
+                                await OnAdornerInfoChangeAsync(field, field.Adorner.OffsetShape, field.Adorner.GetOriginalRect(), skipToggleFields: true, skipTableChanges: true, scale: scale);
                                 field?.Adorner?.StoreOriginalRect();
                             }
                         }
@@ -85,7 +85,7 @@ namespace BrilaTro.UI.Views
                         var pos = columnShape.Scale(scaleW ?? 1, scaleH ?? 1);
                         pos = pos.Translate(offsetX, offsetY);
 
-                        var newColumnField = await CreateTableColumnAsync(table, tableparamdef, VM.GetParameterDefinition(in column), VM.NavigationParameter.VerificationDoc.Id, pos, string.Empty, skipSizeCalc: false, skipDrawing: false, newPoint: newPoint);
+                        var newColumnField = await CreateTableColumnAsync(table, tableparamdef, VM.GetParameterDefinition(in column), VM.NavigationParameter.VerificationDoc.Id, pos, string.Empty, table.IsVirtual, newPoint: newPoint);
                         newColumnField.Rec.Parameter.Index = column.Rec.Parameter.Index;
                         // The start index is fetched once and shared by all columns, so their
                         // cells line up in the same rows.
@@ -111,8 +111,8 @@ namespace BrilaTro.UI.Views
                             {
                                 var vrowsizes = FieldInfoHierarchy.GetRowSizes(table, true);
                                 var vrow = vrowsizes.FirstOrDefault(c => c.Index == i);
-                                if (vrow.Size.Top > 0 || vrow.Size.Left > 0 || vrow.Size.Bottom > 0 || vrow.Size.Right > 0)
-                                    size = new BasicPoly(new Rect(vrow.Size.Left, vrow.Size.Top + (sessionCells.Count > 1 ? (sessionCells[i - 1].Rec.BlockInfo.Shape.Top - sessionCells[i - 2].Rec.BlockInfo.Shape.Bottom) : 10), vrow.Size.Width, vrow.Size.Height)).Scale(scaleW ?? 1, scaleH ?? 1);
+                                if (vrow.MinSize.Top > 0 || vrow.MinSize.Left > 0 || vrow.MinSize.Bottom > 0 || vrow.MinSize.Right > 0)
+                                    size = new BasicPoly(new Rect(vrow.MinSize.Left, vrow.MinSize.Top + (sessionCells.Count > 1 ? (sessionCells[i - 1].Rec.BlockInfo.Shape.Top - sessionCells[i - 2].Rec.BlockInfo.Shape.Bottom) : 10), vrow.MinSize.Width, vrow.MinSize.Height)).Scale(scaleW ?? 1, scaleH ?? 1);
                             }
 
                             // A size with zero width and height means no earlier source gave a
@@ -124,7 +124,7 @@ namespace BrilaTro.UI.Views
                             }
 
                             // Cell index example: startIndex 5 and i 2 give row 7.
-                            var cell = CreateCell(in newColumnField, VM.NavigationParameter.VerificationDoc.Id, table.Rec.PageIndex, newColumnField.Index, i + startIndex ?? 0, string.Empty, in size);
+                            var cell = CreateCell(in newColumnField, VM.NavigationParameter.VerificationDoc.Id, table.Rec.PageIndex, newColumnField.Index, i + startIndex ?? 0, string.Empty, in size, in newColumnField);
                             // The table and the new column grow to enclose each cell so their
                             // bounds stay covering all children.
                             table.Rec.BlockInfo.Union(cell.Rec.BlockInfo);
@@ -134,7 +134,7 @@ namespace BrilaTro.UI.Views
                     }
                 }
                 // Drawn once after all columns are built, not per cell.
-                DrawField(table, skipUpdate: true, skipMovement: true, skipDraw: false);
+                DrawField(table, triggerChanges: false);
             }
             return;
         }
