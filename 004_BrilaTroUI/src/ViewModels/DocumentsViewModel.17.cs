@@ -109,7 +109,7 @@ namespace BrilaTro.UI.ViewModels
                 PortalResponse<BrilaTro.API.ProjectViewModel> res = await Context.ProjectClient.GetUserProjectAsync(UserId ?? CurrentUserId, doc.ProjectId);
                 project = res.Result;
             }
-            PushVerificationTab(new VerificationNavigation
+            PushTab<DocumentVerificationPage, VerificationNavigation>(new VerificationNavigation
             {
                 UserId = UserId ?? CurrentUserId,
                 Project = project.DeepClone(),

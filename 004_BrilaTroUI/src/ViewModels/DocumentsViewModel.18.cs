@@ -175,7 +175,7 @@ public partial class DocumentsViewModel : BasePersistenceDataViewModel<BrilaTro.
                 prj = retval.Result;
             }
             var allCategories = NavigationParameter.AllCategories;
-            PushVerificationTab(new VerificationNavigation
+            PushTab<DocumentVerificationPage, VerificationNavigation>(new VerificationNavigation
             {
                 UserId = UserId ?? CurrentUserId,
                 Project = prj,

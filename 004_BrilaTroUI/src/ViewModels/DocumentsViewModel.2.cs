@@ -366,11 +366,9 @@ namespace BrilaTro.UI.ViewModels
             {
                 _ = LoadCustomLabellingStatisticsAsync(NavigationParameter.FilterUsage.GetValueOrDefault(), NavigationParameter.FilterStatuses);
             }
-            if (loadBuilderVM)
+            if (loadBuilderVM && BuilderVM != null)
             {
-                Task designer = Task.CompletedTask;
-                LoadBuilderDesigner(ref designer);
-                await designer;
+                await LoadDesignerAsync();
             }
             // When both rich-edit callbacks are given, this is the single-document editor path,
             // and it needs a current document.

@@ -440,9 +440,7 @@ namespace BrilaTro.UI.ViewModels
 
         public async Task CommandTrainDocActionAsync(ApiDocumentViewModel d)
         {
-            Task trained = Task.CompletedTask;
-            TrainDocument(d, ref trained);
-            await trained;
+            await TrainDocumentAsync(d);
         }
 
         public async Task CommandProcessDocActionAsync(ApiDocumentViewModel d)

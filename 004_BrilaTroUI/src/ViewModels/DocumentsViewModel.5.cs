@@ -577,9 +577,46 @@ namespace BrilaTro.UI.ViewModels
                 }
             }
 
-            Task designer = Task.CompletedTask;
-            SelectedPreviewDesigner(ref designer);
-            await designer;
+            if (BuilderVM == null)
+            {
+                return;
+            }
+
+            bool response = false;
+
+            CustomTrainingEventInfo info = null;
+
+            // Without a builder there is nothing unsaved, so no save prompt is shown.
+            if (BuilderVM.UnsavedChanges)
+            {
+                info = await BuilderVM?.SaveTrainingAsync("You have unsaved changes. Do you want to save your changes before continuing?", false);
+            }
+
+            if (info != null)
+            {
+                RefreshCustomTraining(info);
+            }
+
+            // The second prompt appears only if the save was declined or not completed and changes
+            // remain.
+            if (info == null && BuilderVM.UnsavedChanges)
+            {
+                response = await this.DisplayAlertAsync("Unsaved Changes", "You have unsaved changes. Do you want to continue? (You will lose all your unsaved changes)", "No", "Yes");
+            }
+
+            // A true answer rolls the selection back to the preview captured in
+            // OnPropertyChanging.
+            if (response)
+            {
+                _ignoreChange = true;
+                SelectedPreview = _prevSelectedPreview;
+                _ignoreChange = false;
+                return;
+            }
+
+            SelectedItem = BrilaTro.Common.Tools.GetDocumentViewModel(SelectedPreview?.Doc);
+
+            await LoadDesignerAsync();
         }
 
         private void ClearSummaryDataSources()

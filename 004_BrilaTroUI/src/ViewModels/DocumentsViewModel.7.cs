@@ -18,6 +18,36 @@ namespace BrilaTro.UI.ViewModels;
 
 public partial class DocumentsViewModel : BasePersistenceDataViewModel<BrilaTro.Common.ViewModels.DocumentViewModel, DocumentsNavigation>
 {
+    private async Task TrainDocumentAsync(API.DocumentViewModel selectedDoc)
+    {
+        // If the checks below fail, the method returns without calling HideBusy.
+        this.SetBusy($"Open Training for {selectedDoc.Filename}");
+
+        // The label docs are looked up for SelectedItem, not for the selectedDoc argument.
+        var docsResult = await Tools.GetLabelDocsAsync(Context, UserId ?? CurrentUserId, NavigationParameter.Project, Service, null, SelectedItem);
+        if (docsResult.vdoc == null || docsResult.tdoc == null)
+        {
+            SendToast("Train document", "This document cannot be trained, please run pre-training step");
+            return;
+        }
+
+        await BuilderVM.LoadAsync(new()
+        {
+            UserId = UserId ?? CurrentUserId,
+            Project = NavigationParameter.Project,
+            AllCategories = NavigationParameter.AllCategories,
+            FilterCategory = NavigationParameter.FilterCategory,
+            ServiceId = NavigationParameter.ServiceId,
+            Doc = BrilaTro.Common.Tools.GetDocumentViewModel(docsResult.tdoc),
+            PrevDoc = (PrevSelectedItem),
+            VerificationDoc = BrilaTro.Common.Tools.GetDocumentViewModel(docsResult.vdoc),
+            Info = "Create custom training labels",
+            IsPreviewsExpand = false,
+            IsStudio = true
+        });
+
+       HideBusy();
+    }
     public bool SortByField(string fieldName, string fieldSortDirection)
     {
         // Unknown field names fall back to DTC sorting. ClassId and ClassName both sort by class.
@@ -54,6 +84,103 @@ public partial class DocumentsViewModel : BasePersistenceDataViewModel<BrilaTro.
         return true;
     }
 
+    private async Task ResetDesignerAsync()
+    {
+        if (BuilderVM != null)
+            await BuilderVM.ResetAllAsync();
+    }
+
+    private async Task LoadDesignerAsync()
+    {
+        // The designer is cleared first, so it stays empty when there is no selection, when the
+        // simple editor is in use, or when the label docs are missing.
+        await ResetDesignerAsync();
+
+        if (SelectedItem == null)
+            return;
+
+        if (IsSimpleDocumentEditor())
+            return;
+
+        var docs = await Tools.GetLabelDocsAsync(Context, UserId ?? CurrentUserId, NavigationParameter.Project, Service, null, SelectedItem);
+        var sampleDoc = docs.vdoc;
+        var selectedDoc = docs.tdoc;
+
+        // Both the label and the result document are needed. If either is missing, the
+        // pre-training step has not run.
+        if (selectedDoc == null || sampleDoc == null)
+        {
+            SendToast("Train document", "This document cannot be trained, please run pre-training step");
+            return;
+        }
+
+        this.SetBusy($"Open Training for {selectedDoc.Filename}");
+
+        await BuilderVM.LoadAsync(new()
+        {
+            UserId = UserId ?? CurrentUserId,
+            Project = NavigationParameter.Project,
+            AllCategories = NavigationParameter.AllCategories,
+            FilterCategory = NavigationParameter.FilterCategory,
+            ServiceId = NavigationParameter.ServiceId,
+            Doc = BrilaTro.Common.Tools.GetDocumentViewModel(sampleDoc),
+            PrevDoc = PrevSelectedItem, 
+            VerificationDoc = BrilaTro.Common.Tools.GetDocumentViewModel(selectedDoc),
+            Info = "Create custom training labels",
+            IsPreviewsExpand = false,
+            IsStudio = true
+        });
+
+        HideBusy();
+    }
+
+    public async Task FlagAllTrainedAsync()
+    {
+        var response= await this.DisplayAlertAsync("Flag All Trained", "Are you sure you want to flag all fields as trained?", "Yes", "Force All", "Cancel");
+        // Primary flags the fields as trained, while Secondary ("Force All") re-flags all of them.
+        // Cancel does nothing.
+        if (response == ContentDialogResult.Primary)
+        {
+            await BuilderVM?.FlagAllTrainedAsync();
+        }
+        else if (response == ContentDialogResult.Secondary)
+        {
+            await BuilderVM?.ReflagAllTrainedAsync();
+        }
+    }
+
+    public async Task SaveTrainingLabelsAsync()
+    {
+        var e = await BuilderVM?.SaveTrainingAsync();
+        RefreshCustomTraining(e);
+    }
+
+    public async Task DeleteTrainingDocumentAsync()
+    {
+        var e = await BuilderVM?.DeleteTrainingDocumentAsync();
+        RefreshCustomTraining(e);
+    }
+
+    public async Task DeleteTrainingLabelsAsync()
+    {
+        var e = await BuilderVM?.DeleteAllCustomTrainingAsync();
+        RefreshCustomTraining(e);
+    }
+
+    public async Task AnalyzeDocumentAsync()
+    {
+        await BuilderVM?.AnalyzeDocumentAsync();
+    }
+
+    public async Task TrainDocumentAsync()
+    {
+        await BuilderVM?.TrainDocumentAsync();
+    }
+
+    public async Task TrainDocumentCategoryAsync()
+    {
+        await BuilderVM?.TrainDocumentAsync(DocPreviews.Select(d => d.Doc.Id).ToList());
+    }
 
     /// <summary>
     /// Applies the outcome of a builder save or delete to the grid row and the previews. A null

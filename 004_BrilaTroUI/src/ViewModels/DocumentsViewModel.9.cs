@@ -42,9 +42,13 @@ public partial class DocumentsViewModel : BasePersistenceDataViewModel<DocumentV
         // being cleared.
         DisposeCommands();
         await ResetDataAsync(true);
-        Task builderDisposed = Task.CompletedTask;
-        DisposeBuilder(ref builderDisposed);
-        await builderDisposed;
+        if (BuilderVM is not null)
+        {
+            // BuilderVM is disposed and awaited before the reference is cleared, so its own
+            // cleanup finishes first.
+            await BuilderVM.DisposeAsync();
+        }
+        BuilderVM = null;
         RawTextPreview = null;
         ServiceType?.Dispose();
         UsageTypes = null;

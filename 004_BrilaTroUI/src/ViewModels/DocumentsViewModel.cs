@@ -37,6 +37,7 @@ namespace BrilaTro.UI.ViewModels
     [Bindable]
     public partial class DocumentsViewModel : BasePersistenceDataViewModel<BrilaTro.Common.ViewModels.DocumentViewModel, DocumentsNavigation>
     {
+        private DocumentVerificationViewModel _builderVM;
         private List<KeyValueCheckPair<UsageType, string>> _usageTypes;
         [ObservableProperty]
         private ObservableCollection<ClassesViewModel> filteredCategories = new ObservableCollection<ClassesViewModel>();
@@ -223,14 +224,7 @@ namespace BrilaTro.UI.ViewModels
         public RelayCommand NodeDeselectedCommand { get; private set; }
         public RelayCommand<DocumentTreeNode> NodeViewCommand { get; private set; }
 
-        // The training designer (BuilderVM, a DocumentVerificationViewModel of the verification area) and its
-        // commands are in DocumentsViewModel.Verif.cs; these hooks call into it.
-        partial void LoadBuilderDesigner(ref Task loaded);
-        partial void SelectedPreviewDesigner(ref Task changed);
-        partial void DisposeBuilder(ref Task disposed);
-        partial void TrainDocument(DocumentViewModel selectedDoc, ref Task trained);
-        // DocumentVerificationPage (verification area) opens from DocumentsViewModel.Verif.cs.
-        partial void PushVerificationTab(VerificationNavigation nav);
+        public DocumentVerificationViewModel BuilderVM { get => _builderVM; set => SetProperty(ref _builderVM, value); }
 
         public List<KeyValueCheckPair<UsageType, string>> UsageTypes { get => _usageTypes; set => SetProperty(ref _usageTypes, value); }
 

@@ -31,7 +31,7 @@ using Tools = BrilaTro.Common.Tools;
 
 namespace BrilaTro.UI.ViewModels;
 [Microsoft.UI.Xaml.Data.Bindable]
-public partial class TransactionDetailsViewModel : BasePersistenceVirtualizedGroupViewModel<TransactionsAuditGroup, TransactionsAuditViewModel, TransactionsAuditGroup, TransactionDetailsNavigation> {
+public class TransactionDetailsViewModel : BasePersistenceVirtualizedGroupViewModel<TransactionsAuditGroup, TransactionsAuditViewModel, TransactionsAuditGroup, TransactionDetailsNavigation> {
   public TransactionDetailsViewModel() {
     Title = "Transaction Details";
     ProjectDetailsCommand = new AsyncRelayCommand<TransactionsAuditViewModel>(ProjectDetailsDelegateActionAsync);
@@ -571,7 +571,13 @@ public partial class TransactionDetailsViewModel : BasePersistenceVirtualizedGro
         return;
       }
 
-      OpenVerificationTab(parentDoc, project, service, resultDoc);
+      PushTab<DocumentVerificationPage, VerificationNavigation>(new VerificationNavigation(UserId ?? CurrentUserId) {
+        Doc = BrilaTro.Common.Tools.GetDocumentViewModel(parentDoc),
+        Project = project,
+        ServiceId = service.Id,
+        VerificationDoc = BrilaTro.Common.Tools.GetDocumentViewModel(resultDoc),
+        ViewOnly = true
+      });
 
     } catch (SwaggerException ex) {
       // A 404 is reported as a missing document. Other statuses show the full exception. Both
@@ -617,6 +623,4 @@ public partial class TransactionDetailsViewModel : BasePersistenceVirtualizedGro
     await base.DisposeAsync(forceGC);
   }
   #endregion
-
-  partial void OpenVerificationTab(BrilaTro.API.DocumentViewModel parentDoc, BrilaTro.API.ProjectViewModel project, ParameterDefViewModel service, BrilaTro.API.DocumentViewModel resultDoc);
 }

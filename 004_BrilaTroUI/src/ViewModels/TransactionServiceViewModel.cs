@@ -23,7 +23,7 @@ using BindableAttribute = Microsoft.UI.Xaml.Data.BindableAttribute;
 namespace BrilaTro.UI.ViewModels
 {
 	[Bindable]
-	public partial class TransactionServiceViewModel : BasePersistenceVirtualizedDataViewModel<TransactionsAuditViewModel, TransactionDetailsNavigation>
+	public class TransactionServiceViewModel : BasePersistenceVirtualizedDataViewModel<TransactionsAuditViewModel, TransactionDetailsNavigation>
 	{
 		private int _maxItems;
 		private double _totalUsageTransactions;
@@ -615,7 +615,16 @@ namespace BrilaTro.UI.ViewModels
 					return;
 				}
 
-				this.OpenVerificationTab(doc, project, service, restDoc);
+				// Navigate to DocumentVerificationPage
+				this.PushTab<DocumentVerificationPage, VerificationNavigation>(
+					new VerificationNavigation(this.UserId ?? this.CurrentUserId)
+					{
+						Doc = BrilaTro.Common.Tools.GetDocumentViewModel(doc),
+						Project = project,
+						ServiceId = service.Id,
+						VerificationDoc = BrilaTro.Common.Tools.GetDocumentViewModel(restDoc),
+						ViewOnly = true
+					});
 			}
 			catch (SwaggerException ex)
 			{
@@ -656,7 +665,5 @@ namespace BrilaTro.UI.ViewModels
 
 			await base.DisposeAsync(forceGC);
 		}
-
-		partial void OpenVerificationTab(BrilaTro.API.DocumentViewModel doc, BrilaTro.API.ProjectViewModel project, ParameterDefViewModel service, BrilaTro.API.DocumentViewModel restDoc);
 	}
 }

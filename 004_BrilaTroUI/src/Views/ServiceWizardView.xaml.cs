@@ -26,6 +26,7 @@ public sealed partial class ServiceWizardView : ServiceWizardViewX
     ProjectCategoriesView vwCategories;
     DataSetView vwDataSet;
     DocumentsView vwDocs;
+    StudioView vwStudio;
     BrilaTro.Common.Converters.WizardTypeVisibilityConverter visibilityConverter;
 
     public ServiceWizardView() : base()
@@ -255,7 +256,29 @@ public sealed partial class ServiceWizardView : ServiceWizardViewX
 
             // labelling studios
             case WizardType.CustomLabelling:
-                HostStudioEditor(newWizard);
+
+                grdContent.Children.Clear();
+
+                // On reuse the studio goes into grdContent, but a new studio goes into grdStudio.
+                // grdStudio sits in the same cell and is shown only when VM.Categories is not
+                // empty. Unlike the other editors, the studio does not set AutoProgress.
+                if ((vwStudio is not null))
+                {
+                    grdContent.Children.Add(vwStudio);
+                    vwStudio.Visibility = (Visibility)visibilityConverter.Convert(newWizard, vwStudio.GetType(), "CustomLabellingDocs", null);
+                }
+                else
+                {
+                    vwStudio = new StudioView()
+                    {
+                        IsNested = true,
+                        IsWizard = true,
+                    };
+
+                    grdStudio.Children.Add(vwStudio);
+                    vwStudio.Visibility = (Visibility)visibilityConverter.Convert(newWizard, vwStudio.GetType(), "CustomLabellingDocs", null);
+                    VM.StudioVM = vwStudio.VM;
+                }
                 break;
 
         }
@@ -311,9 +334,11 @@ public sealed partial class ServiceWizardView : ServiceWizardViewX
             vwParamDefsView = null;
         }
 
-        var vwStudioReset = Task.CompletedTask;
-        ResetStudioEditor(ref vwStudioReset);
-        await vwStudioReset;
+        if (vwStudio?.VM?.Disposed == false)
+        {
+            await vwStudio.DisposeAsync();
+            vwStudio = null;
+        }
     }
 
 
@@ -384,9 +409,8 @@ public sealed partial class ServiceWizardView : ServiceWizardViewX
         if ((vwParamDefsView != null))
             await vwParamDefsView.DisposeAsync(forceGC);
 
-        var vwStudioDispose = Task.CompletedTask;
-        DisposeStudioEditor(forceGC, ref vwStudioDispose);
-        await vwStudioDispose;
+        if ((vwStudio != null))
+            await vwStudio.DisposeAsync(forceGC);
 
         // dispose all hosted controls
         if ((lstServices is not null))
@@ -414,18 +438,14 @@ public sealed partial class ServiceWizardView : ServiceWizardViewX
         vwParamDefsGrid = null;
         vwParamDefsConfig = null;
         vwParamDefsView = null;
+        vwStudio = null;
         ClearPromptEditor();
-        ClearStudioEditor();
     }
 
-    // The LLM prompt and studio editors (views of the paramdef and verif areas) are hosted from
-    // ServiceWizardView.ParamDef.cs and .Verif.cs, which stay out until those views compile.
+    // The LLM prompt editor (a view of the paramdef area) is hosted from ServiceWizardView.ParamDef.cs,
+    // which stays out until that view compiles.
     partial void HostPromptEditor(WizardViewModel newWizard);
-    partial void HostStudioEditor(WizardViewModel newWizard);
     partial void ResetPromptEditor(ref Task done);
-    partial void ResetStudioEditor(ref Task done);
     partial void DisposePromptEditor(bool forceGC, ref Task done);
-    partial void DisposeStudioEditor(bool forceGC, ref Task done);
     partial void ClearPromptEditor();
-    partial void ClearStudioEditor();
 }
