@@ -25,7 +25,7 @@ namespace BrilaTro.UI.Views
             ParameterDefViewModel TempPD = Tools.CreateNewParamDefViewModel(base.VM.NavigationParameter.Project.Id, base.VM.Service.ServiceTypeId, null,
                 base.VM.GetClassId(),name, null, null, ValueType.Table, ParameterDefinitionCategory.DocumentType, Availability.None, RequiredOption.Optional);
 
-            // The definition is added before drawing because AddFieldForTableAsync receives the
+            // The definition is added before drawing because DrawNewTable receives the
             // collection. If no table comes back, it is removed again so no orphan definition
             // remains.
             fieldDefinitions.Add(TempPD);
