@@ -128,16 +128,19 @@ public sealed partial class DocumentVerificationView : DocumentVerificationViewX
 				// While table events are ignored, the action still counts as an edit and marks the
 				// document as changed.
 				if (VM.IgnoreTableEvents) break;
-				// The differences are null when no original rectangle is passed; then nothing is
-				// shifted.
+				// The differences are null when no original rectangle is passed, which sends the
+				// action to the final resize branch.
 				double? rowHeightDiff = rect.Height - originalRect?.Height;
 				double? rowWidthDiff = rect.Width - originalRect?.Width;
 				double? rowPosXDiff = rect.Left - originalRect?.Left;
 				double? rowPosYDiff = rect.Top - originalRect?.Top;
-				// A change in size takes priority over a move: a resized column is not shifted (the
-				// resize of its cells, ResizeColumn, is held out in DocumentVerificationView.Foreign.cs).
+				// A change in size takes priority over a move: the column is resized and redrawn
+				// even if its position also changed.
 				if (rowHeightDiff != null && rowWidthDiff != null && (Math.Abs(rowHeightDiff.Value) != 0 || Math.Abs(rowWidthDiff.Value) != 0))
 				{
+					var texts = ResizeColumn(field, new BasicPoly(rect));
+					var texts2 = texts.overlayfields;
+					DrawNewCells(texts2, null, field);
 				}
 				else if (rowPosXDiff != null && rowPosYDiff != null && (Math.Abs(rowPosYDiff.Value) != 0 || Math.Abs(rowPosXDiff.Value) != 0))
 				{
@@ -146,6 +149,9 @@ public sealed partial class DocumentVerificationView : DocumentVerificationViewX
 				}
 				else
 				{
+					var texts = ResizeColumn(field, new BasicPoly(rect));
+					var texts2 = texts.overlayfields;
+					DrawNewCells(texts2, null, field);
 				}
 				break;
 			// Copying does not set the edit flag, so the document stays unchanged.

@@ -452,54 +452,6 @@ public sealed partial class DocumentVerificationView
             }
         }
 
-    // from DocumentVerificationView.TableLayouts.cs
-    public (List<FieldInfoHierarchy> overlayfields, List<FieldInfoHierarchy> deletedCells) ResizeColumn(in FieldInfoHierarchy column, in BasicPoly shape)
-    {
-        List<FieldInfoHierarchy> retval = [];
-        List<FieldInfoHierarchy> deletedCells = [];
-
-        var row = column.Parent;        
-        var rowInfo = row.GetRowSizes(true);
-        if (rowInfo is null)
-            return (retval, deletedCells);
-
-        foreach (var cell in column)
-        {
-            if (cell.Rec.BlockInfo != null)
-            {
-                var cellRowInfo = rowInfo.FirstOrDefault(s => s.row == cell.Index);
-                // A row value of 0 here is what the default result has when no matching size is
-                // found, so cells in row 0 are skipped too.
-                if (cellRowInfo.row != 0)
-                {
-                    var prepoly = new BasicPoly(new Rect(shape.Left, cellRowInfo.frame.Top, shape.Width, cellRowInfo.frame.Height));
-                    // Cells with no height or width take the row's frame at the new column bounds,
-                    // but only if that frame overlaps the new shape; these are returned as newly
-                    // placed overlay fields.
-                    if (cell.Rec.BlockInfo.IsNoHeight() || cell.Rec.BlockInfo.IsNoWidth())
-                    {
-                        if (shape.Intersects(ref prepoly))
-                        {
-                            cell.Rec.BlockInfo.Shape = prepoly.Shrink(20);
-                            cell.Rec.AddVerificationTraining();
-                            retval.Add(cell);
-                        }
-                    }
-                    else
-                    {
-                        var postpoly = new BasicPoly(new Rect(shape.Left, cell.Rec.BlockInfo.Shape.Top, shape.Width, cell.Rec.BlockInfo.Shape.Bottom - cell.Rec.BlockInfo.Shape.Top));
-                        // Cells that are already placed keep their own top and bottom and take
-                        // only the new left and width.
-                        cell.Rec.BlockInfo.Shape = postpoly.Shrink(isHeaderTable ? 0 : 20);
-                        cell.Rec.AddVerificationTraining();
-                    }
-                }
-            }
-        }
-
-        return (retval, deletedCells);
-    }
-
     // from DocumentVerificationView.2.cs
         /// <summary>
         /// State is cleared so the view can be shown again. The bitmap is released before the
@@ -919,20 +871,6 @@ public sealed partial class DocumentVerificationView
             field.CustomProp[KnownProperty.IsDeleted] = field.CustomProp.Bool(KnownProperty.IsDeleted) ? "0" : "1";
             await DoTextChangedAsync(new FieldInfoRec(field.Rec.ParamDefId, field.CustomProp.Text(KnownProperty.TrainingValue), field.Rec.EntityRelationType, true, field.Rec.PageIndex, field.Rec.Layout, field.Rec.Index.Value));
         }
-
-    // from DocumentVerificationView.19.xaml.cs (ManipulateTableAsync, ColumnChanged, last branch: ResizeColumn's other form), lines moved (kept as they stood):
-#if false
-					var texts = ResizeColumn(field, new BasicPoly(rect));
-					var texts2 = texts.resizedFields;
-					DrawNewCells(texts2, null, field);
-#endif
-
-    // from DocumentVerificationView.19.xaml.cs (ManipulateTableAsync, ColumnChanged, size changed: ResizeColumn's other form), lines moved (kept as they stood):
-#if false
-					var texts = ResizeColumn(field, new BasicPoly(rect));
-					var texts2 = texts.resizedFields;
-					DrawNewCells(texts2, null, field);
-#endif
 
     // from DocumentVerificationView.19.xaml.cs (ManipulateTableAsync, UndeleteRow: FixTableIndexesAsync's other form), lines moved (kept as they stood):
 #if false

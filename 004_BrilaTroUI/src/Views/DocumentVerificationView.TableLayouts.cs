@@ -129,6 +129,52 @@ public sealed partial class DocumentVerificationView
 
         return retval;
     }
+    public (List<FieldInfoHierarchy> overlayfields, List<FieldInfoHierarchy> deletedCells) ResizeColumn(in FieldInfoHierarchy column, in BasicPoly shape)
+    {
+        List<FieldInfoHierarchy> retval = [];
+        List<FieldInfoHierarchy> deletedCells = [];
+
+        var row = column.Parent;        
+        var rowInfo = FieldInfoHierarchy.GetRowSizes(row, true)?.Select(r => (row: r.Index, padding: r.AvgSize, frame: r.MinSize)).ToList();
+        if (rowInfo is null)
+            return (retval, deletedCells);
+
+        foreach (var cell in column)
+        {
+            if (cell.Rec.BlockInfo != null)
+            {
+                var cellRowInfo = rowInfo.FirstOrDefault(s => s.row == cell.Index);
+                // A row value of 0 here is what the default result has when no matching size is
+                // found, so cells in row 0 are skipped too.
+                if (cellRowInfo.row != 0)
+                {
+                    var prepoly = new BasicPoly(new Rect(shape.Left, cellRowInfo.frame.Top, shape.Width, cellRowInfo.frame.Height));
+                    // Cells with no height or width take the row's frame at the new column bounds,
+                    // but only if that frame overlaps the new shape; these are returned as newly
+                    // placed overlay fields.
+                    if (cell.Rec.BlockInfo.IsNoHeight() || cell.Rec.BlockInfo.IsNoWidth())
+                    {
+                        if (shape.Intersects(ref prepoly))
+                        {
+                            cell.Rec.BlockInfo.Shape = prepoly.Shrink(20);
+                            cell.Rec.AddVerificationTraining();
+                            retval.Add(cell);
+                        }
+                    }
+                    else
+                    {
+                        var postpoly = new BasicPoly(new Rect(shape.Left, cell.Rec.BlockInfo.Shape.Top, shape.Width, cell.Rec.BlockInfo.Shape.Bottom - cell.Rec.BlockInfo.Shape.Top));
+                        // Cells that are already placed keep their own top and bottom and take
+                        // only the new left and width.
+                        cell.Rec.BlockInfo.Shape = postpoly.Shrink(isHeaderTable ? 0 : 20);
+                        cell.Rec.AddVerificationTraining();
+                    }
+                }
+            }
+        }
+
+        return (retval, deletedCells);
+    }
     public async Task ShiftColumn(FieldInfoHierarchy column, double deltaTop, double deltaLeft)
     {
         await foreach (var cell in column.ToAsyncEnumerable())
