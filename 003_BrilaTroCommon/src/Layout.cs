@@ -72,10 +72,11 @@ public enum Layout
     Text = 66,
     Verify = 67,
     VerificationColumn = 68,
-    // The layouts of fields the studio's canvas draw leaves out of its count and draws no status marker for.
+    // The layouts the studio's canvas draw leaves out of its count of drawn fields (zero-rect and sizing-handle fields
+    // get no status marker either).
     Layout_ZeroRect = 69,
     Layout_SizingHandle = 70,
-    Layout_Custom = Custom,
+    Layout_Custom = 71,
     // The upper-case names the table models use for the same layouts.
     UNSET = None,
     CELL = Cell,
