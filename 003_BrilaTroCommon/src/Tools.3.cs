@@ -746,18 +746,26 @@ public static partial class Tools
         => grouping is GroupingType g && Enum.TryParse<Layout>(g.ToString(), out var layout) ? layout : Layout.None;
 
     /// <summary>
+    /// The layout's name as first declared: the upper-case names (TABLE, COLUMN …) share the values
+    /// of Table, Column …, and ToString may give either.
+    /// </summary>
+    static string LayoutName(Layout layout)
+        => typeof(Layout).GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static)
+               .FirstOrDefault(f => (Layout)f.GetValue(null)! == layout)?.Name ?? layout.ToString();
+
+    /// <summary>
     /// A layout passes a grouping filter when no filter is set or the filter holds the grouping of
     /// the same name.
     /// </summary>
     public static bool IsFilterMatch(this ICollection<GroupingType>? filters, Layout layout)
         => filters is null || filters.Count == 0 ||
-           (Enum.TryParse<GroupingType>(layout.ToString(), out var grouping) && filters.Contains(grouping));
+           (Enum.TryParse<GroupingType>(LayoutName(layout), out var grouping) && filters.Contains(grouping));
 
     /// <summary>
     /// The grouping of the same name for each layout that has one, in order (the inverse of
     /// GetLayout); a null list gives an empty one.
     /// </summary>
     public static List<GroupingType> ConvertToGroupingList(IEnumerable<Layout>? layouts)
-        => layouts?.Select(l => Enum.TryParse<GroupingType>(l.ToString(), out var g) ? (GroupingType?)g : null)
+        => layouts?.Select(l => Enum.TryParse<GroupingType>(LayoutName(l), out var g) ? (GroupingType?)g : null)
                    .Where(g => g.HasValue).Select(g => g!.Value).ToList() ?? [];
 }
