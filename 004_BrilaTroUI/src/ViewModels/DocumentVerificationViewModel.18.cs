@@ -86,7 +86,7 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
             if (service.Children?.Count == 0)
             {
                 var hierClient = await Context.ParamDefClient.GetHierachyAsync(project.Id, service.Id,
-                    includeLabels: false, includeTags: false, includeData: true);
+                    false, true, true);
                 // On a non-2xx status the service keeps its empty children and loading continues.
                 if (hierClient.StatusCode >= 200 && hierClient.StatusCode < 300)
                 {
@@ -104,17 +104,17 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
             }
 
             SetProgress(75, $"Loading documents {service.Name}", null, true);
-            (DocumentViewModel, DocumentViewModel) docs;
+            (BrilaTro.API.DocumentViewModel, BrilaTro.API.DocumentViewModel) docs;
 
             // Label documents are paired by GetLabelDocsAsync; every other usage goes to
             // GetVerificationDocsAsync.
             if (doc.Usage == UsageType.Label)
             {
-                docs = await Tools.GetLabelDocsAsync(cud(), UserId ?? CurrentUserId, project: project, service: service, doc: null, template: doc);
+                docs = await Tools.GetLabelDocsAsync(Context, UserId ?? CurrentUserId, project, service, null, doc);
             }
             else
             {
-                docs = await Tools.GetVerificationDocsAsync(cud(), UserId ?? CurrentUserId, project: project, service: service, doc: null, template: doc);
+                docs = await Tools.GetVerificationDocsAsync(Context, UserId ?? CurrentUserId, project, service, null, doc);
             }
 
             // The pair is usable when either item is set; only when both are null does the
@@ -130,8 +130,8 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
                 NavigationParameter.Project = project;
                 Persistence?.UpdateService(project.Id, service);
                 // Doc and VerificationDoc are set before LoadDocumentAsync runs.
-                NavigationParameter.Doc = docs.Item1;
-                NavigationParameter.VerificationDoc = docs.Item2;
+                NavigationParameter.Doc = docs.Item1.GetDocumentViewModel();
+                NavigationParameter.VerificationDoc = docs.Item2.GetDocumentViewModel();
                 await LoadDocumentAsync();
                 RaisePropertyChanged(nameof(NavigationParameter));
             }

@@ -264,7 +264,7 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
     public List<DocumentParameterViewModel> GetTrainedParameters(in FieldInfoHierarchy fields,
         bool flagAllForTraining = false, bool reflagAllForTraining = false)
     {
-        return FieldInfoHierarchy.GetTrainedParameters(fields, Service.ServiceTypeId, GetClassId(), NavigationParameter.SelectableForTrainingLayouts, FieldDefinitions, flagAllForTraining, reflagAllForTraining);
+        return FieldInfoHierarchy.GetTrainedParameters(fields, Service.ServiceTypeId, GetClassId(), NavigationParameter.SelectableForTrainingLayouts, FieldDefinitions, flagAllAsTrained: flagAllForTraining, reflagAllForTraining: reflagAllForTraining);
     }
     #endregion
     #region Host Actions
@@ -290,25 +290,25 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
             var p = GetTrainedParameters(Fields, flagAllForTraining, false);
 
             SendToast("Saving", "Load Fields");
-            var resultFields = (await Context.ServicesClient.GetCustomTrainingFieldsAsync(UserId ?? CurrentUserId, Project.Project.Id, Service.Id, GetClassId())).Result;
+            var resultFields = (await Context.ServicesClient.GetCustomTrainingFieldsAsync(UserId ?? CurrentUserId, Project.Id, Service.Id, GetClassId())).Result;
 
             SendToast("Saving", $"Saving training data for \"{Doc.Name}\".");
-            var reply = await Context.ServicesClient.SaveCustomTrainingAsync(UserId ?? CurrentUserId, Project.Project.Id, Service.Id, VerificationDoc.Id, p);
+            var reply = await Context.ServicesClient.SaveCustomTrainingAsync(UserId ?? CurrentUserId, Project.Id, Service.Id, VerificationDoc.Id, p);
 
             // Only parameters that were waiting for training are promoted to LearnConfirmed. Other
             // statuses are left as they are, and this runs only after the save call has returned.
             foreach (var item in p)
-                if (item.VerificationStatus == VerificationStatus.NeedsTraining)
-                    item.VerificationStatus = VerificationStatus.LearnConfirmed;
+                if (item.LatestVerification?.Status == API.VerificationStatus.NeedsTraining)
+                    item.LatestVerification.Status = API.VerificationStatus.LearnConfirmed;
 
-            (await NavigationParameter.GetSelectableForTrainingLayousAsync(Context, Project.Id, forceUpdate: true)).DoRebuild();
+            SetFilters(NavigationParameter, Service.ServiceTypeId);
 
             // any manual/custom training is now integrated into the regular document parameters
             CustomTrainingDefinitions = null;
             CustomTrainedParameters = null;
 
             UpdateFieldVerifications(Fields);
-            SendToast("Verification Updated...");
+            SendToast("Verification", "Verification Updated...");
 
             SendCustomTrainingChangedNotification();
 
@@ -324,7 +324,7 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
 
         HideBusy();
         if (err != null)
-            await DisplayAlertAsync("Saving training", $"Error saving training data: \n{err}");
+            await DisplayAlertAsync("Saving training", $"Error saving training data: \n{err}", "OK");
 
         // info is never assigned inside this method, so callers always get null. This includes
         // both a successful save and the early exit when busy.
@@ -334,186 +334,13 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
     #endregion
     #region Analyze Host Action
 
-    public async Task AnalyzeDocumentAsync(List<int> docids = null)
-    {
-        // Store any labelled parameters in cache.
-        var fields = NavigationParameter.Data.GetTrainingFields();
-        // The save runs before any page data is cleared and reloaded below, so labelling done in
-        // this session is saved before Data and Page are reset.
-        await SaveTrainingAsync("Saving custom labelling...");
-
-        var pageids = new List<int>();
-        // Explicit document ids take priority over the current page selection. If neither supplies
-        // pages, nothing is analysed and only the refresh below runs.
-        if (docids != null && docids.Count > 0)
-        {
-            SetBusy("Fetching pages...");
-            var result = await Context.DocPageClient.GetDocumentPageIdListAsync(docids);
-
-            if (result.Data != null && result.Data.Count > 0)
-                foreach (var page in result.Data)
-                    pageids.Add(page.Id);
-        }
-        else if (Selected != null && Selected.Count > 0)
-        {
-            SetBusy("Fetching pages...");
-            foreach (var page in Selected)
-                pageids.Add(page.PageInfo.Page.Id);
-        }
-
-        if (pageids.Count > 0)
-        {
-            SetBusy("Analyze pages...");
-            var resp = await Context.DocPageClient.AnalyzeAsync(pageids, Service.Id, AnalysisFlags.Standard);
-
-            if (resp.Status == Status.Ok)
-            {
-                try
-                {
-                    // A single page is rebuilt from the analysis response. Several pages are
-                    // handled in the other branch, which reloads only the document being viewed.
-                    if (pageids.Count == 1)
-                    {
-                        if (resp.Result != null && resp.Result.Count > 0)
-                        {
-                            // id is read here but not used afterwards. The First() call on the
-                            // non-empty result will throw if the first entry has no Doc.
-                            var id = resp.Result.First().Doc.Id;
-
-                            // Clear Existing
-                            FeedbackProvider?.Feedback?.ClearHiddenRegions();
-                            FeedbackProvider?.Feedback?.ClearParameterDefinitions();
-                            FeedbackProvider?.Feedback?.ClearHighlightRegions();
-                            FeedbackProvider?.Feedback?.ClearClassRegions();
-
-                            Clear();
-                            Data.Clear();
-                            Page?.Clear();
-
-                            NavigationParameter.SelectableForTrainingLayouts.Clear();
-
-                            var docs = new CoreCollection<DocumentViewModel>(from d in resp.Result
-                                                                             select d.ToDocumentViewModel());
-
-                            // Every page of every returned document goes into the page source.
-                            // This branch assumes one document, because only
-                            // docs.First().Pages.First() drives the feedback analysis.
-                            var pages = new ObservableCollection<DocumentPageViewModel>(docs.SelectMany(x => x.Pages));
-
-                            SetCoreSource(docs, NotifyCollectionChangedAction.Reset);
-                            Data.SetObservableModelSource(docs, NotifyCollectionChangedAction.Reset);
-                            Page.SetObservableModelSource(pages, NotifyCollectionChangedAction.Reset);
-
-                            await SelectDefaultDocumentAndPageAsync(false);
-
-                            // The default selection is processed once without custom labelling
-                            // before the analysis overlay is updated, and once more afterwards
-                            // with the default custom setting.
-                            SelectionChangedProcessDefault(custom: false);
-
-                            FeedbackProvider?.Feedback?.UpdateControlAnalysis(NavigationParameter.Layout, docs.First().Pages.First(), SelectedField, FieldDefinitions);
-
-                            SetLayoutAnalysisImages(NavigationParameter.Layout);
-
-                            SelectionChangedProcessDefault();
-
-                            FeedbackProvider?.UpdateLabelClasses();
-                        }
-                    }
-                    else if (NavigationParameter.Doc != null)
-                    {
-                        foreach (var d in resp.Result)
-                        {
-                            if (d.Id == NavigationParameter.Doc.Id)
-                            {
-                                var pageids2 = new List<int>();
-                                foreach (var page in d.Pages)
-                                    pageids2.Add(page.Id);
-
-                                SetBusy("Fetch page data...");
-                                // The analysis for the full pageids list is fetched but its result
-                                // is discarded. Only pageids2, the pages of the current document,
-                                // is applied.
-                                await Context.DocPageClient.GetAnalysisAsync(pageids);
-
-                                var pp = await Context.DocPageClient.GetAnalysisAsync(pageids2); ;
-
-                                d.Pages = pp.Result;
-
-                                SetBusy("Analysis test...");
-
-                                Data.Clear();
-                                Clear();
-
-                                // The collection and UX change handlers are detached while the
-                                // sources are swapped, so the Clear and Set calls do not fire
-                                // change processing on half-built data. They are re-attached after
-                                // both sources are set.
-                                ClearCollectionChangedEvent(false);
-                                UXPropertyChanged -= D_UXPropertyChanged;
-
-                                Page?.Clear();
-
-                                NavigationParameter.SelectableForTrainingLayouts.Clear();
-
-                                SetCoreSource(new CoreCollection<DocumentViewModel>() { d.ToDocumentViewModel() });
-
-                                Data.SetObservableModelSource(NavigationParameter.Doc.Parent);
-                                Page.SetObservableModelSource(NavigationParameter.Doc.Pages);
-
-                                // The handler is removed first and added again here, so it is
-                                // attached exactly once, however often this branch runs.
-                                UXPropertyChanged += D_UXPropertyChanged;
-                                SetCollectionChangeEvent(false);
-
-                                var node = DocumentKeyViewModel.CreateOrGetRegionDocumentStructure(VirtualRoot.KeysFolder, VirtualRoot.DocumentsFolder, Doc);
-
-                                // The region document node replaces index 0 of Data. This relies
-                                // on the node being a DocumentDataViewModel; otherwise a null
-                                // entry is inserted.
-                                Data.ApplyCollectionChange(new List<DocumentDataViewModel>() { node as DocumentDataViewModel }, NotifyCollectionChangedAction.Replace, 0);
-
-                                await SelectDefaultDocumentAndPageAsync(false);
-
-                                SelectionChangedProcessDefault(custom: false);
-
-                                FeedbackProvider?.Feedback?.UpdateControlAnalysis(NavigationParameter.Layout, NavigationParameter.Page, SelectedField, FieldDefinitions);
-
-                                SetLayoutAnalysisImages(NavigationParameter.Layout);
-                            }
-                        }
-                    }
-                }
-                catch (Exception ex)
-                {
-                    await DisplayAlertAsync("Analyze Pages", ex.Message);
-                }
-            }
-
-            HideBusy();
-        }
-        else
-        {
-            HideBusy("No pages to analyze");
-        }
-
-        // This runs on every path, including no pages and failed analysis, so the verification
-        // document is always reloaded before the change flags are cleared.
-        await NavigationParameter.VerificationDoc.RefreshAsync(Context);
-
-        ResetChanged();
-
-        
-    }
-
     #endregion
     #region Train Host Action
 
     public async Task TrainDocumentAsync(List<int> docids = null)
     {
-        // A true result from NotifyContentChangedAsync stops training, so unsaved editor content
-        // is dealt with first.
-        if (await editor.NotifyContentChangedAsync())
+        // Unsaved changes the user keeps stop training, so they are dealt with first.
+        if (await CheckUnsavedChangesAsync())
             return;
 
         SetBusy("Save training tags...");
@@ -722,7 +549,7 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
 
 
             case "Train":
-                if (await editor.NotifyContentChangedAsync())
+                if (await CheckUnsavedChangesAsync())
                     return;
 
                 SetBusy("Save training tags...");
@@ -744,37 +571,7 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
                 break;
 
             case "ParamDefUsage":
-                int? pdid = null;
-                
-                DocumentKeyViewModel keyViewModel = null;
-
-                // For some weird reason the binding returns Text="" rather than null in WinUI3 for the cell
-                pdid = PDId == 0 ? null : PDId;
-
-                if (pdid != null)
-                {
-                    // pdid can no longer be 0 here, because of the mapping above.
-                    if (pdid == 0)
-                        keyViewModel = null;
-                    else 
-                        keyViewModel = (await Context.ParamDefClient.GetUsageAsync((int)pdid))?.Result;
-
-                    // A definition id that returns no usage closes the command without any popup.
-                    if (keyViewModel == null)
-                    {
-                        await Task.CompletedTask; 
-                        return;
-                    }
-                }
-
-                var usage = new DebugPopup(new DebugPopupNavigationParameter()
-                {
-                    ViewModel = new ParameterDefUsageViewModel(Context, keyViewModel),
-                    PopupName = "ParamDef Usage: ",
-                    ObjectType = $"Parameter def id: {PDId}, column title: {PropertyName}, resolved id: {pdid}"
-                });
-
-                await usage.ShowAsync();
+                await HandleCommand(p);
                 break;
 
             case "CopyImageLink":
@@ -782,59 +579,20 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
                 break;
 
             case "AcceptAll":
-                await AcceptAllAsync();
+                await HandleCommand(p);
                 break;
 
             case "Accept":
             case "Undo":
-            {
-                var field = SelectedField;
-
-                if (field == null)
-                    break;
-
-                // Accept and Undo act only on fields that are suspicious or that already have
-                // verification updates. Any other selected field is ignored without a message.
-                if ((field.Rec != null && field.Rec.VerificationStatus == VerificationStatus.Suspicious) ||
-                    (field.Rec?.VerificationUpdates != null && field.Rec.VerificationUpdates.Count > 0))
-                {
-                    var name = field.Rec.Parameter?.ParamDef?.Name;
-
-                    SetBusy("Accept field...");
-
-                    if (p == "Accept")
-                    {
-
-                        await UpdateFieldStatusAsync(in field, p, false, false, false);
-
-                        var val = field.Rec.CustomTrainingValue ?? field.Rec.Parameter?.Value;
-                        // Line breaks in the value are flattened to spaces so the toast shows on
-                        // one line. An empty parameter name drops the "Parameter" prefix.
-                        SendToast("Accepted", $"{(string.IsNullOrEmpty(name) ? "" : "Parameter " + name + ": ")}{val?.Replace("\r", " ").Replace("\n", " ")}");
-                    }
-                    else
-                    {
-                        await UpdateFieldStatusAsync(in field, p, false, false, false);
-
-                        if (field.Rec.IsTrainedParameter)
-                            SendToast("Undone", $"{(string.IsNullOrEmpty(name) ? "" : " " + name + ": ")}{field.Rec.CustomTrainingValue?.Replace("\r", " ").Replace("\n", " ")}");
-                        else
-                            SendToast("Undone", $"{(string.IsNullOrEmpty(name) ? "" : " " + name + ": ")}{field.Rec.Parameter?.Value?.Replace("\r", " ").Replace("\n", " ")}");
-                    }
-
-                    await UpdateStatusAsync();
-
-                    HideBusy();
-                }
+                await HandleCommand(p);
                 break;
-            }
 
             case "Next":
-                await VerifyNextAsync();
+                await HandleCommand(p);
                 break;
 
             case "Prev":
-                await VerifyPrevAsync();
+                await HandleCommand(p);
                 break;
 
             case "PrevPage":
@@ -847,7 +605,7 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
 
             case "Definition":
                 if (SelectedField != null)
-                    await DoVerificationPopupAsync(SelectedField);
+                    await LoadFieldDefinitionsAsync(SelectedField);
                 break;
 
             case "SaveLabelling":
@@ -864,7 +622,7 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
                     SendToast("Labelling", "Save custom labelling");
 
                     if (NavigationParameter.VerificationDoc == null)
-                        NavigationParameter.VerificationDoc = await Context.DocumentClient.GetDetailsAsync(NavigationParameter.Doc.Id);
+                        NavigationParameter.VerificationDoc = (await Context.DocumentClient.GetDetailsAsync(NavigationParameter.Doc.Id)).GetDocumentViewModel();
 
                     var field = SelectedField;
                     var parameter = field.Rec.Parameter;
@@ -873,7 +631,7 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
                     // nothing is saved. A parameter with Id 0 is always saved.
                     if (parameter.Value.SmartStringCompare(field.EditText) && parameter.Id != 0)
                     {
-                        await DisplayAlertAsync("Warning", "No change made");
+                        await DisplayAlertAsync("Warning", "No change made", "OK");
                         break;
                     }
 
@@ -895,7 +653,7 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
                         // CustomTrainedParameters to null, which the ??= lines below depend on.
                         await SaveTrainingAsync("Saving custom labelling");
 
-                        currentField = DocumentParameterViewModel.Clone(field.Rec.Parameter, null);
+                        currentField = FieldInfoRec.CloneParameter(field.Rec.Parameter);
 
                         CustomTrainingDefinitions ??= [];
                         CustomTrainingDefinitions.Add(GetParameterDefinition(field));
@@ -912,7 +670,7 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
                             currentField.ParamDef = null;
 
                             // Copy ParamDef 
-                            currentField.ParamDef = ParameterDefViewModel.Clone(parameter.ParamDef);
+                            currentField.ParamDef = FieldInfoRec.CloneParamDef(parameter.ParamDef);
                             currentField.ParamDef.Id = 0;
                             currentField.ParamDef.Name = field.TrainingBracketName;
                         }
@@ -925,11 +683,11 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
 
                         SetBusy("Save pair...");
 
-                        var result = await Context.DocumentClient.ExecuteAsync(ExecutionType.Training, new List<DocumentViewModel> { VerificationDoc }, parameters);
+                        var result = await Context.DocumentClient.ExecuteAsync(ExecutionType.Training, new List<BrilaTro.API.DocumentViewModel> { VerificationDoc }, parameters);
                         // The created parameter is matched by definition name in the first
                         // returned document. A null result leaves currentField null, which is
                         // reported as "Already Exists".
-                        var newField = result.Result?.FirstOrDefault()?.DocumentParameters?.FirstOrDefault(x => x.ParamDef.Name == currentField.ParamDef.Name);
+                        var newField = result.Result?.FirstOrDefault()?.Parameters?.FirstOrDefault(x => x.ParamDef.Name == currentField.ParamDef.Name);
 
                         if (newField != null)
                         {
@@ -951,7 +709,7 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
                         SetBusy("Updating Custom Training Field...");
 
                         currentField.Value = field.EditText;
-                        await currentField.UpdateAsync(Context);
+                        await Context.ServicesClient.SaveCustomTrainingAsync(UserId ?? CurrentUserId, Project.Id, Service.Id, VerificationDoc.Id, [currentField]);
 
                         SetBusy("Updated...");
                     }
@@ -969,7 +727,7 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
 
                         SetBusy("Refresh UI...");
 
-                        await VerificationDoc.RefreshAsync(Context);
+                        NavigationParameter.VerificationDoc = (await Context.DocumentClient.GetDetailsAsync(VerificationDoc.Id)).GetDocumentViewModel();
 
                         SetBusy("Rebuild labelling...");
 
@@ -983,11 +741,11 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
                         
                         MessageBus.Send(new Common.MessageBus.CustomTrainingMessage(info));
 
-                        HideBusy("Custom Training Value Updated");
+                        HideBusy(); SendToast("Labelling", "Custom Training Value Updated");
                     }
                     else
                     {
-                        HideBusy("Custom Training Value Already Exists");
+                        HideBusy(); SendToast("Labelling", "Custom Training Value Already Exists");
                     }
                 }
 
@@ -1001,66 +759,6 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
                 await DeleteCheckedParametersAsync();
                 break;
 
-            case "CopyFields":
-                var fields = Selected.GetSelectedFields();
-
-                if (fields != null && fields.Count > 0)
-                {
-                    try
-                    {
-                        await Clipboard.SetContentAsync(fields);
-                        SendToast("Copy Fields", "Done", TimeSpan.FromSeconds(3));
-                    }
-                    catch (Exception e)
-                    {
-                        await DisplayAlertAsync("Error", $"Error copy fields: \n\n{e.Message}");
-                    }
-                }
-                break;
-
-            case "CopyFieldsToClipboard":
-                SendToast("Copied", $"Copying selected parameters to clipboard...");
-                await CopyRowsToClipboards(Selected);
-                break;
-
-            case "CopyFieldsFromClipboard":
-            case "CopyFieldsFromClipboardAsNew":
-                if (BrilaTro.Helpers.Tools.ClipboardContainsType(typeof(IList<DocumentParameterViewModel>)))
-                {
-                    try
-                    {
-                        SetBusy("Pasting Fields...");
-
-                        var collection = await Clipboard.GetContentAsync<IList<DocumentParameterViewModel>>();
-                        if (collection != null)
-                        {
-                            if (p == "CopyFieldsFromClipboardAsNew")
-                            {
-                                // For pasting as new, the ids and names are cleared so the rows
-                                // are attached as new parameters rather than matched to existing
-                                // ones.
-                                foreach (var row in collection)
-                                {
-                                    row.Name = null;
-                                    row.Id = 0;
-                                }
-                            }
-
-                            await Copy_Attach_Fields(collection);
-
-                            HideBusy();
-                        }
-                        else
-                        {
-                            HideBusy("No Selected Rows");
-                        }
-                    }
-                    catch (Exception e)
-                    {
-                        await DisplayAlertAsync("Error", $"Error copy fields: \n\n{e.Message}");
-                    }
-                }
-                break;
             case "ResetFields":
 
                 // This checks CanCommandAction("ResetFields"), which falls through to the base
@@ -1076,25 +774,19 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
                 break;
 
             case "Save":
-                if (await editor.NotifyContentChangedAsync())
+                if (await CheckUnsavedChangesAsync())
                     break;
 
                 await SaveTagButtonSettingsAsync();
-                await SaveDocumentAsync();
+                await PublishAsync();
                 break;
 
             case "FieldsDebug":
-                if (Fields == null)
-                    break;
-
-                var fieldsString = DebugPopupNavigationParameter.FormattedFieldInfo(Fields, depth: FieldDepth);
-
-                await DebugPopup.TreeDebug(fieldsString, "Formatted Document Fields");
-
+                await HandleCommand(p);
                 break;
 
             case "ShowDocumentKeys":
-                _debugDocumentKeysPopup.Show<DocumentKeysObserveView, DocumentKeyViewModel, DocumentKeyViewModel>(doc: NavigationParameter.Doc);
+                await HandleCommand(p);
                 break;
 
             case "CopyWorkFlow":
@@ -1105,14 +797,14 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
                 await SaveTrainingAsync();
                 
                 await ExecuteWorkFlowAsync(false, false);
-                HandleSelectedChanged(true, true);
+                RaisePropertyChanged(nameof(SelectedItem));
                 break;
 
             case "FinalizeWorkFlow":
                 await SaveTrainingAsync();
 
                 await ExecuteWorkFlowAsync(true, false);
-                HandleSelectedChanged(true, true);
+                RaisePropertyChanged(nameof(SelectedItem));
                 break;
 
             case "RerunAllVerifications":
@@ -1121,7 +813,7 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
         }
 
         // The base handler runs for every command, including those handled above. Commands that
-        // return early, such as "Train" with unsaved editor content, skip it.
+        // return early, such as "Train" with unsaved changes kept, skip it.
         await base.CommandActionAsync(p);
     }
 
@@ -1214,62 +906,14 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
     #endregion
 
 
-    #region Verification Popup
-
-    public async Task DoVerificationPopupAsync(FieldInfoHierarchy f)
-    {
-        if (f.Rec == null)
-            return;
-
-        // Missing alternates or updates are rebuilt from the current parameter before the popup.
-        // If they are still null afterwards, no popup is shown.
-        if (f.Rec.VerificationAlternates == null || f.Rec.VerificationUpdates == null)
-            f.Rec.ResetNotAccepted(f.Rec.Parameter);
-
-        if (f.Rec.VerificationAlternates != null &&
-            f.Rec.VerificationUpdates != null)
-        {
-            var title = $"{f.Rec.Parameter.ParamDef?.Description ?? f.Rec.Parameter.ParamDef?.Name}";
-
-            var selected = (await VerificationPopup.GetSelectedAlternate(WithVerificationCommand,
-                f.Rec.VerificationUpdates,
-                f.DisplayText,
-                f.Rec.GetAlternates(),
-                f.Rec.VerificationAlternates,
-                Service,
-                title: title, region: f.Rec.Region, info: f.Rec.Info))?.Model as Result;
-
-            if (selected != null)
-            {
-                // The update and the changes after it apply to SelectedField, not to f. Both are
-                // the same only when the popup was opened for the selected field.
-                var resp = await Context.ParametersClient.UpdateAsync(SelectedField.Rec.Parameter,
-                    selected.BaseViewModel);
-
-                if (resp.Result != null && resp.Status == Status.Ok)
-                {
-                    SelectedField.Rec.Parameter = resp.Result;
-                    SelectedField.Rec.Region = selected.Region;
-                    SelectedField.Rec.VerificationStatus = VerificationStatus.Accepted;
-                    SelectedField.Rec.VerificationChanged = true;
-
-                    var fields = await UpdateFieldStatusAsync(in f, "VerificationCommand", false, false, false);
-                }
-            
-            }
-        }
-    }
-    #endregion
-
     #region Publish and Train
 
     public async Task<bool> PublishAsync(bool triggerOnPublish = true, bool showErrors = true, bool publishNoChanges = true)
     {
-        // Pending editor changes are committed first, so the change count below includes them. The
-        // result is ignored, unlike in Save and Train.
-        await editor.NotifyContentChangedAsync();
+        // The edit of the selected field is committed first, so the change count below includes it.
+        SelectedField?.Rec.EndEdit();
 
-        var fields = GetChangedFields(Fields);
+        var fields = FieldInfoHierarchy.GetChangedFields(Fields);
         var updateDetected = fields?.Count > 0;
 
         if (updateDetected || publishNoChanges)
@@ -1280,14 +924,13 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
                 {
                     SendToast("Publish", "Completed segment execution...", TimeSpan.FromSeconds(3));
                     
-                    await VerificationDoc.ProcessOnPublishAsync(
-                        Service,
-                        NavigationParameter.Project,
-                        Context,
-                        UserContext.CurrentUser.Id,
-                        UserContext.CurrentProject.Id,
+                    await Context.DocumentClient.PublishAsync(
+                        ExecutionType.Custom,
+                        CurrentUser.Id,
+                        NavigationParameter.Project.Id,
+                        Service.Id,
                         DocumentStatus.Verified,
-                        null);
+                        VerificationDoc);
 
                     // OnPublishExecution is set to false straight after, on both paths, so it is
                     // true only between these two statements.
@@ -1296,11 +939,11 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
                 else
                 {
                     var resp = await Context.DocumentClient.PublishAsync(
-                        type: NavigationParameter is IExecutionParameter ep ? ep.ExecutionMode : ExecutionType.Custom, 
+                        type: NavigationParameter is BrilaTro.Portal.ITrainExecutionParameter ? ExecutionType.Training : ExecutionType.Custom, 
                         userId: UserId ?? CurrentUserId,
                         projectid: NavigationParameter.Project.Id,
                         Service.Id,
-                        DocumentViewModel.DocStatusToVerifiedStatus(VerifiedStatus),
+                        VerifiedStatus ?? DocumentStatus.Verified,
                         doc: VerificationDoc);
                 }
 
@@ -1310,7 +953,7 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
             {
                 // A failed publish returns false before UpdateStatusAsync, so the status of the
                 // document is not refreshed.
-                if (showErrors) await DisplayAlertAsync("Error", $"Error publishing changes: {ex.Message}");
+                if (showErrors) await DisplayAlertAsync("Error", $"Error publishing changes: {ex.Message}", "OK");
                 return false;
             }
         }
@@ -1320,7 +963,7 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
         // Status is refreshed only when publishing was attempted, with the same condition used
         // above.
         if (updateDetected || publishNoChanges)
-            await UpdateStatusAsync();
+            UpdateStatus();
 
         SendToast(
             "Publish",
