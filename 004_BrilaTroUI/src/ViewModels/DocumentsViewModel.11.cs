@@ -630,6 +630,8 @@ namespace BrilaTro.UI.ViewModels
                 case "Verify":
                     await VerifyDocAsync(SelectedItem);
                     break;
+                case "StartRecord":
+                case "StopRecord":
                 case "Record":
                     await RecordToggleAsync();
                     break;
