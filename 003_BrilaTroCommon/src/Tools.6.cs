@@ -565,6 +565,22 @@ public static partial class Tools
         return await ConvertFileDataToDocsAsync(files, userId, projectId, stpdid, usage, status, classId, masterid);
     }
 
+    /// <summary>
+    /// Lets the user pick files and uploads them, as DocumentsViewModel.UploadFilesAsync composes SelectFilesAsync and
+    /// UploadAdvAsync (only the first file of each name). Gives the uploaded documents; a cancelled picker gives null.
+    /// uploadOnly: the files are uploaded only, not processed (the only form called).
+    /// </summary>
+    public static async Task<List<DocumentViewModel>?> SelectAndUploadAsync(this IContext ctx, string userId, int projectId, int stpdId,
+        UsageType usage, DocumentStatus newDocUsageType, bool uploadOnly, int? classId = null)
+    {
+        var docs = await SelectFilesAsync(userId, projectId, stpdId, usage, newDocUsageType, classId);
+        if (docs == null || docs.Count == 0)
+            return null;
+        var files = docs.GroupBy(g => g.Item2.Filename).Select(g => g.First())
+            .SelectMany(d => d.Item2.Data).ToDictionary(k => k.Text, v => v.Data);
+        return await ctx.DocumentClient.UploadAdvAsync(files, stpdId, userId, projectId, classId, newDocUsageType, usage);
+    }
+
 
 
 	public static async Task FindLoadXamlFileAsync(IXamlPresenter ctrl, string value)

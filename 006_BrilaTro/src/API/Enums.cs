@@ -1009,6 +1009,16 @@ namespace BrilaTro.API
         Registered = 6,
         Authenticated = 7,
     }
+
+    // The AI service types' ids (ServiceTypeId). The values are the server's service-type ids, which the tree does not
+    // hold; these are placeholders chosen outside the ids the tree uses (1, 4, 5, 10, 45, 67, 68, 80-82, 92-94) and must
+    // be set to the server's. While they don't match, LLMPromptEditorViewModel offers no response format.
+    public enum AI
+    {
+        OpenAI = 1001,
+        Together = 1002,
+        xSemantic = 1003,
+    }
 }
 
 namespace BrilaTro.API.Messages
