@@ -40,6 +40,7 @@ namespace BrilaTro.UI.ViewModels
         [ObservableProperty] DocumentsViewModel _docsVM;
         [ObservableProperty] DocumentsViewModel _studioVM;
         [ObservableProperty] DataSetViewModel _dataSetVM;
+        [ObservableProperty] LLMPromptEditorViewModel _promptVM;
         [ObservableProperty] ProjectCategoriesViewModel _classesVM;
         [ObservableProperty] ServiceParamDefsViewModel _projectParamDefsVM;
 
@@ -200,9 +201,8 @@ namespace BrilaTro.UI.ViewModels
                     break;
 
                 case WizardType.LLMPrompt:
-                    var prompt = Task.CompletedTask;
-                    LoadPromptStep(wizard, userId, project, serviceId, ref prompt);
-                    await prompt;
+                    if (PromptVM is not null)
+                        await PromptVM.LoadAsync(new LLMPromptConfigNavigation(userId) { Project = project, ServiceId = serviceId, PD = wizard.PD, PDId = wizard.PD?.Id, IsWizard = true });
                     break;
 
                 case WizardType.ValueTraining:
@@ -322,7 +322,7 @@ namespace BrilaTro.UI.ViewModels
             DocsVM = null;
             StudioVM = null;
             DataSetVM = null;
-            ResetPromptVM();
+            PromptVM = null;
             ClassesVM = null;
             ProjectParamDefsVM = null;
             VisibleWizard = null;
@@ -331,10 +331,5 @@ namespace BrilaTro.UI.ViewModels
             Wizards = [];
             AllWizards = [];
         }
-
-        // The LLM prompt step's editor (the paramdef area's LLMPromptEditorViewModel) is in
-        // ServiceWizardViewModel.ParamDef.cs, which stays out until that view model compiles.
-        partial void LoadPromptStep(WizardViewModel wizard, string userId, API.ProjectViewModel project, int? serviceId, ref Task done);
-        partial void ResetPromptVM();
     }
 }

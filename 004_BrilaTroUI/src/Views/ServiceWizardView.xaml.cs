@@ -25,6 +25,7 @@ public sealed partial class ServiceWizardView : ServiceWizardViewX
     ServiceParamDefsView vwParamDefsView;
     ProjectCategoriesView vwCategories;
     DataSetView vwDataSet;
+    LLMPromptEditorView vwPrompt;
     DocumentsView vwDocs;
     StudioView vwStudio;
     BrilaTro.Common.Converters.WizardTypeVisibilityConverter visibilityConverter;
@@ -149,7 +150,29 @@ public sealed partial class ServiceWizardView : ServiceWizardViewX
 
             // LLM prompt editor
             case WizardType.LLMPrompt:
-                HostPromptEditor(newWizard);
+
+                grdContent.Children.Clear();
+
+                // add from scratch if one is not available
+                if ((vwPrompt is not null))
+                {
+                    grdContent.Children.Add(vwPrompt);
+                    vwPrompt.Visibility = (Visibility)visibilityConverter.Convert(newWizard, vwPrompt.GetType(), "LLMPrompt", null);
+                }
+                else
+                {
+                    vwPrompt = new LLMPromptEditorView()
+                    {
+                        AutoProgress = true,
+                        IsNested = true,
+                        IsSimpleView = newWizard.Type == WizardType.LLMPrompt || IsSimpleView,
+                        IsWizard = true,
+                    };
+                    grdContent.Children.Add(vwPrompt);
+                    vwPrompt.Visibility = (Visibility)visibilityConverter.Convert(newWizard, vwPrompt.GetType(), "LLMPrompt", null);
+                    VM.PromptVM = vwPrompt.VM;
+                }
+
                 break;
 
             case WizardType.ValueTraining:
@@ -280,7 +303,6 @@ public sealed partial class ServiceWizardView : ServiceWizardViewX
                     VM.StudioVM = vwStudio.VM;
                 }
                 break;
-
         }
 
         // This method has nothing real to await, so it completes synchronously.
@@ -312,9 +334,11 @@ public sealed partial class ServiceWizardView : ServiceWizardViewX
             vwDataSet = null;
         }
 
-        var vwPromptReset = Task.CompletedTask;
-        ResetPromptEditor(ref vwPromptReset);
-        await vwPromptReset;
+        if (vwPrompt?.VM?.Disposed == false)
+        {
+            await vwPrompt.DisposeAsync();
+            vwPrompt = null;
+        }
 
         if (vwCategories?.VM?.Disposed == false)
         {
@@ -393,9 +417,8 @@ public sealed partial class ServiceWizardView : ServiceWizardViewX
         if ((vwDataSet != null))
             await vwDataSet.DisposeAsync(forceGC);
 
-        var vwPromptDispose = Task.CompletedTask;
-        DisposePromptEditor(forceGC, ref vwPromptDispose);
-        await vwPromptDispose;
+        if ((vwPrompt != null))
+            await vwPrompt.DisposeAsync(forceGC);
 
         if ((vwDocs != null))
             await vwDocs.DisposeAsync(forceGC);
@@ -434,18 +457,11 @@ public sealed partial class ServiceWizardView : ServiceWizardViewX
         // the base tears down.
         vwCategories = null;
         vwDataSet = null;
+        vwPrompt = null;
         vwDocs = null;
         vwParamDefsGrid = null;
         vwParamDefsConfig = null;
         vwParamDefsView = null;
         vwStudio = null;
-        ClearPromptEditor();
     }
-
-    // The LLM prompt editor (a view of the paramdef area) is hosted from ServiceWizardView.ParamDef.cs,
-    // which stays out until that view compiles.
-    partial void HostPromptEditor(WizardViewModel newWizard);
-    partial void ResetPromptEditor(ref Task done);
-    partial void DisposePromptEditor(bool forceGC, ref Task done);
-    partial void ClearPromptEditor();
 }
