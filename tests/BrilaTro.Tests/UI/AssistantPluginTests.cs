@@ -3,29 +3,17 @@ using System.Threading.Tasks;
 using BrilaTro.API;
 using BrilaTro.Tests.API;
 using BrilaTro.UI.AssistantPlugins;
-using Microsoft.Extensions.DependencyInjection;
 using Xunit;
 
 namespace BrilaTro.Tests.UI;
 
 /// <summary>
-/// Job 49: the assistant's kernel functions reach the portal through the app's IContext (Tools.GetContext). The
-/// app's services can be handed over only once per process, so the provider's IContext is the context of the test
-/// that runs now.
+/// Job 49: the assistant's kernel functions reach the portal through the app's IContext (Tools.GetContext). See AppServices.
 /// </summary>
 [Collection("Common tools state")]
 public class AssistantPluginTests
 {
-    private static IContext _context;
-
-    private static async Task<Context> UseContextAsync(LocalPortal portal)
-    {
-        var config = new Config(portal.BaseUrl, "tests");
-        await config.Init();
-        _context = new Context(config);
-        BrilaTro.Helpers.Tools.ServiceProvider ??= new ServiceCollection().AddTransient(_ => _context).BuildServiceProvider();
-        return (Context)_context;
-    }
+    private static Task<Context> UseContextAsync(LocalPortal portal) => AppServices.UseAsync(portal, signIn: false);
 
     [Fact]
     public async Task DocumentsCount_FindsProjectAndServiceByName_AndSaysWhenTheProjectIsUnknown()
