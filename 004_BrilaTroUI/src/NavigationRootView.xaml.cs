@@ -122,6 +122,9 @@ public sealed partial class NavigationRootView : NavigationRootViewX, INavigatio
             case "Configure":
                 OpenPage("Settings", null);
                 break;
+            case "Notifications":
+                OpenPage(action, null);
+                break;
             default:
                 base.OnVMOnCommandAction(sender, action);
                 break;
@@ -133,7 +136,7 @@ public sealed partial class NavigationRootView : NavigationRootViewX, INavigatio
 
     private static readonly HashSet<string> CommandTags = new()
     {
-        "VerificationQueue", "ExtractionQueue", "ClassificationQueue", "EmailQueue", "Register", "ShowErrors", "ShowLogs", "FirstAid",
+        "VerificationQueue", "ExtractionQueue", "ClassificationQueue", "EmailQueue", "Register", "ShowErrors", "ShowLogs", "FirstAid", "RealtimeDebug",
     };
 
     private void NavView_ItemInvoked(NavigationView sender, NavigationViewItemInvokedEventArgs args)
@@ -181,7 +184,7 @@ public sealed partial class NavigationRootView : NavigationRootViewX, INavigatio
             case "Activate": Open<CommonViews.ActivatePage, BaseNavigationParameter>(tag, "Activate", uri); break;
             case "ForgotPassword": Open<CommonViews.ForgotPasswordPage, BaseNavigationParameter>(tag, "Forgot Password", uri); break;
             case "ChangePassword": Open<CommonViews.ChangePasswordPage, BaseNavigationParameter>(tag, "Change Password", uri); break;
-            case "Errors": Open<CommonViews.ErrorsPage, ErrorsNavigation>(tag, "Errors", uri); break;
+            case "Errors": Open<CommonViews.ErrorsPage, ErrorsNavigation>(tag, "Errors", uri, n => { n.Errors = VM.Errors; n.ClearAction = VM.ClearErrors; n.CanClear = true; }); break;
             case "Logs": Open<CommonViews.LogsPage, LogsNavigation>(tag, "Logs", uri); break;
             case "About": Open<CommonViews.AboutPage, BaseNavigationParameter>(tag, "About", uri); break;
             case "Settings": Open<SettingsPage, BaseNavigationParameter>(tag, "Settings", uri); break;

@@ -106,9 +106,11 @@ public class BindableBase : BindableBaseUX, INotifyDataErrorInfo, IEditableObjec
             result = OnValidateProperty(this, propertyName);
         }
 
-        _errors.Remove(propertyName);
+        // Errors change only when the property had some or gets one: a property that stays valid
+        // raises nothing, so a PropertyChanged handler that revalidates (HasErrors included) ends.
+        var hadErrors = _errors.Remove(propertyName);
         AddValidationError(propertyName, result);
-        if (result == ValidationResult.Success)
+        if (result == ValidationResult.Success && hadErrors)
         {
             OnErrorsChanged(propertyName);
         }

@@ -30,4 +30,13 @@ public partial class DataSetNavigation : BaseServiceNavigation, IBaseServiceNavi
     public DataSetNavigation(UserViewModel user) : base(user) { }
     public DataSetNavigation(LaunchUri uri) : base(uri) { }
 
+    /// <summary>
+    /// brilatro://dataset/{data set id}
+    /// </summary>
+    public override Task ProcessLaunchUriAsync(IContext ctx)
+    {
+        DataSetId = int.Parse(LaunchUri.Segments[1].Trim('/'));
+        return Task.CompletedTask;
+    }
+
 }

@@ -303,7 +303,7 @@ public partial class NotificationsViewModel:BaseDataViewModel<NotificationViewMo
                 case "ToggleEasyView":
                     NavigationParameter.EasyView = !NavigationParameter.EasyView;
                     break;
-                case "MarkRead":
+                case "MarkAsRead":
                     await MarkReadAsync(SelectedItem);
                     break;
                 case "DeleteNotification":

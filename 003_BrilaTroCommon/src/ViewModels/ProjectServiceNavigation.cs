@@ -23,6 +23,7 @@ public partial class ProjectServiceNavigation : BaseServiceNavigation
     {
         // The second launch link segment is the service id. Parsing throws on non-numeric text.
         int serviceId = int.Parse(LaunchUri.Segments[1].Trim('/'));
+        ServiceId = serviceId;
         var response = await ctx.ServicesClient.GetAsync(serviceId);
         var service = response.Result;
         // The project id is known only from the service, so the service must load first.

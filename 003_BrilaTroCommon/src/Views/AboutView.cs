@@ -37,6 +37,7 @@ namespace BrilaTro.Common.Views
 
         public override async Task DoNavigateToAsync(IGenericPage p, NavigationEventArgs e, BaseNavigationParameter n)
         {
+            await base.DoNavigateToAsync(p, e, n);
             await LoadAboutPageAsync();
         }
 

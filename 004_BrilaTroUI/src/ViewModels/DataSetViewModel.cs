@@ -29,6 +29,8 @@ namespace BrilaTro.UI.ViewModels
         public override async Task LoadAsync(DataSetNavigation n)
         {
             SetBusy("Loading Dataset...");
+            if (n.IsLaunchUri())
+                await n.ProcessLaunchUriAsync(Context);
             await base.LoadAsync(n);
             // When the navigation already carries the dataset parameter definition, the fetch is
             // skipped and project and service ids come from that definition instead.

@@ -202,6 +202,9 @@ public partial class EditUserViewModel : BaseSelectedViewModel<UserEditViewModel
             case "CopySecret":
                 BrilaTro.Helpers.Tools.CopyTextToClipboard(MFASecret);
                 break;
+            case "SetPicture":
+                await SetPictureAsync(await BrilaTro.Helpers.Tools.PickToData([".png", ".jpg", ".jpeg"]));
+                break;
             default:
                 await base.CommandActionAsync(p);
                 break;
@@ -394,6 +397,29 @@ public partial class EditUserViewModel : BaseSelectedViewModel<UserEditViewModel
         {
             AddError(ex);
         }
+    }
+
+    /// <summary>
+    /// Uploads the picked picture as the user's profile picture (nothing when the pick was
+    /// cancelled), then shows it here and in the shell.
+    /// </summary>
+    public async Task SetPictureAsync(BrilaTro.Helpers.FileData file)
+    {
+        if (file == null) return;
+        SetBusy("Saving profile picture...");
+        try
+        {
+            using var data = new MemoryStream(file.DataArray);
+            using var response = await Context.UserSettingsClient.SetPictureAsync(EditUserId, new FileParameter(data, file.FileName));
+            await LoadProfilePictureAsync();
+            BrilaTro.Core.MessageBus.Send(new BrilaTro.Core.MessageBus.ProfilePictureMessage(EditUserId));
+        }
+        catch (Exception ex)
+        {
+            AddError(ex);
+            SendException("Profile Picture", "An exception occurred while saving the profile picture. Please see the error log for more information.");
+        }
+        HideBusy();
     }
 
     /// <summary>

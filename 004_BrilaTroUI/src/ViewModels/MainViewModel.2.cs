@@ -314,21 +314,19 @@ public partial class MainViewModel : BaseViewModel<BaseNavigationParameter>
             _refreshChecked = false;
         }
     }
+    /// <summary>
+    /// A tick while signed out, or too close to the session's expiry, is skipped; the loop keeps
+    /// running, so it works again after the next sign-in (nothing restarts a cancelled loop).
+    /// </summary>
     private bool CheckSessionSafe(ThreadPoolTimer timer, TimeSpan interval)
     {
         if (!(Context?.Config?.IsLoggedIn == true))
         {
-            timer.Cancel();
             return false;
         }
 
         bool loggedIn = DateTime.UtcNow < (Context.Config.Expiry - interval);
-        if (!loggedIn)
-        {
-            timer.Cancel();
-            return false; // cancel this loop
-        }
-        return true;
+        return loggedIn;
     }
 
     private void LoadAuthCredentials()

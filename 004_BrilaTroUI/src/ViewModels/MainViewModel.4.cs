@@ -56,6 +56,12 @@ public partial class MainViewModel : BaseViewModel<BaseNavigationParameter>
 					{
 						SendToast("Launch", $"Could not login to open {uri.Host}.");
 					}
+					else
+					{
+						// Kept as the other sign-ins keep theirs (LoginViewModel.LoginAsync).
+						await Context.GetCurrentUserAsync();
+						Common.Tools.SaveAuthCredentials(Context.Config);
+					}
 				}
 				catch (Exception ex)
 				{

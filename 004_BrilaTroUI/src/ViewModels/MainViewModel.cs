@@ -294,6 +294,9 @@ namespace BrilaTro.UI.ViewModels
                     // RelativeUri, so it follows the configured endpoint.
                     await Launcher.LaunchUriAsync(new Uri(Context.Config.RelativeUri("healthchecks-ui")));
                     break;
+                case "RealtimeDebug":
+                    await StartRealtimeDebug();
+                    break;
                 default:
                     // The queues, Register and Configure open pages: the view handles them.
                     await base.CommandActionAsync(p);
@@ -322,6 +325,7 @@ namespace BrilaTro.UI.ViewModels
                 case "ExtractionQueue":
                 case "ClassificationQueue":
                 case "EmailQueue":
+                case "RealtimeDebug":
                     return IsLoggedIn;
                 case "ShowLogs":
                 case "FirstAid":
@@ -517,6 +521,8 @@ namespace BrilaTro.UI.ViewModels
                 SetProgress(25, "Loading master data...", null, true);
 
                 await LoadMasterDataAsync();
+
+                await LoadTeachingTipsAsync();
 
                 SetProgress(50, "Start background task...", null, true);
 

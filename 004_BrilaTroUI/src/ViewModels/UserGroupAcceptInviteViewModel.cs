@@ -28,6 +28,9 @@ namespace BrilaTro.UI.ViewModels
         public override async Task LoadAsync(UserGroupsNavigation n)
         {
             await base.LoadAsync(n);
+            // brilatro://groupinvitationaccept/{request id}
+            if (n.IsLaunchUri() && n.LaunchUri.Segments.Length > 1)
+                n.InviteRequestId = n.LaunchUri.Segments[1].Trim('/');
         }
 
         public AsyncRelayCommand<string> ApproveGroupInviteCommand { get; private set; }

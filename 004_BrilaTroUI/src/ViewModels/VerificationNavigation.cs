@@ -118,6 +118,7 @@ namespace BrilaTro.UI.ViewModels
             Project = workDetails.Value.Project;
             ServiceId = workDetails.Value.Param.Id;
             DocId = workDetails.Value.Work.DocumentId;
+            VerificationId = workDetails.Value.Work.VerificationId ?? 0;
         }
 
         /// <summary>

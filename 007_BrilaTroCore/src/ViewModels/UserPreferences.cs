@@ -128,8 +128,11 @@ namespace BrilaTro.Core.ViewModels
         [ObservableProperty]
         bool useTabbedBrowsing = true;
 
+        /// <summary>
+        /// Unset until the user picks a view in Studio Setup.
+        /// </summary>
         [ObservableProperty]
-        bool useSimpleView;
+        bool? useSimpleView;
 
         [ObservableProperty]
         bool useParameterDefTreeView;
