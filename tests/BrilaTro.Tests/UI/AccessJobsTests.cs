@@ -146,6 +146,18 @@ public class AccessJobsTests
     }
 
     [Fact]
+    public async Task Job9_Settings_SaveUsesThePickedEndpoint()
+    {
+        using var portal = new LocalPortal();
+        var ctx = await AppServices.UseAsync(portal, signIn: false);
+        var vm = new ConfigViewModel { SelectedEndpoint = "https://other.example/" };
+
+        await vm.Command.ExecuteAsync("Save");
+
+        Assert.Equal("https://other.example/", ctx.Config.BaseUrl);
+    }
+
+    [Fact]
     public async Task Job10_About_ShowsTheServersAboutUrl()
     {
         using var portal = new LocalPortal();
