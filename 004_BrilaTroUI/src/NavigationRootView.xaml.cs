@@ -36,6 +36,9 @@ public sealed partial class NavigationRootView : NavigationRootViewX, INavigatio
     {
         LoginCommand = new AsyncRelayCommand(() => VM.Command.ExecuteAsync("Login"));
         LogoutCommand = new AsyncRelayCommand(() => VM.LogoutAsync());
+        // The root view model is never navigated to; it gets its parameter here (the update check
+        // and the window id read it).
+        VM.NavigationParameter = new BaseNavigationParameter();
         Initialize(InitializeComponent);
         Loaded += NavigationRootView_Loaded;
     }

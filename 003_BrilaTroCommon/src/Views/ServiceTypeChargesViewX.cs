@@ -14,4 +14,9 @@ public class ServiceTypeChargesViewX : BaseContentView<ServiceTypeChargeViewMode
 /// </summary>
 public sealed class ServiceTypeChargesPage : GenericPage<ServiceTypeChargesView, ServiceTypeChargeViewModel, ServiceTypeChargesNavigation>
 {
+    public ServiceTypeChargesPage()
+    {
+        // No markup: Initialize hosts a new view as the page's content.
+        Initialize(null);
+    }
 }

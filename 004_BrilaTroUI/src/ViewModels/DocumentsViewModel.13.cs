@@ -18,8 +18,8 @@ namespace BrilaTro.UI.ViewModels
     {
         public override async Task OnNavigatedToAsync(DocumentsNavigation n)
         {
-            // Navigation property changes stay off while the parameters are filled in. They are
-            // turned back on here only when there is no Service.
+            // Navigation property changes stay off while the parameters are filled in, and are
+            // turned back on at the end.
             DisableNavPropertyChanges();
             try
             {
@@ -35,9 +35,9 @@ namespace BrilaTro.UI.ViewModels
                 {
                     // Otherwise the start is FilterEnd minus the user's preferred span, moved to
                     // the start of that day. For example, an end of 10 March at 15:00 with a 7-day
-                    // span gives 3 March at 00:00. This assumes FilterEnd and DocTimeSpan both
-                    // have values.
-                    NavigationParameter.FilterStart = (NavigationParameter.FilterEnd!.Value - UserPreferences.DocTimeSpan!.Value).StartOfTheDay();
+                    // span gives 3 March at 00:00. This assumes DocTimeSpan has a value; without
+                    // a FilterEnd the span ends now.
+                    NavigationParameter.FilterStart = ((NavigationParameter.FilterEnd ?? DateTime.UtcNow) - UserPreferences.DocTimeSpan!.Value).StartOfTheDay();
                 }
 
                 if (NavigationParameter.AllCategories == null ||
@@ -58,15 +58,15 @@ namespace BrilaTro.UI.ViewModels
                     // option as well.
                     CanStandaloneProcess = CanProcess && Tools.IsServiceOption(NavigationParameter.ServiceType, ServiceOptions.StandAloneProcessing);
                 }
-                else
-                {
-                    EnableNavPropertyChanges();
-                }
             }
             catch (Exception ex)
             {
                 // Failures are recorded and not rethrown, so the view still opens.
                 AddError(ex);
+            }
+            finally
+            {
+                EnableNavPropertyChanges();
             }
         }
 

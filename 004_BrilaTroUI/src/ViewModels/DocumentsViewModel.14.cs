@@ -102,7 +102,7 @@ namespace BrilaTro.UI.ViewModels
       await base.OnPropertyChange(args);
     }
 
-    private async Task GetDocumentsPaging()
+    private async Task UpdatePagingAsync()
     {
       if (Disposed) return;
       SetBusy("Get documents paging");

@@ -214,7 +214,7 @@ namespace BrilaTro.UI.ViewModels
                 // to one navigation only.
                 if (n == null || Data == null || _NavigatingNew || n.IsNew)
                 {
-                    base.DoNavigateNew(p, v, e, n);
+                    await base.DoNavigateNew(p, v, e, n);
                     _NavigatingNew = false;
                     return await Task.FromResult(true);
                 }
@@ -239,7 +239,7 @@ namespace BrilaTro.UI.ViewModels
                     }
                     NavigationParameter.Doc = doc;
                 }
-                base.DoNavigateNew(p, v, e, n);
+                await base.DoNavigateNew(p, v, e, n);
                 return await Task.FromResult(true);
             }
             catch (Exception ex)
@@ -285,7 +285,7 @@ namespace BrilaTro.UI.ViewModels
             finally
             {
                 RaisePropertyChanged(string.Empty);
-                await LoadDocumentsPagingAsync();
+                await UpdatePagingAsync();
                 EnableNavPropertyChanges();
             }
         }

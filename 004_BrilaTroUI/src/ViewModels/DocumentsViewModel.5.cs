@@ -540,6 +540,8 @@ namespace BrilaTro.UI.ViewModels
                     await SelectedPreviewChangedAsync();
                     break;
             }
+            // Paging, date, sort and category changes reload in the base handlers.
+            await base.NavigationPropertyChangedAsync(args);
         }
 
         /// <summary>

@@ -18,7 +18,7 @@ public sealed partial class AdminEnumDataPage : AdminEnumDataPageX
 {
     public AdminEnumDataPage()
     {
-        this.InitializeComponent();
+        Initialize(InitializeComponent);
         // Sets the page's icon glyph from a code point.
         Icon = new FontIconSource { Glyph = 0xE13A.Glyph() };
     }

@@ -7,7 +7,7 @@ public sealed partial class AdminUserSettingsPage
 {
     public AdminUserSettingsPage()
     {
-        InitializeComponent();
+        Initialize(InitializeComponent);
 
         // The page icon is built from a code point via BrilaTro.Common.Tools.Glyph rather than a literal glyph
         // string.

@@ -19,7 +19,7 @@ public sealed partial class BasicServicePage : BasicServicePageX
 {
     public BasicServicePage()
     {
-        InitializeComponent();
+        Initialize(InitializeComponent);
         // The icon appears in the page header.
         Icon = new FontIconSource() { Glyph = Tools.Glyph(59598) };
     }

@@ -19,7 +19,7 @@ public sealed partial class ProjectCategoriesPage : ProjectCategoriesPageX
 {
 	public ProjectCategoriesPage()
 	{
-		InitializeComponent();
+		Initialize(InitializeComponent);
 		Icon = new SymbolIconSource { Symbol = Symbol.Download };
 	}
 }

@@ -15,7 +15,7 @@ public class ProjectPageX : GenericPage<ProjectView, ProjectViewModel, Common.Vi
 public partial class ProjectPage : ProjectPageX
 {
     public ProjectPage() {
-        InitializeComponent();
+        Initialize(InitializeComponent);
         Icon = new FontIconSource() { Glyph = Tools.Glyph(0xee00) };
     }
 }

@@ -42,6 +42,8 @@ public class CoreViewModel<TNav> : ObservableRecipient, ICoreViewModel<TNav>, IA
     private CancellationTokenSource _busyTimeout;
     private int _disableNavPropertyChanges;
     private bool _canDisposeNavigationParameter = true;
+    private bool _subscribed;
+    private bool _navigatingTo;
     #endregion Fields
 
     public CoreViewModel()
@@ -54,11 +56,18 @@ public class CoreViewModel<TNav> : ObservableRecipient, ICoreViewModel<TNav>, IA
         DispatcherQueue = CurrentDispatcherQueue();
         Context = Helpers.Tools.GetContext();
         Persistence = Tools.GetPersistence();
-        _userPreferences = Tools.UserPreferences;
     }
 
+    /// <summary>
+    /// Runs once the view model is made (CoreContentView.CreateVM): subscribes it to the message
+    /// bus; DisposeAsync destroys the subscriptions again.
+    /// </summary>
     public virtual void Initialize()
     {
+        if (_subscribed)
+            return;
+        _subscribed = true;
+        CreateSubscriptions();
     }
 
     /// <summary>
@@ -159,10 +168,20 @@ public class CoreViewModel<TNav> : ObservableRecipient, ICoreViewModel<TNav>, IA
             if (ReferenceEquals(_navigationParameter, value))
                 return;
             if (_navigationParameter is not null)
+            {
                 _navigationParameter.PropertyChanged -= NavigationParameter_PropertyChanged;
+                if (Persistence is not null)
+                    UnhookPersistence();
+            }
             SetProperty(ref _navigationParameter, value);
             if (_navigationParameter is not null)
+            {
                 _navigationParameter.PropertyChanged += NavigationParameter_PropertyChanged;
+                // The project (and its services and categories) of the new parameter are held
+                // for this instance.
+                if (Persistence is not null)
+                    HookPersistence();
+            }
             TriggerNavigationParameterChangedEvent(value);
         }
     }
@@ -331,11 +350,7 @@ public class CoreViewModel<TNav> : ObservableRecipient, ICoreViewModel<TNav>, IA
             }
 
             if (n is not null && (!ReferenceEquals(n, NavigationParameter) || n.ForceReload))
-            {
-                DoNavigateNew(p, v, e, n);
-                await LoadAsync(n);
-                await OnNavigatedToAsync(n);
-            }
+                await DoNavigateNew(p, v, e, n);
             return true;
         }
         catch (Exception ex)
@@ -351,10 +366,23 @@ public class CoreViewModel<TNav> : ObservableRecipient, ICoreViewModel<TNav>, IA
         return true;
     }
 
-    public virtual void DoNavigateNew(IGenericPage p, ICoreContentView v, NavigationEventArgs e, TNav n)
+    /// <summary>
+    /// The default path of a new navigation, for the base and for view models whose own
+    /// OnNavigateAsync hands a navigation on: sets the parameter, initializes (the first time) or
+    /// loads, then OnNavigatedToAsync.
+    /// </summary>
+    public virtual async Task DoNavigateNew(IGenericPage p, ICoreContentView v, NavigationEventArgs e, TNav n)
     {
         if (n is not null)
             NavigationParameter = n;
+        if (!InitNavigation)
+        {
+            InitNavigation = true;
+            await InitializationAsync(p, v, e, n);
+        }
+        else
+            await LoadAsync(n);
+        await OnNavigatedToAsync(n);
     }
 
     public virtual async Task OnNavigatedToAsync(TNav n)
@@ -396,7 +424,7 @@ public class CoreViewModel<TNav> : ObservableRecipient, ICoreViewModel<TNav>, IA
     }
 
     protected virtual void CreateSubscriptions() { }
-    protected virtual void DestroySubscriptions() { }
+    protected virtual void DestroySubscriptions() => MessageBus.Unsubscribe(this);
 
     protected virtual void HookPersistence(int? instanceId = null, ProjectViewModel project = null) { }
     protected virtual void UnhookPersistence() { }
@@ -412,13 +440,25 @@ public class CoreViewModel<TNav> : ObservableRecipient, ICoreViewModel<TNav>, IA
     public virtual event EventHandler<NavFilterEventArgs?> FilterChanged;
 
     /// <summary>
-    /// Stops at unsaved changes the user keeps; otherwise tells the view before and after.
+    /// Stops at unsaved changes the user keeps; otherwise tells the view before and after. A
+    /// refresh reached from within NavigatingToAsync (a load that resets) does not navigate again.
     /// </summary>
     public virtual async Task RefreshAsync(bool checkUnsaved = true)
     {
         if (Disposed)
             return;
-        await NavigatingToAsync(checkUnsaved);
+        if (!_navigatingTo)
+        {
+            _navigatingTo = true;
+            try
+            {
+                await NavigatingToAsync(checkUnsaved);
+            }
+            finally
+            {
+                _navigatingTo = false;
+            }
+        }
         if (checkUnsaved && UnsavedChanges)
             return;
         IsRefreshing = true;
@@ -525,7 +565,11 @@ public class CoreViewModel<TNav> : ObservableRecipient, ICoreViewModel<TNav>, IA
         RefreshCommand?.NotifyCanExecuteChanged();
     }
 
-    public virtual bool IsAuthorization(string p) => true;
+    /// <summary>
+    /// Refused while no user is signed in; view models whose commands serve signed-out users
+    /// override it.
+    /// </summary>
+    public virtual bool IsAuthorization(string p) => IsLoggedIn;
     #endregion Commands
 
     #region User preferences and legal
@@ -839,7 +883,8 @@ public class CoreViewModel<TNav> : ObservableRecipient, ICoreViewModel<TNav>, IA
             _cancelAll?.Cancel();
             _busyTimeout?.Cancel();
             DestroySubscriptions();
-            UnhookPersistence();
+            if (Persistence is not null)
+                UnhookPersistence();
             OnRefreshAsync = null;
             OnRefreshedAsync = null;
             OnExportToExcelAsync = null;

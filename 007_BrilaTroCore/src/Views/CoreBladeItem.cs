@@ -73,15 +73,28 @@ public class CoreBladeItem<T, TVW, TVM, TNav> : CoreBladeItem
     }
 
     /// <summary>
-    /// Creates the view (which creates its view model), hands it the navigation parameter and
-    /// shows it as the blade's content.
+    /// Creates the view (which creates its view model), shows it as the blade's content and
+    /// navigates it to the navigation parameter, as a page navigates its view, so the view model
+    /// loads.
     /// </summary>
     protected virtual void Init()
     {
         VW = new TVW { IsBlade = true };
-        if (VW.VM is not null)
-            VW.VM.NavigationParameter = Navigation;
         Content = VW;
+        _ = NavigateAsync(VW);
+    }
+
+    private async Task NavigateAsync(TVW vw)
+    {
+        try
+        {
+            await vw.DoNavigateToAsync(null, null, Navigation);
+            vw.AfterNavigateTo(null, null, Navigation);
+        }
+        catch (Exception ex)
+        {
+            vw.AddError(ex);
+        }
     }
 
     protected virtual void OnCompletedSet(Action<T>? onCompleted) { }

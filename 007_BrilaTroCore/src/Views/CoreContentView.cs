@@ -27,6 +27,7 @@ public class CoreContentView<TVM, TNav> : UserControl, ICoreContentView<TVM, TNa
     private ProgressControl? _progress;
     private BladeView? _bladeView;
     private TNav? _hookedNavigationParameter;
+    private bool _componentInitialized;
     #endregion Fields
 
     public static readonly DependencyProperty VMProperty = DependencyProperty.Register(nameof(VM), typeof(TVM), typeof(CoreContentView<TVM, TNav>), new PropertyMetadata(null));
@@ -116,7 +117,10 @@ public class CoreContentView<TVM, TNav> : UserControl, ICoreContentView<TVM, TNa
         {
             vm.SetDispatcherQueue(DispatcherQueue);
             SetVMEvents(vm);
-            OnVMSet(vm);
+            // Before Initialize has built the view's elements (the view model set from the base
+            // constructor), Initialize runs OnVMSet once they exist.
+            if (_componentInitialized)
+                OnVMSet(vm);
         }
         return vm;
     }
@@ -226,15 +230,19 @@ public class CoreContentView<TVM, TNav> : UserControl, ICoreContentView<TVM, TNa
     protected virtual void UnregisterTheme() { }
 
     /// <summary>
-    /// Runs the generated InitializeComponent between OnInitialize and OnInitialized, then adds
-    /// the blade view and the busy overlay to the content grid.
+    /// Runs the generated InitializeComponent, then OnInitialize and OnVMSet (so the named
+    /// elements exist when they run), adds the blade view and the busy overlay to the content
+    /// grid, and ends with OnInitialized.
     /// </summary>
     public virtual void Initialize(Action initializeComponent)
     {
         try
         {
-            OnInitialize();
             initializeComponent?.Invoke();
+            _componentInitialized = true;
+            OnInitialize();
+            if (VM is not null)
+                OnVMSet(VM);
             _bindings = Helpers.Tools.GetFieldValue(this, "Bindings");
             LoadDependencyDefaults();
             AddBladeView();
