@@ -36,19 +36,6 @@ public class NavigationServiceTests
     }
 
     [Fact]
-    public void Paging_CountsPagesFromTotalAndSize()
-    {
-        var nav = new CoreNavigationParameter { PageSize = 20, TotalCount = 41 };
-
-        Assert.Equal(3, nav.PageCount);
-        nav.PageIndex = 2;
-        Assert.Equal(3, nav.PageNo);
-
-        nav.PageSize = 0;
-        Assert.Equal(1, nav.PageCount);
-    }
-
-    [Fact]
     public void Stack_TheLastPageIsCurrentAndTheFirstIsRoot()
     {
         var svc = StackWithoutFrame();

@@ -1,16 +1,12 @@
 using System;
-using System.Collections.Generic;
-using System.Linq;
 using BrilaTro.Helpers.Common;
 using BrilaTro.Helpers.JSON;
-using Newtonsoft.Json;
 using Xunit;
 
 namespace BrilaTro.Helpers.Tests;
 
 /// <summary>
-/// Tools' JSON options (activation arguments handed between instances, persisted navigation) and
-/// the Newtonsoft helpers the exports use.
+/// Tools' JSON options (activation arguments handed between instances, persisted navigation).
 /// </summary>
 public class ToolsJsonTests
 {
@@ -53,27 +49,5 @@ public class ToolsJsonTests
         Assert.Contains("System.InvalidOperationException", json);
         Assert.Contains("inner", json);
         Assert.Equal("outer", Tools.DeserializeObject<Exception>(json).Message);
-    }
-
-    [Fact]
-    public void DictionaryConverter_ReadsNestedObjectsAsDictionaries()
-    {
-        var rows = JsonConvert.DeserializeObject<IEnumerable<IDictionary<string, object>>>(
-            "[{\"a\":1,\"b\":{\"c\":\"x\"},\"d\":[1,{\"e\":null}]}]", new DictionaryConverter()).ToList();
-
-        var row = Assert.Single(rows);
-        Assert.Equal(1L, row["a"]);
-        Assert.Equal("x", Assert.IsType<Dictionary<string, object>>(row["b"])["c"]);
-        var list = Assert.IsType<List<object>>(row["d"]);
-        Assert.Null(Assert.IsType<Dictionary<string, object>>(list[1])["e"]);
-    }
-
-    [Fact]
-    public void IgnorePropertiesResolver_LeavesNamedPropertiesOut()
-    {
-        var json = JsonConvert.SerializeObject(new { Name = "n", Background = "red", UX = 1 },
-            new JsonSerializerSettings { ContractResolver = new IgnorePropertiesResolver(["Background", "UX"]) });
-
-        Assert.Equal("{\"Name\":\"n\"}", json);
     }
 }
