@@ -201,24 +201,33 @@ public class ToolsRulesTests
     }
 
     /// <summary>
-    /// Job 12 (updates): the update site's page names the latest version; only a newer one is offered.
+    /// Job 12 (updates): the version timer's check reads the portal's system info and the update site's page; an
+    /// unpackaged app is offered only a version newer than its own, whose package already waits in UpdatePath.
     /// </summary>
     [Fact]
     public async Task UpdateCheck_OffersOnlyANewerVersionThanTheApps()
     {
         using var portal = new LocalPortal();
+        portal.Map("/api/System/GetSystemInfo", 200, "{\"MinAppVersion\":\"1.0\"}");
         portal.Map("/index.html", 200, "<html><body><div class=\"app-version\">Latest version 2.5.1</div></body></html>");
-        var site = CommonTools.UpdateURL;
+        var ctx = new Context(new Config(portal.BaseUrl, "tests"));
+        var (site, app) = (CommonTools.UpdateURL, CommonTools.AppVersion);
+        var package = $@"{CommonTools.UpdatePath}\BrilaTro2.5.1.exe";
+        Directory.CreateDirectory(Path.GetDirectoryName(package));
+        File.WriteAllText(package, "");
         CommonTools.UpdateURL = portal.BaseUrl.TrimEnd('/');
         try
         {
-            Assert.True(await CommonTools.CheckForPackagedUpdateAsync(new Version(2, 4)));
-            Assert.Equal(new Version(2, 5, 1), CommonTools.LatestVersion);
-            Assert.False(await CommonTools.CheckForPackagedUpdateAsync(new Version(2, 5, 1)));
+            CommonTools.AppVersion = new Version(2, 4);
+            Assert.True(await CommonTools.CheckForUpdateAsync(ctx));
+            Assert.Equal("BrilaTro2.5.1.exe", CommonTools.LatestPackageName);
+            CommonTools.AppVersion = new Version(2, 5, 1);
+            Assert.False(await CommonTools.CheckForUpdateAsync(ctx));
         }
         finally
         {
-            CommonTools.UpdateURL = site;
+            (CommonTools.UpdateURL, CommonTools.AppVersion) = (site, app);
+            File.Delete(package);
         }
     }
 }
