@@ -360,9 +360,15 @@ namespace Syncfusion.UI.Xaml.DataGrid
             Windows.ApplicationModel.DataTransfer.Clipboard.SetContent(package);
         }
         public virtual void Cut() => Copy();
-        public virtual void Paste() { }
+        /// <summary>Hands the clipboard text's non-empty lines to PasteToRows.</summary>
+        public virtual async void Paste()
+        {
+            var content = Windows.ApplicationModel.DataTransfer.Clipboard.GetContent();
+            if (!content.Contains(Windows.ApplicationModel.DataTransfer.StandardDataFormats.Text)) return;
+            var text = await content.GetTextAsync();
+            PasteToRows(text.Split(new[] { '\r', '\n' }, System.StringSplitOptions.RemoveEmptyEntries));
+        }
         protected virtual void PasteToRows(object clipboardRows) { }
-        protected virtual void PasteToRow(object clipboardContent, object selectedRecords) { }
     }
     public class RowGenerator { public RowGenerator(SfDataGrid g) => Owner = g; public SfDataGrid Owner { get; } public IList<DataRowBase> Items { get; } = new List<DataRowBase>(); }
     public interface IDetailsViewNotifyListener { }
