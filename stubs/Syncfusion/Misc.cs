@@ -1,5 +1,5 @@
 // Stand-ins for the smaller Syncfusion WinUI pieces callers use: licensing, core converter and notification base,
-// editor enums, barcode controls, the data pager, and the PDF document type (page removal through PDFsharp).
+// editor enums, barcode controls (QR codes drawn through QRCoder), the data pager, and the PDF document type (page removal through PDFsharp).
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using Microsoft.UI.Xaml;
@@ -53,11 +53,24 @@ namespace Syncfusion.UI.Xaml.Editors
 
 namespace Syncfusion.UI.Xaml.Barcode
 {
-    /// <summary>Plain barcode control: holds the value; draws nothing of its own.</summary>
-    public class SfBarcode : Control
+    /// <summary>Barcode control: draws its Value as a QR code (through QRCoder) in an Image.</summary>
+    public class SfBarcode : ContentControl
     {
-        public static readonly DependencyProperty ValueProperty = Dp.Reg<SfBarcode, string>(nameof(Value));
+        public static readonly DependencyProperty ValueProperty = Dp.Reg<SfBarcode, string>(nameof(Value), null, (d, e) => ((SfBarcode)d).Draw());
         public string Value { get => (string)GetValue(ValueProperty); set => SetValue(ValueProperty, value); }
+
+        async void Draw()
+        {
+            if (string.IsNullOrEmpty(Value)) { Content = null; return; }
+            using var data = new QRCoder.QRCodeGenerator().CreateQrCode(Value, QRCoder.QRCodeGenerator.ECCLevel.Q);
+            var png = new QRCoder.PngByteQRCode(data).GetGraphic(20);
+            using var stream = new Windows.Storage.Streams.InMemoryRandomAccessStream();
+            await stream.WriteAsync(System.Runtime.InteropServices.WindowsRuntime.WindowsRuntimeBufferExtensions.AsBuffer(png));
+            stream.Seek(0);
+            var bitmap = new Microsoft.UI.Xaml.Media.Imaging.BitmapImage();
+            await bitmap.SetSourceAsync(stream);
+            Content = new Image { Source = bitmap };
+        }
     }
     /// <summary>QR code symbology settings.</summary>
     public class QRBarcode : DependencyObject { }
