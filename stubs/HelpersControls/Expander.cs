@@ -14,20 +14,16 @@ public class Expander : ContentControl
 {
     public static readonly DependencyProperty HeaderProperty = DP.Reg<Expander, object>(nameof(Header));
     public static readonly DependencyProperty HeaderTemplateProperty = DP.Reg<Expander, DataTemplate>(nameof(HeaderTemplate));
-    public static readonly DependencyProperty HeaderTemplateSelectorProperty = DP.Reg<Expander, DataTemplateSelector>(nameof(HeaderTemplateSelector));
     public static readonly DependencyProperty HeaderBackgroundProperty = DP.Reg<Expander, Brush>(nameof(HeaderBackground));
     public static readonly DependencyProperty HeaderForegroundProperty = DP.Reg<Expander, Brush>(nameof(HeaderForeground));
     public static readonly DependencyProperty ExpandDirectionProperty = DP.Reg<Expander, ExpandDirection>(nameof(ExpandDirection));
-    public static readonly DependencyProperty CanExpandProperty = DP.Reg<Expander, bool>(nameof(CanExpand), true);
     public static readonly DependencyProperty IsExpandedProperty = DP.Reg<Expander, bool>(nameof(IsExpanded), false, (d, e) => ((Expander)d).OnIsExpandedChanged((bool)e.NewValue));
 
     public object Header { get => GetValue(HeaderProperty); set => SetValue(HeaderProperty, value); }
     public DataTemplate HeaderTemplate { get => (DataTemplate)GetValue(HeaderTemplateProperty); set => SetValue(HeaderTemplateProperty, value); }
-    public DataTemplateSelector HeaderTemplateSelector { get => (DataTemplateSelector)GetValue(HeaderTemplateSelectorProperty); set => SetValue(HeaderTemplateSelectorProperty, value); }
     public Brush HeaderBackground { get => (Brush)GetValue(HeaderBackgroundProperty); set => SetValue(HeaderBackgroundProperty, value); }
     public Brush HeaderForeground { get => (Brush)GetValue(HeaderForegroundProperty); set => SetValue(HeaderForegroundProperty, value); }
     public ExpandDirection ExpandDirection { get => (ExpandDirection)GetValue(ExpandDirectionProperty); set => SetValue(ExpandDirectionProperty, value); }
-    public bool CanExpand { get => (bool)GetValue(CanExpandProperty); set => SetValue(CanExpandProperty, value); }
     public bool IsExpanded { get => (bool)GetValue(IsExpandedProperty); set => SetValue(IsExpandedProperty, value); }
     public ExpanderTemplateSettings TemplateSettings { get; } = new();
 

@@ -89,8 +89,6 @@ public partial class CodeEditor : UserControl, INotifyPropertyChanged, IDisposab
         return Task.FromResult($"command{_commands.Count}").AsAsyncOperation();
     }
 
-    internal void ReportException(Exception ex) => InternalException?.Invoke(this, ex);
-
     private static DependencyProperty Register(string name, Type type, object value) =>
         DependencyProperty.Register(name, type, typeof(CodeEditor), new PropertyMetadata(value, (d, e) => ((CodeEditor)d).OnChanged(e)));
 
@@ -158,7 +156,7 @@ public partial class CodeEditor : UserControl, INotifyPropertyChanged, IDisposab
                 continue;
             args.Handled = true;
             try { handler([]); }
-            catch (Exception ex) { ReportException(ex); }
+            catch (Exception ex) { InternalException?.Invoke(this, ex); }
         }
         e.Handled = args.Handled;
     }

@@ -315,29 +315,12 @@ namespace Syncfusion.UI.Xaml.TreeGrid
         public void ExpandNode(int rowIndex) => ExpandNode(GetNodeAtRowIndex(rowIndex));
         public void Dispose() { Dispose(true); GC.SuppressFinalize(this); }
         protected virtual void Dispose(bool isDisposing) { if (isDisposing) { View = null; SelectedItems.Clear(); } }
-        public void CollapseNode(TreeNode node) { if (node != null) node.IsExpanded = false; }
         public TreeNode GetNodeAtRowIndex(int rowIndex) => View == null ? null : VisibleNodes().ElementAtOrDefault(rowIndex - 1);
         public int ResolveToRowIndex(TreeNode node) { var i = VisibleNodes().ToList().IndexOf(node); return i < 0 ? -1 : i + 1; }
         IEnumerable<TreeNode> VisibleNodes() { IEnumerable<TreeNode> Walk(IEnumerable<TreeNode> ns) => ns.SelectMany(n => new[] { n }.Concat(n.IsExpanded ? Walk(n.ChildNodes) : Enumerable.Empty<TreeNode>())); return Walk(View?.Nodes ?? new TreeNodes()); }
-        public void SelectRow(object item) => Select(item);
         public void ScrollInView(RowColumnIndex rowColumnIndex) { }
         public void Refresh() => View?.Refresh();
-        public void RaiseNodeCheckStateChanged(TreeNode node) => NodeCheckStateChanged?.Invoke(this, new NodeCheckStateChangedEventArgs(node));
-        public void RaiseCellDoubleTapped(TreeGridCellDoubleTappedEventArgs e) => CellDoubleTapped?.Invoke(this, e);
 
-        /// <summary>Raises the drag-and-drop events for moving <paramref name="nodes"/> onto <paramref name="target"/>.</summary>
-        public bool DropNodes(IList<TreeNode> nodes, TreeNode target, TreeGridRowDropPosition position)
-        {
-            var start = new TreeGridRowDragStartingEventArgs(this) { DraggingNodes = new(nodes) };
-            RowDragStarting?.Invoke(this, start);
-            if (start.Cancel) return false;
-            RowDragOver?.Invoke(this, new TreeGridRowDragOverEventArgs(this) { DraggingNodes = new(nodes), TargetNode = target, DropPosition = position });
-            var dropping = new TreeGridRowDroppingEventArgs(this) { DraggingNodes = new(nodes), TargetNode = target, DropPosition = position };
-            RowDropping?.Invoke(this, dropping);
-            if (dropping.Cancel) return false;
-            RowDropped?.Invoke(this, new TreeGridRowDroppedEventArgs(this) { DraggingNodes = new(nodes), TargetNode = target, DropPosition = position });
-            return true;
-        }
     }
     public class NodeCheckStateChangedEventArgs : EventArgs
     {

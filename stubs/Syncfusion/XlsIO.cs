@@ -42,7 +42,6 @@ namespace Syncfusion.XlsIO
     {
         int Row { get; }
         int Column { get; }
-        string AddressLocal { get; }
         string Text { get; set; }
         string Value { get; set; }
         object Value2 { get; set; }
@@ -55,17 +54,14 @@ namespace Syncfusion.XlsIO
         IComment AddComment();
         double ColumnWidth { get; set; }
         double RowHeight { get; set; }
-        void Merge();
     }
     public interface IWorksheet
     {
         string Name { get; set; }
         IWorkbook Workbook { get; }
         IRange Range { get; }
-        IRange UsedRange { get; }
         void InsertRow(int rowIndex, int count = 1);
         void SetColumnWidth(int column, double width);
-        void SetRowHeight(int row, double height);
         void SetValue(int row, int column, string value);
     }
     public interface IWorksheets : IEnumerable<IWorksheet> { int Count { get; } IWorksheet this[int index] { get; } IWorksheet this[string name] { get; } IWorksheet Create(string name); IWorksheet Create(); }
@@ -73,7 +69,6 @@ namespace Syncfusion.XlsIO
     public interface IWorkbook
     {
         IWorksheets Worksheets { get; }
-        IWorksheet ActiveSheet { get; }
         IStyles Styles { get; }
         ExcelVersion Version { get; set; }
         void SaveAs(Stream stream);
@@ -156,7 +151,6 @@ namespace Syncfusion.XlsIO
         public int Row { get; }
         public int Column { get; }
         Cell Cell => sheet.Cell(Row, Column);
-        public string AddressLocal => Sheet.ColumnName(Column) + Row;
         public string Text { get => Convert.ToString(Cell.Value, System.Globalization.CultureInfo.CurrentCulture) ?? ""; set => Cell.Value = value; }
         public string Value { get => Text; set => Cell.Value = value; }
         public object Value2 { get => Cell.Value; set => Cell.Value = value; }
@@ -169,7 +163,6 @@ namespace Syncfusion.XlsIO
         public IRange this[string address] => sheet.At(address);
         public double ColumnWidth { get => sheet.Widths.TryGetValue(Column, out var w) ? w : 8.43; set => sheet.Widths[Column] = value; }
         public double RowHeight { get => sheet.Heights.TryGetValue(Row, out var h) ? h : 15; set => sheet.Heights[Row] = value; }
-        public void Merge() { }
     }
 
     sealed class Sheet : IWorksheet
@@ -181,7 +174,6 @@ namespace Syncfusion.XlsIO
         public string Name { get; set; }
         public IWorkbook Workbook => Book;
         public IRange Range => new Range(this, 1, 1);
-        public IRange UsedRange => Cells.Count == 0 ? new Range(this, 1, 1) : new Range(this, Cells.Keys.Max(k => k.r), Cells.Keys.Max(k => k.c));
         internal Cell Cell(int r, int c) => Cells.TryGetValue((r, c), out var x) ? x : Cells[(r, c)] = new Cell();
         public void InsertRow(int rowIndex, int count = 1)
         {
@@ -191,7 +183,6 @@ namespace Syncfusion.XlsIO
             foreach (var h in Heights.Where(k => k.Key >= rowIndex).OrderByDescending(k => k.Key).ToList()) { Heights.Remove(h.Key); Heights[h.Key + count] = h.Value; }
         }
         public void SetColumnWidth(int column, double width) => Widths[column] = width;
-        public void SetRowHeight(int row, double height) => Heights[row] = height;
         public void SetValue(int row, int column, string value) => Cell(row, column).Value = value;
         internal IRange At(string address)
         {
@@ -209,7 +200,6 @@ namespace Syncfusion.XlsIO
         internal readonly Style Normal = new("Normal");
         public Workbook(ExcelVersion version) { Version = version; styles["Normal"] = Normal; }
         public IWorksheets Worksheets => this;
-        public IWorksheet ActiveSheet => sheets.FirstOrDefault();
         public IStyles Styles => this;
         public ExcelVersion Version { get; set; }
         public void Close() { }
