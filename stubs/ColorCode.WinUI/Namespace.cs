@@ -1,2 +1,6 @@
 // Stand-in for ColorCode.WinUI: its namespace, which 002 Tools.5.cs names in a using; nothing calls its formatter.
-namespace ColorCode.WinUI { }
+// A namespace is seen from another assembly only through a type declared in it.
+namespace ColorCode.WinUI
+{
+    internal static class NamespaceMarker { }
+}
