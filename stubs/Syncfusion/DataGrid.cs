@@ -1,5 +1,5 @@
 // Stand-in for Syncfusion's WinUI data grid (Syncfusion.UI.Xaml.DataGrid and its .Renderers, .Export, .Print,
-// .Serialization namespaces): SfDataGrid is a plain Control over a CollectionViewAdv, with its columns, summary,
+// .Serialization namespaces): SfDataGrid shows the records of a CollectionViewAdv (see SfGridBase), with its columns, summary,
 // unbound and stacked rows, details views, cells, renderers, events and an Excel export of the view.
 using System.Collections;
 using System.Collections.ObjectModel;
@@ -479,7 +479,7 @@ namespace Syncfusion.UI.Xaml.DataGrid
             ColumnResizingController = new GridColumnResizingController(this);
             ColumnDragDropController = new DataGridColumnDragDropController(this);
             RowGenerator = new RowGenerator(this);
-            Columns.CollectionChanged += (s, e) => { foreach (var c in Columns) c.GridBase = this; };
+            Columns.CollectionChanged += (s, e) => { foreach (var c in Columns) c.GridBase = this; Draw(); };
             SortColumnDescriptions.CollectionChanged += (s, e) => ApplySort();
             GroupColumnDescriptions.CollectionChanged += (s, e) => ApplyGroups();
         }
@@ -572,7 +572,9 @@ namespace Syncfusion.UI.Xaml.DataGrid
             {
                 if (AutoGenerateColumns && (Columns.Count == 0 || AutoGenerateColumnsMode != AutoGenerateColumnsMode.None)) GenerateColumns((IEnumerable)newValue);
                 ApplySort(); ApplyGroups();
+                View.CollectionChanged += (s, e) => Draw();
             }
+            Draw();
             ItemsSourceChanged?.Invoke(this, new GridItemsSourceChangedEventArgs(this, oldValue, newValue, oldView, View));
         }
         void GenerateColumns(IEnumerable source)
@@ -605,6 +607,11 @@ namespace Syncfusion.UI.Xaml.DataGrid
             View.GroupDescriptions.Clear();
             foreach (var g in GroupColumnDescriptions) View.GroupDescriptions.Add(g.ColumnName);
         }
+
+        protected override IEnumerable<GridColumnBase> ShownColumns() => Columns;
+        protected override IEnumerable<object> ShownRows() => View?.Records.Select(r => r.Data) ?? Enumerable.Empty<object>();
+        protected override void OnCellTapped(object row, GridColumnBase column, RowColumnIndex index, bool doubleTapped) =>
+            (doubleTapped ? CellDoubleTapped : CellTapped)?.Invoke(this, new GridCellTappedEventArgs(this) { Column = (GridColumn)column, Record = row, RowColumnIndex = index });
 
         /// <summary>Row index of a record index: records follow the header row, stacked header rows and a top add-new row.</summary>
         public int ResolveToRowIndex(int recordIndex) => recordIndex < 0 ? -1 : recordIndex + HeaderRowsCount;

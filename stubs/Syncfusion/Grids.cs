@@ -226,8 +226,9 @@ namespace Syncfusion.UI.Xaml.Grids
         public virtual void Refresh() { }
     }
 
-    /// <summary>Base of the data grid and tree grid controls: selection, sorting, stacked headers and appearance.</summary>
-    public class SfGridBase : Control
+    /// <summary>Base of the data grid and tree grid controls: selection, sorting, stacked headers and appearance. Its look
+    /// is built in code: a header row of the columns' HeaderText over a list of one row per record.</summary>
+    public class SfGridBase : ContentControl
     {
         public static readonly DependencyProperty AllowDraggingColumnsProperty = Dp.Reg<SfGridBase, bool>(nameof(AllowDraggingColumns));
         public static readonly DependencyProperty AllowResizingColumnsProperty = Dp.Reg<SfGridBase, bool>(nameof(AllowResizingColumns));
@@ -279,6 +280,8 @@ namespace Syncfusion.UI.Xaml.Grids
             SelectedItems = new ObservableCollection<object>();
             SortColumnDescriptions = new SortColumnDescriptions();
             StackedHeaderRows = new StackedHeaderRows();
+            HorizontalContentAlignment = HorizontalAlignment.Stretch;
+            VerticalContentAlignment = VerticalAlignment.Stretch;
         }
 
         public bool AllowDraggingColumns { get => (bool)GetValue(AllowDraggingColumnsProperty); set => SetValue(AllowDraggingColumnsProperty, value); }
@@ -336,22 +339,112 @@ namespace Syncfusion.UI.Xaml.Grids
             if (selecting || SelectedItems == null) return;
             SelectedItems.Clear();
             if (item != null) SelectedItems.Add(item);
+            ShowSelection();
         }
         /// <summary>Selects <paramref name="item"/> (alone unless <paramref name="add"/>) and raises the selection events.</summary>
         protected void Select(object item, bool add = false)
         {
             var removed = add ? new List<object>() : SelectedItems.Where(i => !Equals(i, item)).ToList();
             var added = item != null && !SelectedItems.Contains(item) ? new List<object> { item } : new List<object>();
+            ChangeSelection(added, removed);
+        }
+        void ChangeSelection(List<object> added, List<object> removed)
+        {
             var changing = new GridSelectionChangingEventArgs(this) { AddedItems = added, RemovedItems = removed };
             SelectionChanging?.Invoke(this, changing);
-            if (changing.Cancel) return;
-            foreach (var r in removed) SelectedItems.Remove(r);
-            foreach (var a in added) SelectedItems.Add(a);
-            selecting = true;
-            try { SelectedItem = SelectedItems.FirstOrDefault(); } finally { selecting = false; }
-            SelectionChanged?.Invoke(this, new GridSelectionChangedEventArgs(this) { AddedItems = added, RemovedItems = removed });
+            if (!changing.Cancel)
+            {
+                foreach (var r in removed) SelectedItems.Remove(r);
+                foreach (var a in added) SelectedItems.Add(a);
+                selecting = true;
+                try { SelectedItem = SelectedItems.FirstOrDefault(); } finally { selecting = false; }
+                SelectionChanged?.Invoke(this, new GridSelectionChangedEventArgs(this) { AddedItems = added, RemovedItems = removed });
+            }
+            ShowSelection();
         }
         public virtual void ClearSelections(bool exceptCurrentRow) => Select(null);
+
+        readonly ListView rowList = new();
+        readonly Microsoft.UI.Xaml.Controls.Grid headerRow = new() { Padding = new Thickness(12, 0, 12, 0) };
+        bool drawing;
+
+        /// <summary>The columns shown, in order.</summary>
+        protected virtual IEnumerable<GridColumnBase> ShownColumns() => Enumerable.Empty<GridColumnBase>();
+        /// <summary>The rows shown: the view's records (the tree grid's visible nodes).</summary>
+        protected virtual IEnumerable<object> ShownRows() => Enumerable.Empty<object>();
+        /// <summary>The record a shown row stands for.</summary>
+        protected virtual object RecordOf(object row) => row;
+        /// <summary>What comes before a row's first cell (the tree grid's indent, expander and check box).</summary>
+        protected virtual FrameworkElement RowLead(object row) => null;
+        /// <summary>Raises the grid's cell tapped or double-tapped event.</summary>
+        protected virtual void OnCellTapped(object row, GridColumnBase column, RowColumnIndex index, bool doubleTapped) { }
+
+        /// <summary>Draws the header row and one row per shown row: each column's MappingName value as text, or its
+        /// CellTemplate over the record. Selecting rows selects their records; right-click opens RecordContextFlyout.</summary>
+        protected internal void Draw()
+        {
+            if (DispatcherQueue != null && !DispatcherQueue.HasThreadAccess) { DispatcherQueue.TryEnqueue(Draw); return; }
+            if (Content == null)
+            {
+                var panel = new Microsoft.UI.Xaml.Controls.Grid { RowDefinitions = { new RowDefinition { Height = GridLength.Auto }, new RowDefinition() } };
+                Microsoft.UI.Xaml.Controls.Grid.SetRow(rowList, 1);
+                panel.Children.Add(headerRow);
+                panel.Children.Add(rowList);
+                rowList.SelectionChanged += (s, e) => { if (!drawing) SelectRows(); };
+                Content = new ScrollViewer { Content = panel, HorizontalScrollMode = ScrollMode.Auto, HorizontalScrollBarVisibility = ScrollBarVisibility.Auto, VerticalScrollMode = ScrollMode.Disabled, VerticalScrollBarVisibility = ScrollBarVisibility.Disabled };
+            }
+            drawing = true;
+            var columns = ShownColumns().Where(c => !c.IsHidden).ToList();
+            Fill(headerRow, columns, null, c => new TextBlock { Text = c.HeaderText ?? c.MappingName, FontWeight = Microsoft.UI.Text.FontWeights.SemiBold });
+            rowList.SelectionMode = SelectionMode switch { GridSelectionMode.None => ListViewSelectionMode.None, GridSelectionMode.Single => ListViewSelectionMode.Single, _ => ListViewSelectionMode.Extended };
+            rowList.Items.Clear();
+            foreach (var row in ShownRows())
+            {
+                var record = RecordOf(row);
+                var cells = new Microsoft.UI.Xaml.Controls.Grid();
+                Fill(cells, columns, RowLead(row), c => c.CellTemplate != null ? new ContentControl { Content = record, ContentTemplate = c.CellTemplate } : new TextBlock { Text = $"{ItemProperty.Get(record, c.MappingName)}" });
+                var item = new ListViewItem { Content = cells, Tag = row, Padding = headerRow.Padding, ContextFlyout = RecordContextFlyout };
+                item.Tapped += (s, e) => Tap(item, e.OriginalSource, columns, false);
+                item.DoubleTapped += (s, e) => Tap(item, e.OriginalSource, columns, true);
+                item.RightTapped += (s, e) => { if (!SelectedItems.Contains(record)) Select(record); };
+                rowList.Items.Add(item);
+            }
+            drawing = false;
+            ShowSelection();
+        }
+        static void Fill(Microsoft.UI.Xaml.Controls.Grid row, IList<GridColumnBase> columns, FrameworkElement lead, Func<GridColumnBase, FrameworkElement> cell)
+        {
+            row.Children.Clear();
+            row.ColumnDefinitions.Clear();
+            for (int i = 0; i < columns.Count; i++)
+            {
+                row.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(double.IsNaN(columns[i].Width) ? 150 : columns[i].Width) });
+                var e = cell(columns[i]);
+                e.Tag = columns[i];
+                e.VerticalAlignment = VerticalAlignment.Center;
+                var shown = i == 0 && lead != null ? new StackPanel { Orientation = Orientation.Horizontal, Children = { lead, e } } : e;
+                Microsoft.UI.Xaml.Controls.Grid.SetColumn(shown, i);
+                row.Children.Add(shown);
+            }
+        }
+        void Tap(ListViewItem item, object source, IList<GridColumnBase> columns, bool doubleTapped)
+        {
+            var e = source as DependencyObject;
+            while (e != null && e != item && (e as FrameworkElement)?.Tag is not GridColumnBase) e = VisualTreeHelper.GetParent(e);
+            if ((e as FrameworkElement)?.Tag is GridColumnBase column)
+                OnCellTapped(item.Tag, column, new RowColumnIndex(rowList.Items.IndexOf(item) + 1, columns.IndexOf(column)), doubleTapped);
+        }
+        void SelectRows()
+        {
+            var chosen = rowList.SelectedItems.Cast<ListViewItem>().Select(i => RecordOf(i.Tag)).ToList();
+            ChangeSelection(chosen.Except(SelectedItems).ToList(), SelectedItems.Except(chosen).ToList());
+        }
+        void ShowSelection()
+        {
+            drawing = true;
+            foreach (ListViewItem i in rowList.Items) i.IsSelected = SelectedItems.Contains(RecordOf(i.Tag));
+            drawing = false;
+        }
     }
 }
 

@@ -1,6 +1,6 @@
 // Stand-in for Syncfusion's WinUI tree grid (Syncfusion.UI.Xaml.TreeGrid, .Renderers and the .Export types that
-// part 010 builds on): SfTreeGrid is a plain Control whose view builds nodes from the items' child collections,
-// with its columns, rows, cells, drag-and-drop events and an Excel export of the nodes.
+// part 010 builds on): SfTreeGrid shows its visible nodes indented (see SfGridBase) from the items' child collections,
+// with its columns, rows, cells, drag-and-drop events (no caller turns row dragging on) and an Excel export of the nodes.
 using System.Collections;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
@@ -85,6 +85,7 @@ namespace Syncfusion.UI.Xaml.TreeGrid
             }
             else
                 foreach (var i in items) Nodes.Add(Make(i, 0, null, c => (ItemProperty.Get(c, grid.ChildPropertyName) as IEnumerable)?.Cast<object>() ?? Enumerable.Empty<object>()));
+            grid.Draw();
         }
         TreeNode Make(object item, int level, TreeNode parent, Func<object, IEnumerable<object>> children)
         {
@@ -236,7 +237,7 @@ namespace Syncfusion.UI.Xaml.TreeGrid
         public SfTreeGrid()
         {
             Columns = new TreeGridColumns();
-            Columns.CollectionChanged += (s, e) => { foreach (var c in Columns) c.GridBase = this; };
+            Columns.CollectionChanged += (s, e) => { foreach (var c in Columns) c.GridBase = this; Draw(); };
             SelectionController = new TreeGridBaseSelectionController(this);
             ClipboardController = new TreeGridClipboardController(this);
             ColumnDragDropController = new TreeGridColumnDragDropController(this);
@@ -306,12 +307,13 @@ namespace Syncfusion.UI.Xaml.TreeGrid
         void OnItemsSourceChanged()
         {
             View = ItemsSource is IEnumerable e ? new TreeGridView(this, e) : null;
+            Draw();
             ItemsSourceChanged?.Invoke(this, new GridItemsSourceChangedEventArgsTree(this));
         }
         public void ClearFilters() { if (View == null) return; View.Filter = null; View.Refresh(); }
-        public void ExpandAllNodes() { foreach (var n in TreeNodes.Flatten(View?.Nodes ?? new TreeNodes())) n.IsExpanded = true; }
-        public void CollapseAllNodes() { foreach (var n in TreeNodes.Flatten(View?.Nodes ?? new TreeNodes())) n.IsExpanded = false; }
-        public void ExpandNode(TreeNode node) { if (node != null) node.IsExpanded = true; }
+        public void ExpandAllNodes() { foreach (var n in TreeNodes.Flatten(View?.Nodes ?? new TreeNodes())) n.IsExpanded = true; Draw(); }
+        public void CollapseAllNodes() { foreach (var n in TreeNodes.Flatten(View?.Nodes ?? new TreeNodes())) n.IsExpanded = false; Draw(); }
+        public void ExpandNode(TreeNode node) { if (node != null) node.IsExpanded = true; Draw(); }
         public void ExpandNode(int rowIndex) => ExpandNode(GetNodeAtRowIndex(rowIndex));
         public void Dispose() { Dispose(true); GC.SuppressFinalize(this); }
         protected virtual void Dispose(bool isDisposing) { if (isDisposing) { View = null; SelectedItems.Clear(); } }
@@ -319,6 +321,27 @@ namespace Syncfusion.UI.Xaml.TreeGrid
         public int ResolveToRowIndex(TreeNode node) { var i = VisibleNodes().ToList().IndexOf(node); return i < 0 ? -1 : i + 1; }
         IEnumerable<TreeNode> VisibleNodes() { IEnumerable<TreeNode> Walk(IEnumerable<TreeNode> ns) => ns.SelectMany(n => new[] { n }.Concat(n.IsExpanded ? Walk(n.ChildNodes) : Enumerable.Empty<TreeNode>())); return Walk(View?.Nodes ?? new TreeNodes()); }
         public void ScrollInView(RowColumnIndex rowColumnIndex) { }
+        protected override IEnumerable<GridColumnBase> ShownColumns() => Columns;
+        protected override IEnumerable<object> ShownRows() => VisibleNodes();
+        protected override object RecordOf(object row) => ((TreeNode)row).Item;
+        /// <summary>The node's indent, its expand/collapse button and, where ShowCheckBox is set, its check box.</summary>
+        protected override FrameworkElement RowLead(object row)
+        {
+            var node = (TreeNode)row;
+            var lead = new StackPanel { Orientation = Orientation.Horizontal, Margin = new Thickness(node.Level * 16, 0, 0, 0) };
+            var expander = new Button { Content = node.IsExpanded ? "\u25BE" : "\u25B8", Opacity = node.HasChildNodes ? 1 : 0, IsEnabled = node.HasChildNodes };
+            expander.Click += (s, e) => { node.IsExpanded = !node.IsExpanded; Draw(); };
+            lead.Children.Add(expander);
+            if (ShowCheckBox)
+            {
+                var check = new CheckBox { IsChecked = node.IsChecked, IsThreeState = AllowTriStateChecking, MinWidth = 0 };
+                check.Click += (s, e) => { node.IsChecked = check.IsChecked; NodeCheckStateChanged?.Invoke(this, new NodeCheckStateChangedEventArgs(node)); };
+                lead.Children.Add(check);
+            }
+            return lead;
+        }
+        protected override void OnCellTapped(object row, GridColumnBase column, RowColumnIndex index, bool doubleTapped) =>
+            (doubleTapped ? CellDoubleTapped : CellTapped)?.Invoke(this, new TreeGridCellDoubleTappedEventArgs(this) { Column = (TreeGridColumn)column, Record = RecordOf(row), Node = (TreeNode)row, RowColumnIndex = index });
         public void Refresh() => View?.Refresh();
 
     }
