@@ -27,6 +27,11 @@ namespace BrilaTro.UI.ViewModels
 
         public override async Task LoadAsync(UserGroupsNavigation n)
         {
+            // A groupinvitationaccept link brings the invite request id.
+            if (n.IsLaunchUri())
+            {
+                await n.ProcessLaunchUriAsync(Context).ConfigureAwait(true);
+            }
             await base.LoadAsync(n);
         }
 

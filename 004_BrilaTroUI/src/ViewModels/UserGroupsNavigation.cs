@@ -42,6 +42,13 @@ namespace BrilaTro.UI.ViewModels
         {
         }
 
+        public override async Task ProcessLaunchUriAsync(IContext ctx)
+        {
+            // The second launch link segment is the invite request id (groupinvitationaccept/12).
+            InviteRequestId = LaunchUri.Segments[1].Trim('/');
+            await Task.CompletedTask;
+        }
+
 
 
         /// <summary>

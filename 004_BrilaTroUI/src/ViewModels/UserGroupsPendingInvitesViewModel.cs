@@ -23,6 +23,7 @@ namespace BrilaTro.UI.ViewModels
         public override async Task RefreshAsync(bool checkUnsaved = true)
         {
             await base.RefreshAsync(checkUnsaved);
+            await LoadPendingInvitesAsync(NavigationParameter.Group?.Id, NavigationParameter.GroupRole?.Id, NavigationParameter.GroupRoles);
         }
 
         public override async Task LoadAsync(UserGroupsNavigation n)
