@@ -372,6 +372,11 @@ public partial class UserGroupManagementViewModel : BaseDataViewModel<GroupRoleV
             case "AddInviteUser":
                 AddInviteUser(InviteEmail, InviteMessage);
                 break;
+            case "ResendInvite":
+                // The invites still waiting for an answer of the member whose roles this page shows.
+                foreach (var link in NavigationParameter?.GroupRoleUser?.Items.Where(i => i.Status == GroupRoleUserStatus.PendingInvite).ToList() ?? [])
+                    await ResendInviteAsync(link);
+                break;
             case "ElevateCheckedIntoNewGroup":
                 await ElevateCheckedIntoNewGroupAsync();
                 break;
