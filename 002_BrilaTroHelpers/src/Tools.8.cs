@@ -109,19 +109,31 @@ public static partial class Tools
     public static FrameworkElement FindChild(this DependencyObject element, string name) => FindChild<FrameworkElement>(element, name);
 
     /// <summary>
-    /// Looks from element upwards: at each ancestor (element first) the ancestor itself and its
-    /// descendants are searched for a T, named name when a name is given. depth limits how many
-    /// levels up are searched; -1 searches to the root.
+    /// Looks from element upwards, outside element itself: at each ancestor the ancestor and the
+    /// branches beside the one the search came up from are searched for a T, named name when a
+    /// name is given. depth limits how many levels up are searched; -1 searches to the root.
     /// </summary>
     public static T FindElementFromUpperTree<T>(DependencyObject element, string name = null, int depth = -1) where T : class
     {
+        bool Match(DependencyObject e) => e is T && (name == null || (e as FrameworkElement)?.Name == name);
+        var from = element;
+        element = element == null ? null : VisualTreeHelper.GetParent(element);
         for (int level = 0; element != null && (depth < 0 || level <= depth); level++)
         {
-            if (element is T self && (name == null || (element as FrameworkElement)?.Name == name))
-                return self;
-            var match = GetAllDescendantsOfType<T>(element).FirstOrDefault(e => name == null || (e as FrameworkElement)?.Name == name);
-            if (match != null)
-                return match;
+            if (Match(element))
+                return element as T;
+            for (int i = 0; i < VisualTreeHelper.GetChildrenCount(element); i++)
+            {
+                var child = VisualTreeHelper.GetChild(element, i);
+                if (child == from)
+                    continue;
+                if (Match(child))
+                    return child as T;
+                var match = GetAllDescendantsOfType<T>(child).FirstOrDefault(e => Match(e as DependencyObject));
+                if (match != null)
+                    return match;
+            }
+            from = element;
             element = VisualTreeHelper.GetParent(element);
         }
         return null;
