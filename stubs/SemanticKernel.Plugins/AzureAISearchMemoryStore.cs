@@ -1,92 +1,50 @@
 // Stand-in for AzureAISearchMemoryStore of Microsoft.SemanticKernel.Connectors.AzureAISearch (not
-// served here). It does not reach the Azure AI Search service: it keeps the endpoint it is given and
-// holds records in this process, ranked by cosine similarity of their embeddings.
-using System.Collections.Concurrent;
-using System.Numerics.Tensors;
+// served here). It hands the search the assistant makes (TextMemoryPlugin.Recall through the
+// memory's SearchAsync) on to the served Azure.Search.Documents: a SearchClient on the endpoint and
+// key it is given, one index a collection, a vector query on the records' Embedding field. The
+// store's other members are not called by the assistant and are not supported.
 using System.Runtime.CompilerServices;
+using System.Text;
+using System.Text.RegularExpressions;
+using Azure;
+using Azure.Search.Documents;
+using Azure.Search.Documents.Models;
 using Microsoft.SemanticKernel.Memory;
 
 namespace Microsoft.SemanticKernel.Connectors.AzureAISearch;
 
 public sealed class AzureAISearchMemoryStore(string endpoint, string apiKey) : IMemoryStore
 {
-    private readonly ConcurrentDictionary<string, ConcurrentDictionary<string, MemoryRecord>> _collections = new(StringComparer.OrdinalIgnoreCase);
+    private readonly AzureKeyCredential _credential = new(apiKey);
 
     public string Endpoint { get; } = endpoint;
 
-    public Task CreateCollectionAsync(string collectionName, CancellationToken cancellationToken = default)
-    {
-        _collections.TryAdd(collectionName, new());
-        return Task.CompletedTask;
-    }
-
-    public async IAsyncEnumerable<string> GetCollectionsAsync([EnumeratorCancellation] CancellationToken cancellationToken = default)
-    {
-        foreach (var name in _collections.Keys)
-            yield return name;
-        await Task.CompletedTask;
-    }
-
-    public Task<bool> DoesCollectionExistAsync(string collectionName, CancellationToken cancellationToken = default) => Task.FromResult(_collections.ContainsKey(collectionName));
-
-    public Task DeleteCollectionAsync(string collectionName, CancellationToken cancellationToken = default)
-    {
-        _collections.TryRemove(collectionName, out _);
-        return Task.CompletedTask;
-    }
-
-    public Task<string> UpsertAsync(string collectionName, MemoryRecord record, CancellationToken cancellationToken = default)
-    {
-        var key = string.IsNullOrEmpty(record.Key) ? record.Metadata.Id : record.Key;
-        record.Key = key;
-        _collections.GetOrAdd(collectionName, _ => new())[key] = record;
-        return Task.FromResult(key);
-    }
-
-    public async IAsyncEnumerable<string> UpsertBatchAsync(string collectionName, IEnumerable<MemoryRecord> records, [EnumeratorCancellation] CancellationToken cancellationToken = default)
-    {
-        foreach (var record in records)
-            yield return await UpsertAsync(collectionName, record, cancellationToken).ConfigureAwait(false);
-    }
-
-    public Task<MemoryRecord> GetAsync(string collectionName, string key, bool withEmbedding = false, CancellationToken cancellationToken = default) =>
-        Task.FromResult(_collections.TryGetValue(collectionName, out var c) && c.TryGetValue(key, out var r) ? Shape(r, withEmbedding) : null);
-
-    public async IAsyncEnumerable<MemoryRecord> GetBatchAsync(string collectionName, IEnumerable<string> keys, bool withEmbeddings = false, [EnumeratorCancellation] CancellationToken cancellationToken = default)
-    {
-        foreach (var key in keys)
-            if (await GetAsync(collectionName, key, withEmbeddings, cancellationToken).ConfigureAwait(false) is { } record)
-                yield return record;
-    }
-
-    public Task RemoveAsync(string collectionName, string key, CancellationToken cancellationToken = default)
-    {
-        if (_collections.TryGetValue(collectionName, out var c))
-            c.TryRemove(key, out _);
-        return Task.CompletedTask;
-    }
-
-    public async Task RemoveBatchAsync(string collectionName, IEnumerable<string> keys, CancellationToken cancellationToken = default)
-    {
-        foreach (var key in keys)
-            await RemoveAsync(collectionName, key, cancellationToken).ConfigureAwait(false);
-    }
-
+    /// <summary>
+    /// The records of the collection's index nearest to embedding, best first, down to minRelevanceScore.
+    /// </summary>
     public async IAsyncEnumerable<(MemoryRecord, double)> GetNearestMatchesAsync(string collectionName, ReadOnlyMemory<float> embedding, int limit, double minRelevanceScore = 0,
         bool withEmbeddings = false, [EnumeratorCancellation] CancellationToken cancellationToken = default)
     {
-        if (limit <= 0 || !_collections.TryGetValue(collectionName, out var c))
+        if (limit <= 0)
             yield break;
-        var ranked = c.Values
-            .Where(r => r.Embedding.Length == embedding.Length && embedding.Length > 0)
-            .Select(r => (Record: r, Score: (double)TensorPrimitives.CosineSimilarity(r.Embedding.Span, embedding.Span)))
-            .Where(m => m.Score >= minRelevanceScore)
-            .OrderByDescending(m => m.Score)
-            .Take(limit)
-            .ToList();
-        foreach (var (record, score) in ranked)
-            yield return (Shape(record, withEmbeddings), score);
-        await Task.CompletedTask;
+        var client = new SearchClient(new Uri(Endpoint), IndexName(collectionName), _credential);
+        var options = new SearchOptions
+        {
+            Size = limit,
+            VectorSearch = new() { Queries = { new VectorizedQuery(embedding) { KNearestNeighborsCount = limit, Fields = { "Embedding" } } } },
+        };
+        SearchResults<SearchDocument> results = await client.SearchAsync<SearchDocument>(null, options, cancellationToken).ConfigureAwait(false);
+        await foreach (var found in results.GetResultsAsync().WithCancellation(cancellationToken).ConfigureAwait(false))
+        {
+            if (found?.Document is not { } doc || (found.Score ?? 0) < minRelevanceScore)
+                continue;
+            var key = DecodeId(doc.GetString("Id"));
+            var metadata = new MemoryRecordMetadata(doc.TryGetValue("IsReference", out var r) && r is true, key, doc.GetString("Text") ?? string.Empty,
+                doc.GetString("Description") ?? string.Empty, doc.GetString("ExternalSourceName") ?? string.Empty, doc.GetString("AdditionalMetadata") ?? string.Empty);
+            var vector = withEmbeddings && doc.TryGetValue("Embedding", out var e) && e is IEnumerable<object> values
+                ? values.Select(Convert.ToSingle).ToArray() : ReadOnlyMemory<float>.Empty;
+            yield return (new MemoryRecord(metadata, vector, key), found.Score ?? 0);
+        }
     }
 
     public async Task<(MemoryRecord, double)?> GetNearestMatchAsync(string collectionName, ReadOnlyMemory<float> embedding, double minRelevanceScore = 0, bool withEmbedding = false,
@@ -97,6 +55,28 @@ public sealed class AzureAISearchMemoryStore(string endpoint, string apiKey) : I
         return null;
     }
 
-    private static MemoryRecord Shape(MemoryRecord r, bool withEmbedding) =>
-        withEmbedding ? r : MemoryRecord.FromMetadata(r.Metadata, ReadOnlyMemory<float>.Empty, r.Key, r.Timestamp);
+    /// <summary>Index names are lower case letters, digits and dashes.</summary>
+    private static string IndexName(string collectionName) => Regex.Replace(collectionName.Trim().ToLowerInvariant(), "[^a-z0-9-]", "-");
+
+    /// <summary>Record ids are stored URL-safe base64 encoded; an id that is not is taken as it is.</summary>
+    private static string DecodeId(string id)
+    {
+        if (string.IsNullOrEmpty(id))
+            return id;
+        var base64 = id.Replace('-', '+').Replace('_', '/');
+        base64 = base64.PadRight(base64.Length + (4 - base64.Length % 4) % 4, '=');
+        try { return Encoding.UTF8.GetString(Convert.FromBase64String(base64)); }
+        catch (FormatException) { return id; }
+    }
+
+    public Task CreateCollectionAsync(string collectionName, CancellationToken cancellationToken = default) => throw new NotSupportedException();
+    public IAsyncEnumerable<string> GetCollectionsAsync(CancellationToken cancellationToken = default) => throw new NotSupportedException();
+    public Task<bool> DoesCollectionExistAsync(string collectionName, CancellationToken cancellationToken = default) => throw new NotSupportedException();
+    public Task DeleteCollectionAsync(string collectionName, CancellationToken cancellationToken = default) => throw new NotSupportedException();
+    public Task<string> UpsertAsync(string collectionName, MemoryRecord record, CancellationToken cancellationToken = default) => throw new NotSupportedException();
+    public IAsyncEnumerable<string> UpsertBatchAsync(string collectionName, IEnumerable<MemoryRecord> records, CancellationToken cancellationToken = default) => throw new NotSupportedException();
+    public Task<MemoryRecord> GetAsync(string collectionName, string key, bool withEmbedding = false, CancellationToken cancellationToken = default) => throw new NotSupportedException();
+    public IAsyncEnumerable<MemoryRecord> GetBatchAsync(string collectionName, IEnumerable<string> keys, bool withEmbeddings = false, CancellationToken cancellationToken = default) => throw new NotSupportedException();
+    public Task RemoveAsync(string collectionName, string key, CancellationToken cancellationToken = default) => throw new NotSupportedException();
+    public Task RemoveBatchAsync(string collectionName, IEnumerable<string> keys, CancellationToken cancellationToken = default) => throw new NotSupportedException();
 }
