@@ -1,0 +1,193 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using BrilaTro.API;
+using BrilaTro.Common.ViewModels;
+using BrilaTro.Common.Views;
+using BrilaTro.Core;
+using BrilaTro.Helpers.Common;
+using BrilaTro.Tests.API;
+using BrilaTro.UI.ViewModels;
+using BrilaTro.UI.Views;
+using Xunit;
+using AccountBalanceItem = BrilaTro.Common.ViewModels.AccountBalanceItem;
+
+namespace BrilaTro.Tests.UI;
+
+/// <summary>
+/// Jobs 39-47 (groups, administration, billing): each view model's command as its button sends it, down to the
+/// request on the local portal, or to the tab it opens. The saves behind a confirmation dialog (roles, master data,
+/// service types, bundles) and the invite (it asks first) open a WinUI dialog and are left out. See AppServices.
+/// </summary>
+[Collection("Common tools state")]
+public class GroupAdminJobsTests
+{
+    private static async Task WaitForAsync(Func<bool> done)
+    {
+        for (int i = 0; i < 100 && !done(); i++)
+            await Task.Delay(50);
+    }
+
+    /// <summary>Records the tabs PushTab opens (TabNavigateMessage) while the test runs.</summary>
+    private sealed class Tabs : IDisposable
+    {
+        public List<INavigationContainer> Opened { get; } = [];
+        public Tabs() => MessageBus.Subscribe<MessageBus.TabNavigateMessage>(this, (_, m) => Opened.Add(m.Value));
+        public void Dispose() => MessageBus.Unsubscribe(this);
+    }
+
+    [Fact]
+    public async Task Job39_CreateSave_CreatesTheNewGroup_AndAnEmptyNameSendsNothing()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/Group/Create", 200, "{\"Id\":9,\"Name\":\"Finance\"}");
+        await AppServices.UseAsync(portal);
+        var vm = new UserGroupEditViewModel();
+        GroupViewModel created = null;
+        vm.Completed = g => created = g;
+        vm.LoadEditGroup(null);
+
+        await vm.Command.ExecuteAsync("CreateSave");
+        Assert.DoesNotContain(portal.Requests, r => r.PathAndQuery.StartsWith("/api/Group/Create"));
+
+        vm.SelectedItem.Name = "Finance";
+        await vm.Command.ExecuteAsync("CreateSave");
+
+        Assert.Contains("\"Finance\"", Assert.Single(portal.Requests, r => r.PathAndQuery.StartsWith("/api/Group/Create")).Body);
+        Assert.Equal(9, created?.Id);
+    }
+
+    [Fact]
+    public async Task Job40_InviteLink_FillsTheRequestId_ThatAcceptApproves()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/MarketPlace/ApproveRequest", 200, "{\"Id\":4}");
+        await AppServices.UseAsync(portal);
+        var vm = new UserGroupAcceptInviteViewModel();
+
+        await vm.LoadAsync(new UserGroupsNavigation(new LaunchUri("brilatro://groupinvitationaccept/42")));
+        Assert.Equal("42", vm.NavigationParameter.InviteRequestId);
+
+        await vm.ApproveGroupInviteCommand.ExecuteAsync(vm.NavigationParameter.InviteRequestId);
+
+        Assert.Contains("gruId=42", Assert.Single(portal.Requests, r => r.PathAndQuery.StartsWith("/api/MarketPlace/ApproveRequest")).PathAndQuery);
+        Assert.Equal(string.Empty, vm.NavigationParameter.InviteRequestId);
+    }
+
+    [Fact]
+    public async Task Job40_PendingInvites_RefreshReloads_AndCancelUnlinksTheInvite()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/Group/GetRoles", 200, "[{\"Id\":11,\"GroupId\":3,\"ProjectId\":5,\"Name\":\"Clerks\"}]");
+        portal.Map("/api/Group/GetUsersByRole", 200, "[{\"Id\":21,\"GroupRoleId\":11,\"UserId\":\"u7\",\"Status\":2},{\"Id\":22,\"GroupRoleId\":11,\"UserId\":\"u8\",\"Status\":5}]");
+        portal.Map("/api/MarketPlace/UnLinkUsers", 200, "[]");
+        await AppServices.UseAsync(portal);
+        var vm = new UserGroupsPendingInvitesViewModel();
+        await vm.LoadAsync(new UserGroupsNavigation { Group = new GroupViewModel { Id = 3 } });
+        Assert.Equal(21, Assert.Single(vm.Data).Id);
+
+        portal.Map("/api/Group/GetUsersByRole", 200, "[{\"Id\":23,\"GroupRoleId\":11,\"UserId\":\"u9\",\"Status\":6}]");
+        await vm.Command.ExecuteAsync("Refresh");
+        var invite = Assert.Single(vm.Data);
+        Assert.Equal(23, invite.Id);
+
+        BrilaTro.API.GroupRoleUserViewModel cancelled = null;
+        vm.Completed = u => cancelled = u;
+        vm.CancelInviteCommand.Execute(invite);
+        await WaitForAsync(() => cancelled != null);
+
+        Assert.Same(invite, cancelled);
+        Assert.Contains(portal.Requests, r => r.PathAndQuery.StartsWith("/api/MarketPlace/UnLinkUsers") && r.PathAndQuery.Contains("linkIds=23"));
+    }
+
+    [Fact]
+    public async Task Job40_ResendInvite_ResendsTheShownMembersPendingInvites()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/MarketPlace/ResendInvite", 200, "true");
+        await AppServices.UseAsync(portal);
+        var vm = new UserGroupManagementViewModel();
+        var member = new UserGroupUserRolesViewModel(new UserViewModel { Id = "u7" }, [
+            new BrilaTro.Common.ViewModels.GroupRoleUserViewModel(new BrilaTro.API.GroupRoleUserViewModel { Id = 31, Status = GroupRoleUserStatus.PendingInvite }, "Clerks", 5, "Claims"),
+            new BrilaTro.Common.ViewModels.GroupRoleUserViewModel(new BrilaTro.API.GroupRoleUserViewModel { Id = 32, Status = GroupRoleUserStatus.Active }, "Leads", 5, "Claims")]);
+        vm.NavigationParameter = new UserGroupsNavigation { GroupRoleUser = member };
+
+        await vm.Command.ExecuteAsync("ResendInvite");
+
+        Assert.Contains("gruId=31", Assert.Single(portal.Requests, r => r.PathAndQuery.StartsWith("/api/MarketPlace/ResendInvite")).PathAndQuery);
+    }
+
+    [Fact]
+    public async Task Job41_CreateSave_CreatesTheRoleInTheGroup()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/Project/GetByUser", 200, "[]");
+        portal.Map("/api/Group/CreateRole", 200, "{\"Id\":12,\"GroupId\":3,\"Name\":\"Auditors\"}");
+        var ctx = await AppServices.UseAsync(portal);
+        await ctx.GetProjectsAsync("u1");
+        var vm = new UserGroupRoleEditViewModel();
+        GroupRoleViewModel created = null;
+        vm.Completed = r => created = r;
+        await vm.LoadAsync(new UserGroupsNavigation { Group = new GroupViewModel { Id = 3, Name = "Finance" } });
+        vm.SelectedItem.Name = "Auditors";
+
+        await vm.Command.ExecuteAsync("CreateSave");
+
+        var body = Assert.Single(portal.Requests, r => r.PathAndQuery.StartsWith("/api/Group/CreateRole")).Body;
+        Assert.Contains("\"Auditors\"", body);
+        Assert.Contains("\"GroupId\": 3", body);
+        Assert.Equal(12, created?.Id);
+    }
+
+    [Fact]
+    public async Task Job45_Charges_OpensTheChargesOfTheSelectedServiceType()
+    {
+        using var portal = new LocalPortal();
+        await AppServices.UseAsync(portal);
+        using var tabs = new Tabs();
+        var vm = new ServiceTypesViewModel();
+        var type = new ServiceTypeViewModel { Id = 4, Name = "OCR" };
+
+        vm.ServiceChargesCommand.Execute(type);
+
+        var tab = Assert.Single(tabs.Opened);
+        Assert.Equal(typeof(ServiceTypeChargesPage), tab.PageType);
+        Assert.Same(type, Assert.IsType<ServiceTypeChargesNavigation>(tab.Parameter).ServiceType);
+    }
+
+    [Fact]
+    public async Task Job46_Process_ProcessesTheSelectedPayment_AndReloadsThePayments()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/Payment/ProcessPayment", 200, "{\"Id\":8}");
+        portal.Map("/api/Payment/GetPayments", 200, "[]");
+        await AppServices.UseAsync(portal);
+        var vm = new PaymentsViewModel { NavigationParameter = new PaymentsNavigation() };
+        vm.SelectedItem = new PaymentViewModel { Id = 8 };
+
+        await vm.Command.ExecuteAsync("Process");
+
+        Assert.Contains("8", Assert.Single(portal.Requests, r => r.PathAndQuery.StartsWith("/api/Payment/ProcessPayment")).PathAndQuery);
+        Assert.Contains(portal.Requests, r => r.PathAndQuery.StartsWith("/api/Payment/GetPayments"));
+    }
+
+    [Fact]
+    public async Task Job47_TransactionDetails_OpensTheServicesTransactions()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/Project/GetUserProject", 200, "{\"Id\":5,\"Name\":\"Claims\"}");
+        portal.Map("/api/Services/Get", 200, "{\"Id\":7,\"Name\":\"Invoices\"}");
+        await AppServices.UseAsync(portal);
+        using var tabs = new Tabs();
+        var vm = new TransactionViewModel { NavigationParameter = new TransactionsNavigation() };
+
+        await vm.ServiceDetailsCommand.ExecuteAsync(new AccountBalanceItem { ProjectId = 5, Project = "Claims", ServiceId = 7, Service = "Invoices" });
+
+        var tab = Assert.Single(tabs.Opened);
+        Assert.Equal(typeof(TransactionServicePage), tab.PageType);
+        var nav = Assert.IsType<TransactionDetailsNavigation>(tab.Parameter);
+        Assert.Equal(7, nav.ServiceId);
+        Assert.Equal(5, nav.Project.Id);
+    }
+}
