@@ -44,7 +44,7 @@ public partial class MainViewModel: BaseViewModel<BaseNavigationParameter>
         // yet, so it runs once per user.
         if (UserPreferences?.UIPreferences != default && UserPreferences?.UIPreferences?.UseSimpleView is null)
         {
-            var setupPopup = new BrilaTro.UI.Views.StudioSetupPopup("Studio Setup", default, default, new BaseNavigationParameter());
+            var setupPopup = new BrilaTro.UI.Views.StudioSetupPopup("Studio Setup", default, default, new BaseNavigationParameter(CurrentUserId));
             await setupPopup.ShowAsync();
         }
 
