@@ -101,6 +101,8 @@ public partial class ProjectsViewModel : BaseDataViewModel<CommonProjectViewMode
                 GroupViewModels = UserPreferences.ProjectPreferences.GroupViewModels;
             }
 
+            // The links are loaded first: the list groups each project by them.
+            await Context.GetProjectUserLinksAsync(UserId ?? CurrentUserId);
             // The awaited result is not used. Data is rebuilt later, when the context raises its
             // Projects change.
             await GetProjectsAsync();
