@@ -119,7 +119,17 @@ namespace BrilaTro.UI.ViewModels
             SetBusy("Loading service wizard...");
             try
             {
-                var res = await Context.WizardClient.GetAllAsync(ProjectId, NavigationParameter.ServiceId, true);
+                // A service picked from the catalogue is not created yet (Id 0): the wizard creates it
+                // in the project and gets its steps back with it.
+                var pd = NavigationParameter.ServiceId == 0 ? NavigationParameter.Project?.Services?.FirstOrDefault(s => s.Id == 0) : null;
+                var res = pd is null
+                    ? await Context.WizardClient.GetAllAsync(ProjectId, NavigationParameter.ServiceId, true)
+                    : await Context.WizardClient.CreateServiceAsync(ProjectId, pd);
+                if (pd is not null && res?.Result?.FirstOrDefault()?.STPD is { } created)
+                {
+                    pd.Id = created.Id;
+                    _loadedServiceId = NavigationParameter.ServiceId = created.Id;
+                }
                 if (res?.Result is null)
                 {
                     SendToast("Service Wizard", "Could not load the steps of this service.");
@@ -259,6 +269,9 @@ namespace BrilaTro.UI.ViewModels
             wizard.IsLoading = true;
             try
             {
+                // The prompt step keeps its prompts in the editor: they are saved before the step.
+                if (wizard.Type == WizardType.LLMPrompt && PromptVM is not null && !await PromptVM.SaveAsync())
+                    return;
                 var res = await Context.WizardClient.SaveAsync(ProjectId, wizard);
                 if (res?.Result is not null)
                 {
