@@ -84,6 +84,7 @@ namespace BrilaTro.UI.ViewModels
         {
             this.SetBusy("Loading Service Parameter Definitions...");
             await base.LoadAsync(n);
+            await LoadAsync();
         }
 
         private async Task LoadAsync()
