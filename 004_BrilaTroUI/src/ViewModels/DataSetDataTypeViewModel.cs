@@ -291,7 +291,7 @@ namespace BrilaTro.UI.ViewModels
         /// <returns></returns>
         public override bool CanCommandAction(in string p)
         {
-            var serviceType = Context.GetServiceType(Service.ServiceTypeId);
+            var serviceType = Context.GetServiceType(Service?.ServiceTypeId);
             switch (p)
             {
                 case "NewField":
@@ -343,6 +343,12 @@ namespace BrilaTro.UI.ViewModels
                     break;
                 case "DuplicateRecord":
                     await CreateDuplicateRecordAsync(SelectedId);
+                    break;
+                case "DeleteRecord":
+                    // The selected record is deleted on the portal, then taken out of the set.
+                    var selected = SelectedId == null ? null : DataSet.FindRecord(SelectedId.Value);
+                    if (selected != null && await DeleteRecordAsync(selected.KeyValue))
+                        DeleteDatasetRecord(selected.KeyValue);
                     break;
                 case "ClearSelection":
                     SelectedRecord = null;

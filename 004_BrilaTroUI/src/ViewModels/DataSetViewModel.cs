@@ -30,28 +30,34 @@ namespace BrilaTro.UI.ViewModels
         {
             SetBusy("Loading Dataset...");
             await base.LoadAsync(n);
-            // When the navigation already carries the dataset parameter definition, the fetch is
-            // skipped and project and service ids come from that definition instead.
-            var dataset = NavigationParameter.DatasetPD != null
-                ? null
-                : (await Context.DataSetClient.GetByIdAsync(n.DataSetId))?.Result;
+            // The data set is its definition: the one the navigation carries, else the one its id
+            // names, else (from the menu) one the user picks.
+            var datasetPD = NavigationParameter.DatasetPD
+                ?? (NavigationParameter.DataSetId == null
+                    ? await PickDataSetAsync()
+                    : (await Context.ParamDefClient.GetAsync(NavigationParameter.DataSetId))?.Result);
+            if (datasetPD == null)
+            {
+                HideBusy();
+                return;
+            }
             // Project and service are resolved only if the caller did not supply them, so
             // navigation values always take priority over lookups.
             if (NavigationParameter.Project == null)
             {
                 NavigationParameter.Project =
-                    await Context.GetProjectAsync(UserId ?? CurrentUserId, NavigationParameter.DatasetPD?.ProjectId ?? dataset?.ProjectId);
+                    await Context.GetProjectAsync(UserId ?? CurrentUserId, datasetPD.ProjectId);
             }
 
+            NavigationParameter.ServiceId ??= datasetPD.ServiceId;
             if (Service == null)
             {
-                var serviceId = NavigationParameter.DatasetPD?.ServiceId ?? dataset?.ServiceId;
-                var service = await Context.GetServiceAsync(serviceId);
+                var service = await Context.GetServiceAsync(datasetPD.ServiceId);
                 Persistence?.UpdateServiceByInstance(_instanceId, service);
             }
             // Project and service must be set before this call, because it copies them into the
             // inner data type model.
-            await LoadDataSetAsync(NavigationParameter.DatasetPD);
+            await LoadDataSetAsync(datasetPD);
             HideBusy(); 
         }
 
@@ -87,6 +93,9 @@ namespace BrilaTro.UI.ViewModels
                 dsdtvm.AddNewRowAbove = AddNewRowAbove;
                 dsdtvm.CanContainCode = CanContainCode;
                 dsdtvm.CanManageFields = NavigationParameter.CanManageFields;
+                // The control's Save reaches the host, which saves the set and tells its listeners.
+                dsdtvm.OnCommandAction -= DataTypeVM_OnCommandAction;
+                dsdtvm.OnCommandAction += DataTypeVM_OnCommandAction;
                 dsdtvm.SetPD(NavigationParameter.DatasetPD);
                 await dsdtvm.LoadDataSetDataAsync();
                 // SelectedItem is taken from the inner model after loading, so both refer to the
@@ -97,6 +106,23 @@ namespace BrilaTro.UI.ViewModels
             }
 
             await Task.FromResult(true);
+        }
+
+        /// <summary>
+        /// From the menu no data set is named: a project (unless given), a service (unless given),
+        /// then one of the service's data set fields is picked.
+        /// </summary>
+        private async Task<ParameterDefViewModel> PickDataSetAsync()
+        {
+            var project = NavigationParameter.Project
+                ?? (await Tools.PickProjectAsync(Context.Projects ?? await Context.GetProjectsAsync(UserId ?? CurrentUserId), "Please select the project of the data set")).project;
+            var serviceId = NavigationParameter.ServiceId
+                ?? (project == null ? null : (await BrilaTro.Common.Tools.PickServiceAsync(project.Services, "Please select the service of the data set", false)).service?.Id);
+            if (serviceId == null)
+                return null;
+            var service = (await Context.ParamDefClient.GetHierachyAsync(project.Id, serviceId, vts: [API.ValueType.DataSet])).Result;
+            var datasets = Tools.GetAllChildren(service, (pd, depth) => pd.ValueType == API.ValueType.DataSet);
+            return datasets.Count == 1 ? datasets[0] : await BrilaTro.Common.Tools.PickParamDefAsync(new(datasets), "Please select the data set");
         }
 
         public async Task SyncDataSetAsync()
@@ -145,6 +171,12 @@ namespace BrilaTro.UI.ViewModels
             {
                 await base.CommandActionAsync(p);
             }
+        }
+
+        private void DataTypeVM_OnCommandAction(object sender, string p)
+        {
+            if (p == "Save")
+                _ = CommandActionAsync(p);
         }
 
         public async Task SaveDataSetAsync()

@@ -58,7 +58,7 @@ public sealed partial class DataSetView : DataSetViewX
         
         if (e != null && e.DatasetPD != null)
         {
-            SetBusy($"Loading {VM.Service.Name} dataset");
+            SetBusy($"Loading {VM.NavigationParameter.DatasetPD.Name} dataset");
             // The display mode is copied before the data type is loaded, so the load runs in the
             // current mode.
             ctrlDT.IsSimpleView = IsSimpleView;
@@ -79,7 +79,7 @@ public sealed partial class DataSetView : DataSetViewX
         // base.
         if (propertyName == nameof(VM.NavigationParameter.DatasetPD))
         {
-            SetBusy($"Loading {VM.Service.Name} dataset");
+            SetBusy($"Loading {VM.NavigationParameter.DatasetPD.Name} dataset");
             ctrlDT.IsSimpleView = IsSimpleView;
             ctrlDT.ChangeDataType(VM.NavigationParameter.DatasetPD);
             VM.GenericDataTypeVM = ctrlDT.VM;
