@@ -94,7 +94,7 @@ public class BindableBase : BindableBaseUX, INotifyDataErrorInfo, IEditableObjec
 
     /// <summary>
     /// Validates the current value of the property (ValidateProperty, then OnValidateProperty)
-    /// and replaces the property's errors with the result.
+    /// and replaces the property's errors with the result; ErrorsChanged is raised only when they change.
     /// </summary>
     public void RaisePropertyValidation(string propertyName)
     {
@@ -106,9 +106,9 @@ public class BindableBase : BindableBaseUX, INotifyDataErrorInfo, IEditableObjec
             result = OnValidateProperty(this, propertyName);
         }
 
-        _errors.Remove(propertyName);
+        var hadErrors = _errors.Remove(propertyName);
         AddValidationError(propertyName, result);
-        if (result == ValidationResult.Success)
+        if (result == ValidationResult.Success && hadErrors)
         {
             OnErrorsChanged(propertyName);
         }
