@@ -6,6 +6,7 @@ using BrilaTro.API;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Tests.API;
 using BrilaTro.UI.ViewModels;
+using DorsaFen;
 using Xunit;
 using ProjectViewModel = BrilaTro.API.ProjectViewModel;
 
@@ -128,6 +129,69 @@ public class ProjectServiceJobsTests
         var validate = Assert.Single(portal.Requests, r => r.PathAndQuery.StartsWith("/api/Wizard/ValidateMulti"));
         Assert.Contains("\"Prompts\"", validate.Body);
         Assert.Equal("No prompt", vm.Wizards.Single(w => w.Index == 1).Error);
+    }
+
+    private static ProjectViewModel ProjectWithService() =>
+        new() { Id = 5, Name = "Payroll", UserId = "u1", Services = [new ParameterDefViewModel { Id = 7, ProjectId = 5, Name = "Invoices" }] };
+
+    /// <summary>The user's "Yes" to the view model's confirmation dialogs, which need WinUI.</summary>
+    private sealed class ConfirmingServiceViewModel : ServiceViewModel
+    {
+        public override Task<bool> DisplayAlertAsync(string title, string message, string accept, string cancel) => Task.FromResult(true);
+    }
+
+    [Fact]
+    public async Task Service_EditorSave_SendsTheEditedServiceWithoutItsChildren()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/ParamDef/Update", 200, "{\"Id\":7,\"ProjectId\":5,\"Name\":\"Invoices 2\"}");
+        await SignInAsync(portal);
+        var vm = new ServiceViewModel { NavigationParameter = new ProjectServiceNavigation("u1") { Project = ProjectWithService(), ServiceId = 7 } };
+        Assert.NotNull(vm.Service);
+        vm.Service.Children = [new ParameterDefViewModel { Id = 70, Name = "Total", Children = [] }];
+
+        await vm.Command.ExecuteAsync("EditorEnable");
+        vm.Service.Name = "Invoices 2";
+        await vm.Command.ExecuteAsync("EditorSave");
+
+        var update = Assert.Single(portal.Requests, r => r.PathAndQuery.StartsWith("/api/ParamDef/Update"));
+        Assert.Contains("\"Invoices 2\"", update.Body);
+        Assert.DoesNotContain("\"Total\"", update.Body);
+        Assert.Equal(EditableState.Open, vm.Service.EditableValueState);
+        Assert.Equal(70, Assert.Single(vm.Service.Children).Id);
+    }
+
+    [Fact]
+    public async Task Service_MarketplaceShare_UpdatesTheServiceAsMarketAvailable()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/ParamDef/Update", 200, "{\"Id\":7,\"ProjectId\":5,\"Name\":\"Invoices\"}");
+        portal.Map("/api/Project/GetHierachies", 200, "[]");
+        await SignInAsync(portal);
+        var vm = new ConfirmingServiceViewModel { NavigationParameter = new ProjectServiceNavigation("u1") { Project = ProjectWithService(), ServiceId = 7 } };
+
+        await vm.Command.ExecuteAsync("MarketplaceShare");
+
+        Assert.Single(portal.Requests, r => r.PathAndQuery.StartsWith("/api/ParamDef/Update"));
+        Assert.Equal(Availability.Market, vm.Service.Availability);
+    }
+
+    [Fact]
+    public async Task Fields_LoadAsksForTheServiceHierarchy_AndShowsTheServiceAsRoot()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/ParamDef/GetHierachy", 200,
+            "{\"Id\":7,\"ProjectId\":5,\"Name\":\"Invoices\",\"Children\":[{\"Id\":70,\"ParentId\":7,\"Name\":\"Total\",\"Category\":21}]}");
+        await SignInAsync(portal);
+        var vm = new ServiceParamDefsViewModel { DefsVM = new ParamDefsViewModel() };
+
+        await vm.LoadAsync(new BaseParamDefNavigation("u1") { Project = ProjectWithService(), ServiceId = 7, CanManage = true });
+
+        Assert.Contains(portal.Requests, r => r.PathAndQuery.StartsWith("/api/ParamDef/GetHierachy?") && r.PathAndQuery.Contains("stpdId=7"));
+        var root = Assert.Single(vm.Data);
+        Assert.Equal(7, root.Id);
+        Assert.Equal("Total", Assert.Single(root.Children).Name);
+        Assert.Same(root, Assert.Single(vm.DefsVM.Data));
     }
 
     [Fact]
