@@ -72,10 +72,12 @@ public class CoreViewModel<TNav> : ObservableRecipient, ICoreViewModel<TNav>, IA
 
     /// <summary>
     /// Null off the UI thread, and where there is no WinUI runtime (tests), so the view model then
-    /// runs its property changes on the calling thread.
+    /// runs its property changes on the calling thread. WinRT is asked only on Windows.
     /// </summary>
     private static DispatcherQueue CurrentDispatcherQueue()
     {
+        if (!OperatingSystem.IsWindows())
+            return null;
         try
         {
             return DispatcherQueue.GetForCurrentThread();
