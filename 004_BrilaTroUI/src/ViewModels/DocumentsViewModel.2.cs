@@ -202,6 +202,10 @@ namespace BrilaTro.UI.ViewModels
         {
             try
             {
+                // The first navigation takes the base's path (InitializationAsync, which loads,
+                // then OnNavigatedToAsync); the page has already handed over the parameter.
+                if (!InitNavigation)
+                    return await base.OnNavigateAsync(p, v, e, n);
                 // A launch link always forces a full load, even when a navigation parameter
                 // already exists.
                 if (NavigationParameter == null || NavigationParameter.IsLaunchUri())
