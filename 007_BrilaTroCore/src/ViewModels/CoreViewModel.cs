@@ -72,10 +72,11 @@ public class CoreViewModel<TNav> : ObservableRecipient, ICoreViewModel<TNav>, IA
 
     /// <summary>
     /// Null off the UI thread, and where there is no WinUI runtime (tests), so the view model then
-    /// runs its property changes on the calling thread. WinRT is asked only on Windows.
+    /// runs its property changes on the calling thread.
     /// </summary>
     private static DispatcherQueue CurrentDispatcherQueue()
     {
+        // Elsewhere WinRT is not asked at all: its module, once loaded, fails when finalized.
         if (!OperatingSystem.IsWindows())
             return null;
         try
