@@ -468,10 +468,9 @@ namespace BrilaTro.UI.ViewModels
         }
         public async Task LoadDocumentHierarchyAsync(DocumentsNavigation n)
         {
-            // Clearing the flag before loading makes the hierarchy load again on the next document
-            // load.
             DocHierarchy = null;
             await LoadDocumentsAsync(getRichEditData, setRichEditData);
+            await LoadDocumentHierarchyAsync(n.Doc);
         }
     }
 }
