@@ -570,6 +570,8 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
             case "Diff":
                 break;
 
+            case "Parameters":
+            case "ViewResult":
             case "ParamDefUsage":
                 await HandleCommand(p);
                 break;
