@@ -44,9 +44,9 @@ namespace BrilaTro.UI.ViewModels
                 }
                 var docExtractions = new List<DocumentExtraction[]>();
                 // PageSize / chunkSize is null when PageSize is null, so the chunk count then
-                // comes from TotalCount. Integer division, e.g. PageSize 500 with chunkSize 100
-                // gives 5 chunks.
-                int num = NavigationParameter.PageSize / chunkSize ?? NavigationParameter.TotalCount / chunkSize;
+                // comes from TotalCount, rounded up so a last part chunk is fetched too. Integer
+                // division, e.g. PageSize 500 with chunkSize 100 gives 5 chunks.
+                int num = NavigationParameter.PageSize / chunkSize ?? (NavigationParameter.TotalCount + chunkSize - 1) / chunkSize;
 
                 // Page sizes larger than one chunk, or no page size at all, are fetched in chunks.
                 // Otherwise one unpaged request is made.

@@ -43,13 +43,16 @@ namespace BrilaTro.UI.ViewModels
             // The total is refreshed on every load, including when cached data is reused.
             NavigationParameter.TotalCount = await LoadDocCountAsync();
 
-            // Data is reloaded only when forced or when Data is an empty list. If Data is null,
-            // the comparison is false, so the cached extractions and definitions are reused.
-            if (loadData || Data?.Count == 0)
+            // Data is reloaded only when forced, when Data is an empty list, or when the flat view
+            // lacks the documents it lists. If Data is null, the comparison is false, so the cached
+            // extractions and definitions are reused.
+            if (loadData || Data?.Count == 0 || (_docs is null && !NavigationParameter.IsMasterDetail))
             {
                 await ResetAsync().ConfigureAwait(false);
 
-                _extractions = await GetExtractionAsync(500);
+                // The flat view lists each document beside its values, so it loads through
+                // GetExportAsync, which keeps the documents in _docs.
+                _extractions = NavigationParameter.IsMasterDetail ? await GetExtractionAsync(500) : await GetExportAsync(500);
                 await SetLoadProgressAsync();
 
                 Definitions = await LoadDefinitionsAsync();
