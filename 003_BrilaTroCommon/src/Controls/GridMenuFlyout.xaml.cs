@@ -73,6 +73,17 @@ public partial class GridMenuFlyout : MenuFlyout
     }
 
     /// <summary>
+    /// sends "ExportToExcel" to the view model of the view holding the grid; its view exports the grid.
+    /// </summary>
+    private void ExportToExcel_Click(object sender, RoutedEventArgs e)
+    {
+        if (!hasGrid())
+            return;
+
+        DataGrid.GetParent<BrilaTro.Core.INavigationVisual>()?.VM?.Command.Execute("ExportToExcel");
+    }
+
+    /// <summary>
     /// falls back to the flyout's Target and keeps it, so later opens reuse that first grid.
     /// </summary>
     private bool hasGrid()

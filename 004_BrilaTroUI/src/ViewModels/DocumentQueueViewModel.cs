@@ -69,7 +69,15 @@ namespace BrilaTro.UI.ViewModels
         public string Filter
         {
             get => _filter;
-            set => SetProperty(ref _filter, value);
+            set
+            {
+                if (!SetProperty(ref _filter, value))
+                    return;
+                // A newer text cancels the pending filter, so only the last one typed is applied.
+                CancelFilter?.Cancel();
+                CancelFilter = new CancellationTokenSource();
+                _ = FilterChangedAsync(value, CancelFilter.Token);
+            }
         }
 
 
