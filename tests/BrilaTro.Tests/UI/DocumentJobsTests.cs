@@ -1,0 +1,188 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
+using System.Threading.Tasks;
+using BrilaTro.API;
+using BrilaTro.Common.ViewModels;
+using BrilaTro.Core;
+using BrilaTro.Tests.API;
+using BrilaTro.UI.ViewModels;
+using BrilaTro.UI.Views;
+using CommunityToolkit.Mvvm.Messaging;
+using Xunit;
+using ApiDocument = BrilaTro.API.DocumentViewModel;
+using ProjectViewModel = BrilaTro.API.ProjectViewModel;
+
+namespace BrilaTro.Tests.UI;
+
+/// <summary>
+/// Jobs 25-30 and 33-36 (documents, results, audit trail, export, queue) followed from the command their button sends,
+/// through the first commit's view models, to the request on the local portal or the tab they push. See AppServices.
+/// </summary>
+[Collection("Common tools state")]
+public class DocumentJobsTests
+{
+    private const string ProjectJson = "{\"Id\":5,\"Name\":\"Claims\",\"UserId\":\"u1\",\"Services\":[{\"Id\":7,\"Name\":\"Invoices\",\"ServiceTypeId\":1}]}";
+
+    private static ProjectViewModel Project() => Newtonsoft.Json.JsonConvert.DeserializeObject<ProjectViewModel>(ProjectJson);
+
+    /// <summary>The tabs a view model pushes while <paramref name="action"/> runs.</summary>
+    private static async Task<List<INavigationContainer>> PushedTabsAsync(Func<Task> action)
+    {
+        var pushed = new List<INavigationContainer>();
+        var receiver = new object();
+        WeakReferenceMessenger.Default.Register<object, MessageBus.TabNavigateMessage>(receiver, (_, m) => pushed.Add(m.Value));
+        try { await action(); }
+        finally { WeakReferenceMessenger.Default.UnregisterAll(receiver); }
+        return pushed;
+    }
+
+    /// <summary>The confirmation dialogs are WinUI; the user answers yes.</summary>
+    private sealed class ConfirmingDocumentsViewModel : DocumentsViewModel
+    {
+        public override Task<bool> DisplayAlertAsync(string title, string message, string accept, string cancel) => Task.FromResult(true);
+    }
+
+    private static async Task<(LocalPortal Portal, DocumentsViewModel VM)> DocumentsAsync(Func<DocumentsViewModel> create = null)
+    {
+        var portal = new LocalPortal();
+        portal.Map("/api/Project/GetByUser", 200, "[" + ProjectJson + "]");
+        var ctx = await AppServices.UseAsync(portal);
+        await ctx.GetProjectsAsync("u1");
+        var vm = create?.Invoke() ?? new DocumentsViewModel();
+        vm.NavigationParameter = new DocumentsNavigation("u1") { Project = ctx.Projects.Single(), ServiceId = 7 };
+        return (portal, vm);
+    }
+
+    [Fact]
+    public async Task Job25_Refresh_RequestsTheServicesDocuments()
+    {
+        var (portal, vm) = await DocumentsAsync();
+        using var _ = portal;
+        portal.Map("/api/Document/GetExtendedCount", 200, "1");
+        portal.Map("/api/Document/GetExtended", 200, "[{\"Id\":42,\"Filename\":\"a.pdf\",\"ProjectId\":5,\"ServiceId\":7}]");
+
+        await vm.RefreshCommand.ExecuteAsync(null);
+        // The list is built in the background (GetAndBuildDocumentsAsync is not awaited).
+        for (int i = 0; i < 50 && vm.DisplayData.Count == 0; i++)
+            await Task.Delay(100);
+
+        var list = Assert.Single(portal.Requests, r => r.PathAndQuery.StartsWith("/api/Document/GetExtended?"));
+        Assert.Contains("projectId=5", list.PathAndQuery);
+        Assert.Equal(42, Assert.Single(vm.DisplayData).Id);
+    }
+
+    [Fact]
+    public async Task Job26_Upload_SendsTheFilesToTheService_AndListsTheNewDocuments()
+    {
+        var (portal, vm) = await DocumentsAsync(() => new ConfirmingDocumentsViewModel());
+        using var _ = portal;
+        portal.Map("/api/Document/UploadAdv", 200, "[{\"Id\":50,\"Filename\":\"b.pdf\",\"ProjectId\":5,\"ServiceId\":7}]");
+        var file = new ApiDocument { Filename = "b.pdf", Data = [new BrilaTro.API.DocumentDataViewModel { Text = "b.pdf", Data = [1, 2, 3] }] };
+
+        await vm.UploadFilesAsync(UsageType.Processing, DocumentStatus.Complete, null, [("b.pdf", file)]);
+
+        var upload = Assert.Single(portal.Requests, r => r.PathAndQuery.StartsWith("/api/Document/UploadAdv"));
+        Assert.Contains("stpdId=7", upload.PathAndQuery);
+        Assert.Equal(50, vm.Data.First().Id);
+    }
+
+    [Fact]
+    public async Task Job29_RowMenuEdit_PushesTheDocumentEditPage_ForThatDocument()
+    {
+        using var portal = new LocalPortal();
+        await AppServices.UseAsync(portal);
+        var vm = new DocumentsViewModel { NavigationParameter = new DocumentsNavigation("u1") { ServiceId = 7 } };
+        var doc = new ApiDocument { Id = 42, Filename = "a.pdf" };
+
+        var tabs = await PushedTabsAsync(() => vm.DocEditCommand.ExecuteAsync(doc));
+
+        var tab = Assert.Single(tabs);
+        Assert.Equal(typeof(DocumentEditPage), tab.PageType);
+        Assert.Equal(42, ((DocumentsNavigation)tab.Parameter).Doc.Id);
+    }
+
+    [Fact]
+    public async Task Job29_Hierarchy_LoadsTheDocumentsTree()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/Document/GetHierarchy", 200, "{\"Id\":42,\"Filename\":\"a.pdf\",\"Documents\":[{\"Id\":43,\"MasterId\":42,\"Filename\":\"a-1.pdf\"}]}");
+        await AppServices.UseAsync(portal);
+        var nav = new DocumentsNavigation("u1") { ServiceId = 7, Doc = new BrilaTro.Common.ViewModels.DocumentViewModel { Id = 42, Filename = "a.pdf" } };
+        var vm = new DocumentsViewModel { NavigationParameter = nav };
+
+        await vm.LoadDocumentHierarchyAsync(nav);
+
+        Assert.Contains(portal.Requests, r => r.PathAndQuery.StartsWith("/api/Document/GetHierarchy"));
+        var root = Assert.Single(vm.DocHierarchy);
+        Assert.Equal(42, root.Id);
+        Assert.Equal(43, Assert.Single(root.Nodes).Id);
+    }
+
+    [Fact]
+    public async Task Job30_StudioParameters_PushesTheResultsPage()
+    {
+        using var portal = new LocalPortal();
+        await AppServices.UseAsync(portal);
+        var vm = new DocumentVerificationViewModel
+        {
+            NavigationParameter = new VerificationNavigation("u1") { Project = Project(), ServiceId = 7, VerificationDoc = new BrilaTro.Common.ViewModels.DocumentViewModel { Id = 9 } }
+        };
+
+        var tabs = await PushedTabsAsync(() => vm.CommandActionAsync("Parameters"));
+
+        var tab = Assert.Single(tabs);
+        Assert.Equal(typeof(DocumentsResultsPage), tab.PageType);
+        Assert.Equal(9, ((DocumentsParamsNavigation)tab.Parameter).Doc.Id);
+    }
+
+    [Fact]
+    public async Task Job33_ServiceAuditTrail_PushesTheServiceAuditTrailPage()
+    {
+        using var portal = new LocalPortal();
+        await AppServices.UseAsync(portal);
+        var vm = new ServiceViewModel { NavigationParameter = new ProjectServiceNavigation("u1") { Project = Project(), ServiceId = 7 } };
+
+        var tabs = await PushedTabsAsync(() => vm.CommandActionAsync("AuditTrail"));
+
+        var tab = Assert.Single(tabs);
+        Assert.Equal(typeof(DocumentsAuditTrailPage), tab.PageType);
+        Assert.Equal(7, ((DocumentsAuditTrailNavigation)tab.Parameter).ServiceId);
+    }
+
+    [Fact]
+    public async Task Job34_FlatExport_ListsEachDocumentBesideItsValues()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/Document/GetExtendedCount", 200, "1");
+        portal.Map("/api/Document/GetExtended", 200, "[{\"Id\":42,\"Filename\":\"a.pdf\",\"ProjectId\":5,\"ServiceId\":7}]");
+        portal.Map("/api/Parameters/MultiExtract", 200, "[{\"DocumentId\":42,\"Id\":11,\"ParamId\":101,\"Name\":\"Total\",\"Value\":\"42.50\"}]");
+        await AppServices.UseAsync(portal);
+        var vm = new ExportViewModel { NavigationParameter = new ExportNavigation("u1") { Project = Project(), ServiceId = 7 } };
+
+        await vm.LoadDataAsync(true);
+
+        Assert.Contains(portal.Requests, r => r.PathAndQuery.StartsWith("/api/Parameters/MultiExtract"));
+        dynamic row = Assert.Single(vm.Genset);
+        Assert.Equal("a.pdf", (string)row.DocFileName);
+    }
+
+    [Fact]
+    public async Task Job36_QueueSearch_FiltersTheLoadedQueue()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/WorkItem/GetWorkQueue", 200,
+            "[{\"Name\":\"Claims\",\"ProjectId\":5,\"ServiceId\":7,\"ServiceName\":\"Invoices\",\"Status\":213,\"Count\":2}," +
+            "{\"Name\":\"Claims\",\"ProjectId\":5,\"ServiceId\":8,\"ServiceName\":\"Receipts\",\"Status\":213,\"Count\":1}]");
+        await AppServices.UseAsync(portal);
+        var vm = new DocumentQueueViewModel();
+        await vm.LoadDocumentQueueAsync();
+
+        vm.Filter = "receipt";
+        for (int i = 0; i < 50 && vm.FilterData is null; i++)
+            await Task.Delay(100);
+
+        Assert.Equal(8, Assert.Single(vm.FilterData).ServiceId);
+    }
+}
