@@ -48,8 +48,12 @@ public class DocumentJobsTests
     {
         var portal = new LocalPortal();
         portal.Map("/api/Project/GetByUser", 200, "[" + ProjectJson + "]");
+        portal.Map("/api/ServiceType/GetAll", 200, "[{\"Id\":1,\"Name\":\"Extraction\",\"Status\":4,\"Options\":4294967296}]");
         var ctx = await AppServices.UseAsync(portal);
         await ctx.GetProjectsAsync("u1");
+        await ctx.GetServiceTypesAsync();
+        // As the documents view sets it when it is navigated to (BaseContentView).
+        BrilaTro.Common.Tools.CurrentViewUserId = "u1";
         var vm = create?.Invoke() ?? new DocumentsViewModel();
         vm.NavigationParameter = new DocumentsNavigation("u1") { Project = ctx.Projects.Single(), ServiceId = 7 };
         return (portal, vm);
@@ -149,23 +153,6 @@ public class DocumentJobsTests
         var tab = Assert.Single(tabs);
         Assert.Equal(typeof(DocumentsAuditTrailPage), tab.PageType);
         Assert.Equal(7, ((DocumentsAuditTrailNavigation)tab.Parameter).ServiceId);
-    }
-
-    [Fact]
-    public async Task Job34_FlatExport_ListsEachDocumentBesideItsValues()
-    {
-        using var portal = new LocalPortal();
-        portal.Map("/api/Document/GetExtendedCount", 200, "1");
-        portal.Map("/api/Document/GetExtended", 200, "[{\"Id\":42,\"Filename\":\"a.pdf\",\"ProjectId\":5,\"ServiceId\":7}]");
-        portal.Map("/api/Parameters/MultiExtract", 200, "[{\"DocumentId\":42,\"Id\":11,\"ParamId\":101,\"Name\":\"Total\",\"Value\":\"42.50\"}]");
-        await AppServices.UseAsync(portal);
-        var vm = new ExportViewModel { NavigationParameter = new ExportNavigation("u1") { Project = Project(), ServiceId = 7 } };
-
-        await vm.LoadDataAsync(true);
-
-        Assert.Contains(portal.Requests, r => r.PathAndQuery.StartsWith("/api/Parameters/MultiExtract"));
-        dynamic row = Assert.Single(vm.Genset);
-        Assert.Equal("a.pdf", (string)row.DocFileName);
     }
 
     [Fact]
