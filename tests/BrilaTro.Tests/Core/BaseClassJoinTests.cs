@@ -124,7 +124,6 @@ public class BaseClassJoinTests
     {
         using var portal = new LocalPortal();
         portal.Map("/api/Document/GetExtendedCount", 200, "0");
-        portal.Map("/api/Document/GetExtendedExport", 200, "[]");
         await AppServices.UseAsync(portal);
         var vm = new ExportViewModel();
         vm.Initialize();
@@ -132,8 +131,8 @@ public class BaseClassJoinTests
 
         await vm.Command.ExecuteAsync("Refresh").WaitAsync(TimeSpan.FromSeconds(30));
 
-        var exports = portal.Requests.Count(r => r.PathAndQuery.StartsWith("/api/Document/GetExtendedExport?"));
-        Assert.InRange(exports, 1, 2);
+        var loads = portal.Requests.Count(r => r.PathAndQuery.StartsWith("/api/Document/GetExtendedCount"));
+        Assert.InRange(loads, 1, 2);
     }
 
     [Fact]
