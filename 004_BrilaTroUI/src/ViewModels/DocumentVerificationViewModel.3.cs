@@ -162,6 +162,7 @@ namespace BrilaTro.UI.ViewModels
             bool loadParams = false;
             try
             {
+                await base.LoadAsync(n);
                 ResetFieldsAsync(false);
                 if (n.Doc != null)
                 {
@@ -227,6 +228,8 @@ namespace BrilaTro.UI.ViewModels
                         }
                     }
                 }
+                if (project != null)
+                    HookPersistence(null, project);
                 if (project != null && (this.Service == null))
                 {
                     this.SetProgress(35, "Fetching Services");
@@ -248,8 +251,8 @@ namespace BrilaTro.UI.ViewModels
                         // A missing or zero service id picks the first service. Otherwise the
                         // service with the matching id is used. For example, an id of 0 with
                         // services [A, B] selects A.
-                        var service = (this.Service?.Id ?? 0) == 0 ? services?[0]
-                            : services.Where(x => x.Id == this.Service?.Id).FirstOrDefault();
+                        var service = (this.Service?.Id ?? n.ServiceId ?? 0) == 0 ? services?[0]
+                            : services.Where(x => x.Id == (this.Service?.Id ?? n.ServiceId)).FirstOrDefault();
                         if (service == null || this.Service?.Id != service.Id)
                         {
                             n.ServiceId = service.Id;
@@ -284,7 +287,7 @@ namespace BrilaTro.UI.ViewModels
                 }
                 // When the two documents differ and no parameters are loaded, the regions come
                 // from the verification document's parameter instances.
-                if (n.Doc.Id != n.VerificationDoc?.Id && !Parameters.Any())
+                if (n.Doc.Id != n.VerificationDoc?.Id && Parameters?.Any() != true)
                 {
                     // Get verification document parameters which will reveal regions of interest
                     if (n.VerificationDoc != null)
@@ -324,6 +327,7 @@ namespace BrilaTro.UI.ViewModels
                     ResolveCategoryParentValues();
                 }
                 await LoadDocumentAsync();
+                await InitializeAsync();
             }
             catch (Exception cc)
             {

@@ -536,9 +536,8 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
                 break;
 
             case "ZoomOut":
-                break;
-
             case "ZoomIn":
+                await HandleCommand(p);
                 break;
             
             #endregion
@@ -561,6 +560,7 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
                 break;
 
             case "Map":
+                await HandleCommand(p);
                 break;
 
             case "Classify":
@@ -568,6 +568,7 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
                 break;
 
             case "Diff":
+                await HandleCommand(p);
                 break;
 
             case "ParamDefUsage":
@@ -786,7 +787,14 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
                 break;
 
             case "ShowDocumentKeys":
+            case "DeletePages":
+            case "ViewDoc":
+            case "CopyLink":
                 await HandleCommand(p);
+                break;
+
+            case "RerunVerification":
+                await RerunVerificationAsync(SelectedField);
                 break;
 
             case "CopyWorkFlow":
