@@ -118,6 +118,8 @@ namespace BrilaTro.UI.ViewModels
             Project = workDetails.Value.Project;
             ServiceId = workDetails.Value.Param.Id;
             DocId = workDetails.Value.Work.DocumentId;
+            ParamDefId = workDetails.Value.Work.DefId;
+            VerificationId = workDetails.Value.Work.VerificationId ?? 0;
         }
 
         /// <summary>

@@ -58,6 +58,8 @@ namespace BrilaTro.UI.ViewModels
         /// </summary>
         public override async Task LoadAsync(VerificationNavigation n)
         {
+            if (n.IsLaunchUri())
+                await n.ProcessLaunchUriAsync(Context);
             await base.LoadAsync(n);
             if (n.DocId != null && n.ParamDefId != null)
             {
