@@ -30,8 +30,9 @@ namespace BrilaTro.Common.ViewModels
         {
             SetBusy("Start loading reports...");
 
-            // A null userId falls back to the signed-in user and replaces any previous UserId.
-            UserId = userId ?? Context.CurrentUserId;
+            // A null userId falls back to the signed-in user and replaces any previous UserId;
+            // the report link reads it from the navigation parameter.
+            UserId = NavigationParameter.UserId = userId ?? Context.CurrentUserId;
             NavigationParameter.ReportsUri = NavigationParameter.GetPowerBiUri(Context.Config.RelativeUri("Reports"));
 
             await Task.FromResult(true);

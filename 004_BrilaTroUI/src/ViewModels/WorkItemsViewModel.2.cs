@@ -404,8 +404,9 @@ public partial class WorkItemsViewModel : BaseDataViewModel<WorkItemsKanbanViewM
 
         SetBusy("Saving Work Item Status");
 
-        // An unparsable target type saves nothing, but the busy indicator is still cleared.
-        if (Enum.TryParse(typeof(WorkItemStatus), processDetails.TargetType, out var result))
+        // An unparsable target type saves nothing, but the busy indicator is still cleared. The
+        // grid's actions have no drop target and set the Verification status the board's column sets.
+        if (Enum.TryParse(typeof(WorkItemStatus), processDetails?.TargetType ?? nameof(WorkItemStatus.Verification), out var result))
         {
             await Context.WorkItemClient.SetStatusAsync(
             workItem.Id,

@@ -74,10 +74,9 @@ public partial class WorkItemsViewModel : BaseDataViewModel<WorkItemsKanbanViewM
                      WorkItem = workItem,
                  });
 
-            // roleFilter is set only for Assigned and Review items; for any other type it stays
-            // null and .Value throws here, before the dialog is shown, and the exception leaves
-            // this method with the busy indicator still showing.
-            await workFlowItemDialog.VW.EnableProjectUsersAsync(workItem.Project?.Id ?? workItem.ProjectId, ProjectRoles, roleFilter!.Value);
+            // roleFilter is set only for Assigned and Review items; other types list users of any
+            // role.
+            await workFlowItemDialog.VW.EnableProjectUsersAsync(workItem.Project?.Id ?? workItem.ProjectId, ProjectRoles, roleFilter is { } role ? new[] { role } : System.Array.Empty<GroupRoleType>());
 
             await workFlowItemDialog.VW.LoadInfoAsync();
 

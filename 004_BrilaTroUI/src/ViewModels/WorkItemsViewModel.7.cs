@@ -48,7 +48,7 @@ public partial class WorkItemsViewModel : BaseDataViewModel<WorkItemsKanbanViewM
                                                       } );
             // Project users and info are loaded before the dialog opens, so its pickers are filled
             // when it first shows.
-            await dialog.VW.EnableProjectUsersAsync( workItem.Project?.Id ?? workItem.ProjectId, ProjectRoles, new[] { selectedRole.Value } );
+            await dialog.VW.EnableProjectUsersAsync( workItem.Project?.Id ?? workItem.ProjectId, ProjectRoles, selectedRole is { } role ? new[] { role } : System.Array.Empty<GroupRoleType>() );
             await dialog.VW.LoadInfoAsync();
             SetBusy( "Awaiting Rejection..." );
 
@@ -187,7 +187,7 @@ public partial class WorkItemsViewModel : BaseDataViewModel<WorkItemsKanbanViewM
                                                         } );
             // Unlike the reject dialog, this one wires its buttons explicitly before it is shown.
             dialog.RegisterButtonClicks();
-            await dialog.VW.EnableProjectUsersAsync( workItem.Project?.Id ?? workItem.ProjectId, ProjectRoles, new[] { selectedRole.Value } );
+            await dialog.VW.EnableProjectUsersAsync( workItem.Project?.Id ?? workItem.ProjectId, ProjectRoles, selectedRole is { } role ? new[] { role } : System.Array.Empty<GroupRoleType>() );
             await dialog.VW.LoadInfoAsync();
             SetBusy( "Awaiting Transfer..." );
 

@@ -152,7 +152,8 @@ namespace BrilaTro.UI.ViewModels
             if (saved)
             {
                 await UpdateItemStatusAsync(p, processDetails);
-                OnWorkItemProcessed(this, processDetails);
+                if (processDetails is not null)
+                    OnWorkItemProcessed(this, processDetails);
             }
             // The popup is disposed here by hand, unlike the verification popups, which are
             // created with AutoDisposeOnHide.
