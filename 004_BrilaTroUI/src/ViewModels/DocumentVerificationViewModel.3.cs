@@ -171,7 +171,7 @@ namespace BrilaTro.UI.ViewModels
                     if (respd != null && respd.StatusCode >= 200 && respd.StatusCode < 300)
                     {
                         n.Doc = respd.Result.GetDocumentViewModel();
-                        n.ServiceId ??= n.WorkDetails.Content?.Service?.Id;
+                        n.ServiceId ??= n.WorkDetails?.Content?.Service?.Id;
 						// loadParams is true only when the main document loaded and no
 						// verification document was supplied. It forces the project to be fetched
 						// again below, even if one is cached.
@@ -192,7 +192,7 @@ namespace BrilaTro.UI.ViewModels
                             loadParams = n.Doc == null;
 						}
 					}
-                    n.ServiceId ??= n.WorkDetails.Content?.Service?.Id;
+                    n.ServiceId ??= n.WorkDetails?.Content?.Service?.Id;
                 }
 
                 var project = n.Project;
@@ -216,7 +216,7 @@ namespace BrilaTro.UI.ViewModels
                                     // service id carried in the work details. The project's copy
                                     // replaces the current one and is persisted.
                                     var existing = project.GetService(this.Service.Id) ??
-                                    project.GetService(n.WorkDetails.Content?.Service?.Id);
+                                    project.GetService(n.WorkDetails?.Content?.Service?.Id);
                                     if (existing != null)
                                     {
                                         n.ServiceId = existing.Id;

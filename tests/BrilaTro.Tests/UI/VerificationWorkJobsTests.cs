@@ -1,0 +1,124 @@
+using System.Collections.ObjectModel;
+using System.Linq;
+using System.Threading.Tasks;
+using BrilaTro.API;
+using BrilaTro.Common.ViewModels;
+using BrilaTro.Helpers.Common;
+using BrilaTro.Tests.API;
+using BrilaTro.UI.Models;
+using BrilaTro.UI.ViewModels;
+using Xunit;
+using DocumentViewModel = BrilaTro.Common.ViewModels.DocumentViewModel;
+using VerificationViewModel = BrilaTro.UI.ViewModels.VerificationViewModel;
+using ProjectViewModel = BrilaTro.API.ProjectViewModel;
+
+namespace BrilaTro.Tests.UI;
+
+/// <summary>
+/// Jobs 31 (verification studio), 32 (verify values), 37 (reports) and 38 (work items), each through the view model
+/// its page or button drives, down to the requests on the local portal. See AppServices.
+/// </summary>
+[Collection("Common tools state")]
+public class VerificationWorkJobsTests
+{
+    /// <summary>The verify-values page with the user answering "Yes" to its confirmation.</summary>
+    private sealed class ConfirmingVerificationViewModel : VerificationViewModel
+    {
+        public override Task<bool> DisplayAlertAsync(string title, string message, string accept, string cancel) => Task.FromResult(true);
+    }
+
+    [Fact]
+    public async Task Studio_LoadsTheNavigationsServiceAndThePagesOfTheVerificationDocument()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/Document/GetDocument", 200, "{\"Id\":31,\"ProjectId\":3105,\"ServiceId\":8}");
+        portal.Map("/api/Classes/GetByProject", 200, "[]");
+        portal.Map("/api/Parameters/Get", 200, "[]");
+        portal.Map("/api/Document/GetData", 200, "[{\"Id\":1,\"Type\":9,\"Index\":0,\"Text\":\"qa\"}]");
+        await AppServices.UseAsync(portal);
+        var vm = new DocumentVerificationViewModel();
+        var nav = new VerificationNavigation("u1")
+        {
+            Project = new ProjectViewModel { Id = 3105, Services = [new() { Id = 7, Name = "First" }, new() { Id = 8, Name = "Invoices" }] },
+            ServiceId = 8,
+            Doc = new DocumentViewModel { Id = 31, ProjectId = 3105 },
+            VerificationDoc = new DocumentViewModel { Id = 32, ProjectId = 3105 },
+        };
+
+        await vm.LoadAsync(nav);
+
+        Assert.Same(nav, vm.NavigationParameter);
+        Assert.Equal(8, vm.Service?.Id);
+        // The page list (here a QA page, which needs no image) comes from the verification document's data.
+        Assert.Contains(portal.Requests, r => r.PathAndQuery.StartsWith("/api/Document/GetData?id=31"));
+        Assert.Equal(DocumentDataType.QA, Assert.Single(vm.Data).Type);
+        Assert.Same(vm.Data[0], vm.SelectedItem);
+    }
+
+    [Fact]
+    public async Task VerifyButton_PublishesTheSelectedValueToTheVerificationClient()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/Verification/Verify", 200, "[]");
+        await AppServices.UseAsync(portal);
+        var vm = new ConfirmingVerificationViewModel();
+        var parameter = new DocumentParameterViewModel
+        {
+            Id = 10, DocumentId = 32, ParamDefId = 1, Value = "12.50",
+            Verifications = [new() { Id = 4, ParameterId = 10, Value = "12.50" }],
+        };
+        vm.SelectedItem = new FieldInfoHierarchy([parameter], [new ParameterDefViewModel { Id = 1, Name = "Amount" }]).Find((int?)10);
+
+        await vm.Command.ExecuteAsync("Publish");
+
+        var verify = Assert.Single(portal.Requests, r => r.PathAndQuery.StartsWith("/api/Verification/Verify"));
+        Assert.Contains("docId=32", verify.PathAndQuery);
+        Assert.Contains("\"ParameterId\": 10", verify.Body);
+    }
+
+    [Fact]
+    public async Task VerifyLink_AsksForTheLatestVerificationOfTheWorkItemsDocumentAndDefinition()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/WorkItem/GetById", 200, "{\"Id\":12,\"DocumentId\":32,\"DefId\":41,\"ServiceId\":8,\"Project\":{\"Id\":3105}}");
+        portal.Map("/api/Project/GetUserProject", 200, "{\"Id\":3105,\"Name\":\"Claims\"}");
+        portal.Map("/api/Services/Get", 200, "{\"Id\":8,\"Name\":\"Invoices\"}");
+        portal.Map("/api/Document/GetDocument", 200, "{\"Id\":32,\"ProjectId\":3105}");
+        await AppServices.UseAsync(portal);
+        var vm = new VerificationViewModel();
+
+        // The rest of the load (the verification itself) is not served here.
+        await Record.ExceptionAsync(() => vm.LoadAsync(new VerificationNavigation { LaunchUri = new LaunchUri("brilatro://verify/12") }));
+
+        var latest = Assert.Single(portal.Requests, r => r.PathAndQuery.StartsWith("/api/Verification/GetLatest"));
+        Assert.Contains("docId=32", latest.PathAndQuery);
+        Assert.Contains("pdId=41", latest.PathAndQuery);
+    }
+
+    [Fact]
+    public async Task Reports_LinkNamesTheSignedInUser()
+    {
+        using var portal = new LocalPortal();
+        await AppServices.UseAsync(portal);
+        var vm = new ReportsViewModel();
+        await vm.LoadAsync(new ReportsNavigation());
+
+        await vm.LoadReportsAsync();
+
+        Assert.Contains("userId=u1", vm.NavigationParameter.ReportsUri.ToString());
+    }
+
+    [Fact]
+    public async Task WorkItemStatus_FromTheGrid_IsTheVerificationStatusTheBoardsColumnSets()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/WorkItem/SetStatus", 200, "true");
+        await AppServices.UseAsync(portal);
+        var vm = new WorkItemsViewModel();
+
+        await vm.UpdateItemStatusAsync(new WorkItemViewModel { Id = 12, Type = WorkItemType.DataSet }, null);
+
+        var set = Assert.Single(portal.Requests, r => r.PathAndQuery.StartsWith("/api/WorkItem/SetStatus"));
+        Assert.Contains("id=12&status=Verification", set.PathAndQuery);
+    }
+}
