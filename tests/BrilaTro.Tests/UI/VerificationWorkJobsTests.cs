@@ -80,10 +80,10 @@ public class VerificationWorkJobsTests
     public async Task VerifyLink_AsksForTheLatestVerificationOfTheWorkItemsDocumentAndDefinition()
     {
         using var portal = new LocalPortal();
-        portal.Map("/api/WorkItem/GetById", 200, "{\"Id\":12,\"DocumentId\":32,\"DefId\":41,\"ServiceId\":8,\"Project\":{\"Id\":3105}}");
-        portal.Map("/api/Project/GetUserProject", 200, "{\"Id\":3105,\"Name\":\"Claims\"}");
+        portal.Map("/api/WorkItem/GetById", 200, "{\"Id\":12,\"DocumentId\":32,\"DefId\":41,\"ServiceId\":8,\"Project\":{\"Id\":3205}}");
+        portal.Map("/api/Project/GetUserProject", 200, "{\"Id\":3205,\"Name\":\"Claims\"}");
         portal.Map("/api/Services/Get", 200, "{\"Id\":8,\"Name\":\"Invoices\"}");
-        portal.Map("/api/Document/GetDocument", 200, "{\"Id\":32,\"ProjectId\":3105}");
+        portal.Map("/api/Document/GetDocument", 200, "{\"Id\":32,\"ProjectId\":3205}");
         await AppServices.UseAsync(portal);
         var vm = new VerificationViewModel();
 
