@@ -77,22 +77,21 @@ public class VerificationWorkJobsTests
     }
 
     [Fact]
-    public async Task VerifyLink_AsksForTheLatestVerificationOfTheWorkItemsDocumentAndDefinition()
+    public async Task VerifyLink_AsksForTheWorkItemsVerification()
     {
         using var portal = new LocalPortal();
-        portal.Map("/api/WorkItem/GetById", 200, "{\"Id\":12,\"DocumentId\":32,\"DefId\":41,\"ServiceId\":8,\"Project\":{\"Id\":3205}}");
+        portal.Map("/api/WorkItem/GetById", 200, "{\"Id\":12,\"DocumentId\":32,\"VerificationId\":77,\"ServiceId\":8,\"Project\":{\"Id\":3205}}");
         portal.Map("/api/Project/GetUserProject", 200, "{\"Id\":3205,\"Name\":\"Claims\"}");
         portal.Map("/api/Services/Get", 200, "{\"Id\":8,\"Name\":\"Invoices\"}");
         portal.Map("/api/Document/GetDocument", 200, "{\"Id\":32,\"ProjectId\":3205}");
+        portal.Map("/api/Verification/Get", 200, "{\"Id\":77}");
         await AppServices.UseAsync(portal);
         var vm = new VerificationViewModel();
 
         // The rest of the load (the verification itself) is not served here.
         await Record.ExceptionAsync(() => vm.LoadAsync(new VerificationNavigation { LaunchUri = new LaunchUri("brilatro://verify/12") }));
 
-        var latest = Assert.Single(portal.Requests, r => r.PathAndQuery.StartsWith("/api/Verification/GetLatest"));
-        Assert.Contains("docId=32", latest.PathAndQuery);
-        Assert.Contains("pdId=41", latest.PathAndQuery);
+        Assert.Contains(portal.Requests, r => r.PathAndQuery == "/api/Parameters/GetByVerification?verificationId=77");
     }
 
     [Fact]
