@@ -23,7 +23,7 @@ namespace BrilaTro.Tests.UI;
 [Collection("Common tools state")]
 public class DocumentJobsTests
 {
-    private const string ProjectJson = "{\"Id\":5,\"Name\":\"Claims\",\"UserId\":\"u1\",\"Services\":[{\"Id\":7,\"Name\":\"Invoices\",\"ServiceTypeId\":1}]}";
+    private const string ProjectJson = "{\"Id\":2505,\"Name\":\"Claims\",\"UserId\":\"u1\",\"Services\":[{\"Id\":2507,\"Name\":\"Invoices\",\"ServiceTypeId\":1}]}";
 
     private static ProjectViewModel Project() => Newtonsoft.Json.JsonConvert.DeserializeObject<ProjectViewModel>(ProjectJson);
 
@@ -55,7 +55,7 @@ public class DocumentJobsTests
         // As the documents view sets it when it is navigated to (BaseContentView).
         BrilaTro.Common.Tools.CurrentViewUserId = "u1";
         var vm = create?.Invoke() ?? new DocumentsViewModel();
-        vm.NavigationParameter = new DocumentsNavigation("u1") { Project = ctx.Projects.Single(), ServiceId = 7 };
+        vm.NavigationParameter = new DocumentsNavigation("u1") { Project = ctx.Projects.Single(), ServiceId = 2507 };
         return (portal, vm);
     }
 
@@ -65,7 +65,7 @@ public class DocumentJobsTests
         var (portal, vm) = await DocumentsAsync();
         using var _ = portal;
         portal.Map("/api/Document/GetExtendedCount", 200, "1");
-        portal.Map("/api/Document/GetExtended", 200, "[{\"Id\":42,\"Filename\":\"a.pdf\",\"ProjectId\":5,\"ServiceId\":7}]");
+        portal.Map("/api/Document/GetExtended", 200, "[{\"Id\":42,\"Filename\":\"a.pdf\",\"ProjectId\":2505,\"ServiceId\":2507}]");
 
         await vm.RefreshCommand.ExecuteAsync(null);
         // The list is built in the background (GetAndBuildDocumentsAsync is not awaited).
@@ -73,7 +73,7 @@ public class DocumentJobsTests
             await Task.Delay(100);
 
         var list = Assert.Single(portal.Requests, r => r.PathAndQuery.StartsWith("/api/Document/GetExtended?"));
-        Assert.Contains("projectId=5", list.PathAndQuery);
+        Assert.Contains("projectId=2505", list.PathAndQuery);
         Assert.Equal(42, Assert.Single(vm.DisplayData).Id);
     }
 
@@ -82,13 +82,13 @@ public class DocumentJobsTests
     {
         var (portal, vm) = await DocumentsAsync(() => new ConfirmingDocumentsViewModel());
         using var _ = portal;
-        portal.Map("/api/Document/UploadAdv", 200, "[{\"Id\":50,\"Filename\":\"b.pdf\",\"ProjectId\":5,\"ServiceId\":7}]");
+        portal.Map("/api/Document/UploadAdv", 200, "[{\"Id\":50,\"Filename\":\"b.pdf\",\"ProjectId\":2505,\"ServiceId\":2507}]");
         var file = new ApiDocument { Filename = "b.pdf", Data = [new BrilaTro.API.DocumentDataViewModel { Text = "b.pdf", Data = [1, 2, 3] }] };
 
         await vm.UploadFilesAsync(UsageType.Processing, DocumentStatus.Complete, null, [("b.pdf", file)]);
 
         var upload = Assert.Single(portal.Requests, r => r.PathAndQuery.StartsWith("/api/Document/UploadAdv"));
-        Assert.Contains("stpdId=7", upload.PathAndQuery);
+        Assert.Contains("stpdId=2507", upload.PathAndQuery);
         Assert.Equal(50, vm.Data.First().Id);
     }
 
@@ -97,7 +97,7 @@ public class DocumentJobsTests
     {
         using var portal = new LocalPortal();
         await AppServices.UseAsync(portal);
-        var vm = new DocumentsViewModel { NavigationParameter = new DocumentsNavigation("u1") { ServiceId = 7 } };
+        var vm = new DocumentsViewModel { NavigationParameter = new DocumentsNavigation("u1") { ServiceId = 2507 } };
         var doc = new ApiDocument { Id = 42, Filename = "a.pdf" };
 
         var tabs = await PushedTabsAsync(() => vm.DocEditCommand.ExecuteAsync(doc));
@@ -113,7 +113,7 @@ public class DocumentJobsTests
         using var portal = new LocalPortal();
         portal.Map("/api/Document/GetHierarchy", 200, "{\"Id\":42,\"Filename\":\"a.pdf\",\"Documents\":[{\"Id\":43,\"MasterId\":42,\"Filename\":\"a-1.pdf\"}]}");
         await AppServices.UseAsync(portal);
-        var nav = new DocumentsNavigation("u1") { ServiceId = 7, Doc = new BrilaTro.Common.ViewModels.DocumentViewModel { Id = 42, Filename = "a.pdf" } };
+        var nav = new DocumentsNavigation("u1") { ServiceId = 2507, Doc = new BrilaTro.Common.ViewModels.DocumentViewModel { Id = 42, Filename = "a.pdf" } };
         var vm = new DocumentsViewModel { NavigationParameter = nav };
 
         await vm.LoadDocumentHierarchyAsync(nav);
@@ -131,7 +131,7 @@ public class DocumentJobsTests
         await AppServices.UseAsync(portal);
         var vm = new DocumentVerificationViewModel
         {
-            NavigationParameter = new VerificationNavigation("u1") { Project = Project(), ServiceId = 7, VerificationDoc = new BrilaTro.Common.ViewModels.DocumentViewModel { Id = 9 } }
+            NavigationParameter = new VerificationNavigation("u1") { Project = Project(), ServiceId = 2507, VerificationDoc = new BrilaTro.Common.ViewModels.DocumentViewModel { Id = 9 } }
         };
 
         var tabs = await PushedTabsAsync(() => vm.CommandActionAsync("Parameters"));
@@ -146,13 +146,13 @@ public class DocumentJobsTests
     {
         using var portal = new LocalPortal();
         await AppServices.UseAsync(portal);
-        var vm = new ServiceViewModel { NavigationParameter = new ProjectServiceNavigation("u1") { Project = Project(), ServiceId = 7 } };
+        var vm = new ServiceViewModel { NavigationParameter = new ProjectServiceNavigation("u1") { Project = Project(), ServiceId = 2507 } };
 
         var tabs = await PushedTabsAsync(() => vm.CommandActionAsync("AuditTrail"));
 
         var tab = Assert.Single(tabs);
         Assert.Equal(typeof(DocumentsAuditTrailPage), tab.PageType);
-        Assert.Equal(7, ((DocumentsAuditTrailNavigation)tab.Parameter).ServiceId);
+        Assert.Equal(2507, ((DocumentsAuditTrailNavigation)tab.Parameter).ServiceId);
     }
 
     [Fact]
@@ -160,8 +160,8 @@ public class DocumentJobsTests
     {
         using var portal = new LocalPortal();
         portal.Map("/api/WorkItem/GetWorkQueue", 200,
-            "[{\"Name\":\"Claims\",\"ProjectId\":5,\"ServiceId\":7,\"ServiceName\":\"Invoices\",\"Status\":213,\"Count\":2}," +
-            "{\"Name\":\"Claims\",\"ProjectId\":5,\"ServiceId\":8,\"ServiceName\":\"Receipts\",\"Status\":213,\"Count\":1}]");
+            "[{\"Name\":\"Claims\",\"ProjectId\":2505,\"ServiceId\":2507,\"ServiceName\":\"Invoices\",\"Status\":213,\"Count\":2}," +
+            "{\"Name\":\"Claims\",\"ProjectId\":2505,\"ServiceId\":8,\"ServiceName\":\"Receipts\",\"Status\":213,\"Count\":1}]");
         await AppServices.UseAsync(portal);
         var vm = new DocumentQueueViewModel();
         await vm.LoadDocumentQueueAsync();
