@@ -582,6 +582,10 @@ namespace BrilaTro.UI.ViewModels
                 case "ShowParentHierarchy":
                     await ShowInHierarchyAsync(NavigationParameter.Doc);
                     break;
+                case "Back":
+                    // The flow view goes back as it does when its hierarchy is empty.
+                    Pop();
+                    break;
                 case "Process":
                     // Only Recording documents are processed. The open document is preferred, and
                     // then the selection. If neither is a Recording document, ProcessDocument gets

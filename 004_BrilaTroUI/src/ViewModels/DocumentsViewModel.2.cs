@@ -168,17 +168,21 @@ namespace BrilaTro.UI.ViewModels
 
         public override async Task RefreshAsync(bool checkUnsaved = true)
         {
-            await LoadDocumentsAsync(checkUnsaved);
+            // A hierarchy page reloads its tree, the list page its documents.
+            if (DocHierarchy != null)
+                await LoadDocumentHierarchyAsync(NavigationParameter.Doc);
+            else
+                await ReloadPagingAndDocumentsAsync(checkUnsaved);
         }
         public override async Task RefreshPagedDataAsync(string propertyname)
         {
             await ReloadPagingAndDocumentsAsync(updateSummary: false);
         }
         /// <summary>
-        /// Reloads paging first and then the documents, so the document load uses the current page
-        /// settings. By default the cached data is reset first, and updateSummary also decides
-        /// whether the summary sources are cleared. Nothing is done while the navigation parameter
-        /// is missing or disposing, or after the view model has been disposed.
+        /// Counts the documents first and then loads them, so the document load uses the current
+        /// count and page settings. By default the cached data is reset first, and updateSummary
+        /// also decides whether the summary sources are cleared. Nothing is done while the
+        /// navigation parameter is missing or disposing, or after the view model has been disposed.
         /// </summary>
         public virtual async Task ReloadPagingAndDocumentsAsync(bool updateSummary = true, bool loadPreviews = false, int? previewPagesCount = null, bool reset = true)
         {
@@ -192,7 +196,7 @@ namespace BrilaTro.UI.ViewModels
                 // the summary stays visible during a paging-only reload.
                 await ResetDataAsync(updateSummary);
             }
-            await LoadDocumentsPagingAsync();
+            await UpdatePagingAsync();
             await LoadDocumentsAsync(updateSummary, loadPreviews, previewPagesCount);
 
         }
@@ -259,6 +263,8 @@ namespace BrilaTro.UI.ViewModels
                 // Navigation property change handling is paused while the parameter is updated.
                 // The finally block turns it back on even if loading throws.
                 DisableNavPropertyChanges();
+                // The base load sets the user and loads the user's preferences.
+                await base.LoadAsync(n);
                 NavigationParameter.Doc = n.Doc;
                 if (n.Doc != null && Data != null && Data.Any())
                 {
@@ -280,6 +286,8 @@ namespace BrilaTro.UI.ViewModels
                     return;
                 }
                 UserId = n.UserId ?? CurrentUserId;
+                // The defaults the preferences give (the date span) apply to the first list request.
+                await OnNavigatedToAsync(n);
                 await LoadDocumentsAsync(getRichEditData, setRichEditData);
             }
             catch (Exception ex)

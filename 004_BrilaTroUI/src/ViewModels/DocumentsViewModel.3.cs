@@ -440,7 +440,7 @@ namespace BrilaTro.UI.ViewModels
 
         public async Task CommandTrainDocActionAsync(ApiDocumentViewModel d)
         {
-            await TrainDocumentAsync(d);
+            await OpenTraining(d);
         }
 
         public async Task CommandProcessDocActionAsync(ApiDocumentViewModel d)

@@ -150,7 +150,7 @@ namespace BrilaTro.UI.ViewModels
                 return;
             }
 
-            if ((doc.Document.Usage == UsageType.Training))
+            if ((doc.Usage == UsageType.Training))
             {
                 return;
             }
@@ -384,6 +384,7 @@ namespace BrilaTro.UI.ViewModels
             BrilaTro.Helpers.Tools.RunInUIThread(DispatcherQueue, () =>
             {
                 Summary = summary;
+                SetSummaryDataSources();
             });
         }
 
@@ -532,16 +533,15 @@ namespace BrilaTro.UI.ViewModels
             base.OnPropertyChanging(e);
         }
 
-        public override async Task NavigationPropertyChangedAsync(PropertyChangedEventArgs args)
+        protected override void OnPropertyChanged(PropertyChangedEventArgs args)
         {
             switch (args.PropertyName)
             {
                 case nameof(SelectedPreview):
-                    await SelectedPreviewChangedAsync();
+                    Utilities.Await(SelectedPreviewChangedAsync(), AddError);
                     break;
             }
-            // Paging, date, sort and category changes reload in the base handlers.
-            await base.NavigationPropertyChangedAsync(args);
+            base.OnPropertyChanged(args);
         }
 
         /// <summary>

@@ -123,10 +123,11 @@ namespace BrilaTro.UI.ViewModels
 
 			try
 			{
-				// A blank search restores the full loaded set without calling the server.
+				// A blank search restores the full loaded set, in a list of its own as the load keeps
+				// it, without calling the server.
 				if (string.IsNullOrWhiteSpace(searchText))
 				{
-					DisplayData = Data;
+					DisplayData = Data?.ToObservableCollection<DocumentViewModel>();
 					HideBusy();
 					return;
 				}

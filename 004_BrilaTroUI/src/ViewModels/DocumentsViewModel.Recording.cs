@@ -45,7 +45,7 @@ namespace BrilaTro.UI.ViewModels
                         var settings = new Windows.Media.Capture.MediaCaptureInitializationSettings() { StreamingCaptureMode = StreamingCaptureMode.Audio };
 
                         await capture.InitializeAsync(settings);
-                        StorageFolder local = Windows.Storage.ApplicationData.Current.LocalCacheFolder;
+                        StorageFolder local = await StorageFolder.GetFolderFromPathAsync(BrilaTro.Helpers.Tools.GetLocalCacheFolder());
                         // GenerateUniqueName keeps an earlier recording.wav in the local cache
                         // from being overwritten; the upload still sends the name "recording.wav".
                         recordingfile = await local.CreateFileAsync("recording.wav", CreationCollisionOption.GenerateUniqueName);

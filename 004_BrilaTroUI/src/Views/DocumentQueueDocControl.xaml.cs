@@ -54,7 +54,12 @@ namespace BrilaTro.UI.Views
             Initialize(InitializeComponent);
         }
 
-        private async void Service_Tapped(object sender, Microsoft.UI.Xaml.Input.TappedRoutedEventArgs e) => await ServiceTappedAsync();
+        private async void Service_Tapped(object sender, Microsoft.UI.Xaml.Input.TappedRoutedEventArgs e)
+        {
+            // Marks the tap as handled so the service tile under the document does not open too.
+            e.Handled = true;
+            await ServiceTappedAsync();
+        }
 
         private async Task ServiceTappedAsync()
         {

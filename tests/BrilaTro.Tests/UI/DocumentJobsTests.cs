@@ -77,6 +77,43 @@ public class DocumentJobsTests
         Assert.Equal(42, Assert.Single(vm.DisplayData).Id);
     }
 
+    /// <summary>The list a load asks for, once it is sent.</summary>
+    private static async Task<string> ListRequestAsync(LocalPortal portal, Func<string, bool> match)
+    {
+        for (int i = 0; i < 50 && !portal.Requests.Any(r => r.PathAndQuery.StartsWith("/api/Document/GetExtended?") && match(r.PathAndQuery)); i++)
+            await Task.Delay(100);
+        return portal.Requests.LastOrDefault(r => r.PathAndQuery.StartsWith("/api/Document/GetExtended?") && match(r.PathAndQuery)).PathAndQuery;
+    }
+
+    /// <summary>The one row the list's Refresh loads.</summary>
+    private static async Task<BrilaTro.Common.ViewModels.DocumentViewModel> FirstRowAsync(LocalPortal portal, DocumentsViewModel vm, string docJson)
+    {
+        portal.Map("/api/Document/GetExtendedCount", 200, "1");
+        portal.Map("/api/Document/GetExtended", 200, "[" + docJson + "]");
+        await vm.RefreshCommand.ExecuteAsync(null);
+        for (int i = 0; i < 50 && vm.DisplayData.Count == 0; i++)
+            await Task.Delay(100);
+        return Assert.Single(vm.DisplayData);
+    }
+
+    [Fact]
+    public async Task Job25_CategoryChange_ListsAsManyAsTheNewCount()
+    {
+        var (portal, vm) = await DocumentsAsync();
+        using var _ = portal;
+        portal.Map("/api/Document/GetExtendedCount", 200, "3");
+        portal.Map("/api/Document/GetExtended", 200, "[]");
+        // As GenericPage does: the parameter is handed over, then the view model navigates.
+        await vm.OnNavigateAsync(null, null, null, vm.NavigationParameter);
+        Assert.NotNull(await ListRequestAsync(portal, q => q.Contains("pageSize=3")));
+
+        portal.Map("/api/Document/GetExtendedCount", 200, "40");
+        vm.NavigationParameter.FilterCategory = new ClassesViewModel { Id = 9, Name = "Claims" };
+
+        var list = await ListRequestAsync(portal, q => q.Contains("classId=9"));
+        Assert.Contains("pageSize=40", list);
+    }
+
     [Fact]
     public async Task Job26_Upload_SendsTheFilesToTheService_AndListsTheNewDocuments()
     {
@@ -90,6 +127,38 @@ public class DocumentJobsTests
         var upload = Assert.Single(portal.Requests, r => r.PathAndQuery.StartsWith("/api/Document/UploadAdv"));
         Assert.Contains("stpdId=2507", upload.PathAndQuery);
         Assert.Equal(50, vm.Data.First().Id);
+    }
+
+    [Fact]
+    public async Task Job27_RowProcess_ReachesTheProcessDialog()
+    {
+        var (portal, vm) = await DocumentsAsync();
+        using var _ = portal;
+        var row = await FirstRowAsync(portal, vm, "{\"Id\":42,\"Filename\":\"a.pdf\",\"ProjectId\":2505,\"ServiceId\":2507,\"Usage\":" + (int)UsageType.Processing + "}");
+        Assert.True(vm.DocProcessCommand.CanExecute(row));
+
+        var ex = await Record.ExceptionAsync(() => vm.DocProcessCommand.ExecuteAsync(row));
+
+        // The run goes on in ProcessDialog (WinUI), which can't be made here: the row got as far as making it.
+        Assert.Contains("ProcessDialog..ctor", ex?.StackTrace ?? "");
+    }
+
+    [Fact]
+    public async Task Job28_RowTrain_PushesTheStudioForTheRowAndItsLatestSibling()
+    {
+        var (portal, vm) = await DocumentsAsync();
+        using var _ = portal;
+        var row = await FirstRowAsync(portal, vm, "{\"Id\":42,\"MasterId\":41,\"Filename\":\"a.pdf\",\"ProjectId\":2505,\"ServiceId\":2507}");
+        portal.Map("/api/Document/GetHierarchy", 200, "{\"Id\":41,\"Documents\":[{\"Id\":42,\"MasterId\":41,\"DTC\":\"2026-01-01T00:00:00\"},{\"Id\":44,\"MasterId\":41,\"DTC\":\"2026-02-01T00:00:00\"}]}");
+        Assert.True(vm.DocTrainCommand.CanExecute(row));
+
+        var tabs = await PushedTabsAsync(() => vm.DocTrainCommand.ExecuteAsync(row));
+
+        var tab = Assert.Single(tabs);
+        Assert.Equal(typeof(DocumentVerificationPage), tab.PageType);
+        var nav = (VerificationNavigation)tab.Parameter;
+        Assert.Equal(44, nav.Doc.Id);
+        Assert.Equal(42, nav.VerificationDoc.Id);
     }
 
     [Fact]
