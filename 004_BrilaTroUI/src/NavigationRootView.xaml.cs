@@ -80,6 +80,14 @@ public sealed partial class NavigationRootView : NavigationRootViewX, INavigatio
 
         MessageBus.Subscribe<NavigationRootView, MessageBus.TabNavigateMessage>(this, (r, m) => r.OpenTab(m.Value));
         VM.OpenPage = OpenPage;
+        // A session restored from the last run is checked with the server and gets the sign-in
+        // loading (before LoginChanged is handled: the required actions below run once for it).
+        // A refused session is cleared through the dispatcher queue; the loading queues behind it.
+        if (VM.IsLoggedIn)
+        {
+            await VM.ValidateAuthenticationAsync();
+            await Tools.RunInUIThreadAsync(DispatcherQueue, async () => { if (VM.IsLoggedIn) await VM.OnLoginChangedAsync("Login"); });
+        }
         VM.LoginChanged += OnLoginChanged;
 
         VM.StartBackgroundTasks();
@@ -126,7 +134,9 @@ public sealed partial class NavigationRootView : NavigationRootViewX, INavigatio
                 OpenPage("Settings", null);
                 break;
             case "Notifications":
-                OpenPage(action, null);
+                // The page header's log button: the app's own notifications, with their clear action.
+                OpenTab(new NavigationContainer<CommonViews.NotificationsPage, NotificationsNavigation>(
+                    new NotificationsNavigation(VM.CurrentUser, VM.Notifications, () => { VM.SystemNotificationCount = 0; VM.SystemNotificationLabel = "0 Log(s)"; })), "Log(s)");
                 break;
             default:
                 base.OnVMOnCommandAction(sender, action);

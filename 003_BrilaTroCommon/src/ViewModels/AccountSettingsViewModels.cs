@@ -482,6 +482,9 @@ namespace BrilaTro.Common.ViewModels
                 case "SelectedItem":
                     if(SelectedItem != null)
                     {
+                        SelectedItem.OnValidateProperty -= UserValidate;
+                        SelectedItem.OnValidateProperty += UserValidate;
+
                         SelectedItem.PropertyChanged += delegate (object s, PropertyChangedEventArgs e)
                         {
                             if(s is UserEditViewModel item)
@@ -667,6 +670,9 @@ namespace BrilaTro.Common.ViewModels
                 case "SelectedItem":
                     if (SelectedItem != null)
                     {
+                        SelectedItem.OnValidateProperty -= UserValidate;
+                        SelectedItem.OnValidateProperty += UserValidate;
+
                         SelectedItem.PropertyChanged += delegate (object s, PropertyChangedEventArgs e)
                         {
                             if (s is UserEditViewModel item)

@@ -35,6 +35,11 @@ namespace BrilaTro.Common.Views
             Loaded += OnLoaded;
         }
 
+        /// <summary>
+        /// About is the signed-out landing page, so the login check is always skipped.
+        /// </summary>
+        public override (bool, string) CanNavigate(NavigationEventArgs e, BaseNavigationParameter n, bool checkLogin = true) => base.CanNavigate(e, n, false);
+
         public override async Task DoNavigateToAsync(IGenericPage p, NavigationEventArgs e, BaseNavigationParameter n)
         {
             await base.DoNavigateToAsync(p, e, n);

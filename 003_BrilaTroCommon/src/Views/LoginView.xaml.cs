@@ -34,10 +34,10 @@ public sealed partial class LoginView : LoginViewX
         }
     }
 
-    private void ValidateAndLogin()
+    private async void ValidateAndLogin()
     {
-        // The task is discarded, so the key handler returns at once without waiting for the login
-        // to finish.
-        _ = VM.LoginAsync();
+        // Sent as the Login button sends it: the command awaits the sign-in and lists a refusal
+        // among the errors.
+        await VM.Command.ExecuteAsync("Login");
     }
 }

@@ -3239,6 +3239,7 @@ namespace BrilaTro.API
             set => SetProperty(ref this._id, value);
         }
         [JsonPropertyName("UserName")]
+        [System.ComponentModel.DataAnnotations.Required]
         public string UserName
         {
             get => this._userName;

@@ -66,6 +66,27 @@ public class AccessJobsTests
     }
 
     [Fact]
+    public async Task Job1And3_AnEmptyNameOrMismatchedPasswords_SendNothing()
+    {
+        using var portal = new LocalPortal();
+        await AppServices.UseAsync(portal, signIn: false);
+        var login = new LoginViewModel();
+        login.SelectedItem.CurrentPassword = "secret";
+        var register = new RegisterViewModel();
+        register.SelectedItem.UserName = "bob";
+        register.SelectedItem.Email = "bob@corp.example";
+        register.SelectedItem.NewPassword = "Secret123!";
+        register.SelectedItem.ConfirmPassword = "Secret124!";
+
+        await login.Command.ExecuteAsync("Login");
+        await register.Command.ExecuteAsync("Register");
+
+        Assert.Empty(portal.Requests);
+        Assert.NotEmpty(login.SelectedItem.GetErrors(nameof(UserEditViewModel.UserName)));
+        Assert.NotEmpty(register.SelectedItem.GetErrors(nameof(UserEditViewModel.NewPassword)));
+    }
+
+    [Fact]
     public async Task Job4_ChangeAndForgotPassword_SendTheResetRequests()
     {
         using var portal = new LocalPortal();
