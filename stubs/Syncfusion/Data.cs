@@ -274,7 +274,7 @@ namespace Syncfusion.UI.Xaml.Data
 
         // editing
         IList SourceList => SourceCollection as IList;
-        public object CurrentAddItem { get; private set; }
+        public object CurrentAddItem { get; internal set; }
         public object CurrentEditItem { get; private set; }
         public bool IsAddingNew => CurrentAddItem != null;
         public bool IsEditingItem => CurrentEditItem != null;

@@ -1,6 +1,6 @@
 // Stand-in for Syncfusion's WinUI data grid (Syncfusion.UI.Xaml.DataGrid and its .Renderers, .Export, .Print,
 // .Serialization namespaces): SfDataGrid shows the records of a CollectionViewAdv (see SfGridBase), with its columns, summary,
-// unbound and stacked rows, details views, cells, renderers, events and an Excel export of the view.
+// unbound and stacked rows, details views, cells, renderers, events, in-place editing and an Excel export of the view.
 using System.Collections;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
@@ -79,10 +79,8 @@ namespace Syncfusion.UI.Xaml.DataGrid
     public class GridDateColumn : GridTextColumnBase
     {
         public GridDateColumn() => CellType = "DateTime";
-        public static readonly DependencyProperty DisplayDateFormatProperty = Dp.Reg<GridDateColumn, string>(nameof(DisplayDateFormat));
         public static readonly DependencyProperty AllowNullProperty = Dp.Reg<GridDateColumn, bool>(nameof(AllowNull));
         public static readonly DependencyProperty EditModeProperty = Dp.Reg<GridDateColumn, Syncfusion.UI.Xaml.Editors.DateTimeEditMode>(nameof(EditMode));
-        public string DisplayDateFormat { get => (string)GetValue(DisplayDateFormatProperty); set => SetValue(DisplayDateFormatProperty, value); }
         public bool AllowNull { get => (bool)GetValue(AllowNullProperty); set => SetValue(AllowNullProperty, value); }
         public Syncfusion.UI.Xaml.Editors.DateTimeEditMode EditMode { get => (Syncfusion.UI.Xaml.Editors.DateTimeEditMode)GetValue(EditModeProperty); set => SetValue(EditModeProperty, value); }
     }
@@ -289,14 +287,14 @@ namespace Syncfusion.UI.Xaml.DataGrid
     }
 
     // ---- controllers ----
-    /// <summary>Tracks the current cell and ends its edit.</summary>
+    /// <summary>Tracks the current cell; EndEdit ends the grid's cell edit (see SfDataGrid.EndCellEdit).</summary>
     public class CurrentCellManager
     {
         readonly SfDataGrid grid;
         public CurrentCellManager(SfDataGrid grid) => this.grid = grid;
         public DataColumnBase CurrentCell { get; set; } = new();
         public RowColumnIndex CurrentRowColumnIndex { get; set; } = RowColumnIndex.Empty;
-        public bool EndEdit(bool canCommit = true) { if (canCommit) grid.View?.CommitEdit(); else grid.View?.CancelEdit(); CurrentCell.IsEditing = false; return true; }
+        public bool EndEdit(bool canCommit = true) => grid.EndCellEdit(canCommit);
         public bool BeginEdit() { CurrentCell.IsEditing = true; return true; }
     }
     public interface IGridSelectionController { CurrentCellManager CurrentCellManager { get; } void ClearSelections(bool exceptCurrentRow); }
@@ -314,10 +312,9 @@ namespace Syncfusion.UI.Xaml.DataGrid
     {
         public List<string> ExcludeColumns { get; set; } = new();
         public bool CanExcludeHiddenColumns { get; set; }
-        public AutoFitRange AutoFitMode { get; set; }
     }
     public enum AutoScrollOrientation { None, Horizontal, Vertical, Both }
-    public class AutoScroller { public AutoScrollOrientation AutoScrolling { get; set; } = AutoScrollOrientation.Both; public bool IsEnabled { get; set; } = true; public double InsideScrollMargin { get; set; } }
+    public class AutoScroller { public AutoScrollOrientation AutoScrolling { get; set; } = AutoScrollOrientation.Both; public bool IsEnabled { get; set; } = true; }
     public class DataGridColumnSizer : DataGridRowColumnSizer<SfDataGrid>
     {
         public DataGridColumnSizer() { }
@@ -393,7 +390,6 @@ namespace Syncfusion.UI.Xaml.DataGrid
         public object RowData { get; set; }
         public int RowIndex { get; set; }
         public bool IsValid { get; set; } = true;
-        public Dictionary<string, string> ErrorMessages { get; } = new();
     }
     public class QueryRowHeightEventArgs : GridHandledEventArgs { public QueryRowHeightEventArgs(object s) : base(s) { } public int RowIndex { get; set; } public double Height { get; set; } }
     public class AutoGeneratingColumnArgs : GridCancelEventArgs { public AutoGeneratingColumnArgs(GridColumn column, object s) : base(s) => Column = column; public GridColumn Column { get; set; } }
@@ -426,7 +422,7 @@ namespace Syncfusion.UI.Xaml.DataGrid
     {
         public static readonly DependencyProperty ItemsSourceProperty = Dp.Reg<SfDataGrid, object>(nameof(ItemsSource), null, (d, e) => ((SfDataGrid)d).OnItemsSourceChanged(e.OldValue, e.NewValue));
         public static readonly DependencyProperty ColumnsProperty = Dp.Reg<SfDataGrid, Columns>(nameof(Columns));
-        public static readonly DependencyProperty AddNewRowPositionProperty = Dp.Reg<SfDataGrid, AddNewRowPosition>(nameof(AddNewRowPosition));
+        public static readonly DependencyProperty AddNewRowPositionProperty = Dp.Reg<SfDataGrid, AddNewRowPosition>(nameof(AddNewRowPosition), AddNewRowPosition.None, (d, e) => ((SfDataGrid)d).Draw());
         public static readonly DependencyProperty AddNewRowTextProperty = Dp.Reg<SfDataGrid, string>(nameof(AddNewRowText));
         public static readonly DependencyProperty AllowGroupingProperty = Dp.Reg<SfDataGrid, bool>(nameof(AllowGrouping));
         public static readonly DependencyProperty AllowFilteringProperty = Dp.Reg<SfDataGrid, bool>(nameof(AllowFiltering));
@@ -567,6 +563,7 @@ namespace Syncfusion.UI.Xaml.DataGrid
         protected virtual void OnItemsSourceChanged(object oldValue, object newValue)
         {
             var oldView = View;
+            editor = null; editRow = null;
             View = newValue is IEnumerable e ? new CollectionViewAdv(e) : null;
             if (View != null)
             {
@@ -582,12 +579,16 @@ namespace Syncfusion.UI.Xaml.DataGrid
             var type = SourceType ?? source.GetType().GetInterfaces().FirstOrDefault(t => t.IsGenericType && t.GetGenericTypeDefinition() == typeof(IEnumerable<>))?.GetGenericArguments()[0]
                        ?? source.Cast<object>().FirstOrDefault()?.GetType();
             if (type == null) return;
-            foreach (var p in type.GetProperties().Where(p => p.GetIndexParameters().Length == 0 && Columns[p.Name] == null))
+            // Dynamic rows (ExpandoObject) give their first row's keys; other rows their type's properties.
+            var fields = source.Cast<object>().FirstOrDefault() is IDictionary<string, object> row
+                ? row.Select(f => (f.Key, Type: f.Value?.GetType() ?? typeof(string)))
+                : type.GetProperties().Where(p => p.GetIndexParameters().Length == 0).Select(p => (Key: p.Name, Type: p.PropertyType));
+            foreach (var (name, fieldType) in fields.Where(f => Columns[f.Key] == null).ToList())
             {
-                var t = Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType;
+                var t = Nullable.GetUnderlyingType(fieldType) ?? fieldType;
                 GridColumn col = t == typeof(bool) ? new GridCheckBoxColumn() : t == typeof(DateTime) || t == typeof(DateTimeOffset) ? new GridDateColumn()
                     : t.IsPrimitive || t == typeof(decimal) ? new GridNumericColumn() : new GridTextColumn();
-                col.MappingName = p.Name; col.HeaderText = p.Name;
+                col.MappingName = name; col.HeaderText = name;
                 var args = new AutoGeneratingColumnArgs(col, this);
                 AutoGeneratingColumn?.Invoke(this, args);
                 if (!args.Cancel) Columns.Add(args.Column);
@@ -609,9 +610,134 @@ namespace Syncfusion.UI.Xaml.DataGrid
         }
 
         protected override IEnumerable<GridColumnBase> ShownColumns() => Columns;
-        protected override IEnumerable<object> ShownRows() => View?.Records.Select(r => r.Data) ?? Enumerable.Empty<object>();
-        protected override void OnCellTapped(object row, GridColumnBase column, RowColumnIndex index, bool doubleTapped) =>
-            (doubleTapped ? CellDoubleTapped : CellTapped)?.Invoke(this, new GridCellTappedEventArgs(this) { Column = (GridColumn)column, Record = row, RowColumnIndex = index });
+        /// <summary>The view's records, after the add-new row where AddNewRowPosition is Top, before it where Bottom.</summary>
+        protected override IEnumerable<object> ShownRows()
+        {
+            var rows = View?.Records.Select(r => r.Data) ?? Enumerable.Empty<object>();
+            return View == null || AddNewRowPosition == AddNewRowPosition.None ? rows : AddNewRowPosition == AddNewRowPosition.Bottom ? rows.Append(NewRow) : rows.Prepend(NewRow);
+        }
+        /// <summary>The add-new row stands for the item being added (none until an edit begins on it).</summary>
+        protected override object RecordOf(object row) => row == NewRow ? View?.CurrentAddItem : row;
+        /// <summary>Raises CellTapped or CellDoubleTapped; the one the EditTrigger names begins the cell's edit.</summary>
+        protected override void OnCellTapped(object row, GridColumnBase column, RowColumnIndex index, bool doubleTapped)
+        {
+            (doubleTapped ? CellDoubleTapped : CellTapped)?.Invoke(this, new GridCellTappedEventArgs(this) { Column = (GridColumn)column, Record = RecordOf(row), RowColumnIndex = index });
+            if (doubleTapped == (EditTrigger == EditTrigger.OnDoubleTap)) BeginEdit(row, (GridColumn)column, index);
+        }
+
+        // ---- editing: one cell at a time, in the row the view edits (EditItem) or adds (AddNew) ----
+        static readonly object NewRow = new();
+        object editRow;
+        GridColumn editColumn;
+        RowColumnIndex editIndex;
+        FrameworkElement editor;
+        object oldValue;
+
+        bool CanEdit(GridColumn column) => AllowEditing && column.AllowEditing && (column is not GridTemplateColumn t || t.EditTemplate != null);
+        object EditRecord => View?.CurrentAddItem ?? View?.CurrentEditItem;
+
+        /// <summary>The cell being edited gets its editor: a text box on the MappingName value, a check box for check-box
+        /// columns, a combo box of the column's items for combo-box columns, the EditTemplate for template columns. The
+        /// add-new row shows AddNewRowText until an edit begins on it.</summary>
+        protected override FrameworkElement CellOf(object row, GridColumnBase column)
+        {
+            if (row == NewRow && View?.CurrentAddItem == null)
+                return new TextBlock { Text = column == Columns.FirstOrDefault(c => !c.IsHidden) ? AddNewRowText ?? "Click here to add new row" : "", Opacity = 0.6 };
+            if (row != editRow || column != editColumn) return base.CellOf(row, column);
+            editor = column switch
+            {
+                GridCheckBoxColumn c => new CheckBox { IsChecked = oldValue as bool?, IsThreeState = c.IsThreeState },
+                GridComboBoxColumn c => new ComboBox { ItemsSource = c.ItemsSource, DisplayMemberPath = c.DisplayMemberPath, SelectedValuePath = c.SelectedValuePath, SelectedValue = oldValue },
+                GridTemplateColumn c => new ContentControl { Content = RecordOf(row), ContentTemplate = c.EditTemplate, IsTabStop = false, HorizontalContentAlignment = HorizontalAlignment.Stretch },
+                _ => new TextBox { Text = Convert.ToString(oldValue) },
+            };
+            if (editor is CheckBox box) box.Click += (s, e) => EndCellEdit();
+            else if (editor is ComboBox combo) combo.DropDownClosed += (s, e) => { if (s == editor) EndCellEdit(); };
+            else editor.LostFocus += (s, e) => { if (s == editor) EndCellEdit(); };
+            editor.KeyDown += (s, e) =>
+            {
+                if (e.Key == Windows.System.VirtualKey.Enter) { e.Handled = true; EndRowEdit(); }
+                else if (e.Key == Windows.System.VirtualKey.Escape) { e.Handled = true; EndCellEdit(false); if (View?.IsAddingNew == true) { View.CancelNew(); Draw(); } }
+            };
+            editor.Loaded += (s, e) => { foreach (var c in Descendants((FrameworkElement)s).Prepend((FrameworkElement)s).OfType<Control>()) if (c.Focus(FocusState.Programmatic)) break; };
+            return editor;
+        }
+        static IEnumerable<DependencyObject> Descendants(DependencyObject e) =>
+            Enumerable.Range(0, VisualTreeHelper.GetChildrenCount(e)).Select(i => VisualTreeHelper.GetChild(e, i)).SelectMany(c => Descendants(c).Prepend(c));
+
+        /// <summary>Begins the edit of a cell where the grid and the column allow editing. A cell of another row first
+        /// ends the row being edited. On the add-new row the view adds an item, which AddNewRowInitiating may fill or
+        /// replace; on a record row the view edits the record. CurrentCellBeginEdit may cancel.</summary>
+        void BeginEdit(object row, GridColumn column, RowColumnIndex index)
+        {
+            if (View == null || (row == editRow && column == editColumn && RecordOf(row) != null)) return;
+            if (!(ReferenceEquals(RecordOf(row), EditRecord) ? EndCellEdit() : EndRowEdit()) || !CanEdit(column)) return;
+            if (row == NewRow && View.CurrentAddItem == null)
+            {
+                var args = new AddNewRowInitiatingEventArgs(this) { NewObject = View.CanAddNew ? View.AddNew() : null };
+                AddNewRowInitiating?.Invoke(this, args);
+                View.CurrentAddItem = args.NewObject;
+                if (args.NewObject == null) return;
+            }
+            else if (row != NewRow && View.CurrentEditItem != row) View.EditItem(row);
+            var begin = new CurrentCellBeginEditEventArgs(this) { Column = column, RowColumnIndex = index };
+            CurrentCellBeginEdit?.Invoke(this, begin);
+            if (begin.Cancel) { Draw(); return; }
+            (editRow, editColumn, editIndex, oldValue) = (row, column, index, ItemProperty.Get(RecordOf(row), column.MappingName));
+            SelectionController.CurrentCellManager.CurrentCell.IsEditing = true;
+            Draw();
+        }
+
+        /// <summary>Ends the cell's edit. On commit, CurrentCellValidating may refuse the value (the editor stays and its
+        /// tooltip says why); otherwise the value goes to the record (a template editor's own bindings are pushed) and
+        /// CurrentCellEndEdit is raised.</summary>
+        internal bool EndCellEdit(bool commit = true)
+        {
+            if (editor == null) return true;
+            var record = RecordOf(editRow);
+            if (commit && record != null)
+            {
+                var texts = Descendants(editor).OfType<TextBox>().ToList();
+                var value = editor switch { TextBox t => t.Text, CheckBox c => c.IsChecked, ComboBox c => c.SelectedValue, _ => texts.Count > 0 ? texts[0].Text : ItemProperty.Get(record, editColumn.MappingName) };
+                var args = new CurrentCellValidatingEventArgs(this) { Column = editColumn, OldValue = oldValue, NewValue = value, RowData = record };
+                CurrentCellValidating?.Invoke(this, args);
+                if (!args.IsValid) { ToolTipService.SetToolTip(editor, args.ErrorMessage); return false; }
+                try
+                {
+                    if (editor is ContentControl) texts.ForEach(t => t.GetBindingExpression(TextBox.TextProperty)?.UpdateSource());
+                    else if (RecordOf(editRow) == record) ItemProperty.Set(record, editColumn.MappingName, value);
+                }
+                catch (Exception e) when (e is FormatException or InvalidCastException or OverflowException) { ToolTipService.SetToolTip(editor, e.Message); return false; }
+            }
+            var (shown, row) = (editor, editRow);
+            editor = null; editRow = null;
+            SelectionController.CurrentCellManager.CurrentCell.IsEditing = false;
+            CurrentCellEndEdit?.Invoke(this, new CurrentCellEndEditEventArgs(this) { RowColumnIndex = editIndex });
+            // The value takes the editor's place in its row (a redraw would drop the row a tap is landing on).
+            if (shown.Parent is Microsoft.UI.Xaml.Controls.Grid cells && RecordOf(row) != null)
+            {
+                var cell = CellOf(row, editColumn);
+                (cell.Tag, cell.VerticalAlignment) = (editColumn, VerticalAlignment.Center);
+                Microsoft.UI.Xaml.Controls.Grid.SetColumn(cell, Microsoft.UI.Xaml.Controls.Grid.GetColumn(shown));
+                cells.Children[cells.Children.IndexOf(shown)] = cell;
+            }
+            else Draw();
+            return true;
+        }
+
+        /// <summary>Ends the edit of the row: its cell first, then RowValidating, which may refuse the row (it stays in
+        /// edit); otherwise the view commits the added item into the source, or the edited record.</summary>
+        bool EndRowEdit()
+        {
+            if (!EndCellEdit()) return false;
+            if (EditRecord is not { } record) return true;
+            var args = new RowValidatingEventArgs(this) { RowData = record, RowIndex = editIndex.RowIndex };
+            RowValidating?.Invoke(this, args);
+            if (!args.IsValid) return false;
+            if (View.IsAddingNew) View.CommitNew(); else View.CommitEdit();
+            Draw();
+            return true;
+        }
 
         /// <summary>Row index of a record index: records follow the header row, stacked header rows and a top add-new row.</summary>
         public int ResolveToRowIndex(int recordIndex) => recordIndex < 0 ? -1 : recordIndex + HeaderRowsCount;
@@ -653,7 +779,6 @@ namespace Syncfusion.UI.Xaml.DataGrid.Renderers
         }
         public virtual void OnInitializeEditElement(DataColumnBase dataColumn, TEdit uiElement, object dataContext) { }
         public virtual void SetControlValue(object value) => CurrentCellValue = value;
-        public virtual object GetControlValue() => CurrentCellValue;
         protected virtual void OnEnteredEditMode(DataColumnBase dataColumn, FrameworkElement currentRendererElement) { }
         protected virtual void OnEditingComplete(DataColumnBase dataColumn, FrameworkElement currentRendererElement) { }
     }

@@ -48,7 +48,6 @@ namespace Syncfusion.UI.Xaml.DataGrid.Export
         public bool CanExportColumnWidth { get; set; } = true;
         public bool CanExportStackedHeaders { get; set; }
         public bool CanExportMergedCells { get; set; }
-        public bool ExportAllPages { get; set; }
         public bool ExportGroups { get; set; } = true;
         public bool ExportTableSummary { get; set; } = true;
         public bool ExportDetailsView { get; set; } = true;

@@ -28,7 +28,6 @@ namespace Syncfusion.UI.Xaml.Grids
     public enum UnboundRowsPosition { None, Top, Bottom }
     public enum AutoGenerateColumnsMode { None, Reset, ResetAll, RetainOld, SmartReset }
     public enum AutoGenerateColumnsModeForCustomType { Parent, Child, Both }
-    public enum AutoFitRange { None, Single, Both }
     public enum EditTrigger { OnTap, OnDoubleTap }
     public enum EditorSelectionBehavior { SelectAll, MoveLast }
     public enum FilteredFrom { None, FilterRow, AdvancedFilter, CheckboxFilter }
@@ -378,9 +377,12 @@ namespace Syncfusion.UI.Xaml.Grids
         protected virtual FrameworkElement RowLead(object row) => null;
         /// <summary>Raises the grid's cell tapped or double-tapped event.</summary>
         protected virtual void OnCellTapped(object row, GridColumnBase column, RowColumnIndex index, bool doubleTapped) { }
+        /// <summary>What a cell shows: its column's CellTemplate over the record, or its MappingName value as text.</summary>
+        protected virtual FrameworkElement CellOf(object row, GridColumnBase column) => column.CellTemplate != null
+            ? new ContentControl { Content = RecordOf(row), ContentTemplate = column.CellTemplate } : new TextBlock { Text = $"{ItemProperty.Get(RecordOf(row), column.MappingName)}" };
 
-        /// <summary>Draws the header row and one row per shown row: each column's MappingName value as text, or its
-        /// CellTemplate over the record. Selecting rows selects their records; right-click opens RecordContextFlyout.</summary>
+        /// <summary>Draws the header row and one row per shown row, a cell per column (<see cref="CellOf"/>). Selecting rows
+        /// selects their records; right-click opens RecordContextFlyout.</summary>
         protected internal void Draw()
         {
             if (DispatcherQueue != null && !DispatcherQueue.HasThreadAccess) { DispatcherQueue.TryEnqueue(Draw); return; }
@@ -402,7 +404,7 @@ namespace Syncfusion.UI.Xaml.Grids
             {
                 var record = RecordOf(row);
                 var cells = new Microsoft.UI.Xaml.Controls.Grid();
-                Fill(cells, columns, RowLead(row), c => c.CellTemplate != null ? new ContentControl { Content = record, ContentTemplate = c.CellTemplate } : new TextBlock { Text = $"{ItemProperty.Get(record, c.MappingName)}" });
+                Fill(cells, columns, RowLead(row), c => CellOf(row, c));
                 var item = new ListViewItem { Content = cells, Tag = row, Padding = headerRow.Padding, ContextFlyout = RecordContextFlyout };
                 item.Tapped += (s, e) => Tap(item, e.OriginalSource, columns, false);
                 item.DoubleTapped += (s, e) => Tap(item, e.OriginalSource, columns, true);
@@ -436,7 +438,7 @@ namespace Syncfusion.UI.Xaml.Grids
         }
         void SelectRows()
         {
-            var chosen = rowList.SelectedItems.Cast<ListViewItem>().Select(i => RecordOf(i.Tag)).ToList();
+            var chosen = rowList.SelectedItems.Cast<ListViewItem>().Select(i => RecordOf(i.Tag)).Where(r => r != null).ToList();
             ChangeSelection(chosen.Except(SelectedItems).ToList(), SelectedItems.Except(chosen).ToList());
         }
         void ShowSelection()

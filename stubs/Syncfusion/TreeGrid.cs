@@ -33,10 +33,8 @@ namespace Syncfusion.UI.Xaml.TreeGrid
         public TreeNode ParentNode { get; internal set; }
         public TreeNodes ChildNodes { get; } = new();
         public bool HasChildNodes => ChildNodes.Count > 0;
-        public bool HasVisibleChildNodes => HasChildNodes;
         public bool IsExpanded { get => expanded; set { expanded = value; Changed(nameof(IsExpanded)); } }
         public bool? IsChecked { get => isChecked; set { isChecked = value; Changed(nameof(IsChecked)); } }
-        public bool IsDirty { get; set; }
         /// <summary>Sets the check state, and with <paramref name="updateChildren"/> the same state on every descendant.</summary>
         public void SetCheckedState(bool? value, bool validate = true, bool updateChildren = false)
         {
