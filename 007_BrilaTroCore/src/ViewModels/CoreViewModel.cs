@@ -43,7 +43,6 @@ public class CoreViewModel<TNav> : ObservableRecipient, ICoreViewModel<TNav>, IA
     private int _disableNavPropertyChanges;
     private bool _canDisposeNavigationParameter = true;
     private bool _subscribed;
-    private bool _navigatingTo;
     #endregion Fields
 
     public CoreViewModel()
@@ -443,25 +442,13 @@ public class CoreViewModel<TNav> : ObservableRecipient, ICoreViewModel<TNav>, IA
     public virtual event EventHandler<NavFilterEventArgs?> FilterChanged;
 
     /// <summary>
-    /// Stops at unsaved changes the user keeps; otherwise tells the view before and after. A
-    /// refresh reached from within NavigatingToAsync (a load that resets) does not navigate again.
+    /// Stops at unsaved changes the user keeps; otherwise tells the view before and after.
     /// </summary>
     public virtual async Task RefreshAsync(bool checkUnsaved = true)
     {
         if (Disposed)
             return;
-        if (!_navigatingTo)
-        {
-            _navigatingTo = true;
-            try
-            {
-                await NavigatingToAsync(checkUnsaved);
-            }
-            finally
-            {
-                _navigatingTo = false;
-            }
-        }
+        await CheckUnsavedChangesAsync(checkUnsaved);
         if (checkUnsaved && UnsavedChanges)
             return;
         IsRefreshing = true;

@@ -17,7 +17,7 @@ using DocumentViewModel = BrilaTro.API.DocumentViewModel;
 namespace BrilaTro.Tests.Core;
 
 /// <summary>
-/// Issue 20: the base classes join the jobs at run time. First-commit view models, made as the views make them
+/// The base classes join the jobs at run time. First-commit view models, made as the views make them
 /// (Initialize after construction), loaded as their pages, popups and blades load them, against the local portal.
 /// </summary>
 [Collection("Common tools state")]
@@ -132,7 +132,7 @@ public class BaseClassJoinTests
         await vm.Command.ExecuteAsync("Refresh").WaitAsync(TimeSpan.FromSeconds(30));
 
         var loads = portal.Requests.Count(r => r.PathAndQuery.StartsWith("/api/Document/GetExtendedCount"));
-        Assert.InRange(loads, 1, 2);
+        Assert.Equal(1, loads);
     }
 
     [Fact]
