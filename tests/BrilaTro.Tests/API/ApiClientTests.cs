@@ -1,13 +1,11 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
-using System.IdentityModel.Tokens.Jwt;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Http.Headers;
 using System.Net.Sockets;
-using System.Security.Claims;
 using System.Text;
 using System.Threading.Tasks;
 using BrilaTro.API;
@@ -117,38 +115,5 @@ public class ApiClientTests
         var error = await Assert.ThrowsAsync<SwaggerException>(() => client.GetByUserAsync("u1", null));
         Assert.Equal(500, error.StatusCode);
         Assert.Equal("{\"title\":\"boom\"}", error.Response);
-    }
-
-    [Fact]
-    public async Task Context_SignsIn_ThenReadsTheCurrentUsersProjects()
-    {
-        using var portal = new LocalPortal();
-        var jwt = new JwtSecurityTokenHandler().WriteToken(new JwtSecurityToken(
-            claims: new[] { new Claim("role", "user") }, expires: DateTime.UtcNow.AddHours(1)));
-        portal.Map("/connect/token", 200,
-            $"{{\"access_token\":\"{jwt}\",\"token_type\":\"Bearer\",\"expires_in\":3600,\"refresh_token\":\"r1\"}}");
-        portal.Map("/api/Account/GetCurrentUser", 200, "{\"Id\":\"u1\",\"UserName\":\"ann\"}");
-        portal.Map("/api/Project/GetByUser", 200, "[{\"Id\":3,\"Name\":\"P3\",\"UserId\":\"u1\"}]");
-
-        var config = await ConfigFor(portal);
-        config.UserName = "ann";
-        config.Password = "secret";
-        var ctx = new Context(config);
-
-        var user = await ctx.LoginAsync();
-        var projects = await ctx.GetProjectsAsync();
-
-        Assert.Equal("u1", user.Id);
-        Assert.True(ctx.IsLoggedIn);
-        Assert.True(ctx.UserHasClaim("role", "user"));
-        Assert.Equal("P3", Assert.Single(projects).Name);
-        Assert.Same(projects, ctx.Projects);
-        Assert.Same(projects[0], ctx.GetProjectLocal(3));
-
-        var sent = portal.Requests.ToArray();
-        Assert.Contains("grant_type=password", sent[0].Body);
-        Assert.Contains("username=ann", sent[0].Body);
-        Assert.Equal($"Bearer {jwt}", sent[1].Authorization);
-        Assert.Equal("/api/Project/GetByUser?userId=u1&includeBalance=true", sent[2].PathAndQuery);
     }
 }

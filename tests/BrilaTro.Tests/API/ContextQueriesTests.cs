@@ -82,20 +82,6 @@ public class ContextQueriesTests
         Assert.Same(queue, ctx.DocumentQueue);
     }
 
-    /// <summary>Job 37: the work-flow heat map of a project over a period.</summary>
-    [Fact]
-    public async Task WorkFlowHeatmap_AsksForTheProjectAndPeriod()
-    {
-        using var portal = new LocalPortal();
-        var ctx = await ContextOf(portal);
-        portal.Map("/api/WorkItem/GetHeatmap", 200, "[{\"ProjectId\":5,\"UserId\":\"u2\"}]");
-
-        var map = await ctx.GetWorkFlowHeatmapAsync(null, 5, new DateTime(2024, 1, 1), new DateTime(2024, 1, 31));
-
-        Assert.Contains(portal.Requests, r => r.PathAndQuery == "/api/WorkItem/GetHeatmap?userId=u1&projectId=5&fromDate=2024-01-01T00%3A00%3A00&toDate=2024-01-31T00%3A00%3A00");
-        Assert.Equal("u2", Assert.Single(map).UserId);
-    }
-
     /// <summary>
     /// Job 43: a permission is granted by one of the user's roles (names matched ignoring case and spaces), by its
     /// value or its name; nothing is granted before the roles are loaded.

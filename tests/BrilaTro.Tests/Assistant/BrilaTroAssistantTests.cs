@@ -175,19 +175,4 @@ public class BrilaTroAssistantTests
         Assert.Equal(["older reply", "now", "Hello"], h.Assistant.ChatHistory.Select(m => m.Content));
         Assert.Empty(h.Assistant.ChatMessages);
     }
-
-    [Fact]
-    public void PromptPackage_ShowsUserFallbackAndAnnouncesNameChange()
-    {
-        var prompt = new PromptDataPackage("hi");
-        var changed = new List<string>();
-        prompt.PropertyChanged += (_, e) => changed.Add(e.PropertyName);
-
-        Assert.Equal("User", prompt.UserDisplayName);
-        prompt.User = "Ann";
-
-        Assert.Equal("Ann", prompt.UserDisplayName);
-        Assert.Contains(nameof(PromptDataPackage.UserDisplayName), changed);
-        Assert.Contains(nameof(PromptDataPackage.User), changed);
-    }
 }

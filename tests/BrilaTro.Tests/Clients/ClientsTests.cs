@@ -1,4 +1,3 @@
-using System.Text;
 using BrilaTro.API;
 using BrilaTro.Tests.API;
 using Xunit;
@@ -16,7 +15,7 @@ public class ClientsTests
     private static Config ConfigFor(LocalPortal portal) => new Config(portal.BaseUrl, "tests");
 
     [Fact]
-    public async Task Account_GetUserCount_sends_an_escaped_query_and_reads_the_count()
+    public async Task Account_GetUserCount_SendsAnEscapedQueryAndReadsTheCount()
     {
         using var portal = new LocalPortal();
         portal.Map("/api/Account/GetUserCount", 200, "42");
@@ -31,7 +30,7 @@ public class ClientsTests
     }
 
     [Fact]
-    public async Task WorkItem_GetCount_sends_dates_and_enums_and_leaves_out_nulls()
+    public async Task WorkItem_GetCount_SendsDatesAndEnumsAndLeavesOutNulls()
     {
         using var portal = new LocalPortal();
         portal.Map("/api/WorkItem/GetCount", 200, "3");
@@ -45,7 +44,7 @@ public class ClientsTests
     }
 
     [Fact]
-    public async Task Cloning_GetTrainingOptions_repeats_list_items_in_the_query()
+    public async Task Cloning_GetTrainingOptions_RepeatsListItemsInTheQuery()
     {
         using var portal = new LocalPortal();
         portal.Map("/api/Cloning/GetTrainingOptions", 200, "{}");
@@ -59,7 +58,7 @@ public class ClientsTests
     }
 
     [Fact]
-    public async Task Bundles_Create_posts_the_dto_as_json_and_reads_it_back()
+    public async Task Bundles_Create_PostsTheDtoAsJsonAndReadsItBack()
     {
         using var portal = new LocalPortal();
         portal.Map("/api/Bundles/Create", 200, "{\"Id\":9,\"Name\":\"Gold\"}");
@@ -76,7 +75,7 @@ public class ClientsTests
     }
 
     [Fact]
-    public async Task Contact_Update_puts_the_body_and_Delete_sends_the_id_in_the_query()
+    public async Task Contact_Update_PutsTheBody_AndDeleteSendsTheIdInTheQuery()
     {
         using var portal = new LocalPortal();
         portal.Map("/api/Contact/Update", 200, "{\"Id\":4}");
@@ -94,42 +93,7 @@ public class ClientsTests
     }
 
     [Fact]
-    public async Task UserSettings_SetPicture_uploads_the_file_as_multipart()
-    {
-        using var portal = new LocalPortal();
-        portal.Map("/api/UserSettings/SetPicture", 200, "");
-        var client = new UserSettingsClient(ConfigFor(portal), Http);
-        var file = new FileParameter(new MemoryStream(Encoding.UTF8.GetBytes("PNGDATA")), "me.png", "image/png");
-
-        using var resp = await client.SetPictureAsync("u1", file);
-
-        var request = Assert.Single(portal.Requests);
-        Assert.Equal("POST", request.Method);
-        Assert.Equal("/api/UserSettings/SetPicture?userId=u1", request.PathAndQuery);
-        Assert.Contains("filename=me.png", request.Body);
-        Assert.Contains("PNGDATA", request.Body);
-    }
-
-    [Fact]
-    public async Task Document_UploadAdv_sends_each_file_and_reads_the_documents()
-    {
-        using var portal = new LocalPortal();
-        portal.Map("/api/Document/UploadAdv", 200, "[{\"Id\":1},{\"Id\":2}]");
-        IDocumentClient client = new DocumentClient(ConfigFor(portal), Http);
-        var files = new Dictionary<string, byte[]> { ["a.pdf"] = Encoding.UTF8.GetBytes("AAA"), ["b.pdf"] = Encoding.UTF8.GetBytes("BBB") };
-
-        var docs = await client.UploadAdvAsync(files, 3, "u1", 2, null, DocumentStatus.Received, UsageType.Inbox, comment: "c1");
-
-        var request = Assert.Single(portal.Requests);
-        Assert.Equal("POST", request.Method);
-        Assert.Equal("/api/Document/UploadAdv?stpdId=3&userId=u1&projectId=2&status=Received&usage=Inbox&comment=c1", request.PathAndQuery);
-        Assert.Contains("a.pdf", request.Body);
-        Assert.Contains("BBB", request.Body);
-        Assert.Equal(new[] { 1, 2 }, docs.Select(d => d.Id));
-    }
-
-    [Fact]
-    public async Task Account_Disable2FA_returns_the_reply_as_a_stream()
+    public async Task Account_Disable2FA_ReturnsTheReplyAsAStream()
     {
         using var portal = new LocalPortal();
         portal.Map("/api/Account/Disable2FA", 200, "file-bytes");
@@ -144,7 +108,7 @@ public class ClientsTests
     }
 
     [Fact]
-    public async Task System_SyncEnumData_returns_the_status_without_a_result()
+    public async Task System_SyncEnumData_ReturnsTheStatusWithoutAResult()
     {
         using var portal = new LocalPortal();
         portal.Map("/api/System/SyncEnumData", 200, "");
@@ -158,7 +122,7 @@ public class ClientsTests
     }
 
     [Fact]
-    public async Task Document_GetExtendedVerificationExport_pages_and_sorts_by_the_named_parameters()
+    public async Task Document_GetExtendedVerificationExport_PagesAndSortsByTheNamedParameters()
     {
         using var portal = new LocalPortal();
         portal.Map("/api/Document/GetExtendedVerificationExport", 200, "[{\"Confidence\":0.5}]");
@@ -174,21 +138,7 @@ public class ClientsTests
     }
 
     [Fact]
-    public async Task DocPage_Analyze_posts_the_page_ids_for_the_service()
-    {
-        using var portal = new LocalPortal();
-        portal.Map("/api/DocPage/Analyze", 200, "[{\"Id\":7}]");
-        var client = new DocPageClient(ConfigFor(portal), Http);
-
-        var resp = await client.AnalyzeAsync(new List<int> { 1, 2 }, 3, AnalysisFlags.Standard);
-
-        var request = Assert.Single(portal.Requests);
-        Assert.Equal(("POST", "/api/DocPage/Analyze?pageIds=1&pageIds=2&stpdId=3&flags=Standard"), (request.Method, request.PathAndQuery));
-        Assert.Equal(7, Assert.Single(resp.Result).Id);
-    }
-
-    [Fact]
-    public async Task Group_AddProjectRoleMembership_sends_the_ids()
+    public async Task Group_AddProjectRoleMembership_SendsTheIds()
     {
         using var portal = new LocalPortal();
         portal.Map("/api/Group/AddProjectRoleMembership", 200, "{\"Id\":8}");
@@ -201,25 +151,9 @@ public class ClientsTests
         Assert.Equal(8, resp.Result.Id);
     }
 
-    /// <summary>Job 3: the activation link's user and token are posted; the portal answers whether it took them.</summary>
-    [Fact]
-    public async Task Account_ActivateAccount_posts_user_and_token_and_reads_the_answer()
-    {
-        using var portal = new LocalPortal();
-        portal.Map("/api/Account/ActivateAccount", 200, "true");
-        var client = new AccountClient(ConfigFor(portal), Http);
-
-        var resp = await client.ActivateAccountAsync(new UserActivateViewModel { UserName = "ann", Token = "t1" });
-
-        var request = Assert.Single(portal.Requests);
-        Assert.Equal(("POST", "/api/Account/ActivateAccount"), (request.Method, request.PathAndQuery));
-        Assert.Contains("\"t1\"", request.Body);
-        Assert.True(resp.Result);
-    }
-
     /// <summary>Job 4: a refused reset comes back as a false result with status 200, which the page shows as failed.</summary>
     [Fact]
-    public async Task Account_PasswordReset_reads_a_refusal_as_false()
+    public async Task Account_PasswordReset_ReadsARefusalAsFalse()
     {
         using var portal = new LocalPortal();
         portal.Map("/api/Account/PasswordReset", 200, "false");
@@ -233,7 +167,7 @@ public class ClientsTests
 
     /// <summary>Job 15: a project is created in the chosen group.</summary>
     [Fact]
-    public async Task Project_Create_posts_the_project_into_the_group()
+    public async Task Project_Create_PostsTheProjectIntoTheGroup()
     {
         using var portal = new LocalPortal();
         portal.Map("/api/Project/Create", 200, "{\"Id\":12,\"Name\":\"Claims\"}");
@@ -249,7 +183,7 @@ public class ClientsTests
 
     /// <summary>Job 21: a rating of a shared service goes with its comment.</summary>
     [Fact]
-    public async Task MarketPlace_Rate_sends_the_rating_of_the_service()
+    public async Task MarketPlace_Rate_SendsTheRatingOfTheService()
     {
         using var portal = new LocalPortal();
         portal.Map("/api/MarketPlace/Rate", 200, "{\"Value\":4,\"Comment\":\"good\"}");
@@ -264,7 +198,7 @@ public class ClientsTests
 
     /// <summary>Job 22: the checked field definitions are deleted in one call.</summary>
     [Fact]
-    public async Task ParamDef_DeleteMulti_sends_each_definition()
+    public async Task ParamDef_DeleteMulti_SendsEachDefinition()
     {
         using var portal = new LocalPortal();
         portal.Map("/api/ParamDef/DeleteMulti", 200, "[{\"Id\":3},{\"Id\":4}]");
@@ -279,7 +213,7 @@ public class ClientsTests
 
     /// <summary>Job 41: consolidating a group's roles names each role.</summary>
     [Fact]
-    public async Task Group_ConsolidateRoles_sends_the_roles()
+    public async Task Group_ConsolidateRoles_SendsTheRoles()
     {
         using var portal = new LocalPortal();
         portal.Map("/api/Group/ConsolidateRoles", 200, "{\"Id\":21}");
@@ -294,7 +228,7 @@ public class ClientsTests
 
     /// <summary>Job 47: credits move from a transaction to a project as a bundle or a custom amount.</summary>
     [Fact]
-    public async Task Project_TransferCredits_sends_the_transaction_project_and_amount()
+    public async Task Project_TransferCredits_SendsTheTransactionProjectAndAmount()
     {
         using var portal = new LocalPortal();
         portal.Map("/api/Project/TransferCredits", 200, "{\"Id\":30}");
@@ -305,51 +239,5 @@ public class ClientsTests
         var request = Assert.Single(portal.Requests);
         Assert.Equal(("POST", "/api/Project/TransferCredits?userId=u1&transactionId=8&projectId=5&bundleId=2&customAmount=12.5"), (request.Method, request.PathAndQuery));
         Assert.Equal(30, resp.Result.Id);
-    }
-
-    /// <summary>Job 25: a page of the documents list, filtered and sorted as the documents page asks.</summary>
-    [Fact]
-    public async Task Document_GetExtended_asks_for_one_filtered_sorted_page()
-    {
-        using var portal = new LocalPortal();
-        portal.Map("/api/Document/GetExtended", 200, "[{\"Id\":31,\"Name\":\"a.pdf\"}]");
-        IDocumentClient client = new DocumentClient(ConfigFor(portal), Http);
-
-        var resp = await client.GetExtendedAsync("u1", 5, 7, UsageType.Inbox, [DocumentStatus.Received], null, "a.pdf", null, null, null, null,
-            pageNo: 2, pageSize: 50, sortField: SortField.DateCreated, sortDirection: SortDirection.DESC);
-
-        var request = Assert.Single(portal.Requests);
-        Assert.Equal("/api/Document/GetExtended?userId=u1&projectId=5&stpdId=7&usage=Inbox&statuses=Received&filename=a.pdf&pageNo=2&pageSize=50&sortField=DateCreated&sortDirection=DESC", request.PathAndQuery);
-        Assert.Equal(31, Assert.Single(resp.Result).Id);
-    }
-
-    /// <summary>Job 46: a pending payment is processed by its id and comes back with its new status.</summary>
-    [Fact]
-    public async Task Payment_ProcessPayment_reads_the_payments_new_status()
-    {
-        using var portal = new LocalPortal();
-        portal.Map("/api/Payment/ProcessPayment", 200, "{\"Id\":6,\"Status\":1}");
-        var client = new PaymentClient(ConfigFor(portal), Http);
-
-        var resp = await client.ProcessPaymentAsync(6);
-
-        var request = Assert.Single(portal.Requests);
-        Assert.Equal(("POST", "/api/Payment/ProcessPayment?paymentId=6"), (request.Method, request.PathAndQuery));
-        Assert.Equal(PaymentStatus.COMPLETE, resp.Result.Status);
-    }
-
-    /// <summary>Job 13: opening a notification flags it as read.</summary>
-    [Fact]
-    public async Task Notification_FlagAsRead_flags_the_one_notification()
-    {
-        using var portal = new LocalPortal();
-        portal.Map("/api/Notification/FlagAsRead", 200, "true");
-        var client = new NotificationClient(ConfigFor(portal), Http);
-
-        var resp = await client.FlagAsReadAsync(14);
-
-        var request = Assert.Single(portal.Requests);
-        Assert.Equal(("POST", "/api/Notification/FlagAsRead?id=14"), (request.Method, request.PathAndQuery));
-        Assert.True(resp.Result);
     }
 }

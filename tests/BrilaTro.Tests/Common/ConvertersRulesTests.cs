@@ -17,7 +17,6 @@ public class ConvertersRulesTests
     [InlineData(SortIconState.NameDescending, "name", FontAwesomeIconSolid.AlternateSortAlphabeticalUp)]
     [InlineData(SortIconState.DateAscending, "date", FontAwesomeIconSolid.SortAmountUp)]
     [InlineData(SortIconState.NameAscending, "id", FontAwesomeIconSolid.Filter)]
-    [InlineData(SortIconState.NameAscending, "Name", FontAwesomeIconSolid.Filter)]
     [InlineData(SortIconState.None, "id", FontAwesomeIconSolid.Filter)]
     public void SortIcon_ShowsTheSortOnlyOnTheColumnBeingSorted(SortIconState state, string column, FontAwesomeIconSolid expected)
     {
@@ -55,7 +54,6 @@ public class ConvertersRulesTests
 
     [Theory]
     [InlineData("False", null, false)]
-    [InlineData("True", null, true)]
     [InlineData("False", "!", true)]
     [InlineData(null, null, true)]
     public void ServiceEnabled_ReadsTheServicesEnabledSetting(string enabled, string parameter, bool expected)

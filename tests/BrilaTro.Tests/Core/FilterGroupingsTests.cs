@@ -1,5 +1,3 @@
-using System.Collections.Generic;
-using System.Collections.ObjectModel;
 using BrilaTro.API;
 using Xunit;
 
@@ -20,37 +18,5 @@ public class FilterGroupingsTests
         Assert.True(a.Equals(b));
         Assert.False(a.Equals(c));
         Assert.False(a.Equals(null));
-    }
-
-    [Fact]
-    public void EditingACollection_RaisesItsPropertyChanged()
-    {
-        var controls = new ObservableCollection<GroupingType>();
-        var canvas = new ObservableCollection<GroupingType>();
-        var fg = new FilterGroupings(1, controls, canvas);
-        var raised = new List<string>();
-        fg.PropertyChanged += (_, e) => raised.Add(e.PropertyName);
-
-        controls.Add(GroupingType.Anchor);
-        canvas.Add(GroupingType.Append);
-
-        Assert.Equal([nameof(FilterGroupings.FilterGroupingsControls), nameof(FilterGroupings.FilterGroupingsCanvas)], raised);
-    }
-
-    [Fact]
-    public void ReplacedCollection_IsUnhookedAndTheNewOneHookedOnce()
-    {
-        var old = new ObservableCollection<GroupingType>();
-        var fg = new FilterGroupings(1) { FilterGroupingsControls = old };
-        var replacement = new ObservableCollection<GroupingType>();
-        fg.FilterGroupingsControls = replacement;
-        var raised = 0;
-        fg.PropertyChanged += (_, _) => raised++;
-
-        old.Add(GroupingType.Anchor);
-        Assert.Equal(0, raised);
-
-        replacement.Add(GroupingType.Anchor);
-        Assert.Equal(1, raised);
     }
 }

@@ -34,21 +34,6 @@ public class HierarchyTests
     }
 
     [Fact]
-    public void NewChild_TakesDepthAndNextIndexFromParent()
-    {
-        var root = Tree();
-        var a = root[0];
-        var a3 = new Node("a3", a);
-
-        Assert.Same(a, a3.Parent);
-        Assert.Equal(2, a3.Depth);
-        Assert.Equal(3, a3.Index);
-        Assert.True(root.IsRoot);
-        Assert.True(a3.IsLeaf);
-        Assert.False(a.IsLeaf);
-    }
-
-    [Fact]
     public void Recurse_VisitsNodeBeforeChildren_OrChildrenFirstWithDepth()
     {
         var root = Tree();

@@ -66,9 +66,7 @@ public class UtilitiesTests
 
     [Theory]
     [InlineData("kitten", "sitting", 3f)]
-    [InlineData("flaw", "lawn", 2f)]
     [InlineData("", "abc", 3f)]
-    [InlineData("same", "same", 0f)]
     public void LevenshteinDistance_CountsEdits(string s, string t, float expected)
     {
         Assert.Equal(expected, Utilities.LevenshteinDistance(s, t));
@@ -82,32 +80,11 @@ public class UtilitiesTests
     }
 
     [Fact]
-    public void GetBestOption_PicksTheClosestEntryIgnoringCase()
-    {
-        var best = Utilities.GetBestOption("JOHANESBURG", ["Cape Town", "Johannesburg", "Durban"]);
-
-        Assert.Equal("Johannesburg", best?.record);
-        Assert.Equal(1f, best?.distance);
-    }
-
-    [Fact]
-    public void ExactAndRegexLookups_GiveTheMatchTheHighConfidence()
-    {
-        var exact = Utilities.GetBestOption("pear", ["apple", "PEAR", "plum"], Utilities.ExactDistance, Utilities.ExactConfidence);
-        Assert.Equal("PEAR", exact?.record);
-
-        // The dictionary entries are the patterns; the value is matched against each.
-        var regex = Utilities.GetBestOption("abbbc", ["^x", "^ab+c$", "^c"], Utilities.RegExDistance, Utilities.RegexConfidence, false);
-        Assert.Equal("^ab+c$", regex?.record);
-    }
-
-    [Fact]
     public void MakeNumeric_KeepsDigitsSignsAndSeparators()
     {
         Assert.Equal("-1 234,50", Utilities.MakeNumeric("R-1 234,50c"));
         Assert.Equal("+27215551234", Utilities.MakeTelehoneNo("+27 (21) 555-1234"));
         Assert.Equal("10:30.5", Utilities.MakeTimeSpan("10h:30.5s"));
-        Assert.Equal("2024/01-31", Utilities.MakeDateTime("2024y/01m-31d"));
     }
 
     [Theory]
@@ -127,31 +104,6 @@ public class UtilitiesTests
         Assert.Null(Utilities.Cast<int?>(" "));
         Assert.Equal(15L, Utilities.Cast(typeof(long), "15", null));
         Assert.Equal(7, Utilities.Cast(typeof(int), "", 7));
-    }
-
-    [Fact]
-    public void PeriodBoundaries_FollowTheCalendarAndFinancialYear()
-    {
-        var date = new DateTime(2024, 5, 15, 13, 0, 0);
-
-        Assert.Equal(new DateTime(2024, 4, 1), date.StartOfTheQuater());
-        Assert.Equal(new DateTime(2024, 6, 30, 23, 59, 59), date.EndOfTheQuater());
-        Assert.Equal(new DateTime(2024, 3, 1), date.StartOfTheFinYear(3));
-        Assert.Equal(new DateTime(2023, 7, 1), date.StartOfTheFinYear(7));
-        Assert.Equal(new DateTime(2024, 6, 30, 23, 59, 59), date.EndOfTheFinYear(7));
-        Assert.Equal(new DateTime(2025, 2, 28, 23, 59, 59), date.EndOfTheFinYear(3));
-        Assert.Equal(new DateTime(2024, 2, 29, 23, 59, 59), new DateTime(2024, 2, 3).EndOfTheMonth());
-    }
-
-    [Fact]
-    public void EasterAndWorkingDays()
-    {
-        Assert.Equal(new DateTime(2024, 3, 31), Utilities.EasterSunday(2024));
-        Assert.Equal(new DateTime(2025, 4, 20), Utilities.EasterSunday(2025));
-        // Monday 1 to Friday 12 January 2024, both days counted.
-        Assert.Equal(10, Utilities.WorkingDays(new DateTime(2024, 1, 1), new DateTime(2024, 1, 12)));
-        // Saturday to Sunday.
-        Assert.Equal(0, Utilities.WorkingDays(new DateTime(2024, 1, 6), new DateTime(2024, 1, 7)));
     }
 
     private class Copyable

@@ -39,6 +39,6 @@ public class EncryptionTests
         Assert.Null(Tools.EncryptString(""));
         Assert.Null(Tools.DecryptString(null));
         Assert.Null(Tools.DecryptString("not base64!"));
-        Assert.NotEqual("data", Tools.DecryptString(secret));
+        Assert.Null(Tools.DecryptString(secret));
     }
 }

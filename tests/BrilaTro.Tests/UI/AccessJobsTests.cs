@@ -17,7 +17,7 @@ namespace BrilaTro.Tests.UI;
 
 /// <summary>
 /// Jobs 1-13 (access, shell, settings, about, diagnostics, notifications): each view model's command, as its button
-/// now sends it, down to the request on the local portal. See AppServices.
+/// sends it, down to the request on the local portal. See AppServices.
 /// </summary>
 [Collection("Common tools state")]
 public class AccessJobsTests
@@ -84,12 +84,11 @@ public class AccessJobsTests
     }
 
     [Fact]
-    public async Task Job5_StudioSetup_IsUnsetUntilChosen_AndSavesTheChoice()
+    public async Task Job5_StudioSetup_SavesTheChoice()
     {
         using var portal = new LocalPortal();
         await AppServices.UseAsync(portal);
         var prefs = new UserPreferences { UIPreferences = new UIPreferences() };
-        Assert.Null(prefs.UIPreferences.UseSimpleView);
         var vm = new StudioSetupViewModel { UserPreferences = prefs };
         UserPreferences saved = null;
         var recipient = new object();

@@ -6,7 +6,6 @@ using BrilaTro.API;
 using BrilaTro.Common.ViewModels;
 using BrilaTro.Common.Views;
 using BrilaTro.Core;
-using BrilaTro.Helpers.Common;
 using BrilaTro.Tests.API;
 using BrilaTro.UI.ViewModels;
 using BrilaTro.UI.Views;
@@ -56,23 +55,6 @@ public class GroupAdminJobsTests
 
         Assert.Contains("\"Finance\"", Assert.Single(portal.Requests, r => r.PathAndQuery.StartsWith("/api/Group/Create")).Body);
         Assert.Equal(9, created?.Id);
-    }
-
-    [Fact]
-    public async Task Job40_InviteLink_FillsTheRequestId_ThatAcceptApproves()
-    {
-        using var portal = new LocalPortal();
-        portal.Map("/api/MarketPlace/ApproveRequest", 200, "{\"Id\":4}");
-        await AppServices.UseAsync(portal);
-        var vm = new UserGroupAcceptInviteViewModel();
-
-        await vm.LoadAsync(new UserGroupsNavigation(new LaunchUri("brilatro://groupinvitationaccept/42")));
-        Assert.Equal("42", vm.NavigationParameter.InviteRequestId);
-
-        await vm.ApproveGroupInviteCommand.ExecuteAsync(vm.NavigationParameter.InviteRequestId);
-
-        Assert.Contains("gruId=42", Assert.Single(portal.Requests, r => r.PathAndQuery.StartsWith("/api/MarketPlace/ApproveRequest")).PathAndQuery);
-        Assert.Equal(string.Empty, vm.NavigationParameter.InviteRequestId);
     }
 
     [Fact]

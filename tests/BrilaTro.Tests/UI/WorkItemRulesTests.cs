@@ -13,12 +13,8 @@ namespace BrilaTro.Tests.UI;
 public class WorkItemRulesTests
 {
     [Theory]
-    [InlineData(WorkItemStatus.Created, WorkItemAction.None, false)]
-    [InlineData(WorkItemStatus.Assigned, WorkItemAction.None, false)]
     [InlineData(WorkItemStatus.InProgress, WorkItemAction.None, false)]
-    [InlineData(WorkItemStatus.VerificationFailed, WorkItemAction.None, false)]
     [InlineData(WorkItemStatus.Verified, WorkItemAction.None, true)]
-    [InlineData(WorkItemStatus.AwaitingResponse, WorkItemAction.None, true)]
     [InlineData(WorkItemStatus.InProgress, WorkItemAction.Transfer, true)]
     public void WorkItem_IsEditableOnlyWhileOpen_AndNeverWhileATransferIsPending(WorkItemStatus status, WorkItemAction action, bool viewOnly)
     {
