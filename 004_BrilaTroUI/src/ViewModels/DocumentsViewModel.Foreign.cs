@@ -83,7 +83,7 @@ public partial class DocumentsViewModel
 
     // GetDocumentsAsync and LoadSettingsAsync as written against another product's client
     // (DocumentClient.SearchAsync over a property/value filter with OrderProperty and
-    // OrderDescending, IContext.Settings, DocumentStatuses). GetDocumentsAsync now reads the page
+    // OrderDescending, IContext.Settings, DocumentStatuses). GetDocumentsAsync reads the page
     // through GetExtendedAsync.
         public virtual async Task<ObservableCollection<ApiDocumentViewModel>>
             SearchDocumentsAsync(int? pageNo, int? pageSize)
@@ -922,7 +922,7 @@ public partial class DocumentsViewModel
     // The last branch of UploadDocumentsAsync(IReadOnlyList<StorageFile>, int?) in the other
     // product: the record is created first and the content streamed to an operation handle
     // (DocumentViewModel.OperationHandle, UpdateBlobAsync(handle, OperationOption, Stream)), which
-    // this portal's client does not have. Other types are now sent like PDFs.
+    // this portal's client does not have. Other types are sent like PDFs.
     private async Task UploadByOperationHandleAsync(DocumentViewModel doc, StorageFile file)
     {
         DocumentViewModel? docp;
