@@ -101,8 +101,16 @@ public partial class ProjectsViewModel : BaseDataViewModel<CommonProjectViewMode
                 GroupViewModels = UserPreferences.ProjectPreferences.GroupViewModels;
             }
 
-            // The links are loaded first: the list groups each project by them.
-            await Context.GetProjectUserLinksAsync(UserId ?? CurrentUserId);
+            // The links are loaded first: the list groups each project by them. A failing links
+            // request is reported and the projects still load.
+            try
+            {
+                await Context.GetProjectUserLinksAsync(UserId ?? CurrentUserId);
+            }
+            catch (Exception e)
+            {
+                AddError(e);
+            }
             // The awaited result is not used. Data is rebuilt later, when the context raises its
             // Projects change.
             await GetProjectsAsync();
@@ -151,10 +159,10 @@ public partial class ProjectsViewModel : BaseDataViewModel<CommonProjectViewMode
             // repeated for every project passed to Tools.GetGroupMatch.
             bool isAllChecked = BrilaTro.Tools.IsChecked(GroupViewModels, -1); // Cache result
 
-            // Group matching is used only when both the user links and the group list exist.
+            // Group matching is used only when both the user links and a group besides "All" exist.
             // Projects without a matching group are dropped. GroupName has the form "Name
             // <UserFullName>".
-            if (Context.ProjectUserLinks != null && GroupViewModels != null)
+            if (Context.ProjectUserLinks != null && GroupViewModels?.Any(g => g.Id >= 0) == true)
                 projectViewModels = projects
                     .Select((d) => new { d, grp = Tools.GetGroupMatch(d.Id, GroupViewModels, Context.ProjectUserLinks, isAllChecked) })
                     .Where((a) => a.grp != null)
@@ -165,12 +173,12 @@ public partial class ProjectsViewModel : BaseDataViewModel<CommonProjectViewMode
                     })
                     .ToList();
 
-            // Fallback when there is no group list. The links are ordered by Type, so
-            // FirstOrDefault picks the link with the lowest Type for each project. Here a project
-            // with no link is kept, with a null GroupId.
+            // Fallback when the user has no group or the links did not load. The links are ordered
+            // by Type, so FirstOrDefault picks the link with the lowest Type for each project. Here
+            // a project with no link is kept, with a null GroupId.
             if (projectViewModels == null)
             {
-                List<GroupRoleViewModel> orderedPULinks = Context.ProjectUserLinks!.OrderBy((pu) => pu.Type).ToList();
+                List<GroupRoleViewModel> orderedPULinks = (Context.ProjectUserLinks ?? []).OrderBy((pu) => pu.Type).ToList();
 
                 projectViewModels = projects
                     .Select((p) => new { p, link = orderedPULinks.FirstOrDefault((pu) => pu.ProjectId == p.Id) })

@@ -80,20 +80,35 @@ namespace BrilaTro.UI.ViewModels
             await LoadAsync();
         }
 
+        /// <summary>
+        /// Set while a load runs: the Service changes it raises itself (the first hook, the
+        /// fetched hierarchy written back) start no second load.
+        /// </summary>
+        private bool _isLoading;
+
         public override async Task LoadAsync(BaseParamDefNavigation n)
         {
             this.SetBusy("Loading Service Parameter Definitions...");
+            _isLoading = true;
             await base.LoadAsync(n);
             await LoadAsync();
         }
 
         private async Task LoadAsync()
         {
-            // NavigationParameter must already be set by LoadAsync(n) before this runs; usage
-            // stats default to on when the navigation leaves the flag unset.
-            await LoadProjectsParamDefsAsync(NavigationParameter!.ServiceId, this.NavigationParameter.IsHierarchy,
-                this.NavigationParameter.CanManage, this.NavigationParameter.IsWizard, this.NavigationParameter.IsSimpleView, this.NavigationParameter.IsNoClassView,
-                this.NavigationParameter.LoadUsageStats ?? true);
+            _isLoading = true;
+            try
+            {
+                // NavigationParameter must already be set by LoadAsync(n) before this runs; usage
+                // stats default to on when the navigation leaves the flag unset.
+                await LoadProjectsParamDefsAsync(NavigationParameter!.ServiceId, this.NavigationParameter.IsHierarchy,
+                    this.NavigationParameter.CanManage, this.NavigationParameter.IsWizard, this.NavigationParameter.IsSimpleView, this.NavigationParameter.IsNoClassView,
+                    this.NavigationParameter.LoadUsageStats ?? true);
+            }
+            finally
+            {
+                _isLoading = false;
+            }
         }
 
         public async Task LoadProjectsParamDefsAsync(API.ProjectViewModel projects, int? stpdid, List<ParameterDefinitionCategory?>? categories = null!, List<GroupingType?>? groupings = null,
@@ -134,10 +149,8 @@ namespace BrilaTro.UI.ViewModels
             {
                 var result = await Context!.GetProjectsParamDefHierarchyAsync(this.NavigationParameter!.Project!.Id, stpdid ?? 0, includeParamDefUsageStats.GetValueOrDefault(), true, false);
 
-                // Writing the result into persistence and raising "Service" notifies bindings.
-                // OnPropertyChanged also reacts to "Service" by calling LoadAsync, which reenters
-                // this method; by then the Form check above normally finds children, so the fetch
-                // is not repeated.
+                // Writing the result into persistence and raising "Service" notifies bindings;
+                // while a load runs, OnPropertyChanged does not load again on it.
                 Persistence?.UpdateServiceByInstance(_instanceId, result, true);
                 RaisePropertyChanged("Service");
             }
@@ -252,7 +265,7 @@ namespace BrilaTro.UI.ViewModels
             {
                 if (DefsVM != null) HookDefsVMEvents();
             }
-            else if (args.PropertyName == nameof(Service))
+            else if (args.PropertyName == nameof(Service) && !_isLoading)
             {
                 // This load is fire-and-forget, so exceptions from it are not observed here.
                 _ = LoadAsync();

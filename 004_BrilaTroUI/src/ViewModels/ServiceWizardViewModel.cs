@@ -207,7 +207,11 @@ namespace BrilaTro.UI.ViewModels
             {
                 case WizardType.Service:
                     if (GridVM is not null)
-                        await GridVM.LoadAsync(new BaseParamDefNavigation(userId) { Project = project, ServiceId = serviceId, PD = wizard.PD ?? Service, IsWizard = true });
+                    {
+                        // The editor shows the service's hierarchy as its single root, as the fields view does.
+                        var service = await Context.GetProjectsParamDefHierarchyAsync(project.Id, serviceId ?? 0, false, true, false);
+                        await GridVM.LoadAsync(new BaseParamDefNavigation(userId) { Project = project, ServiceId = serviceId, PD = wizard.PD ?? Service, IsWizard = true }, [service]);
+                    }
                     break;
 
                 case WizardType.LLMPrompt:

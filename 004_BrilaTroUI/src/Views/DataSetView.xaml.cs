@@ -36,7 +36,6 @@ public sealed partial class DataSetView : DataSetViewX
     public override async Task DoNavigateToAsync(IGenericPage p, NavigationEventArgs e, DataSetNavigation n)
     {
         await base.DoNavigateToAsync(p, e, n);
-        await VM.LoadAsync(n);
     }
   
     #endregion

@@ -20,7 +20,7 @@ namespace BrilaTro.API
         private string _label;
         private string _displayName;
         private string _tags;
-        private ObservableCollection<string> _tagList;
+        private ObservableCollection<string> _tagList = new ObservableCollection<string>();
         private string _description;
         private string _info;
         private string _reference;
@@ -45,15 +45,15 @@ namespace BrilaTro.API
         private decimal? _totalCharge;
         private RatingViewModel _rating;
         private ParameterDefSettingViewModel _setting;
-        private ObservableCollection<ParameterDefSettingViewModel> _settings;
-        private ObservableCollection<ParameterDefViewModel> _children;
-        private ObservableCollection<ClassesViewModel> _categories;
-        private ObservableCollection<ParameterDefViewModel> _forms;
-        private ObservableCollection<ParameterDefViewModel> _groups;
-        private ObservableCollection<ParameterDefViewModel> _lists;
-        private ObservableCollection<ContactViewModel> _endorsers;
-        private ObservableCollection<ContactViewModel> _recipients;
-        private ObservableCollection<ContactViewModel> _signatures;
+        private ObservableCollection<ParameterDefSettingViewModel> _settings = new ObservableCollection<ParameterDefSettingViewModel>();
+        private ObservableCollection<ParameterDefViewModel> _children = new ObservableCollection<ParameterDefViewModel>();
+        private ObservableCollection<ClassesViewModel> _categories = new ObservableCollection<ClassesViewModel>();
+        private ObservableCollection<ParameterDefViewModel> _forms = new ObservableCollection<ParameterDefViewModel>();
+        private ObservableCollection<ParameterDefViewModel> _groups = new ObservableCollection<ParameterDefViewModel>();
+        private ObservableCollection<ParameterDefViewModel> _lists = new ObservableCollection<ParameterDefViewModel>();
+        private ObservableCollection<ContactViewModel> _endorsers = new ObservableCollection<ContactViewModel>();
+        private ObservableCollection<ContactViewModel> _recipients = new ObservableCollection<ContactViewModel>();
+        private ObservableCollection<ContactViewModel> _signatures = new ObservableCollection<ContactViewModel>();
 
         [JsonPropertyName("Id")]
         public int Id
@@ -2023,8 +2023,8 @@ namespace BrilaTro.API
         private ProjectStatus _status;
         private DateTime _dtc;
         private DateTime _dtm;
-        private ObservableCollection<ClassesViewModel> _classes;
-        private ObservableCollection<ParameterDefViewModel> _services;
+        private ObservableCollection<ClassesViewModel> _classes = new ObservableCollection<ClassesViewModel>();
+        private ObservableCollection<ParameterDefViewModel> _services = new ObservableCollection<ParameterDefViewModel>();
         private AccountBalanceItem _balance;
         private int _totalDocsCount;
 

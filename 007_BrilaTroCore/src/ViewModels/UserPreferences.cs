@@ -171,7 +171,10 @@ namespace BrilaTro.Core.ViewModels
         {
             if (context is null)
                 return null;
-            return await context.GetGroupsByUserAsync(userId);
+            var groups = await context.GetGroupsByUserAsync(userId);
+            // "All" (id -1) is always the first entry and starts checked, so the lists show every
+            // group's projects until the user picks groups.
+            return groups is null ? null : [new GroupViewModel { Id = -1, Name = "All", UX = new() { IsChecked = true } }, .. groups];
         }
 
         public async Task BuildUserGroupsAsync(IContext context, string? userId)

@@ -32,27 +32,32 @@ public class ProjectServiceJobsTests
     }
 
     [Fact]
-    public async Task Projects_LoadTheUserLinksWithTheList_AndSortByNameReordersIt()
+    public async Task Projects_ShowTheProjectsOfTheUsersGroups_AndSortByNameReordersIt()
     {
         using var portal = new LocalPortal();
+        portal.Map("/api/Group/GetByUser", 200, "[{\"Id\":3,\"Name\":\"Team\",\"UserFullName\":\"Ann\"}]");
         portal.Map("/api/MarketPlace/GetByUser", 200, "[{\"ProjectId\":5,\"GroupId\":3},{\"ProjectId\":6,\"GroupId\":3}]");
         portal.Map("/api/Project/GetByUser", 200, "[{\"Id\":5,\"Name\":\"Payroll\",\"Services\":[]},{\"Id\":6,\"Name\":\"Claims\",\"Services\":[]}]");
-        var ctx = await SignInAsync(portal);
-        var prefs = await BrilaTro.Core.Tools.LoadUserPreferencesAsync("u1", ctx);
-        var team = new GroupViewModel { Id = 3, Name = "Team", UserFullName = "Ann" };
-        team.UX.IsChecked = true;
-        prefs!.ProjectPreferences.GroupViewModels = [team];
+        await SignInAsync(portal);
+        BrilaTro.Core.Tools.ClearUserPreferences();
+        try
+        {
+            var vm = new ProjectsViewModel();
+            await vm.LoadAsync(new BaseNavigationParameter { UserId = "u1" });
+            await EventuallyAsync(() => vm.Data.Count == 2);
 
-        var vm = new ProjectsViewModel();
-        await vm.LoadAsync(new BaseNavigationParameter { UserId = "u1" });
-        await EventuallyAsync(() => vm.Data.Count == 2);
+            Assert.Contains(portal.Requests, r => r.PathAndQuery.StartsWith("/api/Group/GetByUser?"));
+            Assert.Contains(portal.Requests, r => r.PathAndQuery.StartsWith("/api/MarketPlace/GetByUser?"));
+            Assert.All(vm.Data, p => Assert.Equal("Team <Ann>", p.GroupName));
 
-        Assert.Contains(portal.Requests, r => r.PathAndQuery.StartsWith("/api/MarketPlace/GetByUser?"));
-        Assert.All(vm.Data, p => Assert.Equal("Team <Ann>", p.GroupName));
-
-        await vm.Command.ExecuteAsync("SortByName");
-        await EventuallyAsync(() => vm.Data.FirstOrDefault()?.Name == "Claims");
-        Assert.Equal(["Claims", "Payroll"], vm.Data.Select(p => p.Name));
+            await vm.Command.ExecuteAsync("SortByName");
+            await EventuallyAsync(() => vm.Data.FirstOrDefault()?.Name == "Claims");
+            Assert.Equal(["Claims", "Payroll"], vm.Data.Select(p => p.Name));
+        }
+        finally
+        {
+            BrilaTro.Core.Tools.ClearUserPreferences();
+        }
     }
 
     [Fact]
@@ -131,6 +136,27 @@ public class ProjectServiceJobsTests
         Assert.Equal("No prompt", vm.Wizards.Single(w => w.Index == 1).Error);
     }
 
+    [Fact]
+    public async Task Wizard_ServiceStep_ShowsTheServiceHierarchyInTheEditor()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/Wizard/GetAll", 200, "[{\"Index\":0,\"Name\":\"Fields\",\"Type\":30}]");
+        portal.Map("/api/ParamDef/GetHierachy", 200,
+            "{\"Id\":7,\"ProjectId\":5,\"Name\":\"Invoices\",\"Children\":[{\"Id\":70,\"ParentId\":7,\"Name\":\"Total\",\"Category\":21}]}");
+        await SignInAsync(portal);
+        var vm = new ServiceWizardViewModel();
+        // The view hosts the step's editor and hands its view model back (ServiceWizardView).
+        vm.BeforeWizardLoad += _ => vm.GridVM ??= new ParamDefsViewModel();
+
+        await vm.LoadAsync(new ProjectServiceNavigation("u1") { Project = ProjectWithService(), ServiceId = 7, IsWizard = true });
+        await EventuallyAsync(() => vm.GridVM?.Data?.Count > 0);
+
+        Assert.Contains(portal.Requests, r => r.PathAndQuery.StartsWith("/api/ParamDef/GetHierachy?") && r.PathAndQuery.Contains("stpdId=7"));
+        var root = Assert.Single(vm.GridVM!.Data);
+        Assert.Equal(7, root.Id);
+        Assert.Equal("Total", Assert.Single(root.Children).Name);
+    }
+
     private static ProjectViewModel ProjectWithService() =>
         new() { Id = 5, Name = "Payroll", UserId = "u1", Services = [new ParameterDefViewModel { Id = 7, ProjectId = 5, Name = "Invoices" }] };
 
@@ -144,11 +170,15 @@ public class ProjectServiceJobsTests
     public async Task Service_EditorSave_SendsTheEditedServiceWithoutItsChildren()
     {
         using var portal = new LocalPortal();
+        portal.Map("/api/Project/GetHierachies", 200, "[{\"Id\":7,\"ProjectId\":5,\"Name\":\"Invoices\",\"Children\":[{\"Id\":70,\"ParentId\":7,\"Name\":\"Total\"}]}]");
+        portal.Map("/api/Document/GetPreviews", 200, "[]");
         portal.Map("/api/ParamDef/Update", 200, "{\"Id\":7,\"ProjectId\":5,\"Name\":\"Invoices 2\"}");
         await SignInAsync(portal);
-        var vm = new ServiceViewModel { NavigationParameter = new ProjectServiceNavigation("u1") { Project = ProjectWithService(), ServiceId = 7 } };
-        Assert.NotNull(vm.Service);
-        vm.Service.Children = [new ParameterDefViewModel { Id = 70, Name = "Total", Children = [] }];
+        var project = ProjectWithService();
+        project.Services[0].Children.Add(new ParameterDefViewModel { Id = 70, ParentId = 7, Name = "Total" });
+        var vm = new ServiceViewModel();
+        await vm.LoadAsync(new ProjectServiceNavigation("u1") { Project = project, ServiceId = 7 });
+        Assert.Contains(portal.Requests, r => r.PathAndQuery.StartsWith("/api/Project/GetHierachies?"));
 
         await vm.Command.ExecuteAsync("EditorEnable");
         vm.Service.Name = "Invoices 2";
@@ -192,6 +222,21 @@ public class ProjectServiceJobsTests
         Assert.Equal(7, root.Id);
         Assert.Equal("Total", Assert.Single(root.Children).Name);
         Assert.Same(root, Assert.Single(vm.DefsVM.Data));
+    }
+
+    [Fact]
+    public async Task Fields_AServiceWithNoFields_IsFetchedOnce()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/ParamDef/GetHierachy", 200, "{\"Id\":7,\"ProjectId\":5,\"Name\":\"Invoices\",\"Children\":[]}");
+        await SignInAsync(portal);
+        var vm = new ServiceParamDefsViewModel { DefsVM = new ParamDefsViewModel() };
+
+        await vm.LoadAsync(new BaseParamDefNavigation("u1") { Project = ProjectWithService(), ServiceId = 7, CanManage = true });
+        await Task.Delay(500);
+
+        Assert.Single(portal.Requests, r => r.PathAndQuery.StartsWith("/api/ParamDef/GetHierachy?"));
+        Assert.Equal(7, Assert.Single(vm.Data).Id);
     }
 
     [Fact]
