@@ -37,7 +37,7 @@ namespace BrilaTro.UI.Converters
 			{
 				return false;
 			}
-			if(value is not VerificationNavigation vnp)
+			if(value is not VerificationNavigation vnp || vnp.Project == null)
 			{
 				return false;
 			}

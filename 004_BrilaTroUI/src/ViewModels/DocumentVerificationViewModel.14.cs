@@ -168,7 +168,7 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
 				{
 					// Without work details, the link falls back to the verification document's id,
 					// so VerificationDoc must then be non-null.
-					string message = ((base.NavigationParameter.WorkDetails == null) ? $"brilatro://verifydoc/{base.NavigationParameter.VerificationDoc.Id}" : $"brilatro://verify/{base.NavigationParameter.WorkDetails.Content.DocumentId}");
+					string message = ((base.NavigationParameter.WorkDetails == null) ? $"brilatro://verifydoc/{base.NavigationParameter.VerificationDoc.Id}" : $"brilatro://verify/{base.NavigationParameter.WorkDetails.Content.Id}");
 					Tools.CopyTextToClipboard(message);
 					this.SendToast("Link", "Verification link for document copied to clipboard " + message);
 					break;

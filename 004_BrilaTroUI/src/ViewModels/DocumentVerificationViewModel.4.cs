@@ -126,8 +126,8 @@ namespace BrilaTro.UI.ViewModels
                 if (SelectedItem != null)
                 {
                     // Only View pages carry an overlay, and LoadDocumentParametersByPage hides the
-                    // busy indicator itself on its early exit, so this path returns before the
-                    // HideBusy below.
+                    // busy indicator itself (on its early exit or once the overlay is rendered), so
+                    // this path returns before the HideBusy below.
                     if (SelectedItem.Type == DocumentDataType.View)
                     {
                         await LoadDocumentParametersByPage(SelectedItem);
@@ -250,6 +250,8 @@ namespace BrilaTro.UI.ViewModels
             // previous set, because Parameters is replaced only on the next line.
             FieldDefinitions = await LoadParameterDefinitions(Parameters, FieldDefinitions);
             Parameters = Common.Tools.OrderDocumentParameterChildrenByVerificationStatus(parameters);
+
+            await RenderOverlayAsync(true);
         }
 
         public async Task UpdateParametersAsync(CustomTrainingEventInfo customTrainingResults)

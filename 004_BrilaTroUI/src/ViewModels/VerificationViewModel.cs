@@ -217,15 +217,16 @@ namespace BrilaTro.UI.ViewModels
             }
             NavigationParameter.Doc = doc;
             NavigationParameter.VerificationDoc = resultdoc;
+            this.RaisePropertyChanged(nameof(NavigationParameter));
             Data = data;
             ProviderScale = providerScale;
             // ViewOnly always turns off advanced mode and every Can flag, whatever the caller
             // passes.
             IsAdvanced = isAdvanced && !(NavigationParameter!.ViewOnly);
+            ServiceTypeViewModel? dt = Context.GetServiceType(Service.ServiceTypeId);
+            CanVerify = Common.Tools.CanDoService(Context, null, Service, dt, "Verification") && !(NavigationParameter!.ViewOnly);
             if (isAdvanced)
             {
-                ServiceTypeViewModel? dt = Context.GetServiceType(Service.ServiceTypeId);
-                CanVerify = Common.Tools.CanDoService(Context, null, Service, dt, "Verification") && !(NavigationParameter!.ViewOnly);
                 CanRerun = Common.Tools.CanDoService(Context, null, Service, dt, "RerunVerification") && !(NavigationParameter!.ViewOnly);
                 CanDefine = Common.Tools.CanDoService(Context, null, Service, dt, "Definition") && !(NavigationParameter!.ViewOnly);
                 CanDiff = Common.Tools.CanDoService(Context, null, Service, dt, "Definition") && !(NavigationParameter!.ViewOnly);

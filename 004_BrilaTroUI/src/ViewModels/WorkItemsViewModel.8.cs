@@ -215,6 +215,11 @@ namespace BrilaTro.UI.ViewModels
                 };
             }
 
+            if (p.VerificationId == null)
+            {
+                SendToast("Verify Shred Error", "This shred has no verification to open.");
+                return;
+            }
 
             SetBusy("Loading Shred Verification...");
             var popup = new VerificationPopup("Shred Verification", "Cancel", new VerificationNavigation()

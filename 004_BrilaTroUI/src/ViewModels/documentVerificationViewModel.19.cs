@@ -78,6 +78,7 @@ namespace BrilaTro.UI.ViewModels
                 }
             }
             InfoMessage = NavigationParameter.Info;
+            await LoadWorkflowConfig();
             await LoadDocumentsImagesAsync();
         }
         

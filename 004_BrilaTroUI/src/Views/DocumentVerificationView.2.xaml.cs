@@ -181,6 +181,9 @@ namespace BrilaTro.UI.Views
             imgZoom.ZoomTo(f, new Vector2((float)(hOffset ?? imgZoom.HorizontalOffset), (float)(vOffset ?? imgZoom.VerticalOffset)));
         }
 
+        // Zoom in/out hands a factor to apply to the current zoom.
+        private void VM_OnZoom(object sender, float f) => SetZoom(imgZoom.ZoomFactor * f);
+
         bool _canvasLoading;
         bool _canvasLoaded;
         bool _ignoreZoom;
@@ -353,6 +356,8 @@ namespace BrilaTro.UI.Views
                 VM.Resetting += OnVMResetting;
                 VM.FieldValueChanged -= VM_FieldValueChanged;
                 VM.FieldValueChanged += VM_FieldValueChanged;
+                VM.OnZoom -= VM_OnZoom;
+                VM.OnZoom += VM_OnZoom;
             }
         }
         #endregion

@@ -43,6 +43,7 @@ public sealed partial class DocumentVerificationView :
         {
             VM.Resetting -= OnVMResetting;
             VM!.FieldValueChanged -= VM_FieldValueChanged;
+            VM.OnZoom -= VM_OnZoom;
         }
     }
 

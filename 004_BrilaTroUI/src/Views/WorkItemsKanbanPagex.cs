@@ -52,6 +52,9 @@ namespace BrilaTro.UI.Views
 
         private void kbnWorkFlow_Loaded(object sender, RoutedEventArgs e)
         {
+            // With no work items loaded the board has no columns; the load's own error is shown.
+            if (kbnWorkFlow.Columns.Count == 0)
+                return;
             // Removing before adding keeps the handler attached once when Loaded fires more than
             // once.
             kbnWorkFlow.Columns[0].CardsCollectionChanged -= Cards_CollectionChanged;
@@ -103,6 +106,9 @@ namespace BrilaTro.UI.Views
         {
             if (args.SelectedCard?.Content is not WorkItemsKanbanViewModel content || string.IsNullOrEmpty(args.TargetKey))
                 return;
+            // The column's own move is cancelled: the card moves in UpdateColumns once the action
+            // succeeds.
+            args.IsCancel = true;
             await ProcessColumnUpdateAsync(args.SelectedColumnIndex, args.SelectedCardIndex, content, args.TargetKey);
         }
 

@@ -56,6 +56,32 @@ public class VerificationWorkJobsTests
     }
 
     [Fact]
+    public async Task Studio_ViewPageLoad_EndsWithItsFieldsBuiltAndBusyHidden()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/Document/GetDocument", 200, "{\"Id\":31,\"ProjectId\":3106,\"ServiceId\":8}");
+        portal.Map("/api/Classes/GetByProject", 200, "[]");
+        portal.Map("/api/Parameters/Get", 200, "[]");
+        portal.Map("/api/Document/GetData", 200, "[{\"Id\":1,\"Type\":15,\"Index\":0,\"ContentType\":\"image/png\"}]");
+        portal.Map("/api/Parameters/GetHierarchy", 200, "[{\"Id\":10,\"DocumentId\":32,\"ParamDefId\":1,\"Value\":\"12.50\",\"ParamDef\":{\"Id\":1,\"Name\":\"Amount\"}}]");
+        await AppServices.UseAsync(portal);
+        var vm = new DocumentVerificationViewModel();
+        var nav = new VerificationNavigation("u1")
+        {
+            Project = new ProjectViewModel { Id = 3106, Services = [new() { Id = 8, Name = "Invoices" }] },
+            ServiceId = 8,
+            Doc = new DocumentViewModel { Id = 31, ProjectId = 3106 },
+            VerificationDoc = new DocumentViewModel { Id = 32, ProjectId = 3106 },
+        };
+
+        await vm.LoadAsync(nav);
+
+        Assert.Equal(DocumentDataType.View, Assert.Single(vm.Data).Type);
+        Assert.Equal("12.50", vm.Fields?.Find((int?)10)?.Rec.Value);
+        Assert.False(vm.IsBusy);
+    }
+
+    [Fact]
     public async Task VerifyButton_PublishesTheSelectedValueToTheVerificationClient()
     {
         using var portal = new LocalPortal();
@@ -92,6 +118,35 @@ public class VerificationWorkJobsTests
         await Record.ExceptionAsync(() => vm.LoadAsync(new VerificationNavigation { LaunchUri = new LaunchUri("brilatro://verify/12") }));
 
         Assert.Contains(portal.Requests, r => r.PathAndQuery == "/api/Parameters/GetByVerification?verificationId=77");
+    }
+
+    [Fact]
+    public async Task VerifyValues_FromAWorkItem_RaisesItsNavigationOnceTheVerificationIsSet()
+    {
+        using var portal = new LocalPortal();
+        const string box = "[{\\\"PageIndex\\\":\\\"1\\\",\\\"Rect\\\":{\\\"Top\\\":10,\\\"Left\\\":10,\\\"Bottom\\\":40,\\\"Right\\\":110}}]";
+        const string param = "{\"Id\":10,\"DocumentId\":32,\"ParamDefId\":1,\"Value\":\"12.50\",\"ParamDef\":{\"Id\":1,\"Name\":\"Amount\"},\"Verifications\":[{\"Id\":77,\"ParameterId\":10,\"Value\":\"12.50\",\"Box\":\"" + box + "\"}]}";
+        portal.Map("/api/Verification/Get", 200, "{\"Id\":77,\"ParameterId\":10}");
+        portal.Map("/api/Parameters/GetByVerification", 200, param);
+        portal.Map("/api/Document/GetDocument", 200, "{\"Id\":32,\"MasterId\":31,\"ProjectId\":3206,\"ServiceId\":8}");
+        portal.Map("/api/Project/GetUserProject", 200, "{\"Id\":3206,\"Name\":\"Claims\",\"Services\":[{\"Id\":8,\"Name\":\"Invoices\",\"ProjectId\":3206}]}");
+        portal.Map("/api/Classes/GetByProject", 200, "[]");
+        portal.Map("/api/Parameters/GetHierarchy", 200, "[" + param + "]");
+        portal.Map("/api/Document/GetData", 200, "[{\"Id\":5,\"Type\":8,\"Index\":1,\"Width\":1000}]");
+        portal.Map("/api/ParamDef/GetHierachy", 200, "{\"Id\":8,\"Name\":\"Invoices\",\"ProjectId\":3206}");
+        await AppServices.UseAsync(portal);
+        var vm = new VerificationViewModel();
+        var raised = 0;
+        vm.PropertyChanged += (_, e) => { if (e.PropertyName == nameof(vm.NavigationParameter) && vm.NavigationParameter.VerificationDoc != null) raised++; };
+
+        // The navigation VerifyShred opens the popup with.
+        await vm.LoadAsync(new VerificationNavigation
+        {
+            Project = new ProjectViewModel { Id = 3206, Services = [new() { Id = 8, Name = "Invoices" }] },
+            ServiceId = 8, UserId = "u1", VerificationId = 77, WorkDetails = new WorkItemProcessCallback(),
+        });
+
+        Assert.Equal(1, raised);
     }
 
     [Fact]
