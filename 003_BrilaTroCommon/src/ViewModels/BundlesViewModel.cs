@@ -196,10 +196,12 @@ public class BundlesViewModel : BaseDataViewModel<API.BundlesViewModel, BundlesN
     {
         (_, API.ProjectViewModel? selectedProject) = await Tools.PickProjectAsync(Context.Projects, $"Please select a project to allocate {SelectedItem!.Name} to");
 
-        // If no project is picked, the flow stops and nothing navigates.
-        if (selectedProject != null)
+        // If no project is picked, or the secure-payment prompt is cancelled (no purchase parameter),
+        // the flow stops, nothing navigates and the view keeps its parameter.
+        var purchase = selectedProject == null ? null : await Tools.CreateBundlesCapturePurchaseNavAsync(UserId ?? CurrentUserId, SelectedItem, selectedProject, Context);
+        if (purchase != null)
         {
-            NavigationParameter = await Tools.CreateBundlesCapturePurchaseNavAsync(UserId ?? CurrentUserId, SelectedItem, selectedProject, Context);
+            NavigationParameter = purchase;
             OnBundleClicked();
         }
     }

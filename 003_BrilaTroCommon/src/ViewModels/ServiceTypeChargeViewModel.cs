@@ -107,8 +107,9 @@ public class ServiceTypeChargeViewModel : BaseDataViewModel<ServiceTypeCharge, S
 
     public override async Task CommandActionAsync(string? p) {
 
-        // Only "Save" is handled here: new rows are created, edited rows updated, removed rows
-        // deleted by Id. Other commands go to the base class.
+        // "Save": new rows are created, edited rows updated, removed rows deleted by Id. "Add" adds
+        // a row, which the collection marks changed, so Save creates it. Other commands go to the
+        // base class.
         if(p == "Save")
             await ConfirmAndSaveEditorChangesAsync(
                 "Save Charges",
@@ -117,6 +118,10 @@ public class ServiceTypeChargeViewModel : BaseDataViewModel<ServiceTypeCharge, S
                 (l, r) => Context.ServiceTypeClient.DeleteChargeAsync(r.Id)!,
                 (l, r) => Task.CompletedTask
             );   
+        else if(p == "Add") {
+            Data.Add(new ServiceTypeCharge());
+            SetNewFromDate(Data.Last());
+        }
         else await base.CommandActionAsync(p);
 
     }

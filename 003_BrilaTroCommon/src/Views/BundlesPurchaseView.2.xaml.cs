@@ -24,8 +24,6 @@ public sealed partial class BundlesPurchaseView : BundlesPurchaseViewX
 
     public override async ValueTask DisposeAsync(bool forceGC = false)
     {
-        // The purchase page ends here: the page that opened it (PaymentsView) reloads its payments.
-        VM?.NavigationParameter?.OnPaymentComplete();
         // Null-conditionals let a repeated dispose pass once webMain has been cleared below.
         webMain?.CoreWebView2?.Stop();
         webMain?.Close();

@@ -64,6 +64,15 @@ namespace BrilaTro.UI.ViewModels
                 // Reload after saving so the list reflects what was just stored.
                 await RefreshAsync();
             }
+            else if (p == "New")
+            {
+                // The collection marks an added row changed, so Save creates it; the grid edits it in place.
+                Data.Add(new DataTypeViewModel());
+                SelectedItem = Data.Last();
+            }
+            else if (p == "Delete")
+                // Save deletes the rows marked deleted.
+                await DeleteCommandActionAsync(SelectedItem);
             else
                 await base.CommandActionAsync(p);
 

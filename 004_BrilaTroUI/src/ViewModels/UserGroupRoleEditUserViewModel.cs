@@ -193,7 +193,8 @@ public partial class UserGroupRoleEditUserViewModel : BaseSelectedViewModel<User
 
                     foreach (int addedRole in addedRoles)
                     {
-                        List<string> userIds = SelectedItem.Items.Where(i => i.GroupRoleId == addedRole).Select(i => i.UserId).ToList();
+                        // The member (the group's user entry) is linked to the newly ticked role.
+                        List<string> userIds = [SelectedItem.Group.Id];
 
                         // The acting user is UserId when set, otherwise CurrentUserId.
                         var foo = await Context.MarketPlaceClient.LinkUsersAsync(UserId ?? CurrentUserId, addedRole, userIds);

@@ -16,9 +16,11 @@ namespace BrilaTro.UI.ViewModels
         public UserGroupsPendingInvitesViewModel()
         {
             CancelInviteCommand = new RelayCommand<BrilaTro.API.GroupRoleUserViewModel>(CancelInvite);
+            ResendInviteCommand = new AsyncRelayCommand<BrilaTro.API.GroupRoleUserViewModel>(ResendInviteAsync);
         }
 
         public RelayCommandGRU CancelInviteCommand { get; private set; }
+        public AsyncRelayCommand<BrilaTro.API.GroupRoleUserViewModel> ResendInviteCommand { get; private set; }
 
         public override async Task RefreshAsync(bool checkUnsaved = true)
         {
@@ -146,6 +148,7 @@ namespace BrilaTro.UI.ViewModels
                 var resp = await Context.MarketPlaceClient.UnLinkUsersAsync(UserId ?? CurrentUserId, GetUserRoleProjectId(user), [user.Id]);
                 if (resp is { StatusCode: >= 200 and < 300, Result: not null })
                 {
+                    Data.Remove(user);
                     OnCompleted(user);
                 }
                 else
@@ -163,6 +166,29 @@ namespace BrilaTro.UI.ViewModels
         }
         
 
+        /// <summary>
+        /// Sends the invite of a pending-invite row again.
+        /// </summary>
+        protected async Task ResendInviteAsync(BrilaTro.API.GroupRoleUserViewModel user)
+        {
+            if (user == null)
+                return;
+
+            try
+            {
+                var resp = await Context.MarketPlaceClient.ResendInviteAsync(user.Id);
+                if (resp is { StatusCode: >= 200 and < 300, Result: true })
+                    SendToast("Resend Invite", "Successfully resent the group invite.");
+                else
+                    SendError("Resend Invite", "Failed to resend the group invite.");
+            }
+            catch (Exception e)
+            {
+                AddError(e);
+                SendException("Resend Invite", "An exception occurred. Check the error log for more information.");
+            }
+        }
+
         private int? GetUserRoleProjectId(BrilaTro.API.GroupRoleUserViewModel user)
         {
             if (user == null || NavigationParameter.GroupRoles == null)
@@ -178,6 +204,7 @@ namespace BrilaTro.UI.ViewModels
             // The command is cleared before base disposal so bindings release the delegate that
             // refers to this view model.
             CancelInviteCommand = null;
+            ResendInviteCommand = null;
             await base.DisposeAsync(forceGC);
         }
     }

@@ -190,6 +190,16 @@ public sealed partial class TransactionsView : TransactionsViewX
 		grdStatement.Print();
 	}
 
+	/// <summary>
+	/// A statement row is a project: picking it loads the project's lines, and its line becomes the selected item that
+	/// Transaction Details and Transaction Service act on.
+	/// </summary>
+	private async void grdStatement_SelectionChanged(object sender, Syncfusion.UI.Xaml.Grids.GridSelectionChangedEventArgs e)
+	{
+		if (grdStatement.SelectedItem is AccountBalanceGroup row)
+			await VM.ProjectDetailsCommand.ExecuteAsync(row);
+	}
+
 	private void grdStatement_QueryDetailsViewExpanderState(object sender, Syncfusion.UI.Xaml.DataGrid.QueryDetailsViewExpanderStateEventArgs e)
 	{
 

@@ -102,6 +102,22 @@ namespace BrilaTro.UI.Views
             SetContent(_membersManagementView);
         }
 
+        /// <summary>
+        /// The Members tab's view handles the member actions of the bar above the tabs; when it has not been opened
+        /// yet, it is opened and handed the action.
+        /// </summary>
+        public override void OnVMOnCommandAction(object sender, string action)
+        {
+            if (_membersManagementView is null && action is "AddMember" or "CreateMember" or "PendingInvites")
+            {
+                ShowMembersManagementView();
+                navManage.SelectedItem = navManage.MenuItems[1];
+                _membersManagementView.OnVMOnCommandAction(sender, action);
+            }
+
+            base.OnVMOnCommandAction(sender, action);
+        }
+
         private void SetContent(UIElement contentView)
         {
             // Clearing first keeps at most one child in the grid, so the cached views are never

@@ -12,6 +12,7 @@ using BrilaTro.UI.ViewModels;
 using BrilaTro.UI.Views;
 using Xunit;
 using AccountBalanceItem = BrilaTro.Common.ViewModels.AccountBalanceItem;
+using Charge = BrilaTro.API.ServiceTypeChargeViewModel;
 
 namespace BrilaTro.Tests.UI;
 
@@ -189,5 +190,127 @@ public class GroupAdminJobsTests
         var nav = Assert.IsType<TransactionDetailsNavigation>(tab.Parameter);
         Assert.Equal(7, nav.ServiceId);
         Assert.Equal(5, nav.Project.Id);
+    }
+
+    [Fact]
+    public async Task Job47_StatementRowPick_OpensTheProjectsLines()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/MarketPlace/GetByUser", 200, "[]");
+        portal.Map("/api/UserPreferences/Get", 200, "\"{}\"");
+        portal.Map("/api/Group/GetByUser", 200, "[{\"Id\":3,\"Name\":\"Team\",\"Projects\":[{\"Id\":5,\"Name\":\"Claims\"}]}]");
+        portal.Map("/api/Project/GetStatement", 200, "[{\"ProjectId\":5,\"Project\":\"Claims\",\"Service\":\"Balance\",\"Info\":\"Opening balance\"}," +
+            "{\"ProjectId\":5,\"Project\":\"Claims\",\"ServiceId\":7,\"Service\":\"Invoices\",\"Info\":\"Usage\",\"DR\":2}," +
+            "{\"ProjectId\":5,\"Project\":\"Claims\",\"Service\":\"Balance\",\"Info\":\"Closing balance\",\"Balance\":8}]");
+        portal.Map("/api/Project/GetUserProject", 200, "{\"Id\":5,\"Name\":\"Claims\"}");
+        var ctx = await AppServices.UseAsync(portal);
+        await ctx.GetProjectUserLinksAsync("u1");
+        BrilaTro.Core.Tools.ClearUserPreferences(); // a new session: the page loads them with this portal's groups
+        using var tabs = new Tabs();
+        var vm = new TransactionViewModel();
+        await vm.LoadAsync(new TransactionsNavigation());
+        vm.GroupViewModels.Single().UX.IsChecked = true;
+        await vm.GroupsAcceptCommand.ExecuteAsync(null);
+        var row = Assert.Single(vm.Data);
+
+        await vm.ProjectDetailsCommand.ExecuteAsync(row);
+
+        var tab = Assert.Single(tabs.Opened);
+        Assert.Equal(typeof(TransactionServicePage), tab.PageType);
+        var nav = Assert.IsType<TransactionDetailsNavigation>(tab.Parameter);
+        Assert.Equal(5, nav.Project.Id);
+        Assert.Null(nav.ServiceId);
+        Assert.Same(row.Group, vm.SelectedItem);
+    }
+
+    [Fact]
+    public async Task Job40_AddingARoleToAMember_LinksTheMembersUserId()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/Group/GetRoles", 200, "[{\"Id\":11,\"GroupId\":3,\"Name\":\"Clerks\"},{\"Id\":12,\"GroupId\":3,\"Name\":\"Leads\"}]");
+        portal.Map("/api/MarketPlace/LinkUsers", 200, "[]");
+        await AppServices.UseAsync(portal);
+        var member = new UserGroupUserRolesViewModel(new UserViewModel { Id = "u7" }, [new BrilaTro.Common.ViewModels.GroupRoleUserViewModel(
+            new BrilaTro.API.GroupRoleUserViewModel { Id = 31, GroupRoleId = 11, UserId = "u7" }, "Clerks", 5, "Claims")]);
+        var vm = new UserGroupRoleEditUserViewModel();
+        await vm.LoadAsync(new UserGroupsNavigation { Group = new GroupViewModel { Id = 3 }, GroupRoleUser = member });
+        vm.Roles.Single(r => r.Id == 12).UX.IsChecked = true;
+
+        await vm.Command.ExecuteAsync("CreateSave");
+
+        var link = Assert.Single(portal.Requests, r => r.PathAndQuery.StartsWith("/api/MarketPlace/LinkUsers")).PathAndQuery;
+        Assert.Contains("roleId=12", link);
+        Assert.Contains("otherUserIds=u7", link);
+    }
+
+    [Fact]
+    public async Task Job44_DataTypes_AddThenSaveCreates_DeleteThenSaveDeletes()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/System/GetDataTypes", 200, "[{\"Id\":4,\"Name\":\"Text\"}]");
+        portal.Map("/api/System/CreateDataType", 200, "{\"Id\":9,\"Name\":\"Amount\"}");
+        portal.Map("/api/System/DeleteDataType", 200, "true");
+        portal.Map("/api/System/GetEnumData", 200, "[]");
+        var ctx = await AppServices.UseAsync(portal);
+        await ctx.GetEnumDataAsync();
+        var vm = new ConfirmingDataTypesViewModel();
+        await vm.LoadAsync(new BaseNavigationParameter { UserId = "u1" });
+
+        var existing = vm.Data.Single();
+
+        await vm.Command.ExecuteAsync("New");
+        vm.SelectedItem.Name = "Amount";
+        vm.SelectedItem = existing;
+        await vm.Command.ExecuteAsync("Delete");
+        await vm.Command.ExecuteAsync("Save");
+
+        Assert.Contains("\"Amount\"", Assert.Single(portal.Requests, r => r.PathAndQuery.StartsWith("/api/System/CreateDataType")).Body);
+        Assert.Contains($"id={existing.Id}", Assert.Single(portal.Requests, r => r.PathAndQuery.StartsWith("/api/System/DeleteDataType")).PathAndQuery);
+    }
+
+    [Fact]
+    public async Task Job45_Charges_AddThenSaveCreatesTheCharge()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/ServiceType/GetCharges", 200, "[]");
+        portal.Map("/api/ServiceType/GetAll", 200, "[{\"Id\":4,\"Name\":\"OCR\"}]");
+        portal.Map("/api/ServiceType/CreateCharge", 200, "{\"Id\":8,\"ServiceTypeId\":4}");
+        await AppServices.UseAsync(portal);
+        var nav = new ServiceTypeChargesNavigation("u1") { ServiceType = new ServiceTypeViewModel { Id = 4, Name = "OCR" } };
+        var vm = new ConfirmingChargesViewModel();
+        await vm.LoadAsync(nav);
+        await vm.LoadCharges(nav.ServiceType);
+
+        await vm.Command.ExecuteAsync("Add");
+        vm.Data.Single().Charge = 5;
+        await vm.Command.ExecuteAsync("Save");
+
+        Assert.Contains("\"Charge\": 5", Assert.Single(portal.Requests, r => r.PathAndQuery.StartsWith("/api/ServiceType/CreateCharge")).Body);
+    }
+
+    /// <summary>The data-types page with the user answering "Yes" to its save confirmation (a WinUI dialog).</summary>
+    private sealed class ConfirmingDataTypesViewModel : AdminDataTypeViewModel
+    {
+        public override async Task<(int, int, int, int, bool)> ConfirmAndSaveEditorChangesAsync(string caption,
+            Func<IList<DataTypeViewModel>, DataTypeViewModel, Task> create, Func<IList<DataTypeViewModel>, DataTypeViewModel, Task> update,
+            Func<IList<DataTypeViewModel>, DataTypeViewModel, Task> delete, Func<IList<DataTypeViewModel>, DataTypeViewModel, Task> before = null,
+            Func<IList<DataTypeViewModel>, DataTypeViewModel, Task> after = null, Func<IList<DataTypeViewModel>, DataTypeViewModel, Exception, Task> exception = null)
+        {
+            var (a, u, d, e) = await BrilaTro.Common.Tools.SaveEditorChangesAsync(Data.ToList(), create, update, delete, before, after, exception, parentVm: this);
+            return (a, u, d, e, false);
+        }
+    }
+
+    /// <summary>The charges page with the user answering "Yes" to its save confirmation (a WinUI dialog).</summary>
+    private sealed class ConfirmingChargesViewModel : BrilaTro.Common.ViewModels.ServiceTypeChargeViewModel
+    {
+        public override async Task<(int, int, int, int, bool)> ConfirmAndSaveEditorChangesAsync(string caption,
+            Func<IList<Charge>, Charge, Task> create, Func<IList<Charge>, Charge, Task> update,
+            Func<IList<Charge>, Charge, Task> delete, Func<IList<Charge>, Charge, Task> before = null,
+            Func<IList<Charge>, Charge, Task> after = null, Func<IList<Charge>, Charge, Exception, Task> exception = null)
+        {
+            var (a, u, d, e) = await BrilaTro.Common.Tools.SaveEditorChangesAsync(Data.ToList(), create, update, delete, before, after, exception, parentVm: this);
+            return (a, u, d, e, false);
+        }
     }
 }
