@@ -48,6 +48,8 @@ public partial class ConfigViewModel : BaseViewModel<BaseNavigationParameter>
         switch (p)
         {
             case "Cancel":
+                Tools.LoadEndpoint(Context.Config);
+                LoadSettings();
                 Pop();
                 break;
             case "Save":

@@ -37,6 +37,8 @@ public sealed partial class SettingsView : SettingsViewX
 	{
 		get
 		{
+			if (!IsPackaged)
+				return $"{AppVersion}";
 			var version = Package.Current.Id.Version;
 			return $"{version.Major}.{version.Minor}.{version.Build}.{version.Revision}";
 		}

@@ -24,7 +24,7 @@ public class UserViewModel : BindableBase
 	private string _updatedBy;
 	private System.DateTime _createdDate;
 	private System.DateTime _updatedDate;
-	private System.Collections.ObjectModel.ObservableCollection<string> _roles;
+	private System.Collections.ObjectModel.ObservableCollection<string> _roles = new System.Collections.ObjectModel.ObservableCollection<string>();
 	private int _projectCount;
 	private int _groupCount;
 	private int _linkedProjectCount;

@@ -122,6 +122,16 @@ public class AccessJobsTests
     }
 
     [Fact]
+    public async Task Job5_LandingPage_AUserWithoutRoles_SignsInAsNoVerifier()
+    {
+        using var portal = new LocalPortal();
+        var ctx = await AppServices.UseAsync(portal);
+
+        // TryHandleRequiredActions (MainViewModel) opens Work Items for these roles, else Projects.
+        Assert.DoesNotContain(ctx.CurrentUser.Roles, r => r is "verifydoc" or "verifyshred" or "verifyadmin" or "verification");
+    }
+
+    [Fact]
     public async Task Job6_OwnProfile_SaveAndPicture_ReachTheAccountAndPictureRequests()
     {
         using var portal = new LocalPortal();
