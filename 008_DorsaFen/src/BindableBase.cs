@@ -17,7 +17,8 @@ namespace BrilaTro.API;
 /// and edit tracking (IEditableObject).
 /// While editing (BeginEdit) or while PropertyChangeTriggerEditorChange is on, each changed
 /// property keeps its value from before the change. OnEditorValuesChanged then gets those
-/// property names with their earlier values; a property set back to its earlier value drops out.
+/// property names with their earlier values (on each change while PropertyChangeTriggerEditorChange
+/// is on, else once at EndEdit); a property set back to its earlier value drops out.
 /// While such changes are pending, EditableValueState carries BindableValueChanged.
 /// CancelEdit puts the earlier values back.
 /// </summary>
@@ -220,12 +221,18 @@ public class BindableBase : BindableBaseUX, INotifyDataErrorInfo, IEditableObjec
     }
 
     /// <summary>
-    /// Keeps the changes and forgets the earlier values.
+    /// Keeps the changes and forgets the earlier values. While PropertyChangeTriggerEditorChange is off,
+    /// OnEditorValuesChanged gets the edit's changes here, as one report of the whole edit.
     /// </summary>
     public virtual void EndEdit()
     {
+        var changes = new Dictionary<string, object>(_editorChanges);
         _editorChanges.Clear();
         EditableValueState &= ~EditableState.Editing;
+        if (!PropertyChangeTriggerEditorChange && changes.Count > 0)
+        {
+            OnEditorValuesChanged?.Invoke(this, changes);
+        }
     }
 
     /// <summary>

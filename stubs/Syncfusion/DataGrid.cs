@@ -3,6 +3,7 @@
 // unbound and stacked rows, details views, cells, renderers, events, in-place editing and an Excel export of the view.
 using System.Collections;
 using System.Collections.ObjectModel;
+using System.Collections.Specialized;
 using System.ComponentModel;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
@@ -476,7 +477,6 @@ namespace Syncfusion.UI.Xaml.DataGrid
             ColumnDragDropController = new DataGridColumnDragDropController(this);
             RowGenerator = new RowGenerator(this);
             Columns.CollectionChanged += (s, e) => { foreach (var c in Columns) c.GridBase = this; Draw(); };
-            SortColumnDescriptions.CollectionChanged += (s, e) => ApplySort();
             GroupColumnDescriptions.CollectionChanged += (s, e) => ApplyGroups();
         }
 
@@ -586,7 +586,8 @@ namespace Syncfusion.UI.Xaml.DataGrid
             foreach (var (name, fieldType) in fields.Where(f => Columns[f.Key] == null).ToList())
             {
                 var t = Nullable.GetUnderlyingType(fieldType) ?? fieldType;
-                GridColumn col = t == typeof(bool) ? new GridCheckBoxColumn() : t == typeof(DateTime) || t == typeof(DateTimeOffset) ? new GridDateColumn()
+                // An enum gets a combo box of its values, a bool a check box, a date a date column, a number a numeric column.
+                GridColumn col = t.IsEnum ? new GridComboBoxColumn { ItemsSource = Enum.GetValues(t).Cast<object>().ToList() } : t == typeof(bool) ? new GridCheckBoxColumn() : t == typeof(DateTime) || t == typeof(DateTimeOffset) ? new GridDateColumn()
                     : t.IsPrimitive || t == typeof(decimal) ? new GridNumericColumn() : new GridTextColumn();
                 col.MappingName = name; col.HeaderText = name;
                 var args = new AutoGeneratingColumnArgs(col, this);
@@ -594,13 +595,31 @@ namespace Syncfusion.UI.Xaml.DataGrid
                 if (!args.Cancel) Columns.Add(args.Column);
             }
         }
-        void ApplySort()
+        protected override void ApplySort()
         {
             if (View == null) return;
             View.PropertyComparers.Clear();
             foreach (var c in SortComparers.Where(c => c.Comparer != null)) View.PropertyComparers[c.PropertyName] = c.Comparer;
             View.SortDescriptions.Clear();
             foreach (var s in SortColumnDescriptions) View.SortDescriptions.Add(new SortDescription(s.ColumnName, s.SortDirection));
+        }
+        /// <summary>A tapped header sorts by its column where sorting is allowed (the column's AllowSorting where it is
+        /// set, else the grid's): ascending, then descending, then back to ascending or, with AllowTriStateSorting, unsorted.
+        /// The other columns' sorts go unless Ctrl is down. SortColumnsChanging may cancel the change.</summary>
+        protected override void OnHeaderTapped(GridColumnBase column)
+        {
+            if (!(column.ReadLocalValue(GridColumnBase.AllowSortingProperty) == DependencyProperty.UnsetValue ? AllowSorting : column.AllowSorting)) return;
+            var old = SortColumnDescriptions.FirstOrDefault(s => s.ColumnName == column.MappingName);
+            var keep = Microsoft.UI.Input.InputKeyboardSource.GetKeyStateForCurrentThread(Windows.System.VirtualKey.Control).HasFlag(Windows.UI.Core.CoreVirtualKeyStates.Down);
+            var removed = SortColumnDescriptions.Where(s => s == old || !keep).ToList();
+            var added = old?.SortDirection == SortDirection.Descending && AllowTriStateSorting ? new List<SortColumnDescription>()
+                : new List<SortColumnDescription> { new() { ColumnName = column.MappingName, SortDirection = old?.SortDirection == SortDirection.Ascending ? SortDirection.Descending : SortDirection.Ascending } };
+            var args = new GridSortColumnsChangingEventArgs(this) { AddedItems = added, RemovedItems = removed,
+                Action = added.Count == 0 ? NotifyCollectionChangedAction.Remove : removed.Count == 0 ? NotifyCollectionChangedAction.Add : NotifyCollectionChangedAction.Replace };
+            SortColumnsChanging?.Invoke(this, args);
+            if (args.Cancel) return;
+            foreach (var s in removed) SortColumnDescriptions.Remove(s);
+            foreach (var s in added) SortColumnDescriptions.Add(s);
         }
         void ApplyGroups()
         {
@@ -689,8 +708,8 @@ namespace Syncfusion.UI.Xaml.DataGrid
         }
 
         /// <summary>Ends the cell's edit. On commit, CurrentCellValidating may refuse the value (the editor stays and its
-        /// tooltip says why); otherwise the value goes to the record (a template editor's own bindings are pushed) and
-        /// CurrentCellEndEdit is raised.</summary>
+        /// tooltip says why); otherwise a changed value goes to the record (a template editor's own bindings are pushed)
+        /// and CurrentCellEndEdit is raised.</summary>
         internal bool EndCellEdit(bool commit = true)
         {
             if (editor == null) return true;
@@ -705,7 +724,7 @@ namespace Syncfusion.UI.Xaml.DataGrid
                 try
                 {
                     if (editor is ContentControl) texts.ForEach(t => t.GetBindingExpression(TextBox.TextProperty)?.UpdateSource());
-                    else if (RecordOf(editRow) == record) ItemProperty.Set(record, editColumn.MappingName, value);
+                    else if (RecordOf(editRow) == record && !Equals(value, oldValue) && !(value is string text && text == Convert.ToString(oldValue))) ItemProperty.Set(record, editColumn.MappingName, value);
                 }
                 catch (Exception e) when (e is FormatException or InvalidCastException or OverflowException) { ToolTipService.SetToolTip(editor, e.Message); return false; }
             }

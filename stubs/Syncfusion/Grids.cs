@@ -209,8 +209,10 @@ namespace Syncfusion.UI.Xaml.Grids
             if (owner is IDictionary<string, object> d) { d[name] = value; return; }
             var p = owner?.GetType().GetProperty(name);
             if (p?.CanWrite != true) return;
-            var t = Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType;
-            p.SetValue(owner, value == null || t.IsInstanceOfType(value) ? value : Convert.ChangeType(value, t));
+            var nullable = Nullable.GetUnderlyingType(p.PropertyType);
+            var t = nullable ?? p.PropertyType;
+            // An empty text clears a nullable property.
+            p.SetValue(owner, value == null || t.IsInstanceOfType(value) ? value : value is "" && nullable != null ? null : Convert.ChangeType(value, t));
         }
     }
 
@@ -266,7 +268,7 @@ namespace Syncfusion.UI.Xaml.Grids
         public static readonly DependencyProperty ShowSortNumbersProperty = Dp.Reg<SfGridBase, bool>(nameof(ShowSortNumbers));
         public static readonly DependencyProperty ShowToolTipProperty = Dp.Reg<SfGridBase, bool>(nameof(ShowToolTip));
         public static readonly DependencyProperty SortClickActionProperty = Dp.Reg<SfGridBase, SortClickAction>(nameof(SortClickAction));
-        public static readonly DependencyProperty SortColumnDescriptionsProperty = Dp.Reg<SfGridBase, SortColumnDescriptions>(nameof(SortColumnDescriptions));
+        public static readonly DependencyProperty SortColumnDescriptionsProperty = Dp.Reg<SfGridBase, SortColumnDescriptions>(nameof(SortColumnDescriptions), null, (d, e) => ((SfGridBase)d).OnSortColumnDescriptionsChanged((SortColumnDescriptions)e.OldValue, (SortColumnDescriptions)e.NewValue));
         public static readonly DependencyProperty StackedHeaderRowsProperty = Dp.Reg<SfGridBase, StackedHeaderRows>(nameof(StackedHeaderRows));
         public static readonly DependencyProperty EditTriggerProperty = Dp.Reg<SfGridBase, EditTrigger>(nameof(EditTrigger), EditTrigger.OnDoubleTap);
         public static readonly DependencyProperty EditorSelectionBehaviorProperty = Dp.Reg<SfGridBase, EditorSelectionBehavior>(nameof(EditorSelectionBehavior));
@@ -330,6 +332,19 @@ namespace Syncfusion.UI.Xaml.Grids
 
         public event EventHandler<GridSelectionChangedEventArgs> SelectionChanged;
         public event EventHandler<GridSelectionChangingEventArgs> SelectionChanging;
+
+        /// <summary>The rows follow the sort descriptions as they change, also a collection a binding sets.</summary>
+        void OnSortColumnDescriptionsChanged(SortColumnDescriptions old, SortColumnDescriptions now)
+        {
+            if (old != null) old.CollectionChanged -= SortColumnDescriptionsCollectionChanged;
+            if (now != null) now.CollectionChanged += SortColumnDescriptionsCollectionChanged;
+            ApplySort();
+        }
+        void SortColumnDescriptionsCollectionChanged(object sender, System.Collections.Specialized.NotifyCollectionChangedEventArgs e) => ApplySort();
+        /// <summary>Sorts the shown rows by <see cref="SortColumnDescriptions"/>.</summary>
+        protected virtual void ApplySort() { }
+        /// <summary>A header cell was tapped (double-tapped where SortClickAction is DoubleClick).</summary>
+        protected virtual void OnHeaderTapped(GridColumnBase column) { }
 
         bool selecting;
         /// <summary>A selected item set from outside (code or binding) becomes the only selected item.</summary>
@@ -397,7 +412,7 @@ namespace Syncfusion.UI.Xaml.Grids
             }
             drawing = true;
             var columns = ShownColumns().Where(c => !c.IsHidden).ToList();
-            Fill(headerRow, columns, null, c => new TextBlock { Text = c.HeaderText ?? c.MappingName, FontWeight = Microsoft.UI.Text.FontWeights.SemiBold });
+            Fill(headerRow, columns, null, HeaderOf);
             rowList.SelectionMode = SelectionMode switch { GridSelectionMode.None => ListViewSelectionMode.None, GridSelectionMode.Single => ListViewSelectionMode.Single, _ => ListViewSelectionMode.Extended };
             rowList.Items.Clear();
             foreach (var row in ShownRows())
@@ -413,6 +428,15 @@ namespace Syncfusion.UI.Xaml.Grids
             }
             drawing = false;
             ShowSelection();
+        }
+        /// <summary>A header cell: the column's HeaderText with the arrow of its sort direction, if it is sorted.</summary>
+        TextBlock HeaderOf(GridColumnBase column)
+        {
+            var sort = SortColumnDescriptions?.FirstOrDefault(s => s.ColumnName == column.MappingName);
+            var header = new TextBlock { Text = (column.HeaderText ?? column.MappingName) + (sort == null ? "" : sort.SortDirection == SortDirection.Ascending ? " \u25B4" : " \u25BE"), FontWeight = Microsoft.UI.Text.FontWeights.SemiBold };
+            if (SortClickAction == SortClickAction.DoubleClick) header.DoubleTapped += (s, e) => OnHeaderTapped(column);
+            else header.Tapped += (s, e) => OnHeaderTapped(column);
+            return header;
         }
         static void Fill(Microsoft.UI.Xaml.Controls.Grid row, IList<GridColumnBase> columns, FrameworkElement lead, Func<GridColumnBase, FrameworkElement> cell)
         {

@@ -4,18 +4,14 @@ namespace BrilaTro.Common.Controls;
 
 /// <summary>
 /// One editable key/value row of a <see cref="DictionaryControl"/>. IdKey keeps the key the row was loaded with;
-/// edits of Key and Value are reported through OnEditorValuesChanged, which the control mirrors into its dictionary.
+/// edits of Key and Value are reported through OnEditorValuesChanged when the row's edit ends (EndEdit), and the
+/// control mirrors them into its dictionary.
 /// </summary>
 public class EditableDictionaryType : BindableBase
 {
     private string _idKey;
     private string _key;
     private string _value;
-
-    public EditableDictionaryType()
-    {
-        PropertyChangeTriggerEditorChange = true;
-    }
 
     public string IdKey
     {

@@ -1,5 +1,7 @@
+using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using BrilaTro.API;
+using BrilaTro.Common.Controls;
 using Xunit;
 
 namespace DorsaFen.Tests;
@@ -38,5 +40,27 @@ public class BindableBaseTests
         s.Name = "x";
         s.Count = 5;
         Assert.True(s.ValidateProperties());
+    }
+
+    /// <summary>
+    /// A DictionaryBoolControl row, edited as the grid edits it (IEditableObject): the control's map learns the
+    /// renamed key and the new value from the changes the row reports when its edit ends.
+    /// </summary>
+    [Fact]
+    public void EndEdit_ReportsTheEditsChanges_WhenChangesAreNotReportedOneByOne()
+    {
+        var row = new EditableDictionaryBoolType { Key = "a", Value = false };
+        Dictionary<string, object> reported = null;
+        row.OnEditorValuesChanged += (s, changes) => reported = changes;
+        IEditableObject edit = row;
+
+        edit.BeginEdit();
+        row.Key = "b";
+        row.Value = true;
+        Assert.Null(reported);
+        edit.EndEdit();
+
+        Assert.Equal("a", reported[nameof(row.Key)]);
+        Assert.Equal(false, reported[nameof(row.Value)]);
     }
 }
