@@ -20,7 +20,8 @@ public sealed class AzureAISearchMemoryStore(string endpoint, string apiKey) : I
     public string Endpoint { get; } = endpoint;
 
     /// <summary>
-    /// The records of the collection's index nearest to embedding, best first, down to minRelevanceScore.
+    /// The records of the collection's index nearest to embedding, best first, down to minRelevanceScore;
+    /// none when the index does not exist.
     /// </summary>
     public async IAsyncEnumerable<(MemoryRecord, double)> GetNearestMatchesAsync(string collectionName, ReadOnlyMemory<float> embedding, int limit, double minRelevanceScore = 0,
         bool withEmbeddings = false, [EnumeratorCancellation] CancellationToken cancellationToken = default)
@@ -33,7 +34,16 @@ public sealed class AzureAISearchMemoryStore(string endpoint, string apiKey) : I
             Size = limit,
             VectorSearch = new() { Queries = { new VectorizedQuery(embedding) { KNearestNeighborsCount = limit, Fields = { "Embedding" } } } },
         };
-        SearchResults<SearchDocument> results = await client.SearchAsync<SearchDocument>(null, options, cancellationToken).ConfigureAwait(false);
+        SearchResults<SearchDocument> results;
+        try
+        {
+            results = await client.SearchAsync<SearchDocument>(null, options, cancellationToken).ConfigureAwait(false);
+        }
+        catch (RequestFailedException e) when (e.Status == 404)
+        {
+            // The collection's index does not exist yet: it holds no records, so nothing matches.
+            yield break;
+        }
         await foreach (var found in results.GetResultsAsync().WithCancellation(cancellationToken).ConfigureAwait(false))
         {
             if (found?.Document is not { } doc || (found.Score ?? 0) < minRelevanceScore)

@@ -113,7 +113,7 @@ public class PaymentsViewModel : BaseDataViewModel<PaymentViewModel, PaymentsNav
         await base.RefreshAsync(checkUnsaved);
         // Unsaved changes stop the reload so that edits are not overwritten.
         if (UnsavedChanges) return;
-        await LoadPaymentsAsync();
+        await LoadPaymentsAsync(NavigationParameter.UserId);
     }
 
     public async Task LoadPaymentsAsync(string userId = null, DateTime? TimeFrom = null, DateTime? TimeTo = null)
@@ -188,7 +188,7 @@ public class PaymentsViewModel : BaseDataViewModel<PaymentViewModel, PaymentsNav
             case "Stats":
                 popup = new GenericPopup("Statistics", null, null, "Close")
                 {
-                    Content = new PaymentsStatsControl(this)
+                    PopupContent = new PaymentsStatsControl(this)
                 };
                 await popup.ShowAsync();
                 break;

@@ -259,12 +259,15 @@ public partial class EditUserViewModel : BaseSelectedViewModel<UserEditViewModel
     }
 
     /// <summary>
-    /// Creates the edited user, through the group role when the navigation has one; false when
-    /// BeforeCreateAsync refuses or the server does not create it.
+    /// Creates the edited user: in the navigation's group role, or else in the first group role
+    /// ticked and linked to the other ticked ones; without either a plain user. True without a
+    /// request for an existing user (nothing to create); false when BeforeCreateAsync refuses or
+    /// the server does not create it.
     /// </summary>
     public async Task<bool> CreateSelectedUserAsync()
     {
         if (SelectedItem == null) return false;
+        if (!IsNewUser) return true;
         if (BeforeCreateAsync != null && !await BeforeCreateAsync())
             return false;
 
@@ -272,9 +275,19 @@ public partial class EditUserViewModel : BaseSelectedViewModel<UserEditViewModel
         SetBusy("Creating user...");
         try
         {
-            var status = NavigationParameter.GroupRole != null
-                ? (await Context.AccountClient.GroupCreateAsync(CurrentUserId, NavigationParameter.GroupRole.Id, null, SelectedItem)).StatusCode
-                : (await Context.AccountClient.CreateAsync(SelectedItem)).StatusCode;
+            List<GroupRoleViewModel> roles = NavigationParameter.GroupRole != null ? [NavigationParameter.GroupRole]
+                : NavigationParameter.GroupRoles?.Where(r => r.UX.IsChecked).ToList() ?? [];
+            int status;
+            if (roles.Count > 0)
+            {
+                var response = await Context.AccountClient.GroupCreateAsync(CurrentUserId, roles[0].Id, null, SelectedItem);
+                status = response.StatusCode;
+                SelectedItem.Id = response.Result.UserId;
+                foreach (var role in roles.Skip(1))
+                    await Context.MarketPlaceClient.LinkUsersAsync(CurrentUserId, role.Id, [SelectedItem.Id]);
+            }
+            else
+                status = (await Context.AccountClient.CreateAsync(SelectedItem)).StatusCode;
             created = status is >= 200 and < 300;
             if (created)
                 SendToast("Create User", $"User {SelectedItem.DisplayName} created.");

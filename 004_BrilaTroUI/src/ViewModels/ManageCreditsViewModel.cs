@@ -73,7 +73,7 @@ public partial class ManageCreditsViewModel : BaseDataViewModel<BrilaTro.API.Pro
 
 		// Both lookups use NavigationParameter.User, so LoadAsync must see a navigation object
 		// that has a user; the group is optional and passes null when absent.
-		var projectsResponse = await Context.ProjectClient.GetByUserAsync(NavigationParameter.User.Id, false);
+		var projectsResponse = await Context.ProjectClient.GetByUserAsync(NavigationParameter.User.Id, true);
 
 		var projUsRoleResp = await Context.MarketPlaceClient.GetByUserAsync(NavigationParameter.User.Id, NavigationParameter.Group?.Id,
             true);

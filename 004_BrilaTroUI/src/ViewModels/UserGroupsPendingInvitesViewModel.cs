@@ -25,7 +25,9 @@ namespace BrilaTro.UI.ViewModels
         public override async Task RefreshAsync(bool checkUnsaved = true)
         {
             await base.RefreshAsync(checkUnsaved);
-            await LoadPendingInvitesAsync(NavigationParameter.Group?.Id, NavigationParameter.GroupRole?.Id, NavigationParameter.GroupRoles);
+            // The page's roles hold the users loaded with the page, so a refresh asks for the
+            // group's roles again.
+            await LoadPendingInvitesAsync(NavigationParameter.Group?.Id, NavigationParameter.GroupRole?.Id, null);
         }
 
         public override async Task LoadAsync(UserGroupsNavigation n)

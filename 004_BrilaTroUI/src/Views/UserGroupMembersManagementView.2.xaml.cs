@@ -140,6 +140,7 @@ namespace BrilaTro.UI.Views
 
         private async Task TryCreateNewUserAsync(UserGroupUserRolesViewModel user)
         {
+            // An existing member has nothing to create, so the create step answers true at once.
             // If creation fails, the method returns here and the blade stays open with its input
             // so the user can try again.
             if (!await editRoleUserBladeItem.TryCreateSelectedUserAsync()) return;

@@ -23,10 +23,10 @@ public sealed partial class UserGroupRoleUserEditView : UserGroupRoleUserEditVie
 
     private void edtUserView_Loaded(object sender, RoutedEventArgs e)
     {
-        // Runs on Loaded so the embedded editor's view model exists; it is seeded with a new empty
-        // item plus this screen's group, group role and role list. The returned task is not
-        // awaited.
-        edtUserView.VM.LoadAsync(new EditUserNavigation(new(), VM.NavigationParameter.Group, VM.NavigationParameter.GroupRole, VM.NavigationParameter.GroupRoles));
+        // Runs on Loaded so the embedded editor's view model exists; it is seeded with the edited
+        // member's user (a new empty one for a new member) plus this screen's group, group role and
+        // role list. The returned task is not awaited.
+        edtUserView.VM.LoadAsync(new EditUserNavigation(VM.NavigationParameter.GroupRoleUser?.Group ?? new(), VM.NavigationParameter.Group, VM.NavigationParameter.GroupRole, VM.NavigationParameter.GroupRoles));
     }
 
     public async Task<bool> TryCreateSelectedUserAsync()

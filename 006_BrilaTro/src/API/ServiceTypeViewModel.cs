@@ -32,7 +32,7 @@ public class ServiceTypeViewModel : BindableBase
     ValueType? _valueType;
     string? _billingDimension;
     int? _billingQuantityIncluded;
-    ObservableCollection<ServiceTypeChargeViewModel>? _charges;
+    ObservableCollection<ServiceTypeChargeViewModel>? _charges = new ObservableCollection<ServiceTypeChargeViewModel>();
 
     [JsonIgnore] public string OptionsDetails => Options != 0 ? Utilities.EnumsFlagsToCSVNames(Options) : string.Empty;
 

@@ -226,6 +226,103 @@ public class GroupAdminJobsTests
     }
 
     [Fact]
+    public async Task Job40_CreateMemberAtGroupLevel_CreatesTheUserInTheTickedRoles()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/Project/GetByUser", 200, "[]");
+        portal.Map("/api/Group/GetRoles", 200, "[{\"Id\":11,\"GroupId\":3,\"Name\":\"Clerks\"},{\"Id\":12,\"GroupId\":3,\"Name\":\"Leads\"},{\"Id\":13,\"GroupId\":3,\"Name\":\"Auditors\"}]");
+        portal.Map("/api/Account/GroupCreate", 200, "{\"Id\":41,\"GroupRoleId\":11,\"UserId\":\"u9\"}");
+        portal.Map("/api/MarketPlace/LinkUsers", 200, "[]");
+        var ctx = await AppServices.UseAsync(portal);
+        await ctx.GetProjectsAsync("u1");
+        var group = new GroupViewModel { Id = 3, Name = "Finance" };
+        var page = new UserGroupManagementViewModel();
+        await page.LoadAsync(new UserGroupsNavigation { Group = group });
+        var vm = new EditUserViewModel(); // the Create Member blade's user form, loaded as the blade loads it
+        await vm.LoadAsync(new EditUserNavigation(new(), group, null, page.Data));
+        vm.SelectedItem.UserName = "bob";
+        page.Data.Single(r => r.Id == 11).UX.IsChecked = true;
+        page.Data.Single(r => r.Id == 12).UX.IsChecked = true;
+
+        Assert.True(await vm.CreateSelectedUserAsync());
+
+        Assert.Contains("roleId=11", Assert.Single(portal.Requests, r => r.PathAndQuery.StartsWith("/api/Account/GroupCreate")).PathAndQuery);
+        var link = Assert.Single(portal.Requests, r => r.PathAndQuery.StartsWith("/api/MarketPlace/LinkUsers")).PathAndQuery;
+        Assert.Contains("roleId=12", link);
+        Assert.Contains("otherUserIds=u9", link);
+    }
+
+    [Fact]
+    public async Task Job40_PendingInvitesRefresh_AsksThePortalForTheGroupsRolesAgain()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/Project/GetByUser", 200, "[]");
+        portal.Map("/api/Group/GetRoles", 200, "[{\"Id\":11,\"GroupId\":3,\"Name\":\"Clerks\",\"Users\":[{\"Id\":21,\"GroupRoleId\":11,\"UserId\":\"u7\",\"Status\":2}]}]");
+        var ctx = await AppServices.UseAsync(portal);
+        await ctx.GetProjectsAsync("u1");
+        var group = new GroupViewModel { Id = 3, Name = "Finance" };
+        var page = new UserGroupManagementViewModel();
+        await page.LoadAsync(new UserGroupsNavigation { Group = group });
+        var vm = new UserGroupsPendingInvitesViewModel();
+        await vm.LoadAsync(new UserGroupsNavigation { Group = group, GroupRoles = page.Data });
+        Assert.Equal(21, Assert.Single(vm.Data).Id);
+
+        portal.Map("/api/Group/GetRoles", 200, "[{\"Id\":11,\"GroupId\":3,\"Name\":\"Clerks\",\"Users\":[{\"Id\":21,\"GroupRoleId\":11,\"UserId\":\"u7\",\"Status\":2}," +
+            "{\"Id\":23,\"GroupRoleId\":11,\"UserId\":\"u9\",\"Status\":2}]}]");
+        await vm.Command.ExecuteAsync("Refresh");
+
+        Assert.Equal([21, 23], vm.Data.Select(u => u.Id).Order());
+    }
+
+    [Fact]
+    public async Task Job42_EditUser_SavesTheAdministeredUsersChanges()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/Account/GetUserCount", 200, "1");
+        portal.Map("/api/Account/GetPaged", 200, "[{\"Id\":\"u7\",\"UserName\":\"bob\",\"FullName\":\"Bob Stone\"}]");
+        portal.Map("/api/Roles/GetAll", 200, "[]");
+        portal.Map("/api/Account/Update", 200, "true");
+        await AppServices.UseAsync(portal);
+        var users = new AdminUsersViewModel();
+        await users.LoadAsync(new AdminUsersNavigation());
+        await users.LoadUsers();
+        users.SelectedItem = users.Data.Single();
+        var tab = Assert.Single(await Wait.PushedTabsAsync(() => users.Command.ExecuteAsync("Edit")));
+        var vm = new EditUserViewModel();
+        await vm.LoadAsync(Assert.IsType<EditUserNavigation>(tab.Parameter));
+        vm.SelectedItem.FullName = "Bob Stoner";
+
+        await vm.Command.ExecuteAsync("Save");
+
+        var body = Assert.Single(portal.Requests, r => r.PathAndQuery.StartsWith("/api/Account/Update")).Body;
+        Assert.Contains("\"u7\"", body);
+        Assert.Contains("\"Bob Stoner\"", body);
+    }
+
+    [Fact]
+    public async Task Job43_RolePermissions_SaveUpdatesTheRoleWithTheTickedPermissions()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/Roles/GetAllPermissions", 200, "[{\"Name\":\"users.view\"},{\"Name\":\"users.admin\"}]");
+        portal.Map("/api/Roles/GetAll", 200, "[{\"Id\":\"r1\",\"Name\":\"clerk\",\"Description\":\"Clerk\",\"Permissions\":[{\"Name\":\"users.view\"}]}]");
+        portal.Map("/api/Roles/Update", 200, "true");
+        await AppServices.UseAsync(portal);
+        var vm = new ConfirmingRolesViewModel();
+        await vm.LoadAsync(new BaseNavigationParameter { UserId = "u1" });
+        await vm.LoadRolesAsync();
+        vm.SelectedItem = vm.Data.Single();
+        await Wait.UntilAsync(() => vm.RolePermissions.Any(p => p.UX.IsChecked));
+        vm.RolePermissions.Single(p => p.Name == "users.admin").UX.IsChecked = true; // ticked in the permissions dialog
+        vm.SavePermissions(vm.SelectedItem); // the dialog's Submit
+
+        await vm.Command.ExecuteAsync("Save");
+
+        var body = Assert.Single(portal.Requests, r => r.PathAndQuery.StartsWith("/api/Roles/Update")).Body;
+        Assert.Contains("\"users.view\"", body);
+        Assert.Contains("\"users.admin\"", body);
+    }
+
+    [Fact]
     public async Task Job44_DataTypes_AddThenSaveCreates_DeleteThenSaveDeletes()
     {
         using var portal = new LocalPortal();
@@ -277,6 +374,19 @@ public class GroupAdminJobsTests
             Func<IList<DataTypeViewModel>, DataTypeViewModel, Task> create, Func<IList<DataTypeViewModel>, DataTypeViewModel, Task> update,
             Func<IList<DataTypeViewModel>, DataTypeViewModel, Task> delete, Func<IList<DataTypeViewModel>, DataTypeViewModel, Task> before = null,
             Func<IList<DataTypeViewModel>, DataTypeViewModel, Task> after = null, Func<IList<DataTypeViewModel>, DataTypeViewModel, Exception, Task> exception = null)
+        {
+            var (a, u, d, e) = await BrilaTro.Common.Tools.SaveEditorChangesAsync(Data.ToList(), create, update, delete, before, after, exception, parentVm: this);
+            return (a, u, d, e, false);
+        }
+    }
+
+    /// <summary>The roles page with the user answering "Yes" to its save confirmation (a WinUI dialog).</summary>
+    private sealed class ConfirmingRolesViewModel : AdminRolesViewModel
+    {
+        public override async Task<(int, int, int, int, bool)> ConfirmAndSaveEditorChangesAsync(string caption,
+            Func<IList<RoleViewModel>, RoleViewModel, Task> create, Func<IList<RoleViewModel>, RoleViewModel, Task> update,
+            Func<IList<RoleViewModel>, RoleViewModel, Task> delete, Func<IList<RoleViewModel>, RoleViewModel, Task> before = null,
+            Func<IList<RoleViewModel>, RoleViewModel, Task> after = null, Func<IList<RoleViewModel>, RoleViewModel, Exception, Task> exception = null)
         {
             var (a, u, d, e) = await BrilaTro.Common.Tools.SaveEditorChangesAsync(Data.ToList(), create, update, delete, before, after, exception, parentVm: this);
             return (a, u, d, e, false);
