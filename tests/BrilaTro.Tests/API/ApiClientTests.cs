@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Http.Headers;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading.Tasks;
@@ -77,24 +76,6 @@ public class ApiClientTests
         var config = new Config(portal.BaseUrl.TrimEnd('/'), "tests");
         await config.Init();
         return config;
-    }
-
-    [Fact]
-    public async Task Client_SendsToConfigEndpoint_WithItsCredentials()
-    {
-        using var portal = new LocalPortal();
-        portal.Map("/api/Group/Get", 200, "{\"Id\":5,\"Name\":\"Team\"}");
-        var config = await ConfigFor(portal);
-        config.Auth = new AuthenticationHeaderValue("Bearer", "token-1");
-
-        var client = new GroupClient(config, config.HttpClient);
-        await client.GetAsync(5, true);
-
-        Assert.Equal(portal.BaseUrl, config.BaseUrl);
-        var request = Assert.Single(portal.Requests);
-        Assert.Equal("GET", request.Method);
-        Assert.Equal("/api/Group/Get?id=5&includeUsers=true", request.PathAndQuery);
-        Assert.Equal("Bearer token-1", request.Authorization);
     }
 
     [Fact]

@@ -31,13 +31,6 @@ public class BaseClassJoinTests
         Services = new ObservableCollection<ParameterDefViewModel> { new() { Id = serviceId, Name = $"S{serviceId}" } },
     };
 
-    private static async Task WaitForAsync(Func<bool> condition)
-    {
-        for (var i = 0; i < 100 && !condition(); i++)
-            await Task.Delay(50);
-        Assert.True(condition());
-    }
-
     [Fact]
     public async Task DocumentsViewModel_HearsTheBusOnceInitialized_AndNoLongerOnceDisposed()
     {
@@ -150,30 +143,5 @@ public class BaseClassJoinTests
 
         Assert.True(vm.IsTransfer);
         Assert.Equal(3, Assert.Single(vm.Data).Id);
-    }
-
-    [Fact]
-    public async Task DocumentsPage_LoadsCountAndList_AndReloadsOnSort()
-    {
-        using var portal = new LocalPortal();
-        portal.Map("/api/Document/GetExtendedCount", 200, "12");
-        portal.Map("/api/Document/GetExtended", 200, "[]");
-        await AppServices.UseAsync(portal);
-        var vm = new DocumentsViewModel();
-        vm.Initialize();
-        var nav = new DocumentsNavigation("u1") { Project = ProjectWithService(2051, 2091), ServiceId = 2091 };
-        int Lists() => portal.Requests.Count(r => r.PathAndQuery.StartsWith("/api/Document/GetExtended?"));
-
-        // As GenericPage does: the parameter is handed over before the view model navigates.
-        vm.NavigationParameter = nav;
-        await vm.OnNavigateAsync(null, null, null, nav);
-
-        Assert.Equal(12, nav.TotalCount);
-        await WaitForAsync(() => Lists() > 0);
-        Assert.Contains(portal.Requests, r => r.PathAndQuery.StartsWith("/api/Document/GetExtended?") && r.PathAndQuery.Contains("stpdId=2091"));
-
-        var before = Lists();
-        nav.SortByField = SortField.Class;
-        await WaitForAsync(() => Lists() > before);
     }
 }

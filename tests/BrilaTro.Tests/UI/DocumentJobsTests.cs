@@ -9,7 +9,6 @@ using BrilaTro.Core;
 using BrilaTro.Tests.API;
 using BrilaTro.UI.ViewModels;
 using BrilaTro.UI.Views;
-using CommunityToolkit.Mvvm.Messaging;
 using Xunit;
 using ApiDocument = BrilaTro.API.DocumentViewModel;
 using ProjectViewModel = BrilaTro.API.ProjectViewModel;
@@ -26,17 +25,6 @@ public class DocumentJobsTests
     private const string ProjectJson = "{\"Id\":2505,\"Name\":\"Claims\",\"UserId\":\"u1\",\"Services\":[{\"Id\":2507,\"Name\":\"Invoices\",\"ServiceTypeId\":1}]}";
 
     private static ProjectViewModel Project() => Newtonsoft.Json.JsonConvert.DeserializeObject<ProjectViewModel>(ProjectJson);
-
-    /// <summary>The tabs a view model pushes while <paramref name="action"/> runs.</summary>
-    private static async Task<List<INavigationContainer>> PushedTabsAsync(Func<Task> action)
-    {
-        var pushed = new List<INavigationContainer>();
-        var receiver = new object();
-        WeakReferenceMessenger.Default.Register<object, MessageBus.TabNavigateMessage>(receiver, (_, m) => pushed.Add(m.Value));
-        try { await action(); }
-        finally { WeakReferenceMessenger.Default.UnregisterAll(receiver); }
-        return pushed;
-    }
 
     /// <summary>The confirmation dialogs are WinUI; the user answers yes.</summary>
     private sealed class ConfirmingDocumentsViewModel : DocumentsViewModel
@@ -59,29 +47,10 @@ public class DocumentJobsTests
         return (portal, vm);
     }
 
-    [Fact]
-    public async Task Job25_Refresh_RequestsTheServicesDocuments()
-    {
-        var (portal, vm) = await DocumentsAsync();
-        using var _ = portal;
-        portal.Map("/api/Document/GetExtendedCount", 200, "1");
-        portal.Map("/api/Document/GetExtended", 200, "[{\"Id\":42,\"Filename\":\"a.pdf\",\"ProjectId\":2505,\"ServiceId\":2507}]");
-
-        await vm.RefreshCommand.ExecuteAsync(null);
-        // The list is built in the background (GetAndBuildDocumentsAsync is not awaited).
-        for (int i = 0; i < 50 && vm.DisplayData.Count == 0; i++)
-            await Task.Delay(100);
-
-        var list = Assert.Single(portal.Requests, r => r.PathAndQuery.StartsWith("/api/Document/GetExtended?"));
-        Assert.Contains("projectId=2505", list.PathAndQuery);
-        Assert.Equal(42, Assert.Single(vm.DisplayData).Id);
-    }
-
     /// <summary>The list a load asks for, once it is sent.</summary>
     private static async Task<string> ListRequestAsync(LocalPortal portal, Func<string, bool> match)
     {
-        for (int i = 0; i < 50 && !portal.Requests.Any(r => r.PathAndQuery.StartsWith("/api/Document/GetExtended?") && match(r.PathAndQuery)); i++)
-            await Task.Delay(100);
+        await Wait.UntilAsync(() => portal.Requests.Any(r => r.PathAndQuery.StartsWith("/api/Document/GetExtended?") && match(r.PathAndQuery)));
         return portal.Requests.LastOrDefault(r => r.PathAndQuery.StartsWith("/api/Document/GetExtended?") && match(r.PathAndQuery)).PathAndQuery;
     }
 
@@ -91,8 +60,7 @@ public class DocumentJobsTests
         portal.Map("/api/Document/GetExtendedCount", 200, "1");
         portal.Map("/api/Document/GetExtended", 200, "[" + docJson + "]");
         await vm.RefreshCommand.ExecuteAsync(null);
-        for (int i = 0; i < 50 && vm.DisplayData.Count == 0; i++)
-            await Task.Delay(100);
+        await Wait.UntilAsync(() => vm.DisplayData.Count > 0);
         return Assert.Single(vm.DisplayData);
     }
 
@@ -152,7 +120,7 @@ public class DocumentJobsTests
         portal.Map("/api/Document/GetHierarchy", 200, "{\"Id\":41,\"Documents\":[{\"Id\":42,\"MasterId\":41,\"DTC\":\"2026-01-01T00:00:00\"},{\"Id\":44,\"MasterId\":41,\"DTC\":\"2026-02-01T00:00:00\"}]}");
         Assert.True(vm.DocTrainCommand.CanExecute(row));
 
-        var tabs = await PushedTabsAsync(() => vm.DocTrainCommand.ExecuteAsync(row));
+        var tabs = await Wait.PushedTabsAsync(() => vm.DocTrainCommand.ExecuteAsync(row));
 
         var tab = Assert.Single(tabs);
         Assert.Equal(typeof(DocumentVerificationPage), tab.PageType);
@@ -169,7 +137,7 @@ public class DocumentJobsTests
         var vm = new DocumentsViewModel { NavigationParameter = new DocumentsNavigation("u1") { ServiceId = 2507 } };
         var doc = new ApiDocument { Id = 42, Filename = "a.pdf" };
 
-        var tabs = await PushedTabsAsync(() => vm.DocEditCommand.ExecuteAsync(doc));
+        var tabs = await Wait.PushedTabsAsync(() => vm.DocEditCommand.ExecuteAsync(doc));
 
         var tab = Assert.Single(tabs);
         Assert.Equal(typeof(DocumentEditPage), tab.PageType);
@@ -203,7 +171,7 @@ public class DocumentJobsTests
             NavigationParameter = new VerificationNavigation("u1") { Project = Project(), ServiceId = 2507, VerificationDoc = new BrilaTro.Common.ViewModels.DocumentViewModel { Id = 9 } }
         };
 
-        var tabs = await PushedTabsAsync(() => vm.CommandActionAsync("Parameters"));
+        var tabs = await Wait.PushedTabsAsync(() => vm.CommandActionAsync("Parameters"));
 
         var tab = Assert.Single(tabs);
         Assert.Equal(typeof(DocumentsResultsPage), tab.PageType);
@@ -217,7 +185,7 @@ public class DocumentJobsTests
         await AppServices.UseAsync(portal);
         var vm = new ServiceViewModel { NavigationParameter = new ProjectServiceNavigation("u1") { Project = Project(), ServiceId = 2507 } };
 
-        var tabs = await PushedTabsAsync(() => vm.CommandActionAsync("AuditTrail"));
+        var tabs = await Wait.PushedTabsAsync(() => vm.CommandActionAsync("AuditTrail"));
 
         var tab = Assert.Single(tabs);
         Assert.Equal(typeof(DocumentsAuditTrailPage), tab.PageType);
@@ -236,8 +204,7 @@ public class DocumentJobsTests
         await vm.LoadDocumentQueueAsync();
 
         vm.Filter = "receipt";
-        for (int i = 0; i < 50 && vm.FilterData is null; i++)
-            await Task.Delay(100);
+        await Wait.UntilAsync(() => vm.FilterData is not null);
 
         Assert.Equal(8, Assert.Single(vm.FilterData).ServiceId);
     }

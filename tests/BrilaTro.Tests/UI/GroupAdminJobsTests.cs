@@ -23,20 +23,6 @@ namespace BrilaTro.Tests.UI;
 [Collection("Common tools state")]
 public class GroupAdminJobsTests
 {
-    private static async Task WaitForAsync(Func<bool> done)
-    {
-        for (int i = 0; i < 100 && !done(); i++)
-            await Task.Delay(50);
-    }
-
-    /// <summary>Records the tabs PushTab opens (TabNavigateMessage) while the test runs.</summary>
-    private sealed class Tabs : IDisposable
-    {
-        public List<INavigationContainer> Opened { get; } = [];
-        public Tabs() => MessageBus.Subscribe<MessageBus.TabNavigateMessage>(this, (_, m) => Opened.Add(m.Value));
-        public void Dispose() => MessageBus.Unsubscribe(this);
-    }
-
     [Fact]
     public async Task Job39_CreateSave_CreatesTheNewGroup_AndAnEmptyNameSendsNothing()
     {
@@ -78,7 +64,7 @@ public class GroupAdminJobsTests
         BrilaTro.API.GroupRoleUserViewModel cancelled = null;
         vm.Completed = u => cancelled = u;
         vm.CancelInviteCommand.Execute(invite);
-        await WaitForAsync(() => cancelled != null);
+        await Wait.UntilAsync(() => cancelled != null);
 
         Assert.Same(invite, cancelled);
         Assert.Contains(portal.Requests, r => r.PathAndQuery.StartsWith("/api/MarketPlace/UnLinkUsers") && r.PathAndQuery.Contains("linkIds=23"));
@@ -128,13 +114,12 @@ public class GroupAdminJobsTests
     {
         using var portal = new LocalPortal();
         await AppServices.UseAsync(portal);
-        using var tabs = new Tabs();
         var vm = new ServiceTypesViewModel();
         var type = new ServiceTypeViewModel { Id = 4, Name = "OCR" };
 
-        vm.ServiceChargesCommand.Execute(type);
+        var tabs = await Wait.PushedTabsAsync(() => { vm.ServiceChargesCommand.Execute(type); return Task.CompletedTask; });
 
-        var tab = Assert.Single(tabs.Opened);
+        var tab = Assert.Single(tabs);
         Assert.Equal(typeof(ServiceTypeChargesPage), tab.PageType);
         Assert.Same(type, Assert.IsType<ServiceTypeChargesNavigation>(tab.Parameter).ServiceType);
     }
@@ -162,12 +147,11 @@ public class GroupAdminJobsTests
         portal.Map("/api/Project/GetUserProject", 200, "{\"Id\":5,\"Name\":\"Claims\"}");
         portal.Map("/api/Services/Get", 200, "{\"Id\":7,\"Name\":\"Invoices\"}");
         await AppServices.UseAsync(portal);
-        using var tabs = new Tabs();
         var vm = new TransactionViewModel { NavigationParameter = new TransactionsNavigation() };
 
-        await vm.ServiceDetailsCommand.ExecuteAsync(new AccountBalanceItem { ProjectId = 5, Project = "Claims", ServiceId = 7, Service = "Invoices" });
+        var tabs = await Wait.PushedTabsAsync(() => vm.ServiceDetailsCommand.ExecuteAsync(new AccountBalanceItem { ProjectId = 5, Project = "Claims", ServiceId = 7, Service = "Invoices" }));
 
-        var tab = Assert.Single(tabs.Opened);
+        var tab = Assert.Single(tabs);
         Assert.Equal(typeof(TransactionServicePage), tab.PageType);
         var nav = Assert.IsType<TransactionDetailsNavigation>(tab.Parameter);
         Assert.Equal(7, nav.ServiceId);
@@ -188,16 +172,15 @@ public class GroupAdminJobsTests
         var ctx = await AppServices.UseAsync(portal);
         await ctx.GetProjectUserLinksAsync("u1");
         BrilaTro.Core.Tools.ClearUserPreferences(); // a new session: the page loads them with this portal's groups
-        using var tabs = new Tabs();
         var vm = new TransactionViewModel();
         await vm.LoadAsync(new TransactionsNavigation());
         vm.GroupViewModels.Single(g => g.Id == 3).UX.IsChecked = true;
         await vm.GroupsAcceptCommand.ExecuteAsync(null);
         var row = Assert.Single(vm.Data);
 
-        await vm.ProjectDetailsCommand.ExecuteAsync(row);
+        var tabs = await Wait.PushedTabsAsync(() => vm.ProjectDetailsCommand.ExecuteAsync(row));
 
-        var tab = Assert.Single(tabs.Opened);
+        var tab = Assert.Single(tabs);
         Assert.Equal(typeof(TransactionServicePage), tab.PageType);
         var nav = Assert.IsType<TransactionDetailsNavigation>(tab.Parameter);
         Assert.Equal(5, nav.Project.Id);

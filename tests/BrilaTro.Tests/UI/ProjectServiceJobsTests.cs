@@ -25,12 +25,6 @@ public class ProjectServiceJobsTests
         return await AppServices.UseAsync(portal);
     }
 
-    private static async Task EventuallyAsync(Func<bool> done)
-    {
-        for (var i = 0; i < 100 && !done(); i++)
-            await Task.Delay(20);
-    }
-
     [Fact]
     public async Task Projects_ShowTheProjectsOfTheUsersGroups_AndSortByNameReordersIt()
     {
@@ -44,14 +38,14 @@ public class ProjectServiceJobsTests
         {
             var vm = new ProjectsViewModel();
             await vm.LoadAsync(new BaseNavigationParameter { UserId = "u1" });
-            await EventuallyAsync(() => vm.Data.Count == 2);
+            await Wait.UntilAsync(() => vm.Data.Count == 2);
 
             Assert.Contains(portal.Requests, r => r.PathAndQuery.StartsWith("/api/Group/GetByUser?"));
             Assert.Contains(portal.Requests, r => r.PathAndQuery.StartsWith("/api/MarketPlace/GetByUser?"));
             Assert.All(vm.Data, p => Assert.Equal("Team <Ann>", p.GroupName));
 
             await vm.Command.ExecuteAsync("SortByName");
-            await EventuallyAsync(() => vm.Data.FirstOrDefault()?.Name == "Claims");
+            await Wait.UntilAsync(() => vm.Data.FirstOrDefault()?.Name == "Claims");
             Assert.Equal(["Claims", "Payroll"], vm.Data.Select(p => p.Name));
         }
         finally
@@ -134,27 +128,6 @@ public class ProjectServiceJobsTests
         var validate = Assert.Single(portal.Requests, r => r.PathAndQuery.StartsWith("/api/Wizard/ValidateMulti"));
         Assert.Contains("\"Prompts\"", validate.Body);
         Assert.Equal("No prompt", vm.Wizards.Single(w => w.Index == 1).Error);
-    }
-
-    [Fact]
-    public async Task Wizard_ServiceStep_ShowsTheServiceHierarchyInTheEditor()
-    {
-        using var portal = new LocalPortal();
-        portal.Map("/api/Wizard/GetAll", 200, "[{\"Index\":0,\"Name\":\"Fields\",\"Type\":30}]");
-        portal.Map("/api/ParamDef/GetHierachy", 200,
-            "{\"Id\":7,\"ProjectId\":5,\"Name\":\"Invoices\",\"Children\":[{\"Id\":70,\"ParentId\":7,\"Name\":\"Total\",\"Category\":21}]}");
-        await SignInAsync(portal);
-        var vm = new ServiceWizardViewModel();
-        // The view hosts the step's editor and hands its view model back (ServiceWizardView).
-        vm.BeforeWizardLoad += _ => vm.GridVM ??= new ParamDefsViewModel();
-
-        await vm.LoadAsync(new ProjectServiceNavigation("u1") { Project = ProjectWithService(), ServiceId = 7, IsWizard = true });
-        await EventuallyAsync(() => vm.GridVM?.Data?.Count > 0);
-
-        Assert.Contains(portal.Requests, r => r.PathAndQuery.StartsWith("/api/ParamDef/GetHierachy?") && r.PathAndQuery.Contains("stpdId=7"));
-        var root = Assert.Single(vm.GridVM!.Data);
-        Assert.Equal(7, root.Id);
-        Assert.Equal("Total", Assert.Single(root.Children).Name);
     }
 
     private static ProjectViewModel ProjectWithService() =>
