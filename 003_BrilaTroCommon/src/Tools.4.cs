@@ -193,30 +193,12 @@ public static partial class Tools
     }
     
     /// <summary>
-    /// The training pair of GetVerificationDocsAsync: the parent document and the training document
-    /// of one hierarchy. A missing parent is taken from the hierarchy of selectedDoc, a missing
-    /// training document is the first Training child of doc's hierarchy.
+    /// The training pair: the parent document and the selected document of one hierarchy, as GetVerificationDocsAsync
+    /// finds them (its callers pass the selected document).
     /// </summary>
-    public static async Task<(DocumentViewModel? tdoc,
-                              DocumentViewModel? vdoc)> GetTrainingDocsAsync(IContext ctx, string? userId,
-                                                                             ProjectViewModel project,
-                                                                             ParameterDefViewModel stpd,
-                                                                             DocumentViewModel? doc,
-                                                                             DocumentViewModel? selectedDoc)
-    {
-        if (doc == null && selectedDoc != null)
-        {
-            doc = await GetLatestChildFromHierarchyAsync(ctx, selectedDoc.MasterId);
-        }
-
-        if (selectedDoc == null && doc != null)
-        {
-            var children = await ctx.DocumentClient.GetHierarchyAsync(doc.MasterId);
-            selectedDoc = children.Result?.Documents?.Where(d => d.Usage == UsageType.Training).FirstOrDefault();
-        }
-
-        return (doc, selectedDoc);
-    }
+    public static Task<(DocumentViewModel? tdoc, DocumentViewModel? vdoc)> GetTrainingDocsAsync(IContext ctx, string? userId, ProjectViewModel project,
+        ParameterDefViewModel stpd, DocumentViewModel? doc, DocumentViewModel? selectedDoc)
+        => GetVerificationDocsAsync(ctx, userId, project, stpd, doc, selectedDoc);
 
     public static async Task<DocumentViewModel?> GetLatestChildFromHierarchyAsync(IContext? ctx, int? docId)
     {

@@ -21,8 +21,6 @@ public class CoreContentView<TVM, TNav> : UserControl, ICoreContentView<TVM, TNa
     where TNav : CoreNavigationParameter, ICoreNavigationParameter, new()
 {
     #region Fields
-    private readonly int _instanceId;
-    private readonly string _typeFullName;
     private object? _bindings;
     private ProgressControl? _progress;
     private BladeView? _bladeView;
@@ -38,8 +36,6 @@ public class CoreContentView<TVM, TNav> : UserControl, ICoreContentView<TVM, TNa
     public CoreContentView()
     {
         RegisterTheme();
-        _instanceId = Helpers.Tools.GetInstanceId();
-        _typeFullName = GetType().FullName!;
         if (!DesignMode.DesignModeEnabled)
             Context = Helpers.Tools.GetContext();
         SetVM(CreateVM());
@@ -414,61 +410,39 @@ public class CoreContentView<TVM, TNav> : UserControl, ICoreContentView<TVM, TNa
 
     #region Notifications
     protected void Debug(string msg, NotificationArea area = NotificationArea.User, NotificationEvent evnt = NotificationEvent.Debug, NotificationLevel level = NotificationLevel.Dump)
-    {
-        if (!IsDebugEnabled)
-            return;
-        SendNotification(msg, area, evnt, level);
-    }
+        => VM?.Debug(msg, area, evnt, level);
 
     public void SendNotification(string msg, NotificationArea area = NotificationArea.Default, NotificationEvent evnt = NotificationEvent.ErrorEvent, NotificationLevel level = NotificationLevel.Normal)
-        => SendNotification(msg, null, NotificationType.Dialog, NotificationStatus.Active, area, evnt, level);
+        => VM?.SendNotification(msg, area, evnt, level);
 
     public void SendNotification(string msg, string error, NotificationArea area = NotificationArea.Default, NotificationEvent evnt = NotificationEvent.ErrorEvent, NotificationLevel level = NotificationLevel.Normal)
-        => SendNotification(msg, error, NotificationType.Dialog, NotificationStatus.Active, area, evnt, level);
+        => VM?.SendNotification(msg, error, area, evnt, level);
 
     public void SendNotification(string msg, string error, NotificationType type = NotificationType.Exception, NotificationStatus status = NotificationStatus.Failed, NotificationArea area = NotificationArea.Default, NotificationEvent evnt = NotificationEvent.ErrorEvent, NotificationLevel level = NotificationLevel.Normal)
-        => SendNotification($"VW {Environment.CurrentManagedThreadId}.{_instanceId}", _typeFullName, msg, error, type, status, area, evnt, level);
+        => VM?.SendNotification(msg, error, type, status, area, evnt, level);
 
     public void SendNotification(string? to, string? subject, string msg, string error, NotificationType type = NotificationType.Exception, NotificationStatus status = NotificationStatus.Failed, NotificationArea area = NotificationArea.Default, NotificationEvent evnt = NotificationEvent.ErrorEvent, NotificationLevel level = NotificationLevel.Normal, TimeSpan? timeout = null)
-        => Tools.SendNotification(to, subject, msg, error, type, status, area, evnt, level, VM?.CurrentUserId, VM?.CurrentUser, timeout);
+        => VM?.SendNotification(to, subject, msg, error, type, status, area, evnt, level, timeout);
 
-    public void SendToast(string title, string message, TimeSpan? timeout = null)
-        => SendNotification($"VW {Environment.CurrentManagedThreadId}.{_instanceId}", title, message, null, NotificationType.Dialog, NotificationStatus.Active, NotificationArea.User, NotificationEvent.Toast, NotificationLevel.Info, timeout);
-
-    public void SendWarning(string title, string message, string? warning = null, TimeSpan? timeout = null)
-        => SendNotification($"VW {Environment.CurrentManagedThreadId}.{_instanceId}", title, message, warning, NotificationType.Dialog, NotificationStatus.Active, NotificationArea.User, NotificationEvent.Toast, NotificationLevel.Warning, timeout);
-
-    public void SendError(string title, string message, string? error = null, TimeSpan? timeout = null)
-        => SendNotification($"VW {Environment.CurrentManagedThreadId}.{_instanceId}", title, message, error, NotificationType.Dialog, NotificationStatus.Active, NotificationArea.User, NotificationEvent.Toast, NotificationLevel.Error, timeout);
-
-    public void SendException(string title, string message, string? exception = null, TimeSpan? timeout = null)
-        => SendNotification($"VW {Environment.CurrentManagedThreadId}.{_instanceId}", title, message, exception, NotificationType.Dialog, NotificationStatus.Active, NotificationArea.User, NotificationEvent.Toast, NotificationLevel.Critical, timeout);
+    public void SendToast(string title, string message, TimeSpan? timeout = null) => VM?.SendToast(title, message, timeout);
+    public void SendWarning(string title, string message, string? warning = null, TimeSpan? timeout = null) => VM?.SendWarning(title, message, warning, timeout);
+    public void SendError(string title, string message, string? error = null, TimeSpan? timeout = null) => VM?.SendError(title, message, error, timeout);
+    public void SendException(string title, string message, string? exception = null, TimeSpan? timeout = null) => VM?.SendException(title, message, exception, timeout);
     #endregion Notifications
 
     #region Errors
-    public virtual void AddError(string Message) => AddError(new Error { Message = Message });
-    public virtual void AddError(string Message, string Details) => AddError(new Error { Message = Message, Details = Details });
-    public virtual void AddError(ErrorLevel Level, string Message) => AddError(new Error { Level = Level, Message = Message });
-    public virtual void AddError(int Code, ErrorLevel Level, string Message) => AddError(new Error { Code = Code, Level = Level, Message = Message });
-    public virtual void AddError(int Code, ErrorLevel Level, string Message, string Details) => AddError(new Error { Code = Code, Level = Level, Message = Message, Details = Details });
-    public virtual void AddError(Exception ex) => Error.GetErrors(ex)?.ForEach(AddError);
-
-    public virtual void AddError(Error error)
-    {
-        if (error is null)
-            return;
-        error.Source = _typeFullName;
-        MessageBus.Send(new MessageBus.ErrorMessage(error));
-        SendNotification(error.Details, error.Message, NotificationArea.User, NotificationEvent.Error, NotificationLevel.Error);
-    }
+    public virtual void AddError(string Message) => VM?.AddError(Message);
+    public virtual void AddError(string Message, string Details) => VM?.AddError(Message, Details);
+    public virtual void AddError(ErrorLevel Level, string Message) => VM?.AddError(Level, Message);
+    public virtual void AddError(int Code, ErrorLevel Level, string Message) => VM?.AddError(Code, Level, Message);
+    public virtual void AddError(int Code, ErrorLevel Level, string Message, string Details) => VM?.AddError(Code, Level, Message, Details);
+    public virtual void AddError(Exception ex) => VM?.AddError(ex);
+    public virtual void AddError(Error error) => VM?.AddError(error);
     #endregion Errors
 
     #region Telemetry
-    public void TrackEvent(string name, IDictionary<string, string>? properties = null, IDictionary<string, double>? metrics = null)
-        => MessageBus.Send(new MessageBus.TelemetryMessage(new Telemetry(TelemetryType.Event, name + " " + _typeFullName, properties, metrics)));
-
-    public void TrackView()
-        => MessageBus.Send(new MessageBus.TelemetryMessage(new Telemetry(TelemetryType.View, _typeFullName)));
+    public void TrackEvent(string name, IDictionary<string, string>? properties = null, IDictionary<string, double>? metrics = null) => VM?.TrackEvent(name, properties, metrics);
+    public void TrackView() => VM?.TrackView();
     #endregion Telemetry
 
     #region Dispose
