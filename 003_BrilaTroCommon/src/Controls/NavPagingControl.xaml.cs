@@ -16,7 +16,7 @@ public sealed partial class NavPagingControl : BaseControl
         nameof(Nav), typeof(BaseNavigationParameter), typeof(NavPagingControl), new PropertyMetadata(null));
 
     /// <summary>
-    /// VM.Command receives "SelectAll", "First", "Previous", "Next" or "Last" as its parameter;
+    /// VM.Command receives "InvertSelection", "First", "Prev", "Next" or "Last" as its parameter;
     /// Refresh uses VM.RefreshCommand.
     /// </summary>
     public static readonly DependencyProperty VMProperty = DependencyProperty.Register(

@@ -1171,6 +1171,7 @@ namespace BrilaTro.Common.ViewModels
                 case "Next": NavigationParameter.PageIndex = NavigationParameter.PageIndex + 1; break;
                 // PageIndex is zero-based, so with PageCount 5 Last sets 4.
                 case "Last": NavigationParameter.PageIndex = NavigationParameter.PageCount - 1; break;
+                case "InvertSelection": InvertSelection(); break;
                 default: await base.CommandActionAsync(p); break;
             }
         }
