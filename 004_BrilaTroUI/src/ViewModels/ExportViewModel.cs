@@ -110,8 +110,13 @@ public partial class ExportViewModel : BasePersistenceDataViewModel<DocumentExtr
             var r = await Context.DocumentClient.GetExtendedCountAsync(UserId ?? CurrentUserId,
             Project.Id,
             Service.Id,
-            UsageType.Portal,
-            start: NavigationParameter.FilterStart, end: NavigationParameter.FilterEnd);
+            NavigationParameter.FilterUsage,
+            NavigationParameter.FilterStatuses,
+            NavigationParameter.FilterCategory?.Name,
+            NavigationParameter.FilterFilename,
+            NavigationParameter.FilterFileType,
+            NavigationParameter.FilterStart, NavigationParameter.FilterEnd,
+            NavigationParameter.Doc?.Id, NavigationParameter.FilterComment, result: NavigationParameter.FilterResult);
             if (r.StatusCode is >= 200 and < 300)
                 docCount = r.Result;
         }
