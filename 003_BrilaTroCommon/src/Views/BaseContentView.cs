@@ -179,6 +179,17 @@ namespace BrilaTro.Common.Views
         }
 
 
+        /// <summary>
+        /// The grid menu's "Export to Excel" exports the view's first grid; views with an export of
+        /// their own override this.
+        /// </summary>
+        public override async Task VM_OnExportToExcelAsync(object sender, EventArgs args)
+        {
+            var grid = CoreTools.FindChildrenOfType<BrilaTroDataGrid>(this)?.FirstOrDefault();
+            if (grid != null)
+                await grid.ExportBrilaTroDataGridToExcelAsync();
+        }
+
         protected override void DisposeDataGrids()
         {
             var grids = CoreTools.FindChildrenOfType<BrilaTroDataGrid>(this);
