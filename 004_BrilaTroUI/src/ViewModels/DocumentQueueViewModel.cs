@@ -421,7 +421,8 @@ namespace BrilaTro.UI.ViewModels
         }
 
         /// <summary>
-        /// Builds a key-only summary for lookup by project, service, service type and usage.
+        /// Builds a key-only summary for lookup by project, service and service type; the service
+        /// tiles carry no usage.
         /// </summary>
         public void SetSelectedGroupItem(int projectId, int serviceId, int serviceType, UsageType usage)
         {
@@ -433,7 +434,7 @@ namespace BrilaTro.UI.ViewModels
             // When no match is found, the selection becomes null and the previous item is
             // unchecked.
             var g = GroupedData.FirstOrDefault(g => g.Group.ProjectId == documentsSummary.ProjectId);
-            var d = g?.Items.FirstOrDefault(d => d.ServiceId == documentsSummary.ServiceId && d.ServiceType == documentsSummary.ServiceType && d.Usage == documentsSummary.Usage);
+            var d = g?.Items.FirstOrDefault(d => d.ServiceId == documentsSummary.ServiceId && d.ServiceType == documentsSummary.ServiceType);
             SelectedGroupItem = d;
         }
     }
