@@ -74,11 +74,8 @@ namespace BrilaTro.UI.ViewModels
     protected override async Task<bool> InitializationAsync(IGenericPage p, ICoreContentView v, NavigationEventArgs e,
       DocumentsNavigation n)
     {
+      // The base runs LoadAsync, which lists the documents.
       await base.InitializationAsync(p,v,e,n);
-      // Launch URIs always load. Otherwise documents load only on the list view, not the editor.
-      if (n.IsLaunchUri())
-        await LoadDocumentsAsync(n);
-      else if (!(v is DocumentEditView) && v is DocumentsView) await LoadDocumentsAsync(n);
       return true;
     }
 

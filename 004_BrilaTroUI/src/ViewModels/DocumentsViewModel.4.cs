@@ -265,7 +265,10 @@ public partial class DocumentsViewModel : BasePersistenceDataViewModel<BrilaTro.
         try
         {
             // The three null arguments are passed as they stand, and failures are only logged.
-            await Context.DocumentClient.DeleteAsync(doc.Id, null, null, null);
+            // The row leaves the list after a 2xx reply, as in DeleteDocumentsAsync.
+            var docResult = await Context.DocumentClient.DeleteAsync(doc.Id, null, null, null);
+            if (docResult.StatusCode >= 200 && docResult.StatusCode < 300)
+                Data.Remove(doc as BrilaTro.Common.ViewModels.DocumentViewModel);
 
         }
         catch (Exception e)
