@@ -115,6 +115,27 @@ public class DocumentJobsTests
     }
 
     [Fact]
+    public async Task Job25_PagerPrevious_ListsThePageBefore()
+    {
+        var (portal, vm) = await DocumentsAsync();
+        using var _ = portal;
+        portal.Map("/api/Document/GetExtendedCount", 200, "120");
+        portal.Map("/api/Document/GetExtended", 200, "[]");
+        string LastList() => portal.Requests.LastOrDefault(r => r.PathAndQuery.StartsWith("/api/Document/GetExtended?")).PathAndQuery;
+        // The pager's page-size box, then its Next button.
+        vm.NavigationParameter.PageSize = 50;
+        await Wait.UntilAsync(() => vm.Command.CanExecute("Next"));
+        await vm.Command.ExecuteAsync("Next");
+        await Wait.UntilAsync(() => LastList()?.Contains("pageNo=1") == true);
+
+        await vm.Command.ExecuteAsync("Prev");
+        await Wait.UntilAsync(() => LastList()?.Contains("pageNo=0") == true);
+
+        Assert.Equal(0, vm.NavigationParameter.PageIndex);
+        Assert.Contains("pageNo=0", LastList());
+    }
+
+    [Fact]
     public async Task Job26_Upload_SendsTheFilesToTheService_AndListsTheNewDocuments()
     {
         var (portal, vm) = await DocumentsAsync(() => new ConfirmingDocumentsViewModel());
@@ -225,12 +246,32 @@ public class DocumentJobsTests
     }
 
     [Fact]
-    public async Task Job36_QueueSearch_FiltersTheLoadedQueue()
+    public async Task Job34_Export_CountsWithThePagesUsage_AndFetchesItsDocuments()
+    {
+        var (portal, vm) = await DocumentsAsync();
+        using var _ = portal;
+        portal.Map("/api/Document/GetExtendedCount", 200, "1");
+        portal.Map("/api/Document/GetExtended", 200, "[{\"Id\":42,\"Filename\":\"a.pdf\",\"ProjectId\":2505,\"ServiceId\":2507}]");
+        portal.Map("/api/Parameters/MultiExtract", 200, "[]");
+        var tab = Assert.Single(await Wait.PushedTabsAsync(() => vm.Command.ExecuteAsync("Export")));
+        var export = new ExportViewModel();
+        export.Initialize();
+        export.NavigationParameter = (ExportNavigation)tab.Parameter;
+
+        await export.Command.ExecuteAsync("Refresh").WaitAsync(TimeSpan.FromSeconds(30));
+
+        var count = Assert.Single(portal.Requests, r => r.PathAndQuery.StartsWith("/api/Document/GetExtendedCount?"));
+        Assert.Contains("usage=Outbound", count.PathAndQuery);
+        Assert.Contains(portal.Requests, r => r.PathAndQuery.StartsWith("/api/Document/GetExtended?") && r.PathAndQuery.Contains("usage=Outbound"));
+    }
+
+    [Fact]
+    public async Task Job36_QueueSearch_FiltersTheLoadedQueue_AndAPickSelectsItsServiceTile()
     {
         using var portal = new LocalPortal();
         portal.Map("/api/WorkItem/GetWorkQueue", 200,
-            "[{\"Name\":\"Claims\",\"ProjectId\":2505,\"ServiceId\":2507,\"ServiceName\":\"Invoices\",\"Status\":213,\"Count\":2}," +
-            "{\"Name\":\"Claims\",\"ProjectId\":2505,\"ServiceId\":8,\"ServiceName\":\"Receipts\",\"Status\":213,\"Count\":1}]");
+            "[{\"Name\":\"Claims\",\"ProjectId\":2505,\"ServiceId\":2507,\"ServiceName\":\"Invoices\",\"Status\":213,\"Usage\":30,\"Count\":2}," +
+            "{\"Name\":\"Claims\",\"ProjectId\":2505,\"ServiceId\":8,\"ServiceName\":\"Receipts\",\"Status\":213,\"Usage\":30,\"Count\":1}]");
         await AppServices.UseAsync(portal);
         var vm = new DocumentQueueViewModel();
         await vm.LoadDocumentQueueAsync();
@@ -240,5 +281,9 @@ public class DocumentJobsTests
             await Task.Delay(100);
 
         Assert.Equal(8, Assert.Single(vm.FilterData).ServiceId);
+
+        // The search box's chosen suggestion (SearchQueue_QuerySubmitted).
+        vm.SetSelectedGroupItem(vm.FilterData.Single());
+        Assert.Same(vm.GroupedData.Single().Items.Single(i => i.ServiceId == 8), vm.SelectedGroupItem);
     }
 }
