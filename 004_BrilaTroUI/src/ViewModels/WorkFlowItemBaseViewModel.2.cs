@@ -93,14 +93,6 @@ namespace BrilaTro.UI.ViewModels
 		{
 		}
 
-		/// <summary>
-		/// Routes the untyped call to the typed overload so derived overrides run.
-		/// </summary>
-		public async Task LoadAsync(CoreNavigationParameter n)
-		{
-			await LoadAsync(n as WorkFlowItemBaseNavigation);
-		}
-
 		public async override Task LoadAsync(WorkFlowItemBaseNavigation n)
         {
 			// Set before SetProperties, which copies it into SelectedItem.
