@@ -773,7 +773,7 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
                 break;
 
             case "Publish":
-                await PublishAsync(publishNoChanges: false);
+                await PublishUnsavedChanges(showErrors: true, publishNoChanges: true);
                 break;
 
             case "Save":
@@ -781,7 +781,7 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
                     break;
 
                 await SaveTagButtonSettingsAsync();
-                await PublishAsync();
+                await PublishUnsavedChanges(showErrors: true, publishNoChanges: true);
                 break;
 
             case "FieldsDebug":
