@@ -245,6 +245,7 @@ public sealed partial class DocumentVerificationView :
         switch (PropertyName)
         {
 
+            case nameof(DocumentVerificationViewModel.Fields):
             case nameof(DocumentVerificationViewModel.SelectedItem):
                 {
                     if (lastTrigger.AddMilliseconds(250) < DateTime.Now)
@@ -350,6 +351,7 @@ public sealed partial class DocumentVerificationView :
                                 break;
                         }
                         break;
+                    case DocumentDataType.View:
                     case default(DocumentDataType):
                         switch (VM.SelectedItem.ContentType)
                         {
