@@ -28,10 +28,9 @@ namespace BrilaTro.UI.Controls
         public static readonly DependencyProperty ColumnHeaderTemplateProperty = DependencyProperty.Register(nameof(ColumnHeaderTemplate), typeof(DataTemplate), typeof(KanbanControl<T>), new PropertyMetadata(null));
         public static readonly DependencyProperty ColumnMappingPathProperty = DependencyProperty.Register(nameof(ColumnMappingPath), typeof(string), typeof(KanbanControl<T>), new PropertyMetadata(null));
         /// <summary>
-        /// Every instance shares this one default list until Columns is set, because a metadata
-        /// default is created once for the type.
+        /// Set in the constructor, so each board has a list of its own.
         /// </summary>
-        public static readonly DependencyProperty ColumnsProperty = DependencyProperty.Register(nameof(Columns), typeof(IList<KanbanColumn>), typeof(KanbanControl<T>), new PropertyMetadata(new List<KanbanColumn>(), ColumnsPropertyChanged));
+        public static readonly DependencyProperty ColumnsProperty = DependencyProperty.Register(nameof(Columns), typeof(IList<KanbanColumn>), typeof(KanbanControl<T>), new PropertyMetadata(null, ColumnsPropertyChanged));
         public static readonly DependencyProperty ColumnWidthProperty = DependencyProperty.Register(nameof(ColumnWidth), typeof(double), typeof(KanbanControl<T>), new PropertyMetadata(0d));
         public static readonly DependencyProperty ItemsSourceProperty = DependencyProperty.Register(nameof(ItemsSource), typeof(ObservableCollection<T>), typeof(KanbanControl<T>), new PropertyMetadata(null, ItemsSourceChanged));
 
@@ -41,6 +40,7 @@ namespace BrilaTro.UI.Controls
 
         public KanbanControl()
         {
+            Columns = new List<KanbanColumn>();
             this.LayoutUpdated += KanbanControl_LayoutUpdated;
             this.Loaded += KanbanControl_Loaded;
             this.SizeChanged += KanbanControl_SizeChanged;

@@ -65,7 +65,7 @@ namespace BrilaTro.UI.Views
         {
             // The first column is looked up again when the data changes, so the handler follows
             // the column built for the new data; remove-then-add keeps it single.
-            if (PropertyName == nameof(VM.Data) && VM.Data != null)
+            if (PropertyName == nameof(VM.Data) && VM.Data != null && kbnWorkFlow.Columns.Count > 0)
             {
                 kbnWorkFlow.Columns[0].CardsCollectionChanged -= Cards_CollectionChanged;
                 kbnWorkFlow.Columns[0].CardsCollectionChanged += Cards_CollectionChanged;
