@@ -81,6 +81,47 @@ public class VerificationWorkJobsTests
         Assert.False(vm.IsBusy);
     }
 
+    /// <summary>The studio with the user answering "Yes" to its confirmations.</summary>
+    private sealed class ConfirmingDocumentVerificationViewModel : DocumentVerificationViewModel
+    {
+        public override Task<bool> DisplayAlertAsync(string title, string message, string accept, string cancel) => Task.FromResult(true);
+    }
+
+    [Fact]
+    public async Task StudioPublish_SendsAnEditedFieldToTheVerificationClientAndRaisesPublished()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/Document/GetDocument", 200, "{\"Id\":31,\"ProjectId\":3107,\"ServiceId\":8}");
+        portal.Map("/api/Classes/GetByProject", 200, "[]");
+        portal.Map("/api/Parameters/Get", 200, "[]");
+        portal.Map("/api/Document/GetData", 200, "[{\"Id\":1,\"Type\":15,\"Index\":0,\"ContentType\":\"image/png\"}]");
+        portal.Map("/api/Parameters/GetHierarchy", 200, "[{\"Id\":10,\"DocumentId\":32,\"ParamDefId\":1,\"Value\":\"12.50\",\"ParamDef\":{\"Id\":1,\"Name\":\"Amount\"},\"Verifications\":[{\"Id\":4,\"ParameterId\":10,\"Value\":\"12.50\"}]}]");
+        portal.Map("/api/Verification/Verify", 200, "[{\"Id\":5,\"ParameterId\":10,\"Value\":\"13.75\"}]");
+        await AppServices.UseAsync(portal);
+        var vm = new ConfirmingDocumentVerificationViewModel();
+        var published = false;
+        vm.Published += (_, done) => published = done;
+        await vm.LoadAsync(new VerificationNavigation("u1")
+        {
+            Project = new ProjectViewModel { Id = 3107, Services = [new() { Id = 8, Name = "Invoices" }] },
+            ServiceId = 8,
+            Doc = new DocumentViewModel { Id = 31, ProjectId = 3107 },
+            VerificationDoc = new DocumentViewModel { Id = 32, ProjectId = 3107 },
+        });
+        // The edit as the studio's value editor commits it (DocumentVerificationView DoTextChangedAsync).
+        var rec = vm.Fields.Find((int?)10).Rec;
+        rec.BeginEdit();
+        rec.Value = "13.75";
+        rec.EndEdit();
+
+        await vm.Command.ExecuteAsync("Publish");
+
+        var verify = Assert.Single(portal.Requests, r => r.PathAndQuery.StartsWith("/api/Verification/Verify"));
+        Assert.Contains("\"ParameterId\": 10", verify.Body);
+        Assert.Contains("\"Value\": \"13.75\"", verify.Body);
+        Assert.True(published);
+    }
+
     [Fact]
     public async Task VerifyButton_PublishesTheSelectedValueToTheVerificationClient()
     {
@@ -160,6 +201,24 @@ public class VerificationWorkJobsTests
         await vm.LoadReportsAsync();
 
         Assert.Contains("userId=u1", vm.NavigationParameter.ReportsUri.ToString());
+    }
+
+    [Fact]
+    public async Task TransferDialog_LoadedAsItsPopupLoadsIt_HasItsWorkItem()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/Audit/GetAll", 200, "[]");
+        portal.Map("/api/Group/GetByUser", 200, "[]");
+        portal.Map("/api/Group/GetByTenantUser", 200, "[]");
+        portal.Map("/api/Services/Get", 200, "{\"Id\":8,\"Name\":\"Invoices\"}");
+        await AppServices.UseAsync(portal);
+        // GenericPopup<TVW, TVM, TNav> loads its view model through BaseViewModel<TNav>.LoadAsync.
+        BaseViewModel<WorkFlowItemBaseNavigation> vm = new WorkFlowItemTransferViewModel();
+        var item = new WorkItemViewModel { Id = 12, ServiceId = 8 };
+
+        await vm.LoadAsync(new WorkFlowItemBaseNavigation { UserId = "u1", WorkItem = item });
+
+        Assert.Same(item, ((WorkFlowItemTransferViewModel)vm).WorkItem);
     }
 
     [Fact]
