@@ -5,7 +5,9 @@ namespace DorsaFen;
 /// <summary>
 /// Edit state of a record (BindableBase.EditableValueState). Flags: callers combine them with |,
 /// clear them with &amp;= ~ and test them with HasFlag. None, Unchanged, Normal and Unset all mean
-/// no flag set. Lower-case and other spellings that callers use stand for the same flag.
+/// no flag set. Lower-case and other spellings that callers use stand for the same flag; so do
+/// Edit (an editor's change, BindableValueChanged) and Delete (Deleted), the names the LLM prompt
+/// editor marks its prompts and records with, which the edited-records save counts.
 /// </summary>
 [Flags]
 public enum EditableState : long
@@ -54,8 +56,8 @@ public enum EditableState : long
     OnChanged = 1L << 33,
     OnRestore = 1L << 34,
     Add = 1L << 35,
-    Edit = 1L << 36,
-    Delete = 1L << 37,
+    Edit = BindableValueChanged,
+    Delete = Deleted,
     Insert = 1L << 38,
     Update = 1L << 39,
     Create = 1L << 40,

@@ -264,6 +264,24 @@ public partial class ProjectsViewModel : BaseDataViewModel<CommonProjectViewMode
             await LoadProjectsAsync(UserId ?? CurrentUserId, filter);
     }
 
+    partial void OnFilterChanged(string value) => FilterChanged();
+    partial void OnShowDisabledChanged(bool value) => FilterChanged();
+    partial void OnShowEmptyChanged(bool value) => FilterChanged();
+
+    /// <summary>
+    /// The search box and the Show disabled / Show empty boxes, once the page has loaded: a newer
+    /// change cancels the pending one, so only the last is applied.
+    /// </summary>
+    private void FilterChanged()
+    {
+        if (!_loaded) return;
+        _cancelFilter?.Cancel();
+        _cancelFilter = new CancellationTokenSource();
+        _ = FilterProjectsAsync(Filter, _cancelFilter);
+    }
+
+    partial void OnGroupViewModelsChanged(ObservableCollection<GroupViewModel> value) => HookGroupViewModelsEvents(value);
+
     public override bool CanRefreshOnBackNavigation(string previousCommand, DateTime commandTime)
     {
         if (previousCommand == "New") return true;
@@ -391,8 +409,8 @@ public partial class ProjectsViewModel : BaseDataViewModel<CommonProjectViewMode
         groupViewModels.CollectionChanged += GroupViewModels_CollectionChanged;
         for (int i = 0; i < groupViewModels.Count; i++)
         {
-            groupViewModels[i].PropertyChanged -= GroupViewModel_PropertyChanged;
-            groupViewModels[i].PropertyChanged += GroupViewModel_PropertyChanged;
+            groupViewModels[i].UXPropertyChanged -= GroupViewModel_PropertyChanged;
+            groupViewModels[i].UXPropertyChanged += GroupViewModel_PropertyChanged;
         }
     }
 
@@ -401,7 +419,7 @@ public partial class ProjectsViewModel : BaseDataViewModel<CommonProjectViewMode
         if (groupViewModels == null) return;
         groupViewModels.CollectionChanged -= GroupViewModels_CollectionChanged;
         for (int i = 0; i < groupViewModels.Count; i++)
-            groupViewModels[i].PropertyChanged -= GroupViewModel_PropertyChanged;
+            groupViewModels[i].UXPropertyChanged -= GroupViewModel_PropertyChanged;
     }
 
     private void GroupViewModels_CollectionChanged(object? sender, System.Collections.Specialized.NotifyCollectionChangedEventArgs e)
@@ -409,17 +427,22 @@ public partial class ProjectsViewModel : BaseDataViewModel<CommonProjectViewMode
         if (e.NewItems != null)
             foreach (GroupViewModel newItem in e.NewItems)
             {
-                newItem.PropertyChanged -= GroupViewModel_PropertyChanged;
-                newItem.PropertyChanged += GroupViewModel_PropertyChanged;
+                newItem.UXPropertyChanged -= GroupViewModel_PropertyChanged;
+                newItem.UXPropertyChanged += GroupViewModel_PropertyChanged;
             }
         if (e.OldItems != null)
             foreach (GroupViewModel oldItem in e.OldItems)
-                oldItem.PropertyChanged -= GroupViewModel_PropertyChanged;
+                oldItem.UXPropertyChanged -= GroupViewModel_PropertyChanged;
     }
 
+    /// <summary>
+    /// A group ticked in the tree (UX.IsChecked); the ticks SetUserGroupCheckedAsync sets itself,
+    /// while the preferences hold events off, start nothing.
+    /// </summary>
     private void GroupViewModel_PropertyChanged(object? sender, PropertyChangedEventArgs e)
     {
         if (sender is not GroupViewModel groupViewModel) return;
+        if (UserPreferences?.ProjectPreferences.UXChangesTriggerEvents == false) return;
 
         switch (e.PropertyName)
         {

@@ -34,10 +34,6 @@ namespace BrilaTro.UI.ViewModels
 
         public ServiceParamDefsViewModel()
         {
-            // Simple view always forces the flat list, whatever the tree-view preference says;
-            // tree view is used only when simple view is explicitly off and the tree-view
-            // preference is on. With no preferences loaded at all, the result is false.
-            _useTreeView = UserPreferences?.UIPreferences?.UseSimpleView ?? true ? false : UserPreferences?.UIPreferences?.UseParameterDefTreeView ?? false;
             Title = "Service Parameter Definitions";
             // The base class must not raise a selection when Data is assigned, because selection
             // is pushed up from DefsVM through DefsVM_OnSelectedItemAsync instead.
@@ -91,6 +87,10 @@ namespace BrilaTro.UI.ViewModels
             this.SetBusy("Loading Service Parameter Definitions...");
             _isLoading = true;
             await base.LoadAsync(n);
+            // Decided once the preferences are loaded: simple view always forces the flat list,
+            // whatever the tree-view preference says; tree view is used only when simple view is
+            // explicitly off and the tree-view preference is on. The view hosts the editor it names.
+            UseTreeView = UserPreferences?.UIPreferences?.UseSimpleView ?? true ? false : UserPreferences?.UIPreferences?.UseParameterDefTreeView ?? false;
             await LoadAsync();
         }
 

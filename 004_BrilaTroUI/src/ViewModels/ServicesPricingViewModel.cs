@@ -159,8 +159,10 @@ namespace BrilaTro.UI.ViewModels
             if (stvm is null)
                 return;
 
-            // Stops before the picker opens when the user has no projects, with a toast explaining
-            // why.
+            // The projects are loaded when the context holds none yet (Projects not opened). Stops
+            // before the picker opens when the user has no projects, with a toast explaining why.
+            if (Context.Projects is null || Context.Projects.Count == 0)
+                await Context.GetProjectsAsync(UserId ?? CurrentUserId);
             if (Context.Projects is null || Context.Projects.Count == 0)
             {
                 SendToast("Create Service Error", "You have no projects, please create a project before creating a service.");

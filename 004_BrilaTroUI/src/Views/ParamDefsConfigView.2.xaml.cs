@@ -150,9 +150,12 @@ namespace BrilaTro.UI.Views
                         resultsPage = null;
 						cat = null;
                         break;
+                    case ParameterDefinitionCategory.Service:
+                    case ParameterDefinitionCategory.Verification:
                     case ParameterDefinitionCategory.Group:
-                        // Groups add no page of their own; a top-level group (no ParentId) passes
-                        // no parent name, so its children appear as top-level entries.
+                        // Groups, and the service that roots the tree, add no page of their own; a
+                        // top-level one (no ParentId) passes no parent name, so its children appear
+                        // as top-level entries.
                         await LoadPagesAsync(paramDef.Children, paramDef.ParentId == null ? null : paramDef.DisplayName);
                         break;
                 }

@@ -81,6 +81,16 @@ public partial class ServiceParamDefsView : ServiceParamDefsViewX
 	}
 
 	/// <summary>
+	/// The view model decides the editor once the preferences are loaded.
+	/// </summary>
+	public override void OnVMPropertyChanged(object? sender, string? PropertyName)
+	{
+		if (PropertyName == nameof(VM.UseTreeView))
+			InitDefsView();
+		base.OnVMPropertyChanged(sender, PropertyName);
+	}
+
+	/// <summary>
 	/// Both cached child views are disposed, including the one not currently shown. The container
 	/// is cleared before the base disposes.
 	/// </summary>

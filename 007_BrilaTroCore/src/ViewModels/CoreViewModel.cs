@@ -298,11 +298,18 @@ public class CoreViewModel<TNav> : ObservableRecipient, ICoreViewModel<TNav>, IA
     public void DisablePropertyChangeNotification() => DisablePropertyChangeTrigger = true;
     public void EnablePropertyChangeNotification() => DisablePropertyChangeTrigger = false;
 
+    /// <summary>
+    /// Raised on the UI thread (the view's bindings touch UI objects), as RaiseNavigationPropertyChanged
+    /// does; without a dispatcher queue (tests) on the calling thread.
+    /// </summary>
     protected override void OnPropertyChanged(PropertyChangedEventArgs e)
     {
         if (DisablePropertyChangeTrigger)
             return;
-        base.OnPropertyChanged(e);
+        if (DispatcherQueue is null || DispatcherQueue.HasThreadAccess)
+            base.OnPropertyChanged(e);
+        else
+            Helpers.Tools.RunInUIThread(DispatcherQueue, () => base.OnPropertyChanged(e));
     }
     #endregion Property change
 

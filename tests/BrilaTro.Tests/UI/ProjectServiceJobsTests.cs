@@ -157,6 +157,38 @@ public class ProjectServiceJobsTests
         Assert.Equal("Total", Assert.Single(root.Children).Name);
     }
 
+    [Fact]
+    public async Task Wizard_PromptStepSave_AsksToSaveTheEditedSettingsAndTheDeletedPrompt()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/Wizard/GetAll", 200, "[{\"Index\":0,\"Name\":\"Prompts\",\"Type\":24,\"PD\":{\"Id\":11,\"ProjectId\":25,\"ServiceId\":27,\"Name\":\"Prompts\"}}]");
+        portal.Map("/api/Services/Get", 200, "{\"Id\":27,\"ProjectId\":25,\"Name\":\"Invoices\"}");
+        var fields = new[] { "Prompt", "StickPrompt", "Index", "CategoryId", "IsJSON", "DeploymentModelName", "HasResponseFormat" };
+        string Row(int key, string name) => $"{{\"KeyId\":{key},\"KeyValue\":\"{name}\",\"Values\":[" +
+            string.Join(",", fields.Select((f, i) => $"{{\"Id\":{key * 10 + i},\"DefId\":{i + 1},\"Value\":\"{(f == "Prompt" ? "Read the " + name : f == "Index" ? "0" : "False")}\"}}")) + "]}";
+        portal.Map("/api/DataSet/GetById", 200, "{\"DocId\":40,\"KeyDefId\":9,\"ProjectId\":25,\"ServiceId\":27,\"Definitions\":[" +
+            string.Join(",", fields.Select((f, i) => $"{{\"Id\":{i + 1},\"Name\":\"{f}\"}}")) + $"],\"Data\":[{Row(21, "total")},{Row(22, "date")}]}}");
+        await SignInAsync(portal);
+        var project = new ProjectViewModel { Id = 25, Name = "Payroll", UserId = "u1", Services = [new ParameterDefViewModel { Id = 27, ProjectId = 25, Name = "Invoices" }] };
+        var vm = new ServiceWizardViewModel();
+        // The view hosts the step's editor and hands its view model back (ServiceWizardView).
+        vm.BeforeWizardLoad += _ => vm.PromptVM ??= new LLMPromptEditorViewModel();
+        await vm.LoadAsync(new ProjectServiceNavigation("u1") { Project = project, ServiceId = 27, IsWizard = true });
+        await Wait.UntilAsync(() => vm.PromptVM?.Prompts?.Count == 2);
+        var prompts = vm.PromptVM!.Prompts;
+
+        prompts[0].Config.ModelName = "gpt-4";                 // the prompt's Settings blade
+        vm.PromptVM.DeletePromptCommand.Execute(prompts[1]);   // the prompt's Delete button
+        // The step's Save saves the prompts first; their save asks for the user's confirmation in a WinUI dialog.
+        var ex = await Record.ExceptionAsync(() => vm.PromptVM.SaveAsync());
+
+        Assert.Contains("ConfirmAndSaveEditorChangesAsync", ex?.StackTrace ?? "");
+        var records = vm.PromptVM.DataSet.Data;
+        Assert.True(BrilaTro.Common.Tools.IsChanged(records.Single(r => r.KeyId == 21)));
+        Assert.False(records.Single(r => r.KeyId == 21).EditableValueState.HasFlag(EditableState.Deleted));
+        Assert.True(records.Single(r => r.KeyId == 22).EditableValueState.HasFlag(EditableState.Deleted));
+    }
+
     private static ProjectViewModel ProjectWithService() =>
         new() { Id = 5, Name = "Payroll", UserId = "u1", Services = [new ParameterDefViewModel { Id = 7, ProjectId = 5, Name = "Invoices" }] };
 
@@ -237,6 +269,70 @@ public class ProjectServiceJobsTests
 
         Assert.Single(portal.Requests, r => r.PathAndQuery.StartsWith("/api/ParamDef/GetHierachy?"));
         Assert.Equal(7, Assert.Single(vm.Data).Id);
+    }
+
+    [Fact]
+    public async Task Fields_TreeViewPreference_ChoosesTheTreeEditorOnceThePreferencesLoad()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/ParamDef/GetHierachy", 200, "{\"Id\":7,\"ProjectId\":5,\"Name\":\"Invoices\",\"Children\":[]}");
+        await SignInAsync(portal);
+        portal.Map("/api/UserPreferences/Get", 200, "\"{\\\"UIPreferences\\\":{\\\"UseSimpleView\\\":false,\\\"UseParameterDefTreeView\\\":true}}\"");
+        BrilaTro.Core.Tools.ClearUserPreferences();
+        try
+        {
+            var vm = new ServiceParamDefsViewModel { DefsVM = new ParamDefsViewModel() };
+            var raised = false;
+            vm.PropertyChanged += (_, e) => raised |= e.PropertyName == nameof(vm.UseTreeView);
+
+            await vm.LoadAsync(new BaseParamDefNavigation("u1") { Project = ProjectWithService(), ServiceId = 7, CanManage = true });
+
+            // The view (ServiceParamDefsView) hosts the editor the view model names when it changes.
+            Assert.True(raised);
+            Assert.True(vm.UseTreeView);
+        }
+        finally
+        {
+            BrilaTro.Core.Tools.ClearUserPreferences();
+        }
+    }
+
+    /// <summary>The field definition popup's view model with the user's "Yes" to its save confirmation (WinUI).</summary>
+    private sealed class ConfirmingParamDefViewModel : ParamDefViewModel
+    {
+        public override Task<bool> DisplayAlertAsync(string title, string message, string accept, string cancel) => Task.FromResult(true);
+    }
+
+    [Fact]
+    public async Task Fields_DefinitionOk_UpdatesTheFieldAndStoresItsSetting()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/ParamDef/GetHierachy", 200,
+            "{\"Id\":17,\"ProjectId\":15,\"Name\":\"Invoices\",\"Category\":45,\"Children\":[{\"Id\":170,\"ParentId\":17,\"ProjectId\":15,\"ServiceId\":17,\"Name\":\"Total\",\"Category\":21}]}");
+        portal.Map("/api/System/GetDataTypes", 200, "[{\"Id\":4,\"Name\":\"Text\"}]");
+        portal.Map("/api/ParamDef/GetLastSetting", 200, "{\"Id\":2,\"ParameterDefId\":170}");
+        portal.Map("/api/Project/GetServices", 200, "[]");
+        portal.Map("/api/ParamDef/GetParentService", 200, "{\"Id\":17,\"ProjectId\":15,\"Name\":\"Invoices\"}");
+        portal.Map("/api/ParamDef/Update", 200, "{\"Id\":170,\"ParentId\":17,\"Name\":\"Total\"}");
+        portal.Map("/api/ParamDef/CreateSetting", 200, "{\"Id\":3,\"ParameterDefId\":170}");
+        var ctx = await SignInAsync(portal);
+        await ctx.GetDataTypesAsync();
+        // A project of its own: the services the app keeps (PersistenceService) are kept by project.
+        var project = new ProjectViewModel { Id = 15, Name = "Payroll", UserId = "u1", Services = [new ParameterDefViewModel { Id = 17, ProjectId = 15, Name = "Invoices" }] };
+        var fields = new ServiceParamDefsViewModel { DefsVM = new ParamDefsViewModel() };
+        await fields.LoadAsync(new BaseParamDefNavigation("u1") { Project = project, ServiceId = 17, CanManage = true });
+        var field = Assert.Single(Assert.Single(fields.Data).Children);
+
+        // The fields page's Edit opens ParamDefPopup (Tools.ShowParamDefSettingsPopupAsync) on this navigation; its Ok
+        // saves through CheckSaveAsync.
+        var vm = new ConfirmingParamDefViewModel();
+        await vm.LoadAsync(new ParamDefNavigation("u1") { Project = fields.NavigationParameter.Project, ServiceId = 17, PD = field, ShowDetailed = true, ShowRequirement = true, IsManagement = true, IsPopup = true });
+        vm.SelectedItem.Description = "Invoice total";
+        Assert.True(await vm.CheckSaveAsync());
+
+        var update = Assert.Single(portal.Requests, r => r.PathAndQuery.StartsWith("/api/ParamDef/Update"));
+        Assert.Contains("\"Invoice total\"", update.Body);
+        Assert.Contains("\"ParameterDefId\": 170", Assert.Single(portal.Requests, r => r.PathAndQuery.StartsWith("/api/ParamDef/CreateSetting")).Body);
     }
 
     [Fact]
