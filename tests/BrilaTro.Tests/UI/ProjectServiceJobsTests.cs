@@ -316,7 +316,7 @@ public class ProjectServiceJobsTests
         portal.Map("/api/ParamDef/Update", 200, "{\"Id\":170,\"ParentId\":17,\"Name\":\"Total\"}");
         portal.Map("/api/ParamDef/CreateSetting", 200, "{\"Id\":3,\"ParameterDefId\":170}");
         var ctx = await SignInAsync(portal);
-        await ctx.GetDataTypesAsync();
+        await ctx.GetDataTypesAsync(); // the data types sign-in loads (Tools.LoadMasterDataAsync)
         // A project of its own: the services the app keeps (PersistenceService) are kept by project.
         var project = new ProjectViewModel { Id = 15, Name = "Payroll", UserId = "u1", Services = [new ParameterDefViewModel { Id = 17, ProjectId = 15, Name = "Invoices" }] };
         var fields = new ServiceParamDefsViewModel { DefsVM = new ParamDefsViewModel() };
