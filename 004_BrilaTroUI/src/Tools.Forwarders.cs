@@ -195,5 +195,4 @@ public static partial class Tools
     public static T GetResource<T>(string resourceName) => global::BrilaTro.Common.Tools.GetResource<T>(resourceName);
     public static Layout GetLayout(GroupingType? grouping) => global::BrilaTro.Common.Tools.GetLayout(grouping);
     public static bool IsFilterMatch(ICollection<GroupingType>? filters, Layout layout) => global::BrilaTro.Common.Tools.IsFilterMatch(filters, layout);
-    public static Task<(DocumentViewModel? tdoc, DocumentViewModel? vdoc)> GetTrainingDocsAsync(IContext ctx, string? userId, ProjectViewModel project, ParameterDefViewModel stpd, DocumentViewModel? doc, DocumentViewModel? selectedDoc) => global::BrilaTro.Common.Tools.GetTrainingDocsAsync(ctx, userId, project, stpd, doc, selectedDoc);
 }
