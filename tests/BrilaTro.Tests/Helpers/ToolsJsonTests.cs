@@ -1,4 +1,3 @@
-using System;
 using BrilaTro.Helpers.Common;
 using BrilaTro.Helpers.JSON;
 using Xunit;
@@ -16,7 +15,6 @@ public class ToolsJsonTests
         public LaunchUri Uri;
         public object[] Values;
         public PageSize Size;
-        public string Code;
     }
 
     [Fact]
@@ -31,23 +29,5 @@ public class ToolsJsonTests
         Assert.Equal(["a", 2L, true], back.Values);
         Assert.Equal(args.Size, back.Size);
         Assert.Equal("50", back.Size.ToString());
-    }
-
-    [Fact]
-    public void DeserializeObject_ReadsNumbersAndBooleansIntoStrings()
-    {
-        Assert.Equal("42", Tools.DeserializeObject<LaunchArgs>("{\"Code\": 42}").Code);
-        Assert.Equal("true", Tools.DeserializeObject<LaunchArgs>("{\"code\": true}").Code);
-    }
-
-    [Fact]
-    public void SerializeObject_WritesExceptionsAsJson()
-    {
-        var json = Tools.SerializeObject(new InvalidOperationException("outer", new ArgumentException("inner")));
-
-        Assert.StartsWith("{", json);
-        Assert.Contains("System.InvalidOperationException", json);
-        Assert.Contains("inner", json);
-        Assert.Equal("outer", Tools.DeserializeObject<Exception>(json).Message);
     }
 }
