@@ -334,7 +334,7 @@ public class EditableStateConverter: IValueConverter
 						returnValue = state.HasFlag(EditableState.Deleted);
 						break;
 					case "modifiedonly":
-						returnValue = state.HasFlag(EditableState.Modified);
+						returnValue = state.HasFlag(EditableState.Modified) || state.HasFlag(EditableState.BindableValueChanged);
 						break;
 					case "editingonly":
 						returnValue = state.HasFlag(EditableState.Editing);
@@ -493,7 +493,7 @@ public class EditableStateVisibilityConverter: IValueConverter
 						returnValue = Visibility.Collapsed;
 						break;
 					case "modifiedonly":
-						if(state.HasFlag(EditableState.Modified))
+						if(state.HasFlag(EditableState.Modified) || state.HasFlag(EditableState.BindableValueChanged))
 						{
 							returnValue = Visibility.Visible;
 							break;

@@ -89,6 +89,13 @@ public class DocumentsAuditTrailViewModel : BasePersistenceDataViewModel<Documen
             id: NavigationParameter.FilterDocId
         );
         
+        // The pager's page count comes from the count of the same filter.
+        var count = await Context.DocumentClient.GetExtendedCountAsync(UserId ?? CurrentUserId, NavigationParameter.Project?.Id,
+            NavigationParameter.IncludeAllLinkedDocs ? null : NavigationParameter.ServiceId, NavigationParameter.FilterUsage, NavigationParameter.FilterStatuses,
+            NavigationParameter.FilterCategory?.Name, NavigationParameter.FilterFilename, NavigationParameter.FilterFileType, from, to, NavigationParameter.Doc?.Id ?? NavigationParameter.FilterMasterId,
+            NavigationParameter.FilterComment, NavigationParameter.FilterResult, NavigationParameter.FilterResultId, null, NavigationParameter.FilterExternalId, null, NavigationParameter.FilterDocId);
+        NavigationParameter.TotalCount = count.Result;
+
         var users = await Context.RolesClient.GetAllAsync();
         var roles =DorsaFen.Utilities.Join(users.Result, "|", r => r.Name);
         var marketUsers = await Context.MarketPlaceClient.GetProjectUsersAsync(NavigationParameter.Project?.Id, roles, null, null);

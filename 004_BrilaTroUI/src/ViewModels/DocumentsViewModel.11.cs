@@ -505,38 +505,39 @@ namespace BrilaTro.UI.ViewModels
                     bTargetCls = null;
                     break;
                 case "Parameters":
-                    if (NavigationParameter.Doc == null)
+                    // The page's own document where it was opened for one, else the list's selected row.
+                    var paramsDoc = NavigationParameter.Doc ?? SelectedItem;
+                    if (paramsDoc == null)
                     {
                         SendToast(p, "Please select a document");
                         break;
                     }
-                    SetBusy($"Open {Service.Name} document {NavigationParameter.Doc.Filename} values");
+                    SetBusy($"Open {Service.Name} document {paramsDoc.Filename} values");
                     var userId = UserId ?? CurrentUserId;
                     var paramsProject = NavigationParameter.Project;
-                    var paramsDoc = NavigationParameter.Doc;
                     // Project and Doc are deep cloned for the same reason. The parameters tab
                     // edits its own copies, and this page keeps its own.
                     PushTab<DocumentsParamsPage, DocumentsParamsNavigation>(new DocumentsParamsNavigation(userId) { Project = BrilaTro.Helpers.Tools.DeepClone(ref paramsProject), ServiceId = NavigationParameter.ServiceId, Doc = BrilaTro.Helpers.Tools.DeepClone(ref paramsDoc), IsSimpleView = NavigationParameter.IsSimpleView });
                     HideBusy();
                     break;
                 case "View":
-                    if (NavigationParameter.Doc == null)
+                    if ((NavigationParameter.Doc ?? SelectedItem) == null)
                     {
                         SendToast(p, "Please select a document to view");
                         break;
                     }
-                    await ViewDocumentAsync(NavigationParameter.Doc);
+                    await ViewDocumentAsync(NavigationParameter.Doc ?? SelectedItem);
                     break;
                 case "Edit":
-                    if (NavigationParameter.Doc == null)
+                    if ((NavigationParameter.Doc ?? SelectedItem) == null)
                     {
                         SendToast(p, "Please select a document to edit");
                         break;
                     }
-                    await EditDocumentAsync(NavigationParameter.Doc);
+                    await EditDocumentAsync(NavigationParameter.Doc ?? SelectedItem);
                     break;
                 case "ShowHierarchy":
-                    await CommandShowDocumentHierarchyActionAsync(NavigationParameter.Doc);
+                    await CommandShowDocumentHierarchyActionAsync(NavigationParameter.Doc ?? SelectedItem);
                     break;
                 case "ShowNodeResults":
                     await ShowResultsAsync(SelectedNode?.Data);

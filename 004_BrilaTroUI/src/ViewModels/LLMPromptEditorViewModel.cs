@@ -646,7 +646,7 @@ public partial class LLMPromptEditorViewModel : DataSetDataTypeViewModel<LLMProm
                 }
                 DataSet.Data.Add(newRecord);
             }
-            else
+            else if (!configuration.EditableValueState.HasFlag(EditableState.Delete))
             {
                 var newRecord = DataSet.AddRecord(configuration.Name);
                 if (newRecord == null)

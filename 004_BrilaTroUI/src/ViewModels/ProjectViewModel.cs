@@ -287,7 +287,7 @@ namespace BrilaTro.UI.ViewModels
 
                 case "EditorEnable":
                     {
-                        SelectedItem.EditableValueState = EditableState.Editable;
+                        SelectedItem.EditableValueState = EditableState.Modified;
                         RaisePropertyChanged(nameof(SelectedItem));
                     }
 
@@ -296,7 +296,7 @@ namespace BrilaTro.UI.ViewModels
 
                 case "EditorCancel":
                     {
-                        SelectedItem.EditableValueState = EditableState.Readonly;
+                        SelectedItem.EditableValueState = EditableState.Unchanged;
                         RaisePropertyChanged(nameof(SelectedItem));
                     }
 

@@ -397,11 +397,11 @@ public partial class ServiceViewModel : BaseServiceViewModel<ProjectServiceNavig
 				Pop();
 				break;
 			case "EditorEnable":
-				Service.EditableValueState = EditableState.Edit;
+				Service.EditableValueState = EditableState.Editing;
 				RaisePropertyChanged(nameof(Service));
 				break;
 			case "EditorCancel":
-				Service.EditableValueState = EditableState.Open;
+				Service.EditableValueState = EditableState.Unchanged;
 				RaisePropertyChanged(nameof(Service));
 				break;
 			case "EditorSave":
@@ -427,7 +427,7 @@ public partial class ServiceViewModel : BaseServiceViewModel<ProjectServiceNavig
 					// the current children attached.
 					Persistence?.UpdateServiceByInstance(_instanceId, presult.Result);
 
-					Service.EditableValueState = EditableState.Open;
+					Service.EditableValueState = EditableState.Unchanged;
 					RaisePropertyChanged(nameof(Service));
 					RaisePropertyChanged(nameof(Summary));
 				}

@@ -195,8 +195,8 @@ namespace BrilaTro.UI.Views
                 return;
 
             config.CancelEdit();
-            // Clearing Modified hides the asterisk and disables the Cancel button, since both are
-            // bound with the modifiedonly parameter.
+            // CancelEdit clears the edit mark and this clears Modified, which hides the asterisk and
+            // disables the Cancel button, since both are bound with the modifiedonly parameter.
             config.EditableValueState &= ~EditableState.Modified;
 
             // Editing restarts so that later changes can be cancelled again.

@@ -234,6 +234,32 @@ public class DocumentJobsTests
     }
 
     [Fact]
+    public async Task Job34_Export_AFileNameFilter_CountsWithoutTheDates_AsTheFetchDoes()
+    {
+        var (portal, vm) = await DocumentsAsync();
+        using var _ = portal;
+        portal.Map("/api/Document/GetExtendedCount", 200, "1");
+        portal.Map("/api/Document/GetExtended", 200, "[{\"Id\":42,\"Filename\":\"a.pdf\",\"ProjectId\":2505,\"ServiceId\":2507}]");
+        portal.Map("/api/Parameters/MultiExtract", 200, "[]");
+        var tab = Assert.Single(await Wait.PushedTabsAsync(() => vm.Command.ExecuteAsync("Export")));
+        var export = new ExportViewModel();
+        export.Initialize();
+        // The export page's filter control: a date range and a file name.
+        var nav = (ExportNavigation)tab.Parameter;
+        nav.FilterStart = new DateTime(2024, 1, 1);
+        nav.FilterEnd = new DateTime(2024, 1, 31);
+        nav.FilterFilename = "a.pdf";
+        export.NavigationParameter = nav;
+
+        await export.Command.ExecuteAsync("Refresh").WaitAsync(TimeSpan.FromSeconds(30));
+
+        var count = Assert.Single(portal.Requests, r => r.PathAndQuery.StartsWith("/api/Document/GetExtendedCount?"));
+        Assert.Contains("filename=a.pdf", count.PathAndQuery);
+        Assert.DoesNotContain("&start=", count.PathAndQuery);
+        Assert.DoesNotContain("&end=", count.PathAndQuery);
+    }
+
+    [Fact]
     public async Task Job36_QueueSearch_FiltersTheLoadedQueue_AndAPickSelectsItsServiceTile()
     {
         using var portal = new LocalPortal();

@@ -90,6 +90,24 @@ public class ProjectServiceJobsTests
     }
 
     [Fact]
+    public async Task Project_EditorEnable_ShowsTheFieldsWithSaveAndCancel_AndCancelShowsEditAgain()
+    {
+        using var portal = new LocalPortal();
+        await SignInAsync(portal);
+        var vm = new BrilaTro.UI.ViewModels.ProjectViewModel { SelectedItem = new ProjectViewModel { Id = 5, Name = "Payroll", UserId = "u1" } };
+        // ProjectInfoView shows the fields, Save and Cancel on 'save' and the Edit button on 'edit'.
+        var visibility = new BrilaTro.Common.Converters.EditableStateVisibilityConverter();
+
+        await vm.Command.ExecuteAsync("EditorEnable");
+        Assert.Equal(Microsoft.UI.Xaml.Visibility.Visible, visibility.Convert(vm.SelectedItem, null, "save", null));
+        Assert.Equal(Microsoft.UI.Xaml.Visibility.Collapsed, visibility.Convert(vm.SelectedItem, null, "edit", null));
+
+        await vm.Command.ExecuteAsync("EditorCancel");
+        Assert.Equal(Microsoft.UI.Xaml.Visibility.Collapsed, visibility.Convert(vm.SelectedItem, null, "save", null));
+        Assert.Equal(Microsoft.UI.Xaml.Visibility.Visible, visibility.Convert(vm.SelectedItem, null, "edit", null));
+    }
+
+    [Fact]
     public async Task Wizard_ForACatalogueService_CreatesItInTheProject_ThenShowsItsSteps()
     {
         using var portal = new LocalPortal();
@@ -162,6 +180,32 @@ public class ProjectServiceJobsTests
         Assert.True(records.Single(r => r.KeyId == 22).EditableValueState.HasFlag(EditableState.Deleted));
     }
 
+    [Fact]
+    public async Task Wizard_PromptStepSave_APromptAddedThenDeleted_IsNotCreated()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/Wizard/GetAll", 200, "[{\"Index\":0,\"Name\":\"Prompts\",\"Type\":24,\"PD\":{\"Id\":11,\"ProjectId\":25,\"ServiceId\":27,\"Name\":\"Prompts\"}}]");
+        portal.Map("/api/Services/Get", 200, "{\"Id\":27,\"ProjectId\":25,\"Name\":\"Invoices\"}");
+        var fields = new[] { "Prompt", "StickPrompt", "Index", "CategoryId", "IsJSON", "DeploymentModelName", "HasResponseFormat" };
+        portal.Map("/api/DataSet/GetById", 200, "{\"DocId\":40,\"KeyDefId\":9,\"ProjectId\":25,\"ServiceId\":27,\"Definitions\":[" +
+            string.Join(",", fields.Select((f, i) => $"{{\"Id\":{i + 1},\"Name\":\"{f}\"}}")) + "],\"Data\":[{\"KeyId\":21,\"KeyValue\":\"total\",\"Values\":[" +
+            string.Join(",", fields.Select((f, i) => $"{{\"Id\":{210 + i},\"DefId\":{i + 1},\"Value\":\"{(f == "Prompt" ? "Read the total" : f == "Index" ? "0" : "False")}\"}}")) + "]}]}");
+        await SignInAsync(portal);
+        var project = new ProjectViewModel { Id = 25, Name = "Payroll", UserId = "u1", Services = [new ParameterDefViewModel { Id = 27, ProjectId = 25, Name = "Invoices" }] };
+        var vm = new ServiceWizardViewModel();
+        vm.BeforeWizardLoad += _ => vm.PromptVM ??= new LLMPromptEditorViewModel();
+        await vm.LoadAsync(new ProjectServiceNavigation("u1") { Project = project, ServiceId = 27, IsWizard = true });
+        await Wait.UntilAsync(() => vm.PromptVM?.Prompts?.Count == 1);
+
+        await vm.PromptVM!.Command.ExecuteAsync("Add");                              // the editor's Add button
+        vm.PromptVM.DeletePromptCommand.Execute(vm.PromptVM.Prompts.Last());         // the new prompt's Delete button
+        // With nothing else changed the save has nothing to confirm (a WinUI dialog) and nothing to send.
+        await vm.PromptVM.SaveAsync();
+
+        Assert.Equal(21, Assert.Single(vm.PromptVM.DataSet.Data).KeyId);
+        Assert.DoesNotContain(portal.Requests, r => r.PathAndQuery.StartsWith("/api/DataSet/CreateRecord"));
+    }
+
     private static ProjectViewModel ProjectWithService() =>
         new() { Id = 5, Name = "Payroll", UserId = "u1", Services = [new ParameterDefViewModel { Id = 7, ProjectId = 5, Name = "Invoices" }] };
 
@@ -192,7 +236,7 @@ public class ProjectServiceJobsTests
         var update = Assert.Single(portal.Requests, r => r.PathAndQuery.StartsWith("/api/ParamDef/Update"));
         Assert.Contains("\"Invoices 2\"", update.Body);
         Assert.DoesNotContain("\"Total\"", update.Body);
-        Assert.Equal(EditableState.Open, vm.Service.EditableValueState);
+        Assert.Equal(EditableState.Unchanged, vm.Service.EditableValueState);
         Assert.Equal(70, Assert.Single(vm.Service.Children).Id);
     }
 
