@@ -622,6 +622,13 @@ public class FieldInfoRec : API.BindableBase, IAsyncDisposable
     public override void EndEdit()
     {
         base.EndEdit();
+        // A snapshot (BeginEdit's, or the first value set since the last commit) that differs
+        // from the committed value marks the field changed below.
+        var valueChanged = _originalValue != null && _originalValue != _value;
+        // An edited field without a verification gets one, so the committed value and status
+        // have somewhere to live for ToVerification.
+        if (valueChanged && Parameter is { LatestVerification: null })
+            AddVerificationTraining(null, false);
         _originalValue = _value;
         if (_value != null)
         {
@@ -651,8 +658,8 @@ public class FieldInfoRec : API.BindableBase, IAsyncDisposable
             status |= API.VerificationStatus.Verified;
         
         VerificationStatus = status;
-        // The field is marked changed only when the status differs from the pre-edit snapshot.
-        if (!Equals(_originalVerificationStatus, status))
+        // The field is marked changed when the status or the value differs from the pre-edit snapshot.
+        if (!Equals(_originalVerificationStatus, status) || valueChanged)
         {
             EditableValueState |= EditableState.OnChanged;
             EditableValueState &= ~EditableState.OnRestore;

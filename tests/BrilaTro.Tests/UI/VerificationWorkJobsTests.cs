@@ -88,7 +88,7 @@ public class VerificationWorkJobsTests
     }
 
     [Fact]
-    public async Task StudioPublish_SendsAnEditedFieldToTheVerificationClientAndRaisesPublished()
+    public async Task StudioPublish_SendsEachCorrectionOfAFieldToTheVerificationClientAndRaisesPublished()
     {
         using var portal = new LocalPortal();
         portal.Map("/api/Document/GetDocument", 200, "{\"Id\":31,\"ProjectId\":3107,\"ServiceId\":8}");
@@ -96,7 +96,8 @@ public class VerificationWorkJobsTests
         portal.Map("/api/Parameters/Get", 200, "[]");
         portal.Map("/api/Document/GetData", 200, "[{\"Id\":1,\"Type\":15,\"Index\":0,\"ContentType\":\"image/png\"}]");
         portal.Map("/api/Parameters/GetHierarchy", 200, "[{\"Id\":10,\"DocumentId\":32,\"ParamDefId\":1,\"Value\":\"12.50\",\"ParamDef\":{\"Id\":1,\"Name\":\"Amount\"},\"Verifications\":[{\"Id\":4,\"ParameterId\":10,\"Value\":\"12.50\"}]}]");
-        portal.Map("/api/Verification/Verify", 200, "[{\"Id\":5,\"ParameterId\":10,\"Value\":\"13.75\"}]");
+        // The published verification comes back Verified (35184372088832).
+        portal.Map("/api/Verification/Verify", 200, "[{\"Id\":5,\"ParameterId\":10,\"Value\":\"13.75\",\"Status\":35184372088832}]");
         await AppServices.UseAsync(portal);
         var vm = new ConfirmingDocumentVerificationViewModel();
         var published = false;
@@ -120,6 +121,16 @@ public class VerificationWorkJobsTests
         Assert.Contains("\"ParameterId\": 10", verify.Body);
         Assert.Contains("\"Value\": \"13.75\"", verify.Body);
         Assert.True(published);
+
+        // A second correction of the field, now Verified, is published as well.
+        rec.BeginEdit();
+        rec.Value = "14.20";
+        rec.EndEdit();
+        await vm.Command.ExecuteAsync("Publish");
+
+        var verifies = portal.Requests.Where(r => r.PathAndQuery.StartsWith("/api/Verification/Verify")).ToList();
+        Assert.Equal(2, verifies.Count);
+        Assert.Contains("\"Value\": \"14.20\"", verifies[1].Body);
     }
 
     [Fact]
