@@ -51,13 +51,13 @@ namespace BrilaTro.Common
             Dictionary<string, string> appinfo = info.Result;
             var latestversion = appinfo?.ContainsKey("MinAppVersion");
             Version minversion = null;
+            PackageVersion? packageVersion = BrilaTro.Helpers.Tools.IsPackaged ? Windows.ApplicationModel.Package.Current.Id.Version : null;
+            minversion = packageVersion.HasValue ? new Version(packageVersion.Value.Major, packageVersion.Value.Minor, packageVersion.Value.Build, packageVersion.Value.Revision) : AppVersion;
             if (latestversion == true)
             {
                 string tsvl = appinfo["MinAppVersion"];
                 if (!string.IsNullOrWhiteSpace(tsvl))
                 {
-                    PackageVersion? packageVersion = BrilaTro.Helpers.Tools.IsPackaged ? Windows.ApplicationModel.Package.Current.Id.Version : null;
-                    minversion = packageVersion.HasValue ? new Version(packageVersion.Value.Major, packageVersion.Value.Minor, packageVersion.Value.Build, packageVersion.Value.Revision) : AppVersion;
                     Version tsversion = new Version(tsvl);
                     var c1 = minversion.CompareTo(tsversion);
                     if (c1 < 0)

@@ -32,6 +32,9 @@ public sealed partial class NavigationRootView : NavigationRootViewX, INavigatio
     // Tabs opened from the menu, by tag, so a second click selects the open tab.
     private readonly Dictionary<string, TabViewItem> _menuTabs = new();
 
+    // The account whose pages the tabs show.
+    private string? _tabsUserId;
+
     public NavigationRootView()
     {
         LoginCommand = new AsyncRelayCommand(() => VM.Command.ExecuteAsync("Login"));
@@ -88,6 +91,7 @@ public sealed partial class NavigationRootView : NavigationRootViewX, INavigatio
             await VM.ValidateAuthenticationAsync();
             await Tools.RunInUIThreadAsync(DispatcherQueue, async () => { if (VM.IsLoggedIn) await VM.OnLoginChangedAsync("Login"); });
         }
+        _tabsUserId = VM.CurrentUserId;
         VM.LoginChanged += OnLoginChanged;
 
         VM.StartBackgroundTasks();
@@ -98,13 +102,24 @@ public sealed partial class NavigationRootView : NavigationRootViewX, INavigatio
 
     /// <summary>
     /// After a sign-in the user passes the required actions (terms, privacy policy, studio setup)
-    /// and lands on the page of their role.
+    /// and lands on the page of their role. Another account, or a sign-out, first closes the previous
+    /// account's tabs.
     /// </summary>
     private void OnLoginChanged(string message)
     {
-        if (!VM.IsLoggedIn)
-            return;
-        DispatcherQueue.TryEnqueue(async () => await VM.TryHandleRequiredActions());
+        DispatcherQueue.TryEnqueue(async () =>
+        {
+            if (VM.CurrentUserId != _tabsUserId)
+            {
+                foreach (var tab in tabMain.TabItems.OfType<TabViewItem>())
+                    NavigationService.Remove(tab.Content as Frame);
+                tabMain.TabItems.Clear();
+                _menuTabs.Clear();
+                _tabsUserId = VM.CurrentUserId;
+            }
+            if (VM.IsLoggedIn)
+                await VM.TryHandleRequiredActions();
+        });
     }
 
     /// <summary>

@@ -201,14 +201,15 @@ public class ToolsRulesTests
     }
 
     /// <summary>
-    /// Job 12 (updates): the version timer's check reads the portal's system info and the update site's page; an
-    /// unpackaged app is offered only a version newer than its own, whose package already waits in UpdatePath.
+    /// Job 12 (updates): the version timer's check reads the portal's system info (here without a MinAppVersion) and
+    /// the update site's page; an unpackaged app is offered only a version newer than its own, whose package already
+    /// waits in UpdatePath.
     /// </summary>
     [Fact]
     public async Task UpdateCheck_OffersOnlyANewerVersionThanTheApps()
     {
         using var portal = new LocalPortal();
-        portal.Map("/api/System/GetSystemInfo", 200, "{\"MinAppVersion\":\"1.0\"}");
+        portal.Map("/api/System/GetSystemInfo", 200, "{}");
         portal.Map("/index.html", 200, "<html><body><div class=\"app-version\">Latest version 2.5.1</div></body></html>");
         var ctx = new Context(new Config(portal.BaseUrl, "tests"));
         var (site, app) = (CommonTools.UpdateURL, CommonTools.AppVersion);
