@@ -16,9 +16,10 @@ namespace BrilaTro.API;
 /// (BindableBaseUX), an edit state (EditableValueState), validation errors (INotifyDataErrorInfo)
 /// and edit tracking (IEditableObject).
 /// While editing (BeginEdit) or while PropertyChangeTriggerEditorChange is on, each changed
-/// property keeps its value from before the change. OnEditorValuesChanged then gets those
-/// property names with their earlier values (on each change while PropertyChangeTriggerEditorChange
-/// is on, else once at EndEdit); a property set back to its earlier value drops out.
+/// property keeps its value from before the change. OnEditorValuesChanged then gets, on each change
+/// while PropertyChangeTriggerEditorChange is on, that property with the value it replaced, else
+/// once at EndEdit the changed property names with their earlier values; a property set back to
+/// its earlier value drops out of the changes.
 /// While such changes are pending, EditableValueState carries BindableValueChanged.
 /// CancelEdit puts the earlier values back.
 /// </summary>
@@ -38,6 +39,7 @@ public class BindableBase : BindableBaseUX, INotifyDataErrorInfo, IEditableObjec
     private EditableState _editableValueState;
     private readonly Dictionary<string, List<ValidationResult>> _errors = [];
     private readonly Dictionary<string, object> _editorChanges = [];
+    private readonly Dictionary<string, object> _replaced = [];
     private bool _restoring;
 
     [JsonIgnore]
@@ -265,12 +267,13 @@ public class BindableBase : BindableBaseUX, INotifyDataErrorInfo, IEditableObjec
     protected override void OnPropertyChanging(PropertyChangingEventArgs e)
     {
         if (!_restoring && (PropertyChangeTriggerEditorChange || EditableValueState.HasFlag(EditableState.Editing))
-            && e.PropertyName != null && !IsInternalProperty(e.PropertyName) && !_editorChanges.ContainsKey(e.PropertyName))
+            && e.PropertyName != null && !IsInternalProperty(e.PropertyName))
         {
             var property = FindProperty(e.PropertyName);
             if (property?.CanRead == true && property.GetIndexParameters().Length == 0)
             {
-                _editorChanges[e.PropertyName] = property.GetValue(this);
+                _replaced[e.PropertyName] = property.GetValue(this);
+                _editorChanges.TryAdd(e.PropertyName, _replaced[e.PropertyName]);
             }
         }
 
@@ -285,6 +288,8 @@ public class BindableBase : BindableBaseUX, INotifyDataErrorInfo, IEditableObjec
         {
             return;
         }
+
+        _replaced.Remove(e.PropertyName, out var replaced);
 
         if (Equals(before, FindProperty(e.PropertyName)?.GetValue(this)))
         {
@@ -302,7 +307,7 @@ public class BindableBase : BindableBaseUX, INotifyDataErrorInfo, IEditableObjec
                 EditableValueState &= ~EditableState.BindableValueChanged;
             }
 
-            OnEditorValuesChanged?.Invoke(this, new Dictionary<string, object>(_editorChanges));
+            OnEditorValuesChanged?.Invoke(this, new Dictionary<string, object> { [e.PropertyName] = replaced });
         }
     }
 

@@ -54,9 +54,8 @@ namespace BrilaTro.Common.Controls
             if (e.NewValue is Dictionary<string, bool?> dd)
             {
                 ObservableCollection<EditableDictionaryBoolType> c = [];
-                foreach (var dataVal in dd)
+                void Subscribe(EditableDictionaryBoolType editval)
                 {
-                    var editval = new EditableDictionaryBoolType() { Key = dataVal.Key, Value = dataVal.Value };
                     editval.OnEditorValuesChanged += (s, changes) =>
                     {
                         foreach (var ch in changes)
@@ -81,6 +80,11 @@ namespace BrilaTro.Common.Controls
                             }
                         }
                     };
+                }
+                foreach (var dataVal in dd)
+                {
+                    var editval = new EditableDictionaryBoolType() { Key = dataVal.Key, Value = dataVal.Value };
+                    Subscribe(editval);
                     // Rows are added before CollectionChanged is subscribed, so filling the grid
                     // does not write the same keys back into the map, where Dictionary.Add would
                     // throw on them.
@@ -95,7 +99,10 @@ namespace BrilaTro.Common.Controls
                         case System.Collections.Specialized.NotifyCollectionChangedAction.Add:
                             foreach (var ni in se.NewItems)
                                 if (ni is EditableDictionaryBoolType ndi)
+                                {
+                                    Subscribe(ndi);
                                     ctrl.Dictionary.Add(ndi.Key, ndi.Value);
+                                }
                             break;
                         case System.Collections.Specialized.NotifyCollectionChangedAction.Remove:
                             foreach (var ni in se.OldItems)

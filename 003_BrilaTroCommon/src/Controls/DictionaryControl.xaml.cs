@@ -151,6 +151,7 @@ public partial class DictionaryControl : BaseControl {
       case NotifyCollectionChangedAction.Add:
         foreach (var item in e.NewItems) {
           if (item is EditableDictionaryType dictOp) {
+            dictOp.OnEditorValuesChanged += this.Editval_OnEditorValuesChanged;
             if (dictOp.Key == null) continue;
             this.Dictionary.Add(dictOp.Key, dictOp.Value ?? String.Empty);
           }

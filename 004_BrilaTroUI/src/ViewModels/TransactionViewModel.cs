@@ -272,6 +272,8 @@ public partial class TransactionViewModel : BasePersistenceGroupViewModel<Accoun
         UserPreferences.ProjectPreferences.UXChangesTriggerEvents = true;
     }
 
+    partial void OnGroupViewModelsChanged(ObservableCollection<GroupViewModel> value) => HookGroupViewModelsEvents(value);
+
     private void HookGroupViewModelsEvents(ObservableCollection<GroupViewModel> groupViewModels)
     {
         if (groupViewModels == null) return;
@@ -285,8 +287,8 @@ public partial class TransactionViewModel : BasePersistenceGroupViewModel<Accoun
         {
             // Unsubscribing first makes this hook idempotent: calling it twice on the same
             // collection still leaves one handler per item.
-            groupViewModels[i].PropertyChanged -= GroupViewModel_PropertyChanged;
-            groupViewModels[i].PropertyChanged += GroupViewModel_PropertyChanged;
+            groupViewModels[i].UXPropertyChanged -= GroupViewModel_PropertyChanged;
+            groupViewModels[i].UXPropertyChanged += GroupViewModel_PropertyChanged;
         }
     }
 
@@ -300,7 +302,7 @@ public partial class TransactionViewModel : BasePersistenceGroupViewModel<Accoun
         // Stop tracking existing items
         for (int i = 0; i < groupViewModels.Count; i++)
         {
-            groupViewModels[i].PropertyChanged -= GroupViewModel_PropertyChanged;
+            groupViewModels[i].UXPropertyChanged -= GroupViewModel_PropertyChanged;
         }
     }
     private void GroupViewModels_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
@@ -309,10 +311,10 @@ public partial class TransactionViewModel : BasePersistenceGroupViewModel<Accoun
         {
             foreach (GroupViewModel newItem in e.NewItems)
             {
-                // Removing before adding keeps a re-added item at exactly one PropertyChanged
+                // Removing before adding keeps a re-added item at exactly one UXPropertyChanged
                 // subscription, so one check toggles the group once.
-                newItem.PropertyChanged -= GroupViewModel_PropertyChanged;
-                newItem.PropertyChanged += GroupViewModel_PropertyChanged;
+                newItem.UXPropertyChanged -= GroupViewModel_PropertyChanged;
+                newItem.UXPropertyChanged += GroupViewModel_PropertyChanged;
             }
         }
 
@@ -320,7 +322,7 @@ public partial class TransactionViewModel : BasePersistenceGroupViewModel<Accoun
         {
             foreach (GroupViewModel oldItem in e.OldItems)
             {
-                oldItem.PropertyChanged -= GroupViewModel_PropertyChanged;
+                oldItem.UXPropertyChanged -= GroupViewModel_PropertyChanged;
             }
         }
     }
@@ -328,6 +330,7 @@ public partial class TransactionViewModel : BasePersistenceGroupViewModel<Accoun
     {
         if (sender is not GroupViewModel ugvm)
             return;
+        if (UserPreferences?.ProjectPreferences.UXChangesTriggerEvents == false) return;
 
         switch (e.PropertyName)
         {

@@ -407,6 +407,19 @@ public partial class UserGroupManagementViewModel : BaseDataViewModel<GroupRoleV
         await DeleteRoleAsync(rec);
     }
 
+    /// <summary>
+    /// Restoring a role the server lists as deleted sends it back as active, then reloads.
+    /// </summary>
+    public override bool CanUndeleteCommandAction(GroupRoleViewModel rec) => rec?.Status == GroupRoleStatus.Deleted;
+
+    public async override Task UndeleteCommandActionAsync(GroupRoleViewModel rec)
+    {
+        if (rec == null) return;
+        rec.Status = GroupRoleStatus.Active;
+        await Context.GroupClient.UpdateRoleAsync(rec);
+        await RefreshAsync();
+    }
+
     #region Internal Functionality
 
     CancellationTokenSource _cancelSearch;

@@ -174,8 +174,9 @@ public partial class UserGroupRoleEditUserViewModel : BaseSelectedViewModel<User
                 // call.
                 if (IsSingleEdit)
                 {
-                    SelectedItem.Items.FirstOrDefault().Start = FromDt.Value.DateTime;
-                    SelectedItem.Items.FirstOrDefault().End = ToDt.Value.DateTime;
+                    SelectedItem.Items.FirstOrDefault().Start = FromDt?.DateTime;
+                    SelectedItem.Items.FirstOrDefault().End = ToDt?.DateTime;
+                    OnCompleted(SelectedItem);
                 }
                 else
                 {

@@ -63,4 +63,21 @@ public class BindableBaseTests
         Assert.Equal("a", reported[nameof(row.Key)]);
         Assert.Equal(false, reported[nameof(row.Value)]);
     }
+
+    /// <summary>
+    /// A StringObservableListControl row, which reports its changes one by one: a cell edited twice before Enter
+    /// reports each change with the value it replaced, the text the control's list holds at that moment.
+    /// </summary>
+    [Fact]
+    public void ChangesReportedOneByOne_CarryTheValueEachChangeReplaced()
+    {
+        var row = new EditableStringType { IdValue = "a", Value = "a", PropertyChangeTriggerEditorChange = true };
+        var replaced = new List<string>();
+        row.OnEditorValuesChanged += (s, changes) => replaced.Add(changes[nameof(row.Value)] as string);
+
+        row.Value = "b";
+        row.Value = "c";
+
+        Assert.Equal(["a", "b"], replaced);
+    }
 }

@@ -110,6 +110,48 @@ public class GroupAdminJobsTests
     }
 
     [Fact]
+    public async Task Job41_MemberEditAtRoleLevel_CompletesWithThePickersDates()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/Group/GetRoles", 200, "[{\"Id\":11,\"GroupId\":3,\"Name\":\"Clerks\"}]");
+        await AppServices.UseAsync(portal);
+        var member = new UserGroupUserRolesViewModel(new UserViewModel { Id = "u7" }, [new BrilaTro.Common.ViewModels.GroupRoleUserViewModel(
+            new BrilaTro.API.GroupRoleUserViewModel { Id = 31, GroupRoleId = 11, UserId = "u7" }, "Clerks", 5, "Claims")]);
+        var vm = new UserGroupRoleEditUserViewModel();
+        UserGroupUserRolesViewModel completed = null;
+        vm.Completed = u => completed = u;
+        await vm.LoadAsync(new UserGroupsNavigation { Group = new GroupViewModel { Id = 3 }, GroupRole = new GroupRoleViewModel { Id = 11, GroupId = 3 }, GroupRoleUser = member });
+        vm.FromDt = new DateTimeOffset(2027, 1, 4, 0, 0, 0, TimeSpan.Zero); // the To picker stays empty
+
+        await vm.Command.ExecuteAsync("CreateSave");
+
+        Assert.Same(member, completed);
+        Assert.Equal(new DateTime(2027, 1, 4), member.Items.Single().Start);
+        Assert.Null(member.Items.Single().End);
+    }
+
+    [Fact]
+    public async Task Job41_RestoreOfADeletedRole_SendsItBackActive_AndReloads()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/Project/GetByUser", 200, "[]");
+        portal.Map("/api/Group/GetRoles", 200, "[{\"Id\":11,\"GroupId\":3,\"Name\":\"Clerks\",\"Status\":5}]");
+        portal.Map("/api/Group/UpdateRole", 200, "{\"Id\":11,\"GroupId\":3,\"Name\":\"Clerks\",\"Status\":4}");
+        var ctx = await AppServices.UseAsync(portal);
+        await ctx.GetProjectsAsync("u1");
+        var vm = new UserGroupManagementViewModel();
+        await vm.LoadAsync(new UserGroupsNavigation { Group = new GroupViewModel { Id = 3, Name = "Finance" }, ShowDeleted = true });
+        var role = vm.Data.Single();
+        Assert.True(vm.UndeleteCommand.CanExecute(role));
+        portal.Map("/api/Group/GetRoles", 200, "[{\"Id\":11,\"GroupId\":3,\"Name\":\"Clerks\",\"Status\":4}]");
+
+        await vm.UndeleteCommand.ExecuteAsync(role);
+
+        Assert.Contains("\"Status\": 4", Assert.Single(portal.Requests, r => r.PathAndQuery.StartsWith("/api/Group/UpdateRole")).Body);
+        Assert.Equal(GroupRoleStatus.Active, vm.Data.Single().Status);
+    }
+
+    [Fact]
     public async Task Job45_Charges_OpensTheChargesOfTheSelectedServiceType()
     {
         using var portal = new LocalPortal();
@@ -186,6 +228,32 @@ public class GroupAdminJobsTests
         Assert.Equal(5, nav.Project.Id);
         Assert.Null(nav.ServiceId);
         Assert.Same(row.Group, vm.SelectedItem);
+    }
+
+    [Fact]
+    public async Task Job47_GroupTick_ListsOnlyTheTickedGroupsProjects()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/MarketPlace/GetByUser", 200, "[]");
+        portal.Map("/api/UserPreferences/Get", 200, "\"{}\"");
+        portal.Map("/api/Group/GetByUser", 200, "[{\"Id\":3,\"Name\":\"Team\",\"Projects\":[{\"Id\":5,\"Name\":\"Claims\"}]}," +
+            "{\"Id\":6,\"Name\":\"Ops\",\"Projects\":[{\"Id\":8,\"Name\":\"Payroll\"}]}]");
+        portal.Map("/api/Project/GetStatement", 200, "[{\"ProjectId\":5,\"Project\":\"Claims\",\"Service\":\"Balance\",\"Info\":\"Opening balance\"}," +
+            "{\"ProjectId\":5,\"Project\":\"Claims\",\"Service\":\"Balance\",\"Info\":\"Closing balance\"}," +
+            "{\"ProjectId\":8,\"Project\":\"Payroll\",\"Service\":\"Balance\",\"Info\":\"Opening balance\"}," +
+            "{\"ProjectId\":8,\"Project\":\"Payroll\",\"Service\":\"Balance\",\"Info\":\"Closing balance\"}]");
+        var ctx = await AppServices.UseAsync(portal);
+        await ctx.GetProjectUserLinksAsync("u1");
+        BrilaTro.Core.Tools.ClearUserPreferences(); // a new session: the page loads them with this portal's groups
+        var vm = new TransactionViewModel();
+        await vm.LoadAsync(new TransactionsNavigation());
+        Assert.Equal(2, vm.Data.Count); // "All" starts ticked
+
+        vm.GroupViewModels.Single(g => g.Id == 3).UX.IsChecked = true;
+        await vm.GroupsAcceptCommand.ExecuteAsync(null);
+
+        Assert.False(vm.GroupViewModels.Single(g => g.Id == -1).UX.IsChecked);
+        Assert.Equal(5, Assert.Single(vm.Data).ProjectId);
     }
 
     [Fact]
