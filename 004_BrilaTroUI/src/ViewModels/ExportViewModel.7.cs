@@ -13,6 +13,17 @@ namespace BrilaTro.UI.ViewModels
 {
     public partial class ExportViewModel : BasePersistenceDataViewModel<DocumentExtraction, ExportNavigation>
     {
+        // Any identifier or text filter drops the date range, so matching documents
+        // are found whatever their date. The count (LoadDocCountAsync) follows the same rule.
+        private bool FilterDropsDates =>
+                    NavigationParameter.Doc?.Id != null ||
+                    NavigationParameter.FilterMasterId != null ||
+                    !string.IsNullOrWhiteSpace(NavigationParameter.FilterFilename) ||
+                    !string.IsNullOrWhiteSpace(NavigationParameter.FilterExternalId) ||
+                    !string.IsNullOrWhiteSpace(NavigationParameter.FilterResultId) ||
+                    !string.IsNullOrWhiteSpace(NavigationParameter.FilterResult) ||
+                    !string.IsNullOrWhiteSpace(NavigationParameter.FilterComment);
+
         private async Task<List<DocumentExtraction[]>> GetExportAsync(int chunkSize = 100)
         {
             Debug("Get export", NotificationArea.Scan, NotificationEvent.Process, NotificationLevel.Debug);
@@ -28,17 +39,8 @@ namespace BrilaTro.UI.ViewModels
                 DateTime? startDate = NavigationParameter.FilterStart;
                 DateTime? endDate = NavigationParameter.FilterEnd;
 
-                if (NavigationParameter.Doc?.Id != null ||
-                    NavigationParameter.FilterMasterId != null ||
-                    !string.IsNullOrWhiteSpace(NavigationParameter.FilterFilename) ||
-                    !string.IsNullOrWhiteSpace(NavigationParameter.FilterExternalId) ||
-                    !string.IsNullOrWhiteSpace(NavigationParameter.FilterResultId) ||
-                    !string.IsNullOrWhiteSpace(NavigationParameter.FilterResult) ||
-                    !string.IsNullOrWhiteSpace(NavigationParameter.FilterComment)
-                    )
+                if (FilterDropsDates)
                 {
-                    // Any identifier or text filter drops the date range, so matching documents
-                    // are found whatever their date.
                     startDate = null;
                     endDate = null;
                 }

@@ -107,11 +107,6 @@ public partial class ExportViewModel : BasePersistenceDataViewModel<DocumentExtr
         int docCount = 0;
         try
         {
-            // Counted with the rule GetExportAsync fetches with: an identifier or text filter drops the date range.
-            var noDates = NavigationParameter.Doc?.Id != null || NavigationParameter.FilterMasterId != null ||
-                !string.IsNullOrWhiteSpace(NavigationParameter.FilterFilename) || !string.IsNullOrWhiteSpace(NavigationParameter.FilterExternalId) ||
-                !string.IsNullOrWhiteSpace(NavigationParameter.FilterResultId) || !string.IsNullOrWhiteSpace(NavigationParameter.FilterResult) ||
-                !string.IsNullOrWhiteSpace(NavigationParameter.FilterComment);
             var r = await Context.DocumentClient.GetExtendedCountAsync(UserId ?? CurrentUserId,
             Project.Id,
             Service.Id,
@@ -120,7 +115,7 @@ public partial class ExportViewModel : BasePersistenceDataViewModel<DocumentExtr
             NavigationParameter.FilterCategory?.Name,
             NavigationParameter.FilterFilename,
             NavigationParameter.FilterFileType,
-            noDates ? null : NavigationParameter.FilterStart, noDates ? null : NavigationParameter.FilterEnd,
+            FilterDropsDates ? null : NavigationParameter.FilterStart, FilterDropsDates ? null : NavigationParameter.FilterEnd,
             NavigationParameter.Doc?.Id, NavigationParameter.FilterComment, result: NavigationParameter.FilterResult);
             if (r.StatusCode is >= 200 and < 300)
                 docCount = r.Result;
