@@ -103,20 +103,20 @@ public sealed partial class NavigationRootView : NavigationRootViewX, INavigatio
     /// <summary>
     /// After a sign-in the user passes the required actions (terms, privacy policy, studio setup)
     /// and lands on the page of their role. Another account, or a sign-out, first closes the previous
-    /// account's tabs.
+    /// account's tabs; the pages opened while signed out (a link's page, Settings, About) stay.
     /// </summary>
     private void OnLoginChanged(string message)
     {
         DispatcherQueue.TryEnqueue(async () =>
         {
-            if (VM.CurrentUserId != _tabsUserId)
+            if (_tabsUserId is not null && VM.CurrentUserId != _tabsUserId)
             {
                 foreach (var tab in tabMain.TabItems.OfType<TabViewItem>())
                     NavigationService.Remove(tab.Content as Frame);
                 tabMain.TabItems.Clear();
                 _menuTabs.Clear();
-                _tabsUserId = VM.CurrentUserId;
             }
+            _tabsUserId = VM.CurrentUserId;
             if (VM.IsLoggedIn)
                 await VM.TryHandleRequiredActions();
         });
