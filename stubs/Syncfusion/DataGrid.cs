@@ -194,9 +194,11 @@ namespace Syncfusion.UI.Xaml.DataGrid
         public IList<DataColumnBase> VisibleColumns { get; } = new List<DataColumnBase>();
         public FrameworkElement Element { get; set; }
     }
-    /// <summary>The data context a cell is given: the row's record, read by name as Record.</summary>
+    /// <summary>The data context a template cell is given when its column's SetCellBoundValue is on: the cell's value as Value
+    /// and the row's record, read by name as Record.</summary>
     public class DataContextHelper
     {
+        public object Value { get; set; }
         public object Record { get; set; }
     }
     public class GridRowInfo

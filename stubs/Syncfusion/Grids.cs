@@ -392,9 +392,10 @@ namespace Syncfusion.UI.Xaml.Grids
         protected virtual FrameworkElement RowLead(object row) => null;
         /// <summary>Raises the grid's cell tapped or double-tapped event.</summary>
         protected virtual void OnCellTapped(object row, GridColumnBase column, RowColumnIndex index, bool doubleTapped) { }
-        /// <summary>What a cell shows: its column's CellTemplate over the record, or its MappingName value as text.</summary>
+        /// <summary>What a cell shows: its column's CellTemplate over the record (with SetCellBoundValue, over a DataContextHelper
+        /// of the cell's MappingName value and the record), or its MappingName value as text.</summary>
         protected virtual FrameworkElement CellOf(object row, GridColumnBase column) => column.CellTemplate != null
-            ? new ContentControl { Content = RecordOf(row), ContentTemplate = column.CellTemplate } : new TextBlock { Text = $"{ItemProperty.Get(RecordOf(row), column.MappingName)}" };
+            ? new ContentControl { Content = column.SetCellBoundValue ? new Syncfusion.UI.Xaml.DataGrid.DataContextHelper { Value = ItemProperty.Get(RecordOf(row), column.MappingName), Record = RecordOf(row) } : RecordOf(row), ContentTemplate = column.CellTemplate } : new TextBlock { Text = $"{ItemProperty.Get(RecordOf(row), column.MappingName)}" };
 
         /// <summary>Draws the header row and one row per shown row, a cell per column (<see cref="CellOf"/>). Selecting rows
         /// selects their records; right-click opens RecordContextFlyout.</summary>

@@ -32,6 +32,7 @@ public class FieldInfoRec : API.BindableBase, IAsyncDisposable
     private DocumentParameterViewModel? _parameter;
     private string? _trainedStatus;
     private string? _originalValue;
+    private string? _editValue;
     private string? _value;
     private float? _originalConfidence;
     private float _confidence;
@@ -608,6 +609,7 @@ public class FieldInfoRec : API.BindableBase, IAsyncDisposable
     public override void BeginEdit()
     {
         _originalValue = Value!;
+        _editValue = Value;
         _originalVerificationStatus = VerificationStatus;
         _originalVerificationStatus &= ~API.VerificationStatus.Updated;
         base.BeginEdit();
@@ -621,10 +623,11 @@ public class FieldInfoRec : API.BindableBase, IAsyncDisposable
     /// </summary>
     public override void EndEdit()
     {
+        var editing = EditableValueState.HasFlag(EditableState.Editing);
         base.EndEdit();
-        // A snapshot (BeginEdit's, or the first value set since the last commit) that differs
-        // from the committed value marks the field changed below.
-        var valueChanged = _originalValue != null && _originalValue != _value;
+        // The value the edit began from (BeginEdit's, or without one the first value set since
+        // the last commit) that differs from the committed value marks the field changed below.
+        var valueChanged = editing ? _editValue != _value : _originalValue != null && _originalValue != _value;
         // An edited field without a verification gets one, so the committed value and status
         // have somewhere to live for ToVerification.
         if (valueChanged && Parameter is { LatestVerification: null })

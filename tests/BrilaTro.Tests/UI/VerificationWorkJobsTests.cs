@@ -134,6 +134,37 @@ public class VerificationWorkJobsTests
     }
 
     [Fact]
+    public async Task StudioPublish_SendsTheFillingOfAVerifiedBlankField()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/Document/GetDocument", 200, "{\"Id\":31,\"ProjectId\":3108,\"ServiceId\":8}");
+        portal.Map("/api/Classes/GetByProject", 200, "[]");
+        portal.Map("/api/Parameters/Get", 200, "[]");
+        portal.Map("/api/Document/GetData", 200, "[{\"Id\":1,\"Type\":15,\"Index\":0,\"ContentType\":\"image/png\"}]");
+        // An optional field published blank comes back Verified (35184372088832) with an empty value.
+        portal.Map("/api/Parameters/GetHierarchy", 200, "[{\"Id\":10,\"DocumentId\":32,\"ParamDefId\":1,\"Value\":\"\",\"ParamDef\":{\"Id\":1,\"Name\":\"Amount\"},\"Verifications\":[{\"Id\":4,\"ParameterId\":10,\"Value\":\"\",\"Status\":35184372088832}]}]");
+        portal.Map("/api/Verification/Verify", 200, "[{\"Id\":5,\"ParameterId\":10,\"Value\":\"99.00\",\"Status\":35184372088832}]");
+        await AppServices.UseAsync(portal);
+        var vm = new ConfirmingDocumentVerificationViewModel();
+        await vm.LoadAsync(new VerificationNavigation("u1")
+        {
+            Project = new ProjectViewModel { Id = 3108, Services = [new() { Id = 8, Name = "Invoices" }] },
+            ServiceId = 8,
+            Doc = new DocumentViewModel { Id = 31, ProjectId = 3108 },
+            VerificationDoc = new DocumentViewModel { Id = 32, ProjectId = 3108 },
+        });
+        var rec = vm.Fields.Find((int?)10).Rec;
+        rec.BeginEdit();
+        rec.Value = "99.00";
+        rec.EndEdit();
+
+        await vm.Command.ExecuteAsync("Publish");
+
+        var verify = Assert.Single(portal.Requests, r => r.PathAndQuery.StartsWith("/api/Verification/Verify"));
+        Assert.Contains("\"Value\": \"99.00\"", verify.Body);
+    }
+
+    [Fact]
     public async Task VerifyButton_PublishesTheSelectedValueToTheVerificationClient()
     {
         using var portal = new LocalPortal();
