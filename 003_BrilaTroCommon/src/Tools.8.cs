@@ -407,8 +407,9 @@ namespace BrilaTro.Common
         }
 
         /// <summary>
-        /// Gathers nodes flagged Added, Changed or Removed anywhere in the tree. Distinct drops
-        /// entries that compare equal.
+        /// Gathers nodes flagged Added, Changed or Removed, or edited (BindableValueChanged, as a
+        /// field's editor or setting marks it), anywhere in the tree. Distinct drops entries that
+        /// compare equal.
         /// </summary>
         public static List<ParameterDefViewModel> GetChangedParamDefsRecursive(List<ParameterDefViewModel> data)
         {
@@ -419,7 +420,8 @@ namespace BrilaTro.Common
 
             foreach (ParameterDefViewModel pd in data)
             {
-                if (pd.EditableValueState.HasFlag(EditableState.Added) || pd.EditableValueState.HasFlag(EditableState.Changed) || pd.EditableValueState.HasFlag(EditableState.Removed))
+                if (pd.EditableValueState.HasFlag(EditableState.Added) || pd.EditableValueState.HasFlag(EditableState.Changed) || pd.EditableValueState.HasFlag(EditableState.Removed)
+                    || pd.EditableValueState.HasFlag(EditableState.BindableValueChanged))
                 {
                     list.Add(pd);
                 }

@@ -21,7 +21,7 @@ namespace BrilaTro.API;
 /// once at EndEdit the changed property names with their earlier values; a property set back to
 /// its earlier value drops out of the changes.
 /// While such changes are pending, EditableValueState carries BindableValueChanged.
-/// CancelEdit puts the earlier values back.
+/// CancelEdit puts back the values the properties had at BeginEdit.
 /// </summary>
 public class BindableBase : BindableBaseUX, INotifyDataErrorInfo, IEditableObject
 {
@@ -217,8 +217,13 @@ public class BindableBase : BindableBaseUX, INotifyDataErrorInfo, IEditableObjec
 
     #region Editing
 
+    /// <summary>
+    /// Takes the values as they are now as the ones CancelEdit puts back: changes recorded before
+    /// (while PropertyChangeTriggerEditorChange is on) are forgotten.
+    /// </summary>
     public virtual void BeginEdit()
     {
+        _editorChanges.Clear();
         EditableValueState |= EditableState.Editing;
     }
 

@@ -273,8 +273,14 @@ namespace BrilaTro.UI.ViewModels
             wizard.IsLoading = true;
             try
             {
-                // The prompt step keeps its prompts in the editor: they are saved before the step.
-                if (wizard.Type == WizardType.LLMPrompt && PromptVM is not null && !await PromptVM.SaveAsync())
+                // The Service step keeps its fields and the prompt step its prompts in the editor: their changes are
+                // saved before the step, the fields when their editor holds unsaved changes (as its own Save). The
+                // prompts' save answers false also when there was nothing to save, so only prompt changes it still
+                // holds (refused or failed) stop the step.
+                if (wizard.Type == WizardType.Service && GridVM?.UnsavedChanges == true && !await GridVM.SaveAsync())
+                    return;
+                if (wizard.Type == WizardType.LLMPrompt && PromptVM is not null && !await PromptVM.SaveAsync()
+                    && (PromptVM.DataSet.Definitions.Any(d => d.EditableValueState != EditableState.None) || PromptVM.DataSet.Data.Any(BrilaTro.Common.Tools.IsChanged)))
                     return;
                 var res = await Context.WizardClient.SaveAsync(ProjectId, wizard);
                 if (res?.Result is not null)

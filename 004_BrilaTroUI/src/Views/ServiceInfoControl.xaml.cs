@@ -79,9 +79,10 @@ public sealed partial class ServiceInfoControl : BaseControl
         var converter = new EditableStateVisibilityConverter();
 
         // The converter is used directly because btnEdit and wpEdit are not bound to PD's state;
-        // "edit" and "editing" pick the two visibilities from the same EditableValueState.
+        // "edit" and "editingonly" pick the two visibilities from the same EditableValueState, the
+        // panel by the Editing flag alone, so a value typed into it (BindableValueChanged) keeps it.
         var vis = converter.Convert(pd.EditableValueState, null, "edit", null) as Visibility?;
-        var moreVis = converter.Convert(pd.EditableValueState, null, "editing", null) as Visibility?;
+        var moreVis = converter.Convert(pd.EditableValueState, null, "editingonly", null) as Visibility?;
 
         // A result that is not a Visibility hides the control, so an unknown state shows neither
         // the edit button nor the edit panel.

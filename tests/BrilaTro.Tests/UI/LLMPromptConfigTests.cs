@@ -5,8 +5,8 @@ using Xunit;
 namespace BrilaTro.Tests.UI;
 
 /// <summary>
-/// The LLM prompt editor (job 19) saves a prompt only when its config reports an edit, and lists
-/// pinned prompts first.
+/// The LLM prompt editor (job 19) saves a prompt only when its config reports an edit, lists
+/// pinned prompts first, and its settings blade's Undo goes back to the settings it opened with.
 /// </summary>
 public class LLMPromptConfigTests
 {
@@ -22,6 +22,19 @@ public class LLMPromptConfigTests
         config.IsSticky = false;
         Assert.Equal(5, config.Index);
         Assert.Equal(2, config.ParentIndex);
+    }
+
+    [Fact]
+    public void Undo_PutsBackTheSettingsTheBladeOpenedWith()
+    {
+        var config = new LLMPromptConfig { Index = 1, ModelName = "gpt-4" };   // as the editor loads a prompt's record
+        config.BeginEdit();                                                    // the settings blade opens (LoadPromptConfig)
+
+        config.Index = 3;
+        config.CancelEdit();                                                   // the blade's Undo (CancelPromptConfig)
+
+        Assert.Equal(1, config.Index);
+        Assert.Equal("gpt-4", config.ModelName);
     }
 
     [Fact]

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Threading.Tasks;
@@ -204,6 +205,73 @@ public class ProjectServiceJobsTests
 
         Assert.Equal(21, Assert.Single(vm.PromptVM.DataSet.Data).KeyId);
         Assert.DoesNotContain(portal.Requests, r => r.PathAndQuery.StartsWith("/api/DataSet/CreateRecord"));
+    }
+
+    [Fact]
+    public async Task Wizard_PromptStepSave_WithThePromptsUnchanged_SavesTheStep()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/Wizard/GetAll", 200, "[{\"Index\":0,\"Name\":\"Prompts\",\"Type\":24,\"PD\":{\"Id\":11,\"ProjectId\":25,\"ServiceId\":27,\"Name\":\"Prompts\"}}]");
+        portal.Map("/api/Services/Get", 200, "{\"Id\":27,\"ProjectId\":25,\"Name\":\"Invoices\"}");
+        var fields = new[] { "Prompt", "StickPrompt", "Index", "CategoryId", "IsJSON", "DeploymentModelName", "HasResponseFormat" };
+        portal.Map("/api/DataSet/GetById", 200, "{\"DocId\":40,\"KeyDefId\":9,\"ProjectId\":25,\"ServiceId\":27,\"Definitions\":[" +
+            string.Join(",", fields.Select((f, i) => $"{{\"Id\":{i + 1},\"Name\":\"{f}\"}}")) + "],\"Data\":[{\"KeyId\":21,\"KeyValue\":\"total\",\"Values\":[" +
+            string.Join(",", fields.Select((f, i) => $"{{\"Id\":{210 + i},\"DefId\":{i + 1},\"Value\":\"{(f == "Prompt" ? "Read the total" : f == "Index" ? "0" : "False")}\"}}")) + "]}]}");
+        portal.Map("/api/Wizard/Save", 200, "{\"Index\":0,\"Name\":\"Prompts\",\"Type\":24,\"IsComplete\":true}");
+        await SignInAsync(portal);
+        var project = new ProjectViewModel { Id = 25, Name = "Payroll", UserId = "u1", Services = [new ParameterDefViewModel { Id = 27, ProjectId = 25, Name = "Invoices" }] };
+        var vm = new ServiceWizardViewModel();
+        vm.BeforeWizardLoad += _ => vm.PromptVM ??= new LLMPromptEditorViewModel();
+        await vm.LoadAsync(new ProjectServiceNavigation("u1") { Project = project, ServiceId = 27, IsWizard = true });
+        await Wait.UntilAsync(() => vm.PromptVM?.Prompts?.Count == 1);
+
+        await vm.SaveWizardCommand.ExecuteAsync(vm.SelectedWizard);   // the step's Save button
+
+        Assert.Single(portal.Requests, r => r.PathAndQuery.StartsWith("/api/Wizard/Save"));
+        Assert.True(vm.SelectedWizard.IsComplete);
+    }
+
+    /// <summary>The fields editor with the user's "Yes" to its save confirmation (a WinUI dialog).</summary>
+    private sealed class ConfirmingParamDefsViewModel : ParamDefsViewModel
+    {
+        public override async Task<(int, int, int, int, bool)> ConfirmAndSaveEditorChangesAsync<TData>(string caption, List<TData> data,
+            Func<IList<TData>, TData, Task> create, Func<IList<TData>, TData, Task> update, Func<IList<TData>, TData, Task> delete,
+            Func<IList<TData>, TData, Task> before = null, Func<IList<TData>, TData, Task> after = null,
+            Func<IList<TData>, TData, Exception, Task> exception = null, Action<TData> onsave = null, Action onSaveCompleted = null)
+        {
+            var (a, u, d, e) = await BrilaTro.Common.Tools.SaveEditorChangesAsync(data, create, update, delete, before, after, exception, onsave, onSaveCompleted, this);
+            return (a, u, d, e, false);
+        }
+    }
+
+    [Fact]
+    public async Task Wizard_ServiceStepSave_SavesTheChangedSettingBeforeTheStep()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/Wizard/GetAll", 200, "[{\"Index\":0,\"Name\":\"Fields\",\"Type\":30}]");
+        portal.Map("/api/ParamDef/GetHierachy", 200, "{\"Id\":37,\"ProjectId\":35,\"Name\":\"Invoices\",\"Children\":[{\"Id\":370,\"ParentId\":37," +
+            "\"Name\":\"Settings\",\"Category\":51,\"Children\":[{\"Id\":371,\"ParentId\":370,\"Name\":\"MaxPages\",\"DefaultValue\":\"5\",\"Children\":[]}]}]}");
+        portal.Map("/api/ParamDef/Update", 200, "{\"Id\":371,\"ParentId\":370,\"Name\":\"MaxPages\",\"DefaultValue\":\"9\"}");
+        portal.Map("/api/Wizard/Save", 200, "{\"Index\":0,\"Name\":\"Fields\",\"Type\":30,\"IsComplete\":true}");
+        await SignInAsync(portal);
+        var project = new ProjectViewModel { Id = 35, Name = "Payroll", UserId = "u1", Services = [new ParameterDefViewModel { Id = 37, ProjectId = 35, Name = "Invoices" }] };
+        var vm = new ServiceWizardViewModel();
+        vm.BeforeWizardLoad += _ => vm.GridVM ??= new ConfirmingParamDefsViewModel();
+        await vm.LoadAsync(new ProjectServiceNavigation("u1") { Project = project, ServiceId = 37, IsWizard = true });
+        await Wait.UntilAsync(() => vm.GridVM?.Data?.Count == 1);
+        var setting = vm.GridVM!.Data[0].Children[0].Children[0];
+        // The setting's editor on the step's settings page, which hands its changes to the fields editor (ParamDefsConfigView).
+        var editor = new BaseDataTypeViewModel { SelectedItem = setting };
+        editor.AttachDefaultValueChangedAction(vm.GridVM.SettingValueChanged);
+
+        editor.DefaultValue = "9";
+        await vm.SaveWizardCommand.ExecuteAsync(vm.SelectedWizard);   // the step's Save button
+
+        var requests = portal.Requests.ToList();
+        var update = requests.FindIndex(r => r.PathAndQuery.StartsWith("/api/ParamDef/Update"));
+        Assert.Contains("\"9\"", requests[update].Body);
+        Assert.True(update < requests.FindIndex(r => r.PathAndQuery.StartsWith("/api/Wizard/Save")));
+        Assert.False(vm.GridVM.UnsavedChanges);
     }
 
     private static ProjectViewModel ProjectWithService() =>
