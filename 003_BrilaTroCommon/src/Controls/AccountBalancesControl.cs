@@ -77,8 +77,9 @@ public class SearchResultItem : DorsaFen.IKeyValueCheckPair<string, string>
 /// <summary>
 /// XAML cannot name generic type arguments, so each record type gets a closed, non-generic search
 /// control.
+/// This first one is qualified to pick the Common.ViewModels type of its name: the statement's lines.
 /// </summary>
-public class AccountBalanceItemSearchControl : SearchControl<AccountBalanceItem>
+public class AccountBalanceItemSearchControl : SearchControl<Common.ViewModels.AccountBalanceItem>
 {
 }
 public class BackgoundWorkItemSearchControl : SearchControl<BackgoundWorkItem>

@@ -237,7 +237,7 @@ namespace BrilaTro.UI.ViewModels
 
                 // For an existing user, links are only replaced where the role already holds a
                 // link with the same id; new links are not added.
-                foreach (var userLink in user.Items)
+                foreach (var userLink in user.Items.ToList())
                 {
                     var role = Data.FirstOrDefault(d => d.Id == userLink?.GroupRoleId);
 

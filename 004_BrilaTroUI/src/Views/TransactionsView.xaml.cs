@@ -47,6 +47,8 @@ public sealed partial class TransactionsView : TransactionsViewX
 		base.OnInitialize();
 	}
 
+	private IEnumerable<AccountBalanceItem> StatementLines(IEnumerable<AccountBalanceGroup> data) => data?.SelectMany(g => g.Items);
+
 	private void SearchStatement_SearchSelected(AccountBalanceItem selectedItem)
 	{
 		VM.SelectedItem = selectedItem;

@@ -55,6 +55,12 @@ namespace BrilaTro.UI.Views
         }
 
 
+        public override async Task VM_OnExportToExcelAsync(object? sender, EventArgs args)
+        {
+            await VM.ExportDataToExcel();
+        }
+
+
         public override void OnVMOnCommandAction(object? sender, string action)
         {
 

@@ -277,6 +277,38 @@ public class GroupAdminJobsTests
     }
 
     [Fact]
+    public async Task Job40_MemberEditSave_ReplacesTheMembersLinks_AndReloadsItsRoles()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/Project/GetByUser", 200, "[]");
+        portal.Map("/api/Group/GetRoles", 200, "[{\"Id\":11,\"GroupId\":3,\"Name\":\"Clerks\",\"Users\":[{\"Id\":31,\"GroupRoleId\":11,\"UserId\":\"u7\",\"Status\":7}]}," +
+            "{\"Id\":12,\"GroupId\":3,\"Name\":\"Leads\",\"Users\":[]}]");
+        portal.Map("/api/MarketPlace/LinkUsers", 200, "[]");
+        var ctx = await AppServices.UseAsync(portal);
+        await ctx.GetProjectsAsync("u1");
+        var group = new GroupViewModel { Id = 3, Name = "Finance" };
+        var page = new UserGroupManagementViewModel();
+        await page.LoadAsync(new UserGroupsNavigation { Group = group });
+        var member = page.Users.Single();
+        var vm = new UserGroupRoleEditUserViewModel(); // the member's Edit blade, loaded as the members view loads it
+        UserGroupUserRolesViewModel completed = null;
+        vm.Completed = u => completed = u;
+        await vm.LoadAsync(new UserGroupsNavigation { Group = group, GroupRoles = page.Data, GroupRoleUser = member });
+        vm.Roles.Single(r => r.Id == 12).UX.IsChecked = true;
+        await vm.Command.ExecuteAsync("CreateSave");
+        portal.Map("/api/MarketPlace/GetByUser", 200, "[{\"Id\":11,\"GroupId\":3,\"Users\":[{\"Id\":31,\"GroupRoleId\":11,\"UserId\":\"u7\",\"Status\":7}]}," +
+            "{\"Id\":12,\"GroupId\":3,\"Users\":[{\"Id\":32,\"GroupRoleId\":12,\"UserId\":\"u7\",\"Status\":7}]}]");
+
+        var uiThread = new ConcurrentExclusiveSchedulerPair().ExclusiveScheduler; // one thing at a time, as on the UI thread
+
+        await Task.Factory.StartNew(() => page.AddUpdateRoleUser(completed), default, TaskCreationOptions.None, uiThread); // the members view's OnEditCompleted
+
+        await Wait.UntilAsync(() => member.Items.Any(i => i.GroupRoleId == 12));
+        Assert.Same(member, page.Users.Single());
+        Assert.Equal([11, 12], member.Items.Select(i => i.GroupRoleId).Order());
+    }
+
+    [Fact]
     public async Task Job40_CreateMemberAtGroupLevel_CreatesTheUserInTheTickedRoles()
     {
         using var portal = new LocalPortal();
