@@ -304,7 +304,7 @@ namespace BrilaTro.UI.ViewModels
             user.Roles = UserGroupUserRolesViewModel.GenerateRolesText(
                 Data.Where(d => user.Items.Any(i => i.GroupRoleId == d.Id))
             );
-            user.Roles = UserGroupUserRolesViewModel.GenerateProjectsText(
+            user.Projects = UserGroupUserRolesViewModel.GenerateProjectsText(
                 Data.Where(d => user.Items.Any(i => i.GroupRoleId == d.Id)),
                 Context.Projects
             );
