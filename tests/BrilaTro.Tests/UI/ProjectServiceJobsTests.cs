@@ -149,24 +149,31 @@ public class ProjectServiceJobsTests
         Assert.Equal("No prompt", vm.Wizards.Single(w => w.Index == 1).Error);
     }
 
-    [Fact]
-    public async Task Wizard_PromptStepSave_AsksToSaveTheEditedSettingsAndTheDeletedPrompt()
+    /// <summary>The wizard's LLM prompt step with a prompt record (keys 21, 22, ...) per name, its editor handed back as the view
+    /// hands it (ServiceWizardView), loaded with its prompts.</summary>
+    private static async Task<ServiceWizardViewModel> PromptStepAsync(LocalPortal portal, params string[] prompts)
     {
-        using var portal = new LocalPortal();
         portal.Map("/api/Wizard/GetAll", 200, "[{\"Index\":0,\"Name\":\"Prompts\",\"Type\":24,\"PD\":{\"Id\":11,\"ProjectId\":25,\"ServiceId\":27,\"Name\":\"Prompts\"}}]");
         portal.Map("/api/Services/Get", 200, "{\"Id\":27,\"ProjectId\":25,\"Name\":\"Invoices\"}");
         var fields = new[] { "Prompt", "StickPrompt", "Index", "CategoryId", "IsJSON", "DeploymentModelName", "HasResponseFormat" };
         string Row(int key, string name) => $"{{\"KeyId\":{key},\"KeyValue\":\"{name}\",\"Values\":[" +
             string.Join(",", fields.Select((f, i) => $"{{\"Id\":{key * 10 + i},\"DefId\":{i + 1},\"Value\":\"{(f == "Prompt" ? "Read the " + name : f == "Index" ? "0" : "False")}\"}}")) + "]}";
         portal.Map("/api/DataSet/GetById", 200, "{\"DocId\":40,\"KeyDefId\":9,\"ProjectId\":25,\"ServiceId\":27,\"Definitions\":[" +
-            string.Join(",", fields.Select((f, i) => $"{{\"Id\":{i + 1},\"Name\":\"{f}\"}}")) + $"],\"Data\":[{Row(21, "total")},{Row(22, "date")}]}}");
+            string.Join(",", fields.Select((f, i) => $"{{\"Id\":{i + 1},\"Name\":\"{f}\"}}")) + "],\"Data\":[" + string.Join(",", prompts.Select((p, k) => Row(21 + k, p))) + "]}");
         await SignInAsync(portal);
         var project = new ProjectViewModel { Id = 25, Name = "Payroll", UserId = "u1", Services = [new ParameterDefViewModel { Id = 27, ProjectId = 25, Name = "Invoices" }] };
         var vm = new ServiceWizardViewModel();
-        // The view hosts the step's editor and hands its view model back (ServiceWizardView).
         vm.BeforeWizardLoad += _ => vm.PromptVM ??= new LLMPromptEditorViewModel();
         await vm.LoadAsync(new ProjectServiceNavigation("u1") { Project = project, ServiceId = 27, IsWizard = true });
-        await Wait.UntilAsync(() => vm.PromptVM?.Prompts?.Count == 2);
+        await Wait.UntilAsync(() => vm.PromptVM?.Prompts?.Count == prompts.Length);
+        return vm;
+    }
+
+    [Fact]
+    public async Task Wizard_PromptStepSave_AsksToSaveTheEditedSettingsAndTheDeletedPrompt()
+    {
+        using var portal = new LocalPortal();
+        var vm = await PromptStepAsync(portal, "total", "date");
         var prompts = vm.PromptVM!.Prompts;
 
         prompts[0].Config.ModelName = "gpt-4";                 // the prompt's Settings blade
@@ -185,18 +192,7 @@ public class ProjectServiceJobsTests
     public async Task Wizard_PromptStepSave_APromptAddedThenDeleted_IsNotCreated()
     {
         using var portal = new LocalPortal();
-        portal.Map("/api/Wizard/GetAll", 200, "[{\"Index\":0,\"Name\":\"Prompts\",\"Type\":24,\"PD\":{\"Id\":11,\"ProjectId\":25,\"ServiceId\":27,\"Name\":\"Prompts\"}}]");
-        portal.Map("/api/Services/Get", 200, "{\"Id\":27,\"ProjectId\":25,\"Name\":\"Invoices\"}");
-        var fields = new[] { "Prompt", "StickPrompt", "Index", "CategoryId", "IsJSON", "DeploymentModelName", "HasResponseFormat" };
-        portal.Map("/api/DataSet/GetById", 200, "{\"DocId\":40,\"KeyDefId\":9,\"ProjectId\":25,\"ServiceId\":27,\"Definitions\":[" +
-            string.Join(",", fields.Select((f, i) => $"{{\"Id\":{i + 1},\"Name\":\"{f}\"}}")) + "],\"Data\":[{\"KeyId\":21,\"KeyValue\":\"total\",\"Values\":[" +
-            string.Join(",", fields.Select((f, i) => $"{{\"Id\":{210 + i},\"DefId\":{i + 1},\"Value\":\"{(f == "Prompt" ? "Read the total" : f == "Index" ? "0" : "False")}\"}}")) + "]}]}");
-        await SignInAsync(portal);
-        var project = new ProjectViewModel { Id = 25, Name = "Payroll", UserId = "u1", Services = [new ParameterDefViewModel { Id = 27, ProjectId = 25, Name = "Invoices" }] };
-        var vm = new ServiceWizardViewModel();
-        vm.BeforeWizardLoad += _ => vm.PromptVM ??= new LLMPromptEditorViewModel();
-        await vm.LoadAsync(new ProjectServiceNavigation("u1") { Project = project, ServiceId = 27, IsWizard = true });
-        await Wait.UntilAsync(() => vm.PromptVM?.Prompts?.Count == 1);
+        var vm = await PromptStepAsync(portal, "total");
 
         await vm.PromptVM!.Command.ExecuteAsync("Add");                              // the editor's Add button
         vm.PromptVM.DeletePromptCommand.Execute(vm.PromptVM.Prompts.Last());         // the new prompt's Delete button
@@ -211,19 +207,8 @@ public class ProjectServiceJobsTests
     public async Task Wizard_PromptStepSave_WithThePromptsUnchanged_SavesTheStep()
     {
         using var portal = new LocalPortal();
-        portal.Map("/api/Wizard/GetAll", 200, "[{\"Index\":0,\"Name\":\"Prompts\",\"Type\":24,\"PD\":{\"Id\":11,\"ProjectId\":25,\"ServiceId\":27,\"Name\":\"Prompts\"}}]");
-        portal.Map("/api/Services/Get", 200, "{\"Id\":27,\"ProjectId\":25,\"Name\":\"Invoices\"}");
-        var fields = new[] { "Prompt", "StickPrompt", "Index", "CategoryId", "IsJSON", "DeploymentModelName", "HasResponseFormat" };
-        portal.Map("/api/DataSet/GetById", 200, "{\"DocId\":40,\"KeyDefId\":9,\"ProjectId\":25,\"ServiceId\":27,\"Definitions\":[" +
-            string.Join(",", fields.Select((f, i) => $"{{\"Id\":{i + 1},\"Name\":\"{f}\"}}")) + "],\"Data\":[{\"KeyId\":21,\"KeyValue\":\"total\",\"Values\":[" +
-            string.Join(",", fields.Select((f, i) => $"{{\"Id\":{210 + i},\"DefId\":{i + 1},\"Value\":\"{(f == "Prompt" ? "Read the total" : f == "Index" ? "0" : "False")}\"}}")) + "]}]}");
         portal.Map("/api/Wizard/Save", 200, "{\"Index\":0,\"Name\":\"Prompts\",\"Type\":24,\"IsComplete\":true}");
-        await SignInAsync(portal);
-        var project = new ProjectViewModel { Id = 25, Name = "Payroll", UserId = "u1", Services = [new ParameterDefViewModel { Id = 27, ProjectId = 25, Name = "Invoices" }] };
-        var vm = new ServiceWizardViewModel();
-        vm.BeforeWizardLoad += _ => vm.PromptVM ??= new LLMPromptEditorViewModel();
-        await vm.LoadAsync(new ProjectServiceNavigation("u1") { Project = project, ServiceId = 27, IsWizard = true });
-        await Wait.UntilAsync(() => vm.PromptVM?.Prompts?.Count == 1);
+        var vm = await PromptStepAsync(portal, "total");
 
         await vm.SaveWizardCommand.ExecuteAsync(vm.SelectedWizard);   // the step's Save button
 

@@ -87,28 +87,36 @@ public class VerificationWorkJobsTests
         public override Task<bool> DisplayAlertAsync(string title, string message, string accept, string cancel) => Task.FromResult(true);
     }
 
+    /// <summary>The studio (its Publish confirmed) on document 31's verification document 32, whose fields are hierarchy.</summary>
+    private static async Task<ConfirmingDocumentVerificationViewModel> PublishingStudioAsync(LocalPortal portal, int projectId, string hierarchy)
+    {
+        portal.Map("/api/Document/GetDocument", 200, $"{{\"Id\":31,\"ProjectId\":{projectId},\"ServiceId\":8}}");
+        portal.Map("/api/Classes/GetByProject", 200, "[]");
+        portal.Map("/api/Parameters/Get", 200, "[]");
+        portal.Map("/api/Document/GetData", 200, "[{\"Id\":1,\"Type\":15,\"Index\":0,\"ContentType\":\"image/png\"}]");
+        portal.Map("/api/Parameters/GetHierarchy", 200, hierarchy);
+        await AppServices.UseAsync(portal);
+        var vm = new ConfirmingDocumentVerificationViewModel();
+        await vm.LoadAsync(new VerificationNavigation("u1")
+        {
+            Project = new ProjectViewModel { Id = projectId, Services = [new() { Id = 8, Name = "Invoices" }] },
+            ServiceId = 8,
+            Doc = new DocumentViewModel { Id = 31, ProjectId = projectId },
+            VerificationDoc = new DocumentViewModel { Id = 32, ProjectId = projectId },
+        });
+        return vm;
+    }
+
     [Fact]
     public async Task StudioPublish_SendsEachCorrectionOfAFieldToTheVerificationClientAndRaisesPublished()
     {
         using var portal = new LocalPortal();
-        portal.Map("/api/Document/GetDocument", 200, "{\"Id\":31,\"ProjectId\":3107,\"ServiceId\":8}");
-        portal.Map("/api/Classes/GetByProject", 200, "[]");
-        portal.Map("/api/Parameters/Get", 200, "[]");
-        portal.Map("/api/Document/GetData", 200, "[{\"Id\":1,\"Type\":15,\"Index\":0,\"ContentType\":\"image/png\"}]");
-        portal.Map("/api/Parameters/GetHierarchy", 200, "[{\"Id\":10,\"DocumentId\":32,\"ParamDefId\":1,\"Value\":\"12.50\",\"ParamDef\":{\"Id\":1,\"Name\":\"Amount\"},\"Verifications\":[{\"Id\":4,\"ParameterId\":10,\"Value\":\"12.50\"}]}]");
         // The published verification comes back Verified (35184372088832).
         portal.Map("/api/Verification/Verify", 200, "[{\"Id\":5,\"ParameterId\":10,\"Value\":\"13.75\",\"Status\":35184372088832}]");
-        await AppServices.UseAsync(portal);
-        var vm = new ConfirmingDocumentVerificationViewModel();
+        var vm = await PublishingStudioAsync(portal, 3107,
+            "[{\"Id\":10,\"DocumentId\":32,\"ParamDefId\":1,\"Value\":\"12.50\",\"ParamDef\":{\"Id\":1,\"Name\":\"Amount\"},\"Verifications\":[{\"Id\":4,\"ParameterId\":10,\"Value\":\"12.50\"}]}]");
         var published = false;
         vm.Published += (_, done) => published = done;
-        await vm.LoadAsync(new VerificationNavigation("u1")
-        {
-            Project = new ProjectViewModel { Id = 3107, Services = [new() { Id = 8, Name = "Invoices" }] },
-            ServiceId = 8,
-            Doc = new DocumentViewModel { Id = 31, ProjectId = 3107 },
-            VerificationDoc = new DocumentViewModel { Id = 32, ProjectId = 3107 },
-        });
         // The edit as the studio's value editor commits it (DocumentVerificationView DoTextChangedAsync).
         var rec = vm.Fields.Find((int?)10).Rec;
         rec.BeginEdit();
@@ -137,22 +145,10 @@ public class VerificationWorkJobsTests
     public async Task StudioPublish_SendsTheFillingOfAVerifiedBlankField()
     {
         using var portal = new LocalPortal();
-        portal.Map("/api/Document/GetDocument", 200, "{\"Id\":31,\"ProjectId\":3108,\"ServiceId\":8}");
-        portal.Map("/api/Classes/GetByProject", 200, "[]");
-        portal.Map("/api/Parameters/Get", 200, "[]");
-        portal.Map("/api/Document/GetData", 200, "[{\"Id\":1,\"Type\":15,\"Index\":0,\"ContentType\":\"image/png\"}]");
-        // An optional field published blank comes back Verified (35184372088832) with an empty value.
-        portal.Map("/api/Parameters/GetHierarchy", 200, "[{\"Id\":10,\"DocumentId\":32,\"ParamDefId\":1,\"Value\":\"\",\"ParamDef\":{\"Id\":1,\"Name\":\"Amount\"},\"Verifications\":[{\"Id\":4,\"ParameterId\":10,\"Value\":\"\",\"Status\":35184372088832}]}]");
         portal.Map("/api/Verification/Verify", 200, "[{\"Id\":5,\"ParameterId\":10,\"Value\":\"99.00\",\"Status\":35184372088832}]");
-        await AppServices.UseAsync(portal);
-        var vm = new ConfirmingDocumentVerificationViewModel();
-        await vm.LoadAsync(new VerificationNavigation("u1")
-        {
-            Project = new ProjectViewModel { Id = 3108, Services = [new() { Id = 8, Name = "Invoices" }] },
-            ServiceId = 8,
-            Doc = new DocumentViewModel { Id = 31, ProjectId = 3108 },
-            VerificationDoc = new DocumentViewModel { Id = 32, ProjectId = 3108 },
-        });
+        // An optional field published blank comes back Verified (35184372088832) with an empty value.
+        var vm = await PublishingStudioAsync(portal, 3108,
+            "[{\"Id\":10,\"DocumentId\":32,\"ParamDefId\":1,\"Value\":\"\",\"ParamDef\":{\"Id\":1,\"Name\":\"Amount\"},\"Verifications\":[{\"Id\":4,\"ParameterId\":10,\"Value\":\"\",\"Status\":35184372088832}]}]");
         var rec = vm.Fields.Find((int?)10).Rec;
         rec.BeginEdit();
         rec.Value = "99.00";
