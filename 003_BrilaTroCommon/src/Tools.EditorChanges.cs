@@ -19,7 +19,8 @@ public static partial class Tools
 
     /// <summary>
     /// Asks the user (title caption) whether to save the changed records of data, and saves them when the answer is
-    /// yes. Nothing changed: nothing is asked. A no leaves the changes in place and reports abort.
+    /// yes. Nothing changed: nothing is asked and the save has completed (onSaveCompleted runs). A no leaves the changes
+    /// in place and reports abort.
     /// </summary>
     public static async Task<(int addedCounter, int updatedCounter, int deletedCounter, int errorCount, bool abort)> ConfirmAndSaveEditorChangesAsync<TData>(
         string caption,
@@ -37,7 +38,10 @@ public static partial class Tools
     {
         var changed = data?.Where(IsChanged).ToList() ?? [];
         if (changed.Count == 0)
+        {
+            onSaveCompleted?.Invoke();
             return (0, 0, 0, 0, false);
+        }
 
         if (!skipConfirmation && !await DisplayAlertAsync(caption, $"Do you want to save {changed.Count} changed record(s)?", "Yes", "No"))
             return (0, 0, 0, 0, true);

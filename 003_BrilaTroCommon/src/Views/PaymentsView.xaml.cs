@@ -12,6 +12,7 @@ public sealed partial class PaymentsView
     public PaymentsView()
     {
         this.Initialize(this.InitializeComponent);
+        this.searchPayments.SearchFields = [nameof(API.PaymentViewModel.Reference), nameof(API.PaymentViewModel.Description), nameof(API.PaymentViewModel.ProductCode)];
     }
 
     protected override void OnInitialized()

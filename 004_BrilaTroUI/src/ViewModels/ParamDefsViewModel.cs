@@ -179,7 +179,7 @@ namespace BrilaTro.UI.ViewModels
                 bool bSave = false;
                 // The confirm-and-save pass returned nothing, so a pending edit on the Service
                 // itself is saved separately here, after its own confirmation.
-                if (savedCount == 0 && deletedCount == 0 && archivedCount == 0 && Service.EditableValueState.HasFlag(EditableState.Updated))
+                if (savedCount == 0 && deletedCount == 0 && archivedCount == 0 && Service.EditableValueState.HasFlag(EditableState.IsChanged))
                     bSave = await DisplayAlertAsync("Save Changes", $"Are you sure you want to save changes?", "Yes", "No");
 
                 if (bSave)

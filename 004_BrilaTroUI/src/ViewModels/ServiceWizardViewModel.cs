@@ -274,13 +274,10 @@ namespace BrilaTro.UI.ViewModels
             try
             {
                 // The Service step keeps its fields and the prompt step its prompts in the editor: their changes are
-                // saved before the step, the fields when their editor holds unsaved changes (as its own Save). The
-                // prompts' save answers false also when there was nothing to save, so only prompt changes it still
-                // holds (refused or failed) stop the step.
+                // saved before the step, the fields when their editor holds unsaved changes (as its own Save).
                 if (wizard.Type == WizardType.Service && GridVM?.UnsavedChanges == true && !await GridVM.SaveAsync())
                     return;
-                if (wizard.Type == WizardType.LLMPrompt && PromptVM is not null && !await PromptVM.SaveAsync()
-                    && (PromptVM.DataSet.Definitions.Any(d => d.EditableValueState != EditableState.None) || PromptVM.DataSet.Data.Any(BrilaTro.Common.Tools.IsChanged)))
+                if (wizard.Type == WizardType.LLMPrompt && PromptVM is not null && !await PromptVM.SaveAsync())
                     return;
                 var res = await Context.WizardClient.SaveAsync(ProjectId, wizard);
                 if (res?.Result is not null)

@@ -33,6 +33,7 @@ public sealed partial class TransactionsView : TransactionsViewX
 	public TransactionsView()
 	{
 		Initialize(InitializeComponent);
+		searchStatement.SearchFields = [nameof(AccountBalanceItem.Service), nameof(AccountBalanceItem.Project), nameof(AccountBalanceItem.Info)];
 	}
 
 	protected override void OnInitialize()

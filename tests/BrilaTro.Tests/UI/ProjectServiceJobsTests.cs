@@ -216,9 +216,11 @@ public class ProjectServiceJobsTests
         Assert.True(vm.SelectedWizard.IsComplete);
     }
 
-    /// <summary>The fields editor with the user's "Yes" to its save confirmation (a WinUI dialog).</summary>
+    /// <summary>The fields editor with the user's "Yes" to its save confirmations (WinUI dialogs).</summary>
     private sealed class ConfirmingParamDefsViewModel : ParamDefsViewModel
     {
+        public override Task<bool> DisplayAlertAsync(string title, string message, string accept, string cancel) => Task.FromResult(true);
+
         public override async Task<(int, int, int, int, bool)> ConfirmAndSaveEditorChangesAsync<TData>(string caption, List<TData> data,
             Func<IList<TData>, TData, Task> create, Func<IList<TData>, TData, Task> update, Func<IList<TData>, TData, Task> delete,
             Func<IList<TData>, TData, Task> before = null, Func<IList<TData>, TData, Task> after = null,
@@ -229,14 +231,13 @@ public class ProjectServiceJobsTests
         }
     }
 
-    [Fact]
-    public async Task Wizard_ServiceStepSave_SavesTheChangedSettingBeforeTheStep()
+    /// <summary>The wizard's Service step of service 37 (Invoices, one setting MaxPages = 5), its fields editor handed back as
+    /// the view hands it (ServiceWizardView), loaded with the service's fields.</summary>
+    private static async Task<ServiceWizardViewModel> ServiceStepAsync(LocalPortal portal)
     {
-        using var portal = new LocalPortal();
         portal.Map("/api/Wizard/GetAll", 200, "[{\"Index\":0,\"Name\":\"Fields\",\"Type\":30}]");
         portal.Map("/api/ParamDef/GetHierachy", 200, "{\"Id\":37,\"ProjectId\":35,\"Name\":\"Invoices\",\"Children\":[{\"Id\":370,\"ParentId\":37," +
             "\"Name\":\"Settings\",\"Category\":51,\"Children\":[{\"Id\":371,\"ParentId\":370,\"Name\":\"MaxPages\",\"DefaultValue\":\"5\",\"Children\":[]}]}]}");
-        portal.Map("/api/ParamDef/Update", 200, "{\"Id\":371,\"ParentId\":370,\"Name\":\"MaxPages\",\"DefaultValue\":\"9\"}");
         portal.Map("/api/Wizard/Save", 200, "{\"Index\":0,\"Name\":\"Fields\",\"Type\":30,\"IsComplete\":true}");
         await SignInAsync(portal);
         var project = new ProjectViewModel { Id = 35, Name = "Payroll", UserId = "u1", Services = [new ParameterDefViewModel { Id = 37, ProjectId = 35, Name = "Invoices" }] };
@@ -244,6 +245,15 @@ public class ProjectServiceJobsTests
         vm.BeforeWizardLoad += _ => vm.GridVM ??= new ConfirmingParamDefsViewModel();
         await vm.LoadAsync(new ProjectServiceNavigation("u1") { Project = project, ServiceId = 37, IsWizard = true });
         await Wait.UntilAsync(() => vm.GridVM?.Data?.Count == 1);
+        return vm;
+    }
+
+    [Fact]
+    public async Task Wizard_ServiceStepSave_SavesTheChangedSettingBeforeTheStep()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/ParamDef/Update", 200, "{\"Id\":371,\"ParentId\":370,\"Name\":\"MaxPages\",\"DefaultValue\":\"9\"}");
+        var vm = await ServiceStepAsync(portal);
         var setting = vm.GridVM!.Data[0].Children[0].Children[0];
         // The setting's editor on the step's settings page, which hands its changes to the fields editor (ParamDefsConfigView).
         var editor = new BaseDataTypeViewModel { SelectedItem = setting };
@@ -257,6 +267,30 @@ public class ProjectServiceJobsTests
         Assert.Contains("\"9\"", requests[update].Body);
         Assert.True(update < requests.FindIndex(r => r.PathAndQuery.StartsWith("/api/Wizard/Save")));
         Assert.False(vm.GridVM.UnsavedChanges);
+    }
+
+    [Fact]
+    public async Task Wizard_ServiceStepSave_SavesTheTypedServiceNameBeforeTheStep()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/ParamDef/Update", 200, "{\"Id\":37,\"ProjectId\":35,\"Name\":\"Invoices 2024\"}");
+        var vm = await ServiceStepAsync(portal);
+        var service = vm.GridVM!.Service;
+        // The step's settings page (its groups are WinUI) with "Invoices 2024" typed into its Service Name setting: the edit
+        // reaches the fields editor as any setting's does, and at the Save the setting's callback puts the name on the
+        // service and marks it (ParamDefsSettingGroupsViewModel).
+        vm.GridVM.SettingValueChanged(service);
+        vm.GridVM.OnBeforeSaving += (_, _) =>
+        {
+            service.Name = "Invoices 2024";
+            service.EditableValueState |= EditableState.IsChanged;
+        };
+
+        await vm.SaveWizardCommand.ExecuteAsync(vm.SelectedWizard);   // the step's Save button
+
+        Assert.Contains("\"Invoices 2024\"", Assert.Single(portal.Requests, r => r.PathAndQuery.StartsWith("/api/ParamDef/Update")).Body);
+        Assert.Single(portal.Requests, r => r.PathAndQuery.StartsWith("/api/Wizard/Save"));
+        Assert.True(vm.SelectedWizard.IsComplete);
     }
 
     private static ProjectViewModel ProjectWithService() =>

@@ -272,4 +272,27 @@ public class VerificationWorkJobsTests
         var set = Assert.Single(portal.Requests, r => r.PathAndQuery.StartsWith("/api/WorkItem/SetStatus"));
         Assert.Contains("id=12&status=Verification", set.PathAndQuery);
     }
+
+    [Fact]
+    public async Task DataSetVerify_SavedWithTheRowsUnchanged_IsASave()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/DataSet/GetById", 200, "{\"DocId\":40,\"KeyDefId\":1,\"ProjectId\":5,\"ServiceId\":8,\"Definitions\":[{\"Id\":1,\"Name\":\"Code\"}],\"Data\":[" +
+            "{\"KeyId\":1,\"KeyValue\":\"ZA\",\"Values\":[{\"Id\":10,\"DefId\":1,\"Value\":\"ZA\"}]},{\"KeyId\":2,\"KeyValue\":\"NA\",\"Values\":[{\"Id\":20,\"DefId\":1,\"Value\":\"NA\"}]}]}");
+        portal.Map("/api/ParamDef/Update", 200, "{\"Id\":11,\"ProjectId\":5,\"ServiceId\":8,\"Name\":\"Countries\"}");
+        await AppServices.UseAsync(portal);
+        // The DataSet work item's Verify dialog (DataSetDialog), loaded as WorkItemsViewModel loads it.
+        var vm = new DataSetViewModel { GenericDataTypeVM = new GenericDataTypeViewModel { DataTypeVM = new DataSetDataTypeViewModel { NavigationParameter = new BaseParamDefNavigation("u1") } } };
+        await vm.LoadAsync(new DataSetNavigation("u1")
+        {
+            Project = new ProjectViewModel { Id = 5, Services = [new() { Id = 8, ProjectId = 5, Name = "Invoices" }] },
+            ServiceId = 8,
+            DatasetPD = new ParameterDefViewModel { Id = 11, ProjectId = 5, ServiceId = 8, Name = "Countries" },
+        });
+        Assert.Equal(2, vm.SelectedItem?.Data?.Count);
+
+        // The dialog's Save with the rows as they are: a save, so the work item's status is updated.
+        Assert.True(await vm.SaveDataSetForResultAsync());
+        Assert.Contains(portal.Requests, r => r.PathAndQuery.StartsWith("/api/ParamDef/Update"));
+    }
 }
