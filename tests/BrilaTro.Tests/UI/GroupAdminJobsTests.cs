@@ -303,7 +303,8 @@ public class GroupAdminJobsTests
 
         await Task.Factory.StartNew(() => page.AddUpdateRoleUser(completed), default, TaskCreationOptions.None, uiThread); // the members view's OnEditCompleted
 
-        await Wait.UntilAsync(() => member.Items.Any(i => i.GroupRoleId == 12));
+        // the reload goes on on uiThread, so its links are read there
+        await Wait.UntilAsync(() => Task.Factory.StartNew(() => member.Items.Any(i => i.GroupRoleId == 12), default, TaskCreationOptions.None, uiThread).Result);
         Assert.Same(member, page.Users.Single());
         Assert.Equal([11, 12], member.Items.Select(i => i.GroupRoleId).Order());
     }
