@@ -74,9 +74,8 @@ public static partial class Tools
         try
         {
             // Package.Current throws when the app has no package identity, so the exception itself
-            // is the signal for an unpackaged install. Off Windows WinRT is not asked: once loaded,
-            // its module fails when finalized.
-            _isPackaged = OperatingSystem.IsWindows() && Package.Current != null;
+            // is the signal for an unpackaged install.
+            _isPackaged = Package.Current != null;
         }
         catch (Exception)
         {

@@ -75,9 +75,6 @@ public class CoreViewModel<TNav> : ObservableRecipient, ICoreViewModel<TNav>, IA
     /// </summary>
     private static DispatcherQueue CurrentDispatcherQueue()
     {
-        // Elsewhere WinRT is not asked at all: its module, once loaded, fails when finalized.
-        if (!OperatingSystem.IsWindows())
-            return null;
         try
         {
             return DispatcherQueue.GetForCurrentThread();
