@@ -411,7 +411,7 @@ public class BadgeView : ContentPresenter
 
     public static readonly DependencyProperty ViewProperty =
     DependencyProperty.Register("View",
-        typeof(ContentControl),
+        typeof(UIElement),
         typeof(BadgeView),
         new PropertyMetadata(null, OnContentPropertyChanged));
 
@@ -425,14 +425,14 @@ public class BadgeView : ContentPresenter
         DependencyProperty.Register("BadgeFontIconSource",
         typeof(FontIconSource),
         typeof(BadgeView),
-        new PropertyMetadata(string.Empty,
+        new PropertyMetadata(null,
             new PropertyChangedCallback(OnBadgeFontIconSourcePropertyChanged)));
 
     public static readonly DependencyProperty BadgeSizeProperty =
         DependencyProperty.Register("BadgeSize",
         typeof(int?),
         typeof(BadgeView),
-        new PropertyMetadata(null,
+        new PropertyMetadata(defaultsize,
             new PropertyChangedCallback(OnBadgeSizePropertyChanged)));
 
     public static readonly DependencyProperty BadgePaddingProperty =
@@ -460,7 +460,7 @@ public class BadgeView : ContentPresenter
         DependencyProperty.Register("BadgeVisibility",
         typeof(Visibility),
         typeof(BadgeView),
-        new PropertyMetadata(defaultpadding,
+        new PropertyMetadata(Visibility.Visible,
             new PropertyChangedCallback(OnBadgeVisibilityPropertyChanged)));
 
     public static readonly DependencyProperty BadgeFontSizeProperty =
@@ -488,28 +488,28 @@ public class BadgeView : ContentPresenter
         DependencyProperty.Register("BadgeVerticalAlignment",
         typeof(VerticalAlignment),
         typeof(BadgeView),
-        new PropertyMetadata(defaultpadding,
+        new PropertyMetadata(VerticalAlignment.Top,
             new PropertyChangedCallback(BadgeVerticalAlignmentPropertyChanged)));
 
     public static readonly DependencyProperty BadgeHorizontalAlignmentProperty =
         DependencyProperty.Register("BadgeHorizontalAlignment",
         typeof(HorizontalAlignment),
         typeof(BadgeView),
-        new PropertyMetadata(defaultpadding,
+        new PropertyMetadata(HorizontalAlignment.Right,
             new PropertyChangedCallback(BadgeHorizontalAlignmentPropertyChanged)));
 
     public static readonly DependencyProperty TextVerticalAlignmentProperty =
         DependencyProperty.Register("TextVerticalAlignment",
         typeof(VerticalAlignment),
         typeof(BadgeView),
-        new PropertyMetadata(defaultpadding,
+        new PropertyMetadata(VerticalAlignment.Center,
             new PropertyChangedCallback(TextVerticalAlignmentPropertyChanged)));
 
     public static readonly DependencyProperty TextHorizontalAlignmentProperty =
         DependencyProperty.Register("TextHorizontalAlignment",
         typeof(HorizontalAlignment),
         typeof(BadgeView),
-        new PropertyMetadata(defaultpadding,
+        new PropertyMetadata(HorizontalAlignment.Center,
             new PropertyChangedCallback(TextHorizontalAlignmentPropertyChanged)));
     #endregion
 
