@@ -48,7 +48,7 @@ public class FaSolidIcon : FontIcon
     /// </summary>
     public FontAwesomeIconSolid Icon
     {
-        get => (FontAwesomeIconSolid)GetValue(IconProperty);
+        get => GetValue(IconProperty) is FontAwesomeIconSolid icon ? icon : default;
         set => SetValue(IconProperty, value);
     }
 
