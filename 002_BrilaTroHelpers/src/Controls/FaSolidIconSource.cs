@@ -28,7 +28,7 @@ public class FaSolidIconSource : FontIconSource
 
     public static readonly DependencyProperty IconProperty =
 
-    DependencyProperty.Register("Icon", typeof(FontAwesomeIconSolid), typeof(FaSolidIconSource), new PropertyMetadata(null, (d, e) =>
+    DependencyProperty.Register("Icon", typeof(FontAwesomeIconSolid), typeof(FaSolidIconSource), new PropertyMetadata(default(FontAwesomeIconSolid), (d, e) =>
 
     {
 
