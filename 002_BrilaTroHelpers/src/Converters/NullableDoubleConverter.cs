@@ -80,8 +80,8 @@ namespace BrilaTro.Helpers.Converters
             if (value is decimal)
             {
                 decimal doubleValue = (decimal)value;
-                // Decimal input is truncated to int, for example 3.9 becomes 3.
-                return (int)doubleValue;
+                // Decimal input is written back as a double, for example 3.9 stays 3.9.
+                return (double)doubleValue;
             }
 
             string stringValue = value as string;
