@@ -74,8 +74,8 @@ namespace BrilaTro.Helpers.Converters
             if (value is decimal)
             {
                 decimal doubleValue = (decimal)value;
-                // Decimal input is truncated to int, for example 3.9 becomes 3.
-                return (int)doubleValue;
+                // Decimal input is converted to float, for example 3.9 stays 3.9.
+                return (float)doubleValue;
             }
 
             string stringValue = value as string;
