@@ -77,8 +77,8 @@ namespace BrilaTro.Helpers.Converters
             if (value is int)
             {
                 int intValue = (int)value;
-                // int, long and double inputs are divided by 100 without the digits rounding
-                // applied to the other types.
+                // int and long inputs, and double inputs with a digits parameter, are divided by
+                // 100 without the digits rounding applied to the other types.
                 return (float)(intValue / 100f);
             }
 
@@ -91,14 +91,13 @@ namespace BrilaTro.Helpers.Converters
             if (value is double)
             {
                 double doubleValue = (double)value;
-                return (float)(doubleValue / 100);
+                return (float)(digits != null ? doubleValue / 100 : doubleValue);
             }
 
             if (value is float)
             {
                 float floatValue = (float)value;
-                // Rounding applies to the fraction, so with "1" a float of 25.6 becomes 0.256,
-                // then 0.3.
+                // Rounding keeps the percentage digits, so with "1" a float of 25.6 becomes 0.256.
                 return Round(floatValue / 100f, digits);
             }
 
@@ -121,7 +120,7 @@ namespace BrilaTro.Helpers.Converters
 
         private static float Round(float v, int? digits)
         {
-            return digits.HasValue ? (float)System.Math.Round(v, digits.Value) : v;
+            return digits.HasValue ? (float)System.Math.Round(v, System.Math.Min(digits.Value + 2, 15)) : v;
         }
     }
 }
