@@ -17,8 +17,11 @@ namespace BrilaTro.Helpers.Converters
             string stringValue = value as string;
             if (stringValue != null)
             {
-                // TimeSpan.Parse throws on malformed text, unlike the TryParse in ConvertBack.
-                value = TimeSpan.Parse(stringValue);
+                // Malformed text is left unparsed and falls through to TimeSpan.Zero.
+                if (TimeSpan.TryParse(stringValue, out TimeSpan parsedValue))
+                {
+                    value = parsedValue;
+                }
             }
 
             TimeSpan? ts1 = value as TimeSpan?;
