@@ -125,11 +125,14 @@ namespace BrilaTro.Helpers
                     if (methodInfo != null)
                         value = methodInfo?.Invoke(o, parameters);
                 }
+                catch (TargetInvocationException)
+                {
+                    // The method itself threw; it is not invoked a second time.
+                }
                 catch
                 {
-                    // A failure of the public invocation, including an exception thrown by the
-                    // method itself, is retried as a non-public lookup; the method may therefore
-                    // run twice.
+                    // A failure of the public lookup or invocation is retried as a non-public
+                    // lookup.
                     privateProperty = true;
                 }
             }
@@ -440,10 +443,10 @@ namespace BrilaTro.Helpers
                 return null;
             try
             {
-                // GetProperty resolves nested paths against inner objects, but GetValue here is
-                // called on the outer object, so a dotted path reads the last property from o
-                // itself and throws into the catch unless o's type declares it.
-                return GetProperty(o, member)?.GetValue(o);
+                // For a dotted path the last property is read from the object holding it.
+                int dot = member.LastIndexOf('.');
+                object target = dot == -1 ? o : GetPropertyValue(o, member.Substring(0, dot));
+                return GetProperty(target, member.Substring(dot + 1))?.GetValue(target);
             }
             catch
             {
@@ -464,10 +467,11 @@ namespace BrilaTro.Helpers
                 return null;
             try
             {
-                // As with properties, a dotted path yields the FieldInfo of an inner object while
-                // GetValue is invoked on o, so reading only succeeds when o's type also declares
-                // that field.
-                return GetField(o, member)?.GetValue(o);
+                // As with properties, for a dotted path the last field is read from the object
+                // holding it.
+                int dot = member.LastIndexOf('.');
+                object target = dot == -1 ? o : GetFieldValue(o, member.Substring(0, dot));
+                return GetField(target, member.Substring(dot + 1))?.GetValue(target);
             }
             catch
             {
