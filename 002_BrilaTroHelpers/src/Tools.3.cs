@@ -119,10 +119,11 @@ public static partial class Tools
                         | BindingFlags.GetField);
 
                     // Fields include the compiler-generated backing fields of auto-properties, so
-                    // those properties can be copied again here even when they are excluded by
+                    // a backing field is skipped when its property is excluded by
                     // name.
                     if (srcField is not null && srcField.FieldType == dstField.FieldType
-                        && !excludeMemberNames.Contains(srcField.Name))
+                        && !excludeMemberNames.Contains(srcField.Name)
+                        && !excludeMemberNames.Any(n => srcField.Name == $"<{n}>k__BackingField"))
                     {
                         // Get value from source and assign to destination
                         var value = srcField.GetValue(src);
@@ -590,9 +591,9 @@ public static partial class Tools
         if (dataPackageView.Contains(StandardDataFormats.Text))
         {
             string text = await dataPackageView.GetTextAsync();
-            // The "additional" property exists only when it was given at copy time. Reading it
-            // from content copied elsewhere may throw.
-            string additionaltext = (string)dataPackageView.Properties["additional"];
+            // The "additional" property exists only when it was given at copy time. Content
+            // copied elsewhere gives an empty string.
+            string additionaltext = dataPackageView.Properties.TryGetValue("additional", out var additional) ? additional as string : string.Empty;
             return (text, additionaltext);
         }
 
@@ -644,7 +645,7 @@ public static partial class Tools
         if (dataPackageView.Contains(typeof(byte[]).Name))
         {
             byte[] bytes = (byte[])await dataPackageView.GetDataAsync(typeof(byte[]).Name);
-            string additionaltext = (string)dataPackageView.Properties["additional"];
+            string additionaltext = dataPackageView.Properties.TryGetValue("additional", out var additional) ? additional as string : string.Empty;
             return (bytes, additionaltext);
         }
 
