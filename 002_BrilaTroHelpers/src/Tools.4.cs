@@ -433,6 +433,7 @@ public static partial class Tools
                 };
 
                 System.Diagnostics.Process.Start(proc);
+                return true;
             }
         }
         catch (Exception ex)
