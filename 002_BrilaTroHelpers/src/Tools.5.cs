@@ -554,13 +554,13 @@ public static partial class Tools {
         }
 
         // Auto columns are added until the last spanned index exists. Example: col 2, colspan 3
-        // needs index 4; with 2 columns the loop adds 4, giving 6.
-        for( int i = 0; i < (col + (colspan > 0 ? colspan - 1 : 0)) && (col + (colspan > 0 ? colspan - 1 : 0)) >= grd.ColumnDefinitions.Count; i++ ) {
+        // needs index 4; with 2 columns the loop adds 3, giving 5.
+        for( int i = 0; i <= (col + (colspan > 0 ? colspan - 1 : 0)) && (col + (colspan > 0 ? colspan - 1 : 0)) > 0 && (col + (colspan > 0 ? colspan - 1 : 0)) >= grd.ColumnDefinitions.Count; i++ ) {
             grd.ColumnDefinitions.Add(new() { Width = new GridLength(1, GridUnitType.Auto) });
         }
         // Same rule for rows: the loop runs only while the last spanned row is beyond the current
         // count.
-        for( int i = 0; i < (row + (rowspan > 0 ? rowspan - 1 : 0)) && (row + (rowspan > 0 ? rowspan - 1 : 0)) >= grd.RowDefinitions.Count; i++ ) {
+        for( int i = 0; i <= (row + (rowspan > 0 ? rowspan - 1 : 0)) && (row + (rowspan > 0 ? rowspan - 1 : 0)) > 0 && (row + (rowspan > 0 ? rowspan - 1 : 0)) >= grd.RowDefinitions.Count; i++ ) {
             grd.RowDefinitions.Add(new() { Height = new GridLength(1, GridUnitType.Auto) });
         }
         Grid.SetColumn(ctrl, col);
