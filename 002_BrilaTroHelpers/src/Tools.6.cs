@@ -120,10 +120,8 @@ namespace BrilaTro.Helpers {
         }
         public static async Task<(string, string)> CaptureClipboard(){
             var data = Clipboard.GetContent();
-            // Indexing Properties with a key that is not present throws, so clipboard content
-            // without "additional" faults this call rather than returning null for the second
-            // item.
-            var result = (await data.GetTextAsync(), (data.Properties["additional"])?.ToString());
+            // Clipboard content without "additional" returns null for the second item.
+            var result = (await data.GetTextAsync(), data.Properties.TryGetValue("additional", out var additional) ? additional?.ToString() : null);
             return result;
         }
 
