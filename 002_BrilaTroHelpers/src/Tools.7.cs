@@ -41,10 +41,11 @@ public static partial class Tools
             SuggestedStartLocation = PickerLocationId.DocumentsLibrary
         };
 
-        // Without an extension the filter stays empty; the caller must pass one for this picker to
-        // open.
+        // Without an extension the filter falls back to "*" so the picker can still open.
         if (!string.IsNullOrEmpty(fileExtension))
             open.FileTypeFilter.Add(fileExtension);
+        else
+            open.FileTypeFilter.Add("*");
 
         // Pickers in a WinUI 3 desktop app must be tied to the main window handle before showing,
         // or the call fails.
