@@ -13,7 +13,7 @@ public class BrilaTroConfig
 
     /// <summary>
     /// Not awaited. Each branch sets AppSettings before its first await, so it is ready on return
-    /// unless left null (WASM, missing folder, or a read that throws).
+    /// unless left null (WASM or missing folder).
     /// </summary>
     public BrilaTroConfig()
     {
@@ -99,11 +99,11 @@ public class BrilaTroConfig
                 var _file = File.ReadAllText(_fi.FullName);
                 AppSettings = Tools.DeserializeObject<LocalSettings>(ref _file, ref _opt);
                 // A null result, such as from a file containing JSON null, falls back to defaults.
-                // A throw leaves AppSettings as it was.
+                // A throw also falls back to defaults.
                 if (AppSettings == null)
                     AppSettings = new();
             }
-            catch { }
+            catch { AppSettings ??= new(); }
         }
         // Sessions that fail IsValid are dropped after every load.
         AppSettings?.ClearInvalidSessions();
