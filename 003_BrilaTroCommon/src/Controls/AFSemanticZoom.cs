@@ -117,7 +117,7 @@ public class AFSemanticZoom : Control, IEquatable<AFSemanticZoom>
 
     /// <summary>
     /// Runs on Loaded, since ContainerFromItem gives null for unrealized items, which then add no
-    /// selector. Every item must be a DependencyObject or the cast throws.
+    /// selector. Items may be plain data objects or UI elements.
     /// </summary>
     private void TryAttachZoomedInScrollItemsControl()
     {
@@ -128,7 +128,7 @@ public class AFSemanticZoom : Control, IEquatable<AFSemanticZoom>
 
         _zoomedInInternalSelectors = new List<Selector>();
 
-        foreach (DependencyObject item in _zoomedInInternalItemsControl.Items)
+        foreach (object item in _zoomedInInternalItemsControl.Items)
         {
             var container = _zoomedInInternalItemsControl.ContainerFromItem(item);
             if (container != null)
