@@ -31,6 +31,8 @@ namespace BrilaTro.Common.Controls
 
             FixWrapPanelStretching();
 
+            SetTextboxHeight(TextboxHeight);
+
             // Remove the loaded event, after running once
             Loaded -= AFTokenizingTextbox_Loaded;
         }
@@ -63,8 +65,7 @@ namespace BrilaTro.Common.Controls
         }
 
         /// <summary>
-        /// Values set before the inner parts exist are not reapplied later, because Loaded only
-        /// runs the wrap panel fix.
+        /// Values set before the inner parts exist are reapplied when the control first loads.
         /// </summary>
         private static void TextboxHeightPropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
