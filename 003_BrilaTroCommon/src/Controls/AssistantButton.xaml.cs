@@ -444,7 +444,8 @@ public sealed partial class AssistantButton : UserControl, IXamlPresenter, IAsyn
         flyout.Content = null;
         flyout = null;
         UnhookTipDataEvents(TipData);
-        TipData?.Dispose();
+        if (!ReferenceEquals(TipData, TipDataProperty.GetMetadata(typeof(AssistantButton)).DefaultValue))
+            TipData?.Dispose();
         TipData = null;
         await Task.FromResult(true);
     }
