@@ -287,12 +287,20 @@ namespace BrilaTro.Common.Controls
                 nameof(SortByPropertyName),
                 typeof(string),
                 typeof(BindableBaseMultiSelectionControl<T>),
-                new PropertyMetadata("Name"));
+                new PropertyMetadata("Name", new PropertyChangedCallback(BindableBaseMultiSelectionControl<T>.SortByPropertyNameChanged)));
 
         public string? SortByPropertyName
         {
             get => (string?)GetValue(SortByPropertyNameProperty);
             set => SetValue(SortByPropertyNameProperty, value);
+        }
+
+        private static void SortByPropertyNameChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            if (d is BindableBaseMultiSelectionControl<T> control && control.listSearchControl is not null)
+            {
+                control.listSearchControl.SearchFields = [ e.NewValue as string ];
+            }
         }
 
         public static readonly DependencyProperty SortCommandProperty =
@@ -618,10 +626,10 @@ namespace BrilaTro.Common.Controls
                 UX = d.UX
             }).ToObservableCollection();
 
-            // SelectedValues and the ids are recomputed from the new rows. A checked value with no
-            // row here, for example one hidden by the search, is left out of both.
-            UpdateSelectedValuesFromVisibleData();
-            UpdateSelectedIdsFromVisibleData();
+            // SelectedValues and the ids are recomputed from Values. A checked value with no row
+            // here, for example one hidden by the search, is kept in both.
+            UpdateSelectedValuesFromValues();
+            UpdateSelectedIdsFromValues();
 
             RegisterVisibleDataEvents();
         }
@@ -970,6 +978,11 @@ namespace BrilaTro.Common.Controls
             // SortDirection names the order the next click applies, not the current one. Starting
             // from Descending, the first click sorts descending and shows the Descending icon. The
             // second click sorts ascending and shows Neutral.
+            if (VisibleData is null)
+            {
+                return;
+            }
+
             switch (SortDirection)
             {
                 case SortDirection.Ascending:
