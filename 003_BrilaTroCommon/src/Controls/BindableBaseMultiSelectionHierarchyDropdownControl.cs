@@ -141,6 +141,17 @@ namespace BrilaTro.Common.Controls
         {
             if (d is BindableBaseMultiSelectionHierarchyDropdownControl<T> control)
             {
+                if (e.OldValue is ObservableCollection<T> oldCollection)
+                {
+                    oldCollection.CollectionChanged -= control.Values_CollectionChanged;
+                    foreach (T oldValue in oldCollection)
+                    {
+                        control.DeregisterUXEvents(oldValue);
+                    }
+                }
+
+                control.RegisterValueEvents();
+
                 if (e.NewValue is IEnumerable<T> values)
                 {
                     control.UpdateValueSelectionFromVisibleData();
@@ -1081,6 +1092,9 @@ namespace BrilaTro.Common.Controls
         /// </summary>
         public async Task ToggleDataSortAsync()
         {
+            if (VisibleData is null)
+                return;
+
             switch (SortDirection)
             {
                 case SortDirection.Ascending:
