@@ -320,6 +320,11 @@ namespace BrilaTro.Common.Controls
             // resets SelectedItem and shows the placeholder.
             if (e.AddedItems?.Count == 0)
             {
+                // A selection dropped because the search filtered its item out of the list is kept.
+                if (e.RemovedItems?.FirstOrDefault() is T removed && ItemsSource?.Contains(removed) == true && VisibleItemsSource?.Contains(removed) != true)
+                {
+                    return;
+                }
                 this.UpdateText(ItemsSource, default(T));
                 return;
             }
