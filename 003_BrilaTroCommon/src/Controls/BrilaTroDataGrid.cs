@@ -26,7 +26,7 @@ public partial class BrilaTroDataGrid : SfDataGrid
     #region Fields
 
     public static readonly DependencyProperty AllowChooseColumnsProperty = DependencyProperty.Register(
-        nameof(AllowChooseColumns), typeof(bool), typeof(BrilaTroDataGrid), new PropertyMetadata(true));
+        nameof(AllowChooseColumns), typeof(bool), typeof(BrilaTroDataGrid), new PropertyMetadata(true, AllowChooseColumnsChanged));
 
     public static readonly DependencyProperty CanFilterProperty = DependencyProperty.Register(
         nameof(CanFilter), typeof(bool), typeof(BrilaTroDataGrid), new PropertyMetadata(true));
@@ -41,11 +41,11 @@ public partial class BrilaTroDataGrid : SfDataGrid
         nameof(AllowDumpRows), typeof(bool), typeof(BrilaTroDataGrid), new PropertyMetadata(true));
 
     /// <summary>
-    /// This default collection instance is shared by every grid that doesn't set its own.
+    /// Each grid is given its own collection in Init.
     /// </summary>
     public static readonly DependencyProperty ExcludeChooseColumnsProperty = DependencyProperty.Register(
-        nameof(ExcludeChooseColumns), typeof(ObservableCollection<string>), typeof(BrilaTroDataGrid),
-        new PropertyMetadata(new Collection<string>()));
+        nameof(ExcludeChooseColumns), typeof(Collection<string>), typeof(BrilaTroDataGrid),
+        new PropertyMetadata(null));
     private long _dataValidationModeChangedCallbackId;
     [ObservableProperty]
     private ColumnFilterCollection columnFilters;
@@ -72,9 +72,10 @@ public partial class BrilaTroDataGrid : SfDataGrid
     private void Init()
     {
         SetStylesAsync();
+        SetValue(ExcludeChooseColumnsProperty, new Collection<string>());
         this.ContextFlyout = new GridMenuFlyout();
         // Read in the constructor, before any XAML value is set, so this sees the property's
-        // default.
+        // default. Later values are applied by AllowChooseColumnsChanged.
         if (AllowChooseColumns)
             HeaderContextFlyout = new GridHeaderMenuFlyout();
         this.Loaded += BrilaTroDataGrid_Loaded;
@@ -264,6 +265,11 @@ public partial class BrilaTroDataGrid : SfDataGrid
     #endregion
 
     #region Events Utils
+    private static void AllowChooseColumnsChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+    {
+        if (d is BrilaTroDataGrid grid)
+            grid.HeaderContextFlyout = (bool)e.NewValue ? new GridHeaderMenuFlyout() : null;
+    }
     /// <summary>
     /// Keeps at most one validating handler, attached only in PostPropertyChanged mode.
     /// </summary>
