@@ -14,29 +14,26 @@ namespace BrilaTro.Common.Controls
     /// </summary>
     public class BrilaTroWASMDataGrid : ContentControl
     {
-        /// <summary>
-        /// The owner type given is BrilaTroDataGrid, not this class.
-        /// </summary>
         public static readonly DependencyProperty DragIndicatorStyleProperty = DependencyProperty.Register(
-            nameof(DragIndicatorStyle), typeof(DependencyObject), typeof(BrilaTroDataGrid),
-            new PropertyMetadata(true));
+            nameof(DragIndicatorStyle), typeof(DependencyObject), typeof(BrilaTroWASMDataGrid),
+            new PropertyMetadata(null));
 
         public static readonly DependencyProperty DropLocationIndicatorStyleProperty =
             DependencyProperty.Register(
-                nameof(DropLocationIndicatorStyle), typeof(DependencyObject), typeof(BrilaTroDataGrid),
-                new PropertyMetadata(true));
+                nameof(DropLocationIndicatorStyle), typeof(DependencyObject), typeof(BrilaTroWASMDataGrid),
+                new PropertyMetadata(null));
 
         public static readonly DependencyProperty HorizontalGridLinesBrushProperty =
             DependencyProperty.Register(
-                nameof(HorizontalGridLinesBrush), typeof(DependencyObject), typeof(BrilaTroDataGrid),
-                new PropertyMetadata(true));
+                nameof(HorizontalGridLinesBrush), typeof(DependencyObject), typeof(BrilaTroWASMDataGrid),
+                new PropertyMetadata(null));
 
         public static readonly DependencyProperty RowHeightProperty = DependencyProperty.Register(
-            nameof(RowHeight), typeof(int), typeof(BrilaTroDataGrid), new PropertyMetadata(true));
+            nameof(RowHeight), typeof(int), typeof(BrilaTroWASMDataGrid), new PropertyMetadata(default(int)));
 
         public static readonly DependencyProperty VerticalGridLinesBrushProperty = DependencyProperty.Register(
-            nameof(VerticalGridLinesBrush), typeof(DependencyObject), typeof(BrilaTroDataGrid),
-            new PropertyMetadata(true));
+            nameof(VerticalGridLinesBrush), typeof(DependencyObject), typeof(BrilaTroWASMDataGrid),
+            new PropertyMetadata(null));
 
         public DependencyObject DragIndicatorStyle
         {
