@@ -97,9 +97,9 @@ namespace BrilaTro.Common.Controls
                 // Setting Categories to null does nothing, so the current text stays.
                 if(e.NewValue is ObservableCollection<ClassesViewModel> classes)
                 {
-                    // This looks up the Id property, not Doc.ClassId, so a name shown from Doc is
-                    // replaced by the Id lookup.
-                    c.Update(classes, c.Id);
+                    // This looks up the Id property, or Doc.ClassId when Id is null, so a name shown
+                    // from Doc is replaced by the Id lookup when Id is set.
+                    c.Update(classes, c.Id ?? c.Doc?.ClassId);
                 }
             }
         }
