@@ -284,10 +284,10 @@ namespace BrilaTro.Common.Controls
         private void CategoriesSelectionControl_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             // An empty AddedItems means the list selection was cleared, for example by Update
-            // setting SelectedItem to null, so the bound values are cleared too.
+            // setting SelectedItem to null or by the search filter replacing the list, so the
+            // bound values are left as they are.
             if (e.AddedItems?.Count == 0)
             {
-                Update(Categories, null);
                 return;
             }
 
@@ -314,7 +314,14 @@ namespace BrilaTro.Common.Controls
                 return;
             }
 
-            // An empty or missing list, or no id, resets the selection, both ids and the label.
+            // An empty or missing list keeps the ids, so a list that arrives later can still
+            // resolve them.
+            if ((classes == null || classes.Count == 0) && id.HasValue)
+            {
+                return;
+            }
+
+            // No id resets the selection, both ids and the label.
             // Setting these to null fires the change callbacks, which re-enter Update and land
             // here again with nothing left to change.
             if (classes == null || classes.Count == 0 || !id.HasValue)
@@ -378,7 +385,7 @@ namespace BrilaTro.Common.Controls
                 // active search filter.
                 if (e.NewValue is ICollection<ClassesViewModel> classes)
                 {
-                    csc.Update(classes, csc.Id);
+                    csc.Update(classes, csc.Id ?? (Int32.TryParse(csc.IdString, out int i) ? i : (int?)null));
 
                     csc.VisibleCategories = classes;
                 }
