@@ -21,8 +21,8 @@ namespace BrilaTro.Common.Controls
         where T : BaseNavigationParameter, new()
     {
         /// <summary>
-        /// This default collection is one instance shared by every button that does not assign its
-        /// own.
+        /// This default collection is one instance shared by all buttons, so each button assigns its
+        /// own in its constructor.
         /// </summary>
         public static readonly DependencyProperty IgnoredPropertyNamesProperty =
             DependencyProperty.Register(nameof(IgnoredPropertyNames),
@@ -46,6 +46,7 @@ namespace BrilaTro.Common.Controls
         public ClearNavigationFiltersButton()
         {
             Loaded += ClearFiltersButton_Loaded;
+            IgnoredPropertyNames = new ObservableCollection<string>();
             Style = Application.Current.Resources["DefaultButton"] as Style;
             VerticalAlignment = VerticalAlignment.Bottom;
             Visibility = Visibility.Collapsed;
