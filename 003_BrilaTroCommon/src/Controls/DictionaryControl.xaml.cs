@@ -121,7 +121,7 @@ public partial class DictionaryControl : BaseControl {
   /// </summary>
   private void Editval_OnEditorValuesChanged(object? sender, Dictionary<string, object?> changes) {
     var dictKVTemplate = sender as EditableDictionaryType;
-    if (dictKVTemplate == null) return;
+    if (dictKVTemplate == null || this.Dictionary == null) return;
     if (changes == null || changes.Count == 0) {
       this.Dictionary[dictKVTemplate.Key] = dictKVTemplate.Value;
       return;
@@ -239,7 +239,9 @@ public partial class DictionaryControl : BaseControl {
     foreach (EditableDictionaryType item in this.Data) {
       //Delete the item from the original schema's dictionary each time.
       if (item.EditableValueState.HasFlag(EditableState.Deleted)) {
-        this.Dictionary.Remove(item.IdKey);
+        if (item.IdKey != null) {
+          this.Dictionary.Remove(item.IdKey);
+        }
       }
       else if (item.EditableValueState.HasFlag(EditableState.Modified)) {
         if (item.IdKey != null) {
