@@ -100,7 +100,7 @@ public sealed partial class DisplayMultiSelectActionSheet : BaseControl
     }
 
     public static readonly DependencyProperty SearchDataProperty =
-       DependencyProperty.Register(nameof(VisibleData), typeof(IEnumerable<string>), typeof(DisplayMultiSelectActionSheet), new PropertyMetadata(null));
+       DependencyProperty.Register(nameof(SearchData), typeof(IEnumerable<string>), typeof(DisplayMultiSelectActionSheet), new PropertyMetadata(null));
 
     public IEnumerable<object> VisibleData
     {
