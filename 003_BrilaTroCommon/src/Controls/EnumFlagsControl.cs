@@ -83,10 +83,11 @@ namespace BrilaTro.Common.Controls
                         // nothing is ticked.
                         SelectedItems = DorsaFen.Utilities.ToObservableCollection(DorsaFen.Utilities.GetCheckedKeys(Options));
                         // The ticks in Options already match what the user chose, so this flag
-                        // tells ValueChanged not to push Value back onto them. ValueChanged clears
-                        // the flag again, so only this one assignment is skipped.
+                        // tells ValueChanged not to push Value back onto them. The flag is cleared
+                        // right after, since ValueChanged does not run when Value is unchanged.
                         IgnoreInternalSet = true;
                         Value = DorsaFen.Utilities.GetCheckedFlag(Options);
+                        IgnoreInternalSet = false;
                     }
 
                 };
@@ -355,6 +356,15 @@ namespace BrilaTro.Common.Controls
         {
             if (d is EnumFlagsControl<T> control)
             {
+                if (e.OldValue is ObservableCollection<string> oldCollection)
+                {
+                    oldCollection.CollectionChanged -= control.ExcludeOptions_CollectionChanged;
+                }
+                if (e.NewValue is ObservableCollection<string> newCollection)
+                {
+                    newCollection.CollectionChanged -= control.ExcludeOptions_CollectionChanged;
+                    newCollection.CollectionChanged += control.ExcludeOptions_CollectionChanged;
+                }
                 if (e.NewValue is IList<string> Value)
                 {
                     control.InitOptions();
@@ -446,7 +456,7 @@ namespace BrilaTro.Common.Controls
 
         public int ControlHeight
         {
-            get => (int)GetValue(ControlHeightProperty);
+            get => GetValue(ControlHeightProperty) is int value ? value : default;
             set => SetValue(ControlHeightProperty, value);
         }
 
@@ -481,7 +491,7 @@ namespace BrilaTro.Common.Controls
         /// </summary>	
         public int FontSize
         {
-            get => (int)GetValue(FontSizeProperty);
+            get => GetValue(FontSizeProperty) is int value ? value : default;
             set => SetValue(FontSizeProperty, value);
         }
 
@@ -510,7 +520,7 @@ namespace BrilaTro.Common.Controls
 
         public Thickness LabelMargin
         {
-            get => (Thickness)GetValue(LabelMarginProperty);
+            get => GetValue(LabelMarginProperty) is Thickness value ? value : default;
             set => SetValue(LabelMarginProperty, value);
         }
 
@@ -541,7 +551,7 @@ namespace BrilaTro.Common.Controls
 
         public Thickness LabelPadding
         {
-            get => (Thickness)GetValue(LabelPaddingProperty);
+            get => GetValue(LabelPaddingProperty) is Thickness value ? value : default;
             set => SetValue(LabelPaddingProperty, value);
         }
         /// <summary>
@@ -569,7 +579,7 @@ namespace BrilaTro.Common.Controls
 
         public Thickness Padding
         {
-            get => (Thickness)GetValue(PaddingProperty);
+            get => GetValue(PaddingProperty) is Thickness value ? value : default;
             set => SetValue(PaddingProperty, value);
         }
         /// <summary>
