@@ -56,9 +56,9 @@ public class EnumMultiSelectionControl<T> : ContentControl where T : Enum
         {
             ctrl.Options.SetChecked(vals);
             ctrl.Selection = ctrl.Options.GetCheckedInfo(ctrl.None);
-            // An empty list does not write CombinedValues.
-            if (vals.Count > 0 && ctrl.IsCombinedFlag)
-                ctrl.CombinedValues = vals.EnumCollectionToFlag();
+            // An empty list writes the default value to CombinedValues.
+            if (ctrl.IsCombinedFlag)
+                ctrl.CombinedValues = vals.Count > 0 ? vals.EnumCollectionToFlag() : default;
             return;
         }
         // A null or non-list value clears every tick and shows the None text.
