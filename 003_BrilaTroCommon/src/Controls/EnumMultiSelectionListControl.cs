@@ -3,6 +3,7 @@ using CommunityToolkit.Mvvm.ComponentModel;
 using DorsaFen;
 using System;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.ComponentModel;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
@@ -65,9 +66,9 @@ namespace BrilaTro.Common.Controls
         private void GetCheckedValues()
         {
             var checkedKeys = Tools.GetCheckedKeys(Options);
-            // Values must already hold a collection. Its runtime type is reused and must have a
-            // constructor that accepts the checked keys.
-            var type = Values.GetType();
+            // The runtime type of Values is reused, or ObservableCollection<T> when Values is null.
+            // It must have a constructor that accepts the checked keys.
+            var type = Values?.GetType() ?? typeof(ObservableCollection<T>);
             // A new instance is assigned instead of changing the old one, so the Values property
             // really changes and bindings see it.
             Values = Activator.CreateInstance(type, checkedKeys) as ICollection<T>;
@@ -88,9 +89,16 @@ namespace BrilaTro.Common.Controls
                 if (e.NewValue is ICollection<T> values)
                 {
                     if (c._onPropertyChanging) return;
+                    var fromCombined = c._setValuesBusy;
                     c._setValuesBusy = true;
                     Tools.SetChecked(c.Options, values);
                     c._setValuesBusy = false;
+                    if (!fromCombined)
+                    {
+                        c._onPropertyChanging = true;
+                        c.CombinedValues = Tools.EnumCollectionToFlag<T>(values);
+                        c._onPropertyChanging = false;
+                    }
                 }
             }
         }
@@ -141,10 +149,12 @@ namespace BrilaTro.Common.Controls
         {
             if (options == null) return;
             // When only CombinedValues was given, Values is derived from it, so the checks reflect
-            // it.
+            // it. As in CombinedValuesChanged, the busy flag keeps ValuesChanged from writing it back.
             if (CombinedValues != null && Values == null)
             {
+                _setValuesBusy = true;
                 Values = Tools.EnumsFlagsToList(CombinedValues);
+                _setValuesBusy = false;
             }
             // Clear first so options checked for an earlier value don't stay checked.
             Tools.ClearChecked(options);
