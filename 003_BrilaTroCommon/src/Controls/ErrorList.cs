@@ -33,14 +33,14 @@ namespace BrilaTro.Common.Controls
                 nameof(ErrorListSelectionMode),
                 typeof(ListViewSelectionMode),
                 typeof(ErrorList),
-                new PropertyMetadata(null));
+                new PropertyMetadata(default(ListViewSelectionMode)));
 
         public static readonly DependencyProperty ErrorListOrientationProperty =
             DependencyProperty.Register(
                 nameof(ErrorListOrientation),
                 typeof(Orientation),
                 typeof(ErrorList),
-                new PropertyMetadata(null));
+                new PropertyMetadata(default(Microsoft.UI.Xaml.Controls.Orientation)));
         #endregion Dependency Properties
         #region Properties 
         public API.BindableBase Value
@@ -123,17 +123,23 @@ namespace BrilaTro.Common.Controls
             {
                 if (e.NewValue is API.BindableBase value)
                 {
+                    var weakCtrl = new System.WeakReference<ErrorList>(ctrl);
                     value.ErrorsChanged += (s, a) =>
                     {
+                        // Ignored once this control is gone or shows another Value.
+                        if (!weakCtrl.TryGetTarget(out var owner) || !ReferenceEquals(owner.Value, value))
+                        {
+                            return;
+                        }
                         // Events for other properties of the same object are ignored, so several
                         // ErrorList instances can watch one Value.
-                        if (a.PropertyName == ctrl.Property)
+                        if (a.PropertyName == owner.Property)
                         {
                             // Collapse and clear before rebuilding so earlier messages never
                             // survive. If GetErrors returns null, the control stays hidden and
                             // empty.
-                            ctrl.Visibility = Visibility.Collapsed;
-                            ctrl.WrapList.Children.Clear(); 
+                            owner.Visibility = Visibility.Collapsed;
+                            owner.WrapList.Children.Clear(); 
                             var errs = value.GetErrors(a.PropertyName);
                             if (errs != null)
                             {
@@ -152,11 +158,11 @@ namespace BrilaTro.Common.Controls
                                             TextWrapping = TextWrapping.Wrap,
                                             VerticalAlignment = VerticalAlignment.Bottom
                                         };
-                                        ctrl.WrapList.Children.Add(msg);
+                                        owner.WrapList.Children.Add(msg);
                                     }
                                 }
                                 // Visible only when at least one message was added.
-                                ctrl.Visibility = (ctrl.WrapList.Children?.Count > 0).MakeVisibility();
+                                owner.Visibility = (owner.WrapList.Children?.Count > 0).MakeVisibility();
                             }                            
                         }
                     };
