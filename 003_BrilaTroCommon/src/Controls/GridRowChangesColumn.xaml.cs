@@ -82,8 +82,9 @@ public sealed partial class GridRowChangesColumn : BrilaTroGridTemplateColumn
         DataGrid.AddNewRowInitiating -= DataGrid_AddNewRowInitiating;
         DataGrid.AddNewRowInitiating += DataGrid_AddNewRowInitiating;
 
-        // The snapshot is retaken on each row's Loaded and again whenever ItemsSource changes.
-        LoadOriginalValues();
+        // The snapshot is taken on the first row's Loaded and retaken whenever ItemsSource changes.
+        if (_originalValues is null)
+            LoadOriginalValues();
 
         DataGrid.ItemsSourceChanged -= DataGrid_ItemsSourceChanged;
         DataGrid.ItemsSourceChanged += DataGrid_ItemsSourceChanged;
