@@ -32,14 +32,15 @@ public sealed partial class GridRowDynamicChangesColumn : BrilaTroGridTemplateCo
 
     private void StackPanel_Loaded(object sender, RoutedEventArgs e)
     {
+        if (_originalValues == null) InitializeEvents();
     }
     #endregion
 
     #region Private Methods
     private void InitializeEvents()
     {
-        // Without a grid at construction, no handlers are hooked and no snapshot is taken, since
-        // this method runs only from the constructor.
+        // Without a grid yet, no handlers are hooked and no snapshot is taken; the call is
+        // repeated when a cell of this column loads.
         if (this.DataGrid == null) return;
 
         // Removing before adding keeps a repeated call from attaching the handler twice.
