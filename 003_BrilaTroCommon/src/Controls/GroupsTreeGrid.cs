@@ -153,6 +153,8 @@ namespace BrilaTro.Common.Controls
             // Cleared on every drop so an earlier cancellation does not suppress RowDropped for
             // this one.
             _dropCancelled = false;
+            _records = null;
+            _targetItem = null;
             var draggingNodes = e.DraggingNodes.ToList();
             if (draggingNodes.Any((a) => { return a.Item is not GroupViewModel; }))
             {
@@ -169,7 +171,7 @@ namespace BrilaTro.Common.Controls
                 return;
             }
 
-            if (draggingNodes.Any((a) => { return ((GroupViewModel)a.Item).Type == GroupType.Block; }))
+            if (draggingNodes.Any((a) => { return ((GroupViewModel)a.Item).Type != GroupType.Block; }))
             {
                 _dropCancelled = true;
                 e.Cancel = true;
