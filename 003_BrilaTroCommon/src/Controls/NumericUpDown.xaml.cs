@@ -136,7 +136,8 @@ public sealed partial class NumericUpDown : BaseControl
     {
         if (d is NumericUpDown control && e.NewValue is int value)
         {
-            control.ToggleHeaderHeight(overrideHeaderHeight: value);
+            if (!control._isTogglingHeader)
+                control.ToggleHeaderHeight(overrideHeaderHeight: value);
         }
     }
 
@@ -156,12 +157,14 @@ public sealed partial class NumericUpDown : BaseControl
     {
         if (d is NumericUpDown control && e.NewValue is bool value)
         {
-            control.ToggleHeaderHeight(overiddeHeader: value);
+            if (!control._isTogglingHeader)
+                control.ToggleHeaderHeight(overiddeHeader: value);
         }
     }
 
     private bool? _originHideHeader = null;
     private int? _originHeaderHeight = null;
+    private bool _isTogglingHeader = false;
     /// <summary>
     /// The first call, or an explicit override, records the requested HideHeader and HeaderHeight.
     /// An empty Header can then force the header hidden and zero-high, and the recorded values are
@@ -174,16 +177,24 @@ public sealed partial class NumericUpDown : BaseControl
         if (_originHeaderHeight == null || overrideHeaderHeight.HasValue)
             _originHeaderHeight = overrideHeaderHeight ?? HeaderHeight;
 
-        // An empty or null Header always hides the header, whatever HideHeader was set to.
-        if (String.IsNullOrEmpty(Header))
-            HideHeader = true;
-        else
-            HideHeader = overiddeHeader ?? _originHideHeader.Value;
+        _isTogglingHeader = true;
+        try
+        {
+            // An empty or null Header always hides the header, whatever HideHeader was set to.
+            if (String.IsNullOrEmpty(Header))
+                HideHeader = true;
+            else
+                HideHeader = overiddeHeader ?? _originHideHeader.Value;
 
-        if (HideHeader)
-            HeaderHeight = 0;
-        else
-            HeaderHeight = _originHeaderHeight.Value;
+            if (HideHeader)
+                HeaderHeight = 0;
+            else
+                HeaderHeight = _originHeaderHeight.Value;
+        }
+        finally
+        {
+            _isTogglingHeader = false;
+        }
     }
 
 
@@ -269,7 +280,7 @@ public sealed partial class NumericUpDown : BaseControl
 
     private static void OnDisplayFieldChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
     {
-        if (d is NumericUpDown control)
+        if (d is NumericUpDown control && e.NewValue is not bool)
         {
             if (e.NewValue is double)
                 control.HasError = false;
