@@ -164,6 +164,8 @@ public class ParameterDefinitionTreeGrid : BrilaTroTreeGrid
     {
         // Reset on every drop so a cancel from an earlier drag does not block this one.
         _dropCancelled = false;
+        _records = null;
+        _targetItem = null;
         var draggedNodes = e.DraggingNodes.ToList();
         var allNodes = draggedNodes.Any(a => a.Item is not ParameterDefViewModel);
         if (allNodes)
