@@ -547,27 +547,14 @@ public class SearchControl<T> : BrilaTro.Common.Views.BaseControl, IAsyncDisposa
 			foreach (var d in data)
 			{
 				SearchResult<T> found = new(d);
+				// ExclusionKeyField falls back to "Id" when null. An item whose key matches any
+				// exclusion is skipped.
+				if (Exclusions.Any(e => CompareExclusion(ExclusionKeyField ?? "Id", d, e))) continue;
 				DisplayFields?.ForEach(s =>
 				{
-					if (Exclusions.Any())
-					{
-						Exclusions.ForEach(e =>
-						{
-							// ExclusionKeyField falls back to "Id" when null. An item is added
-							// once for each exclusion whose key differs from it.
-							if (!CompareExclusion(ExclusionKeyField ?? "Id", d, e))
-							{
-								found.ResultData.Add(new SearchResultItem(s, d.GetPropertyValue(s)?.ToString()));
-								foundData.Add(found);
-							}
-						});
-					}
-					else
-					{
-						found.ResultData.Add(new SearchResultItem(s, d.GetPropertyValue(s)?.ToString()));
-						foundData.Add(found);
-					}
+					found.ResultData.Add(new SearchResultItem(s, d.GetPropertyValue(s)?.ToString()));
 				});
+				if (found.ResultData.Count > 0) foundData.Add(found);
 			}
 			SetSearchData(foundData);
 			OnSearchResults(foundData);
@@ -872,17 +859,10 @@ public class SearchControl<T> : BrilaTro.Common.Views.BaseControl, IAsyncDisposa
 
 			if (Exclusions.Any())
 			{
-				Exclusions.ForEach(e =>
+				if (!Exclusions.Any(e => CompareExclusion(ExclusionKeyField ?? "Id", rec, e)))
 				{
-					if (!CompareExclusion(ExclusionKeyField ?? "Id", rec, e))
-					{
-						foundData.AddRange(GenerateSearchResult(rec, searchtext, token));
-					}
-					else
-					{
-						foundData.AddRange(GenerateSearchResult(rec, searchtext, token));
-					}
-				});
+					foundData.AddRange(GenerateSearchResult(rec, searchtext, token));
+				}
 			}
 			else
 			{
@@ -1031,6 +1011,7 @@ public class SearchControl<T> : BrilaTro.Common.Views.BaseControl, IAsyncDisposa
 
 	public async override ValueTask DisposeAsync()
 	{
+		_cancelSearch?.Cancel();
 		UnhookEvents();
 
 		// Events for external subscribers and ViewModels
