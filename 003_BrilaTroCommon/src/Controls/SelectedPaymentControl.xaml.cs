@@ -40,6 +40,11 @@ public sealed partial class SelectedPaymentControl : BaseControl
     {
         if (d is SelectedPaymentControl ctrl)
         {
+            if (e.OldValue is PaymentsViewModel oldVm)
+            {
+                oldVm.OnExportToExcelAsync -= ctrl.Vm_OnExportToExcel;
+            }
+
             if (e.NewValue is PaymentsViewModel vm)
             {
                 ctrl.SetVMEvents(vm);
@@ -52,6 +57,7 @@ public sealed partial class SelectedPaymentControl : BaseControl
         if (vm is null)
             return;
 
+        vm.OnExportToExcelAsync -= Vm_OnExportToExcel;
         vm.OnExportToExcelAsync += Vm_OnExportToExcel;
     }
 
