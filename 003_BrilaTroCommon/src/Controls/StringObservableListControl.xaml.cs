@@ -116,7 +116,10 @@ public sealed partial class StringObservableListControl : BaseControl
                             if (change.Value is string oldvalue)
                             {
                                 int index = Source.IndexOf(oldvalue);
-                                Source[index] = editval.Value;
+                                if (index != -1)
+                                {
+                                    Source[index] = editval.Value;
+                                }
                             }
                             break;
                         default:
