@@ -9,6 +9,7 @@ namespace BrilaTro.Common.Controls;
 public partial class TreeGridHeaderMenuFlyout : MenuFlyout
 {
     private TreeGridColumnChooserPopup columnChooserFlyout;
+    private BrilaTroTreeGrid columnChooserGrid;
 
     public TreeGridHeaderMenuFlyout()
     {
@@ -39,10 +40,12 @@ public partial class TreeGridHeaderMenuFlyout : MenuFlyout
 
     private void mfiChoose_Click(object sender, RoutedEventArgs e)
     {
-        // Created on the first click and reused afterwards.
-        if (columnChooserFlyout == null)
+        // Created on the first click and reused while the grid stays the same.
+        var grid = TreeGrid;
+        if (columnChooserFlyout == null || !ReferenceEquals(columnChooserGrid, grid))
         {
-            columnChooserFlyout = new TreeGridColumnChooserPopup(TreeGrid);
+            columnChooserFlyout = new TreeGridColumnChooserPopup(grid);
+            columnChooserGrid = grid;
         }
 
         columnChooserFlyout.Show();
