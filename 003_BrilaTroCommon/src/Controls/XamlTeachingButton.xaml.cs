@@ -522,7 +522,10 @@ namespace BrilaTro.Common.Controls
             // Unhooks before TipData is set to null. The null assignment does not reach the hook
             // logic, so nothing is re-subscribed.
             UnhookTipDataEvents(TipData);
-            ((DorsaFen.BindableBaseUX)TipData)?.Dispose();
+            if (!ReferenceEquals(TipData, TipDataProperty.GetMetadata(typeof(XamlTeachingButton)).DefaultValue))
+            {
+                ((DorsaFen.BindableBaseUX)TipData)?.Dispose();
+            }
             TipData = null;
 
             // Completes synchronously and only satisfies the IAsyncDisposable signature.
