@@ -40,10 +40,8 @@ public partial class DocumentMediaConverter : IValueConverter
 			{
 				ct = "image/png";
             }
-			using (MemoryStream stream = new(ddvm.Data))
-			{
-				return MediaSource.CreateFromStream(stream.AsRandomAccessStream(), ct);
-			}
+			MemoryStream stream = new(ddvm.Data);
+			return MediaSource.CreateFromStream(stream.AsRandomAccessStream(), ct);
 		}
 
         return null;
