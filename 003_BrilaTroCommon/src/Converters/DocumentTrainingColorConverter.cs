@@ -41,7 +41,7 @@ public partial class DocumentTrainingColorConverter : IValueConverter
 
                 if (doc.TrainedParametersCount == doc.TrainingFieldCount)
                 {
-                    return new SolidColorBrush((Application.Current.Resources["ErrorColorLight"] as Windows.UI.Color?) ?? Colors.Transparent);
+                    return new SolidColorBrush((Application.Current.Resources["SuccessColorLight"] as Windows.UI.Color?) ?? Colors.Transparent);
                 }
                 // Remaining cases get orange at alpha 128 of 255, about half opacity.
                 return new SolidColorBrush(Tools.MakeTransparent(Colors.Orange, 128));
@@ -65,7 +65,7 @@ public partial class DocumentTrainingColorConverter : IValueConverter
                 }
                 if (doc.TrainedParametersCount == doc.TrainingFieldCount)
                 {
-                    return new SolidColorBrush((Application.Current.Resources["ErrorColorDark"] as Windows.UI.Color?) ?? Colors.Transparent);
+                    return new SolidColorBrush((Application.Current.Resources["SuccessColorDark"] as Windows.UI.Color?) ?? Colors.Transparent);
                 }
                 return new SolidColorBrush(Tools.MakeTransparent(Colors.Orange, 128));
             }
