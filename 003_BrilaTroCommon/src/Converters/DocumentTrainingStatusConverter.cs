@@ -30,8 +30,7 @@ public partial class DocumentTrainingStatusConverter : IValueConverter
                 // Tools.GetWinUIFontIconSource.
                 retval = Tools.GetWinUIFontIconSource("&#xE783;");
             }
-
-            if (doc.TrainedParametersCount is null || doc.TrainedParametersCount == 0)
+            else if (doc.TrainedParametersCount is null || doc.TrainedParametersCount == 0)
             {
                 retval = Tools.GetWinUIFontIconSource("&#xEDAE;");
             }
