@@ -17,7 +17,7 @@ namespace BrilaTro.Common.Converters {
             ServiceTypeViewModel stmvd = null;
             if (value is int sid) {
                 var context = BrilaTro.Helpers.Tools.GetContext();
-                var svc = context.Projects.Select(prj => prj.GetService(sid)).FirstOrDefault();
+                var svc = context.Projects.Select(prj => prj.GetService(sid)).FirstOrDefault(s => s != null);
                 stmvd = context.GetServiceType(svc?.ServiceTypeId);
             }
             else if (value is DocumentsSummary ds) {
