@@ -43,7 +43,7 @@ internal class SFDataGridParamDefStyleSelector : StyleSelector
             {
                 case ParameterDefViewModel viewModel:
                 {
-                    bool isParentNode = viewModel.ParentId == rootId && viewModel.Children.Count > 0;
+                    bool isParentNode = viewModel.ParentId == rootId && viewModel.Children?.Count > 0;
                     // Hidden is checked first, so a hidden group never gets the header style.
                     if (viewModel.Availability == Availability.Hidden)
                         return Application.Current.Resources["DefaultTreeGridCellStyle"] as Style;
@@ -57,7 +57,7 @@ internal class SFDataGridParamDefStyleSelector : StyleSelector
                 }
                 case DocumentParameterViewModel docViewModel:
                 {
-                    bool isParentNode = docViewModel.ParamDef.ParentId == rootId && docViewModel.ParamDef.Children.Count > 0;
+                    bool isParentNode = docViewModel.ParamDef.ParentId == rootId && docViewModel.ParamDef.Children?.Count > 0;
 
                     if (isParentNode && docViewModel.Children is not null && docViewModel.ParamDef.Children.Any())
                         return Application.Current.Resources["ParamDefsSettingsParentStyle"] as Style;
@@ -87,7 +87,7 @@ internal class SFDataGridParamDefStyleSelector : StyleSelector
         else if (item is DocumentParameterViewModel documentParameterViewModel)
         {
             bool isParentGroupHeader = documentParameterViewModel.ParamDef.ParentId == rootId &&
-                                       documentParameterViewModel.ParamDef.Children.Count > 0;
+                                       documentParameterViewModel.ParamDef.Children?.Count > 0;
                 
             if (isParentGroupHeader && documentParameterViewModel.Children is not null && documentParameterViewModel.ParamDef.Children.Any())
                 return Application.Current.Resources["ParamDefsSettingsParentCellStyle"] as Style;
