@@ -232,11 +232,11 @@ namespace BrilaTro.Common
                     case "SaveLabelling":
                         return (isSystemAdmin || isProjectOwner || isProjectAdmin || otherCanDo || ctx.UserHasPermission("docs.layout") || docsVerifyPublishManage) && (st != null && st.Status == ServiceTypeStatus.Stable) && IsServiceOption(ctx, stpd, st, ServiceOptions.TraininableModel);
                     case "TrainClassification":
-                        return isSystemAdmin || isProjectOwner || isProjectAdmin || otherCanDo && IsServiceOption(ctx, stpd, st, ServiceOptions.TraininableModel) && (st != null && st.Status == ServiceTypeStatus.Stable) && IsServiceOption(ctx, stpd, st, ServiceOptions.DataTrainingCustomLabellingModel) && IsServiceOption(ctx, stpd, st, ServiceOptions.DataTrainingLayoutAnalysisModel) && IsServiceOption(ctx, stpd, st, ServiceOptions.ClassMap);
+                        return (isSystemAdmin || isProjectOwner || isProjectAdmin || otherCanDo) && IsServiceOption(ctx, stpd, st, ServiceOptions.TraininableModel) && (st != null && st.Status == ServiceTypeStatus.Stable) && IsServiceOption(ctx, stpd, st, ServiceOptions.DataTrainingCustomLabellingModel) && IsServiceOption(ctx, stpd, st, ServiceOptions.DataTrainingLayoutAnalysisModel) && IsServiceOption(ctx, stpd, st, ServiceOptions.ClassMap);
                     case "ClassifierTraining":
                         return (isSystemAdmin || isProjectOwner || isProjectAdmin || otherCanDo) && (st != null && st.Status == ServiceTypeStatus.Stable) && IsServiceOption(ctx, stpd, st, ServiceOptions.TraininableModel) && IsClassificationService(stpd);
                     case "AutoLearning":
-                        return isSystemAdmin || isProjectOwner || isProjectAdmin || otherCanDo && IsServiceOption(ctx, stpd, st, ServiceOptions.TraininableModel);
+                        return (isSystemAdmin || isProjectOwner || isProjectAdmin || otherCanDo) && IsServiceOption(ctx, stpd, st, ServiceOptions.TraininableModel);
                     case "Verification":
                     case "RerunVerification":
                         return (isSystemAdmin || isProjectOwner || isProjectAdmin || ctx.UserHasPermission("docs.verify") || otherCanDo || docsVerifyManage || docsVerifyPublishManage) && (st != null && st.Status == ServiceTypeStatus.Stable) && IsServiceOption(ctx, stpd, st, ServiceOptions.VerificationNeeded);
