@@ -214,6 +214,7 @@ namespace BrilaTro.Common
                 if (content == null)
                 {
                     NewVersionAvailable = false;
+                    Updating = false;
                     return;
                 }
                 File.WriteAllBytes(UpdatePath + @"\" + packageName, content);
