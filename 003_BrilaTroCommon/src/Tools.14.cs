@@ -87,10 +87,10 @@ namespace BrilaTro.Common {
                 if (folder != null) {
                     var fls = await folder.GetFilesAsync();
                     if (fls != null) {
-                        // The file is chosen by its extension; the name is compared only when
-                        // extension is "*". The first match in this folder wins before any
+                        // The file is chosen by its name and extension; with extension "*" the
+                        // full name must match. The first match in this folder wins before any
                         // subfolder is searched.
-                        var strm = @extension != "*" ? fls.FirstOrDefault(o => o.Name.EndsWith(@extension)) : fls.FirstOrDefault(o => o.Name == fileName);
+                        var strm = @extension != "*" ? fls.FirstOrDefault(o => o.Name.EndsWith(@extension) && (o.Name == fileName || Path.GetFileNameWithoutExtension(o.Name) == fileName)) : fls.FirstOrDefault(o => o.Name == fileName);
                         if (strm == null) {
                             var fldrs = await folder.GetFoldersAsync();
                             // Depth-first search of subfolders that returns the first hit. Each
