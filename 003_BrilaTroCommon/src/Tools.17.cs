@@ -151,7 +151,7 @@ public static partial class Tools
                 {
                     try
                     {
-                        var r = await ctx.DocumentClient.GetDocumentAsync(doc.OriginId);
+                        var r = await ctx.DocumentClient.GetDocumentAsync(doc.OriginId ?? doc.MasterId);
                         return (r.Result, doc);
                     }
                     catch
