@@ -121,13 +121,13 @@ namespace BrilaTro.Common
                         try
                         {
                             var documentResult = await ctx.DocumentClient.GetDocumentAsync(doc.OriginId);
-                            // selectedDoc is null in this branch, so the second element is always
-                            // null.
-                            return (documentResult.Result, selectedDoc);
+                            // selectedDoc is null in this branch, so the document itself is the
+                            // second element.
+                            return (documentResult.Result, doc);
                         }
                         catch
                         {
-                            return (null, selectedDoc);
+                            return (null, doc);
                         }
                     }
                 }
@@ -183,7 +183,7 @@ namespace BrilaTro.Common
                         case DocumentAction.Save:
                             // A cancelled dialog returns null. Nothing is written, but the entry
                             // still counts toward dataCount.
-                            var file = await BrilaTro.Helpers.Tools.GetSaveAsDocumentAsync(PickerLocationId.DocumentsLibrary, System.IO.Path.GetFileNameWithoutExtension(doc.Filename), new Dictionary<string, List<string>>() { { "Export", [doc.FileType] } });
+                            var file = await BrilaTro.Helpers.Tools.GetSaveAsDocumentAsync(PickerLocationId.DocumentsLibrary, System.IO.Path.GetFileNameWithoutExtension(doc.Filename), new Dictionary<string, List<string>>() { { "Export", [ext] } });
                             if (file != null)
                                 await Windows.Storage.FileIO.WriteBytesAsync(file, data?.Data);
                             break;
