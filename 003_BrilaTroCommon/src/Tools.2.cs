@@ -418,9 +418,10 @@ namespace BrilaTro.Common
 
                 int start = 0, i = 0;
                 var key = (string?)null;
-                // Values before the key column are set on this record, created with a null key;
-                // the record for the actual key is created once the key column is reached.
-                var row = returnData.AddRecord(key);
+                // Values before the key column are held until the key column is reached, then set
+                // on the record created for the actual key.
+                CustomDataSetRecord row = null;
+                var pending = new List<(string header, string value)>();
 
                 try
                 {
@@ -451,9 +452,17 @@ namespace BrilaTro.Common
                                 break;
                             }
                             row = returnData.AddRecord(key);
+                            foreach (var (pendingHeader, pendingValue) in pending)
+                            {
+                                returnData.SetValue(row, pendingHeader, pendingValue);
+                            }
                         }
                         // Values beyond the header count are still read but not stored.
-                        if (i < headers.Count)
+                        if (i < indexKeyHeader)
+                        {
+                            pending.Add((headers[i], value.ToString()));
+                        }
+                        else if (i < headers.Count)
                         {
                             returnData.SetValue(row, headers[i], value.ToString());
                         }
@@ -522,7 +531,7 @@ namespace BrilaTro.Common
             // Headers are cleaned before the duplicate check, so names that match only after
             // CleanupText are also reported.
             headers = [.. headers.Select(x => x.CleanupText())];
-            var duplicates = headers.GroupBy(r => r).Where(r => r.Count() > 1).Select(r => r.Key).ToList();
+            var duplicates = headers.GroupBy(r => r).Where(r => r.Key != string.Empty && r.Count() > 1).Select(r => r.Key).ToList();
             if (duplicates.Count > 0)
             {
                 await DisplayAlertAsync($"{duplicates.Count} Duplicate Headers Found", string.Join(Environment.NewLine, duplicates), "Ok");
@@ -554,10 +563,14 @@ namespace BrilaTro.Common
                     start = start + end + separatorSpan.Length;
                 }
 
-                // Blank header fields are dropped, not kept as empty names.
+                // Blank header fields are kept as empty names so later columns stay aligned.
                 if (!headerSpan.IsEmpty)
                 {
                     headers.Add(headerSpan.ToString());
+                }
+                else
+                {
+                    headers.Add(string.Empty);
                 }
             }
             return headers;
