@@ -26,6 +26,7 @@ namespace BrilaTro.Common
             {
                 using (IRandomAccessStream outputStream = await file.OpenAsync(FileAccessMode.ReadWrite))
                 {
+                    outputStream.Size = 0;
                     using (Stream outStream = outputStream.AsStreamForWrite())
                     {
                         // ToArray copies the whole buffer whatever the stream's Position, so the
