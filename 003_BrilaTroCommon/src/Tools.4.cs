@@ -486,6 +486,7 @@ public static partial class Tools
 
         using (var softwarebitmap = await GetBitmapSectionAsSoftWareBitmapAsync(strm, rect))
         {
+            if (softwarebitmap == null) return null;
             var bitmap = new Microsoft.UI.Xaml.Media.Imaging.WriteableBitmap(softwarebitmap!.PixelWidth, softwarebitmap.PixelHeight);
             softwarebitmap.CopyToBuffer(bitmap.PixelBuffer);
             return bitmap;
@@ -502,17 +503,17 @@ public static partial class Tools
             if (bitmap != null)
             {
                 // Fractional sizes of rect are truncated by the uint casts, so 199.7 by 99.2
-                // becomes 199 by 99.
+                // becomes 199 by 99; a rect reaching past the right or bottom edge is cut there.
                 return await bitmap.GetSoftwareBitmapAsync(bitmap.BitmapPixelFormat, bitmap.BitmapAlphaMode, new Windows.Graphics.Imaging.BitmapTransform
                 {
-                    ScaledHeight = (uint)rect.Height,
-                    ScaledWidth = (uint)rect.Width,
+                    ScaledHeight = bitmap.PixelHeight,
+                    ScaledWidth = bitmap.PixelWidth,
                     Bounds = new Windows.Graphics.Imaging.BitmapBounds
                     {
-                        Height = (uint)rect.Height,
-                        Width = (uint)rect.Width,
-                        X = 0,
-                        Y = 0
+                        Height = Math.Min((uint)rect.Height, bitmap.PixelHeight - (uint)rect.Y),
+                        Width = Math.Min((uint)rect.Width, bitmap.PixelWidth - (uint)rect.X),
+                        X = (uint)rect.X,
+                        Y = (uint)rect.Y
                     }
                 }, Windows.Graphics.Imaging.ExifOrientationMode.IgnoreExifOrientation, Windows.Graphics.Imaging.ColorManagementMode.DoNotColorManage);
                 
@@ -545,8 +546,9 @@ public static partial class Tools
     
     public static Bitmap? GetBitmapFromBytes(byte[] data)
     {
-        using (var ms = new MemoryStream(data))
+        // The stream stays open because GDI+ reads from it for the lifetime of the image.
         {
+            var ms = new MemoryStream(data);
             var image = Image.FromStream(ms, true, true);
 
             // A stream that decodes to an image that is not a Bitmap, such as a metafile, gives
