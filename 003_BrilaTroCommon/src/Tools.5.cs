@@ -341,7 +341,12 @@ public static partial class Tools
         worksheet.Range[startIndex, indent].Text = text;
         worksheet.Range[startIndex, indent].CellStyle = headerStyle;
 
-        workbook.SaveAs(stream);
+        using var output = new MemoryStream();
+        workbook.SaveAs(output);
+        stream.SetLength(0);
+        stream.Position = 0;
+        output.Position = 0;
+        await output.CopyToAsync(stream);
         workbook.Close();
     }
 
@@ -388,7 +393,12 @@ public static partial class Tools
         worksheet.Range[startIndex, indent].Text = text;
         worksheet.Range[startIndex, indent].CellStyle = headerStyle;
 
-        workbook.SaveAs(stream);
+        using var output = new MemoryStream();
+        workbook.SaveAs(output);
+        stream.SetLength(0);
+        stream.Position = 0;
+        output.Position = 0;
+        await output.CopyToAsync(stream);
         workbook.Close();
     }
 
@@ -414,7 +424,12 @@ public static partial class Tools
         worksheet.InsertRow(startIndex);
         worksheet.Range[startIndex, indent].Text = text;
 
-        workbook.SaveAs(stream);
+        using var output = new MemoryStream();
+        workbook.SaveAs(output);
+        stream.SetLength(0);
+        stream.Position = 0;
+        output.Position = 0;
+        await output.CopyToAsync(stream);
         workbook.Close();
     }
 
