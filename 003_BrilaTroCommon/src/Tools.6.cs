@@ -156,7 +156,7 @@ public static partial class Tools
                         continue;
                     // calulate how many rows by getting the max count of the child columns
                     var rows = table.Children
-                        .Max(col => results.Count(r => r.Id == col.Id)) - 1; // Check child for max rows, and max rows
+                        .Max(col => results.Count(r => r.Id == col.Id)); // Check child for max rows, and max rows
 
                     var tableExport = tableExportResults[table.Id];
                     for (var i = 0; i < rows; i++)
@@ -173,8 +173,7 @@ public static partial class Tools
                             {
                                 // A cell is matched by column id and row index, and results whose
                                 // parent is the table parameter itself are skipped. Line breaks
-                                // are stripped because the CSV writer joins values as they stand,
-                                // with no quoting, and writes one line per row.
+                                // are stripped so each row stays on one line.
                                 var colValue = results.FirstOrDefault(r => r.Id == col.Id && r.ParamIndex == i && r.ParentParamId != tableParam.ParamId)?.Value?.Replace("\r", string.Empty)?.Replace("\n", string.Empty);
                                 dr[colName] = colValue;
                             }
@@ -284,7 +283,7 @@ public static partial class Tools
                 {
                     // Null cells hold DBNull, whose ToString is empty, so they become empty
                     // fields.
-                    sb.Append(dr![i].ToString());
+                    sb.Append(EscapeCsvField(dr![i].ToString() ?? string.Empty, csvSeparator));
                     if (i < t.Columns.Count - 1)
                         sb.Append(csvSeparator);
                 }
@@ -296,6 +295,14 @@ public static partial class Tools
         await Task.FromResult(true); // dummy wait to keep async
         return exportCSV;
 	}
+
+    private static string EscapeCsvField(string value, string separator)
+    {
+        if (value.Contains('\r') || value.Contains('\n')
+            || (!string.IsNullOrEmpty(separator) && value.Contains(separator)))
+            return "\"" + value.Replace("\"", "\"\"") + "\"";
+        return value;
+    }
 
     public static async Task ExportDataTablesToCSVFileAsync(List<DataTable> exportTables, string csvSeparator, bool openAfterSave = true)
     {
