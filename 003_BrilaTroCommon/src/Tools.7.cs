@@ -53,7 +53,7 @@ namespace BrilaTro.Common
             Random r = new Random();
             var testsize = (int)Math.Ceiling((double)(ratioForTrainingAndTesting * (files.Count > categoryCount ? categoryCount > 0 ? categoryCount : files.Count : files.Count))); 
             var trainsize = (files.Count > categoryCount ? categoryCount > 0 ? categoryCount : files.Count : files.Count) - testsize;
-            for (int m = 0; m < 10 && testFiles.Count < testsize && trainFiles.Count < trainsize; m++)
+            for (int m = 0; m < 10 && (testFiles.Count < testsize || trainFiles.Count < trainsize); m++)
             {
                 foreach (var f in files)
                 {
@@ -118,6 +118,7 @@ namespace BrilaTro.Common
             IBaseViewModel vm = null)
         {
             int count = 1;
+            List<Exception> errors = new();
             foreach (KeyValuePair<ClassesViewModel, IEnumerable<FileInfo>> category in catDict)
             {
                 vm?.SetProgress((float)count / (float)catDict.Count * 100f, "Uploading training documents...");
@@ -134,11 +135,13 @@ namespace BrilaTro.Common
 
                     }
                     catch (Exception exc)
-                    { }
+                    { errors.Add(exc); }
                 }
                 count++;
             }
             vm?.HideBusy();
+            if (errors.Count > 0)
+                throw new AggregateException(errors);
         }
 
         public static string ConvertToGlyph(DocumentNodeType? nt)
