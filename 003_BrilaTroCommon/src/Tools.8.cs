@@ -39,7 +39,7 @@ namespace BrilaTro.Common
             
             // The child inherits project, service type, class, category, availability and required
             // flag from the parent and receives the parent's Id.
-            var pd = CreateNewParamDefViewModel(parentPd.ProjectId, parentPd.ServiceTypeId, parentPd.Id, parentPd.ClassId, String.Empty, pdIndex, childGrouping, childValueType, parentPd.Category, parentPd.Availability, parentPd.Required);
+            var pd = CreateNewParamDefViewModel(parentPd.ProjectId, parentPd.ServiceTypeId, parentPd.Id, parentPd.ClassId, name, pdIndex, childGrouping, childValueType, parentPd.Category, parentPd.Availability, parentPd.Required);
 
             pd.ServiceId = serviceId;
                         
@@ -331,7 +331,7 @@ namespace BrilaTro.Common
             if (pd.Id == pdId)
                 match = pd;
 
-            if (match == null)
+            if (match == null && pd.Children != null)
             {
                 foreach (ParameterDefViewModel c in pd.Children)
                 {
@@ -359,6 +359,9 @@ namespace BrilaTro.Common
 
                 if (match != null)
                     break;
+
+                if (pd.Children == null)
+                    continue;
 
                 foreach (ParameterDefViewModel c in pd.Children)
                 {
@@ -452,7 +455,7 @@ namespace BrilaTro.Common
         {
             return Utilities.ToObservableCollection(items.ToList<ParameterDefSettingViewModel>().ConvertAll(new Converter<ParameterDefSettingViewModel, SettingsOption>(delegate (ParameterDefSettingViewModel c)
             {
-                return GetSettingsOption(c, null);
+                return GetSettingsOption(c, pd);
             })));
         }
 
@@ -499,7 +502,8 @@ namespace BrilaTro.Common
 
             foreach (DocumentParameterViewModel dp in docParams)
             {
-                matches.AddRange(FindDocumentParametersByGrouping(dp.Children, groupings));
+                if (dp.Children != null)
+                    matches.AddRange(FindDocumentParametersByGrouping(dp.Children, groupings));
             }
 
             return matches;
@@ -549,7 +553,7 @@ namespace BrilaTro.Common
         /// </summary>
         public static void RaiseParameterChildrenChanges(ParameterDefViewModel pd)
         {
-            if (pd.Children?.Count == 0)
+            if (pd.Children == null || pd.Children.Count == 0)
                 return;
 
             pd.RaisePropertyChanged(nameof(ParameterDefViewModel.Children));
