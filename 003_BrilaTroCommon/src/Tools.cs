@@ -212,7 +212,7 @@ public static partial class Tools
     {
       // The continuation runs off the UI thread, so the assignment is posted to the dispatcher.
       // This method returns before the tips arrive.
-      ctx.GetTeachingTipsAsync().ContinueWith(t => Helpers.Tools.RunInUIThread(dispatcherQueue,() => TeachingTips = t.Result));
+      ctx.GetTeachingTipsAsync().ContinueWith(t => { if (t.IsCompletedSuccessfully) Helpers.Tools.RunInUIThread(dispatcherQueue,() => TeachingTips = t.Result); });
     }
     catch { }
   }
