@@ -106,8 +106,8 @@ namespace BrilaTro.Common
 
         public static CustomDataSet MergeGeneratedDataTableIntoDataSet(this CustomDataSet dataset, IEnumerable<dynamic> data)
         {
-            // A failure on one record ends the loop, but records merged before it stay changed and
-            // the dataset is still returned.
+            // A failure on one record ends the loop and is rethrown; records merged before it stay
+            // changed.
             try
             {
                 foreach (dynamic rec in data)
@@ -186,7 +186,7 @@ namespace BrilaTro.Common
             }
             catch (Exception)
             {
-
+                throw;
             }
             return dataset;
         }
@@ -201,13 +201,13 @@ namespace BrilaTro.Common
 
                 // Columns are named by Label, falling back to Name, while cells are read by
                 // MakeFieldName of Name. A repeated column name makes AddRange throw, and the
-                // outer catch then returns the table without rows.
+                // outer catch rethrows it.
                 dataTable.Columns.AddRange(columnDefinitions.ToList().ConvertAll(c => new DataColumn(c.Label ?? c.Name)).ToArray());
                 foreach (dynamic rec in data)
                 {
                     string keyValue = rec.InternalKeyValue as string;
                     // If InternalSystemId is not convertible to int, this throws and the outer
-                    // catch stops the export at this row.
+                    // catch rethrows it.
                     int keyId = rec.InternalSystemId;
                     DataRow newRow = dataTable.NewRow();
                     newRow["KeyId"] = keyId;
@@ -243,7 +243,7 @@ namespace BrilaTro.Common
             }
             catch (Exception)
             {
-
+                throw;
             }
             return dataTable;
         }
