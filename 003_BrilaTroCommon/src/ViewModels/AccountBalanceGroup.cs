@@ -96,8 +96,8 @@ namespace BrilaTro.Common.ViewModels
             CreditInSum = Items.Where(i => !i.Info.Contains("opening balance", StringComparison.OrdinalIgnoreCase) && !i.Info.Contains("closing balance", StringComparison.OrdinalIgnoreCase)).Sum(i => i.CR);
             CreditOutCount = Items.Where(i => !i.Info.Contains("opening balance", StringComparison.OrdinalIgnoreCase) && !i.Info.Contains("closing balance", StringComparison.OrdinalIgnoreCase)).Sum(i => i.CrOutCount);
             CreditOutSum = Items.Where(i => !i.Info.Contains("opening balance", StringComparison.OrdinalIgnoreCase) && !i.Info.Contains("closing balance", StringComparison.OrdinalIgnoreCase)).Sum(i => i.CrOut);
-            OpeningBalance = Items.FirstOrDefault(i => i.Info.Contains("opening balance", StringComparison.OrdinalIgnoreCase)).Balance;
-            ClosingBalance =  Items.FirstOrDefault(i => i.Info.Contains("closing balance", StringComparison.OrdinalIgnoreCase)).Balance;
+            OpeningBalance = Items.FirstOrDefault(i => i.Info.Contains("opening balance", StringComparison.OrdinalIgnoreCase))?.Balance;
+            ClosingBalance =  Items.FirstOrDefault(i => i.Info.Contains("closing balance", StringComparison.OrdinalIgnoreCase))?.Balance;
         }
 
         /// <summary>
