@@ -53,7 +53,7 @@ namespace BrilaTro.Common.ViewModels
         /// <summary>
         /// Main data collection exposed to the UI (e.g. grid, list, table)
         /// </summary>
-        public virtual ObservableCollection<T> Data { get => _data; set { DisposeComponentModelComposition(_data, IsValidationEnabled(), AreEditorChangesEnabled(), AreUXChangesEnabled(), AreElementChangesEnabled(), BindChildren(), true, true); SetProperty(ref _data, value); } }
+        public virtual ObservableCollection<T> Data { get => _data; set { DisposeComponentModelComposition(_data, IsValidationEnabled(), AreEditorChangesEnabled(), AreUXChangesEnabled(), AreElementChangesEnabled(), BindChildren(), true, value == null || _data?.All(value.Contains) != true); SetProperty(ref _data, value); } }
 
         // Backing field for how many items should be  fetched per request
         private int _dataFetchSize = 50;
@@ -265,6 +265,7 @@ namespace BrilaTro.Common.ViewModels
             if (nav != null)
             {
                 // Sort column changes of this navigation parameter drive OnSortColumsChanged.
+                nav.OnSortColumsChanged -= OnSortColumsChanged;
                 nav.OnSortColumsChanged += OnSortColumsChanged;
             }
         }
@@ -299,6 +300,7 @@ namespace BrilaTro.Common.ViewModels
             if (sorts.Count > 1)
             {
                 IQueryable<T> sortedData = Data.AsQueryable();
+                IOrderedQueryable<T> ordered = null;
                 foreach (var sortCol in sorts)
                 {
                     if (sortCol.SortDirection == Syncfusion.UI.Xaml.Data.SortDirection.Ascending)
@@ -306,11 +308,11 @@ namespace BrilaTro.Common.ViewModels
                         // Each lambda captures its own sortCol because C# foreach variables are
                         // per iteration. The key is evaluated only when ToObservableCollection
                         // enumerates the query.
-                        sortedData = sortedData.OrderBy(rec => GetSortingPropertyValueByName(rec, sortCol.ColumnName));
+                        sortedData = ordered = ordered == null ? sortedData.OrderBy(rec => GetSortingPropertyValueByName(rec, sortCol.ColumnName)) : ordered.ThenBy(rec => GetSortingPropertyValueByName(rec, sortCol.ColumnName));
                     }
                     else
                     {
-                        sortedData = sortedData.OrderByDescending(rec => GetSortingPropertyValueByName(rec, sortCol.ColumnName));
+                        sortedData = ordered = ordered == null ? sortedData.OrderByDescending(rec => GetSortingPropertyValueByName(rec, sortCol.ColumnName)) : ordered.ThenByDescending(rec => GetSortingPropertyValueByName(rec, sortCol.ColumnName));
                     }
                 }
                 // Assigning Data replaces the collection and raises "Data", so OnDataLoaded hooks
