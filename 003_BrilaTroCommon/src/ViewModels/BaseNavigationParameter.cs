@@ -65,7 +65,7 @@ public partial class BaseNavigationParameter : CoreNavigationParameter, IBaseNav
     {
         if (e.NewItems != null && e.NewItems.Count > 0)
         {
-            SortColumnDescription sd = (e.NewItems as List<SortColumnDescription>)?.FirstOrDefault();
+            SortColumnDescription sd = e.NewItems.OfType<SortColumnDescription>().FirstOrDefault();
             if (sd != null)
             {
                 switch (sd.SortDirection)
