@@ -42,6 +42,7 @@ namespace BrilaTro.Common.ViewModels
             base.HookPersistence(instanceId ?? _instanceId, project ?? ((BaseProjectNavigation)NavigationParameter).Project);
 
             RaisePropertyChanged(nameof(Categories));
+            RaisePropertyChanged(nameof(Services));
             RaisePropertyChanged(nameof(Service));
         }
 
