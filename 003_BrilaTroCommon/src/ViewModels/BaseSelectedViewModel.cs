@@ -218,7 +218,10 @@ namespace BrilaTro.Common.ViewModels
 
                 Debug($"HandleSelectedItemChangedInternal {item} [BaseSelectedViewModel]");
                 SelectedItems?.Clear();
-                SelectedItems?.Add(item);
+                if (item is not null)
+                {
+                    SelectedItems?.Add(item);
+                }
                 try
                 {
                     OnSelectionChanged(item);
