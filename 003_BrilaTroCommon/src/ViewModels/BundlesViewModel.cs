@@ -58,7 +58,17 @@ public class BundlesViewModel : BaseDataViewModel<API.BundlesViewModel, BundlesN
         _admin          = admin;
         BundleType = type;
 
-        ObservableCollection<API.BundlesViewModel> raw = await Context.GetBundlesAsync();
+        ObservableCollection<API.BundlesViewModel> raw;
+
+        try
+        {
+            raw = await Context.GetBundlesAsync();
+        }
+        catch
+        {
+            HideBusy();
+            throw;
+        }
 
         if (all == true)
         {
