@@ -143,6 +143,12 @@ public partial class ConfigViewModel : BaseViewModel<BaseNavigationParameter>
         
         ValidateSettings();
         
+        if (string.IsNullOrWhiteSpace(Context.Config.BaseUrl))
+        {
+            HideBusy();
+            return;
+        }
+        
         Tools.SaveEndpoint(Context.Config);
         
         SendToast("Settings", "Your settings have been saved");
