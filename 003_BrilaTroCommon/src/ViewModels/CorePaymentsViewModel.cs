@@ -257,7 +257,7 @@ public class PaymentsViewModel : BaseDataViewModel<PaymentViewModel, PaymentsNav
                     existingGroup.Items.Add(payment);
                 }
 
-                existingGroup.TotalPayments += (double) payment.Amount;
+                existingGroup.TotalPayments += isDuplicate ? 0 : (double) payment.Amount;
                 // Must run before the LastPayment update below, because it compares against the
                 // old LastPayment.
                 existingGroup.LastPaymentAmount = payment.DTM > existingGroup.LastPayment ? (double) payment.Amount : existingGroup.LastPaymentAmount;
@@ -454,8 +454,8 @@ public class PaymentsViewModel : BaseDataViewModel<PaymentViewModel, PaymentsNav
     public void SetSelected(PaymentViewModel payment)
     {
         // The group is set before the item because setting SelectedItem redraws the chart. A
-        // payment with no Project looks up a null group id.
-        SelectedPaymentGroup = GroupedPayments.FirstOrDefault(d => d.Group == payment.Project?.Id);
+        // payment's group is looked up by its ProjectId, the same key used when grouping.
+        SelectedPaymentGroup = GroupedPayments.FirstOrDefault(d => d.Group == payment.ProjectId);
         SelectedItem = payment;
     }
 }
