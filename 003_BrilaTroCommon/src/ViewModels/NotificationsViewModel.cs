@@ -91,7 +91,9 @@ public partial class NotificationsViewModel:BaseDataViewModel<NotificationViewMo
             Debug("Get notification paging");
             var count = await Context.NotificationClient.GetCountAsync( UserId ?? CurrentUserId,NavigationParameter.FilterStart, NavigationParameter.FilterEnd,
                 NavigationParameter.FilterIncludeRead, NavigationParameter.FilterTo, NavigationParameter.FilterSubject,NavigationParameter.FilterBody,NavigationParameter.FilterError,
-                NavigationParameter.FilterType, NavigationParameter.FilterStatus,NavigationParameter.FilterArea, NavigationParameter.FilterEvent);
+                NavigationParameter.FilterType is NotificationType.None ? null : NavigationParameter.FilterType,
+                NavigationParameter.FilterStatus is NotificationStatus.None ? null : NavigationParameter.FilterStatus,
+                NavigationParameter.FilterArea is NotificationArea.None ? null : NavigationParameter.FilterArea, NavigationParameter.FilterEvent);
             NavigationParameter.TotalCount = count.Result;
         }
         catch (Exception e)
@@ -242,7 +244,7 @@ public partial class NotificationsViewModel:BaseDataViewModel<NotificationViewMo
                     // dialog closes, and that reopen is not awaited, so sending continues while it
                     // shows.
                     var popups = VisualTreeHelper.GetOpenPopups(Tools.MainWindow);
-                    if (popups.Count > 0)
+                    if (popups.Any(op => op.Child is ContentDialog))
                     {
                         await foreach (var popup in popups.ToAsyncEnumerable())
                         {
