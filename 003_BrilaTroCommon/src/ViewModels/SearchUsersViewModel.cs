@@ -86,7 +86,7 @@ public class SearchUsersViewModel : BaseDataViewModel<GroupRoleUserViewModel, Se
 
         if (localRoles == null) return;
 
-        foreach (GroupRoleType role in roles) {
+        foreach (GroupRoleType role in roles ?? Array.Empty<GroupRoleType>()) {
 
             // A role matches when its Type includes the requested flag; only active members are
             // taken.
@@ -113,8 +113,8 @@ public class SearchUsersViewModel : BaseDataViewModel<GroupRoleUserViewModel, Se
 
         }
 
-        // An empty search matches every entry with a non-null name, which fills FoundUsers with
-        // the whole loaded list.
+        // An empty search matches every entry with a known or fetched name, which fills
+        // FoundUsers with the whole loaded list.
         await FindUsersAsync(string.Empty);
 
     }
@@ -130,7 +130,7 @@ public class SearchUsersViewModel : BaseDataViewModel<GroupRoleUserViewModel, Se
         // A missing response leaves GroupUsers empty, and FoundUsers is not refreshed here.
         if (response == null || response.Result == null) return;
 
-        foreach (GroupRoleType role in roles) {
+        foreach (GroupRoleType role in roles ?? Array.Empty<GroupRoleType>()) {
 
             var users = response.Result
                 .Where(r => r.Type.HasFlag(role))
@@ -208,10 +208,9 @@ public class SearchUsersViewModel : BaseDataViewModel<GroupRoleUserViewModel, Se
 
             foundUsers = new ObservableCollection<UserViewModel>();
 
-            // A null FullName fails this filter, so such entries never appear. An empty name
-            // passes only when the search text is empty.
+            // Unnamed entries pass this filter; they are matched after their account is fetched.
             FoundGroupUsers = GroupUsers
-                .Where(p => p?.FullName?.Contains(usersearch, StringComparison.InvariantCultureIgnoreCase) == true)
+                .Where(p => p != null && (string.IsNullOrEmpty(p.FullName) || p.FullName.Contains(usersearch, StringComparison.InvariantCultureIgnoreCase)))
                 .ToObservableCollection();
 
             // Entries are handled one at a time, with one account lookup for each unnamed entry.
@@ -220,7 +219,8 @@ public class SearchUsersViewModel : BaseDataViewModel<GroupRoleUserViewModel, Se
                 // Fetch the user when the group entry has no name
                 if (string.IsNullOrEmpty(user.FullName)) {
                     var response = await Context.AccountClient.GetByIdAsync(user.UserId, token);
-                    foundUsers.Add(response.Result);
+                    if (response.Result != null && (string.IsNullOrEmpty(usersearch) || response.Result.FullName?.Contains(usersearch, StringComparison.InvariantCultureIgnoreCase) == true))
+                        foundUsers.Add(response.Result);
                 }
 
                 else {
