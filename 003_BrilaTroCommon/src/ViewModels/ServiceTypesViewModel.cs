@@ -75,6 +75,8 @@ namespace BrilaTro.Common.ViewModels
         public async Task LoadServicesAsync(API.ProjectViewModel project, string enginefilter, ParameterDefViewModel dependentservice = null, string info = null)
         {
             this.SetBusy();
+            try
+            {
             // A null info keeps the current prompt rather than clearing it.
             if (info != null) Info = info;
             EngineFilter = enginefilter;
@@ -83,7 +85,11 @@ namespace BrilaTro.Common.ViewModels
             var list = await Context.GetServiceTypesAsync(enginefilter);
 
             LoadServices(project, list);
-            this.HideBusy();
+            }
+            finally
+            {
+                this.HideBusy();
+            }
         }
 
         public void LoadServices(API.ProjectViewModel project, ObservableCollection<ServiceTypeViewModel> services)
