@@ -54,9 +54,11 @@ namespace BrilaTro.Common.Views
         // Handles events raised before a new document is processed
         private void WebView2_NavigationStarting(WebView2 sender, CoreWebView2NavigationStartingEventArgs args)
         {
-            // Allow only addresses containing the about source host. Anything containing the
+            // Allow only addresses whose host is the about source host. Anything containing the
             // studio address is blocked, even on that host.
-            if (!args.Uri.Contains(VM.AboutSource.Host) || args.Uri.Contains("studio.brilatro.example"))
+            if (!System.Uri.TryCreate(args.Uri, UriKind.Absolute, out var target)
+                || !string.Equals(target.Host, VM.AboutSource.Host, StringComparison.OrdinalIgnoreCase)
+                || args.Uri.Contains("studio.brilatro.example"))
             {
                 args.Cancel = true;
             }
