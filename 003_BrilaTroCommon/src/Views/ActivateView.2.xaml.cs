@@ -27,8 +27,8 @@ public sealed partial class ActivateView : ActivateViewX
         {
             await Task.FromResult(true);
             // Segments[0] is the root "/", so the token is the first path segment; a URI without
-            // one throws here.
-            this.VM.SetUserToken(n.LaunchUri.UserInfo, n.LaunchUri.Segments[1]);
+            // one gives an empty token.
+            this.VM.SetUserToken(n.LaunchUri.UserInfo, n.LaunchUri.Segments.Length > 1 ? n.LaunchUri.Segments[1] : string.Empty);
         }
     }
 
