@@ -169,7 +169,7 @@ namespace BrilaTro.Common.Views
         public override async Task<ContentDialogResult> ShowAsync(Grid? grd = null, int depth = 0,
             bool awaitClick = true)
         {
-            var result = await base.ShowAsync(grd, depth);
+            var result = await base.ShowAsync(grd, depth, awaitClick);
             return result;
         }
 
