@@ -452,6 +452,12 @@ public partial class GenericPopup : BaseControl
         {
             if (e.NewValue is bool fullSizeDesired)
             {
+                if (!fullSizeDesired)
+                {
+                    popup.cpContent.Height = double.NaN;
+                    popup.cpContent.Width = double.NaN;
+                }
+
                 popup.SetContentSize();
             }
         }
@@ -514,6 +520,7 @@ public partial class GenericPopup : BaseControl
 
     private void PopMain_Closed(object sender, object e)
     {
+        SelectionClicked = true;
         OnPopupClosed();
     }
 
@@ -560,7 +567,12 @@ public partial class GenericPopup : BaseControl
     private void OnButtonClicked()
     {
         if (!AutoHideOnClick) { return; }
-        Hide(AutoDisposeOnHide);
+        Hide(false);
+
+        if (AutoDisposeOnHide)
+        {
+            DispatcherQueue.TryEnqueue(() => Dispose());
+        }
     }
 
     /// <summary>
@@ -823,6 +835,7 @@ public partial class GenericPopup : BaseControl
     /// </summary>
     public virtual async Task<ContentDialogResult> ShowAsync(Grid? grd = null, int depth = 0, bool awaitClick = true)
     {
+        SelectionClicked = false;
         IsOpen = true;
         _parentDepth = depth;
 
@@ -847,7 +860,7 @@ public partial class GenericPopup : BaseControl
     }
 
     /// <summary>
-    /// Polls every 100 ms until SelectionClicked is set by Hide or DisposeAsync. It resets the flag
+    /// Polls every 100 ms until SelectionClicked is set by Hide, DisposeAsync or the popup's Closed event. It resets the flag
     /// afterwards so the next ShowAsync waits again instead of returning at once.
     /// </summary>
     private async Task AwaitClickAsync()
