@@ -101,8 +101,10 @@ public class GenericWindow<TVW,TVM,TNav> : GenericWindow, ITelemetryProvider, IA
             // Button clicks in the content store the choice in result, which the loop below polls.
             content.ResultAction = r => result = r;
             AppWindow.Content = content;
+            var closed = false;
             AppWindow.Closed += (_,_) =>
             {
+                closed = true;
                 BrilaTro.Helpers.Tools.RemoveAppWindow(AppWindow);
                 content = null;
             };
@@ -124,17 +126,17 @@ public class GenericWindow<TVW,TVM,TNav> : GenericWindow, ITelemetryProvider, IA
                 return null;
             }
 
-            // Checks every 500 ms until a choice is made or AppWindow becomes null.
+            // Checks every 500 ms until a choice is made, the window is closed or AppWindow becomes null.
             while (!result.HasValue)
             {
                 await Task.Delay(500);
-                if (AppWindow == null)
+                if (AppWindow == null || closed)
                 {
                     break;
                 }
             }
 
-            if (AppWindow != null)
+            if (AppWindow != null && !closed)
             {
                 AppWindow.Close();
             }
