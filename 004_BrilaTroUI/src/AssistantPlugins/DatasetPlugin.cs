@@ -42,7 +42,7 @@ namespace BrilaTro.UI.AssistantPlugins
                 {
                     // Build one JSON array across all services. Each non-empty service adds its
                     // items plus a trailing comma, and Trim(',') removes the stray commas at the
-                    // ends. Services with no datasets add only "," so they leave no empty element
+                    // ends. Services with no datasets add nothing, so they leave no empty element
                     // behind.
                     string dsResponse = "[";
                     foreach (var serv in projectService.project.Services)
@@ -50,7 +50,7 @@ namespace BrilaTro.UI.AssistantPlugins
                         // A service whose request fails or returns no result is skipped silently,
                         // so a partial list can still be reported as the full answer.
                         var dsResult = await ctx.DataSetClient.GetAllAsync(projectService.project.Id, serv.Id);
-                        if (dsResult.StatusCode >= 200 && dsResult.StatusCode < 300 && dsResult.Result is not null)
+                        if (dsResult.StatusCode >= 200 && dsResult.StatusCode < 300 && dsResult.Result is not null && dsResult.Result.Any())
                         {
                             dsResponse += string.Join(",", dsResult.Result.Select(d => GenerateDatasetJSON(d, projectService.project))) + ",";
                         }
@@ -93,15 +93,14 @@ namespace BrilaTro.UI.AssistantPlugins
 
                 var projectService = await ProjectPlugin.GetProjectServiceByNameIdAsync(serviceName, serviceId, projectName, projectId);
                 // A lookup by dataset name needs both the project and the service, because
-                // GetByNameAsync is scoped by them. A lookup by Id skips this check, yet the next
-                // line still reads project.Id and service.Id. With a missing project or service
-                // that throws, and the catch turns it into the generic failure message.
+                // GetByNameAsync is scoped by them. A lookup by Id skips this check, and the next
+                // line passes null project and service Ids when they are missing.
                 if (datasetName is not null && !datasetId.HasValue && (projectService.project is null || projectService.service is null))
                     return "You provided a dataset name but no project Id or service Id. If a dataset name is provided, then a project Id and service Id are required.";
 
                 // pageNo is zero-based, as the parameter description tells the model; all paging
                 // and sort values are passed through unchecked.
-                var customDataset = await GetDatasetByNameIdAsync(datasetName, datasetId, projectService.project.Id, projectService.service.Id, true, pageNo, pageSize, sortColumnId, sortDirection);
+                var customDataset = await GetDatasetByNameIdAsync(datasetName, datasetId, projectService.project?.Id, projectService.service?.Id, true, pageNo, pageSize, sortColumnId, sortDirection);
                 if (customDataset is null)
                     return "Could not find the dataset. Please double check the provided parameters.";
 
@@ -134,7 +133,7 @@ namespace BrilaTro.UI.AssistantPlugins
 
                 // includeData is true even though only the columns are returned, so all records
                 // are fetched as well.
-                var customDataset = await GetDatasetByNameIdAsync(datasetName, datasetId, projectService.project.Id, projectService.service.Id, true);
+                var customDataset = await GetDatasetByNameIdAsync(datasetName, datasetId, projectService.project?.Id, projectService.service?.Id, true);
                 if (customDataset is null)
                     return "Could not find the dataset. Please double check the provided parameters.";
 
@@ -176,7 +175,7 @@ namespace BrilaTro.UI.AssistantPlugins
 
                 // includeData is false because only the definitions are needed to append a record.
                 // SaveAsync(true, ...) then saves the whole dataset object as loaded.
-                var customDataset = await GetDatasetByNameIdAsync(datasetName, datasetId, projectService.project.Id, projectService.service.Id, false);
+                var customDataset = await GetDatasetByNameIdAsync(datasetName, datasetId, projectService.project?.Id, projectService.service?.Id, false);
                 if (customDataset is null)
                     return "Could not find the dataset. Please double check the provided parameters.";
 
@@ -233,7 +232,7 @@ namespace BrilaTro.UI.AssistantPlugins
                 if (ctx is null)
                     return null;
 
-                var customDataset = await GetDatasetByNameIdAsync(datasetName, datasetId, projectService.project.Id, projectService.service.Id, false);
+                var customDataset = await GetDatasetByNameIdAsync(datasetName, datasetId, projectService.project?.Id, projectService.service?.Id, false);
                 if (customDataset is null)
                     return "Could not find the dataset. Please double check the provided parameters.";
 
@@ -294,7 +293,7 @@ namespace BrilaTro.UI.AssistantPlugins
                 if (ctx is null)
                     return null;
 
-                var customDataset = await GetDatasetByNameIdAsync(datasetName, datasetId, projectService.project.Id, projectService.service.Id, false);
+                var customDataset = await GetDatasetByNameIdAsync(datasetName, datasetId, projectService.project?.Id, projectService.service?.Id, false);
                 if (customDataset is null)
                     return "Could not find the dataset to delete records from. Please double check the provided parameters.";
 
@@ -367,10 +366,9 @@ namespace BrilaTro.UI.AssistantPlugins
                 if (ctx is null)
                     return null;
 
-                // This first load ignores the resolved project and service and passes the raw
-                // projectId and serviceId arguments. A lookup by name that succeeded earlier
-                // through projectName or serviceName can therefore come back null here.
-                var customDataset = await GetDatasetByNameIdAsync(datasetName, datasetId, projectId, serviceId, false, searchField: null, searchValue: null);
+                // This first load uses the Ids of the project and service resolved above, so a
+                // lookup by projectName or serviceName also finds the dataset here.
+                var customDataset = await GetDatasetByNameIdAsync(datasetName, datasetId, projectService.project?.Id, projectService.service?.Id, false, searchField: null, searchValue: null);
                 if (customDataset is null)
                     return "Could not find the dataset. Please double check the provided parameters.";
 
@@ -382,7 +380,7 @@ namespace BrilaTro.UI.AssistantPlugins
                     // First try the service-side search on this one column with includeData set.
                     // If any rows come back, they are taken as they are and the fuzzy fallback is
                     // skipped for this key.
-                    var ds = await GetDatasetByNameIdAsync(datasetName, datasetId, projectService.project.Id, projectService.service.Id, true, searchField: value.Key, searchValue: value.Value);
+                    var ds = await GetDatasetByNameIdAsync(datasetName, datasetId, projectService.project?.Id, projectService.service?.Id, true, searchField: value.Key, searchValue: value.Value);
                     if (ds?.Data?.Count > 0)
                     {
                         records.AddRange(ds.Data);
@@ -390,7 +388,7 @@ namespace BrilaTro.UI.AssistantPlugins
                     }
 
                     // try a search on all columns of that value for a matching value
-                    customDataset = await GetDatasetByNameIdAsync(datasetName, datasetId, projectId, serviceId);
+                    customDataset = await GetDatasetByNameIdAsync(datasetName, datasetId, projectService.project?.Id, projectService.service?.Id);
                     var foundField = customDataset.FindField(value.Key);
                     if (foundField is null)
                         continue;
@@ -467,7 +465,7 @@ namespace BrilaTro.UI.AssistantPlugins
                 if (ctx is null)
                     return null;
 
-                var dataset = await GetDatasetByNameIdAsync(datasetName, datasetId, projectService.project.Id, projectService.service.Id, false);
+                var dataset = await GetDatasetByNameIdAsync(datasetName, datasetId, projectService.project?.Id, projectService.service?.Id, false);
                 if (dataset is null)
                     return "Could not find the dataset. Please double check the provided parameters.";
 
@@ -524,7 +522,7 @@ namespace BrilaTro.UI.AssistantPlugins
                 if (ctx is null)
                     return null;
 
-                var customDataset = await GetDatasetByNameIdAsync(datasetName, datasetId, projectService.project.Id, projectService.service.Id, false);
+                var customDataset = await GetDatasetByNameIdAsync(datasetName, datasetId, projectService.project?.Id, projectService.service?.Id, false);
                 if (customDataset is null)
                     return "Could not find the dataset. Please double check the provided parameters.";
 
@@ -579,7 +577,7 @@ namespace BrilaTro.UI.AssistantPlugins
                 if (ctx is null)
                     return null;
 
-                var customDataset = await GetDatasetByNameIdAsync(datasetName, datasetId, projectService.project.Id, projectService.service.Id, false);
+                var customDataset = await GetDatasetByNameIdAsync(datasetName, datasetId, projectService.project?.Id, projectService.service?.Id, false);
                 if (customDataset is null)
                     return "Could not find the dataset. Please double check the provided parameters.";
 
