@@ -177,11 +177,16 @@ namespace BrilaTro.UI.AssistantPlugins
 
                 var project = await ProjectPlugin.GetProjectServiceByNameIdAsync(serviceName, serviceId, projectName, projectId);
 
-                // Only the project has to resolve. A service that was asked for but not found goes
-                // through as a null service id, and the count then covers the whole project.
+                // The project has to resolve, and so does the service when one was asked for.
+                // With no service given, the count covers the whole project.
                 if (project.Item1 is null)
                 {
                     return "Could not find the project. Please ensure the provided parameters are correct and try again.";
+                }
+
+                if ((serviceId != null || serviceName != null) && project.Item2 is null)
+                {
+                    return "Could not find the specified service. Please ensure the provided parameters are correct and try again.";
                 }
 
                 List<BrilaTro.API.DocumentStatus>? statusList = null;
