@@ -806,11 +806,11 @@ namespace BrilaTro.UI.AssistantPlugins
 					case ValueType.Float:
                         // Integer and Float share a decimal parse with the invariant culture.
                         // NumberStyles.Any accepts thousands separators and currency symbols, so
-                        // "1,000" becomes 1000. The decimal is then formatted with the current
+                        // "1,000" becomes 1000. The decimal is then formatted with the invariant
                         // culture.
                         if (!decimal.TryParse(settingValue, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out var decimalValue))
                             return false;
-                        setting.DefaultValue = $"{decimalValue}";
+                        setting.DefaultValue = decimalValue.ToString(System.Globalization.CultureInfo.InvariantCulture);
                         break;
 					case ValueType.Duration:
                         if (!TimeSpan.TryParse(settingValue, System.Globalization.CultureInfo.InvariantCulture, out var timespanValue))
@@ -823,7 +823,7 @@ namespace BrilaTro.UI.AssistantPlugins
                         // time.
                         if (!DateTime.TryParse(settingValue, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.AllowWhiteSpaces | System.Globalization.DateTimeStyles.NoCurrentDateDefault | System.Globalization.DateTimeStyles.AssumeLocal, out var dateValue))
                             return false;
-                        setting.DefaultValue = $"{dateValue}";
+                        setting.DefaultValue = dateValue.ToString("o", System.Globalization.CultureInfo.InvariantCulture);
                         break;
 					case ValueType.Enum:
 						// The type name is rewritten from DAL to API so the enum can be resolved
@@ -1102,11 +1102,10 @@ namespace BrilaTro.UI.AssistantPlugins
 			{
                 if (!string.IsNullOrEmpty(serviceName) && !serviceId.HasValue)
                 {
-                    // SelectMany would throw on a project whose Services is null. That exception
-                    // lands in the catch below, and the method then returns null.
-                    service = context.Projects.SelectMany(p => p.Services).Where(s => s.Status == ParameterDefinitionStatus.Active).FirstOrDefault(s => s.Name.Equals(serviceName, StringComparison.OrdinalIgnoreCase));
+                    // Projects whose Services is null are treated as having no services.
+                    service = context.Projects.SelectMany(p => p.Services ?? Enumerable.Empty<ParameterDefViewModel>()).Where(s => s.Status == ParameterDefinitionStatus.Active).FirstOrDefault(s => s.Name.Equals(serviceName, StringComparison.OrdinalIgnoreCase));
 					if (service == null)
-						service = context.Projects.SelectMany(p => p.Services).Where(s => s.Status == ParameterDefinitionStatus.Active).FirstOrDefault(s => Utilities.LevenshteinConfidence(serviceName.ToLower(), Utilities.LevenshteinDistance(s.Name.ToLower(), serviceName.ToLower()), s.Name.ToLower()) > 0.9);
+						service = context.Projects.SelectMany(p => p.Services ?? Enumerable.Empty<ParameterDefViewModel>()).Where(s => s.Status == ParameterDefinitionStatus.Active).FirstOrDefault(s => Utilities.LevenshteinConfidence(serviceName.ToLower(), Utilities.LevenshteinDistance(s.Name.ToLower(), serviceName.ToLower()), s.Name.ToLower()) > 0.9);
                 }
                 else if (serviceId.HasValue)
                 {
@@ -1303,9 +1302,9 @@ namespace BrilaTro.UI.AssistantPlugins
 				return null;
             }
 
-            // Looking up a service type id that is not loaded returns null and throws on .Name, so
-            // one unknown type fails the whole listing.
-            var result = string.Join(",", services.Select(s => $"{{'id':{s.Id}, \r\n'name':'{s.Name}', \r\n'description':'{s.Description}', \r\n'info':'{s.Info}', \r\n'type':'{context.ServiceTypes.FirstOrDefault(st => st.Id == s.ServiceTypeId).Name}: {context.ServiceTypes.FirstOrDefault(st => st.Id == s.ServiceTypeId).Description}', \r\n'transactionCharge':{s.TotalCharge}, \r\n'documents':{s.DocumentCount}, \r\n'projectName':'{project.Name}', \r\n'projectId':{project.Id}}}")) ?? "";
+            // Looking up a service type id that is not loaded yields an empty type name and
+            // description rather than failing the listing.
+            var result = string.Join(",", services.Select(s => $"{{'id':{s.Id}, \r\n'name':'{s.Name}', \r\n'description':'{s.Description}', \r\n'info':'{s.Info}', \r\n'type':'{context.ServiceTypes?.FirstOrDefault(st => st.Id == s.ServiceTypeId)?.Name}: {context.ServiceTypes?.FirstOrDefault(st => st.Id == s.ServiceTypeId)?.Description}', \r\n'transactionCharge':{s.TotalCharge}, \r\n'documents':{s.DocumentCount}, \r\n'projectName':'{project.Name}', \r\n'projectId':{project.Id}}}")) ?? "";
 			return result;
 		}
 
