@@ -649,7 +649,7 @@ public class ResultPlugin
                 if (resultDefId == null)
                 {
                     // This is a fuzzy match. Any definition above 0.85 confidence is kept, so
-                    // several similar names can survive, and callers take the first one.
+                    // several similar names can survive, and the caller takes the best score.
                     var distance = DorsaFen.Utilities.LevenshteinDistance(resultDefName, r.Name);
                     var confidence = DorsaFen.Utilities.LevenshteinConfidence(r.Name, distance, resultDefName);
                     if (confidence > 0.85)
@@ -704,10 +704,12 @@ public class ResultPlugin
             if (serviceResultDefs == null)
                 return $"Could not find any result definitions for the provided project / service combination";
 
-            // With fuzzy name matching, this is whichever candidate came first in hierarchy order,
-            // not necessarily the best score. An empty list after filtering gives null, and that
+            // With fuzzy name matching, this is the candidate with the best score, ties kept in
+            // hierarchy order. An empty list after filtering gives null, and that
             // throws inside the parsing try block.
-            var resultDef = serviceResultDefs.FirstOrDefault();
+            var resultDef = fieldId == null && fieldName != null
+                ? serviceResultDefs.OrderByDescending(r => DorsaFen.Utilities.LevenshteinConfidence(r.Name, DorsaFen.Utilities.LevenshteinDistance(fieldName.Replace(" ", string.Empty), r.Name), fieldName.Replace(" ", string.Empty))).FirstOrDefault()
+                : serviceResultDefs.FirstOrDefault();
 
             // set the default value as provided by the user parsed to its correct type
             try
@@ -725,9 +727,9 @@ public class ResultPlugin
                         var dcValSet = decimal.TryParse(configurationDefaultValue, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out var deValue);
                         if (!dcValSet)
                             return "Value parsing to decimal failed.";
-                        // Interpolation formats with the current culture. On a comma-decimal
-                        // locale, 12.5 is stored as "12,5".
-                        resultDef.DefaultValue = (string)$"{deValue}";
+                        // The value is formatted with invariant culture, so 12.5 is stored as
+                        // "12.5" on every locale.
+                        resultDef.DefaultValue = deValue.ToString(System.Globalization.CultureInfo.InvariantCulture);
                         break;
                     case ValueType.JSONEnum:
                     case ValueType.SerializedEnum:
@@ -748,11 +750,11 @@ public class ResultPlugin
                     case ValueType.DateTime:
                         // AssumeLocal together with AdjustToUniversal treats unzoned input as
                         // local time and converts it to UTC. The stored string then uses the
-                        // current culture's format, not an invariant one.
+                        // invariant round-trip format with a UTC marker.
                         var dtValSet = DateTime.TryParse(configurationDefaultValue, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.AdjustToUniversal | System.Globalization.DateTimeStyles.AllowInnerWhite | System.Globalization.DateTimeStyles.AllowLeadingWhite | System.Globalization.DateTimeStyles.AllowTrailingWhite | System.Globalization.DateTimeStyles.AssumeLocal, out var dtValue);
                         if (!dtValSet)
                             return "Value parsing to datetime failed.";
-                        resultDef.DefaultValue = (string)$"{dtValue}";
+                        resultDef.DefaultValue = dtValue.ToString("o", System.Globalization.CultureInfo.InvariantCulture);
                         break;
                     case ValueType.TimeSpan:
                         var tsValSet = TimeSpan.TryParse(configurationDefaultValue, System.Globalization.CultureInfo.InvariantCulture, out var tsValue);
