@@ -116,7 +116,7 @@ namespace BrilaTro.Common
                                 }
                                 // The existing items are copied so the new rows can be appended
                                 // and the whole collection replaced in one assignment.
-                                var list = dataCollection.ToList();
+                                var list = dataCollection?.ToList() ?? new List<T>();
                                 // Rows that did not become items count as skipped; e.g. 10 pasted
                                 // lines giving 9 items means 1 skipped and a toast of 9 rows.
                                 skippedRows = pastedRowsCount - observableCollection.Count;
