@@ -12,12 +12,11 @@ public sealed partial class GenericPage<T, T2, T3> : BaseContentView<T2, T3> whe
   }
 
  /// <summary>
- /// Hides the base VM. It is init-only and never set here, so it stays default unless set at
- /// construction.
+ /// Hides the base VM and returns the view model held by the base view.
  /// </summary>
  new public T2 VM {
-    get;
-  } = default!;
+    get => base.VM;
+  }
 
  new public T VW {
     get;
