@@ -882,7 +882,7 @@ namespace BrilaTro.Controls
 
 				if (headerPanel.Children[2] is TextBlock tbField)
 				{
-					tbField.Text = Rec.Name;
+					tbField.Text = Rec?.Name ?? string.Empty;
 				}
 			}, DispatcherQueuePriority.Low);
 		}
@@ -1458,7 +1458,7 @@ namespace BrilaTro.Controls
 				return;
 
 			//Last catch all
-			if (ManipulationType != ManipulationType.None)
+			if (ManipulationType != ManipulationType.Shape)
 			{
 				ManipulationType = ManipulationType.Shape;
 				this.ManipulationPosition = AdornerPosition.None;
@@ -1600,7 +1600,7 @@ namespace BrilaTro.Controls
 
 				// Hovering the outline focuses the field and tells the host, which in turn shows
 				// the thumbs through Rec_UXPropertyChanged.
-				if (Rec.UX.IsFocused == false)
+				if (Rec?.UX.IsFocused == false)
 				{
 					Rec.UX.IsFocused = true;
 
@@ -1624,6 +1624,9 @@ namespace BrilaTro.Controls
 
 				ManipulationType = ManipulationType.None;
 				ManipulationPosition = AdornerPosition.None;
+
+				if (Rec == null)//In Anchor Move Mode - Rec is set to null when fields are being moved
+					return;
 
 				Rec.UX.IsFocused = false;
 
@@ -1814,19 +1817,22 @@ namespace BrilaTro.Controls
 				angle = ((angle + (_leverAngle - angle)) * -1);
 
 				if (angle > 0)
-					Shape.RotateByDegrees(Shape.Center, angle);
+					_shape.RotateByDegrees(_shape.Center, angle);
 			}
 			else if ((_leverAngle + angle) > 180)
 			{
 				angle -= ((_leverAngle + angle) - 180);
 
 				if (angle > 0)
-					Shape.RotateByDegrees(Shape.Center, angle);
+					_shape.RotateByDegrees(_shape.Center, angle);
 			}
 			else
 			{
-				Shape.RotateByDegrees(Shape.Center, angle);
+				_shape.RotateByDegrees(_shape.Center, angle);
 			}
+
+			OnShapeChanged(_shape);
+			TriggerOnManipulationDelta(sender, e.Delta, ManipulationType.Lever);
 		}
 
 		public void StoreOriginalRect()
@@ -2445,7 +2451,7 @@ namespace BrilaTro.Controls
 										// dragged field's original top follow. This depends on
 										// originalShape having been stored before this call in
 										// Rectangle_PointerPressed.
-										if (child.Adorner.Shape.Top > originalShape.Top)
+										if (child.Adorner.OffsetShape.Top > originalShape.Top)
 											AddRelatedAdorner(child);
 									}
 								}
