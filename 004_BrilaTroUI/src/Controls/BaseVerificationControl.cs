@@ -453,7 +453,7 @@ public partial class BaseVerificationControl : UserControl, IBaseVerificationCon
             ValueLabel = value;
         }
 
-        if (_loaded) { return; }
+        if (!_loaded) { return; }
 
         if (_disposed) { return; }
 
@@ -570,7 +570,15 @@ public partial class BaseVerificationControl : UserControl, IBaseVerificationCon
 
     private void UnhookParentPointerEvents()
     {
-        if (Parent is not UIElement parent)
+        UIElement? parent = Parent as UIElement;
+        parent ??= VisualTreeHelper.GetParent(this) as UIElement;
+
+        if (parent is ListViewItemPresenter)
+        {
+            parent = VisualTreeHelper.GetParent(parent) as UIElement;
+        }
+
+        if (parent == null)
         {
             return;
         }
