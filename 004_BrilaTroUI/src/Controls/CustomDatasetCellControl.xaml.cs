@@ -497,7 +497,8 @@ namespace BrilaTro.UI.Controls
                     {
                         Converter = Tools.GetConverter<BoolNegationConverter>(),
                         Mode = BindingMode.OneWay,
-                        Source = IsReadOnly,
+                        Path = new PropertyPath(nameof(IsReadOnly)),
+                        Source = this,
                     });
                     break;
                 case ValueType.CATEGORY:
@@ -564,7 +565,8 @@ namespace BrilaTro.UI.Controls
                             {
                                 Converter = Tools.GetConverter<BoolNegationConverter>(),
                                 Mode = BindingMode.OneWay,
-                                Source = IsReadOnly,
+                                Path = new PropertyPath(nameof(IsReadOnly)),
+                                Source = this,
                             });
 
                             rtb.SetBinding(MinHeightProperty, new Binding
@@ -635,7 +637,8 @@ namespace BrilaTro.UI.Controls
                         {
                             Converter = Tools.GetConverter<BoolNegationConverter>(),
                             Mode = BindingMode.OneWay,
-                            Source = IsReadOnly,
+                            Path = new PropertyPath(nameof(IsReadOnly)),
+                            Source = this,
                         });
                         control = rtb;
                     }
@@ -662,7 +665,8 @@ namespace BrilaTro.UI.Controls
                     {
                         Converter = Tools.GetConverter<BoolNegationConverter>(),
                         Mode = BindingMode.OneWay,
-                        Source = IsReadOnly,
+                        Path = new PropertyPath(nameof(IsReadOnly)),
+                        Source = this,
                     });
 
                     control = num;
@@ -688,7 +692,8 @@ namespace BrilaTro.UI.Controls
                     {
                         Converter = Tools.GetConverter<BoolNegationConverter>(),
                         Mode = BindingMode.OneWay,
-                        Source = IsReadOnly,
+                        Path = new PropertyPath(nameof(IsReadOnly)),
+                        Source = this,
                     });
                     control = tb;
                     break;
