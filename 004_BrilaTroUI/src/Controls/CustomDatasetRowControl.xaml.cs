@@ -423,7 +423,7 @@ public partial class CustomDatasetRowControl : BaseControl
     {
         // Handlers are removed first, so disposing the cells raises no events back into this row.
         UnhookCellEvents();
-        DisposeCellsAsync().ConfigureAwait(false);
+        await DisposeCellsAsync();
         await base.DisposeAsync().ConfigureAwait(false);
         // Clearing properties, delegates and event subscribers drops this row's references to the
         // record, its definitions and its listeners.
