@@ -43,9 +43,14 @@ namespace BrilaTro.UI.Controls
         }
         private async Task SelectParameterCommandActionInternalAsync()
         {
-            // An awaited null (cancel or no selection) is stored as PD as well, so the parameter
-            // box and clear button hide.
-            PD = await SelectParameterDefAsync();
+            // An awaited null (cancel or no selection) leaves PD and the constant entry as they
+            // were.
+            var selected = await SelectParameterDefAsync();
+            if (selected == null)
+            {
+                return;
+            }
+            PD = selected;
             AllowEditDependencyValue = false;
             if (Dependant != null)
             {
@@ -284,7 +289,7 @@ namespace BrilaTro.UI.Controls
                     data = resp.Result.GetResults();
                 }
             }
-            dlg.VM.Data = new ObservableCollection<ParameterDefViewModel>(data);
+            dlg.VM.Data = new ObservableCollection<ParameterDefViewModel>(data ?? new ObservableCollection<ParameterDefViewModel>());
             dlg.PopupClosed += Dlg_PopupClosed;
             var result = await dlg.ShowAsync(null, 0, true);
             // Only the primary button with an item selected yields a parameter. Cancel, closing,
