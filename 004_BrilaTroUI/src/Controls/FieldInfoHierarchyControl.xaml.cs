@@ -39,8 +39,8 @@ namespace BrilaTro.UI.Controls
         {
             get { return (FieldInfoRec)GetValue(RecProperty); }
             // The old Rec is unhooked before SetValue so this control stops listening to it;
-            // OnRecChanged only hooks the new value. Setting through SetValue directly (as a
-            // binding does) skips this step, so the old Rec keeps both handlers.
+            // OnRecChanged also unhooks the old value and hooks the new one, so setting through
+            // SetValue directly (as a binding does) leaves no handlers on the old Rec.
             set
             {
                 DeregisterRecEvents(Rec);
@@ -55,6 +55,10 @@ namespace BrilaTro.UI.Controls
         {
             if (d is FieldInfoHierarchyControl control)
             {
+                if (e.OldValue is FieldInfoRec oldRec)
+                {
+                    control.DeregisterRecEvents(oldRec);
+                }
                 if (e.NewValue is FieldInfoRec rec)
                 {
                     control.RegisterRecEvents(rec);
@@ -115,23 +119,24 @@ namespace BrilaTro.UI.Controls
             if (rec == null) { return; }
 
             var recCopy = new FieldInfoRec();
-            rec.AssignByProperties(recCopy);
-            // In this mode the UX flags are cleared on the live Rec, not on recCopy, so the
+            rec.AssignByProperties(recCopy, (c, p) => p.Name != nameof(FieldInfoRec.UX));
+            // In this mode the UX flags are cleared on recCopy, not on the live Rec, so the
             // converters below see a Rec with no checked, filtered, focused, grouped, hover or
-            // selected state, and anything else reading that Rec sees the cleared flags too.
+            // selected state, while the live Rec keeps its flags.
             if (IgnoreUXChanges)
             {
-                rec.UX.IsChecked = false;
-                rec.UX.IsFiltered = false;
-                rec.UX.IsFocused = false;
-                rec.UX.IsGrouped = false;
-                rec.UX.IsMouseOver = false;
-                rec.UX.IsSelected = false;
+                recCopy.UX.IsChecked = false;
+                recCopy.UX.IsFiltered = false;
+                recCopy.UX.IsFocused = false;
+                recCopy.UX.IsGrouped = false;
+                recCopy.UX.IsMouseOver = false;
+                recCopy.UX.IsSelected = false;
             }
-            var backgroundBrush = _backgroundBrushConverter.Convert(rec, null, null, null) as SolidColorBrush;
-            var borderBrush = _borderBrushConverter.Convert(rec, null, null, null) as SolidColorBrush;
-            var foreBrush = _confidenceBrushConverter.Convert(rec, null, null, null) as SolidColorBrush;
-            var trainingBrush = _trainingBrushConverter.Convert(rec, null, null, null) as SolidColorBrush;
+            var source = IgnoreUXChanges ? recCopy : rec;
+            var backgroundBrush = _backgroundBrushConverter.Convert(source, null, null, null) as SolidColorBrush;
+            var borderBrush = _borderBrushConverter.Convert(source, null, null, null) as SolidColorBrush;
+            var foreBrush = _confidenceBrushConverter.Convert(source, null, null, null) as SolidColorBrush;
+            var trainingBrush = _trainingBrushConverter.Convert(source, null, null, null) as SolidColorBrush;
 
             brdRec.Background = backgroundBrush;
             brdRec.BorderBrush = borderBrush;
