@@ -19,13 +19,14 @@ public class KanbanColumn : ContentPresenter
     /// </summary>
     public KanbanColumn()
     {
+        Cards = new ObservableCollection<KanbanCardItem>();
     }
 
     /// <summary>
     /// Creats a new instance of <see cref="KanbanColumn"/>
     /// </summary>
     /// <param name="index"></param>
-    public KanbanColumn(int index)
+    public KanbanColumn(int index) : this()
     {
         // ColumnIndex is only stored here; this class never reads it.
         ColumnIndex = index;
@@ -109,8 +110,7 @@ public class KanbanColumn : ContentPresenter
     }
 
     /// <summary>
-    /// A change re-applies drop settings to the list and cards; drop areas built earlier keep the
-    /// AllowDrop value they were given.
+    /// A change re-applies drop settings to the list, the drop areas and the cards.
     /// </summary>
     private static void AllowDropChanged(DependencyObject sender, DependencyPropertyChangedEventArgs args)
     {
@@ -143,7 +143,7 @@ public class KanbanColumn : ContentPresenter
     /// </summary>
     public static readonly DependencyProperty CardsProperty =
        DependencyProperty.Register(nameof(Cards), typeof(ObservableCollection<KanbanCardItem>),
-           typeof(KanbanColumn), new PropertyMetadata(new ObservableCollection<KanbanCardItem>(), CardsChanged));
+           typeof(KanbanColumn), new PropertyMetadata(null, CardsChanged));
 
     /// <summary>
     /// Gets or sets a collection of cards.
@@ -184,7 +184,7 @@ public class KanbanColumn : ContentPresenter
     /// </summary>
     public static readonly DependencyProperty CardCountProperty =
        DependencyProperty.Register(nameof(CardCount), typeof(int),
-           typeof(KanbanColumn), new PropertyMetadata(null));
+           typeof(KanbanColumn), new PropertyMetadata(0));
 
     /// <summary>
     /// Gets the count of cards in this column.
@@ -293,23 +293,25 @@ public class KanbanColumn : ContentPresenter
         _cardList.ItemsSource = Cards;
         _cardList.VerticalAlignment = VerticalAlignment.Stretch;
 
-        // Null when Categories is empty. Adding a null child and the handlers that read
-        // _dropContainer then fail.
+        // Null when Categories is empty; it is then not placed in the grid.
         _dropContainer = GenerateDropAreas();
 
         Grid.SetColumn(_header, 0);
         Grid.SetColumn(_cardList, 0);
-        Grid.SetColumn(_dropContainer, 0);
+        if (_dropContainer != null)
+            Grid.SetColumn(_dropContainer, 0);
 
         Grid.SetRow(_header, 0);
         Grid.SetRow(_cardList, 1);
         // The drop areas share row 1 with the list and are added after it, so when shown they sit
         // over the cards.
-        Grid.SetRow(_dropContainer, 1);
+        if (_dropContainer != null)
+            Grid.SetRow(_dropContainer, 1);
 
         _container.Children.Add(_header);
         _container.Children.Add(_cardList);
-        _container.Children.Add(_dropContainer);
+        if (_dropContainer != null)
+            _container.Children.Add(_dropContainer);
 
         Content = _container;
 
@@ -371,6 +373,23 @@ public class KanbanColumn : ContentPresenter
 
         _cardList.AllowDrop = allowDrop.Value;
 
+        if (_dropContainer != null)
+        {
+            foreach (var area in _dropContainer.Children.OfType<KanbanDropArea>())
+            {
+                area.AllowDrop = allowDrop.Value;
+                area.DragOver -= DropArea_DragOver;
+                area.DragLeave -= DropArea_DragLeave;
+                area.Drop -= DropArea_Drop;
+                if (allowDrop.Value == true)
+                {
+                    area.DragOver += DropArea_DragOver;
+                    area.DragLeave += DropArea_DragLeave;
+                    area.Drop += DropArea_Drop;
+                }
+            }
+        }
+
         if (allowDrop.Value == true)
         {
 
@@ -405,10 +424,13 @@ public class KanbanColumn : ContentPresenter
         {
             foreach (KanbanCardItem item in e.NewItems)
             {
-                // New cards take the column's current drag and drop flags but are not given
-                // DragStarting or tap handlers.
+                // New cards take the column's current drag and drop flags and a DragStarting
+                // handler when dragging is allowed, but are not given tap handlers.
                 item.CanDrag = AllowDrag;
                 item.AllowDrop = AllowDrop;
+                item.DragStarting -= Card_DragStarting;
+                if (AllowDrag == true)
+                    item.DragStarting += Card_DragStarting;
             }
         }
 
@@ -446,7 +468,8 @@ public class KanbanColumn : ContentPresenter
 
             var area = new KanbanDropArea(this, root[range]) { AllowDrop = AllowDrop };
 
-            // Handlers are attached only if AllowDrop was true when the areas were built.
+            // Handlers are attached here when AllowDrop is true; SetAllowDrop attaches or removes
+            // them when AllowDrop changes.
             if (AllowDrop == true)
             {
                 area.DragOver += DropArea_DragOver;
@@ -525,7 +548,7 @@ public class KanbanColumn : ContentPresenter
         if (dragCard.Column == this)
             return;
 
-        if (_dropContainer.Visibility == Visibility.Collapsed)
+        if (_dropContainer != null && _dropContainer.Visibility == Visibility.Collapsed)
             _dropContainer.Visibility = Visibility.Visible;
     }
 
@@ -627,8 +650,8 @@ public class KanbanColumn : ContentPresenter
             ContentTemplate = card.ContentTemplate,
             DataContext = card.Content
         };
-        // The new card gets tap handlers but no DragStarting, so it cannot be dragged again until
-        // SetAllowDrag runs.
+        // The new card gets tap handlers here; its DragStarting handler is added when it enters
+        // the collection.
         newItem.Tapped += Card_Tapped;
         newItem.DoubleTapped += Card_DoubleTapped;
         //add card to new lane
