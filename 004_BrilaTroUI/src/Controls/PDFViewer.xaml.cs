@@ -201,7 +201,9 @@ public sealed partial class PDFViewer : BaseControl
             using (var reader = fileStream.AsStreamForRead())
             {
                 var bytes = new byte[reader.Length];
-                reader.Read(bytes, 0, bytes.Length);
+                int read = 0, n;
+                while (read < bytes.Length && (n = reader.Read(bytes, read, bytes.Length - read)) > 0)
+                    read += n;
 
                 // Setting ItemsSource triggers ItemsSourceChanged, which reloads the viewer with
                 // the new file.
