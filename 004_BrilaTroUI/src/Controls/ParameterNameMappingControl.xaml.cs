@@ -228,10 +228,15 @@ namespace BrilaTro.UI.Controls
             // PD is assigned before ParameterId. Setting ParameterId then runs ParameterIdChanged,
             // which replaces PD with Service.GetChild(id) when a Service is set. The object shown
             // therefore comes from Service rather than from the dialog.
-            PD = await SelectParameterDefAsync();
+            var selected = await SelectParameterDefAsync();
+            if (selected is null)
+            {
+                return;
+            }
+            PD = selected;
             AllowEditDependencyValue = false;
-            // A cancelled or empty selection leaves PD null, so ParameterId also becomes null and
-            // the row falls back to its typed name.
+            // A cancelled or empty selection returns above, so the current PD, ParameterId and
+            // edit state are kept as they were.
             ParameterId = PD?.Id;
         }
 
