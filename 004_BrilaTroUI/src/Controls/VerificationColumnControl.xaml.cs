@@ -212,7 +212,7 @@ public sealed partial class VerificationColumnControl : BaseVerificationControl
         base.RefreshHasError();
         // The column shows an error when any child has HasError equal to true. A null HasError
         // counts as no error.
-        this.HasError = Items.Any(i => i.HasError == true);
+        this.HasError = Items?.Any(i => i.HasError == true) == true;
     }
     public override BaseVerificationControl? FindItem(int? parameterId, int? parameterDefId, int? index, int? pageIndex, BrilaTro.Common.Layout? layout)
     {
