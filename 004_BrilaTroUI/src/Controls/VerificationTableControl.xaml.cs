@@ -68,8 +68,8 @@ public sealed partial class VerificationTableControl : BaseVerificationControl, 
     {
         base.RefreshHasError();
         // The table is in error if any column has HasError set to true. A null HasError does not
-        // count, and Columns must not be null.
-        this.HasError = this.Columns.Any(i => i.HasError == true);
+        // count, and a null Columns means no error.
+        this.HasError = this.Columns?.Any(i => i.HasError == true) == true;
     }
 
     public override (BaseVerificationControl? Original, BaseVerificationControl? Edited) FindItemPair(int? parameterId, int? parameterDefId, int? index, int? pageIndex, Layout? layout)
@@ -159,8 +159,8 @@ public sealed partial class VerificationTableControl : BaseVerificationControl, 
     public override async ValueTask DisposeAsync()
     {
         // Every column is disposed before the list is cleared, so each column frees its own
-        // resources first. Columns must not be null here.
-        foreach (var col in Columns)
+        // resources first. A null Columns has nothing to dispose.
+        foreach (var col in Columns ?? Enumerable.Empty<BaseVerificationControl>())
         {
             if (col != null)
                 await col.DisposeAsync();
@@ -168,7 +168,8 @@ public sealed partial class VerificationTableControl : BaseVerificationControl, 
         Columns = null;
         // ItemsSource is cleared before the list reference is dropped, releasing the columns held
         // by the ListView.
-        grdTableColumns.ItemsSource = null;
+        if (grdTableColumns != null)
+            grdTableColumns.ItemsSource = null;
         grdTableColumns = null;
 
         // The base is disposed last, after the table's own parts.
