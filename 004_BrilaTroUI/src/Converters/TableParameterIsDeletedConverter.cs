@@ -36,15 +36,15 @@ namespace BrilaTro.UI.Converters
                     var children = FieldInfoHierarchy.GetRowCells(grand, fldHierarchy.Index);
                     foreach (var child in children)
                     {
-                        result = child.Rec.IsDeleted;
-                        if (!child.Rec.IsDeleted)
+                        result = child.Rec?.IsDeleted == true;
+                        if (!result)
                         {
                             break;
                         }
                     }
-					// This assignment replaces whatever the cell loop above set, so for Row the
-					// result is the node's own deleted flag.
-					result = fldHierarchy.Rec.IsDeleted;
+					// This assignment keeps what the cell loop above set, and for Row the node's
+					// own deleted flag also counts.
+					result = result || fldHierarchy.Rec?.IsDeleted == true;
 					break;
                 case "Column":
                 case "Cell":
