@@ -41,8 +41,8 @@ public class BlockInfo : IAsyncDisposable {
     }
     public BlockInfo(int? pageIndex, BoundedBox? b) {
         PageIndex = pageIndex;
-        // The box is passed on even when null, so GetFromBox reads Values from it directly.
-        Shape = GetFromBox(b!);
+        // A null box gives an empty shape; otherwise GetFromBox reads Values from it directly.
+        Shape = b is null ? new() : GetFromBox(b);
     }
     public BlockInfo(int? pageIndex, Rect rect) {
         PageIndex = pageIndex;
