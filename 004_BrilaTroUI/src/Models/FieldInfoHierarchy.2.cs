@@ -48,8 +48,8 @@ namespace BrilaTro.UI.Models
 
                 foreach (var match in childPdIds)
                 {
-                    // This compares against the field's own page, not the pages of its children.
-                    if (match.PageIndex == field1.Rec.PageIndex)
+                    // This compares against the pages of the field's grandchildren.
+                    if (fieldPages.Contains(match.PageIndex))
                     {
                         // The group's ids are tried first. If only the reversed check matches, the
                         // group is re-keyed with this field's ids.
@@ -64,7 +64,7 @@ namespace BrilaTro.UI.Models
                             // loop breaks right after.
                             childPdIds.Remove(match);
                             match.Field.Add(field1);
-                            childPdIds.Add((fieldPdIds, field1.Rec.PageIndex, match.Field));
+                            childPdIds.Add((fieldPdIds, match.PageIndex, match.Field));
                             found = true;
                         }
 
