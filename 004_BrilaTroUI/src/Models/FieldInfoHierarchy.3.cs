@@ -55,7 +55,7 @@ namespace BrilaTro.UI.Models
 
 						List<FieldInfoHierarchy> fields = new List<FieldInfoHierarchy>();
 						var tableRows = GetRowPageIndexes(table, map.Item2);
-						if (tableRows == null)
+						if (tableRows == null || tableRows.Count == 0)
 						{
 							continue;
 						}
@@ -92,9 +92,9 @@ namespace BrilaTro.UI.Models
 								PageIndex = map.Item2,
 								Parameter = new DocumentParameterViewModel
 								{
-									ParamDef = paramDefs.FirstOrDefault(f => f.Id == table.Rec.Parameter.ParamDefId)
+									ParamDef = paramDefs.FirstOrDefault(f => f.Id == table.Rec?.Parameter?.ParamDefId)
 								},
-								Value = table.Rec.Value,
+								Value = table.Rec?.Value,
 
 							};
 						}
@@ -173,9 +173,9 @@ namespace BrilaTro.UI.Models
 										PageIndex = map.Item2,
 										Parameter = new DocumentParameterViewModel
 										{
-											ParamDef = paramDefs.FirstOrDefault(f => f.Id == col.Rec.Parameter.ParamDefId)
+											ParamDef = paramDefs.FirstOrDefault(f => f.Id == col.Rec?.Parameter?.ParamDefId)
 										},
-										Value = col.Rec.Value,
+										Value = col.Rec?.Value,
 
 									};
 								}
