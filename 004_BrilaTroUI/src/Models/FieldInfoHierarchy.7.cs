@@ -50,7 +50,7 @@ namespace BrilaTro.UI.Models
         {
             // A field matches either through its resolved definition or through its raw
             // ParamDefId, and a null page index accepts any page.
-            get { return this.FirstOrDefault(f => (f.Rec?.Parameter?.ParamDef?.Id == parentPdId || f.Rec?.Parameter.ParamDefId == parentPdId) && (pageIndex == null || f.Rec?.PageIndex == pageIndex)); }
+            get { return this.FirstOrDefault(f => (f.Rec?.Parameter?.ParamDef?.Id == parentPdId || f.Rec?.Parameter?.ParamDefId == parentPdId) && (pageIndex == null || f.Rec?.PageIndex == pageIndex)); }
         }
 
         public FieldInfoHierarchy this[int? pageIndex = null]
@@ -65,11 +65,11 @@ namespace BrilaTro.UI.Models
         {
             // Parent definitions are taken only from the first field's ParamDefId.
             var parentParamDefs = paramDefs
-                .Where(f => f.Id == this.FirstOrDefault()?.Rec?.Parameter.ParamDefId);
+                .Where(f => f.Id == this.FirstOrDefault()?.Rec?.Parameter?.ParamDefId);
 
             var paramDefsReferencingParentIds = this
                 .Select(c => c.Children.Where(cl => cl.Rec.PageIndex == pageIndex || cl.Rec.PageIndex is null)
-                    .Select(c => c.Rec.Parameter.ParamDefId ?? 0));
+                    .Select(c => c.Rec.Parameter?.ParamDefId ?? 0));
 
             var paramDefsReferencingParentIdFlattens = parentParamDefs
                 .SelectMany(p => p.Children)
@@ -81,7 +81,7 @@ namespace BrilaTro.UI.Models
                 .FirstOrDefault();
 
             return (paramDefsReferencingParentIdFlattens.Select(f => f.Id).ToList(), matchingGrouping,
-                this.Where(f => paramDefsReferencingParentIds.Any(p => p.Contains(f.Rec.Parameter?.ParamDef?.Id ?? f.Rec.Parameter.ParamDefId ?? 0)) &&
+                this.Where(f => paramDefsReferencingParentIds.Any(p => p.Contains(f.Rec.Parameter?.ParamDef?.Id ?? f.Rec.Parameter?.ParamDefId ?? 0)) &&
                                 (f.Rec.PageIndex == pageIndex || f.Rec.PageIndex is null)).ToList()
             );
         }
