@@ -290,7 +290,7 @@ public partial class FieldInfoHierarchyBasicView : BindableBase, IAsyncDisposabl
     public async ValueTask DisposeAsync()
     {
         await foreach (var child in Children.ToAsyncEnumerable())
-            child.DisposeAsync();
+            await child.DisposeAsync();
         
         // Clearing first sends a Reset to anything bound to the collection. The null assignment
         // then reports, through SetProperty, that Children itself changed.
