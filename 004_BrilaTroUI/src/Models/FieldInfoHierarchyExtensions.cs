@@ -63,12 +63,12 @@ public static class FieldInfoHierarchyExtensions
 
 			// With onlyRequired set, children whose rule carries the Required flag are not tested
 			// themselves, but they are still descended into when searchChildren is true.
-			if (onlyRequired && !child.Rec.Required.HasFlag(RequiredOption.Required))
+			if (onlyRequired && child.Rec?.Required.HasFlag(RequiredOption.Required) == false)
 			{
 				childStatus = child.Rec.VerificationStatus;
 				found = childStatus?.HasFlag(status) ?? false;
 			}
-			else if (!onlyRequired)
+			else if (!onlyRequired && child.Rec is not null)
 			{
 				childStatus = child.Rec.VerificationStatus;
 				found = childStatus?.HasFlag(status) ?? false;
