@@ -1634,6 +1634,8 @@ public static partial class Tools
             if (!confirmRestore) return;
         }
 
+        ctx ??= Helpers.Tools.GetContext();
+
         vm?.SetBusy("Attempting to restore the selected setting...");
 
         var response = await ctx.AccountClient.GetByIdAsync(userId);
