@@ -170,8 +170,11 @@ public class AdminRolesViewModel : BaseDataViewModel<RoleViewModel, BaseNavigati
             case "Save":
                 await SaveRolesAsync();
                 break;
+            default:
+                await base.CommandActionAsync(p);
+                return;
         }
-        // Roles reload after every command, including unknown ones, so the grid reflects the
+        // Roles reload after a save so the grid reflects the
         // server state.
         await LoadRolesAsync();
     }
