@@ -158,6 +158,7 @@ namespace BrilaTro.UI.ViewModels
             catch (Exception ex)
             {
                 Debug($"UpdateParamDef Exception: {pd?.Name}[{dt?.Name}] {dt?.Id} {ex}");
+                throw;
             }
      
 

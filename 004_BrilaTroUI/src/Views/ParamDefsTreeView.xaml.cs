@@ -288,6 +288,7 @@ namespace BrilaTro.UI.Views
             catch (Exception ee)
             {
                 AddError(ee);
+                HideBusy();
             }
         }
 
