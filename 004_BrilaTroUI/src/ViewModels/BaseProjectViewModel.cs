@@ -319,6 +319,12 @@ namespace BrilaTro.UI.ViewModels
             // list with no matching child yields null.
             var defToShow = child ?? (stpd?.Children?.Count == 0 ? Tools.GetChild(await Context.GetProjectsParamDefHierarchyAsync(projectId, stpd.Id), categories: new() { ParameterDefinitionCategory.Grouping }, vts: new() { ValueType.Tab }) : null);
 
+            if (defToShow == null)
+            {
+                HideBusy();
+                return;
+            }
+
             PushTab<ParamDefPage, ParamDefNavigation>(new ParamDefNavigation(UserId ?? CurrentUserId)
             {
                 Project = Tools.DeepClone(NavigationParameter.Project),
@@ -379,13 +385,17 @@ namespace BrilaTro.UI.ViewModels
                     }
                 }
                 else
+                {
+                    HideBusy();
                     return false;
+                }
 
                 HideBusy();
                 return true;
             }
             catch (Exception ce)
             {
+                HideBusy();
                 AddError(ce);
                 // The exception is logged through AddError, and the user gets a generic message.
                 // The method then returns false.
