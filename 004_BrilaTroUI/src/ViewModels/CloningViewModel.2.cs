@@ -53,6 +53,8 @@ namespace BrilaTro.UI.ViewModels
 
         private bool _isExisting;
 
+        private bool _saveFailed;
+
         #endregion
 
         #region Public Methods
@@ -359,6 +361,7 @@ namespace BrilaTro.UI.ViewModels
             try
             {
                 var proResult = await Context.ProjectClient.CreateAsync(groupId, project);
+                HideBusy();
                 if (proResult.StatusCode < 200 || proResult.StatusCode >= 300 || proResult.Result is null)
                     return null;
 
@@ -381,6 +384,7 @@ namespace BrilaTro.UI.ViewModels
             try
             {
                 var res = await Context.WizardClient.CreateServiceAsync(projectId, service);
+                HideBusy();
                 if (res.StatusCode < 200 || res.StatusCode >= 300 || res.Result is null)
                     return null;
 
@@ -463,12 +467,13 @@ namespace BrilaTro.UI.ViewModels
 
             // Saved options are updated; a first-time configuration is created with the chosen
             // interval.
+            _saveFailed = false;
             if (_isExisting)
                 await SetOptionsAsync();
             else
                 await ConfigureAsync();
 
-            return true;
+            return !_saveFailed;
         }
 
         public async Task ConfigureAsync()
@@ -480,9 +485,12 @@ namespace BrilaTro.UI.ViewModels
                 // DestProject is non-null here because SaveChangesAsync returns early otherwise;
                 // service ids are null when cloning a whole project.
                 var clonConfResult = await Context.CloningClient.ConfigureAsync(UserId ?? CurrentUserId, NavigationParameter.Project.Id, SrcService?.Id, DestProject.Id, DestService?.Id, CloningInterval, CloneOptions);
+                if (clonConfResult.StatusCode < 200 || clonConfResult.StatusCode >= 300)
+                    _saveFailed = true;
             }
             catch (Exception ex)
             {
+                _saveFailed = true;
                 AddError(ex);
                 SendException("Save Cloning Configuration", "An exception occurred while saving configuration. Please check the error log for more information.");
             }
@@ -497,9 +505,12 @@ namespace BrilaTro.UI.ViewModels
             try
             {
                 var clonConfResult = await Context.CloningClient.SetOptionsAsync(UserId ?? CurrentUserId, NavigationParameter.Project.Id, SrcService?.Id, DestProject.Id, DestService?.Id, CloningInterval, CloneOptions);
+                if (clonConfResult.StatusCode < 200 || clonConfResult.StatusCode >= 300)
+                    _saveFailed = true;
             }
             catch (Exception ex)
             {
+                _saveFailed = true;
                 AddError(ex);
                 SendException("Save Cloning Configuration", "An exception occurred while saving configuration. Please check the error log for more information.");
             }
