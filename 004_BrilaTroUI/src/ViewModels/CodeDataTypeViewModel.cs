@@ -45,10 +45,9 @@ namespace BrilaTro.UI.ViewModels
             switch (args.PropertyName)
             {
                 case nameof(Option):
-                    // Returning here also skips base.OnPropertyChanged, so an Option change with
-                    // no Script is not forwarded to base handling.
+                    // With no Script there is nothing to re-raise; base handling still runs.
                     if (Option?.Script is null)
-                        return;
+                        break;
                     // Re-raises Script on the new option so bindings to Option.Script refresh
                     // after Option is replaced.
                     Option.RaisePropertyChanged(nameof(BaseOption.Script));
