@@ -154,13 +154,18 @@ namespace BrilaTro.UI.ViewModels
         {
             SetBusy("Loading work queue");
 
-            var data = await Context.GetDocumentQueueAsync(UserId ?? CurrentUserId);
+            try
+            {
+                var data = await Context.GetDocumentQueueAsync(UserId ?? CurrentUserId);
 
-            LoadDocumentQueue( data );
-
-            // HideBusy is skipped when the fetch or the grouping throws, so the busy state can
-            // stay on.
-            HideBusy();
+                LoadDocumentQueue( data );
+            }
+            finally
+            {
+                // HideBusy runs even when the fetch or the grouping throws, so the busy state is
+                // cleared.
+                HideBusy();
+            }
         }
 
 
