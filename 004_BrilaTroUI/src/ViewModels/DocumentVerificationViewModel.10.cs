@@ -181,6 +181,8 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
             if (pd != null)
                 break;
             pd = await GetPDAsync(p.Children, pdId);
+            if (pd != null)
+                break;
         }
         return pd;
     }
@@ -196,6 +198,8 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
             if (pd != null)
                 break;
             pd = await GetPDAsync(p.Children, pdId);
+            if (pd != null)
+                break;
         }
         return pd;
     }
@@ -213,6 +217,8 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
             if (pd != null)
                 break;
             pd = await GetPDByNameAsync(p.Children, name);
+            if (pd != null)
+                break;
         }
         return pd;
     }
@@ -228,6 +234,8 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
             if (pd != null)
                 break;
             pd = await GetPDByNameAsync(p.Children, name);
+            if (pd != null)
+                break;
         }
         return pd;
     }
@@ -244,6 +252,8 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
             if (pd != null)
                 break;
             pd = await GetPDByGroupAsync(p.Children, groupingType);
+            if (pd != null)
+                break;
         }
         return pd;
     }
@@ -259,6 +269,8 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
             if (pd != null)
                 break;
             pd = await GetPDByGroupAsync(p.Children, groupingType);
+            if (pd != null)
+                break;
         }
         return pd;
     }
