@@ -93,7 +93,7 @@ public partial class DocumentVerificationViewModel : BrilaTro.Common.ViewModels.
     /// </summary>
     public async Task DisposeAllAsync(bool dispose = false)
     {
-        DisposeFieldsAsync(dispose);
+        await DisposeFieldsAsync(dispose);
 
 
 
