@@ -59,8 +59,8 @@ namespace BrilaTro.UI.ViewModels
                     vwVerification.VM.SelectedItem?.Rec.BeginEdit();
                 }
                 // A BeforeVerification handler that returns false skips the dialog and
-                // AfterVerification, and the busy indicator stays up because HideBusy is never
-                // reached.
+                // AfterVerification; the record's edit is cancelled and the busy indicator is
+                // hidden.
                 var canceled = BeforeVerification is not null && !await BeforeVerification(f);
 
                 if (!canceled)
@@ -94,6 +94,14 @@ namespace BrilaTro.UI.ViewModels
                     }
                     if (AfterVerification is not null) await AfterVerification(f);
 
+                }
+                else
+                {
+                    if (!NavigationParameter.ViewOnly)
+                    {
+                        vwVerification.VM.SelectedItem?.Rec.CancelEdit();
+                    }
+                    HideBusy();
                 }
 
                 // On an exception this line is skipped, and the catch block only logs, reports the
