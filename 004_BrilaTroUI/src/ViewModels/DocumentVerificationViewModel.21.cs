@@ -110,8 +110,9 @@ namespace BrilaTro.UI.ViewModels
                 if (changedFields == null || changedFields.Count == 0)
                 {
                     // With no changed fields, returns true without publishing unless
-                    // publishNoChanges asks to publish the document anyway; the busy indicator is
-                    // not hidden on this path.
+                    // publishNoChanges asks to publish the document anyway; when nothing is
+                    // published the busy indicator is hidden first.
+                    if (!publishNoChanges) HideBusy();
                     return publishNoChanges ? await UpdatePublishedDocAsync(showErrors, triggerOnPublish) : true;
                 }else
                 {
@@ -167,6 +168,7 @@ namespace BrilaTro.UI.ViewModels
                             if (pr.StatusCode < 200 || pr.StatusCode >= 300 || pr.Result == null)
                             {
                                 SendToast("Publish Failed", "Publish verification failed. Please try again later...");
+                                HideBusy();
                                 return false;
                             }
 
