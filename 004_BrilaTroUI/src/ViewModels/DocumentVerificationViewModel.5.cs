@@ -105,10 +105,9 @@ namespace BrilaTro.UI.ViewModels
 				{
 					children.Add(paramDef);
 				}
-				// The recursive call searches the item's children against the children found so
-				// far, not against paramDefs, so deeper items only match definitions already
-				// collected at this level.
-				var itemchildren = GetAllChildrenByParentPd(item.Children, ParentParamDefId, children);
+				// The recursive call searches the item's children against all of paramDefs, so
+				// deeper items match any definition under the given parent.
+				var itemchildren = GetAllChildrenByParentPd(item.Children, ParentParamDefId, paramDefs);
 				if (itemchildren != null)
 				{
 					children.SafeAddRange(itemchildren);
