@@ -174,7 +174,7 @@ namespace BrilaTro.UI.ViewModels
                     parent ?? Fields.GetContainer(pageIndex: pageIndex), grouping, fld2.Rec?.Parameter?.Id);
                 fld.TransformParent = fld2.TransformParent;
             }
-            else //create a new field
+            else if (pd != null) //create a new field
             {
                 fld = CreateNewField(in shape, in pd, initialvalue, parIndex, fieldIndex, pageIndex, fld2?.IsVirtual ?? isVirtual,
                     parent ?? Fields.GetContainer(pageIndex: pageIndex), grouping);
