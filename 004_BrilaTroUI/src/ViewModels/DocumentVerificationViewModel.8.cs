@@ -312,6 +312,13 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
 
             SendCustomTrainingChangedNotification();
 
+            info = new CustomTrainingEventInfo
+            {
+                Doc = NavigationParameter.Doc,
+                Result = NavigationParameter.VerificationDoc,
+                Parameters = reply.Result
+            };
+
             SendToast("Saving", "Done");
         }
         catch (Exception e)
@@ -326,8 +333,8 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
         if (err != null)
             await DisplayAlertAsync("Saving training", $"Error saving training data: \n{err}", "OK");
 
-        // info is never assigned inside this method, so callers always get null. This includes
-        // both a successful save and the early exit when busy.
+        // info is assigned only after a successful save, so callers get null on an error and on
+        // the early exit when busy.
         return info;
     }
 
@@ -345,6 +352,7 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
 
         SetBusy("Save training tags...");
         await SaveTagButtonSettingsAsync();
+        HideBusy();
 
         await TrainAsync();
     }
@@ -615,6 +623,7 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
                 SetBusy("Save training tags...");
 
                 await SaveTagButtonSettingsAsync();
+                HideBusy();
                 await SaveTrainingAsync("Save custom labelling...");
                 HideBusy();
                 break;
@@ -650,11 +659,11 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
 
                     if (currentField == null)
                     {
-                        SetBusy("Creating Custom Training Value...");
                         // Earlier labelling is saved before a new training value is created.
                         // SaveTrainingAsync sets CustomTrainingDefinitions and
                         // CustomTrainedParameters to null, which the ??= lines below depend on.
                         await SaveTrainingAsync("Saving custom labelling");
+                        SetBusy("Creating Custom Training Value...");
 
                         currentField = FieldInfoRec.CloneParameter(field.Rec.Parameter);
 
@@ -739,7 +748,7 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
                             Doc = NavigationParameter.Doc,
                             Result = NavigationParameter.VerificationDoc,
                             Parameters = CustomTrainedParameters,
-                            TrainingFields = CustomTrainingDefinitions.ToList()
+                            TrainingFields = CustomTrainingDefinitions?.ToList()
                         };
                         
                         MessageBus.Send(new Common.MessageBus.CustomTrainingMessage(info));
@@ -842,9 +851,8 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
         if (saveTraining)
         {
             var info = await SaveTrainingAsync(flagAllForTraining: true);
-            // SaveTrainingAsync always returns null (its info is never assigned), so when
-            // saveTraining is true this method returns here and the training dialog never opens.
-            // Only the "Train" command, which passes false, reaches the dialog.
+            // SaveTrainingAsync returns null when the save did not run or failed, so training
+            // stops here in that case.
             if (info == null)
                 return;
 
