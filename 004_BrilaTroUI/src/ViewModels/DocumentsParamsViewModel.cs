@@ -109,9 +109,14 @@ namespace BrilaTro.UI.ViewModels
                 {
                     SetBusy("Loading all document parameters");
                     var parms = await Context.GetDocumentParamsHierarhyAsync(NavigationParameter.Doc.Id, NavigationParameter.ServiceId,true);
-                    // This return skips CommandChangeCanExecute and HideBusy, so the busy
-                    // indicator set above stays shown.
-                    if (parms == null) return;
+                    // With no parameters returned, commands are refreshed and busy is cleared here
+                    // because the early return skips those calls at the end.
+                    if (parms == null)
+                    {
+                        CommandChangeCanExecute();
+                        HideBusy();
+                        return;
+                    }
                     var allids = parms.Select(p => p.Id).ToList();
                     // Only parameters whose parent is absent from this result become roots. In
                     // tree mode that includes orphans whose ParentId points outside the list, so
