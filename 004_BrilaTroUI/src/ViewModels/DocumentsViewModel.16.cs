@@ -152,6 +152,7 @@ namespace BrilaTro.UI.ViewModels
                 // rows refresh.
                 SetBusy("Retrieving document results...", default, default);
 
+                if (checkedItems is not null)
                 foreach (var doc in checkedItems)
                 {
                     var retDoc = await Context.DocumentClient.GetDocumentAsync(doc.Id);
