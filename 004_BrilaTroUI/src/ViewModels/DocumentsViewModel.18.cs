@@ -197,5 +197,6 @@ public partial class DocumentsViewModel : BasePersistenceDataViewModel<BrilaTro.
             AddError(ex);
             SendException("Verify Document", "An exception has occurred. Please see the error log for more information.");
         }
+        HideBusy();
     }
 }
