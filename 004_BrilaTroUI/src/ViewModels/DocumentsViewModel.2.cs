@@ -238,7 +238,7 @@ namespace BrilaTro.UI.ViewModels
                 // When the target document is already in the loaded list, that loaded instance
                 // becomes the current document instead of the one passed in. This keeps selection
                 // bound to an item that is actually in Data.
-                if (Data.Any(d => d.UUID == n.Doc.UUID))
+                if (n.Doc != null && Data.Any(d => d.UUID == n.Doc.UUID))
                 {
                     var doc = Data.First(d => d.UUID == n.Doc.UUID);
                     if (Equals(doc, NavigationParameter.Doc))
