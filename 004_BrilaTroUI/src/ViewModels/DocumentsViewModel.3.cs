@@ -226,6 +226,7 @@ namespace BrilaTro.UI.ViewModels
                     Data.CollectionChanged -= Data_CollectionChanged;
                 }
                 Data = [];
+                var data = Data;
                 DisplayData = [];
                 // The handler is attached only after DisplayData has been reset. Each Data.Add in
                 // the loop below then reaches DisplayData exactly once.
@@ -233,18 +234,18 @@ namespace BrilaTro.UI.ViewModels
          
                 var docs = await GetDocumentsAsync(pageIndex, pageSize);
 
-                // Data may be cleared while the search is awaited, for example on dispose. Stop
-                // rather than add items to a null collection.
-                if (Data == null)
+                // Data may be cleared or replaced by a newer load while the search is awaited, for
+                // example on dispose or a page change. Stop rather than add items to it.
+                if (Data != data)
                 {
                     return;
                 }
 
                 await foreach (var doc in docs.ToAsyncEnumerable())
                 {
-                    // Checked again on each item because Data can become null while the loop is
-                    // awaiting.
-                    if (Data == null)
+                    // Checked again on each item because Data can become null or be replaced while
+                    // the loop is awaiting.
+                    if (Data != data)
                     {
                         return;
                     }
@@ -260,8 +261,11 @@ namespace BrilaTro.UI.ViewModels
                 DataLoaded = true;
                 RaizeCommandChanges();
             }
-            catch
+            catch (Exception ee)
             {
+                SendException("Load Documents",
+                    "An exception occurred while loading documents. Please check the Error log for more information.");
+                AddError(ee);
             }
             HideBusy();
         }
