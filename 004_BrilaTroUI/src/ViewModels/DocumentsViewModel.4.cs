@@ -71,22 +71,29 @@ public partial class DocumentsViewModel : BasePersistenceDataViewModel<BrilaTro.
     public async Task CommandSaveDocActionAsync(byte[] s)
     {
         SetBusy($"Save {SelectedPreview.Doc.Filename}");
-        // Busy is set before the prompt and is cleared whether the user confirms or not.
-        var result = await DisplayAlertAsync("Save Document", "Are you sure you want to save the document?", "Yes", "No");
-        if (result)
+        try
         {
-            SelectedPreview.Preview.Data = s;
+            // Busy is set before the prompt and is cleared whether the user confirms or not.
+            var result = await DisplayAlertAsync("Save Document", "Are you sure you want to save the document?", "Yes", "No");
+            if (result)
+            {
+                SelectedPreview.Preview.Data = s;
 
-            var putResult = await Context.DocumentClient.UpdateBlobAsync(UserId ?? CurrentUserId, SelectedPreview.Preview);
-            // Any 2xx status counts as success.
-            if (putResult.StatusCode >= 200 && putResult.StatusCode < 300)
-            {
-                SendToast("Document Saved", "Document saved successfully");
+                var putResult = await Context.DocumentClient.UpdateBlobAsync(UserId ?? CurrentUserId, SelectedPreview.Preview);
+                // Any 2xx status counts as success.
+                if (putResult.StatusCode >= 200 && putResult.StatusCode < 300)
+                {
+                    SendToast("Document Saved", "Document saved successfully");
+                }
+                else
+                {
+                    SendToast("Document Not Saved", "Could not save the document, please try again later.");
+                }
             }
-            else
-            {
-                SendToast("Document Not Saved", "Could not save the document, please try again later.");
-            }
+        }
+        catch (Exception e)
+        {
+            AddError(e);
         }
         HideBusy();
     }
