@@ -52,7 +52,7 @@ public partial class DocumentsViewModel : BasePersistenceDataViewModel<DocumentV
         RawTextPreview = null;
         ServiceType?.Dispose();
         UsageTypes = null;
-        base.DisposeAsync(forceGC).ConfigureAwait(false);
+        await base.DisposeAsync(forceGC).ConfigureAwait(false);
     }
 
     private void OnCustomTrainingMessage(DocumentsViewModel vm, BrilaTro.Common.MessageBus.CustomTrainingMessage t)
