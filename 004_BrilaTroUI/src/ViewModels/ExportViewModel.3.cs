@@ -66,7 +66,7 @@ namespace BrilaTro.UI.ViewModels
 
                     // Non-panel children become flat cells on the panel row; TryAdd keeps the
                     // first cell when two children map to the same field name.
-                    foreach (DocumentParameterViewModel dpr in c.Children.Where(ch => ch.ParamDef.Grouping != BrilaTro.API.GroupingType.Panel))
+                    foreach (DocumentParameterViewModel dpr in c.Children.Where(ch => ch.ParamDef != null && ch.ParamDef.Grouping != BrilaTro.API.GroupingType.Panel))
                     {
                         ExportCell cell = new ExportCell()
                         {
@@ -82,7 +82,7 @@ namespace BrilaTro.UI.ViewModels
 
                     // Horizontal children are excluded from the recursion, and parentGrouping is
                     // not passed, so nested calls treat this level as having no parent grouping.
-                    List<dynamic> childDynData = await CreateSummaryMasterDetailChildrenAsync(docId, c.Children.Where(ch => ch.ParamDef.Grouping != BrilaTro.API.GroupingType.Horizontal).ToList(), depth + 1, childDepth, isVerification);
+                    List<dynamic> childDynData = await CreateSummaryMasterDetailChildrenAsync(docId, c.Children.Where(ch => ch.ParamDef?.Grouping != BrilaTro.API.GroupingType.Horizontal).ToList(), depth + 1, childDepth, isVerification);
                     // Rows from the recursion are bucketed by GroupingName, and each bucket
                     // becomes one child collection on the panel row, keyed by the field name made
                     // from that label.
@@ -129,7 +129,7 @@ namespace BrilaTro.UI.ViewModels
                         {
                             // A cell matches a column by its own definition id or by its parent
                             // id. FirstOrDefault takes the first match when several cells fit.
-                            var rowCell = rg.FirstOrDefault(r => (r.ParamDef?.Id == col.ParamDefId) || (r.ParamDefId == col.ParamDefId) || (r.ParamDef.ParentId == col.ParamDefId));
+                            var rowCell = rg.FirstOrDefault(r => (r.ParamDef?.Id == col.ParamDefId) || (r.ParamDefId == col.ParamDefId) || (r.ParamDef?.ParentId == col.ParamDefId));
                             if (rowCell == null)
                             {
                                 dynamic cellv = col?.LastVerification;
