@@ -55,21 +55,24 @@ namespace BrilaTro.UI.ViewModels
                 // like a page larger than chunkSize.
                 if (this.NavigationParameter.PageSize > chunkSize || this.NavigationParameter.PageSize == null)
                 {
-                    // A null PageSize makes the first division null, so the fetch count comes from
-                    // TotalCount instead. For example, a TotalCount of 10000 with chunks of 2500
-                    // gives 4 fetches. Integer division drops any remainder.
-                    int totalFetches = this.NavigationParameter.PageSize / chunkSize ?? this.NavigationParameter.TotalCount / chunkSize;
+                    // A null PageSize means the rows from 0 up to TotalCount. Otherwise the rows of
+                    // the screen page are covered. For example, a TotalCount of 10000 with chunks
+                    // of 2500 gives 4 fetches. A partial last chunk is fetched as well.
+                    int firstRow = this.NavigationParameter.PageIndex * this.NavigationParameter.PageSize ?? 0;
+                    int endRow = firstRow + (this.NavigationParameter.PageSize ?? this.NavigationParameter.TotalCount);
+                    int firstChunk = firstRow / chunkSize;
+                    int totalFetches = (endRow + chunkSize - 1) / chunkSize - firstChunk;
 
-                    // Chunk indexes start at the current PageIndex and are sent with pageSize
-                    // chunkSize. The server therefore reads each index as a page of chunkSize
-                    // rows, not of the screen's page size.
-                    for (int i = this.NavigationParameter.PageIndex; i < totalFetches + this.NavigationParameter.PageIndex; i++)
+                    // Chunk indexes start at the chunk holding the first row and are sent with
+                    // pageSize chunkSize. The server therefore reads each index as a page of
+                    // chunkSize rows; rows outside the wanted range are trimmed.
+                    for (int i = firstChunk; i < totalFetches + firstChunk; i++)
                     {
-                        // Progress runs from 0 up to below 100 as (i - PageIndex) / totalFetches.
+                        // Progress runs from 0 up to below 100 as (i - firstChunk) / totalFetches.
                         // With 4 fetches it reports 0, 25, 50 and 75. When totalFetches is 0 the
                         // loop never runs, so there is no division by zero.
                         this.SetProgress(
-                            (float)(i - this.NavigationParameter.PageIndex) / totalFetches * 100,
+                            (float)(i - firstChunk) / totalFetches * 100,
                             this.BusyText);
 
                         var response = await this.Context.VerificationClient.GetExtendedAsync(
@@ -92,7 +95,7 @@ namespace BrilaTro.UI.ViewModels
                             result: this.NavigationParameter.FilterResult,
                             latestResultDoc: null);
 
-                        verificationSummaries.Add(response.Result.ToArray());
+                        verificationSummaries.Add(response.Result.Take(endRow - i * chunkSize).Skip(firstRow - i * chunkSize).ToArray());
                     }
                 }
                 else
