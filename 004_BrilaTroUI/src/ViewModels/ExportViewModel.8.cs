@@ -48,7 +48,7 @@ namespace BrilaTro.UI.ViewModels
             // extractions and definitions are reused.
             if (loadData || Data?.Count == 0 || (_docs is null && !NavigationParameter.IsMasterDetail))
             {
-                await ResetAsync().ConfigureAwait(false);
+                await ResetAsync();
 
                 // The flat view lists each document beside its values, so it loads through
                 // GetExportAsync, which keeps the documents in _docs.
