@@ -153,6 +153,7 @@ public partial class LLMPromptEditorViewModel : DataSetDataTypeViewModel<LLMProm
         {
             case nameof(SelectedPrompt):
                 UnhookSelectedPrompt();
+                cancelVariableDetection?.Cancel();
                 break;
         }
         base.OnPropertyChanging(e);
@@ -746,7 +747,10 @@ public partial class LLMPromptEditorViewModel : DataSetDataTypeViewModel<LLMProm
         catch
         {
         }
-        HideBusy();
+        finally
+        {
+            HideBusy();
+        }
         return null;
     }
 
@@ -916,10 +920,11 @@ public partial class LLMPromptEditorViewModel : DataSetDataTypeViewModel<LLMProm
 
                     foreach (var prompt in indexPrompts)
                     {
+                        var previousIndex = Math.Max(currentIndex, firstIndex);
                         currentIndex = Prompts.IndexOf(prompt);
                         if (currentIndex > 0)
                         {
-                            var stickiesBetween = Prompts.Where(p => stickyPrompts.Contains(p) && Prompts.IndexOf(p) < currentIndex && Prompts.IndexOf(p) > firstIndex);
+                            var stickiesBetween = Prompts.Where(p => stickyPrompts.Contains(p) && Prompts.IndexOf(p) < currentIndex && Prompts.IndexOf(p) > previousIndex);
                             foreach (var sticky in stickiesBetween)
                                 combinedPrompt += sticky.Prompt + "\r\n";
                         }
@@ -972,10 +977,11 @@ public partial class LLMPromptEditorViewModel : DataSetDataTypeViewModel<LLMProm
 
             foreach (var prompt in indexPrompts)
             {
+                var previousIndex = Math.Max(currentIndex, firstIndex);
                 currentIndex = Prompts.IndexOf(prompt);
                 if (currentIndex > 0)
                 {
-                    var stickiesBetween = Prompts.Where(p => stickyPrompts.Contains(p) && Prompts.IndexOf(p) < currentIndex && Prompts.IndexOf(p) > firstIndex);
+                    var stickiesBetween = Prompts.Where(p => stickyPrompts.Contains(p) && Prompts.IndexOf(p) < currentIndex && Prompts.IndexOf(p) > previousIndex);
                     foreach (var sticky in stickiesBetween)
                         combinedPrompt += sticky.Prompt + "\r\n";
                 }
