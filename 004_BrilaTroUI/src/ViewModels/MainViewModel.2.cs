@@ -499,9 +499,10 @@ public partial class MainViewModel : BaseViewModel<BaseNavigationParameter>
             Debug("Load Notifications");
             await Context.NotificationClient.GetUnreadCountAsync(CurrentUserId).ContinueWith((t) =>
             {
+                var count = t.Result?.Result ?? 0;
                 Tools.RunInUIThread(DispatcherQueue, () =>
                 {
-                    NotificationCount = t.Result?.Result ?? 0;
+                    NotificationCount = count;
                 });
             });
         }
