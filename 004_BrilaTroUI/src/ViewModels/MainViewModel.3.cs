@@ -455,8 +455,10 @@ namespace BrilaTro.UI.ViewModels
                     RestorePreviousSession();
                 }
             }
-
-            _ignoreSessionChange = false;
+            finally
+            {
+                _ignoreSessionChange = false;
+            }
         }
 
         private void SetCurrentSession(string userId)
