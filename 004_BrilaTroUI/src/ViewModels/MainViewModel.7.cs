@@ -88,8 +88,8 @@ namespace BrilaTro.UI.ViewModels
             if (session == null) return;
 
             // Set for the whole switch so session-change events raised by loading and saving
-            // credentials can be told apart from user-driven changes; cleared again once any
-            // handled outcome completes.
+            // credentials can be told apart from user-driven changes; cleared again once the
+            // switch ends, whatever its outcome.
             _ignoreSessionChange = true;
 
             try
@@ -132,8 +132,10 @@ namespace BrilaTro.UI.ViewModels
                     RestorePreviousSession();
                 }
             }
-
-            _ignoreSessionChange = false;
+            finally
+            {
+                _ignoreSessionChange = false;
+            }
         }
 
         private async Task GetCurrentUserAsync()
