@@ -79,7 +79,7 @@ public class NotificationSettingViewModel : BaseDataViewModel<ContactViewModel, 
 
         // Loads every contact of the user, then keeps only those whose Id is in contactIds.
         var contactsPR = await Context.ContactClient.GetAsync(UserId ?? CurrentUserId);
-        var contactsVM = contactsPR?.Result?.Where(w => contactIds.Contains(w.Id)).ToObservableCollection();
+        var contactsVM = contactsPR?.Result?.Where(w => contactIds.Contains(w.Id)).ToObservableCollection() ?? [];
 
         return contactsVM;
     }
@@ -164,6 +164,7 @@ public class NotificationSettingViewModel : BaseDataViewModel<ContactViewModel, 
             Data.Remove(rec);
         }
 
+        UpdateSetting();
         RaisePropertyChanged(nameof(Data));
     }
 
