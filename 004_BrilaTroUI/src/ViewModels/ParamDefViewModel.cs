@@ -388,7 +388,7 @@ namespace BrilaTro.UI.ViewModels
                     this.NavigationParameter.Setting.ParameterDefId = this.SelectedItem.Id;
                     var settingResponse = await this.Context.ParamDefClient.CreateSettingAsync(this.CurrentUserId, this.NavigationParameter.Setting);
 
-                    this.NavigationParameter.Setting = settingResponse.Result;
+                    this.NavigationParameter.Setting = settingResponse?.Result ?? this.NavigationParameter.Setting;
                 }
                 // When the caller does not want option-changed handling, unsubscribe for the
                 // reload below so re-setting the definition does not run
@@ -819,9 +819,7 @@ namespace BrilaTro.UI.ViewModels
         /// </summary>
         public override async ValueTask DisposeAsync(bool forceGC = false)
         {
-            this.SelectedDataType?.Dispose();
             this.SelectedDataType = null;
-            this.SelectedDocClass?.Dispose();
             this.SelectedDocClass = null;
             this.Option = null!;
             this.VerificationServices?.Clear();
