@@ -263,7 +263,7 @@ public class ParamDefsSettingGroupsViewModel :
 
     private void BeforeSaveServiceDescriptionSettingAction(ParameterDefViewModel pd)
     {
-        if (Service?.Description?.Equals(pd.DefaultValue, StringComparison.Ordinal) == false)
+        if (Service != null && !string.Equals(Service.Description, pd.DefaultValue, StringComparison.Ordinal))
         {
             Service.Description = pd.DefaultValue;
             Service.EditableValueState |= DorsaFen.EditableState.IsChanged;
