@@ -77,6 +77,7 @@ namespace BrilaTro.UI.ViewModels
                 // Turning a group on fills in defaults only when that group's object is null;
                 // existing choices are kept.
                 case nameof(EnableFaceOptions):
+                    Option.ObjectDetectionOptions ??= new ObjectDetectionOptions();
                     if (Option.ObjectDetectionOptions.Face == null) 
                         Option.ObjectDetectionOptions.Face = new FaceOptions()
                         {
@@ -87,6 +88,7 @@ namespace BrilaTro.UI.ViewModels
                         };
                     break;
                 case nameof(EnableWebOptions):
+                    Option.ObjectDetectionOptions ??= new ObjectDetectionOptions();
                     if (Option.ObjectDetectionOptions.WebDetection == null)
                         Option.ObjectDetectionOptions.WebDetection = new WebDetectionOptions()
                         {
@@ -99,6 +101,7 @@ namespace BrilaTro.UI.ViewModels
                         };
                     break;
                 case nameof(EnableSafeSearchOptions):
+                    Option.ObjectDetectionOptions ??= new ObjectDetectionOptions();
                     // SafeSearch defaults to Landmarks only, with the other categories off.
                     if (Option.ObjectDetectionOptions.SafeSearch == null)
                         Option.ObjectDetectionOptions.SafeSearch = new SafeSearchOption()
@@ -110,6 +113,7 @@ namespace BrilaTro.UI.ViewModels
                         };
                     break;
                 case nameof(EnableTextAnnotationOptions):
+                    Option.ObjectDetectionOptions ??= new ObjectDetectionOptions();
                     if (Option.ObjectDetectionOptions.TextAnnotation == null) Option.ObjectDetectionOptions.TextAnnotation = new TextAnnotationOption()
                     {
                         FullText = true,
@@ -127,7 +131,7 @@ namespace BrilaTro.UI.ViewModels
         public override void UpdateOptionFromVisual()
         {
             base.UpdateOptionFromVisual();
-            if (Option.ObjectDetectionOptions == null) return;
+            Option.ObjectDetectionOptions ??= new ObjectDetectionOptions();
             if (!EnableFaceOptions)
             {
                 Option.ObjectDetectionOptions.Face.Age = false;
@@ -221,14 +225,15 @@ namespace BrilaTro.UI.ViewModels
 
         /// <summary>
         /// The key collections are cleared before the references are dropped, so bound views empty
-        /// out.
+        /// out; image keys shared with the stored option are kept.
         /// </summary>
         public override async ValueTask DisposeAsync()
         {
+            var storedKeys = Option?.ImageComparisonOptions?.ImageKeys;
             Option = null;
             HSVLowerFilter = null;
             HSVUpperFilter = null;
-            ImageKeys?.Clear();
+            if (!ReferenceEquals(ImageKeys, storedKeys)) ImageKeys?.Clear();
             ImageKeys = null;
             ImageKeyNames?.Clear();
             ImageKeyNames = null;
