@@ -241,6 +241,7 @@ public partial class ProjectCategoriesViewModel: BasePersistenceDataViewModel<Cl
         }
 
         SetBusy("Creating Categories...");
+        try {
         // 0.7f is passed as given to the folder helper.
         var categories = await BrilaTro.Common.Tools.CreateCategoriesFromFolder(Context, NavigationParameter.Project, folder.Path, 0.7f, this);
 
@@ -251,6 +252,10 @@ public partial class ProjectCategoriesViewModel: BasePersistenceDataViewModel<Cl
                 Data.Add(category.Key);
 
             (Data.FirstOrDefault(d => d.Id == category.Key.Id)).EditableValueState = EditableState.Item;
+        }
+        }
+        catch (Exception e) {
+            AddError(e);
         }
         
         HideBusy();
