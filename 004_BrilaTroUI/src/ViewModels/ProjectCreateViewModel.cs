@@ -67,13 +67,13 @@ namespace BrilaTro.UI.ViewModels
             if (SelectedItem.HasErrors)
                 return null;
 
-            // The project takes the group's owner id when a group is picked, even if linking is
-            // off.
-            if (SelectedUserGroup != null)
+            // The project takes the group's owner id only when linking is on and a group is
+            // picked.
+            if (LinkToGroup && SelectedUserGroup != null)
                 SelectedItem.UserId = SelectedUserGroup.UserId;
 
             //if it's a group, we need to create the repository at the user level
-            var result = await Tools.CreateProject(SelectedUserGroup?.Id, SelectedItem, this);
+            var result = await Tools.CreateProject(LinkToGroup ? SelectedUserGroup?.Id : null, SelectedItem, this);
             return result;
         }
         private async Task<GroupRoleViewModel> CreateUserGroup(BrilaTro.API.ProjectViewModel project, GroupViewModel group)
@@ -114,8 +114,7 @@ namespace BrilaTro.UI.ViewModels
         private async Task<ObservableCollection<GroupViewModel>> GetUserGroupsAsync()
         {
             var result = await Context.GroupClient.GetByUserAsync(CurrentUser!.Id!, false);
-            // Any status outside 200-299 leaves UserGroups null, so SelectUserGroup would throw on
-            // Add until a successful load.
+            // Any status outside 200-299 leaves UserGroups null until a successful load.
             UserGroups = result.StatusCode >= 200 && result.StatusCode < 300 ? result.Result : null;
             return UserGroups;
         }
@@ -149,7 +148,8 @@ namespace BrilaTro.UI.ViewModels
             // there.
             Tools.RunInUIThread(DispatcherQueue, () =>
             {
-                UserGroups!.Add(group);
+                UserGroups ??= new ObservableCollection<GroupViewModel>();
+                UserGroups.Add(group);
                 SelectedUserGroup = group;
             });
         }
