@@ -279,7 +279,10 @@ namespace BrilaTro.UI.ViewModels
                     {
                         SetBusy($"Update {SelectedItem.Name}");
                         var r = await Context.ProjectClient.UpdateAsync(UserId ?? CurrentUserId, SelectedItem).ConfigureAwait(false);
-                        SelectedItem = r.Result;
+                        if (r.StatusCode >= 200 && r.StatusCode < 300 && r.Result is not null)
+                        {
+                            SelectedItem = r.Result;
+                        }
                         HideBusy();
 
                     }
