@@ -445,16 +445,22 @@ public partial class ServiceViewModel : BaseServiceViewModel<ProjectServiceNavig
 				Service.AssignByProperties(fpd);            // same pd but no kids
 				fpd.Children = null;
 				var fresult = await Context.ParamDefClient.UpdateAsync(fpd).ConfigureAwait(true);
+				var saveFailed = !(fresult.StatusCode >= 200 && fresult.StatusCode < 300);
 
-				// Each preview document is saved on its own, one request after another. The
-				// per-request results are not checked.
+				// Each preview document is saved on its own, one request after another. Any failed
+				// request is reported to the user.
 				foreach (var doc in PreviewDocs)
 				{
                     SetBusy($"Saving {doc.Filename}");
 					var dresp = await Context.DocumentClient.UpdateAsync(doc).ConfigureAwait(true);
+					if (!(dresp.StatusCode >= 200 && dresp.StatusCode < 300)) saveFailed = true;
                 }
 
-				await RefreshAsync().ConfigureAwait(true);
+				if (saveFailed)
+					SendToast("Save Failed", $"Some changes to {Service?.Name} could not be saved. Please try again later.");
+				else
+					await RefreshAsync().ConfigureAwait(true);
+				HideBusy();
 				break;
 			case "Logs":
 				var lpar = new LogsNavigation(SelectedItem.Id, UserId ?? CurrentUserId)
@@ -500,7 +506,7 @@ public partial class ServiceViewModel : BaseServiceViewModel<ProjectServiceNavig
 				var pdsr = await Context.ParamDefClient.UpdateAsync(Service).ConfigureAwait(true);
 				// The share counts as successful only if the server echoes Market availability
 				// back.
-				if (pdsr.Result.Availability == Availability.Market)
+				if (pdsr.Result?.Availability == Availability.Market)
 				{
 					SendToast("Marketplace", $"You service {Service?.Name} is now shared on the marketplace.");
 					await RefreshAsync().ConfigureAwait(true);
@@ -508,6 +514,7 @@ public partial class ServiceViewModel : BaseServiceViewModel<ProjectServiceNavig
 				else
 				{
 					SendToast("Marketplace Error", $"You service {Service?.Name} could not be shared on the marketplace.");
+					HideBusy();
 				}
 				break;
 			case "MarketplaceRemove":
