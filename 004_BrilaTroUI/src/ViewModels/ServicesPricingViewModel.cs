@@ -69,7 +69,7 @@ namespace BrilaTro.UI.ViewModels
         public async Task LoadPricingAsync(ServicesPricingNavigation? n = null)
         {
             SetBusy();
-            Data = await GetServicePricingAsync(n);
+            Data = await GetServicePricingAsync(n) ?? [];
             GroupedData = GetGroupedData(Data);
             FilterData();
             HideBusy();
