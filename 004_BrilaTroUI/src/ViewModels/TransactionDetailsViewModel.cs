@@ -188,7 +188,7 @@ public class TransactionDetailsViewModel : BasePersistenceVirtualizedGroupViewMo
                                   DebitCount = 0, DebitSum = 0, LastTxnDate = g.Max(gi => gi.DTC)}).ToList();
     } else {
       transactionGroups = data.Where(t => t.IsCredit).GroupBy(t => new { t.RelatedTxnId, t.ProjectId, t.ProjectName })
-                          .Select(g => new TransactionsAuditGroup(data.FirstOrDefault(d => d.RelatedTxnId == g.Key.RelatedTxnId), []) { DebitProjectId = g.Key.ProjectId, DebitProjectName = !string.IsNullOrWhiteSpace(g.Key.ProjectName) ? $"{g.Key.ProjectName} <{g.Key.ProjectId}>" : $"{FindProject(g.Key.ProjectId)?.Name} <{g.Key.ProjectId}>".Trim(),
+                          .Select(g => new TransactionsAuditGroup(g.First(), []) { DebitProjectId = g.Key.ProjectId, DebitProjectName = !string.IsNullOrWhiteSpace(g.Key.ProjectName) ? $"{g.Key.ProjectName} <{g.Key.ProjectId}>" : $"{FindProject(g.Key.ProjectId)?.Name} <{g.Key.ProjectId}>".Trim(),
                                     DebitCount = 0, DebitSum = 0, LastTxnDate = g.Max(gi => gi.DTC)}).ToList();
     }
 
@@ -255,7 +255,7 @@ public class TransactionDetailsViewModel : BasePersistenceVirtualizedGroupViewMo
         if (transactionGroup.Group.ProjectName.Contains($"{transactionGroup.Group.ProjectId}", StringComparison.OrdinalIgnoreCase) == false) {
           transactionGroup.Group.ProjectName = $"{transactionGroup.Group.ProjectName} <{transactionGroup.Group.ProjectId}>".Trim();
         }
-        if (transactionGroup.Group.ServiceName.Contains($"{transactionGroup.Group.ServiceId}", StringComparison.OrdinalIgnoreCase) == false) {
+        if (transactionGroup.Group.ServiceName?.Contains($"{transactionGroup.Group.ServiceId}", StringComparison.OrdinalIgnoreCase) == false) {
           transactionGroup.Group.ServiceName = $"{transactionGroup.Group.ServiceName} <{transactionGroup.Group.ServiceId}>".Trim();
         }
         transactionGroup.Credits = new ObservableCollection<TransactionsAuditViewModel>([transactionGroup.Group]);
@@ -303,7 +303,7 @@ public class TransactionDetailsViewModel : BasePersistenceVirtualizedGroupViewMo
       relatedTxn.ProjectName = $"{relatedTxn.ProjectName} <{relatedTxn.ProjectId}>".Trim();
     }
     // Append service id for display consistency with transaction screen
-    if (relatedTxn.ServiceName.Contains($"{relatedTxn.ServiceId}", StringComparison.OrdinalIgnoreCase) == false) {
+    if (relatedTxn.ServiceName?.Contains($"{relatedTxn.ServiceId}", StringComparison.OrdinalIgnoreCase) == false) {
       relatedTxn.ServiceName = $"{relatedTxn.ServiceName} <{relatedTxn.ServiceId}>".Trim();
     }
 
@@ -351,7 +351,7 @@ public class TransactionDetailsViewModel : BasePersistenceVirtualizedGroupViewMo
         if (relatedTxn.ProjectName.Contains($"{relatedTxn.ProjectId}", StringComparison.OrdinalIgnoreCase) == false) {
           relatedTxn.ProjectName = $"{relatedTxn.ProjectName} <{relatedTxn.ProjectId}>".Trim();
         }
-        if (relatedTxn.ServiceName.Contains($"{relatedTxn.ServiceId}", StringComparison.OrdinalIgnoreCase) == false) {
+        if (relatedTxn.ServiceName?.Contains($"{relatedTxn.ServiceId}", StringComparison.OrdinalIgnoreCase) == false) {
           relatedTxn.ServiceName = $"{relatedTxn.ServiceName} <{relatedTxn.ServiceId}>".Trim();
         }
 
