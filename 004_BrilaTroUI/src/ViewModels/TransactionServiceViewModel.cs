@@ -326,7 +326,7 @@ namespace BrilaTro.UI.ViewModels
 				return;
 			}
 
-			Parallel.ForEach(items, new ParallelOptions { MaxDegreeOfParallelism = 4 }, async item =>
+			await Parallel.ForEachAsync(items, new ParallelOptions { MaxDegreeOfParallelism = 4 }, async (item, ct) =>
 			{
 				if (item.DocumentId.HasValue && string.IsNullOrEmpty(item.DocumentName))
 				{
@@ -499,8 +499,17 @@ namespace BrilaTro.UI.ViewModels
 
 			if (selectedItem.ServiceId.HasValue && loadOnlyService)
 			{
-				var serviceDef = await this.Context.ServicesClient.GetAsync(selectedItem.ServiceId.Value);
-				stpd = serviceDef.Result;
+				try
+				{
+					var serviceDef = await this.Context.ServicesClient.GetAsync(selectedItem.ServiceId.Value);
+					stpd = serviceDef.Result;
+				}
+				catch (Exception ex)
+				{
+					this.AddError(ex);
+					this.HideBusy();
+					return;
+				}
 			}
 
 			var intervalFilter = this.NavigationParameter.IntervalFilter;
