@@ -360,9 +360,8 @@ public partial class TransactionViewModel : BasePersistenceGroupViewModel<Accoun
             otherProjectUserLinks = await Context.GetProjectUserLinksAsync(UserId ?? CurrentUserId, null, true);
         }
 
-        // This loops over the preference groups, not GroupViewModels. When another user is being
-        // viewed, those two lists can differ.
-        foreach (var userGroup in UserPreferences.ProjectPreferences.GroupViewModels)
+        // This loops over GroupViewModels, which hold the viewed user's groups.
+        foreach (var userGroup in GroupViewModels ?? Enumerable.Empty<GroupViewModel>())
         {
             // An accepted Owner link is preferred. If there is none, any accepted link for the
             // group is used.
@@ -546,11 +545,13 @@ public partial class TransactionViewModel : BasePersistenceGroupViewModel<Accoun
                 // Picking a day count resets hours to zero, and hours reset the day count, so the
                 // interval always comes from just one of them. For example, 7 days gives
                 // 7.00:00:00.
-                NavigationParameter.HoursFilter = TimeSpan.FromSeconds(0);
+                if (NavigationParameter.SelectedDayFilter != 0)
+                    NavigationParameter.HoursFilter = TimeSpan.FromSeconds(0);
                 NavigationParameter.IntervalFilter = new TimeSpan(NavigationParameter.SelectedDayFilter, NavigationParameter.HoursFilter.Hours, NavigationParameter.HoursFilter.Minutes, NavigationParameter.HoursFilter.Seconds);
                 break;
             case nameof(NavigationParameter.HoursFilter):
-                NavigationParameter.SelectedDayFilter = 0;
+                if (NavigationParameter.HoursFilter != TimeSpan.Zero)
+                    NavigationParameter.SelectedDayFilter = 0;
                 NavigationParameter.IntervalFilter = new TimeSpan(NavigationParameter.SelectedDayFilter, NavigationParameter.HoursFilter.Hours, NavigationParameter.HoursFilter.Minutes, NavigationParameter.HoursFilter.Seconds);
                 break;
             // Only an IntervalFilter change triggers the reload. The day and hour cases just set
