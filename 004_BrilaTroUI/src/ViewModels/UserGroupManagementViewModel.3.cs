@@ -190,18 +190,37 @@ public partial class UserGroupManagementViewModel : BaseDataViewModel<GroupRoleV
             return;
         }
 
-        // Roles are updated one at a time. A throw here leaves the earlier roles already moved
-        // into the new group.
+        // Roles are updated one at a time. A role the server does not accept keeps its previous
+        // group, and the next role is still tried.
+        var failedcount = 0;
         foreach (var role in checkeddata)
         {
             SetBusy($"Update role {role.Name}...");
-            // The group id is written onto the local role object before the update call, so the
-            // grid row shows the new group whether or not the server accepted it.
+            // The group id is written onto the local role object before the update call, and the
+            // previous id is restored if the server does not accept it.
+            var oldgroupid = role.GroupId;
             role.GroupId = newgrp.Id;
-            var updatedrole = await Context.GroupClient.UpdateRoleAsync(role);
+            PortalResponse<GroupRoleViewModel>? updatedrole = null;
+            try
+            {
+                updatedrole = await Context.GroupClient.UpdateRoleAsync(role);
+            }
+            catch (Exception ex)
+            {
+                AddError(ex);
+            }
+
+            if (updatedrole == null || updatedrole.StatusCode < 200 || updatedrole.StatusCode >= 300)
+            {
+                role.GroupId = oldgroupid;
+                failedcount++;
+            }
         }
 
-        SendToast("Elevate To Group", $"Done, {checkeddata.Count} roles elevated to {newgrp.Name}.");
+        if (failedcount > 0)
+            SendError("Elevate To Group", $"{failedcount} of {checkeddata.Count} roles could not be elevated to {newgrp.Name}.");
+        else
+            SendToast("Elevate To Group", $"Done, {checkeddata.Count} roles elevated to {newgrp.Name}.");
         HideBusy();
     }
 
@@ -247,14 +266,33 @@ public partial class UserGroupManagementViewModel : BaseDataViewModel<GroupRoleV
             return;
         }
 
+        var failedcount = 0;
         foreach (var role in checkeddata)
         {
             SetBusy($"Update role {role.Name}...");
+            var oldgroupid = role.GroupId;
             role.GroupId = existinggrp.Id;
-            var updatedrole = await Context.GroupClient.UpdateRoleAsync(role);
+            PortalResponse<GroupRoleViewModel>? updatedrole = null;
+            try
+            {
+                updatedrole = await Context.GroupClient.UpdateRoleAsync(role);
+            }
+            catch (Exception ex)
+            {
+                AddError(ex);
+            }
+
+            if (updatedrole == null || updatedrole.StatusCode < 200 || updatedrole.StatusCode >= 300)
+            {
+                role.GroupId = oldgroupid;
+                failedcount++;
+            }
         }
 
-        SendToast("Elevate To Group", $"Done, {checkeddata.Count} roles elevated to {existinggrp.Name}.");
+        if (failedcount > 0)
+            SendError("Elevate To Group", $"{failedcount} of {checkeddata.Count} roles could not be elevated to {existinggrp.Name}.");
+        else
+            SendToast("Elevate To Group", $"Done, {checkeddata.Count} roles elevated to {existinggrp.Name}.");
         HideBusy();
     }
 
