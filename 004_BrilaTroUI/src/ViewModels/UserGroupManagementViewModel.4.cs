@@ -56,18 +56,23 @@ namespace BrilaTro.UI.ViewModels
 
             // Each duplicate group goes to the server as one call carrying every role id in that
             // group, so three matching roles produce one request with three ids.
-            await foreach (var consolidate in toconsolidate.ToAsyncEnumerable())
+            try
             {
-                SetBusy($"Consolidate role {consolidate.Key.ProjectName} {consolidate.Key.Type}...");
+                await foreach (var consolidate in toconsolidate.ToAsyncEnumerable())
+                {
+                    SetBusy($"Consolidate role {consolidate.Key.ProjectName} {consolidate.Key.Type}...");
 
-                var roleids = consolidate.Select(r => r.Id).ToList();
+                    var roleids = consolidate.Select(r => r.Id).ToList();
 
-                await Context.GroupClient.ConsolidateRolesAsync(consolidate.Key.GroupId, consolidate.Key.ProjectId, roleids);
+                    await Context.GroupClient.ConsolidateRolesAsync(consolidate.Key.GroupId, consolidate.Key.ProjectId, roleids);
+                }
             }
-
-            // HideBusy is reached only when every consolidate call completes; an exception from
-            // the client skips it.
-            HideBusy();
+            finally
+            {
+                // HideBusy runs whether or not every consolidate call completes; an exception from
+                // the client still propagates to the caller.
+                HideBusy();
+            }
         }
 
         private List<GroupViewModel> GetPissibleGroups()
