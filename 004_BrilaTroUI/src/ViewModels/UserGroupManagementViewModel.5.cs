@@ -168,19 +168,17 @@ public partial class UserGroupManagementViewModel : BaseDataViewModel<GroupRoleV
 
             SetBusy("Removing member...");
 
-            var userIds = users.Select(u => u.Id).ToList();
+            // Each user's links are unlinked from the project of their role in the roles argument.
+            var results = await Task.WhenAll(roles.GroupBy(r => r.ProjectId)
+                .Select(project => Context.MarketPlaceClient.UnLinkUsersAsync(UserId ?? CurrentUserId,
+                    project.Key,
+                    users.Where(u => project.Any(r => r.Id == u.GroupRoleId)).Select(u => u.Id).ToList())));
 
-            // Every user is unlinked from the project of the first role in Data, whatever the
-            // roles argument holds. If Data is empty, the project passed is null.
-            var result = await Context.MarketPlaceClient.UnLinkUsersAsync(UserId ?? CurrentUserId,
-                Data.FirstOrDefault()?.ProjectId,
-                userIds);
-
-            if (result.StatusCode is >= 200 and < 300 && result.Result is not null)
+            if (results.All(res => res.StatusCode is >= 200 and < 300 && res.Result is not null))
             {
                 // Which local members are removed depends on the users the server returns, not on
                 // the requested list, so the screen follows what the server reports.
-                var roleUsers = result.Result.SelectMany(r => r.Users).ToList();
+                var roleUsers = results.SelectMany(res => res.Result).SelectMany(r => r.Users).ToList();
                 var gus = Users.Where(u => roleUsers.Any(r => r.UserId == u.Group.Id)).ToList();
 
                 foreach (var gu in gus)
