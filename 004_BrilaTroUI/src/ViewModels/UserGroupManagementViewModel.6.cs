@@ -137,9 +137,9 @@ namespace BrilaTro.UI.ViewModels
             {
                 response = await Context.AccountClient.GetPagedAsync(usersearch, null, null, null, token);
             }
-            FoundUsers = response.Result!;
+            FoundUsers = response?.Result!;
             // The suggestion list opens only when at least one user matched.
-            if (FoundUsers.Count > 0)
+            if (FoundUsers?.Count > 0)
             {
                 IsSuggestionOpen = true;
             }
