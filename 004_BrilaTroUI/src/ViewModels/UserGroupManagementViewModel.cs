@@ -127,15 +127,15 @@ public partial class UserGroupManagementViewModel : BaseDataViewModel<GroupRoleV
         {
             // The grid holds only this one role while a single role's members are managed.
             Data = [role];
-            // An empty list triggers the fetch, so a role with no members always costs one round
-            // trip.
-            if (ForceRefresh || role.Users?.Count == 0)
+            // An empty or missing list triggers the fetch, so a role with no members always costs
+            // one round trip.
+            if (ForceRefresh || (role.Users?.Count ?? 0) == 0)
             {
                 await LoadGroupRoleUsersAsync(role);
             }
             else
             {
-                // Reuses the members already held on the role; only an empty list, or
+                // Reuses the members already held on the role; only an empty or missing list, or
                 // ForceRefresh, causes a fetch from the server instead.
                 Users = GetUsers(role.Users, role, NavigationParameter.ShowDeleted);
                 // The visible list starts as the same instance as Users, with no filter applied.
