@@ -133,9 +133,9 @@ namespace BrilaTro.UI.ViewModels
                 {
                     // For a create, only the ids are sent; the Group and Project objects are
                     // cleared after their ids are copied.
-                    SelectedItem.GroupId = SelectedItem.Group.Id;
+                    SelectedItem.GroupId = SelectedItem.Group?.Id ?? SelectedItem.GroupId;
                     SelectedItem.Group = null;
-                    SelectedItem.ProjectId = SelectedItem.Project?.Id;
+                    SelectedItem.ProjectId = SelectedItem.Project?.Id ?? SelectedItem.ProjectId;
                     SelectedItem.Project = null;
                     
                     var resp = await Context.GroupClient.CreateRoleAsync(SelectedItem);
