@@ -47,6 +47,11 @@ namespace BrilaTro.UI.ViewModels
         public VerificationNavigation(VerificationNavigation nav) : base(nav.UserId)
         {
             DorsaFen.Utilities.AssignByProperties(nav, this);
+            _selectableLayouts = _selectableLayouts?.ToList();
+            _selectableForTrainingLayouts = _selectableForTrainingLayouts?.ToList();
+            _selectableForIntersectingLayouts = _selectableForIntersectingLayouts?.ToList();
+            _multiSelectableLayouts = _multiSelectableLayouts?.ToList();
+            _intersectingValueGroupings = _intersectingValueGroupings?.ToList();
         }
 
         public int VerificationId { get; set; }
