@@ -563,13 +563,12 @@ namespace BrilaTro.UI.ViewModels
                                         var sslon = pos?[(idx.Value + 1)..];
                                         try
                                         {
-                                            // NumberStyles.Number parses with the current culture,
-                                            // so a position string that uses "." can fail or be
-                                            // misread under a culture with a "," decimal
-                                            // separator. A parse failure is kept as the error, and
+                                            // The invariant culture is used, so a position string
+                                            // that uses "." parses the same under any current
+                                            // culture. A parse failure is kept as the error, and
                                             // the loop moves on.
-                                            lat = decimal.Parse(sslat, System.Globalization.NumberStyles.Number);
-                                            lon = decimal.Parse(sslon, System.Globalization.NumberStyles.Number);
+                                            lat = decimal.Parse(sslat, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture);
+                                            lon = decimal.Parse(sslon, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture);
                                         }
                                         catch (Exception ex)
                                         {
