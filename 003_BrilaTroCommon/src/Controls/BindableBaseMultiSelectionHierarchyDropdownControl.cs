@@ -271,7 +271,7 @@ namespace BrilaTro.Common.Controls
         }
 
         public static readonly DependencyProperty SortByPropertyNameProperty =
-            DependencyProperty.Register("SortByPropertyName", typeof(string), typeof(BindableBaseMultiSelectionHierarchyDropdownControl<T>), new PropertyMetadata("Name"));
+            DependencyProperty.Register("SortByPropertyName", typeof(string), typeof(BindableBaseMultiSelectionHierarchyDropdownControl<T>), new PropertyMetadata("Name", SortByPropertyNameChanged));
 
         public string SortByPropertyName
         {
@@ -280,6 +280,14 @@ namespace BrilaTro.Common.Controls
                 return (string)GetValue(BindableBaseMultiSelectionHierarchyDropdownControl<T>.SortByPropertyNameProperty);
             }
             set { SetValue(BindableBaseMultiSelectionHierarchyDropdownControl<T>.SortByPropertyNameProperty, value); }
+        }
+
+        public static void SortByPropertyNameChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            if (d is BindableBaseMultiSelectionHierarchyDropdownControl<T> control && control.listSearchControl is not null)
+            {
+                control.listSearchControl.SearchFields = new List<string> { e.NewValue as string };
+            }
         }
 
         public static readonly DependencyProperty PrimaryButtonTextProperty =
