@@ -28,7 +28,7 @@ public class FaBrandsIcon : FontIcon
 
     public static readonly DependencyProperty IconProperty =
 
-    DependencyProperty.Register("Icon", typeof(FontAwesomeIconBrands), typeof(FaBrandsIcon), new PropertyMetadata(null, (d, e) =>
+    DependencyProperty.Register("Icon", typeof(FontAwesomeIconBrands), typeof(FaBrandsIcon), new PropertyMetadata(default(FontAwesomeIconBrands), (d, e) =>
 
     {
 
