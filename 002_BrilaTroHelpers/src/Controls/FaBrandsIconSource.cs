@@ -28,7 +28,7 @@ public class FaBrandsIconSource : FontIconSource
 
     public static readonly DependencyProperty IconProperty =
 
-    DependencyProperty.Register("Icon", typeof(FontAwesomeIconBrands), typeof(FaBrandsIconSource), new PropertyMetadata(null, (d, e) =>
+    DependencyProperty.Register("Icon", typeof(FontAwesomeIconBrands), typeof(FaBrandsIconSource), new PropertyMetadata(default(FontAwesomeIconBrands), (d, e) =>
 
     {
 
