@@ -48,7 +48,7 @@ public class FaRegularIcon : FontIcon
     /// </summary>
     public FontAwesomeIconRegular Icon
     {
-        get => (FontAwesomeIconRegular)GetValue(IconProperty);
+        get => GetValue(IconProperty) is FontAwesomeIconRegular icon ? icon : default;
         set => SetValue(IconProperty, value);
     }
 
