@@ -28,7 +28,7 @@ public class FaRegularIconSource : FontIconSource
 
     public static readonly DependencyProperty IconProperty =
 
-    DependencyProperty.Register("Icon", typeof(FontAwesomeIconRegular), typeof(FaRegularIconSource), new PropertyMetadata(null, (d, e) =>
+    DependencyProperty.Register("Icon", typeof(FontAwesomeIconRegular), typeof(FaRegularIconSource), new PropertyMetadata(default(FontAwesomeIconRegular), (d, e) =>
 
     {
 
