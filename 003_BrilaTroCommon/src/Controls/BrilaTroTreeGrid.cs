@@ -18,11 +18,11 @@ public partial class BrilaTroTreeGrid : SfTreeGrid
     #region Fields
 
     public static readonly DependencyProperty AllowChooseColumnsProperty = DependencyProperty.Register(
-        nameof(AllowChooseColumns), typeof(bool), typeof(BrilaTroTreeGrid), new PropertyMetadata(true));
+        nameof(AllowChooseColumns), typeof(bool), typeof(BrilaTroTreeGrid), new PropertyMetadata(true, AllowChooseColumnsChanged));
 
     public static readonly DependencyProperty ExcludeChooseColumnsProperty = DependencyProperty.Register(
-        nameof(ExcludeChooseColumns), typeof(ObservableCollection<string>), typeof(BrilaTroTreeGrid),
-        new PropertyMetadata(new Collection<string>()));
+        nameof(ExcludeChooseColumns), typeof(Collection<string>), typeof(BrilaTroTreeGrid),
+        new PropertyMetadata(null));
 
     [ObservableProperty]
     private ColumnFilterCollection columnFilters;
@@ -36,10 +36,17 @@ public partial class BrilaTroTreeGrid : SfTreeGrid
 
     public BrilaTroTreeGrid()
     {
+        SetValue(ExcludeChooseColumnsProperty, new Collection<string>());
         if (AllowChooseColumns)
             HeaderContextFlyout = new TreeGridHeaderMenuFlyout();
         Loaded += BrilaTroTreeGrid_Loaded;
         DataContextChanged += BrilaTroTreeGrid_DataContextChanged;
+    }
+
+    private static void AllowChooseColumnsChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+    {
+        if (d is BrilaTroTreeGrid grid)
+            grid.HeaderContextFlyout = (bool)e.NewValue ? new TreeGridHeaderMenuFlyout() : null;
     }
 
     private void BrilaTroTreeGrid_Loaded(object sender, RoutedEventArgs e)
