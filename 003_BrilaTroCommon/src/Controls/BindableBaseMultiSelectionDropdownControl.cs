@@ -125,7 +125,7 @@ namespace BrilaTro.Common.Controls
         public static readonly DependencyProperty EnableSearchProperty = DependencyProperty.Register(nameof(EnableSearch), typeof(bool), typeof(BindableBaseMultiSelectionDropdownControl<T>), new PropertyMetadata(false));
         public static readonly DependencyProperty SortStateProperty = DependencyProperty.Register(nameof(SortState), typeof(SortIconState), typeof(BindableBaseMultiSelectionDropdownControl<T>), new PropertyMetadata(SortIconState.Ascending));
         public static readonly DependencyProperty IdPropertyNameProperty = DependencyProperty.Register(nameof(IdPropertyName), typeof(string), typeof(BindableBaseMultiSelectionDropdownControl<T>), new PropertyMetadata("Id"));
-        public static readonly DependencyProperty SortByPropertyNameProperty = DependencyProperty.Register(nameof(SortByPropertyName), typeof(string), typeof(BindableBaseMultiSelectionDropdownControl<T>), new PropertyMetadata("Name"));
+        public static readonly DependencyProperty SortByPropertyNameProperty = DependencyProperty.Register(nameof(SortByPropertyName), typeof(string), typeof(BindableBaseMultiSelectionDropdownControl<T>), new PropertyMetadata("Name", SortByPropertyNameChanged));
         public static readonly DependencyProperty PrimaryButtonTextProperty = DependencyProperty.Register(nameof(PrimaryButtonText), typeof(string), typeof(BindableBaseMultiSelectionDropdownControl<T>), new PropertyMetadata("Accept", PrimaryButtonTextChanged));
         public static readonly DependencyProperty PrimaryButtonContentProperty = DependencyProperty.Register(nameof(PrimaryButtonContent), typeof(FrameworkElement), typeof(BindableBaseMultiSelectionDropdownControl<T>), new PropertyMetadata(null, PrimaryButtonContentChanged));
         public static readonly DependencyProperty PrimaryButtonCommandProperty = DependencyProperty.Register(nameof(PrimaryButtonCommand), typeof(ICommand), typeof(BindableBaseMultiSelectionDropdownControl<T>), new PropertyMetadata(null, PrimaryButtonCommandChanged));
@@ -202,6 +202,11 @@ namespace BrilaTro.Common.Controls
 
         public string IdPropertyName { get => (string)GetValue(IdPropertyNameProperty); set => SetValue(IdPropertyNameProperty, value); }
         public string SortByPropertyName { get => (string)GetValue(SortByPropertyNameProperty); set => SetValue(SortByPropertyNameProperty, value); }
+        public static void SortByPropertyNameChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            if (d is BindableBaseMultiSelectionDropdownControl<T> control && control.listSearchControl is not null)
+                control.listSearchControl.SearchFields = [e.NewValue as string];
+        }
 
         public string PrimaryButtonText { get => (string)GetValue(PrimaryButtonTextProperty); set => SetValue(PrimaryButtonTextProperty, value); }
         public static void PrimaryButtonTextChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
@@ -603,8 +608,8 @@ namespace BrilaTro.Common.Controls
             // search control
             if (listSearchControl is not null)
             {
-                // SearchFields was fixed at build time from the default "Name". Later changes to
-                // SortByPropertyName do not reach the search.
+                // SearchFields starts from the default "Name". Later changes to SortByPropertyName
+                // reach the search through SortByPropertyNameChanged.
                 listSearchControl.SetBinding(SearchControl<T>.DataProperty, new Binding
                 {
                     Path = new PropertyPath(nameof(Values)),
@@ -745,8 +750,8 @@ namespace BrilaTro.Common.Controls
                     UX = d.UX
                 };
             }).ToObservableCollection();
-            //update selected ids list
-            UpdateSelectedIdsFromVisibleData();
+            //update selected ids list, keeping checked items that the search hides
+            UpdateSelectedIdsFromValues();
 
             RegisterVisibleDataEvents();
         }
@@ -772,8 +777,9 @@ namespace BrilaTro.Common.Controls
         }
         public void UpdateSelectedIdsFromValues()
         {
-            // Values must be non-null here. This is called only from a tick on a source item, and
-            // those handlers exist only while Values is set.
+            // Values must be non-null here. This is called from SetVisibleData, whose rows come
+            // from Values, and from a tick on a source item, whose handlers exist only while
+            // Values is set.
             SelectedValueIds = Values.Where(v =>
             {
                 return v.UX.IsChecked;
@@ -1136,6 +1142,9 @@ namespace BrilaTro.Common.Controls
         /// </summary>
         public async Task ToggleDataSortAsync()
         {
+            if (VisibleData is null)
+                return;
+
             switch (SortDirection)
             {
                 case SortDirection.Descending:
