@@ -288,6 +288,7 @@ public static partial class Tools
         // nothing.
         stream.Seek(0, SeekOrigin.Begin);
         using var targetStream = await storageFile.OpenStreamForWriteAsync();
+        targetStream.SetLength(0);
         await stream.CopyToAsync(targetStream);;
         return storageFile;
     }
@@ -453,6 +454,7 @@ public static partial class Tools
             return;
 
         using var writeStream = await storageFile.OpenStreamForWriteAsync();
+        writeStream.SetLength(0);
 
         using var document = SpreadsheetDocument.Create(writeStream, SpreadsheetDocumentType.Workbook);
         var workbookPart = await GenerateWorkbookPartAsync(document, 1);
