@@ -1046,8 +1046,9 @@ namespace BrilaTro.UI.ViewModels
 
                 using (var stream = await exportFile.OpenStreamForWriteAsync())
                 {
-                    // The stream is written from position 0 but not truncated, so overwriting a
-                    // longer existing file can leave trailing bytes.
+                    // The stream is emptied first, so overwriting a longer existing file leaves
+                    // no trailing bytes.
+                    stream.SetLength(0);
                     stream.Seek(0, System.IO.SeekOrigin.Begin);
                     stream.Write(data, 0, data.Length);
                 }
