@@ -45,6 +45,7 @@ public partial class DocumentsViewModel : BasePersistenceDataViewModel<DocumentV
                 // stream is disposed only after the user answers.
                 using (var filestream = await file.OpenStreamForWriteAsync())
                 {
+                    filestream.SetLength(0);
                     SendToast("Export", "Saving data...");
                     await excelresp.Stream.CopyToAsync(filestream);
                     SendToast("Export", "Done");
