@@ -231,4 +231,26 @@ public class ToolsRulesTests
             File.Delete(package);
         }
     }
+
+    /// <summary>
+    /// Job 12: a package the update site refuses ends the download, so the install that waits while Updating is set
+    /// goes on.
+    /// </summary>
+    [Fact]
+    public async Task UpdateDownload_ARefusedPackage_EndsTheDownload()
+    {
+        using var portal = new LocalPortal();
+        var (site, available) = (CommonTools.UpdateURL, CommonTools.NewVersionAvailable);
+        CommonTools.UpdateURL = portal.BaseUrl.TrimEnd('/');
+        try
+        {
+            await CommonTools.DownloadLatestPackageAsync("BrilaTro2.5.1.exe");
+
+            Assert.False(CommonTools.Updating);
+        }
+        finally
+        {
+            (CommonTools.UpdateURL, CommonTools.NewVersionAvailable, CommonTools.Updating) = (site, available, false);
+        }
+    }
 }

@@ -259,6 +259,28 @@ public class DocumentJobsTests
         Assert.DoesNotContain("&end=", count.PathAndQuery);
     }
 
+    /// <summary>
+    /// The CSV export of a service with a table (ExportViewModel's CSV choice, up to the save picker): one line per
+    /// row of the table, and a value that holds the separator stays one field.
+    /// </summary>
+    [Fact]
+    public async Task Job34_CsvExport_WritesEveryRowOfATable_AndQuotesAValueHoldingTheSeparator()
+    {
+        using var portal = new LocalPortal();
+        var ctx = await AppServices.UseAsync(portal);
+        portal.Map("/api/Document/GetDocument", 200, "{\"Id\":42,\"Filename\":\"a.pdf\"}");
+        portal.Map("/api/Services/GetCustomTrainingFields", 200,
+            $"[{{\"Id\":30,\"Name\":\"Lines\",\"Availability\":{(int)Availability.Locked},\"Grouping\":{(int)GroupingType.Repeating}," +
+            $"\"Children\":[{{\"Id\":31,\"ParentId\":30,\"Name\":\"Item\",\"Availability\":{(int)Availability.Locked},\"Grouping\":{(int)GroupingType.Column}}}]}}]");
+        portal.Map("/api/Parameters/Extract", 200,
+            "[{\"Id\":30,\"ParamId\":300},{\"Id\":31,\"ParamId\":301,\"ParentParamId\":310,\"ParamIndex\":0,\"Value\":\"Tea\"}," +
+            "{\"Id\":31,\"ParamId\":302,\"ParentParamId\":311,\"ParamIndex\":1,\"Value\":\"Milk; full\"}]");
+
+        var csv = await BrilaTro.Common.Tools.ExportDocumentDataToCSVListAsync(ctx, 2505, 2507, ";", [42], null);
+
+        Assert.Equal(["DocId;FileName;Table;Index;Item", "42;a.pdf;Lines;0;Tea", "42;a.pdf;Lines;1;\"Milk; full\""], csv);
+    }
+
     [Fact]
     public async Task Job36_QueueSearch_FiltersTheLoadedQueue_AndAPickSelectsItsServiceTile()
     {
