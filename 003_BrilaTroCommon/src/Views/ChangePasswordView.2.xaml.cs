@@ -32,7 +32,7 @@ public sealed partial class ChangePasswordView : ChangePasswordViewX {
     /// </summary>
     public override Task DoNavigateToAsync (IGenericPage p, NavigationEventArgs e, BaseNavigationParameter n) {
         if (n.IsLaunchUri()) {
-            VM.SetUserToken(n.LaunchUri.UserInfo, n.LaunchUri.Segments[1]);
+            VM.SetUserToken(n.LaunchUri.UserInfo, n.LaunchUri.Segments.Length > 1 ? n.LaunchUri.Segments[1] : string.Empty);
         }
         return Task.CompletedTask;
     }
