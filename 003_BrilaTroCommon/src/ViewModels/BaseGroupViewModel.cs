@@ -139,6 +139,7 @@ namespace BrilaTro.Common.ViewModels
             base.TriggerNavigationParameterChangedEvent(nav);
             if (nav is not null)
             {
+                nav.OnSortColumsChanged -= OnSortColumsChanged;
                 nav.OnSortColumsChanged += OnSortColumsChanged;
             }
         }
@@ -173,15 +174,16 @@ namespace BrilaTro.Common.ViewModels
             if (sortcolumns.Count > 1)
             {
                 var q = Data.AsQueryable();
+                IOrderedQueryable<TBaseGroup> ordered = null;
                 foreach (var sortCol in sortcolumns)
                 {
                     if (sortCol.SortDirection == Syncfusion.UI.Xaml.Data.SortDirection.Ascending)
                     {
-                        q = q.OrderBy(rec => GetSortingPropertyValueByName(rec, sortCol.ColumnName));
+                        q = ordered = ordered == null ? q.OrderBy(rec => GetSortingPropertyValueByName(rec, sortCol.ColumnName)) : ordered.ThenBy(rec => GetSortingPropertyValueByName(rec, sortCol.ColumnName));
                     }
                     else
                     {
-                        q = q.OrderByDescending(rec => GetSortingPropertyValueByName(rec, sortCol.ColumnName));
+                        q = ordered = ordered == null ? q.OrderByDescending(rec => GetSortingPropertyValueByName(rec, sortCol.ColumnName)) : ordered.ThenByDescending(rec => GetSortingPropertyValueByName(rec, sortCol.ColumnName));
                     }
                 }
                 Data = q.ToObservableCollection();
