@@ -87,6 +87,7 @@ public class BaseVirtualizedGroupViewModel<TItem, TGroup, TBaseGroup, TNav> : Ba
 	public override void TriggerNavigationParameterChangedEvent(TNav? nav) {
 		base.TriggerNavigationParameterChangedEvent(nav);
 		if (nav != null) {
+			nav.OnSortColumsChanged -= OnSortColumsChanged;
 			nav.OnSortColumsChanged += OnSortColumsChanged;
 		}
 	}
@@ -119,11 +120,12 @@ public class BaseVirtualizedGroupViewModel<TItem, TGroup, TBaseGroup, TNav> : Ba
 			return;
 		}
 		IQueryable<TBaseGroup> orderedQuerable = Data.AsQueryable();
+		IOrderedQueryable<TBaseGroup>? ordered = null;
 		foreach (SortColumnDescription sortCol in orderList) {
 			if (sortCol.SortDirection == Syncfusion.UI.Xaml.Data.SortDirection.Ascending) {
-				orderedQuerable = orderedQuerable.OrderBy((TBaseGroup rec) => GetSortingPropertyValueByName(rec, sortCol.ColumnName));
+				orderedQuerable = ordered = ordered == null ? orderedQuerable.OrderBy((TBaseGroup rec) => GetSortingPropertyValueByName(rec, sortCol.ColumnName)) : ordered.ThenBy((TBaseGroup rec) => GetSortingPropertyValueByName(rec, sortCol.ColumnName));
 			} else {
-				orderedQuerable = orderedQuerable.OrderByDescending((TBaseGroup rec) => GetSortingPropertyValueByName(rec, sortCol.ColumnName));
+				orderedQuerable = ordered = ordered == null ? orderedQuerable.OrderByDescending((TBaseGroup rec) => GetSortingPropertyValueByName(rec, sortCol.ColumnName)) : ordered.ThenByDescending((TBaseGroup rec) => GetSortingPropertyValueByName(rec, sortCol.ColumnName));
 			}
 		}
 		Data = DorsaFen.Utilities.ToObservableCollection(orderedQuerable);
