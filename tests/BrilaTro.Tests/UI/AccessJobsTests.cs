@@ -236,4 +236,20 @@ public class AccessJobsTests
         Assert.Contains(portal.Requests, r => r.PathAndQuery.StartsWith("/api/Notification/FlagAsRead") && r.PathAndQuery.Contains("7"));
         Assert.Contains(portal.Requests, r => r.PathAndQuery.StartsWith("/api/Notification/Delete") && r.PathAndQuery.Contains("7"));
     }
+
+    [Fact]
+    public async Task Job13_Notifications_FiltersLeftAtNone_AreLeftOutOfTheCountAsOfThePage()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/Notification/GetCount", 200, "12");
+        portal.Map("/api/Notification/Get", 200, "[]");
+        await AppServices.UseAsync(portal);
+        var vm = new NotificationsViewModel { NavigationParameter = new NotificationsNavigation
+            { FilterType = NotificationType.None, FilterStatus = NotificationStatus.None, FilterArea = NotificationArea.None } };
+
+        await vm.LoadNotificationsAsync();
+
+        Assert.Equal(12, vm.NavigationParameter.TotalCount);
+        Assert.DoesNotContain("=None", Assert.Single(portal.Requests, r => r.PathAndQuery.StartsWith("/api/Notification/GetCount")).PathAndQuery);
+    }
 }

@@ -49,4 +49,19 @@ public class AssistantPluginTests
         Assert.Equal(8, Assert.Single(ctx.Projects).Id);
         Assert.Contains("\"Monthly slips\"", Assert.Single(portal.Requests, r => r.PathAndQuery.StartsWith("/api/Project/Create")).Body);
     }
+
+    [Fact]
+    public async Task ReadDatasetData_ByItsIdAlone_ReturnsTheDataset()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/Project/GetByUser", 200, "[]");
+        portal.Map("/api/DataSet/GetById", 200, "{\"DocId\":40,\"KeyDefId\":9,\"KeyDef\":{\"Id\":9,\"Name\":\"Rates\"},\"ProjectId\":5,\"ServiceId\":7,\"Definitions\":[],\"Data\":[]}");
+        var ctx = await UseContextAsync(portal);
+        await ctx.GetProjectsAsync("u1");
+
+        var answer = await DatasetPlugin.ReadDatasetData(datasetId: 40);
+
+        Assert.StartsWith("{\"id\":\"9\",\r\n\"name\":\"Rates\"", answer);
+        Assert.Contains(portal.Requests, r => r.PathAndQuery.StartsWith("/api/DataSet/GetById?") && r.PathAndQuery.Contains("dataSetId=40"));
+    }
 }

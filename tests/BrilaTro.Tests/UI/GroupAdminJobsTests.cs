@@ -257,6 +257,27 @@ public class GroupAdminJobsTests
     }
 
     [Fact]
+    public async Task Job47_AStatementWithoutAnOpeningBalanceLine_ListsItsProject()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/MarketPlace/GetByUser", 200, "[]");
+        portal.Map("/api/UserPreferences/Get", 200, "\"{}\"");
+        portal.Map("/api/Group/GetByUser", 200, "[{\"Id\":3,\"Name\":\"Team\",\"Projects\":[{\"Id\":5,\"Name\":\"Claims\"}]}]");
+        portal.Map("/api/Project/GetStatement", 200, "[{\"ProjectId\":5,\"Project\":\"Claims\",\"ServiceId\":7,\"Service\":\"Invoices\",\"Info\":\"Usage\",\"DR\":2}," +
+            "{\"ProjectId\":5,\"Project\":\"Claims\",\"Service\":\"Balance\",\"Info\":\"Closing balance\",\"Balance\":8}]");
+        var ctx = await AppServices.UseAsync(portal);
+        await ctx.GetProjectUserLinksAsync("u1");
+        BrilaTro.Core.Tools.ClearUserPreferences(); // a new session: the page loads them with this portal's groups
+        var vm = new TransactionViewModel();
+
+        await vm.LoadAsync(new TransactionsNavigation());
+
+        var group = Assert.Single(vm.Data);
+        Assert.Null(group.OpeningBalance);
+        Assert.Equal(8m, group.ClosingBalance);
+    }
+
+    [Fact]
     public async Task Job40_AddingARoleToAMember_LinksTheMembersUserId()
     {
         using var portal = new LocalPortal();
