@@ -1,9 +1,11 @@
+using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
 using BrilaTro.API;
 using BrilaTro.Tests.API;
 using BrilaTro.UI.AssistantPlugins;
 using Xunit;
+using ValueType = BrilaTro.API.ValueType;
 
 namespace BrilaTro.Tests.UI;
 
@@ -63,5 +65,64 @@ public class AssistantPluginTests
 
         Assert.StartsWith("{\"id\":\"9\",\r\n\"name\":\"Rates\"", answer);
         Assert.Contains(portal.Requests, r => r.PathAndQuery.StartsWith("/api/DataSet/GetById?") && r.PathAndQuery.Contains("dataSetId=40"));
+    }
+
+    private static ProjectViewModel Claims(params ParameterDefViewModel[] children) => new()
+    {
+        Id = 5, Name = "Claims",
+        Services = [new ParameterDefViewModel { Id = 7, ProjectId = 5, Name = "Invoice Totals", Status = ParameterDefinitionStatus.Active, Children = [.. children] }]
+    };
+
+    [Fact]
+    public async Task ServiceByName_IsFoundBesideAProjectWithoutServices()
+    {
+        using var portal = new LocalPortal();
+        var ctx = await UseContextAsync(portal);
+        ctx.Projects = [new ProjectViewModel { Id = 4, Name = "Payroll", Services = null }, Claims()];
+
+        Assert.Equal(7, (await ProjectPlugin.GetServiceByNameIdAsync("invoice totals"))?.Id);
+    }
+
+    [Fact]
+    public async Task ChangeServiceSetting_SendsAFloatWithAPoint_OnACommaDecimalMachine()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/ParamDef/Update", 200, "{\"Id\":9,\"Name\":\"Threshold\"}");
+        portal.Map("/api/Services/Get", 200, "{\"Id\":7,\"ProjectId\":5,\"Name\":\"Invoice Totals\"}");
+        var ctx = await UseContextAsync(portal);
+        ctx.Projects = [Claims(new ParameterDefViewModel { Id = 9, ParentId = 7, Name = "Threshold", Category = ParameterDefinitionCategory.Setting, ValueType = ValueType.Float })];
+        var comma = (CultureInfo)CultureInfo.InvariantCulture.Clone();
+        comma.NumberFormat.NumberDecimalSeparator = ",";
+        comma.NumberFormat.NumberGroupSeparator = ".";
+        var culture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = comma;
+        try
+        {
+            Assert.True(await ProjectPlugin.ChangeServiceSettingAsync(projectName: "Claims", serviceName: "Invoice Totals", settingName: "Threshold", settingValue: "12.5"));
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = culture;
+        }
+
+        Assert.Contains("\"12.5\"", Assert.Single(portal.Requests, r => r.PathAndQuery.StartsWith("/api/ParamDef/Update")).Body);
+    }
+
+    [Fact]
+    public async Task LabelRule_UpdatesTheBestMatchingLabel_NotTheFirstAboveTheThreshold()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/ParamDef/GetLastSetting", 200, "{\"Id\":90}");
+        portal.Map("/api/ParamDef/CreateSetting", 200, "{\"Id\":90}");
+        portal.Map("/api/ParamDef/Update", 200, "{\"Id\":12}");
+        portal.Map("/api/Services/Get", 200, "{\"Id\":7,\"ProjectId\":5,\"Name\":\"Invoice Totals\"}");
+        var ctx = await UseContextAsync(portal);
+        ctx.Projects = [Claims(
+            new ParameterDefViewModel { Id = 11, ParentId = 7, Name = "InvoiceData", Category = ParameterDefinitionCategory.Result, ValueType = ValueType.String },
+            new ParameterDefViewModel { Id = 12, ParentId = 7, Name = "InvoiceDate", Category = ParameterDefinitionCategory.Result, ValueType = ValueType.String })];
+
+        Assert.Equal("Successfully updated the label definition rule.", await ResultPlugin.UpdateDateTimeLabelRuleAsync("Claims", serviceName: "Invoice Totals", fieldName: "Invoice Date", configurationDefaultValue: "none"));
+
+        Assert.Contains("\"InvoiceDate\"", Assert.Single(portal.Requests, r => r.PathAndQuery.StartsWith("/api/ParamDef/Update")).Body);
     }
 }
