@@ -331,6 +331,27 @@ public class GroupAdminJobsTests
     }
 
     [Fact]
+    public async Task Job40_RemoveMemberAtGroupLevel_UnlinksEachLinkFromItsRolesProject()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/Project/GetByUser", 200, "[]");
+        portal.Map("/api/Group/GetRoles", 200, "[{\"Id\":11,\"GroupId\":3,\"ProjectId\":5,\"Name\":\"Clerks\",\"Users\":[{\"Id\":31,\"GroupRoleId\":11,\"UserId\":\"u7\",\"Status\":7}]}," +
+            "{\"Id\":12,\"GroupId\":3,\"ProjectId\":6,\"Name\":\"Leads\",\"Users\":[{\"Id\":32,\"GroupRoleId\":12,\"UserId\":\"u7\",\"Status\":7}]}]");
+        portal.Map("/api/MarketPlace/UnLinkUsers", 200, "[]");
+        var ctx = await AppServices.UseAsync(portal);
+        await ctx.GetProjectsAsync("u1");
+        var page = new ConfirmingGroupManagementViewModel();
+        await page.LoadAsync(new UserGroupsNavigation { Group = new GroupViewModel { Id = 3, Name = "Finance" } });
+
+        await page.RemoveUserLinkCommand.ExecuteAsync(page.Users.Single());   // the member row's Remove
+
+        var unlinks = portal.Requests.Where(r => r.PathAndQuery.StartsWith("/api/MarketPlace/UnLinkUsers")).Select(r => r.PathAndQuery).ToList();
+        Assert.Equal(2, unlinks.Count);
+        Assert.Contains(unlinks, q => q.Contains("projectId=5") && q.Contains("linkIds=31") && !q.Contains("linkIds=32"));
+        Assert.Contains(unlinks, q => q.Contains("projectId=6") && q.Contains("linkIds=32") && !q.Contains("linkIds=31"));
+    }
+
+    [Fact]
     public async Task Job40_CreateMemberAtGroupLevel_CreatesTheUserInTheTickedRoles()
     {
         using var portal = new LocalPortal();
@@ -470,6 +491,12 @@ public class GroupAdminJobsTests
         await vm.Command.ExecuteAsync("Save");
 
         Assert.Contains("\"Charge\": 5", Assert.Single(portal.Requests, r => r.PathAndQuery.StartsWith("/api/ServiceType/CreateCharge")).Body);
+    }
+
+    /// <summary>The group's members page with the user answering "Yes" to its removal confirmation (a WinUI dialog).</summary>
+    private sealed class ConfirmingGroupManagementViewModel : UserGroupManagementViewModel
+    {
+        public override Task<bool> DisplayAlertAsync(string title, string message, string accept, string cancel) => Task.FromResult(true);
     }
 
     /// <summary>The data-types page with the user answering "Yes" to its save confirmation (a WinUI dialog).</summary>

@@ -75,6 +75,28 @@ public class ProjectServiceJobsTests
     }
 
     [Fact]
+    public async Task ProjectCreate_AGroupPickedThenLinkingTurnedOff_CreatesTheProjectOutsideTheGroup()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/Group/GetByUser", 200, "[]");
+        portal.Map("/api/Project/Create", 200, "{\"Id\":8,\"Name\":\"Payroll\"}");
+        portal.Map("/api/Project/GetByUser", 200, "[{\"Id\":8,\"Name\":\"Payroll\"}]");
+        await SignInAsync(portal);
+
+        var vm = new ProjectCreateViewModel();
+        vm.Initialize();
+        vm.SelectedItem.Name = "Payroll";
+        vm.LinkToGroup = true;
+        vm.SelectedUserGroup = new GroupViewModel { Id = 3, Name = "Team", UserId = "u9" };
+        vm.LinkToGroup = false;   // the group picker hides again
+        await vm.Command.ExecuteAsync("Create");
+
+        var create = Assert.Single(portal.Requests, r => r.PathAndQuery.StartsWith("/api/Project/Create"));
+        Assert.DoesNotContain("groupId=", create.PathAndQuery);
+        Assert.DoesNotContain("\"u9\"", create.Body);
+    }
+
+    [Fact]
     public async Task Project_EditorSave_UpdatesTheProject_AndTakesTheAnswer()
     {
         using var portal = new LocalPortal();

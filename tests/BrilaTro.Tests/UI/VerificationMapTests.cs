@@ -28,6 +28,25 @@ public class VerificationMapTests
     }
 
     [Fact]
+    public void AReverseLookupPosition_IsReadTheSameUnderACommaDecimalCulture()
+    {
+        var ver = Ver(1, new DateTime(2024, 2, 1), "{\"addresses\":[{\"address\":{\"freeformAddress\":\"1 Main St\"},\"position\":\"47.6,-122.3\"}]}");
+        var culture = System.Globalization.CultureInfo.CurrentCulture;
+        System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+        try
+        {
+            var (lat, lon, _, _) = VerificationViewModel.GetMapLocation([ver]);
+
+            Assert.Equal(47.6m, lat);
+            Assert.Equal(-122.3m, lon);
+        }
+        finally
+        {
+            System.Globalization.CultureInfo.CurrentCulture = culture;
+        }
+    }
+
+    [Fact]
     public void ZeroCoordinatesCountAsNotLocated_SoAnOlderVerificationIsRead()
     {
         var newer = Ver(2, new DateTime(2024, 2, 1), "{\"Latitude\":0,\"Longitude\":0,\"FreeForm\":\"Nowhere\"}");
