@@ -252,4 +252,19 @@ public class AccessJobsTests
         Assert.Equal(12, vm.NavigationParameter.TotalCount);
         Assert.DoesNotContain("=None", Assert.Single(portal.Requests, r => r.PathAndQuery.StartsWith("/api/Notification/GetCount")).PathAndQuery);
     }
+
+    [Fact]
+    public async Task Job13_NotificationSetting_ADeletedContactRow_LeavesTheSetting()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/Contact/Get", 200, "[{\"Id\":5,\"Name\":\"Ann\",\"Address\":\"ann@x.com\"},{\"Id\":6,\"Name\":\"Bob\",\"Address\":\"bob@x.com\"}]");
+        await AppServices.UseAsync(portal);
+        var vm = new NotificationSettingViewModel { Setting = new NotificationSetting { Name = "Alerts", ContactIds = [5, 6], Contacts = new() { ["ext@x.com"] = "Ext" } } };
+        await vm.LoadContactsAsync();
+
+        await vm.DeleteCommand!.ExecuteAsync(vm.Data.Single(c => c.Id == 6));   // the grid's delete of Bob's row
+
+        Assert.Equal([5], vm.Setting.ContactIds);
+        Assert.Equal("Ext", Assert.Single(vm.Setting.Contacts).Value);
+    }
 }

@@ -238,6 +238,19 @@ public class ProjectServiceJobsTests
         Assert.True(vm.SelectedWizard.IsComplete);
     }
 
+    [Fact]
+    public async Task Wizard_PromptStepPreview_PlacesEachPinnedPromptOnceBetweenThePromptsAroundIt()
+    {
+        using var portal = new LocalPortal();
+        await SignInAsync(portal);
+        BrilaTro.UI.Models.LLMPrompt Prompt(string text, bool sticky) => new() { Prompt = text, Config = new() { Index = 1, IsSticky = sticky } };
+        var vm = new LLMPromptEditorViewModel { Prompts = [Prompt("A", false), Prompt("S1", true), Prompt("B", false), Prompt("S2", true), Prompt("C", false)] };
+
+        var combined = vm.GetCombinedPrompts();   // the editor's preview with no prompt selected
+
+        Assert.Contains("A\r\nS1\r\nB\r\nS2\r\nC\r\n\r\n", combined);
+    }
+
     /// <summary>The fields editor with the user's "Yes" to its save confirmations (WinUI dialogs).</summary>
     private sealed class ConfirmingParamDefsViewModel : ParamDefsViewModel
     {

@@ -161,6 +161,22 @@ public class VerificationWorkJobsTests
     }
 
     [Fact]
+    public async Task StudioSaveLabelling_SendsTheLabellingToTheServicesClient()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/Services/GetCustomTrainingFields", 200, "[]");
+        portal.Map("/api/Services/SaveCustomTraining", 200, "[]");
+        var vm = await PublishingStudioAsync(portal, 3109,
+            "[{\"Id\":10,\"DocumentId\":32,\"ParamDefId\":1,\"Value\":\"12.50\",\"ParamDef\":{\"Id\":1,\"Name\":\"Amount\"}}]");
+
+        await vm.Command.ExecuteAsync("SaveLabelling");   // the studio's Save labelling button
+
+        var save = Assert.Single(portal.Requests, r => r.PathAndQuery.StartsWith("/api/Services/SaveCustomTraining"));
+        Assert.Contains("stpdId=8", save.PathAndQuery);
+        Assert.False(vm.IsBusy);
+    }
+
+    [Fact]
     public async Task VerifyButton_PublishesTheSelectedValueToTheVerificationClient()
     {
         using var portal = new LocalPortal();
