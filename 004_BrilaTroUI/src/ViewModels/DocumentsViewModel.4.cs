@@ -551,7 +551,7 @@ public partial class DocumentsViewModel : BasePersistenceDataViewModel<BrilaTro.
                     stream = await file.OpenStreamForReadAsync();
                     d.Data = new byte[(int)stream.Length];
                     stream.Position = 0;
-                    stream.Read(d.Data, 0, d.Data.Length);
+                    stream.ReadExactly(d.Data);
 
                     docp = await Context.DocumentClient.AddFileOnlyAsync(doc, d);
                     if (docp != null)
@@ -567,7 +567,7 @@ public partial class DocumentsViewModel : BasePersistenceDataViewModel<BrilaTro.
                     stream = await file.OpenStreamForReadAsync();
                     d.Data = new byte[(int)stream.Length];
                     stream.Position = 0;
-                    stream.Read(d.Data, 0, d.Data.Length);
+                    stream.ReadExactly(d.Data);
 
                     docp = await Context.DocumentClient.AddFileOnlyAsync(doc, d);
                     if (docp != null)
@@ -582,7 +582,7 @@ public partial class DocumentsViewModel : BasePersistenceDataViewModel<BrilaTro.
                     stream = await file.OpenStreamForReadAsync();
                     d.Data = new byte[(int)stream.Length];
                     stream.Position = 0;
-                    stream.Read(d.Data, 0, d.Data.Length);
+                    stream.ReadExactly(d.Data);
 
                     docp = await Context.DocumentClient.AddFileOnlyAsync(doc, d);
                     if (docp != null)
