@@ -449,6 +449,28 @@ public class GroupAdminJobsTests
     }
 
     [Fact]
+    public async Task Job43_NewOnTheRolesPage_GoesToTheView_AndKeepsThePendingEdits()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/Roles/GetAllPermissions", 200, "[{\"Name\":\"users.view\"}]");
+        portal.Map("/api/Roles/GetAll", 200, "[{\"Id\":\"r1\",\"Name\":\"clerk\",\"Description\":\"Clerk\",\"Permissions\":[]}]");
+        await AppServices.UseAsync(portal);
+        var vm = new AdminRolesViewModel();
+        await vm.LoadAsync(new BaseNavigationParameter { UserId = "u1" });
+        await vm.LoadRolesAsync();
+        var loads = portal.Requests.Count(r => r.PathAndQuery.Split('?')[0] == "/api/Roles/GetAll");
+        string sent = null;
+        vm.OnCommandAction += (_, p) => sent = p;
+        vm.Data.Single().Name = "senior clerk"; // edited in the grid, not saved yet
+
+        await vm.Command.ExecuteAsync("New");
+
+        Assert.Equal("New", sent);
+        Assert.Equal(loads, portal.Requests.Count(r => r.PathAndQuery.Split('?')[0] == "/api/Roles/GetAll"));
+        Assert.Equal("senior clerk", vm.Data.Single().Name);
+    }
+
+    [Fact]
     public async Task Job44_DataTypes_AddThenSaveCreates_DeleteThenSaveDeletes()
     {
         using var portal = new LocalPortal();

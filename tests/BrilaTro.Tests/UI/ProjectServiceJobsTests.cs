@@ -131,6 +131,22 @@ public class ProjectServiceJobsTests
     }
 
     [Fact]
+    public async Task CloneProject_AFailedConfigure_IsNotReportedAsSaved()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/Cloning/GetDefaultOptions", 200, "{}");
+        portal.Map("/api/Cloning/Configure", 500, "{\"title\":\"boom\"}");
+        await SignInAsync(portal);
+        var vm = new CloningViewModel();
+        await vm.LoadAsync(new BaseServiceNavigation("u1") { Project = new ProjectViewModel { Id = 5, Name = "Payroll" } });
+        vm.DestProject = new ProjectViewModel { Id = 6, Name = "Payroll copy" };
+
+        // CloningOptionsPopup's Accept closes the popup only when the save reports success.
+        Assert.False(await vm.SaveChangesAsync());
+        Assert.Contains(portal.Requests, r => r.PathAndQuery.StartsWith("/api/Cloning/Configure") && r.PathAndQuery.Contains("dstProjectId=6"));
+    }
+
+    [Fact]
     public async Task Wizard_ForACatalogueService_CreatesItInTheProject_ThenShowsItsSteps()
     {
         using var portal = new LocalPortal();
