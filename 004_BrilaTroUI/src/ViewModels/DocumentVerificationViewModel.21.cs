@@ -135,7 +135,11 @@ namespace BrilaTro.UI.ViewModels
                             // reference real ids.
                             if (changedFields.Any(c => c.Rec.Parameter.Id == 0))
                             {
+                                // The save returns at once while busy, so the publish's busy
+                                // state is lifted for it and set again after.
+                                HideBusy();
                                 CustomTrainingEventInfo train = await SaveTrainingAsync(String.Empty, false);
+                                SetBusy("Publishing changes, please wait...");
                                 foreach (var field in changedFields.Where(c => c.Rec.Parameter.Id == 0 || c.Rec.GetVerification().Id == 0).ToList())
                                 {
                                     if (field != null)
