@@ -7,6 +7,7 @@ using BrilaTro.Helpers.Common;
 using BrilaTro.Tests.API;
 using BrilaTro.UI.Models;
 using BrilaTro.UI.ViewModels;
+using Windows.Foundation;
 using Xunit;
 using DocumentViewModel = BrilaTro.Common.ViewModels.DocumentViewModel;
 using VerificationViewModel = BrilaTro.UI.ViewModels.VerificationViewModel;
@@ -158,6 +159,44 @@ public class VerificationWorkJobsTests
 
         var verify = Assert.Single(portal.Requests, r => r.PathAndQuery.StartsWith("/api/Verification/Verify"));
         Assert.Contains("\"Value\": \"99.00\"", verify.Body);
+    }
+
+    [Fact]
+    public async Task StudioPublish_ANewlyDrawnField_SavesItsTrainingFirst()
+    {
+        using var portal = new LocalPortal();
+        // The signed-in user's preferences (the studio keeps its filters there).
+        portal.Map("/api/UserPreferences/Get", 200, "\"{}\"");
+        // The studio's custom labels offer "Logo" (Id 2, an Object, whose layout is trained), not yet on the document.
+        portal.Map("/api/Services/GetCustomTrainingFields", 200, "[{\"Id\":2,\"Name\":\"Logo\",\"Grouping\":44,\"Availability\":8192}]");
+        // The training save answers with the drawn field's parameter, now saved as 11.
+        portal.Map("/api/Services/SaveCustomTraining", 200,
+            "[{\"Id\":11,\"DocumentId\":32,\"ParamDefId\":2,\"Value\":\"ACME\",\"Verifications\":[{\"Id\":6,\"ParameterId\":11,\"Value\":\"ACME\"}]}]");
+        portal.Map("/api/Verification/Verify", 200, "[{\"Id\":7,\"ParameterId\":11,\"Value\":\"ACME\",\"Status\":35184372088832}]");
+        try
+        {
+            var vm = await PublishingStudioAsync(portal, 3110,
+                "[{\"Id\":10,\"DocumentId\":32,\"ParamDefId\":1,\"Value\":\"12.50\",\"ParamDef\":{\"Id\":1,\"Name\":\"Amount\"}}]");
+            await Wait.UntilAsync(() => vm.CustomTrainingDefinitions?.Count > 0 && vm.UserPreferences != null);
+            // The user draws a box on the page and picks the "Logo" label (DocumentVerificationView FieldFlyoutCreateExistingLabel).
+            var logo = vm.UseableCustomTrainingDefinitions.Single(d => d.Id == 2);
+            var field = vm.FindCreateNewField(new BrilaTro.Common.BasicPoly(new Rect(20, 10, 60, 40)), logo.Id, "ACME", null, pageIndex: 0, parentPdId: logo.ParentId);
+            Assert.Equal(0, field.Rec.Parameter.Id);
+
+            await vm.Command.ExecuteAsync("Publish");
+
+            // The training (with the drawn field) is saved first, and the verification goes out on the saved parameter.
+            var save = Assert.Single(portal.Requests, r => r.PathAndQuery.StartsWith("/api/Services/SaveCustomTraining"));
+            Assert.Contains("\"Value\": \"ACME\"", save.Body);
+            var verify = Assert.Single(portal.Requests, r => r.PathAndQuery.StartsWith("/api/Verification/Verify"));
+            Assert.Contains("\"ParameterId\": 11", verify.Body);
+            Assert.Contains("\"Value\": \"ACME\"", verify.Body);
+            Assert.False(vm.IsBusy);
+        }
+        finally
+        {
+            BrilaTro.Core.Tools.ClearUserPreferences();
+        }
     }
 
     [Fact]
