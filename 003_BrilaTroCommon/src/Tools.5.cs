@@ -288,6 +288,7 @@ public static partial class Tools
         // nothing.
         stream.Seek(0, SeekOrigin.Begin);
         using var targetStream = await storageFile.OpenStreamForWriteAsync();
+        targetStream.SetLength(0);
         await stream.CopyToAsync(targetStream);;
         return storageFile;
     }
@@ -341,7 +342,12 @@ public static partial class Tools
         worksheet.Range[startIndex, indent].Text = text;
         worksheet.Range[startIndex, indent].CellStyle = headerStyle;
 
-        workbook.SaveAs(stream);
+        using var output = new MemoryStream();
+        workbook.SaveAs(output);
+        stream.SetLength(0);
+        stream.Position = 0;
+        output.Position = 0;
+        await output.CopyToAsync(stream);
         workbook.Close();
     }
 
@@ -388,7 +394,12 @@ public static partial class Tools
         worksheet.Range[startIndex, indent].Text = text;
         worksheet.Range[startIndex, indent].CellStyle = headerStyle;
 
-        workbook.SaveAs(stream);
+        using var output = new MemoryStream();
+        workbook.SaveAs(output);
+        stream.SetLength(0);
+        stream.Position = 0;
+        output.Position = 0;
+        await output.CopyToAsync(stream);
         workbook.Close();
     }
 
@@ -414,7 +425,12 @@ public static partial class Tools
         worksheet.InsertRow(startIndex);
         worksheet.Range[startIndex, indent].Text = text;
 
-        workbook.SaveAs(stream);
+        using var output = new MemoryStream();
+        workbook.SaveAs(output);
+        stream.SetLength(0);
+        stream.Position = 0;
+        output.Position = 0;
+        await output.CopyToAsync(stream);
         workbook.Close();
     }
 
@@ -438,6 +454,7 @@ public static partial class Tools
             return;
 
         using var writeStream = await storageFile.OpenStreamForWriteAsync();
+        writeStream.SetLength(0);
 
         using var document = SpreadsheetDocument.Create(writeStream, SpreadsheetDocumentType.Workbook);
         var workbookPart = await GenerateWorkbookPartAsync(document, 1);

@@ -141,6 +141,17 @@ namespace BrilaTro.Common.Controls
         {
             if (d is BindableBaseMultiSelectionHierarchyDropdownControl<T> control)
             {
+                if (e.OldValue is ObservableCollection<T> oldCollection)
+                {
+                    oldCollection.CollectionChanged -= control.Values_CollectionChanged;
+                    foreach (T oldValue in oldCollection)
+                    {
+                        control.DeregisterUXEvents(oldValue);
+                    }
+                }
+
+                control.RegisterValueEvents();
+
                 if (e.NewValue is IEnumerable<T> values)
                 {
                     control.UpdateValueSelectionFromVisibleData();
@@ -260,7 +271,7 @@ namespace BrilaTro.Common.Controls
         }
 
         public static readonly DependencyProperty SortByPropertyNameProperty =
-            DependencyProperty.Register("SortByPropertyName", typeof(string), typeof(BindableBaseMultiSelectionHierarchyDropdownControl<T>), new PropertyMetadata("Name"));
+            DependencyProperty.Register("SortByPropertyName", typeof(string), typeof(BindableBaseMultiSelectionHierarchyDropdownControl<T>), new PropertyMetadata("Name", SortByPropertyNameChanged));
 
         public string SortByPropertyName
         {
@@ -269,6 +280,14 @@ namespace BrilaTro.Common.Controls
                 return (string)GetValue(BindableBaseMultiSelectionHierarchyDropdownControl<T>.SortByPropertyNameProperty);
             }
             set { SetValue(BindableBaseMultiSelectionHierarchyDropdownControl<T>.SortByPropertyNameProperty, value); }
+        }
+
+        public static void SortByPropertyNameChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            if (d is BindableBaseMultiSelectionHierarchyDropdownControl<T> control && control.listSearchControl is not null)
+            {
+                control.listSearchControl.SearchFields = new List<string> { e.NewValue as string };
+            }
         }
 
         public static readonly DependencyProperty PrimaryButtonTextProperty =
@@ -1081,6 +1100,9 @@ namespace BrilaTro.Common.Controls
         /// </summary>
         public async Task ToggleDataSortAsync()
         {
+            if (VisibleData is null)
+                return;
+
             switch (SortDirection)
             {
                 case SortDirection.Ascending:

@@ -110,8 +110,9 @@ namespace BrilaTro.UI.ViewModels
                 if (changedFields == null || changedFields.Count == 0)
                 {
                     // With no changed fields, returns true without publishing unless
-                    // publishNoChanges asks to publish the document anyway; the busy indicator is
-                    // not hidden on this path.
+                    // publishNoChanges asks to publish the document anyway; when nothing is
+                    // published the busy indicator is hidden first.
+                    if (!publishNoChanges) HideBusy();
                     return publishNoChanges ? await UpdatePublishedDocAsync(showErrors, triggerOnPublish) : true;
                 }else
                 {
@@ -134,7 +135,11 @@ namespace BrilaTro.UI.ViewModels
                             // reference real ids.
                             if (changedFields.Any(c => c.Rec.Parameter.Id == 0))
                             {
+                                // The save returns at once while busy, so the publish's busy
+                                // state is lifted for it and set again after.
+                                HideBusy();
                                 CustomTrainingEventInfo train = await SaveTrainingAsync(String.Empty, false);
+                                SetBusy("Publishing changes, please wait...");
                                 foreach (var field in changedFields.Where(c => c.Rec.Parameter.Id == 0 || c.Rec.GetVerification().Id == 0).ToList())
                                 {
                                     if (field != null)
@@ -167,6 +172,7 @@ namespace BrilaTro.UI.ViewModels
                             if (pr.StatusCode < 200 || pr.StatusCode >= 300 || pr.Result == null)
                             {
                                 SendToast("Publish Failed", "Publish verification failed. Please try again later...");
+                                HideBusy();
                                 return false;
                             }
 

@@ -236,4 +236,35 @@ public class AccessJobsTests
         Assert.Contains(portal.Requests, r => r.PathAndQuery.StartsWith("/api/Notification/FlagAsRead") && r.PathAndQuery.Contains("7"));
         Assert.Contains(portal.Requests, r => r.PathAndQuery.StartsWith("/api/Notification/Delete") && r.PathAndQuery.Contains("7"));
     }
+
+    [Fact]
+    public async Task Job13_Notifications_FiltersLeftAtNone_AreLeftOutOfTheCountAsOfThePage()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/Notification/GetCount", 200, "12");
+        portal.Map("/api/Notification/Get", 200, "[]");
+        await AppServices.UseAsync(portal);
+        var vm = new NotificationsViewModel { NavigationParameter = new NotificationsNavigation
+            { FilterType = NotificationType.None, FilterStatus = NotificationStatus.None, FilterArea = NotificationArea.None } };
+
+        await vm.LoadNotificationsAsync();
+
+        Assert.Equal(12, vm.NavigationParameter.TotalCount);
+        Assert.DoesNotContain("=None", Assert.Single(portal.Requests, r => r.PathAndQuery.StartsWith("/api/Notification/GetCount")).PathAndQuery);
+    }
+
+    [Fact]
+    public async Task Job13_NotificationSetting_ADeletedContactRow_LeavesTheSetting()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/Contact/Get", 200, "[{\"Id\":5,\"Name\":\"Ann\",\"Address\":\"ann@x.com\"},{\"Id\":6,\"Name\":\"Bob\",\"Address\":\"bob@x.com\"}]");
+        await AppServices.UseAsync(portal);
+        var vm = new NotificationSettingViewModel { Setting = new NotificationSetting { Name = "Alerts", ContactIds = [5, 6], Contacts = new() { ["ext@x.com"] = "Ext" } } };
+        await vm.LoadContactsAsync();
+
+        await vm.DeleteCommand!.ExecuteAsync(vm.Data.Single(c => c.Id == 6));   // the grid's delete of Bob's row
+
+        Assert.Equal([5], vm.Setting.ContactIds);
+        Assert.Equal("Ext", Assert.Single(vm.Setting.Contacts).Value);
+    }
 }

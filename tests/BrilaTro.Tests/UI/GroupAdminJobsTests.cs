@@ -257,6 +257,27 @@ public class GroupAdminJobsTests
     }
 
     [Fact]
+    public async Task Job47_AStatementWithoutAnOpeningBalanceLine_ListsItsProject()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/MarketPlace/GetByUser", 200, "[]");
+        portal.Map("/api/UserPreferences/Get", 200, "\"{}\"");
+        portal.Map("/api/Group/GetByUser", 200, "[{\"Id\":3,\"Name\":\"Team\",\"Projects\":[{\"Id\":5,\"Name\":\"Claims\"}]}]");
+        portal.Map("/api/Project/GetStatement", 200, "[{\"ProjectId\":5,\"Project\":\"Claims\",\"ServiceId\":7,\"Service\":\"Invoices\",\"Info\":\"Usage\",\"DR\":2}," +
+            "{\"ProjectId\":5,\"Project\":\"Claims\",\"Service\":\"Balance\",\"Info\":\"Closing balance\",\"Balance\":8}]");
+        var ctx = await AppServices.UseAsync(portal);
+        await ctx.GetProjectUserLinksAsync("u1");
+        BrilaTro.Core.Tools.ClearUserPreferences(); // a new session: the page loads them with this portal's groups
+        var vm = new TransactionViewModel();
+
+        await vm.LoadAsync(new TransactionsNavigation());
+
+        var group = Assert.Single(vm.Data);
+        Assert.Null(group.OpeningBalance);
+        Assert.Equal(8m, group.ClosingBalance);
+    }
+
+    [Fact]
     public async Task Job40_AddingARoleToAMember_LinksTheMembersUserId()
     {
         using var portal = new LocalPortal();
@@ -307,6 +328,27 @@ public class GroupAdminJobsTests
         await Wait.UntilAsync(() => Task.Factory.StartNew(() => member.Items.Any(i => i.GroupRoleId == 12), default, TaskCreationOptions.None, uiThread).Result);
         Assert.Same(member, page.Users.Single());
         Assert.Equal([11, 12], member.Items.Select(i => i.GroupRoleId).Order());
+    }
+
+    [Fact]
+    public async Task Job40_RemoveMemberAtGroupLevel_UnlinksEachLinkFromItsRolesProject()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/Project/GetByUser", 200, "[]");
+        portal.Map("/api/Group/GetRoles", 200, "[{\"Id\":11,\"GroupId\":3,\"ProjectId\":5,\"Name\":\"Clerks\",\"Users\":[{\"Id\":31,\"GroupRoleId\":11,\"UserId\":\"u7\",\"Status\":7}]}," +
+            "{\"Id\":12,\"GroupId\":3,\"ProjectId\":6,\"Name\":\"Leads\",\"Users\":[{\"Id\":32,\"GroupRoleId\":12,\"UserId\":\"u7\",\"Status\":7}]}]");
+        portal.Map("/api/MarketPlace/UnLinkUsers", 200, "[]");
+        var ctx = await AppServices.UseAsync(portal);
+        await ctx.GetProjectsAsync("u1");
+        var page = new ConfirmingGroupManagementViewModel();
+        await page.LoadAsync(new UserGroupsNavigation { Group = new GroupViewModel { Id = 3, Name = "Finance" } });
+
+        await page.RemoveUserLinkCommand.ExecuteAsync(page.Users.Single());   // the member row's Remove
+
+        var unlinks = portal.Requests.Where(r => r.PathAndQuery.StartsWith("/api/MarketPlace/UnLinkUsers")).Select(r => r.PathAndQuery).ToList();
+        Assert.Equal(2, unlinks.Count);
+        Assert.Contains(unlinks, q => q.Contains("projectId=5") && q.Contains("linkIds=31") && !q.Contains("linkIds=32"));
+        Assert.Contains(unlinks, q => q.Contains("projectId=6") && q.Contains("linkIds=32") && !q.Contains("linkIds=31"));
     }
 
     [Fact]
@@ -407,6 +449,28 @@ public class GroupAdminJobsTests
     }
 
     [Fact]
+    public async Task Job43_NewOnTheRolesPage_GoesToTheView_AndKeepsThePendingEdits()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/Roles/GetAllPermissions", 200, "[{\"Name\":\"users.view\"}]");
+        portal.Map("/api/Roles/GetAll", 200, "[{\"Id\":\"r1\",\"Name\":\"clerk\",\"Description\":\"Clerk\",\"Permissions\":[]}]");
+        await AppServices.UseAsync(portal);
+        var vm = new AdminRolesViewModel();
+        await vm.LoadAsync(new BaseNavigationParameter { UserId = "u1" });
+        await vm.LoadRolesAsync();
+        var loads = portal.Requests.Count(r => r.PathAndQuery.Split('?')[0] == "/api/Roles/GetAll");
+        string sent = null;
+        vm.OnCommandAction += (_, p) => sent = p;
+        vm.Data.Single().Name = "senior clerk"; // edited in the grid, not saved yet
+
+        await vm.Command.ExecuteAsync("New");
+
+        Assert.Equal("New", sent);
+        Assert.Equal(loads, portal.Requests.Count(r => r.PathAndQuery.Split('?')[0] == "/api/Roles/GetAll"));
+        Assert.Equal("senior clerk", vm.Data.Single().Name);
+    }
+
+    [Fact]
     public async Task Job44_DataTypes_AddThenSaveCreates_DeleteThenSaveDeletes()
     {
         using var portal = new LocalPortal();
@@ -449,6 +513,12 @@ public class GroupAdminJobsTests
         await vm.Command.ExecuteAsync("Save");
 
         Assert.Contains("\"Charge\": 5", Assert.Single(portal.Requests, r => r.PathAndQuery.StartsWith("/api/ServiceType/CreateCharge")).Body);
+    }
+
+    /// <summary>The group's members page with the user answering "Yes" to its removal confirmation (a WinUI dialog).</summary>
+    private sealed class ConfirmingGroupManagementViewModel : UserGroupManagementViewModel
+    {
+        public override Task<bool> DisplayAlertAsync(string title, string message, string accept, string cancel) => Task.FromResult(true);
     }
 
     /// <summary>The data-types page with the user answering "Yes" to its save confirmation (a WinUI dialog).</summary>

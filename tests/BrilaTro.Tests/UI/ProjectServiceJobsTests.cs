@@ -75,6 +75,28 @@ public class ProjectServiceJobsTests
     }
 
     [Fact]
+    public async Task ProjectCreate_AGroupPickedThenLinkingTurnedOff_CreatesTheProjectOutsideTheGroup()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/Group/GetByUser", 200, "[]");
+        portal.Map("/api/Project/Create", 200, "{\"Id\":8,\"Name\":\"Payroll\"}");
+        portal.Map("/api/Project/GetByUser", 200, "[{\"Id\":8,\"Name\":\"Payroll\"}]");
+        await SignInAsync(portal);
+
+        var vm = new ProjectCreateViewModel();
+        vm.Initialize();
+        vm.SelectedItem.Name = "Payroll";
+        vm.LinkToGroup = true;
+        vm.SelectedUserGroup = new GroupViewModel { Id = 3, Name = "Team", UserId = "u9" };
+        vm.LinkToGroup = false;   // the group picker hides again
+        await vm.Command.ExecuteAsync("Create");
+
+        var create = Assert.Single(portal.Requests, r => r.PathAndQuery.StartsWith("/api/Project/Create"));
+        Assert.DoesNotContain("groupId=", create.PathAndQuery);
+        Assert.DoesNotContain("\"u9\"", create.Body);
+    }
+
+    [Fact]
     public async Task Project_EditorSave_UpdatesTheProject_AndTakesTheAnswer()
     {
         using var portal = new LocalPortal();
@@ -106,6 +128,22 @@ public class ProjectServiceJobsTests
         await vm.Command.ExecuteAsync("EditorCancel");
         Assert.Equal(Microsoft.UI.Xaml.Visibility.Collapsed, visibility.Convert(vm.SelectedItem, null, "save", null));
         Assert.Equal(Microsoft.UI.Xaml.Visibility.Visible, visibility.Convert(vm.SelectedItem, null, "edit", null));
+    }
+
+    [Fact]
+    public async Task CloneProject_AFailedConfigure_IsNotReportedAsSaved()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/Cloning/GetDefaultOptions", 200, "{}");
+        portal.Map("/api/Cloning/Configure", 500, "{\"title\":\"boom\"}");
+        await SignInAsync(portal);
+        var vm = new CloningViewModel();
+        await vm.LoadAsync(new BaseServiceNavigation("u1") { Project = new ProjectViewModel { Id = 5, Name = "Payroll" } });
+        vm.DestProject = new ProjectViewModel { Id = 6, Name = "Payroll copy" };
+
+        // CloningOptionsPopup's Accept closes the popup only when the save reports success.
+        Assert.False(await vm.SaveChangesAsync());
+        Assert.Contains(portal.Requests, r => r.PathAndQuery.StartsWith("/api/Cloning/Configure") && r.PathAndQuery.Contains("dstProjectId=6"));
     }
 
     [Fact]
@@ -214,6 +252,19 @@ public class ProjectServiceJobsTests
 
         Assert.Single(portal.Requests, r => r.PathAndQuery.StartsWith("/api/Wizard/Save"));
         Assert.True(vm.SelectedWizard.IsComplete);
+    }
+
+    [Fact]
+    public async Task Wizard_PromptStepPreview_PlacesEachPinnedPromptOnceBetweenThePromptsAroundIt()
+    {
+        using var portal = new LocalPortal();
+        await SignInAsync(portal);
+        BrilaTro.UI.Models.LLMPrompt Prompt(string text, bool sticky) => new() { Prompt = text, Config = new() { Index = 1, IsSticky = sticky } };
+        var vm = new LLMPromptEditorViewModel { Prompts = [Prompt("A", false), Prompt("S1", true), Prompt("B", false), Prompt("S2", true), Prompt("C", false)] };
+
+        var combined = vm.GetCombinedPrompts();   // the editor's preview with no prompt selected
+
+        Assert.Contains("A\r\nS1\r\nB\r\nS2\r\nC\r\n\r\n", combined);
     }
 
     /// <summary>The fields editor with the user's "Yes" to its save confirmations (WinUI dialogs).</summary>
