@@ -190,16 +190,23 @@ public partial class UserGroupManagementViewModel : BaseDataViewModel<GroupRoleV
             return;
         }
 
-        // Roles are updated one at a time. A role the server does not accept keeps its previous
-        // group, and the next role is still tried.
+        await ElevateRolesIntoGroupAsync(checkeddata, newgrp);
+    }
+
+    /// <summary>
+    /// Moves the roles into the group, one at a time. A role the server does not accept keeps its
+    /// previous group, and the next role is still tried.
+    /// </summary>
+    private async Task ElevateRolesIntoGroupAsync(List<GroupRoleViewModel> roles, GroupViewModel group)
+    {
         var failedcount = 0;
-        foreach (var role in checkeddata)
+        foreach (var role in roles)
         {
             SetBusy($"Update role {role.Name}...");
             // The group id is written onto the local role object before the update call, and the
             // previous id is restored if the server does not accept it.
             var oldgroupid = role.GroupId;
-            role.GroupId = newgrp.Id;
+            role.GroupId = group.Id;
             PortalResponse<GroupRoleViewModel>? updatedrole = null;
             try
             {
@@ -218,9 +225,9 @@ public partial class UserGroupManagementViewModel : BaseDataViewModel<GroupRoleV
         }
 
         if (failedcount > 0)
-            SendError("Elevate To Group", $"{failedcount} of {checkeddata.Count} roles could not be elevated to {newgrp.Name}.");
+            SendError("Elevate To Group", $"{failedcount} of {roles.Count} roles could not be elevated to {group.Name}.");
         else
-            SendToast("Elevate To Group", $"Done, {checkeddata.Count} roles elevated to {newgrp.Name}.");
+            SendToast("Elevate To Group", $"Done, {roles.Count} roles elevated to {group.Name}.");
         HideBusy();
     }
 
@@ -266,34 +273,7 @@ public partial class UserGroupManagementViewModel : BaseDataViewModel<GroupRoleV
             return;
         }
 
-        var failedcount = 0;
-        foreach (var role in checkeddata)
-        {
-            SetBusy($"Update role {role.Name}...");
-            var oldgroupid = role.GroupId;
-            role.GroupId = existinggrp.Id;
-            PortalResponse<GroupRoleViewModel>? updatedrole = null;
-            try
-            {
-                updatedrole = await Context.GroupClient.UpdateRoleAsync(role);
-            }
-            catch (Exception ex)
-            {
-                AddError(ex);
-            }
-
-            if (updatedrole == null || updatedrole.StatusCode < 200 || updatedrole.StatusCode >= 300)
-            {
-                role.GroupId = oldgroupid;
-                failedcount++;
-            }
-        }
-
-        if (failedcount > 0)
-            SendError("Elevate To Group", $"{failedcount} of {checkeddata.Count} roles could not be elevated to {existinggrp.Name}.");
-        else
-            SendToast("Elevate To Group", $"Done, {checkeddata.Count} roles elevated to {existinggrp.Name}.");
-        HideBusy();
+        await ElevateRolesIntoGroupAsync(checkeddata, existinggrp);
     }
 
     /// <summary>
