@@ -342,6 +342,15 @@ public static partial class Tools
         worksheet.Range[startIndex, indent].Text = text;
         worksheet.Range[startIndex, indent].CellStyle = headerStyle;
 
+        await SaveWorkbookOverAsync(workbook, stream);
+    }
+
+    /// <summary>
+    /// Saves the workbook over the stream it was opened from: it is written out whole first, so
+    /// the file is replaced rather than appended to, and no bytes of the old file stay at its end.
+    /// </summary>
+    private static async Task SaveWorkbookOverAsync(IWorkbook workbook, Stream stream)
+    {
         using var output = new MemoryStream();
         workbook.SaveAs(output);
         stream.SetLength(0);
@@ -394,13 +403,7 @@ public static partial class Tools
         worksheet.Range[startIndex, indent].Text = text;
         worksheet.Range[startIndex, indent].CellStyle = headerStyle;
 
-        using var output = new MemoryStream();
-        workbook.SaveAs(output);
-        stream.SetLength(0);
-        stream.Position = 0;
-        output.Position = 0;
-        await output.CopyToAsync(stream);
-        workbook.Close();
+        await SaveWorkbookOverAsync(workbook, stream);
     }
 
 
@@ -425,13 +428,7 @@ public static partial class Tools
         worksheet.InsertRow(startIndex);
         worksheet.Range[startIndex, indent].Text = text;
 
-        using var output = new MemoryStream();
-        workbook.SaveAs(output);
-        stream.SetLength(0);
-        stream.Position = 0;
-        output.Position = 0;
-        await output.CopyToAsync(stream);
-        workbook.Close();
+        await SaveWorkbookOverAsync(workbook, stream);
     }
 
 
