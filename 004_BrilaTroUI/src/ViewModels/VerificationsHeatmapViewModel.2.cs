@@ -88,6 +88,8 @@ public class VerificationsHeatmapViewModel : BaseDataViewModel<VerificationSumma
   public async Task LoadVerificationsAsync()
   {
     SetBusy("Loading verification data");
+    try
+    {
     var results = await GetVerificationsAsync();
 
     // Duplicate ids are counted once. A null DocId or UserId counts as one distinct value.
@@ -115,8 +117,12 @@ public class VerificationsHeatmapViewModel : BaseDataViewModel<VerificationSumma
     // Must run after the counts and groupings above. It replaces Data and rebuilds the providers
     // and all three tables from the same results.
     LoadData(results);
-    // If loading throws, this is not reached and the busy state stays set.
-    HideBusy();
+    }
+    finally
+    {
+      // The busy state is cleared even if loading throws.
+      HideBusy();
+    }
   }
 
   public void LoadData(ObservableCollection<VerificationSummary> data)
@@ -203,8 +209,8 @@ public class VerificationsHeatmapViewModel : BaseDataViewModel<VerificationSumma
       j++;
     }
 
-    float diff = maxvalue - minvalue;
-    float factor = 360 / diff;
+    float diff = maxvalue > minvalue ? maxvalue - minvalue : 0f;
+    float factor = diff > 0 ? 360 / diff : 0f;
 
     j = 0;
     foreach (var altrec in rows)
@@ -282,8 +288,8 @@ public class VerificationsHeatmapViewModel : BaseDataViewModel<VerificationSumma
       j++;
     }
 
-    float diff = maxvalue - minvalue;
-    float factor = 360 / diff;
+    float diff = maxvalue > minvalue ? maxvalue - minvalue : 0f;
+    float factor = diff > 0 ? 360 / diff : 0f;
 
     j = 0;
     foreach (var altrec in rows)
