@@ -181,12 +181,13 @@ public class WorkFlowHeatmapViewModel : BaseDataViewModel<WorkFlowSummary, BaseP
         // Each distinct status is paired with its enum metadata. Its Name and Color drive the
         // column names and cell backgrounds of the status table.
         ColumnsStatus = Data.Select(d => d.Status).Distinct().ToDictionary(k => k, v => Context.GetEnum(v));
-        // Only rows with both a service and a definition can be resolved to a field name. Each
-        // DefId must resolve to a single name, or ToDictionary throws.
+        // Only rows with both a service and a definition can be resolved to a field name. A
+        // definition the hierarchy no longer holds is named by its id, as in the key usage records.
+        // Each DefId must resolve to a single name, or ToDictionary throws.
         ColumnsFields = Data.Where(d => d.ServiceId.HasValue && d.DefId.HasValue).Select(d => new
         {
             DefId = d.DefId.Value,
-            Name = ServiceData[d.ServiceId.Value].GetChild(d.DefId).Name
+            Name = ServiceData[d.ServiceId.Value].GetChild(d.DefId)?.Name ?? $"{d.DefId}"
         }).Distinct().ToDictionary(k => k.DefId, v => v.Name);
         // Rows missing a class id or class name are left out of the category columns.
         ColumnsCategories = Data.Where(d => d.DocClassId.HasValue && d.DocClassName != null).Select(d => new
@@ -288,10 +289,9 @@ public class WorkFlowHeatmapViewModel : BaseDataViewModel<WorkFlowSummary, BaseP
             row.DocUsage = group.Key.DocUsage;
             row.DocClassName = group.Key.DocClassName;
             row.Count = group.Count();
-            // Average throws when no record in the group has a Duration, so every group needs at
-            // least one timed record. Hours are rounded to two places, so for example 1.2345
-            // becomes 1.23.
-            row.Duration = Math.Round(group.Where(r => r.Duration.HasValue).Average(r => r.Duration.Value.TotalHours), 2);
+            // A group with no record that has a Duration gets 0. Hours are rounded to two places,
+            // so for example 1.2345 becomes 1.23.
+            row.Duration = Math.Round(group.Where(r => r.Duration.HasValue).Select(r => r.Duration.Value.TotalHours).DefaultIfEmpty().Average(), 2);
             foreach (var col in ColumnsUser)
             {
                 // When a user has several records for the same document, only the first one sets
@@ -384,7 +384,7 @@ public class WorkFlowHeatmapViewModel : BaseDataViewModel<WorkFlowSummary, BaseP
             row.DocStatus = group.Key.DocStatus;
             row.DocType = group.Key.Type;
             row.Count = group.Count();
-            row.Duration = Math.Round(group.Where(r => r.Duration.HasValue).Average(r => r.Duration.Value.TotalHours), 2);
+            row.Duration = Math.Round(group.Where(r => r.Duration.HasValue).Select(r => r.Duration.Value.TotalHours).DefaultIfEmpty().Average(), 2);
 
             foreach (var col in ColumnsUser)
             {
@@ -427,10 +427,10 @@ public class WorkFlowHeatmapViewModel : BaseDataViewModel<WorkFlowSummary, BaseP
             row.UserId = group.Key.UserId;
             row.UserName = group.Key.UserName;
             row.Count = group.Count();
-            // Min and Max throw just like Average when the group holds no timed record.
-            row.AvgDuration = Math.Round(group.Where(r => r.Duration.HasValue).Average(r => r.Duration.Value.TotalHours), 2);
-            row.MinDuration = Math.Round(group.Where(r => r.Duration.HasValue).Min(r => r.Duration.Value.TotalHours), 2);
-            row.MaxDuration = Math.Round(group.Where(r => r.Duration.HasValue).Max(r => r.Duration.Value.TotalHours), 2);
+            // Min and Max give 0 just like Average when the group holds no timed record.
+            row.AvgDuration = Math.Round(group.Where(r => r.Duration.HasValue).Select(r => r.Duration.Value.TotalHours).DefaultIfEmpty().Average(), 2);
+            row.MinDuration = Math.Round(group.Where(r => r.Duration.HasValue).Select(r => r.Duration.Value.TotalHours).DefaultIfEmpty().Min(), 2);
+            row.MaxDuration = Math.Round(group.Where(r => r.Duration.HasValue).Select(r => r.Duration.Value.TotalHours).DefaultIfEmpty().Max(), 2);
             foreach (var col in ColumnsStatus)
             {
                 var list = group.Where(r => r.Status == col.Key).ToList();
@@ -442,11 +442,11 @@ public class WorkFlowHeatmapViewModel : BaseDataViewModel<WorkFlowSummary, BaseP
                     if (!string.IsNullOrWhiteSpace(col.Value?.Color))
                         color = col.Value.Color.ToColor();
                     WorkflowCell c = new() { UserId = group.Key.UserId, Value = $"{list.Count}", Background = new(color) };
-                    // Each per-status list needs at least one record with a Duration, or these
-                    // aggregates throw.
-                    WorkflowCell c1 = new() { UserId = group.Key.UserId, Value = $"{Math.Round(list.Where(r => r.Duration.HasValue).Average(r => r.Duration.Value.TotalHours), 2)}", Background = new(color) };
-                    WorkflowCell c2 = new() { UserId = group.Key.UserId, Value = $"{Math.Round(list.Where(r => r.Duration.HasValue).Min(r => r.Duration.Value.TotalHours), 2)}", Background = new(color) };
-                    WorkflowCell c3 = new() { UserId = group.Key.UserId, Value = $"{Math.Round(list.Where(r => r.Duration.HasValue).Max(r => r.Duration.Value.TotalHours), 2)}", Background = new(color) };
+                    // A per-status list with no record carrying a Duration shows 0 for these
+                    // aggregates.
+                    WorkflowCell c1 = new() { UserId = group.Key.UserId, Value = $"{Math.Round(list.Where(r => r.Duration.HasValue).Select(r => r.Duration.Value.TotalHours).DefaultIfEmpty().Average(), 2)}", Background = new(color) };
+                    WorkflowCell c2 = new() { UserId = group.Key.UserId, Value = $"{Math.Round(list.Where(r => r.Duration.HasValue).Select(r => r.Duration.Value.TotalHours).DefaultIfEmpty().Min(), 2)}", Background = new(color) };
+                    WorkflowCell c3 = new() { UserId = group.Key.UserId, Value = $"{Math.Round(list.Where(r => r.Duration.HasValue).Select(r => r.Duration.Value.TotalHours).DefaultIfEmpty().Max(), 2)}", Background = new(color) };
                     ((IDictionary<string, object>)row)[col.Value.Name + "Count"] = c;
                     ((IDictionary<string, object>)row)[col.Value.Name + "Avg"] = c1;
                     ((IDictionary<string, object>)row)[col.Value.Name + "Min"] = c2;
@@ -489,18 +489,20 @@ public class WorkFlowHeatmapViewModel : BaseDataViewModel<WorkFlowSummary, BaseP
             foreach (var field in ColumnsFields)
             {
                 var child = service.GetChild(field.Key);
+                var fieldName = field.Value;
                 // A blank field name is replaced with the name of the child definition from the
-                // service hierarchy.
-                if (string.IsNullOrWhiteSpace(field.Value))
+                // service hierarchy, when the service has that child.
+                if (string.IsNullOrWhiteSpace(field.Value) && child != null)
                 {
-                    ColumnsFields[field.Key] = child.Name;
+                    fieldName = child.Name;
+                    ColumnsFields[field.Key] = fieldName;
                 }
 
                 // A field with no matching records still gets a cell, with a count of 0.
                 var fieldGroup = group.Where(r => r.DefId == field.Key).ToList();
                 // Every cell in this table is white; it carries no status colour.
                 WorkflowCell c = new WorkflowCell { UserId = group.Key.UserId, DefId = field.Key, Value = $"{fieldGroup?.Count()}", Background = new(Microsoft.UI.Colors.White) };
-                ((IDictionary<string, object>)row)[field.Value] = c;
+                ((IDictionary<string, object>)row)[fieldName] = c;
             }
         }
 
