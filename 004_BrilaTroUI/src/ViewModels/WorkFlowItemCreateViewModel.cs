@@ -62,7 +62,7 @@ namespace BrilaTro.UI.ViewModels
 				var progress = 1;
                 var created = 0;
 
-                foreach (var document in NavigationParameter.Documents)
+                foreach (var document in documents)
 				{
 					SetProgress(progress, $"Creating workflow item: {document}");
 
