@@ -102,7 +102,7 @@ public partial class WorkItemsViewModel : BaseDataViewModel<WorkItemsKanbanViewM
             return;
         }
 
-        if (workItem.User.Id != (UserId ?? CurrentUserId))
+        if (workItem.User?.Id != (UserId ?? CurrentUserId))
         {
             return;
         }
