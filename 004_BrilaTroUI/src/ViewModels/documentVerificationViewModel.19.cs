@@ -184,7 +184,7 @@ namespace BrilaTro.UI.ViewModels
                 
                 // Recursion passes clearExistingDefs as false so the shared list keeps growing
                 // across nesting levels instead of being reset for each child.
-                await LoadParameterDefinitions(dp.Children, fieldDefinitions, false, clearNewDefs);
+                await LoadParameterDefinitions(dp.Children, fieldDefinitions, false, false);
             }
 
             await Task.FromResult(true);
