@@ -19,8 +19,7 @@ namespace BrilaTro.UI.Views
     public class BaseDataTypeControl<T> : BaseDataTypeControl where T : BaseDataTypeViewModel<BaseParamDefNavigation>, ICoreViewModel, new()
     {
         /// <summary>
-        /// Changing VM through this property unhooks the old view model in the setter and hooks the
-        /// new one in OnVMPropertyChanged.
+        /// Changing VM unhooks the old view model and hooks the new one in OnVMPropertyChanged.
         /// </summary>
         public static readonly DependencyProperty VMProperty = DependencyProperty.Register(nameof(VM), typeof(T), typeof(BaseDataTypeControl<T>), new PropertyMetadata(null, new PropertyChangedCallback(OnVMPropertyChanged)));
 
@@ -195,11 +194,8 @@ namespace BrilaTro.UI.Views
             get { return (T)GetValue(VMProperty); }
             set
             {
-                // The old value must be unhooked here, because the static change callback only
-                // receives the new value after SetValue has already replaced it.
-                OnVMChanging(VM); // Call before setting the new value, passing the current value
                 SetValue(VMProperty, value);
-                // OnVMChanged will be called by static handler OnVMPropertyChanged
+                // OnVMChanging and OnVMChanged will be called by static handler OnVMPropertyChanged
             }
         }
         
@@ -265,7 +261,7 @@ namespace BrilaTro.UI.Views
             if (d is BaseDataTypeControl<T> dt)
             {
                 var newValue = e.NewValue as T;
-                // OnVMChanging is called from the VM setter before value changes
+                dt.OnVMChanging(e.OldValue as T); // Unhook the old value
                 if (newValue != null)
                 {
                     dt.OnVMChanged(newValue); // Call instance method to handle hooking etc. for the new value
@@ -407,8 +403,7 @@ namespace BrilaTro.UI.Views
                 case nameof(VM.PD):
                     // The flag must be set before the assignment. If the value actually changes,
                     // the dependency-property callback runs synchronously and clears the flag. If
-                    // the value is equal, no callback fires and the flag stays set until the next
-                    // change.
+                    // no callback fires, the flag is cleared after the switch.
                     _skipInternalPropertyChangeNotification = true;
                     PD = VM.PD;
                     break;
@@ -425,6 +420,7 @@ namespace BrilaTro.UI.Views
                     OnParamDefSavedAsync = VM.OnParamDefSavedAsync;
                     break;
             }
+            _skipInternalPropertyChangeNotification = false;
         }
 
         private void OnVMPropertyChangingInternal(object sender, PropertyChangingEventArgs e)
@@ -434,9 +430,9 @@ namespace BrilaTro.UI.Views
 
         protected virtual void OnVMPropertyChanging(object sender, PropertyChangingEventArgs e)
         {
-            // This handler also clears the shared skip flag. If the VM raises PropertyChanging
-            // before PropertyChanged, the PropertyChanged echo is no longer suppressed.
-            if (_skipVMPropertyChangeNotification) { _skipVMPropertyChangeNotification = false; return; }
+            // The shared skip flag is left set so the PropertyChanged echo that follows is still
+            // suppressed.
+            if (_skipVMPropertyChangeNotification) { return; }
         }
 
         protected virtual void OnPDPropertyChanged(object sender, PropertyChangedEventArgs e)
