@@ -170,7 +170,7 @@ return verification;
     }
     void LanguageChanged()
     {
-        if (VM.Language == CodeLanguage.Python)
+        if (VM.Language != CodeLanguage.Python)
         {
             // Only when the imports still lack BrilaTro.Helpers and the code still mentions
             // Fibonacci are imports merged and the sample script loaded, so user-written code is
