@@ -95,7 +95,7 @@ namespace BrilaTro.UI.Views
             selectedFieldText.SetBinding(VisibilityProperty, CreateBinding(nameof(SelectedFieldDefinition), "IsNullOrEmptyVisibilityConverter", "!"));
 
             noSelectedFieldRun = new Run();
-            BindingOperations.SetBinding(noSelectedFieldRun, Run.TextProperty, CreateBinding("SelectedFieldDefinition.DisplayName"));
+            noSelectedFieldRun.Text = "No field selected";
             noSelectedFieldText = new TextBlock();
             noSelectedFieldText.Inlines.Add(noSelectedFieldRun);
             noSelectedFieldText.SetBinding(VisibilityProperty, CreateBinding(nameof(SelectedFieldDefinition), "IsNullOrEmptyVisibilityConverter"));
