@@ -32,8 +32,11 @@ namespace BrilaTro.UI.Views
         {
             // Unhooked before NewCustomTrainingDefinition is set to null further down; once the
             // reference is cleared the handlers could no longer be removed.
-            NewCustomTrainingDefinition.OnValidateProperty -= ValidateDefintion;
-            NewCustomTrainingDefinition.PropertyChanged -= Definition_PropertyChanged;
+            if (NewCustomTrainingDefinition is not null)
+            {
+                NewCustomTrainingDefinition.OnValidateProperty -= ValidateDefintion;
+                NewCustomTrainingDefinition.PropertyChanged -= Definition_PropertyChanged;
+            }
 
             if (this.tgFields is not null)
             {
