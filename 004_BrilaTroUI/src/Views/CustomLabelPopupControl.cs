@@ -318,7 +318,10 @@ public partial class CustomLabelPopupControl : BaseControl, IAsyncDisposable
         base.OnApplyTemplate();
         // Applies whatever HasAnchorDefinitions held before the template existed, since the change
         // callback may have run earlier.
-        SetAnchorDefinition(HasAnchorDefinitions);
+        if (!HasAnchorDefinitions || grdFields.ColumnDefinitions.Count < 2)
+        {
+            SetAnchorDefinition(HasAnchorDefinitions);
+        }
     }
 
     #endregion
