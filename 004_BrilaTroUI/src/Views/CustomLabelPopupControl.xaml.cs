@@ -50,7 +50,7 @@ namespace BrilaTro.UI.Views
         public static readonly DependencyProperty CategoriesProperty = DependencyProperty.Register("Categories", typeof(ObservableCollection<ClassesViewModel>), typeof(CustomLabelPopupControl), new PropertyMetadata(null));
         public static readonly DependencyProperty ClassIdProperty = DependencyProperty.Register("ClassId", typeof(int?), typeof(CustomLabelPopupControl), new PropertyMetadata(null));
         public static readonly DependencyProperty ServiceTypeIdProperty = DependencyProperty.Register("ServiceTypeId", typeof(int?), typeof(CustomLabelPopupControl), new PropertyMetadata(null));
-        public static readonly DependencyProperty EasyViewProperty = DependencyProperty.Register(nameof(EasyView), typeof(bool), typeof(CustomLabelPopupControl), new PropertyMetadata(null, OnEasyViewChanged));
+        public static readonly DependencyProperty EasyViewProperty = DependencyProperty.Register(nameof(EasyView), typeof(bool), typeof(CustomLabelPopupControl), new PropertyMetadata(false, OnEasyViewChanged));
         public static readonly DependencyProperty SearchingProperty = DependencyProperty.Register(nameof(Searching), typeof(bool), typeof(CustomLabelPopupControl), new PropertyMetadata(false));
         public static readonly DependencyProperty EnableCreateTableProperty = DependencyProperty.Register(nameof(EnableCreateTable), typeof(bool), typeof(CustomLabelPopupControl), new PropertyMetadata(false));
         public static readonly DependencyProperty EnableCreateAnchorProperty = DependencyProperty.Register(nameof(EnableCreateAnchor), typeof(bool), typeof(CustomLabelPopupControl), new PropertyMetadata(true));
@@ -127,30 +127,30 @@ namespace BrilaTro.UI.Views
             var nodeToFind = FindNode(allNodes, SelectedFieldDefinition);
             if (nodeToFind == null)
                 return;
-            // The row index is resolved before the ancestors are expanded, so the scroll target
-            // below is taken from that earlier layout.
+            // The row index is resolved after the ancestors are expanded, so the scroll target
+            // below is taken from the current layout.
+            ExpandTreeNodes(nodeToFind);
             int rowIndex = TreeGridIndexResolver.ResolveToRowIndex(tgFields, nodeToFind);
             var index = new RowColumnIndex(rowIndex, 0);
 
-            ExpandTreeNodes(nodeToFind);
-            // The added 1 offsets the header row, in the same way as the anchor grid.
-            tgFields.ScrollInView(new RowColumnIndex(index.RowIndex + 1, 0));
+            // The resolved row index already includes the header row.
+            tgFields.ScrollInView(index);
         }
 
         /// <summary>
-        /// Expands the node and then each ancestor up to the root, so the selected row is visible
-        /// even when it lies deep in the tree. The row index is resolved again on each call because
-        /// an ancestor's position is unaffected by its collapsed descendants.
+        /// Expands each ancestor from the root down and then the node, so the selected row is visible
+        /// even when it lies deep in the tree. The row index is resolved on each call after the
+        /// ancestors are expanded, because a hidden node has no valid row.
         /// </summary>
         private void ExpandTreeNodes(TreeNode node)
         {
-            var rowIndex = TreeGridIndexResolver.ResolveToRowIndex(tgFields, node);
-            var rowColumnIndex = new RowColumnIndex(rowIndex, 0);
-            tgFields.ExpandNode(rowColumnIndex.RowIndex);
             if (node.ParentNode!=null)
             {
                 ExpandTreeNodes(node.ParentNode);
             }
+            var rowIndex = TreeGridIndexResolver.ResolveToRowIndex(tgFields, node);
+            var rowColumnIndex = new RowColumnIndex(rowIndex, 0);
+            tgFields.ExpandNode(rowColumnIndex.RowIndex);
         }
 
         /// <summary>
