@@ -364,7 +364,7 @@ namespace BrilaTro.UI.Views
                 return;
             }
 
-            if (_maxWidths?.Count > 0 && e.Index >= 0 && e.Index + 1 < _maxWidths.Count)
+            if (_maxWidths?.Count > 0 && e.Index >= 0 && e.Index < _maxWidths.Count)
             {
                 // Everything is recomputed only when a cell's width differs from the stored column
                 // width. That way a resize it causes itself does not start the work again.
