@@ -114,6 +114,14 @@ public sealed partial class DataTypeDataSetControl : DataTypeDataSetControlX
         vm.RecordAdded -= VM_RecordAdded;
     }
 
+    protected override void OnVMPropertyChanging(object sender, PropertyChangingEventArgs e)
+    {
+        // A new DataTable makes the grid generate its columns again, so the count starts over.
+        if (e.PropertyName == nameof(VM.DataTable))
+            _hiddenColCount = 0;
+        base.OnVMPropertyChanging(sender, e);
+    }
+
     protected override void HookVMEvents(DataSetDataTypeViewModel vm)
     {
         if (vm == null) return;
@@ -166,12 +174,12 @@ public sealed partial class DataTypeDataSetControl : DataTypeDataSetControlX
         ParameterDefViewModel? pd = VM.DataSet.Definitions.FirstOrDefault(pd => pd.Name.Equals(e.Column.MappingName));
         if (pd != null)
         {
-            // A definition is hidden only when its availability equals View and Edit combined.
-            // View alone or Edit alone stays visible.
-            if (pd.Availability == (Availability.View | Availability.Edit))
+            // A definition is hidden only when its availability is Hidden.
+            if (pd.Availability == Availability.Hidden)
             {
+                if (!e.Cancel)
+                    _hiddenColCount = _hiddenColCount + 1;
                 e.Cancel = true;
-                _hiddenColCount = _hiddenColCount + 1;
             }
         }
     }
