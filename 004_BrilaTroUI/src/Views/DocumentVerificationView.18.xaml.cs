@@ -130,7 +130,7 @@ namespace BrilaTro.UI.Views
             {
                 var transform = canvas.TransformToVisual(grdImg);
                 var location = transform?.TransformPoint(new Point());
-                if (location?.Y + imgZoom.VerticalOffset <= 0 || location.Value.Y > imgZoom.VerticalOffset + imgZoom.ViewportHeight)
+                if (location?.Y < 0 || location.Value.Y > imgZoom.VerticalOffset + imgZoom.ViewportHeight)
                     return false;
             }
             catch (Exception ex)
