@@ -131,7 +131,7 @@ public sealed partial class DocumentVerificationView : DocumentVerificationViewX
                 if (!(field.Rec.IsTrained && field.Rec.ParamDefAvailability == Availability.Private &&
                     field.Rec.Layout != Layout.List && field.Rec.Layout != Layout.Line))
                 {
-                    MergeCopiedFieldsAsync(docId, field, docSizes, tableRowCounts, parentField ?? fields,
+                    await MergeCopiedFieldsAsync(docId, field, docSizes, tableRowCounts, parentField ?? fields,
                         copiedFields);
                     continue;
                 }
@@ -272,7 +272,7 @@ public sealed partial class DocumentVerificationView : DocumentVerificationViewX
 
                 // Descends into the copied field's children, carrying the shared row counts and
                 // the copied list.
-                MergeCopiedFieldsAsync(docId, field, docSizes, tableRowCounts,
+                await MergeCopiedFieldsAsync(docId, field, docSizes, tableRowCounts,
                     parentField ?? fields, copiedFields);
             }
             catch (Exception ex)
