@@ -481,7 +481,7 @@ namespace BrilaTro.UI.Views
 								if (!string.IsNullOrWhiteSpace(Search_Element.Text))
 								{
 									// Match On PageNum, AND Element 
-									matchedPages = filter.Pages.Where(p => p.ImageOutlines.Any(x => x.Dim?.Bounds is List<Point> coordinates073 && coordinates073.Count > 5 && (x.Rotation?.OcrText != null && x.Rotation.OcrText.IndexOf(Search_Element.Text, StringComparison.OrdinalIgnoreCase) > -1 || x.ClassTemplateElement != null && string.Equals(Search_Element.Text, x.ClassTemplateElement.ElementName, StringComparison.OrdinalIgnoreCase)))).ToList();
+									matchedPages = matchedPages.Where(p => p.ImageOutlines.Any(x => x.Dim?.Bounds is List<Point> coordinates073 && coordinates073.Count > 5 && (x.Rotation?.OcrText != null && x.Rotation.OcrText.IndexOf(Search_Element.Text, StringComparison.OrdinalIgnoreCase) > -1 || x.ClassTemplateElement != null && string.Equals(Search_Element.Text, x.ClassTemplateElement.ElementName, StringComparison.OrdinalIgnoreCase)))).ToList();
 								}
 							}
 							else
@@ -489,9 +489,12 @@ namespace BrilaTro.UI.Views
 								// Not blank
 								if (!string.IsNullOrWhiteSpace(Search_Pattern.Text))
 								{
-									// Search_Pattern.Text is used directly as the regular
-									// expression.
-									var regex = new Regex(Search_Pattern.Text, RegexOptions.IgnoreCase);
+									// Search_Pattern.Text, without its wrapping slashes, is used
+									// as the regular expression.
+									var patternText = Search_Pattern.Text.Trim();
+									if (patternText.Length > 1 && patternText.StartsWith('/') && patternText.EndsWith('/'))
+										patternText = patternText.Substring(1, patternText.Length - 2);
+									var regex = new Regex(patternText, RegexOptions.IgnoreCase);
 									matchedPages = matchedPages.Where(p => p.ImageOutlines.Any(x => x.Dim?.Bounds is List<Point> coordinates075 && coordinates075.Count > 5 && !string.IsNullOrWhiteSpace(x.Rotation?.OcrText) && regex.IsMatch(x.Rotation.OcrText))).ToList();
 								}
 								else if (!string.IsNullOrWhiteSpace(Search_Text.Text))
@@ -550,7 +553,7 @@ namespace BrilaTro.UI.Views
 			try
 			{
 				// Capture the page number that must now be set since this class was a manual override
-				var filterPageNumber = VM.NavigationParameter.Doc.ClassPages.Any(x => x.ClassPageNumber == 1) ? 1 : VM.NavigationParameter.Doc.ClassPages.ElementAtOrDefault(desiredPageNumber - 1).ClassPageNumber;
+				var filterPageNumber = VM.NavigationParameter.Doc.ClassPages.Any(x => x.ClassPageNumber == 1) ? 1 : VM.NavigationParameter.Doc.ClassPages.ElementAtOrDefault(desiredPageNumber - 1)?.ClassPageNumber ?? 1;
 
 				VM.NavigationParameter.Doc.ClassPages = VM.NavigationParameter.Doc.ClassPages
 					.Select(p => new SimpleClassPageInfo(p.ClassId, filterPageNumber, p.PageId, p.PageNumber, p.ExtractClassData, p.DateCreatedUTC, p.DateModifiedUTC)).ToList();
