@@ -148,7 +148,7 @@ public sealed partial class DocumentVerificationView :
 
     private void ResetCanvasesChildren()
     {
-        foreach (UIElement elem in docCanvas!.Children.Where(c => c is not Microsoft.UI.Xaml.Controls.Image))
+        foreach (UIElement elem in docCanvas!.Children.Where(c => c is not Microsoft.UI.Xaml.Controls.Image).ToList())
         {
             docCanvas.Children.Remove(elem);
 
