@@ -255,7 +255,7 @@ namespace BrilaTro.UI.Views
                     VM.UnusedCustomTrainingDefinitions.Remove(VM.GetParameterDefinition(field));
                 }
 
-                VM.UnusedCustomTrainingDefinitions.Remove(VM.GetParameterDefinition(field));
+                VM.UnusedCustomTrainingDefinitions?.Remove(VM.GetParameterDefinition(field));
             }
         }
 
@@ -271,7 +271,11 @@ namespace BrilaTro.UI.Views
             if (field == null) return;
             // The control is found by parameter id, definition id, index, page and layout, and
             // disposed before the definition is optionally returned to the unused list.
-            await _verificationContols.FindControl<VerificationControl>(field.Rec.Parameter.Id, field.Rec.Parameter.ParamDefId, field.Index, field.Rec?.PageIndex, field.Rec.Layout, false).DisposeAsync();
+            if (field.Rec?.Parameter != null)
+            {
+                var control = _verificationContols?.FindControl<VerificationControl>(field.Rec.Parameter.Id, field.Rec.Parameter.ParamDefId, field.Index, field.Rec?.PageIndex, field.Rec.Layout, false);
+                if (control != null) await control.DisposeAsync();
+            }
             // When addUnused is false, the definition is not returned to the unused list.
             if (!addUnused) return;
             if (field.Rec == null) return;
