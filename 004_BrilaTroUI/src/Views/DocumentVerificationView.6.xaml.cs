@@ -308,7 +308,7 @@ public sealed partial class DocumentVerificationView : DocumentVerificationViewX
                 else if (field.Adorner.Shape.Top > oldPage.Height)
                 {
                     // if it's off the bottom
-                    field.Adorner.Shape = field.Adorner.Shape.Translate(0, -newPage.Height.GetValueOrDefault());
+                    field.Adorner.Shape = field.Adorner.Shape.Translate(0, -oldPage.Height.GetValueOrDefault());
                     field.Rec.BlockInfo.Shape = field.Adorner.Shape;
                 }
                 else if (field.Rec.BlockInfo.Shape.Top < 0)
@@ -320,7 +320,7 @@ public sealed partial class DocumentVerificationView : DocumentVerificationViewX
                 else if (field.Rec.BlockInfo.Shape.Bottom > oldPage.Height)
                 {
                     // if it's off the bottom
-                    field.Rec.BlockInfo.Shape = field.Rec.BlockInfo.Shape.Translate(0, -newPage.Height.GetValueOrDefault());
+                    field.Rec.BlockInfo.Shape = field.Rec.BlockInfo.Shape.Translate(0, -oldPage.Height.GetValueOrDefault());
                     field.Adorner.Shape = field.Rec.BlockInfo.Shape;
                 }
                 // Listeners learn of the page index and shape changes above.
