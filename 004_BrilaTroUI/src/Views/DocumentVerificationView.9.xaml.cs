@@ -163,6 +163,6 @@ public sealed partial class DocumentVerificationView : DocumentVerificationViewX
     {
         if (_verificationContols == null)
             return;
-        _verificationContols.SetFieldFocusAsync(field?.Rec?.Parameter?.Id, field.Rec?.Parameter?.ParamDefId, field?.Index, field?.Rec?.PageIndex, field?.Rec?.Layout, (isFocused ?? field?.Rec is not null) && field.Rec.UX.IsFocused);
+        _verificationContols.SetFieldFocusAsync(field?.Rec?.Parameter?.Id, field.Rec?.Parameter?.ParamDefId, field?.Index, field?.Rec?.PageIndex, field?.Rec?.Layout, isFocused ?? (field?.Rec is not null && field.Rec.UX.IsFocused));
     }
 }
