@@ -95,14 +95,16 @@ namespace BrilaTro.UI.Views
             // The selected page is always drawn, even when it is scrolled out of view.
             if (!pages.Any(p => p.Index == VM.SelectedPageIndex))
             {
-                pages.Add(VM.Data.FirstOrDefault(d => d.Index == VM.SelectedPageIndex));
+                var selectedPage = VM.Data.FirstOrDefault(d => d.Index == VM.SelectedPageIndex);
+                if (selectedPage != null) pages.Add(selectedPage);
             }
 
             // When nothing intersects the viewport, the first page is drawn so the canvas is never
             // left without a page.
             if (pages.Count == 0)
             {
-                pages.Add(VM.Data.FirstOrDefault());
+                var firstPage = VM.Data.FirstOrDefault();
+                if (firstPage != null) pages.Add(firstPage);
             }
 
             TriggerDraw(docCanvas, pages, delay, clearChildren, drawControls);
@@ -196,7 +198,7 @@ namespace BrilaTro.UI.Views
             int count = VM.Fields.All((f, i, d) =>
             {
                 var l = f.Rec.Layout;
-                return l != Layout.Layout_ZeroRect && l != Layout.Layout_Custom && l != Layout.Layout_SizingHandle;
+                return f.CanvasElement != null && l != Layout.Layout_ZeroRect && l != Layout.Layout_Custom && l != Layout.Layout_SizingHandle;
             }, false, 0).Count;
             // With clearChildren false this is an incremental draw; it is skipped when the count
             // of laid-out fields already reaches the page's field count minus one.
