@@ -101,11 +101,11 @@ namespace BrilaTro.UI.Views
                             var size = new BasicPoly();
                             if (lastField != null && !lastField.Rec.IsBlockInfoEmpty)
                             {
-                                size = lastField.Rec.BlockInfo.Shape.Scale(scaleW ?? 1, scaleH ?? 1);
+                                size = lastField.Rec.BlockInfo.Shape.Scale(scaleW ?? 1, scaleH ?? 1).Translate(offsetX, offsetY);
                             }
                             else if (sessionCells.Count > 0)
                             {
-                                size = new BasicPoly(new Rect(sessionCells[i - 1].Rec.BlockInfo.Shape.Left, sessionCells[i - 1].Rec.BlockInfo.Shape.Bottom + (sessionCells.Count > 1 ? (sessionCells[i - 1].Rec.BlockInfo.Shape.Top - sessionCells[i - 2].Rec.BlockInfo.Shape.Bottom) : 10), (float)sessionCells[i - 1].Rec.BlockInfo.Shape.Width, (float)sessionCells[i - 1].Rec.BlockInfo.Shape.Height)).Scale(scaleW ?? 1, scaleH ?? 1);
+                                size = new BasicPoly(new Rect(sessionCells[i - 1].Rec.BlockInfo.Shape.Left, sessionCells[i - 1].Rec.BlockInfo.Shape.Bottom + (sessionCells.Count > 1 ? (sessionCells[i - 1].Rec.BlockInfo.Shape.Top - sessionCells[i - 2].Rec.BlockInfo.Shape.Bottom) : 10), (float)sessionCells[i - 1].Rec.BlockInfo.Shape.Width, (float)sessionCells[i - 1].Rec.BlockInfo.Shape.Height));
                             }
                             else if (table.Any(c => c.Children.Count > 0))
                             {
@@ -120,7 +120,8 @@ namespace BrilaTro.UI.Views
                             if (size.Height == 0 && size.Width == 0)
                             {
                                 var lowerField = column.OrderBy(r => r.Rec.BlockInfo.Shape.Top).FirstOrDefault();
-                                size = new BasicPoly(new Rect(lowerField.Rec.BlockInfo.Shape.Left, lowerField.Rec.BlockInfo.Shape.Top + (sessionCells.Count > 1 ? (sessionCells[i - 1].Rec.BlockInfo.Shape.Top - sessionCells[i - 2].Rec.BlockInfo.Shape.Bottom) : 10), lowerField.Rec.BlockInfo.Shape.Width, lowerField.Rec.BlockInfo.Shape.Height)).Scale(scaleW ?? 1, scaleH ?? 1);
+                                if (lowerField != null)
+                                size = new BasicPoly(new Rect(lowerField.Rec.BlockInfo.Shape.Left, lowerField.Rec.BlockInfo.Shape.Top + (sessionCells.Count > 1 ? (sessionCells[i - 1].Rec.BlockInfo.Shape.Top - sessionCells[i - 2].Rec.BlockInfo.Shape.Bottom) : 10), lowerField.Rec.BlockInfo.Shape.Width, lowerField.Rec.BlockInfo.Shape.Height)).Scale(scaleW ?? 1, scaleH ?? 1).Translate(offsetX, offsetY);
                             }
 
                             // Cell index example: startIndex 5 and i 2 give row 7.
