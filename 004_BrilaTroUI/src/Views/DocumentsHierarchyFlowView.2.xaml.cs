@@ -85,7 +85,7 @@ namespace BrilaTro.UI.Views
             double x = 0;
             foreach (var rootNode in nodes)
             {
-                DocumentHierarchyNodeContainer container = FindContainer(rootNode.ServiceId);
+                DocumentHierarchyNodeContainer container = FindContainer(rootNode.ProjectId);
                 if (container == null)
                 {
                     container = new()
