@@ -41,7 +41,7 @@ public sealed partial class DocumentsInfoControl : BrilaTro.Common.Views.BaseCon
    }
 
    public static readonly DependencyProperty IsReadOnlyProperty =
-      DependencyProperty.Register(nameof(IsReadOnly), typeof(bool), typeof(DocumentsInfoControl), new PropertyMetadata(null));
+      DependencyProperty.Register(nameof(IsReadOnly), typeof(bool), typeof(DocumentsInfoControl), new PropertyMetadata(false));
 
 
    DocumentsCommandControl commandControl;
