@@ -29,16 +29,16 @@ namespace BrilaTro.UI.Views
         {
             if (docControl != null)
             {
-                await ((CoreControl)docControl).DisposeAsync().ConfigureAwait(false);
+                await ((CoreControl)docControl).DisposeAsync().ConfigureAwait(true);
             }
             if (vwFilterControl != null)
             {
-                await ((CoreControl)vwFilterControl).DisposeAsync().ConfigureAwait(false);
+                await ((CoreControl)vwFilterControl).DisposeAsync().ConfigureAwait(true);
             }
 
             if (searchDocs != null)
             {
-                await ((CoreControl)searchDocs).DisposeAsync().ConfigureAwait(false);
+                await ((CoreControl)searchDocs).DisposeAsync().ConfigureAwait(true);
             }
 
             if (dataGrid != null)
