@@ -93,7 +93,7 @@ public sealed partial class FieldValuePopupControl : BaseControl
     }
 
     public static readonly DependencyProperty PointProperty = DependencyProperty.Register(
-        nameof(Point), typeof(Point), typeof(FieldValuePopupControl), new PropertyMetadata(null));
+        nameof(Point), typeof(Point), typeof(FieldValuePopupControl), new PropertyMetadata(default(Point)));
     public Point Point
     {
         get => (Point)GetValue(PointProperty);
