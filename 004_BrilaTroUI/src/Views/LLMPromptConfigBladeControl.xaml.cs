@@ -233,6 +233,13 @@ namespace BrilaTro.UI.Views
                         $"variable{val + 1}")
                     );
             }
+            else
+            {
+                Prompt.Config.VariableParameterMapping.Add(
+                    new LLMPromptVariable(
+                        $"variable{Prompt.Config.VariableParameterMapping.Count + 1}")
+                    );
+            }
         }
 
         private void RemoveVariableMapping(LLMPromptVariable? variable)
