@@ -48,6 +48,8 @@ public sealed partial class ParamDefView : ParamDefViewX
 	public CodeSettingControl? vwScript { get; set; }
 	public CodeSettingControl? vwWorkflow { get; set; }
 
+	private bool dataTypeIsCode;
+
 
 	public bool IsVisible { get; set; }
 
@@ -174,6 +176,7 @@ public sealed partial class ParamDefView : ParamDefViewX
 		{
 			vwDataType = new DataTypeView { IsNested = IsNested, IsPopup = IsPopup, Name = "vwDataType" };
 			var c = vwDataType.ChangeDataType(VM.SelectedDataType, true);
+			dataTypeIsCode = c is DataTypeCodeControl;
 			// The visual is refreshed only after SetDataTypeVMAsync completes, and at low
 			// dispatcher priority, so the control reads the view model that was just assigned
 			// rather than the previous one.
@@ -188,6 +191,16 @@ public sealed partial class ParamDefView : ParamDefViewX
 			VM.UnsavedChanged += VM_UnsavedChanged;
 
 		}
+		if (dataTypeIsCode)
+		{
+			scrlSetting.VerticalScrollBarVisibility = ScrollingScrollBarVisibility.Hidden;
+			scrlSetting.VerticalScrollMode = ScrollingScrollMode.Disabled;
+		}
+		else
+		{
+			scrlSetting.VerticalScrollBarVisibility = ScrollingScrollBarVisibility.Auto;
+			scrlSetting.VerticalScrollMode = ScrollingScrollMode.Enabled;
+		}
 		scrlSetting.Content = vwDataType;
 	}
 
@@ -198,6 +211,8 @@ public sealed partial class ParamDefView : ParamDefViewX
 		if (vwDataType == null)
 		{
 			vwDataType = new DataTypeView { IsNested = IsNested, IsPopup = IsPopup, Name = "vwDataType" };
+			VM.UnsavedChanged -= VM_UnsavedChanged;
+			VM.UnsavedChanged += VM_UnsavedChanged;
 
 		}
 		// Unlike ShowDataTypeView, this rebuilds the data-type editor on every call, because the
@@ -209,6 +224,7 @@ public sealed partial class ParamDefView : ParamDefViewX
 		});
 		// The code editor handles its own scrolling, so the outer scroller is disabled for it and
 		// re-enabled for every other data-type editor.
+		dataTypeIsCode = c is DataTypeCodeControl;
 		if (c is DataTypeCodeControl)
 		{
 			scrlSetting.VerticalScrollBarVisibility = ScrollingScrollBarVisibility.Hidden;
