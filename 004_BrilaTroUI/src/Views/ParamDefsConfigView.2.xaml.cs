@@ -30,7 +30,11 @@ namespace BrilaTro.UI.Views
             {
                 case nameof(VM.Data):
                     if (VM.Data == null)
+                    {
+                        DestroyPages();
                         VM.SettingsPages?.Clear();
+                        grdPage.Children.Clear();
+                    }
                     else
                         _ = LoadPagesAsync(VM.Data);
                     break;
