@@ -207,6 +207,7 @@ namespace BrilaTro.UI.Views
             }
             catch (Exception ee)
             {
+                HideBusy();
                 AddError(ee);
             }
         }
