@@ -22,6 +22,8 @@ namespace BrilaTro.UI.Views
 
         private Dictionary<int, bool> rowFullHeights = new Dictionary<int, bool>();
 
+        private ContentPresenter? sizeParent;
+
         public ProcessView()
         {
             this.Initialize(InitializeComponent);
@@ -111,6 +113,8 @@ namespace BrilaTro.UI.Views
             // Unsubscribe first so repeated log expand changes do not stack handlers.
             crp.SizeChanged -= Parent_SizeChanged;
             crp.SizeChanged += Parent_SizeChanged;
+            sizeParent = crp;
+            Parent_SizeChanged(crp, null!);
         }
 
         private void Parent_SizeChanged(object sender, SizeChangedEventArgs e)
@@ -226,6 +230,8 @@ namespace BrilaTro.UI.Views
             // handler runs against a null grid.
             DettachGridEvents();
             if (VM != null) VM.Logged -= VM_Logged;
+            if (sizeParent != null) sizeParent.SizeChanged -= Parent_SizeChanged;
+            sizeParent = null;
             if (grdData != null) grdData.ItemsSource = null;
             grdData = null;
             await base.DisposeAsync(forceGC).ConfigureAwait(false);
