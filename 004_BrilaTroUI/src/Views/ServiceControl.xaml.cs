@@ -77,8 +77,7 @@ namespace BrilaTro.UI.Views
                     sc.SetVMEvents(newV);
                 }
 
-                // Counts are refreshed when VM changes. A change of PD alone only rewires events
-                // and does not refresh the badges.
+                // Counts are refreshed when VM changes, and likewise when PD changes.
                 sc.RefreshStatistics();
             }
         }
@@ -102,6 +101,8 @@ namespace BrilaTro.UI.Views
                 {
                     sc.SetPDEvents(newP);
                 }
+
+                sc.RefreshStatistics();
             }
         }
 
@@ -176,12 +177,21 @@ namespace BrilaTro.UI.Views
 
         public void RefreshStatistics()
         {
-            // The property callbacks and Initialize can run before both view models are set or
-            // Summary is loaded, so this exits quietly.
-            if (VM is null || VM.Summary is null || PD is null)
+            // The property callbacks and Initialize can run before both view models are set,
+            // Summary is loaded or the badges exist, so this exits quietly.
+            if (VM is null || VM.Summary is null || PD is null || bgDef is null)
             {
                 return;
             }
+
+            this.bgDef.BadgeValue = 0;
+            this.bgDef.BadgeVisibility = MakeVisibility(false);
+            this.bgTrain.BadgeValue = 0;
+            this.bgTrain.BadgeVisibility = MakeVisibility(false);
+            this.bgInbox.BadgeValue = 0;
+            this.bgInbox.BadgeVisibility = MakeVisibility(false);
+            this.bgOutbox.BadgeValue = 0;
+            this.bgOutbox.BadgeVisibility = MakeVisibility(false);
 
             // Update ByUsageType
             VM.Summary
@@ -196,8 +206,8 @@ namespace BrilaTro.UI.Views
                 .ForEach(r =>
                 {
                     // Only usages that have rows in Summary are visited. A stage with no rows
-                    // keeps its previous badge value and visibility rather than being reset to
-                    // zero. For example, Inbox rows of 3 and 2 give bgInbox a value of 5 and make
+                    // keeps the zero value and hidden state set above. For example, Inbox rows
+                    // of 3 and 2 give bgInbox a value of 5 and make
                     // it visible.
                     switch (r.Usage)
                     {
