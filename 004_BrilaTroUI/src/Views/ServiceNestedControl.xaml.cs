@@ -257,7 +257,7 @@ public sealed partial class ServiceNestedControl : BaseControl
                       && (c.ProjectId == Service.ProjectId || c.Availability == Availability.IDE || c.Availability == Availability.Web)
                 orderby c.Index descending
                 select c).ToObservableCollection();
-            ShowNested(services, Depth + 1, 0);
+            ShowNested(services, Depth + 1, 0, isDependency);
         }
         catch (Exception err)
         {
