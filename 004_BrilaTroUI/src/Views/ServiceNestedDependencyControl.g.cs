@@ -11,17 +11,17 @@ namespace BrilaTro.UI.Views
         /// The backing store for the ProjectProperty property.
         /// </summary>
         public static readonly global::Microsoft.UI.Xaml.DependencyProperty ProjectProperty = global::Microsoft.UI.Xaml.DependencyProperty.Register(
-            "Project", typeof(global::BrilaTro.API.ProjectViewModel), typeof(global::BrilaTro.UI.Views.ServiceNestedControl), new global::Microsoft.UI.Xaml.PropertyMetadata(null));
+            "Project", typeof(global::BrilaTro.API.ProjectViewModel), typeof(global::BrilaTro.UI.Views.ServiceNestedDependencyControl), new global::Microsoft.UI.Xaml.PropertyMetadata(null));
         /// <summary>
         /// The backing store for the STPDProperty property.
         /// </summary>
         public static readonly global::Microsoft.UI.Xaml.DependencyProperty STPDProperty = global::Microsoft.UI.Xaml.DependencyProperty.Register(
-            "STPD", typeof(global::BrilaTro.API.ParameterDefViewModel), typeof(global::BrilaTro.UI.Views.ServiceNestedControl), new global::Microsoft.UI.Xaml.PropertyMetadata(null));
+            "STPD", typeof(global::BrilaTro.API.ParameterDefViewModel), typeof(global::BrilaTro.UI.Views.ServiceNestedDependencyControl), new global::Microsoft.UI.Xaml.PropertyMetadata(null));
         /// <summary>
         /// The backing store for the PDProperty property.
         /// </summary>
         public static readonly global::Microsoft.UI.Xaml.DependencyProperty PDProperty = global::Microsoft.UI.Xaml.DependencyProperty.Register(
-            "PD", typeof(global::BrilaTro.API.ParameterDefViewModel), typeof(global::BrilaTro.UI.Views.ServiceNestedControl), new global::Microsoft.UI.Xaml.PropertyMetadata(null));
+            "PD", typeof(global::BrilaTro.API.ParameterDefViewModel), typeof(global::BrilaTro.UI.Views.ServiceNestedDependencyControl), new global::Microsoft.UI.Xaml.PropertyMetadata(null));
 
 
         /// <summary>
