@@ -94,8 +94,8 @@ namespace BrilaTro.UI.Views
         {
             if (ccServices?.Content is ServiceNestedControl sl) await sl.DisposeAsync();
 
-            // ConfigureAwait(false) means the lines after it may run off the UI thread.
-            await base.DisposeAsync(forceGC).ConfigureAwait(false);
+            // ConfigureAwait(true) keeps the lines after it on the UI thread.
+            await base.DisposeAsync(forceGC).ConfigureAwait(true);
 
             if (ccServices != null) ccServices.Content = null;
             ccServices = null;
