@@ -282,12 +282,13 @@ public sealed partial class ServiceWizardView : ServiceWizardViewX
 
                 grdContent.Children.Clear();
 
-                // On reuse the studio goes into grdContent, but a new studio goes into grdStudio.
+                // Both a new and a reused studio are hosted in grdStudio, not grdContent.
                 // grdStudio sits in the same cell and is shown only when VM.Categories is not
                 // empty. Unlike the other editors, the studio does not set AutoProgress.
                 if ((vwStudio is not null))
                 {
-                    grdContent.Children.Add(vwStudio);
+                    if (!grdStudio.Children.Contains(vwStudio))
+                        grdStudio.Children.Add(vwStudio);
                     vwStudio.Visibility = (Visibility)visibilityConverter.Convert(newWizard, vwStudio.GetType(), "CustomLabellingDocs", null);
                 }
                 else
