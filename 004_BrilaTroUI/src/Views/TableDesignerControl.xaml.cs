@@ -240,11 +240,10 @@ namespace BrilaTro.UI.Views
             nameof(AutoSizeRows), typeof(bool), typeof(TableDesignerControl), new PropertyMetadata(true, new PropertyChangedCallback(OnAutoRowSizeChanged)));
 
         /// <summary>
-        /// A null default on a bool property can fail when the value is read through the casting
-        /// getter before EasyView is set.
+        /// The default is false, so the casting getter can be read before EasyView is set.
         /// </summary>
         public static readonly DependencyProperty EasyViewProperty = DependencyProperty.Register(
-            nameof(EasyView), typeof(bool), typeof(TableDesignerControl), new PropertyMetadata(null, new PropertyChangedCallback(OnEasyViewChanged)));
+            nameof(EasyView), typeof(bool), typeof(TableDesignerControl), new PropertyMetadata(false, new PropertyChangedCallback(OnEasyViewChanged)));
 
         public static readonly DependencyProperty SetupStepProperty = DependencyProperty.Register(
             nameof(SetupStep), typeof(int), typeof(TableDesignerControl), new PropertyMetadata(1));
@@ -410,8 +409,9 @@ namespace BrilaTro.UI.Views
                     if (!easyView)
                     {
                         // When leaving easy view, the search filter is reset to an empty
-                        // collection.
+                        // collection and the available tree is rebuilt from the full field list.
                         control.FilteredFieldDefinitions = new ObservableCollection<ParameterDefViewModel>();
+                        control.SetAvailableFieldDefinitions(control.FieldDefinitions);
                     }
                 }
             }
