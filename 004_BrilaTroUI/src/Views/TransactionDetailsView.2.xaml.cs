@@ -289,6 +289,15 @@ namespace BrilaTro.UI.Views
                         v1.DataGrid.Visibility = Visibility.Collapsed;
                     }
                 }
+                else if (dataGrid.DetailsViewDefinition?.FirstOrDefault(d => d.RelationalColumn == "Credits") is GridViewDefinition v1c)
+                {
+                    // The definition grid is shared, so a group with credits restores what an empty one collapsed.
+                    v1c.DataGrid.ClearValue(SfDataGrid.HeaderRowHeightProperty);
+                    v1c.DataGrid.ClearValue(FrameworkElement.HeightProperty);
+                    v1c.DataGrid.ClearValue(FrameworkElement.MarginProperty);
+                    v1c.DataGrid.ClearValue(Control.PaddingProperty);
+                    v1c.DataGrid.ClearValue(UIElement.VisibilityProperty);
+                }
 
                 // This is true only when Items is non-null and every child has no items; Any on an
                 // empty list counts as all, so an empty Items list also qualifies.
@@ -325,8 +334,18 @@ namespace BrilaTro.UI.Views
         private async Task LoadRecordItemsAsync(TransactionsAuditGroup record)
         {
             VM.SetBusy();
-            await record.LoadAllItemsAsync();
-            VM.HideBusy();
+            try
+            {
+                await record.LoadAllItemsAsync();
+            }
+            catch (Exception err)
+            {
+                this.AddError(err);
+            }
+            finally
+            {
+                VM.HideBusy();
+            }
         }
 
         /// <summary>
