@@ -45,7 +45,7 @@ public sealed partial class TransactionsView : TransactionsViewX
 
 	protected override void OnInitialized()
 	{
-		base.OnInitialize();
+		base.OnInitialized();
 	}
 
 	private IEnumerable<AccountBalanceItem> StatementLines(IEnumerable<AccountBalanceGroup> data) => data?.SelectMany(g => g.Items);
