@@ -32,9 +32,9 @@ namespace BrilaTro.UI.Views
         {
             await base.DoNavigateToAsync(p, e, n);
 
-            // Selects the first menu item, which fires SelectionChanged and loads its panel; when
-            // a role is set, the first item is still Roles even though it is collapsed.
-            navManage.SelectedItem =  navManage.MenuItems.FirstOrDefault();
+            // Selects the first shown menu item, which fires SelectionChanged and loads its panel;
+            // when a role is set, the collapsed Roles item is skipped.
+            navManage.SelectedItem =  navManage.MenuItems.OfType<FrameworkElement>().FirstOrDefault(i => IsUserGroupRoleEmpty() == Visibility.Visible || !"roles".Equals(i.Tag));
         }
 
         private void navManage_SelectionChanged(NavigationView sender, NavigationViewSelectionChangedEventArgs args)
