@@ -152,7 +152,9 @@ namespace BrilaTro.UI.Views
                 .ToAsyncEnumerable())
             {
                 var control = DrawControl(field, onEditAction, onFocusedAction, onValueChangedAction, groupingFilter, insertIfNotFound: insertIfNotFound);
-                if (control != null)
+                // A column drawn with insertIfNotFound already sits in its table's columns, so it
+                // is not added to the top-level list as well.
+                if (control != null && !(insertIfNotFound && control is VerificationColumnControl))
                 {
                     // Fields without CheckReverify are appended in sorted order. A CheckReverify
                     // field is also appended when the list is still empty.
@@ -981,10 +983,8 @@ namespace BrilaTro.UI.Views
 
             if (vControl == null) return;
 
-            // Ancestor groups and tables recompute their error state before the new value and
+            // Ancestor groups and tables recompute their error state after the new value and
             // flags are written below.
-            UpdateParentsRecursively(vControl);
-
             vControl.Value = value;
             // Null hasError, null confidence and a blank confidenceDisplay leave the current
             // values as they are. The value itself is always overwritten, even with null.
@@ -1000,6 +1000,8 @@ namespace BrilaTro.UI.Views
             {
                 vControl.ConfidenceString = confidenceDisplay;
             }
+
+            UpdateParentsRecursively(vControl);
         }
         /// <summary>
         /// Walks up the visual parents of type BaseVerificationControl and asks each one to refresh
