@@ -133,7 +133,7 @@ public sealed partial class WorkFlowItemsView : WorkFlowItemsViewX
             await vwHierarchy.DisposeAsync(forceGC);
 
         // Children are disposed first and their pivot content is cleared after the base disposal.
-        await base.DisposeAsync(forceGC).ConfigureAwait(false);
+        await base.DisposeAsync(forceGC).ConfigureAwait(true);
 
         pvtKanban.Content = null;
         pvtGrid.Content = null;
