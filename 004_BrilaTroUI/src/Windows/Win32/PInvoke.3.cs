@@ -17,6 +17,11 @@ namespace Windows.Win32
             // null pointer.
             fixed (char* pwszKLIDLocal = &pwszKLID.GetPinnableReference())
             {
+                if (pwszKLID.Length < 9)
+                {
+                    throw new global::System.ArgumentException();
+                }
+
                 // Generating method for return type: BOOL
                 global::Windows.Win32.Foundation.BOOL __result = GetKeyboardLayoutName(pwszKLIDLocal);
                 return __result;
