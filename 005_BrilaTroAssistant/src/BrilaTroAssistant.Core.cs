@@ -236,7 +236,7 @@ You are knowledgeable about BrilaTro.</message>
                 .SetMinimumLevel(LogLevel.Warning));
             HttpClient httpClient = new HttpClient { Timeout = new TimeSpan(0, 60, 0) };
             AzureOpenAIClient openAIClient = new(
-                       endpoint: new Uri(_azureOpenAIEndpoint), new ApiKeyCredential(_azureOpenAIApiKey),
+                       endpoint: new Uri(_azureOpenAITurboEndpoint), new ApiKeyCredential(_azureOpenAITurboApiKey),
                        new AzureOpenAIClientOptions(AzureOpenAIClientOptions.ServiceVersion.V2024_06_01)
                        {
                            RetryPolicy = new ClientRetryPolicy(3),
@@ -371,7 +371,7 @@ You are knowledgeable about BrilaTro.</message>
         {
             // ConfigureAwait(false) lets the loop continue off the UI thread. For that reason,
             // UI-bound changes go through the dispatcher when one is given.
-            await foreach (StreamingChatMessageContent response in kernel.InvokeStreamingAsync<StreamingChatMessageContent>(_chatPrompt, arguments).ConfigureAwait(false))
+            await foreach (StreamingChatMessageContent response in kernel.InvokeStreamingAsync<StreamingChatMessageContent>(kernel == TurboKernel ? _turboChatPrompt : _chatPrompt, arguments).ConfigureAwait(false))
             {
                 // Streaming chunks can be empty, for example around tool calls. They are skipped
                 // so the UI is not updated for nothing.
@@ -392,6 +392,13 @@ You are knowledgeable about BrilaTro.</message>
                     await Task.Delay(10);
                 }
             }
+            if (dispatcherQueue != null)
+            {
+                // Wait until the queued Low priority appends ahead of this item have run.
+                TaskCompletionSource flushed = new();
+                if (dispatcherQueue.TryEnqueue(DispatcherQueuePriority.Low, () => flushed.SetResult()))
+                    await flushed.Task;
+            }
         }
         public KernelPlugin AddMethod(string pluginName, Delegate method, string? functionName = null, string? description = null, IEnumerable<KernelParameterMetadata>? parameters = null, KernelReturnParameterMetadata? returnParameter = null)
         {
@@ -402,13 +409,13 @@ You are knowledgeable about BrilaTro.</message>
                 // turbo kernel never sees functions added here.
                 if (Kernel.Plugins.TryGetPlugin(pluginName, out KernelPlugin tmpPlugin))
                 {
-                    var function = Kernel.CreateFunctionFromMethod(method);
+                    var function = Kernel.CreateFunctionFromMethod(method, functionName, description, parameters, returnParameter);
                     tmpPlugin.Append(function);
                     return tmpPlugin;
                 }
                 else
                 {
-                    var function = Kernel.CreateFunctionFromMethod(method);
+                    var function = Kernel.CreateFunctionFromMethod(method, functionName, description, parameters, returnParameter);
                     var newPlugin = Kernel.ImportPluginFromFunctions(pluginName, [function]);
                     return newPlugin;
                 }
