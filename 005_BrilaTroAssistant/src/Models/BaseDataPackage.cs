@@ -24,19 +24,19 @@ public partial class BaseDataPackage : BindableBase, IDataPackage
     #region Properties
 
     [ObservableProperty]
-    [JsonPropertyName("id")]
+    [property: JsonPropertyName("id")]
     internal Guid _id = Guid.Empty;
 
     [ObservableProperty]
-    [JsonPropertyName("header")]
+    [property: JsonPropertyName("header")]
     internal string? _header;
 
     [ObservableProperty]
-    [JsonPropertyName("content")]
+    [property: JsonPropertyName("content")]
     internal string? _content = "";
 
     [ObservableProperty]
-    [JsonPropertyName("metaData")]
+    [property: JsonPropertyName("metaData")]
     internal string? _metaData;
 
     /// <summary>
@@ -44,7 +44,7 @@ public partial class BaseDataPackage : BindableBase, IDataPackage
     /// detach from the reply.
     /// </summary>
     [ObservableProperty]
-    [JsonPropertyName("complete")]
+    [property: JsonPropertyName("complete")]
     internal bool _complete = false;
 
     #endregion
