@@ -305,7 +305,7 @@ namespace BrilaTro.API
         {
             var p = this.FindField(fieldname);
             if (p == null) return;
-            rec.SetValue(p.Id, value);
+            rec?.SetValue(p.Id, value);
         }
         public void SetValue(CustomDataSetRecord? rec, int fieldId, string? value)
         {
@@ -500,7 +500,7 @@ namespace BrilaTro.API
                 DefId = fieldId,
                 Availability = API.Availability.Private,
                 Value = value,
-                Status = API.VerificationStatus.Deleted, 
+                Status = API.VerificationStatus.Success, 
                 Type = API.VerificationType.DataSet,
                 DT = System.DateTime.UtcNow, 
                 EditableValueState = EditableState.New,
