@@ -229,9 +229,9 @@ namespace BrilaTro
         /// </summary>
         public ProcessExecutionParameter(ITrainExecutionParameter tep) : base(tep) { }
         /// <summary>
-        /// ProcessResultDocs is not copied from pep and stays false.
+        /// ProcessResultDocs is copied from pep along with the base fields.
         /// </summary>
-        public ProcessExecutionParameter(IProcessExecutionParameter pep) : base(pep) { }
+        public ProcessExecutionParameter(IProcessExecutionParameter pep) : base(pep) { ProcessResultDocs = pep.ProcessResultDocs; }
 
         public override string ToString()
         {
