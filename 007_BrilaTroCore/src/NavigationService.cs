@@ -338,21 +338,23 @@ namespace BrilaTro.Core
             // Start by checking if the current page's content is a NavigationVisual
             if (_rootFrame.Content is INavigationVisual nv)
             {
-                // The cast throws if the VM is not an IRefreshViewModel; a null VM gives await on
-                // null, which throws.
-                await ((IRefreshViewModel)nv.VM)?.RefreshRequestedAsync();
+                // A VM that is null or not an IRefreshViewModel is skipped.
+                if (nv.VM is IRefreshViewModel nvm)
+                    await nvm.RefreshRequestedAsync();
             }
 
             // If not NavigationVisual, check if Content is an IGenericPage
             else if (_rootFrame.Content is IGenericPage gp)
             {
-                await ((IRefreshViewModel)gp.VM)?.RefreshRequestedAsync();
+                if (gp.VM is IRefreshViewModel gvm)
+                    await gvm.RefreshRequestedAsync();
             }
 
             // If not IGenericPage, check if Content is a CoreContentView
             else if (_rootFrame.Content is ICoreContentView cp)
             {
-                await ((IRefreshViewModel)cp.VM)?.RefreshRequestedAsync();
+                if (cp.VM is IRefreshViewModel cvm)
+                    await cvm.RefreshRequestedAsync();
             }
             Debug("Refresh Done");
         }
