@@ -92,8 +92,14 @@ namespace BrilaTro.Core.ViewModels
             set
             {
                 // Unhook and dispose the rows of the collection being replaced before the new one
-                // is stored. Rows shared between the old and new collection are disposed too.
-                DisposeComponentModelComposition(_data, IsValidationEnabled(), AreEditorChangesEnabled(), AreUXChangesEnabled(), AreElementChangesEnabled(), BindChildren());
+                // is stored. Rows shared between the old and new collection are kept.
+                if (ReferenceEquals(_data, value))
+                    return;
+                if (_data != null)
+                {
+                    DisposeComponentModelComposition(new ObservableCollection<T?>(_data.Where(r => value == null || !value.Contains(r))), IsValidationEnabled(), AreEditorChangesEnabled(), AreUXChangesEnabled(), AreElementChangesEnabled(), BindChildren());
+                    _data.CollectionChanged -= OnCollectionChanged;
+                }
                 // The Data property change reaches OnPropertyChanged, which calls OnDataLoaded and
                 // hooks the new rows, so setting Data is enough to wire them up.
                 SetProperty(ref _data, value);
