@@ -200,7 +200,8 @@ public class CoreSelectedViewModel<T, TNav> : CoreViewModel<TNav>
             // After the delay, SelectedItems is set to hold exactly the new item. This undoes the
             // temporary old item added while changing.
             SelectedItems?.Clear();
-            SelectedItems?.Add(item);
+            if (item != null)
+                SelectedItems?.Add(item);
             try
             {
                 OnSelectionChanged(item);
