@@ -57,8 +57,9 @@ public partial class CoreControl : UserControl, ICoreControl, INotification, IEr
             GetBindings( );
             InitEvents( );
         }
-        catch (Exception)
+        catch (Exception ex)
         {
+            AddError(ex);
         }
     }
 
