@@ -630,9 +630,11 @@ public class TelephoneOptions : BaseNumericOptions
 
     public override void InitSubstitution()
     {
+        var hadSubstitution = Substitution != null;
+
         base.InitSubstitution();
 
-        if (Substitution != null)
+        if (hadSubstitution)
         {
             return;
         }
