@@ -32,8 +32,9 @@ namespace Syncfusion.UI.Xaml.TreeView
             if (item.TreeView == null)
                 return;
             var selectedNodes = TreeViewHelper.GetSelectedTreeViewNodes(item.TreeView);
-            // Deleting and deleted events carry the current selection, not only the node being
-            // removed.
+            selectedNodes.Clear();
+            selectedNodes.Add(item.Node);
+            // Deleting and deleted events carry only the node being removed.
             if (item.TreeView.CanRaiseItemDeleting)
             {
                 var deletingEventArgs = new ItemDeletingEventArgs { Nodes = selectedNodes };
