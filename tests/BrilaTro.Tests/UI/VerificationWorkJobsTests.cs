@@ -297,6 +297,24 @@ public class VerificationWorkJobsTests
     }
 
     [Fact]
+    public async Task WorkFlowHeatmap_WithARowOfADeletedDefinition_LoadsAndNamesItByItsId()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/WorkItem/GetHeatmap", 200, "[{\"ProjectId\":5,\"ServiceId\":8,\"DefId\":1,\"UserId\":\"u1\",\"UserName\":\"ann\",\"Type\":16,\"Count\":2}," +
+            "{\"ProjectId\":5,\"ServiceId\":8,\"DefId\":77,\"UserId\":\"u1\",\"UserName\":\"ann\",\"Type\":16,\"Count\":1}]");
+        portal.Map("/api/ParamDef/GetHierachy", 200, "{\"Id\":8,\"Name\":\"Invoices\",\"Children\":[{\"Id\":1,\"Name\":\"Amount\"}]}");
+        await AppServices.UseAsync(portal);
+        var vm = new WorkFlowHeatmapViewModel { NavigationParameter = new BaseProjectNavigation("u1") { Project = new ProjectViewModel { Id = 5 } } };
+
+        await vm.LoadWorkFlowDataAsync();
+
+        // Definition 77 is no longer in the service's hierarchy.
+        Assert.Equal("Amount", vm.ColumnsFields[1]);
+        Assert.Equal("77", vm.ColumnsFields[77]);
+        Assert.False(vm.IsBusy);
+    }
+
+    [Fact]
     public async Task TransferDialog_LoadedAsItsPopupLoadsIt_HasItsWorkItem()
     {
         using var portal = new LocalPortal();
