@@ -92,6 +92,8 @@ public class WorkFlowHeatmapViewModel : BaseDataViewModel<WorkFlowSummary, BaseP
     public async Task LoadWorkFlowDataAsync()
     {
         SetBusy("Loading verification data");
+        try
+        {
         var data = await GetWorkFlowDataAsync();
         // Hierarchies are fetched once per distinct project and service pair and cached by service
         // id. Later lookups of ServiceData by service id rely on this loop having run first.
@@ -165,7 +167,12 @@ public class WorkFlowHeatmapViewModel : BaseDataViewModel<WorkFlowSummary, BaseP
         // LoadData reads ServiceData for field names, so it must run after the hierarchy loop
         // above.
         LoadData(data);
-        HideBusy();
+        }
+        finally
+        {
+            // The busy state is cleared even if loading throws.
+            HideBusy();
+        }
     }
 
     public void LoadData(ObservableCollection<WorkFlowSummary> data)
