@@ -22,7 +22,7 @@ public sealed partial class VerificationHeaderControl : UserControl, IAsyncDispo
         set => SetValue(RecProperty, value);
     }
     public static readonly DependencyProperty RecProperty =
-        DependencyProperty.Register("Rec", typeof(FieldInfoRec), typeof(FieldInfoHierarchyControl), new PropertyMetadata(null));
+        DependencyProperty.Register("Rec", typeof(FieldInfoRec), typeof(VerificationHeaderControl), new PropertyMetadata(null));
 
 
 
@@ -32,7 +32,7 @@ public sealed partial class VerificationHeaderControl : UserControl, IAsyncDispo
         set => SetValue(OnLabelEditActionCommandProperty, value);
     }
     public static readonly DependencyProperty OnLabelEditActionCommandProperty =
-        DependencyProperty.Register("OnLabelEditActionCommand", typeof(AsyncRelayCommand<(FieldInfoRec Rec, string ActionType)>), typeof(FieldInfoHierarchyControl), new PropertyMetadata(null));
+        DependencyProperty.Register("OnLabelEditActionCommand", typeof(AsyncRelayCommand<(FieldInfoRec Rec, string ActionType)>), typeof(VerificationHeaderControl), new PropertyMetadata(null));
 
 
     public string HeaderPrefix
@@ -42,7 +42,7 @@ public sealed partial class VerificationHeaderControl : UserControl, IAsyncDispo
     }
 
     public static readonly DependencyProperty HeaderPrefixProperty =
-          DependencyProperty.Register("HeaderPrefix", typeof(string), typeof(FieldInfoHierarchyControl), new PropertyMetadata(null));
+          DependencyProperty.Register("HeaderPrefix", typeof(string), typeof(VerificationHeaderControl), new PropertyMetadata(null));
 
 
     /// <summary>
@@ -54,7 +54,7 @@ public sealed partial class VerificationHeaderControl : UserControl, IAsyncDispo
         set => SetValue(AllowEditProperty, value);
     }
     public static readonly DependencyProperty AllowEditProperty =
-       DependencyProperty.Register("AllowEdit", typeof(bool), typeof(FieldInfoHierarchyControl), new PropertyMetadata(false));
+       DependencyProperty.Register("AllowEdit", typeof(bool), typeof(VerificationHeaderControl), new PropertyMetadata(false));
 
 
     public bool AllowDelete
@@ -63,7 +63,7 @@ public sealed partial class VerificationHeaderControl : UserControl, IAsyncDispo
         set => SetValue(AllowDeleteProperty, value);
     }
     public static readonly DependencyProperty AllowDeleteProperty =
-      DependencyProperty.Register("AllowDelete", typeof(bool), typeof(FieldInfoHierarchyControl), new PropertyMetadata(false));
+      DependencyProperty.Register("AllowDelete", typeof(bool), typeof(VerificationHeaderControl), new PropertyMetadata(false));
 
 
     /// <summary>
@@ -75,7 +75,7 @@ public sealed partial class VerificationHeaderControl : UserControl, IAsyncDispo
         set => SetValue(ShowConfidenceProperty, value);
     }
     public static readonly DependencyProperty ShowConfidenceProperty =
-       DependencyProperty.Register("ShowConfidence", typeof(bool), typeof(FieldInfoHierarchyControl), new PropertyMetadata(true));
+       DependencyProperty.Register("ShowConfidence", typeof(bool), typeof(VerificationHeaderControl), new PropertyMetadata(true));
 
 
     private void ButtonDelete_Click(object sender, RoutedEventArgs e)
