@@ -6,7 +6,7 @@ namespace BrilaTro.UI.Views;
 
 public sealed partial class DocumentsPagesControl
 {
-	public static readonly DependencyProperty VMProperty = DependencyProperty.Register(nameof(VM), typeof(DocumentsViewModel), typeof(DocumentsInfoControl), new(null));
+	public static readonly DependencyProperty VMProperty = DependencyProperty.Register(nameof(VM), typeof(DocumentsViewModel), typeof(DocumentsPagesControl), new(null));
 
 	public DocumentsViewModel VM
 	{
