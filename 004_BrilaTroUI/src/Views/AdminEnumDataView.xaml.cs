@@ -22,10 +22,10 @@ public sealed partial class AdminEnumDataView : BaseContentView<AdminEnumDataVie
   }
 
  /// <summary>
- /// Hides the base IconProperty. The owner type is the CoreContentView generic, not this class.
+ /// Hides the base IconProperty with one registered for this class.
  /// </summary>
  new public static readonly DependencyProperty IconProperty =
-   DependencyProperty.Register("Icon", typeof(IconSource), typeof(CoreContentView<AdminEnumDataViewModel, BaseNavigationParameter>), null);
+   DependencyProperty.Register("Icon", typeof(IconSource), typeof(AdminEnumDataView), null);
 
   public AdminEnumDataView() {
     this.InitializeComponent();
