@@ -916,7 +916,7 @@ namespace BrilaTro.UI.Controls
                 // Content that supports async disposal is disposed before it is detached from the
                 // presenter.
                 if (dtCtrl.Content is IAsyncDisposable disposable)
-                    await disposable.DisposeAsync().ConfigureAwait(false);
+                    await disposable.DisposeAsync().ConfigureAwait(true);
 
                 dtCtrl.Content = null;
             }
