@@ -30,7 +30,7 @@ public partial class AssistantDataPackage : BaseDataPackage
     /// Serialized as "confidence"; stays 0 unless set.
     /// </summary>
     [ObservableProperty]
-    [JsonPropertyName("confidence")]
+    [property: JsonPropertyName("confidence")]
     internal double _confidence;
 
     #endregion
