@@ -30,15 +30,15 @@ public partial class PromptDataPackage : BaseDataPackage
     public string UserDisplayName => User ?? "User";
 
     [ObservableProperty]
-    [JsonPropertyName("location")]
+    [property: JsonPropertyName("location")]
     internal string? _location;
 
     [ObservableProperty]
-    [JsonPropertyName("userId")]
+    [property: JsonPropertyName("userId")]
     internal string? _userId;
 
     [ObservableProperty]
-    [JsonPropertyName("user")]
+    [property: JsonPropertyName("user")]
     internal string? _user;
 
     #endregion
