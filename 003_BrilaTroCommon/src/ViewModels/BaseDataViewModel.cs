@@ -53,7 +53,7 @@ namespace BrilaTro.Common.ViewModels
         /// <summary>
         /// Main data collection exposed to the UI (e.g. grid, list, table)
         /// </summary>
-        public virtual ObservableCollection<T> Data { get => _data; set { DisposeComponentModelComposition(_data, IsValidationEnabled(), AreEditorChangesEnabled(), AreUXChangesEnabled(), AreElementChangesEnabled(), BindChildren(), true, value == null || _data?.All(value.Contains) != true); SetProperty(ref _data, value); } }
+        public virtual ObservableCollection<T> Data { get => _data; set { if (ReferenceEquals(_data, value)) { return; } DisposeComponentModelComposition(_data, IsValidationEnabled(), AreEditorChangesEnabled(), AreUXChangesEnabled(), AreElementChangesEnabled(), BindChildren(), true, false); DisposeComponentModelComposition(_data?.Where(r => value?.Contains(r) != true).ToObservableCollection(), IsValidationEnabled(), AreEditorChangesEnabled(), AreUXChangesEnabled(), AreElementChangesEnabled(), BindChildren(), false); SetProperty(ref _data, value); } }
 
         // Backing field for how many items should be  fetched per request
         private int _dataFetchSize = 50;
