@@ -77,6 +77,15 @@ public class OptionsTests
     }
 
     [Fact]
+    public void TelephoneOptions_DropBracketsAndDashesByTheirDefaultTable()
+    {
+        var option = new TelephoneOptions { Substitution = null, RemoveInvalidChars = false };
+        option.Init();
+
+        Assert.Equal("0215551212", option.CleanupValue("(021) 555-1212", true));
+    }
+
+    [Fact]
     public void TimeSpanOptions_MapSeparatorsAndLookalikes()
     {
         var option = new TimeSpanOptions { Substitution = null };
