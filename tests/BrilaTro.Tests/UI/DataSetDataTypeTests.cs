@@ -42,4 +42,15 @@ public class DataSetDataTypeTests
         Assert.Equal("Namibia", namibia.FindValue(2)!.Value);
         Assert.Equal(2, target.Data.Count);
     }
+
+    [Fact]
+    public void SetValue_OnAFieldTheRecordLacks_AddsAValueNotMarkedDeleted()
+    {
+        var rec = new CustomDataSetRecord { Values = new ObservableCollection<CustomDataSetValue>() };
+
+        var value = rec.SetValue(7, "ZA");
+
+        Assert.Equal("ZA", Assert.Single(rec.Values).Value);
+        Assert.False(value.Status?.HasFlag(VerificationStatus.Deleted));
+    }
 }
