@@ -34,9 +34,9 @@ namespace BrilaTro.UI.Views
             // Child views are disposed before the base view, then the fields are cleared so they
             // are not disposed again.
             if (vwDocVerification != null)
-                await vwDocVerification.DisposeAsync(forceGC).ConfigureAwait(false);
+                await vwDocVerification.DisposeAsync(forceGC).ConfigureAwait(true);
             if (catSelection != null)
-                await catSelection.DisposeAsync().ConfigureAwait(false);
+                await catSelection.DisposeAsync().ConfigureAwait(true);
             await base.DisposeAsync(forceGC).ConfigureAwait(false);
 
             vwDocVerification = null;
