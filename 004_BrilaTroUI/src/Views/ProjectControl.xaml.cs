@@ -174,7 +174,7 @@ namespace BrilaTro.UI.Views
                 {
                     dropShadow.DisposeAsync().ConfigureAwait(false);
                 }
-            }, DispatcherQueuePriority.Low).ConfigureAwait(false);
+            }, DispatcherQueuePriority.Low).ConfigureAwait(true);
             // Base disposal runs only after the UI-thread cleanup above has completed.
             await base.DisposeAsync().ConfigureAwait(false);
         }
