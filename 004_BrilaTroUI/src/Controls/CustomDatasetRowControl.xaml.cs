@@ -415,7 +415,7 @@ public partial class CustomDatasetRowControl : BaseControl
         if (cells?.Count == 0)
             return;
         foreach (var cell in cells)
-            await cell.DisposeAsync().ConfigureAwait(false);
+            await cell.DisposeAsync().ConfigureAwait(true);
         return;
     }
 
@@ -424,7 +424,7 @@ public partial class CustomDatasetRowControl : BaseControl
         // Handlers are removed first, so disposing the cells raises no events back into this row.
         UnhookCellEvents();
         await DisposeCellsAsync();
-        await base.DisposeAsync().ConfigureAwait(false);
+        await base.DisposeAsync().ConfigureAwait(true);
         // Clearing properties, delegates and event subscribers drops this row's references to the
         // record, its definitions and its listeners.
         Categories = null;
