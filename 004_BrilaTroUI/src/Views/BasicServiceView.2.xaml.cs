@@ -534,22 +534,22 @@ public sealed partial class BasicServiceView : BasicServiceViewX
         // waiting.
         if (_inboxDocs != null)
         {
-            await _inboxDocs.DisposeAsync(forceGC).ConfigureAwait(false);
+            await _inboxDocs.DisposeAsync(forceGC).ConfigureAwait(true);
             _inboxDocs = null;
         }
         if (_outboxDocs != null)
         {
-            await _outboxDocs.DisposeAsync(forceGC).ConfigureAwait(false);
+            await _outboxDocs.DisposeAsync(forceGC).ConfigureAwait(true);
             _outboxDocs = null;
         }
         if (_serviceWizard != null)
         {
-            await _serviceWizard.DisposeAsync(forceGC).ConfigureAwait(false);
+            await _serviceWizard.DisposeAsync(forceGC).ConfigureAwait(true);
             _serviceWizard = null;
         }
         if (_codeView != null)
         {
-            await _codeView.DisposeAsync(forceGC).ConfigureAwait(false);
+            await _codeView.DisposeAsync(forceGC).ConfigureAwait(true);
             _codeView = null;
         }
         foreach (var v in views.OfType<DocumentsView>())
