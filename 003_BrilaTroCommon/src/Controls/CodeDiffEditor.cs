@@ -155,7 +155,7 @@ namespace BrilaTro.Common.Controls
         {
             if (this._editor is not null)
             {
-                await this._editor.DisposeAsync().ConfigureAwait(continueOnCapturedContext: false);
+                await this._editor.DisposeAsync().ConfigureAwait(continueOnCapturedContext: true);
             }
 
             this._editor = null;
