@@ -210,13 +210,13 @@ namespace DorsaFen
         #region functions
         public override void Init()
         {
-            // The base step runs first, so any table it sets is kept by the null check below.
+            var hadSubstitution = Substitution != null;
             base.Init();
-            // This assigns a whole table, and only when Substitution is null, so an existing table
-            // is never merged with it. It deletes brackets, braces and hyphens, so "(123)-456"
-            // becomes "123456".
-            if(Substitution == null)
-                Substitution = new Dictionary<string, string>()
+            // A table the options already held is kept. Otherwise brackets, braces and hyphens are
+            // deleted on top of the numeric defaults the base step merged, so "(123)-456" becomes
+            // "123456".
+            if(!hadSubstitution)
+                TryMergeSubstitution(new Dictionary<string, string>()
                 {
                     {"(","" },
                     {")","" },
@@ -225,7 +225,7 @@ namespace DorsaFen
                     {"]","" },
                     {"{","" },
                     {"}","" }
-                };
+                });
         }
         public override List<DepentantValue> GetDependencies()
         {
