@@ -56,13 +56,15 @@ namespace BrilaTro.Common.ViewModels
             {
                 return _data;
             }
-            // Unhooking must run while _data still holds the old collection. It also disposes
-            // every item of the old groups, so any collection assigned here replaces, and
-            // disposes, the items that were shown before.
+            // Unhooking must run while _data still holds the old collection. Every old group is
+            // unhooked; only the items of the groups the new collection no longer holds are
+            // disposed, so a sort that reorders the same groups keeps their items.
             set
             {
+                if (ReferenceEquals(_data, value)) return;
                 //unbind previous data
-                DisposeComponentModelComposition(_data, IsValidationEnabled(), AreEditorChangesEnabled(), AreUXChangesEnabled(), AreElementChangesEnabled(), BindChildren());
+                _data?.ToList().ForEach(g => UnHookValidationEvents(g, IsValidationEnabled(), AreEditorChangesEnabled(), AreUXChangesEnabled(), AreElementChangesEnabled()));
+                DisposeComponentModelComposition(_data?.Where(g => value?.Contains(g) != true).ToObservableCollection(), IsValidationEnabled(), AreEditorChangesEnabled(), AreUXChangesEnabled(), AreElementChangesEnabled(), BindChildren());
 
                 SetProperty(ref _data, value);
             }

@@ -51,9 +51,16 @@ public class BaseVirtualizedGroupViewModel<TItem, TGroup, TBaseGroup, TNav> : Ba
 			return _data;
 		}
 		set {
-			// The outgoing collection is unhooked and its items disposed before the swap. The new
-			// collection is hooked by OnDataLoaded when the Data change is raised.
-			DisposeComponentModelComposition(this._data, IsValidationEnabled(), AreEditorChangesEnabled(), AreUXChangesEnabled(), AreElementChangesEnabled(), BindChildren());
+			if (ReferenceEquals(this._data, value)) {
+				return;
+			}
+			// The outgoing collection is unhooked before the swap, and the items of the groups the
+			// new collection no longer holds are disposed. The new collection is hooked by
+			// OnDataLoaded when the Data change is raised.
+			this._data?.ToList().ForEach(delegate(TBaseGroup g) {
+				UnHookValidationEvents(g, IsValidationEnabled(), AreEditorChangesEnabled(), AreUXChangesEnabled(), AreElementChangesEnabled());
+			});
+			DisposeComponentModelComposition(this._data?.Where((TBaseGroup g) => value?.Contains(g) != true).ToObservableCollection(), IsValidationEnabled(), AreEditorChangesEnabled(), AreUXChangesEnabled(), AreElementChangesEnabled(), BindChildren());
 			SetProperty(ref _data, value, "Data");
 		}
 	}
