@@ -59,6 +59,8 @@ public class ParamDefAnalyticsViewModel : BasePersistenceDataViewModel<Verificat
     public async Task LoadVerificationsAsync(API.ProjectViewModel project, int? stpdid, ParameterDefViewModel pd)
     {
         SetBusy("Loading verification data");
+        try
+        {
 
         // The navigation parameter is updated before loading because LoadAnalyticsAsync reads
         // project, service and field from it rather than from the arguments.
@@ -124,7 +126,12 @@ public class ParamDefAnalyticsViewModel : BasePersistenceDataViewModel<Verificat
         // Data is set last so the summary lists and counts are already filled when views react to
         // the change.
         Data = data;
-        HideBusy();
+        }
+        finally
+        {
+            // The busy state is cleared even if loading throws.
+            HideBusy();
+        }
     }
 
     public async Task<ObservableCollection<VerificationSummary>> LoadAnalyticsAsync()
