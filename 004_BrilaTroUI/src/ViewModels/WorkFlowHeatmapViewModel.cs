@@ -298,7 +298,7 @@ public class WorkFlowHeatmapViewModel : BaseDataViewModel<WorkFlowSummary, BaseP
             row.Count = group.Count();
             // A group with no record that has a Duration gets 0. Hours are rounded to two places,
             // so for example 1.2345 becomes 1.23.
-            row.Duration = Math.Round(group.Where(r => r.Duration.HasValue).Select(r => r.Duration.Value.TotalHours).DefaultIfEmpty().Average(), 2);
+            row.Duration = Math.Round(TimedHours(group).Average(), 2);
             foreach (var col in ColumnsUser)
             {
                 // When a user has several records for the same document, only the first one sets
@@ -364,6 +364,11 @@ public class WorkFlowHeatmapViewModel : BaseDataViewModel<WorkFlowSummary, BaseP
         }
     }
 
+    // The hours of the records that carry a Duration; a 0 stands in when none does, so the
+    // aggregates over it give 0 instead of throwing.
+    static IEnumerable<double> TimedHours(IEnumerable<WorkFlowSummary> records) =>
+        records.Where(r => r.Duration.HasValue).Select(r => r.Duration.Value.TotalHours).DefaultIfEmpty();
+
     /// <summary>
     /// Builds the same per-user status cells as the documents table, grouped by document class,
     /// status and type instead of by document.
@@ -391,7 +396,7 @@ public class WorkFlowHeatmapViewModel : BaseDataViewModel<WorkFlowSummary, BaseP
             row.DocStatus = group.Key.DocStatus;
             row.DocType = group.Key.Type;
             row.Count = group.Count();
-            row.Duration = Math.Round(group.Where(r => r.Duration.HasValue).Select(r => r.Duration.Value.TotalHours).DefaultIfEmpty().Average(), 2);
+            row.Duration = Math.Round(TimedHours(group).Average(), 2);
 
             foreach (var col in ColumnsUser)
             {
@@ -435,9 +440,9 @@ public class WorkFlowHeatmapViewModel : BaseDataViewModel<WorkFlowSummary, BaseP
             row.UserName = group.Key.UserName;
             row.Count = group.Count();
             // Min and Max give 0 just like Average when the group holds no timed record.
-            row.AvgDuration = Math.Round(group.Where(r => r.Duration.HasValue).Select(r => r.Duration.Value.TotalHours).DefaultIfEmpty().Average(), 2);
-            row.MinDuration = Math.Round(group.Where(r => r.Duration.HasValue).Select(r => r.Duration.Value.TotalHours).DefaultIfEmpty().Min(), 2);
-            row.MaxDuration = Math.Round(group.Where(r => r.Duration.HasValue).Select(r => r.Duration.Value.TotalHours).DefaultIfEmpty().Max(), 2);
+            row.AvgDuration = Math.Round(TimedHours(group).Average(), 2);
+            row.MinDuration = Math.Round(TimedHours(group).Min(), 2);
+            row.MaxDuration = Math.Round(TimedHours(group).Max(), 2);
             foreach (var col in ColumnsStatus)
             {
                 var list = group.Where(r => r.Status == col.Key).ToList();
@@ -451,9 +456,9 @@ public class WorkFlowHeatmapViewModel : BaseDataViewModel<WorkFlowSummary, BaseP
                     WorkflowCell c = new() { UserId = group.Key.UserId, Value = $"{list.Count}", Background = new(color) };
                     // A per-status list with no record carrying a Duration shows 0 for these
                     // aggregates.
-                    WorkflowCell c1 = new() { UserId = group.Key.UserId, Value = $"{Math.Round(list.Where(r => r.Duration.HasValue).Select(r => r.Duration.Value.TotalHours).DefaultIfEmpty().Average(), 2)}", Background = new(color) };
-                    WorkflowCell c2 = new() { UserId = group.Key.UserId, Value = $"{Math.Round(list.Where(r => r.Duration.HasValue).Select(r => r.Duration.Value.TotalHours).DefaultIfEmpty().Min(), 2)}", Background = new(color) };
-                    WorkflowCell c3 = new() { UserId = group.Key.UserId, Value = $"{Math.Round(list.Where(r => r.Duration.HasValue).Select(r => r.Duration.Value.TotalHours).DefaultIfEmpty().Max(), 2)}", Background = new(color) };
+                    WorkflowCell c1 = new() { UserId = group.Key.UserId, Value = $"{Math.Round(TimedHours(list).Average(), 2)}", Background = new(color) };
+                    WorkflowCell c2 = new() { UserId = group.Key.UserId, Value = $"{Math.Round(TimedHours(list).Min(), 2)}", Background = new(color) };
+                    WorkflowCell c3 = new() { UserId = group.Key.UserId, Value = $"{Math.Round(TimedHours(list).Max(), 2)}", Background = new(color) };
                     ((IDictionary<string, object>)row)[col.Value.Name + "Count"] = c;
                     ((IDictionary<string, object>)row)[col.Value.Name + "Avg"] = c1;
                     ((IDictionary<string, object>)row)[col.Value.Name + "Min"] = c2;
