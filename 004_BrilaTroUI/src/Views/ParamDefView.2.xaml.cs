@@ -191,17 +191,7 @@ public sealed partial class ParamDefView : ParamDefViewX
 			VM.UnsavedChanged += VM_UnsavedChanged;
 
 		}
-		if (dataTypeIsCode)
-		{
-			scrlSetting.VerticalScrollBarVisibility = ScrollingScrollBarVisibility.Hidden;
-			scrlSetting.VerticalScrollMode = ScrollingScrollMode.Disabled;
-		}
-		else
-		{
-			scrlSetting.VerticalScrollBarVisibility = ScrollingScrollBarVisibility.Auto;
-			scrlSetting.VerticalScrollMode = ScrollingScrollMode.Enabled;
-		}
-		scrlSetting.Content = vwDataType;
+		ShowDataTypeScroller();
 	}
 
 	public void ChangeDataTypeView()
@@ -222,10 +212,15 @@ public sealed partial class ParamDefView : ParamDefViewX
 		{
 			Tools.RunInUIThread(this, () => { c.UpdateVisualFromVM(); }, Microsoft.UI.Dispatching.DispatcherQueuePriority.Low);
 		});
+		dataTypeIsCode = c is DataTypeCodeControl;
+		ShowDataTypeScroller();
+	}
+
+	private void ShowDataTypeScroller()
+	{
 		// The code editor handles its own scrolling, so the outer scroller is disabled for it and
 		// re-enabled for every other data-type editor.
-		dataTypeIsCode = c is DataTypeCodeControl;
-		if (c is DataTypeCodeControl)
+		if (dataTypeIsCode)
 		{
 			scrlSetting.VerticalScrollBarVisibility = ScrollingScrollBarVisibility.Hidden;
 			scrlSetting.VerticalScrollMode = ScrollingScrollMode.Disabled;
