@@ -16,7 +16,7 @@ namespace BrilaTro.UI.ViewModels;
 
 public partial class DocumentVerificationViewModel
 {
-    // Cases of CommandActionAsync (.8); the built CommandActionAsync hands these commands to HandleCommand (.14).
+    // Cases of CommandActionAsync (.CommandActions); the built CommandActionAsync hands these commands to HandleCommand (.HandleCommand).
     private async Task CommandActionForeignAsync(string p)
     {
         // The view copies and pastes the fields itself for CopyFields, CopyFieldsToClipboard and
@@ -178,7 +178,7 @@ public partial class DocumentVerificationViewModel
         }
     }
 
-    // From .10; the built FieldsDebug command opens DebugField (.24).
+    // From .DefinitionLookup; the built FieldsDebug command opens DebugField (.Dialogs).
     public async Task ShowFieldsViewPopupAsync()
     {
         // Definitions loaded earlier are reused, so fields are fetched only on the first open.
@@ -282,7 +282,7 @@ public partial class DocumentVerificationViewModel
     }
 
 
-    // From .8; the built Definition command opens LoadFieldDefinitionsAsync (.16).
+    // From .CommandActions; the built Definition command opens LoadFieldDefinitionsAsync (.FieldVerification).
     #region Verification Popup
 
     public async Task DoVerificationPopupAsync(FieldInfoHierarchy f)
@@ -331,7 +331,7 @@ public partial class DocumentVerificationViewModel
     #endregion
 
 
-    // From .8; the built AnalyzeDocumentAsync is the layout-analysis dialog of .12.
+    // From .CommandActions; the built AnalyzeDocumentAsync is the layout-analysis dialog of .PopupHandlers.
     public async Task AnalyzeDocumentAsync(List<int> docids = null)
     {
         // Store any labelled parameters in cache.

@@ -14,7 +14,7 @@ namespace BrilaTro.UI.ViewModels;
 
 /// <summary>
 /// Members the other pieces call that no piece held: the editor-change flag, the popups the
-/// handlers of the .12 piece work on, the external-action hooks the view sets, and the workflow,
+/// handlers of the .PopupHandlers piece work on, the external-action hooks the view sets, and the workflow,
 /// navigation, settings and classification steps of the command handlers.
 /// </summary>
 public partial class DocumentVerificationViewModel

@@ -336,7 +336,7 @@ namespace BrilaTro.UI.ViewModels
         }
 
         /// <summary>
-        /// Implemented in the held-out DocumentVerificationViewModel.3.Foreign.cs.
+        /// Implemented in the held-out DocumentVerificationViewModel.DocumentLoading.Foreign.cs.
         /// </summary>
         partial void ResolveCategoryParentValues();
 

@@ -1,4 +1,4 @@
-// A statement of DocumentVerificationViewModel.LoadAsync (.3) written against another product's API: categories
+// A statement of DocumentVerificationViewModel.LoadAsync (.DocumentLoading) written against another product's API: categories
 // (ClassesViewModel) with Recurse and GetParentValue, which no class of this program has. Held out, moved here with
 // its lines kept; the built LoadAsync calls the partial hook, which does nothing while this piece is out.
 using BrilaTro.API;
