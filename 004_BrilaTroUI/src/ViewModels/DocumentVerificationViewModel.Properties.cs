@@ -577,9 +577,7 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
 
     public ObservableCollection<DocumentParameterViewModel> GetDocEditableParameters()
     {
-        var dpv = Parameters;
-
-        return dpv;
+        return Parameters;
 
     }
 
