@@ -179,23 +179,19 @@ namespace BrilaTro.UI.ViewModels
 		}
 		public async Task<List<FieldInfoHierarchy>> GetIntersectingFieldsAsync (FieldInfoHierarchy f, List<Layout> layouts, ICollection<GroupingType> filters, Func<FieldInfoHierarchy, List<Layout>, ICollection<GroupingType>, bool> isSelectable, Func<FieldInfoHierarchy, FieldInfoHierarchy, bool> predicate)
 		{
-			var result = await GetIntersectingFieldsAsync(f, GetCurrentPageIndex(), layouts, filters, isSelectable, predicate);
-			return result;
+			return await GetIntersectingFieldsAsync(f, GetCurrentPageIndex(), layouts, filters, isSelectable, predicate);
 		}
 		public async Task<List<FieldInfoHierarchy>> GetIntersectingFieldsAsync (FieldInfoHierarchy f, int? pageindex, List<Layout> layouts, ICollection<GroupingType> filters, Func<FieldInfoHierarchy, List<Layout>, ICollection<GroupingType>, bool> isSelectable, Func<FieldInfoHierarchy, FieldInfoHierarchy, bool> predicate)
 		{
-			var result = await FieldInfoHierarchy.GetIntersectingFieldsAsync(this.Fields, f, pageindex, layouts, filters, isSelectable, predicate);
-			return result;
+			return await FieldInfoHierarchy.GetIntersectingFieldsAsync(this.Fields, f, pageindex, layouts, filters, isSelectable, predicate);
 		}
 		public async Task<List<FieldInfoHierarchy>> GetIntersectingFieldsAsync (BasicPoly shape, List<Layout> layouts, ICollection<GroupingType> filters, Func<FieldInfoHierarchy, List<Layout>, ICollection<GroupingType>, bool> isSelectable, Func<BasicPoly, FieldInfoHierarchy, bool> predicate)
 		{
-			var result = await GetIntersectingFieldsAsync(shape, GetCurrentPageIndex(), layouts, filters, isSelectable, predicate);
-			return result;
+			return await GetIntersectingFieldsAsync(shape, GetCurrentPageIndex(), layouts, filters, isSelectable, predicate);
 		}
 		public async Task<List<FieldInfoHierarchy>> GetIntersectingFieldsAsync (BasicPoly shape, int? pageindex, List<Layout> layouts, ICollection<GroupingType> filters, Func<FieldInfoHierarchy, List<Layout>, ICollection<GroupingType>, bool> isSelectable, Func<BasicPoly, FieldInfoHierarchy, bool> predicate)
 		{
-			var result = await FieldInfoHierarchy.GetIntersectingFieldsAsync(this.Fields, shape, pageindex, layouts, filters, isSelectable, predicate);
-			return result;
+			return await FieldInfoHierarchy.GetIntersectingFieldsAsync(this.Fields, shape, pageindex, layouts, filters, isSelectable, predicate);
 		}
 		public void SelectFieldsInRegion (BasicPoly shape, List<Layout> layouts, ICollection<GroupingType> filters, int pageIndex)
 		{
