@@ -241,7 +241,6 @@ namespace BrilaTro.UI.ViewModels
 			{
 				var layouts = (NavigationParameter?.IsStudio ?? false) || (NavigationParameter?.IsCustomLabelleing ?? false) ? NavigationParameter.SelectableForTrainingLayouts : NavigationParameter.SelectableLayouts;
 
-				// WP-18
 				var pointer = new Windows.Foundation.Point((float)shape.TopLeft.X, (float)shape.TopLeft.Y);
 				// First selects at the tap point among the trainable layouts. If nothing with a
 				// canvas element is selected, it selects again among the intersecting layouts.
@@ -255,7 +254,6 @@ namespace BrilaTro.UI.ViewModels
 
 				var intersectingfields = await GetIntersectingFieldsAsync(shape, NavigationParameter.SelectableForIntersectingLayouts, FilterGroupings.FilterGroupingsCanvas, FieldInfoHierarchy.IsSelectableField, IsToggleIntersectingMatch);
 
-                // WP-18
 
                 // if no intersection, just Tesseract OCR the text to try if for field value
                 string txt = null;
