@@ -188,8 +188,7 @@ namespace BrilaTro.UI.ViewModels
         {
             try
             {
-                var obj = await Tools.GetDocumentDataAsync(Context, doc, types, contentType, text, blobId, pageindex, imagescount);
-                var docdata = obj;
+                var docdata = await Tools.GetDocumentDataAsync(Context, doc, types, contentType, text, blobId, pageindex, imagescount);
                 return DocumentDataViewModel.Convert(docdata);
             }
             catch (Exception e)
