@@ -251,14 +251,12 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
     }
     public FieldInfoHierarchy GetProviderScaledFields()
     {
-        FieldInfoHierarchy root = null;
         // The cloned hierarchy is what gets scaled, so the displayed Fields keep their own
         // coordinates.
         var sf = Fields.Clone(FieldDefinitions);
         // The service type comes from the navigation parameter first and from the service only as
         // a fallback.
-        root = FieldInfoHierarchy.ScaleDownBlockInfoRecursively(sf, TotalScales, Data, NavigationParameter.ServiceType?.Id ?? (int?)Service?.ServiceTypeId);
-        return root;
+        return FieldInfoHierarchy.ScaleDownBlockInfoRecursively(sf, TotalScales, Data, NavigationParameter.ServiceType?.Id ?? Service?.ServiceTypeId);
     }
 
     public List<DocumentParameterViewModel> GetTrainedParameters(in FieldInfoHierarchy fields,
