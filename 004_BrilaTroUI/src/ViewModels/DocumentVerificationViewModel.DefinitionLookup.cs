@@ -369,8 +369,7 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
         if (docParamsJson is null)
             return null;
 
-        var docParams = docParamsJson.DeserializeJson<IList<DocumentParameterViewModel>>();
-        return docParams;
+        return docParamsJson.DeserializeJson<IList<DocumentParameterViewModel>>();
     }
 
     /// <summary>
