@@ -48,8 +48,7 @@ public partial class DocumentVerificationViewModel : BrilaTro.Common.ViewModels.
     {
 
         var docSizesBytes = await BrilaTro.Helpers.Tools.ReadBytesFromClipboard<List<(int? id, double? height, double? width, int? pageIndex, Point? region)>>();
-        var docSizes = await BrilaTro.Helpers.Tools.DeserializeFromBytesAsync<List<(int? id, double? height, double? width, int? pageIndex, Point? region)>>(docSizesBytes);
-        return docSizes;
+        return await BrilaTro.Helpers.Tools.DeserializeFromBytesAsync<List<(int? id, double? height, double? width, int? pageIndex, Point? region)>>(docSizesBytes);
     }
 
     /// <summary>
