@@ -176,14 +176,10 @@ namespace BrilaTro.UI.ViewModels
 
         public async Task<FieldInfoHierarchy> GetClonedFieldAsync()
         {
-            FieldInfoHierarchy tmp = null;
-
             var result = Fields.Clone(FieldDefinitions);
             // The clone is scaled back to page coordinates. The service type id comes from the
             // navigation parameter first, then from the service.
-            tmp = await FieldInfoHierarchy.ScaleDownBlockInfoRecursivelyAsync(result, TotalScales, Data, NavigationParameter.ServiceType?.Id ?? Service?.ServiceTypeId);
-
-            return tmp;
+            return await FieldInfoHierarchy.ScaleDownBlockInfoRecursivelyAsync(result, TotalScales, Data, NavigationParameter.ServiceType?.Id ?? Service?.ServiceTypeId);
         }
     }
 }
