@@ -96,24 +96,24 @@ namespace BrilaTro.UI.ViewModels
                 }
                 // Each setting changes its field only when it is present; a boolean value that
                 // does not parse leaves the current value in place.
-                var tmp1 = BrilaTro.Tools.GetSetting(Service, "WorkFlowVerifiedDocStatus", ValueType.Text, null as string);
-                if (!string.IsNullOrEmpty(tmp1))
-                    _verifiedStatus = GetEnum<DocumentStatus>(tmp1);
-                tmp1 = BrilaTro.Tools.GetSetting(Service, "PublishRerunRules", ValueType.Boolean, null as string);
-                if (!string.IsNullOrEmpty(tmp1) && bool.TryParse(tmp1, out var tmp1Bool))
-                    _verifyOnPublish = tmp1Bool;
-                tmp1 = BrilaTro.Tools.GetSetting(Service, "PublishExecuteCustomCode", ValueType.Boolean, null as string);
-                if (!string.IsNullOrEmpty(tmp1) && bool.TryParse(tmp1, out var tmp2))
-                    _customCodeOnPublish = tmp2;
-                tmp1 = BrilaTro.Tools.GetSetting(Service, "PublishExecuteWorkFlowCode", ValueType.Boolean, null as string);
-                if (!string.IsNullOrEmpty(tmp1) && bool.TryParse(tmp1, out var tmp3))
-                    _workflowCodeOnPublish = tmp3;
-                tmp1 = BrilaTro.Tools.GetSetting(Service, "PublishExecuteUtilities", ValueType.Boolean, null as string);
-                if (!string.IsNullOrEmpty(tmp1) && bool.TryParse(tmp1, out var tmp4))
-                    _utilitiesOnPublish = tmp4;
-                tmp1 = BrilaTro.Tools.GetSetting(Service, "PublishExecuteWebHooks", ValueType.Boolean, null as string);
-                if (!string.IsNullOrEmpty(tmp1) && bool.TryParse(tmp1, out var tmp5))
-                    _webhooksOnPublish = tmp5;
+                var settingValue = BrilaTro.Tools.GetSetting(Service, "WorkFlowVerifiedDocStatus", ValueType.Text, null as string);
+                if (!string.IsNullOrEmpty(settingValue))
+                    _verifiedStatus = GetEnum<DocumentStatus>(settingValue);
+                settingValue = BrilaTro.Tools.GetSetting(Service, "PublishRerunRules", ValueType.Boolean, null as string);
+                if (!string.IsNullOrEmpty(settingValue) && bool.TryParse(settingValue, out var verifyOnPublish))
+                    _verifyOnPublish = verifyOnPublish;
+                settingValue = BrilaTro.Tools.GetSetting(Service, "PublishExecuteCustomCode", ValueType.Boolean, null as string);
+                if (!string.IsNullOrEmpty(settingValue) && bool.TryParse(settingValue, out var customCodeOnPublish))
+                    _customCodeOnPublish = customCodeOnPublish;
+                settingValue = BrilaTro.Tools.GetSetting(Service, "PublishExecuteWorkFlowCode", ValueType.Boolean, null as string);
+                if (!string.IsNullOrEmpty(settingValue) && bool.TryParse(settingValue, out var workflowCodeOnPublish))
+                    _workflowCodeOnPublish = workflowCodeOnPublish;
+                settingValue = BrilaTro.Tools.GetSetting(Service, "PublishExecuteUtilities", ValueType.Boolean, null as string);
+                if (!string.IsNullOrEmpty(settingValue) && bool.TryParse(settingValue, out var utilitiesOnPublish))
+                    _utilitiesOnPublish = utilitiesOnPublish;
+                settingValue = BrilaTro.Tools.GetSetting(Service, "PublishExecuteWebHooks", ValueType.Boolean, null as string);
+                if (!string.IsNullOrEmpty(settingValue) && bool.TryParse(settingValue, out var webhooksOnPublish))
+                    _webhooksOnPublish = webhooksOnPublish;
             }
             catch (Exception e)
             {
