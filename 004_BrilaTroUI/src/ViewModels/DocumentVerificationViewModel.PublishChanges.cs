@@ -187,8 +187,8 @@ namespace BrilaTro.UI.ViewModels
                             SendToast("Publish", $"Published {verificationsPublished.Count} record(s) successfully.");
                             // Matches published verifications to fields by parameter id; fields
                             // with no returned verification keep their edit state.
-                            var r2 = changedFields.Join(verificationsPublished, cf => cf.Rec.Parameter.Id, v => v.ParameterId, (cf, v) => new { cf, v })?.ToList();
-                            r2?.ForEach(r =>
+                            var matches = changedFields.Join(verificationsPublished, cf => cf.Rec.Parameter.Id, v => v.ParameterId, (cf, v) => new { cf, v })?.ToList();
+                            matches?.ForEach(r =>
                             {
                                 r.cf.Rec.EditableValueState = EditableState.None;
                                 r.cf.Rec.Parameter.Verifications.Add(r.v);
