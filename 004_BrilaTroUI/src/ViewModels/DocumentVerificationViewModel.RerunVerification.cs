@@ -82,8 +82,8 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
             try
 			{
 				// The four option flags are passed in the order the dialog lists them: custom
-				// code, workflow code, services, webhooks. The second argument true restarts; line
-				// 92 passes false to continue.
+				// code, workflow code, services, webhooks. The second argument true restarts; the
+				// continue branch below passes false.
 				var resp = await Context.VerificationClient.RerunAllAsync(NavigationParameter.VerificationDoc.Id, true, opts[0].Enabled, opts[1].Enabled, opts[2].Enabled, opts[3].Enabled, false);
 				success = resp.Result;
 				Debug("Verification completed");
