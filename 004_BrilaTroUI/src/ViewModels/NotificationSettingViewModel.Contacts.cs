@@ -79,9 +79,7 @@ public class NotificationSettingViewModel : BaseDataViewModel<ContactViewModel, 
 
         // Loads every contact of the user, then keeps only those whose Id is in contactIds.
         var contactsPR = await Context.ContactClient.GetAsync(UserId ?? CurrentUserId);
-        var contactsVM = contactsPR?.Result?.Where(w => contactIds.Contains(w.Id)).ToObservableCollection() ?? [];
-
-        return contactsVM;
+        return contactsPR?.Result?.Where(w => contactIds.Contains(w.Id)).ToObservableCollection() ?? [];
     }
 
     private void Data_CollectionChanged(object sender, System.Collections.Specialized.NotifyCollectionChangedEventArgs e)
