@@ -854,7 +854,7 @@ public partial class DocumentsViewModel
     }
 
     // A second CommandActionAsync with only Upload and Download; the fuller copy in
-    // DocumentsViewModel.11.cs is built.
+    // DocumentsViewModel.CommandAction.cs is built.
         public override async Task CommandActionAsync(string p)
         {
             switch (p)
@@ -874,7 +874,7 @@ public partial class DocumentsViewModel
         }
 
 
-    // The case of the command switch (DocumentsViewModel.11.cs) for the standalone editor:
+    // The case of the command switch (DocumentsViewModel.CommandAction.cs) for the standalone editor:
     //   case "ProcessStandalone":
     //       await ProcessStandaloneAsync();
     //       break;
@@ -942,7 +942,7 @@ public partial class DocumentsViewModel
 
     }
 
-    // OnNavigatedToAsync (DocumentsViewModel.13.cs) started the settings load of the other
+    // OnNavigatedToAsync (DocumentsViewModel.NavigatedTo.cs) started the settings load of the other
     // product after the pre/post-processing check:
     //                 LoadSettingsAsync();
 }
