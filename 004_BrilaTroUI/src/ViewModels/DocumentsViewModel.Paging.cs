@@ -106,8 +106,8 @@ namespace BrilaTro.UI.ViewModels
 
       try
       {
-        var d0 = NavigationParameter.FilterStart;
-        var d1 = NavigationParameter.FilterEnd;
+        var start = NavigationParameter.FilterStart;
+        var end = NavigationParameter.FilterEnd;
         // The date range applies only when no other filter is set. Any document, master id or text
         // filter clears both dates, so the search covers all dates.
         if (NavigationParameter.Doc == null &&
@@ -122,19 +122,19 @@ namespace BrilaTro.UI.ViewModels
         }
         else
         {
-          d0 = null;
-          d1 = null;
+          start = null;
+          end = null;
         }
 
-        Debug($"Get Documents Paging {d0}->{d1}");
+        Debug($"Get Documents Paging {start}->{end}");
         // With LoadChildren the count is scoped to the open document's children and falls back to
         // FilterMasterId when no document is open. IncludeAllLinkedDocs drops the service filter.
         var dCountRes = await Context.DocumentClient.GetExtendedCountAsync(UserId ?? CurrentUserId,
           NavigationParameter.Project?.Id, NavigationParameter.IncludeAllLinkedDocs ? null : Service?.Id,
           NavigationParameter.FilterUsage,
             NavigationParameter.FilterStatuses,
-          NavigationParameter.FilterCategory?.Name, NavigationParameter.FilterFilename, NavigationParameter.FilterFileType, d0,
-          d1, !NavigationParameter.LoadChildren ? NavigationParameter.FilterMasterId : NavigationParameter.Doc?.Id ?? NavigationParameter.FilterMasterId,
+          NavigationParameter.FilterCategory?.Name, NavigationParameter.FilterFilename, NavigationParameter.FilterFileType, start,
+          end, !NavigationParameter.LoadChildren ? NavigationParameter.FilterMasterId : NavigationParameter.Doc?.Id ?? NavigationParameter.FilterMasterId,
           NavigationParameter.FilterComment,
           NavigationParameter.FilterResult, NavigationParameter.FilterResultId,
           null, NavigationParameter.FilterExternalId, null, NavigationParameter.FilterDocId, CancelAll.Token);
