@@ -64,8 +64,7 @@ namespace BrilaTro.UI.ViewModels
                 {
                     // Each checked document is fetched and awaited one at a time, so the busy
                     // indicator stays up until the last row has been refreshed.
-                    var dr = Context.DocumentClient.GetDocumentAsync(doc.Id);
-                    var response = await dr;
+                    var response = await Context.DocumentClient.GetDocumentAsync(doc.Id);
                     // A row is refreshed only on a 200 response with a result. Any other response
                     // leaves the row as it was, with no message.
                     if (response.StatusCode == 200 && response.Result != null)
