@@ -410,10 +410,10 @@ namespace BrilaTro.UI.ViewModels
                 // The window is set only when both filter ends are present. For example, a start 3
                 // days before the end gives a duration of 3 days. If either end is missing, the
                 // window stays 7 days.
-                if ((NavigationParameter as CoreNavigationParameter).FilterEnd != null &&
-                   (NavigationParameter as CoreNavigationParameter).FilterStart != null)
+                if (NavigationParameter.FilterEnd != null &&
+                   NavigationParameter.FilterStart != null)
                 {
-                    duration = (NavigationParameter as CoreNavigationParameter).FilterEnd.Value - (NavigationParameter as CoreNavigationParameter).FilterStart.Value;
+                    duration = NavigationParameter.FilterEnd.Value - NavigationParameter.FilterStart.Value;
                 }
 
                 var response = await Context.DocumentClient.GetExSummaryAsync(UserId ?? CurrentUserId,
