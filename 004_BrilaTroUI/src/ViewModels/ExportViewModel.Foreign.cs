@@ -35,13 +35,13 @@ using ValueType = BrilaTro.API.ValueType;
 
 namespace BrilaTro.UI.ViewModels
 {
-    // Another product's members of ExportViewModel, moved here from ExportViewModel.2.cs
+    // Another product's members of ExportViewModel, moved here from ExportViewModel.ParameterHierarchy.cs
     // (CreateSummaryMasterDetailAsync: ParamType, AnswerVisibility, _exportState, DocumentExtraction.Html,
-    // BuildExtraction, Tools.getHashCode), ExportViewModel.4.cs (ExportToCSV: ExportToCsv, RawData,
-    // DocumentExtraction.FileName/DTC/Usage/Effective) and ExportViewModel.8.cs (DisposeAsync: Items,
+    // BuildExtraction, Tools.getHashCode), ExportViewModel.Commands.cs (ExportToCSV: ExportToCsv, RawData,
+    // DocumentExtraction.FileName/DTC/Usage/Effective) and ExportViewModel.DataLoad.cs (DisposeAsync: Items,
     // ParameterDataViewModel, ReasonDataViewModel, BaseDefViewModel, GridGenset, string Tags cleared as a list).
-    // This product loads the master-detail rows with CreateGroupedMasterDetailChildrenAsync (.5) and
-    // exports CSV with ExportToCSVAsync (.6).
+    // This product loads the master-detail rows with CreateGroupedMasterDetailChildrenAsync (ExportViewModel.GroupedRows.cs) and
+    // exports CSV with ExportToCSVAsync (ExportViewModel.CsvExport.cs).
     public partial class ExportViewModel
     {
         public async Task<List<dynamic>> CreateSummaryMasterDetailAsync(IList<DocumentExtraction>? data, IList<ParameterDefViewModel> defs, int childDepth, bool isVerification)
