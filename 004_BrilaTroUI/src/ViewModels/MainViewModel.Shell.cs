@@ -7,7 +7,7 @@ using BrilaTro.Helpers.Common;
 namespace BrilaTro.UI.ViewModels;
 
 /// <summary>
-/// The views the start and the links open (MainViewModel.4.cs names them), each a top-level page
+/// The views the start and the links open (MainViewModel.Links.cs names them), each a top-level page
 /// of NavigationRootView, which sets OpenPage.
 /// </summary>
 public partial class MainViewModel : BaseViewModel<BaseNavigationParameter>

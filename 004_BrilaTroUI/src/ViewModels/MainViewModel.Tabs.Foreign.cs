@@ -22,7 +22,7 @@ using Microsoft.UI.Dispatching;
 using Microsoft.UI;
 
 // Another product's members (its shell: ShowTab, Shell.SelectTabByTag, AccountRequest, TagSet, Workspace, ApplicationPackageManager);
-// moved here from MainViewModel.4.cs and held out.
+// moved here from MainViewModel.Links.cs and held out.
 
 namespace BrilaTro.UI.ViewModels;
 
