@@ -32,9 +32,9 @@ namespace BrilaTro.UI.ViewModels
             _docs = new List<DocumentViewModel>();
             try
             {
-                var lll = NavigationParameter.SortColumnDescriptions.FirstOrDefault();
-                var sortField = Tools.ConvertSortField(lll);
-                var sortDirection = Tools.ConvertSortDirection(lll);
+                var sortColumn = NavigationParameter.SortColumnDescriptions.FirstOrDefault();
+                var sortField = Tools.ConvertSortField(sortColumn);
+                var sortDirection = Tools.ConvertSortDirection(sortColumn);
 
                 DateTime? startDate = NavigationParameter.FilterStart;
                 DateTime? endDate = NavigationParameter.FilterEnd;
