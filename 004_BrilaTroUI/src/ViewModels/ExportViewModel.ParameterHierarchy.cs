@@ -96,13 +96,13 @@ namespace BrilaTro.UI.ViewModels
 
             foreach (var parentItem in topLevelItems)
             {
-                var oo = CreateDP(parentItem, defs, parentId);
-                if (oo != null)
+                var docParam = CreateDP(parentItem, defs, parentId);
+                if (docParam != null)
                 {
-                    paramHierarchy.Add(oo);
+                    paramHierarchy.Add(docParam);
 
                     var children = extractions.Where(e => e.ParentParamId == parentItem.ParamId).ToList();
-                    BuildDocumentParameters(extractions, children, defs, oo.Children, oo.Id);
+                    BuildDocumentParameters(extractions, children, defs, docParam.Children, docParam.Id);
                 }
             }
 
