@@ -121,12 +121,12 @@ namespace BrilaTro.UI.ViewModels
             {
                 // Only these two message ids are handled. Every other window message returns here
                 // before any marshalling is attempted.
-                if (message.MessageId != 273 && message.MessageId != 74)
+                if (message.MessageId != global::BrilaTro.Helpers.Tools.WM_COMMAND && message.MessageId != global::BrilaTro.Helpers.Tools.WM_COPYDATA)
                     return;
 
                 switch (message.MessageId)
                 {
-                    case 74:
+                    case global::BrilaTro.Helpers.Tools.WM_COPYDATA:
                         {
                             // LParam is read as a COPYDATASTRUCT. Its lpData carries the
                             // serialized activation arguments that are handed to
@@ -153,7 +153,7 @@ namespace BrilaTro.UI.ViewModels
                             break;
                         }
 
-                    case 273:
+                    case global::BrilaTro.Helpers.Tools.WM_COMMAND:
                         {
                             // WParam is decoded the same eight-byte way as above, but the text is
                             // compared here without trimming.
