@@ -25,11 +25,11 @@ namespace BrilaTro.UI.ViewModels
             {
                 if (up != null || UserPreferences != null)
                 {
-                    string yaml = JsonSerializer.Serialize(up ?? UserPreferences);
+                    string json = JsonSerializer.Serialize(up ?? UserPreferences);
 
                     // The user id is taken from the same object that was serialized, so the saved
                     // payload and its key always belong to one user.
-                    await Context.UserPreferencesClient.SaveAsync(up?.UserId ?? UserPreferences?.UserId, yaml);
+                    await Context.UserPreferencesClient.SaveAsync(up?.UserId ?? UserPreferences?.UserId, json);
                 }
             }
             catch (Exception ex)
