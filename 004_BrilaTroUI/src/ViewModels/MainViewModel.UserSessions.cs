@@ -15,8 +15,7 @@ public partial class MainViewModel : BaseViewModel<BaseNavigationParameter>
     {
         // The arguments 30 and one second are passed as they stand to RealtimeDebugAsync for the
         // current user.
-        var t = await Context.RealtimeDebugAsync(conn, CurrentUserId, 30, TimeSpan.FromSeconds(1));
-        return t;
+        return await Context.RealtimeDebugAsync(conn, CurrentUserId, 30, TimeSpan.FromSeconds(1));
     }
     void RestorePreviousUserSession()
     {
