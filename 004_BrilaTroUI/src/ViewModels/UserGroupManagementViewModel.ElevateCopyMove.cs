@@ -255,7 +255,7 @@ public partial class UserGroupManagementViewModel : BaseDataViewModel<GroupRoleV
 
         var roletypegroupsnames = string.Join(", ", checkeddata.Select(r => r.Name).Distinct().ToList());
 
-        var groups = GetPissibleGroups();
+        var groups = GetPossibleGroups();
 
         // A null pick, whether from cancelling or from no choice, ends the method without changes.
         var (changed, existinggrp) = await BrilaTro.Common.Tools.PickGroupAsync(groups, "Select a group", "Cancel", null);
@@ -300,7 +300,7 @@ public partial class UserGroupManagementViewModel : BaseDataViewModel<GroupRoleV
 
         var roletypegroupsnames = string.Join(", ", checkeddata.Select(r => r.Name).Distinct().ToList());
 
-        var groups = GetPissibleGroups();
+        var groups = GetPossibleGroups();
 
         var (changed, existinggrp) = await BrilaTro.Common.Tools.PickGroupAsync(groups, "Select a group", "Cancel", null);
 
@@ -353,7 +353,7 @@ public partial class UserGroupManagementViewModel : BaseDataViewModel<GroupRoleV
 
         var roletypegroupsnames = string.Join(", ", checkeddata.Select(r => r.Name).Distinct().ToList());
 
-        var groups = GetPissibleGroups();
+        var groups = GetPossibleGroups();
 
         var (changed, existinggrp) = await BrilaTro.Common.Tools.PickGroupAsync(groups, "Select a group", "Cancel", null);
 

@@ -75,7 +75,7 @@ namespace BrilaTro.UI.ViewModels
             }
         }
 
-        private List<GroupViewModel> GetPissibleGroups()
+        private List<GroupViewModel> GetPossibleGroups()
         {
             // The tenant-level group comes first, then the current group, then its children, then
             // the tenant group's children; the list can hold the same group more than once.
