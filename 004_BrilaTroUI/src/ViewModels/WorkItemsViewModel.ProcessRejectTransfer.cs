@@ -302,11 +302,10 @@ public partial class WorkItemsViewModel : BaseDataViewModel<WorkItemsKanbanViewM
                     Category = data.FirstOrDefault( da => da.Id == item.Parent?.Id )
                               ?.Status.ToString()
                 };
-            var newItem = kanbanItem;
             // Handlers are attached only to new cards, so each card subscribes once.
-            newItem.Deleted += DeleteCommandActionAsync;
-            newItem.CopyLink += CopyLinkActionAsync;
-            kanbanData.Add( newItem );
+            kanbanItem.Deleted += DeleteCommandActionAsync;
+            kanbanItem.CopyLink += CopyLinkActionAsync;
+            kanbanData.Add( kanbanItem );
         }
 
         await BrilaTro.Helpers.Tools.RunInUIThreadAsync( DispatcherQueue,
