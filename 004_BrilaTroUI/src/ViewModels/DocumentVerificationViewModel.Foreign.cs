@@ -20,7 +20,7 @@ public partial class DocumentVerificationViewModel
     private async Task CommandActionForeignAsync(string p)
     {
         // The view copies and pastes the fields itself for CopyFields, CopyFieldsToClipboard and
-        // CopyFieldsFromClipboard(AsNew) (DocumentVerificationView.3.xaml.cs OnVMOnCommandAction).
+        // CopyFieldsFromClipboard(AsNew) (DocumentVerificationView.EventsAndSelection.cs OnVMOnCommandAction).
         switch (p)
         {
             case "ParamDefUsage":

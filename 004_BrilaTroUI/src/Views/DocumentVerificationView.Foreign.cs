@@ -10,7 +10,7 @@ namespace BrilaTro.UI.Views;
 
 public sealed partial class DocumentVerificationView
 {
-    // from DocumentVerificationView.xaml.cs.cs
+    // from DocumentVerificationView.FieldFocus.cs
     private async Task<FieldInfoHierarchy?> OnCreateCanvasElement(BrilaTro.API.ParameterDefViewModel existingDef, ObservableCollection<BrilaTro.API.ParameterDefViewModel> fieldDefinitions, BasicPoly? shape, int pageIndex)
     {
         if (shape is null) return null;
@@ -161,7 +161,7 @@ public sealed partial class DocumentVerificationView
         return null;
     }
 
-    // from DocumentVerificationView.xaml.cs.cs
+    // from DocumentVerificationView.FieldFocus.cs
     private async Task OnProcessCanvasElement(FieldInfoHierarchy newfield, bool triggerChanges, bool drawIntersectingFields, FieldInfoHierarchy existingField)
     {
         if (newfield is not null)
@@ -202,7 +202,7 @@ public sealed partial class DocumentVerificationView
         }
     }
 
-    // from DocumentVerificationView.xaml.cs.cs
+    // from DocumentVerificationView.FieldFocus.cs
     public async ValueTask DisposeControlAsync(bool forceGC)
     {
         // The viewer is disposed before it is removed from the grid so it releases its resources
@@ -225,7 +225,7 @@ public sealed partial class DocumentVerificationView
         await DisposeViewAsync(forceGC).ConfigureAwait(false);
     }
 
-    // from DocumentVerificationView.12.xaml.cs
+    // from DocumentVerificationView.TableEdits.cs
         /// <summary>
         /// Renumbers columns and cells of every instance of the table, then recomputes column
         /// widths and shifts the surrounding rows. With newStartingIndex above zero, every table's
@@ -452,7 +452,7 @@ public sealed partial class DocumentVerificationView
             }
         }
 
-    // from DocumentVerificationView.2.cs
+    // from DocumentVerificationView.CopyPaste.cs
         /// <summary>
         /// State is cleared so the view can be shown again. The bitmap is released before the
         /// document is cleared.
@@ -477,7 +477,7 @@ public sealed partial class DocumentVerificationView
             }
         }
 
-    // from DocumentVerificationView.9.xaml.cs
+    // from DocumentVerificationView.Panning.cs
     private async Task<bool> CheckCanvasInViewAsync(Canvas canvas)
     {
         // Retries until layout succeeds; transforms throw while the element is being re-rooted, so
@@ -506,7 +506,7 @@ public sealed partial class DocumentVerificationView
         }
     }
 
-    // from DocumentVerificationView.2.cs
+    // from DocumentVerificationView.CopyPaste.cs
         public async Task<bool> ManipulateTableAsync(FieldInfoHierarchy field, Rect rect, Rect? originalRect,string action)
         {
             if (!VM.GetParameterDefinition(field).IsTableField)
@@ -756,7 +756,7 @@ public sealed partial class DocumentVerificationView
 		}
 	}
 
-    // from DocumentVerificationView.14.xaml.cs
+    // from DocumentVerificationView.SelectedAdorners.cs
     ///<inheritdoc cref="RaiseSelectedAdornerChangesAsync(FieldInfoHierarchy?, double)"/>
     public async Task RaiseSelectedAdornerChangesAsync(FieldInfoHierarchy? selectedField = null, double scale = 1) {
         // Only the master view records adorner changes. Other views return before any state is
@@ -845,12 +845,12 @@ public sealed partial class DocumentVerificationView
         VM.SetFocused(is_focused: false);
     }
 
-    // from DocumentVerificationView.4.xaml.cs (DoAdornerInfoChangeAsync, after OnAdornerInfoChangeAsync), line moved (kept as it stood):
+    // from DocumentVerificationView.VerificationControls.cs (DoAdornerInfoChangeAsync, after OnAdornerInfoChangeAsync), line moved (kept as it stood):
 #if false
             await RaiseSelectedAdornerChangesAsync(field, scale);
 #endif
 
-    // from DocumentVerificationView.4.xaml.cs
+    // from DocumentVerificationView.VerificationControls.cs
         private async Task DoToggleDeleteTrainingValueAsync(FieldInfoHierarchy field)
         {
             // Places a 30-wide box 10 units to the right of the adorner's scaled width, at the
@@ -872,17 +872,17 @@ public sealed partial class DocumentVerificationView
             await DoTextChangedAsync(new FieldInfoRec(field.Rec.ParamDefId, field.CustomProp.Text(KnownProperty.TrainingValue), field.Rec.EntityRelationType, true, field.Rec.PageIndex, field.Rec.Layout, field.Rec.Index.Value));
         }
 
-    // from DocumentVerificationView.19.xaml.cs (ManipulateTableAsync, UndeleteRow: FixTableIndexesAsync's other form), lines moved (kept as they stood):
+    // from DocumentVerificationView.TableActions.cs (ManipulateTableAsync, UndeleteRow: FixTableIndexesAsync's other form), lines moved (kept as they stood):
 #if false
 				FixTableIndexesAsync(tableparamdef, startRowIndex: field.Index, endRowIndex: field.Index);
 #endif
 
-    // from DocumentVerificationView.19.xaml.cs (ManipulateTableAsync, DeleteRow: FixTableIndexesAsync's other form), lines moved (kept as they stood):
+    // from DocumentVerificationView.TableActions.cs (ManipulateTableAsync, DeleteRow: FixTableIndexesAsync's other form), lines moved (kept as they stood):
 #if false
                 FixTableIndexesAsync(tableparamdef, startRowIndex: field.Index, endRowIndex: field.Index);
 #endif
 
-    // from DocumentVerificationView.19.xaml.cs (ManipulateTableAsync, case AddColumn: ShowCreateNewColumnFlyout, AddColumnToTableAsync, ParameterDefViewModel.ClassId), lines moved (kept as they stood):
+    // from DocumentVerificationView.TableActions.cs (ManipulateTableAsync, case AddColumn: ShowCreateNewColumnFlyout, AddColumnToTableAsync, ParameterDefViewModel.ClassId), lines moved (kept as they stood):
 #if false
 			case "AddColumn":
 			{
@@ -908,7 +908,7 @@ public sealed partial class DocumentVerificationView
 			}
 #endif
 
-    // from DocumentVerificationView.19.xaml.cs (ManipulateTableAsync, case FixTableIndexes: FixTableIndexesAsync's other form), lines moved (kept as they stood):
+    // from DocumentVerificationView.TableActions.cs (ManipulateTableAsync, case FixTableIndexes: FixTableIndexesAsync's other form), lines moved (kept as they stood):
 #if false
 			case "FixTableIndexes":
 				var table4 = VM.Fields.Find(field.Rec);
@@ -916,7 +916,7 @@ public sealed partial class DocumentVerificationView
 				break;
 #endif
 
-    // from DocumentVerificationView.19.xaml.cs (ManipulateTableAsync, case ChangeColumnDef: FieldInfoRec.ClearChanges, BlockInfo.Width/Height/ActiveContext, Rows, Body, DocScale, AutoRedactFieldAsync), lines moved (kept as they stood):
+    // from DocumentVerificationView.TableActions.cs (ManipulateTableAsync, case ChangeColumnDef: FieldInfoRec.ClearChanges, BlockInfo.Width/Height/ActiveContext, Rows, Body, DocScale, AutoRedactFieldAsync), lines moved (kept as they stood):
 #if false
 			case "ChangeColumnDef":
 			{
@@ -950,7 +950,7 @@ public sealed partial class DocumentVerificationView
 			}
 #endif
 
-    // from DocumentVerificationView.3.xaml.cs
+    // from DocumentVerificationView.EventsAndSelection.cs
     public override async Task OnNavigationPropertyChangedAsync(object sender, string propertyName)
     {
         switch (propertyName)
@@ -976,7 +976,7 @@ public sealed partial class DocumentVerificationView
         }
     }
 
-    // from DocumentVerificationView.3.xaml.cs (OnVMPropertyChanged: the cases of IsPaused and SearchText, which nothing defines), lines moved (kept as they stood):
+    // from DocumentVerificationView.EventsAndSelection.cs (OnVMPropertyChanged: the cases of IsPaused and SearchText, which nothing defines), lines moved (kept as they stood):
 #if false
             case nameof(IsPaused):
                 {
@@ -991,7 +991,7 @@ public sealed partial class DocumentVerificationView
                 break;
 #endif
 
-    // from DocumentVerificationView.3.xaml.cs (AttachSearchEvents: SearchFields, which nothing defines), lines moved (kept as they stood):
+    // from DocumentVerificationView.EventsAndSelection.cs (AttachSearchEvents: SearchFields, which nothing defines), lines moved (kept as they stood):
 #if false
         _verificationSearch.ExternalSearch = SearchFields;
 #endif
