@@ -91,7 +91,7 @@ namespace BrilaTro.UI.Views
                         // cells line up in the same rows.
                         startIndex ??= await GetNextIndexAsync(table);
 
-                        for (int i = 0; i < (rowLimit > 0 ? rowLimit : (int)column.Count); i++)
+                        for (int i = 0; i < (rowLimit > 0 ? rowLimit : column.Count); i++)
                         {
                             // Row size is chosen in order: the source cell at that row, then the
                             // previous new cell stepped down by the last gap (10 when only one
