@@ -200,8 +200,7 @@ namespace BrilaTro.UI.Views
             var topmostTable = table.Where(c => !c.All(r => r.Rec?.IsBlockInfoEmpty ?? false)).OrderBy(c => c.Min(r => r.Index)).FirstOrDefault();
 
             var oldesttable = topmostTable?.OrderBy(c => c.Index)?.FirstOrDefault();
-            var firstrow = await Task.FromResult(oldesttable);
-            return firstrow;
+            return await Task.FromResult(oldesttable);
         }
 
         public async Task<int> GetFirstRowIndexAsync(FieldInfoHierarchy table)
@@ -242,9 +241,8 @@ namespace BrilaTro.UI.Views
             // A column whose parameter has children is ranked by its highest cell index, and any
             // other column by its own index. The highest-index cell of the winning column is
             // returned.
-            var lasttable = await Task.FromResult(table.Where(c => !c.All(r => r.Rec?.IsBlockInfoEmpty ?? false)).OrderByDescending(c =>
+            return await Task.FromResult(table.Where(c => !c.All(r => r.Rec?.IsBlockInfoEmpty ?? false)).OrderByDescending(c =>
                 c.Rec.Parameter.Children.Count > 0 ? c.Max(r => r.Index) : c.Index).FirstOrDefault()?.OrderByDescending(r => r.Index).FirstOrDefault());
-            return lasttable;
         }
 
         public async Task<int> GetLastRowIndexAsync(FieldInfoHierarchy table)
