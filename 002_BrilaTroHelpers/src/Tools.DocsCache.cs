@@ -110,19 +110,16 @@ namespace BrilaTro.Helpers {
             var hWnd = WindowNative.GetWindowHandle(MainWindow);
             WinRT.Interop.InitializeWithWindow.Initialize(savePicker, hWnd);
             // Returns null when the user cancels.
-            var file = await savePicker.PickSaveFileAsync();
-            return file;
+            return await savePicker.PickSaveFileAsync();
         }
         public static async Task<string> CaptureClipboardAsync(){
             var data = Clipboard.GetContent();
-            var result = (await data.GetTextAsync());
-            return result;
+            return await data.GetTextAsync();
         }
         public static async Task<(string, string)> CaptureClipboard(){
             var data = Clipboard.GetContent();
             // Clipboard content without "additional" returns null for the second item.
-            var result = (await data.GetTextAsync(), data.Properties.TryGetValue("additional", out var additional) ? additional?.ToString() : null);
-            return result;
+            return (await data.GetTextAsync(), data.Properties.TryGetValue("additional", out var additional) ? additional?.ToString() : null);
         }
 
     }
