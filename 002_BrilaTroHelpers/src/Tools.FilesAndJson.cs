@@ -256,8 +256,7 @@ public static partial class Tools
             WinRT.Interop.InitializeWithWindow.Initialize(filePicker, windowhandle);
             // A cancelled picker returns null, which the conversion below passes through as null.
             var storagefiles = await filePicker.PickMultipleFilesAsync();
-            var fileData = ConvertStorageFilesToFileData(storagefiles);
-            return fileData;
+            return ConvertStorageFilesToFileData(storagefiles);
         }
         catch (Exception exception)
         {
@@ -844,8 +843,7 @@ public static partial class Tools
     {
         try
         {
-            var jsonstring = JsonSerializer.Serialize(value, DefaultJsonSerializerOptions);
-            return jsonstring;
+            return JsonSerializer.Serialize(value, DefaultJsonSerializerOptions);
         }
         catch (Exception ex)
         {
@@ -859,8 +857,7 @@ public static partial class Tools
     {
         try
         {
-            var jsonstring = JsonSerializer.Serialize(value, jsonSerializerOptions);
-            return jsonstring;
+            return JsonSerializer.Serialize(value, jsonSerializerOptions);
         }
         catch (Exception ex)
         {
@@ -1074,8 +1071,7 @@ public static partial class Tools
 
     public static int GetRandomNumber()
     {
-        var rand = DorsaFen.Utilities.RandomValue(0, 9);
-        return rand;
+        return DorsaFen.Utilities.RandomValue(0, 9);
     }
 
     /// <summary>
