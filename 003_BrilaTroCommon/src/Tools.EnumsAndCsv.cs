@@ -60,8 +60,8 @@ namespace BrilaTro.Common
 
         public static async Task<(string?, UserGroupUserRolesViewModel?)> PickUserGroupUserAsync(IEnumerable<UserGroupUserRolesViewModel> users, string message, string cancel, string destruct)
         {
-            var u = users.Select(u => $"{u.Group.DisplayName} <{u.Group.Id}>").ToArray();
-            var result = await DisplayActionSheetAsync(message, cancel, destruct, true, u);
+            var buttons = users.Select(u => $"{u.Group.DisplayName} <{u.Group.Id}>").ToArray();
+            var result = await DisplayActionSheetAsync(message, cancel, destruct, true, buttons);
             string? id = null;
             if (result.Contains("<"))
             {
@@ -76,8 +76,8 @@ namespace BrilaTro.Common
         public static async Task<(string?, GroupViewModel?)> PickGroupAsync(IEnumerable<GroupViewModel> groups, string message, string cancel, string destruct)
         {
 
-            var u = groups.Select(u => $"{u.Name} <{u.Id}>").ToArray();
-            var result = await DisplayActionSheetAsync(message, cancel, destruct, true, u);
+            var buttons = groups.Select(u => $"{u.Name} <{u.Id}>").ToArray();
+            var result = await DisplayActionSheetAsync(message, cancel, destruct, true, buttons);
             string? sid = null;
             int idval;
             if (result.Contains("<"))
@@ -281,8 +281,7 @@ namespace BrilaTro.Common
             if (navpar == null) return null;
             if (navpar.User == null) return null;
             // The title is shown only when a user is set, for example "*** {DisplayName} ***".
-            var title = "*** " + navpar.User.DisplayName + " ***";
-            return title;
+            return "*** " + navpar.User.DisplayName + " ***";
         }
 
     
@@ -578,11 +577,11 @@ namespace BrilaTro.Common
 
         public static List<ValidationResult> GetValidationResults(BindableBase item)
         {
-            var e = item.GetErrors(null);
+            var errors = item.GetErrors(null);
             List<ValidationResult> ret = [];
-            foreach (var e1 in e)
+            foreach (var error in errors)
             {
-                ret.Add(e1);
+                ret.Add(error);
             }
             return ret;
         }
