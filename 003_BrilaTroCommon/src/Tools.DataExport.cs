@@ -226,8 +226,7 @@ public static partial class Tools
 	public static async Task<List<string>> ExportDocumentDataToCSVListAsync(IContext ctx, int projectId, int serviceId, string csvSeparator, List<int> docIds, List<int?> classIds)
     {
        var exportTables = await ExportDocumentDataToDataTableAsync(ctx, projectId, serviceId, docIds, classIds);
-       var exportCSV = await ExportDataTablesToCSVAsync(exportTables, csvSeparator);
-       return exportCSV;
+       return await ExportDataTablesToCSVAsync(exportTables, csvSeparator);
     }
 
     public static async Task ExportDocumentDataToCSVFileAsync(IContext ctx, int projectId, int serviceId, string csvSeparator, List<int> docIds, List<int?> classIds, bool openAfterSave = true)
