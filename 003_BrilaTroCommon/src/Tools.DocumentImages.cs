@@ -310,8 +310,7 @@ public static partial class Tools
         // Exceptions from GetDataAsync are not caught here and reach the caller.
         var data = (await ctx.DocumentClient.GetDataAsync(doc.Id, types: types, imagesCount: imagesCount)).Result;
         ObservableCollection<DocumentDataViewModel>? datavms = BrilaTro.Common.ViewModels.DocumentDataViewModel.Convert(data);
-        var images = await LoadPreviewImagesAsync(datavms, types);
-        return images;
+        return await LoadPreviewImagesAsync(datavms, types);
     }
     
 
