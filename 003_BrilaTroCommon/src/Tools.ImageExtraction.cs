@@ -40,8 +40,7 @@ namespace BrilaTro.Common {
                         Width = (uint)rect.Width,
                         Height = (uint)rect.Height
                     };
-                    var result = await bitmapDecoder.GetSoftwareBitmapAsync(bitmapDecoder.BitmapPixelFormat, bitmapDecoder.BitmapAlphaMode, transform, Windows.Graphics.Imaging.ExifOrientationMode.RespectExifOrientation, Windows.Graphics.Imaging.ColorManagementMode.DoNotColorManage);
-                    return result;
+                    return await bitmapDecoder.GetSoftwareBitmapAsync(bitmapDecoder.BitmapPixelFormat, bitmapDecoder.BitmapAlphaMode, transform, Windows.Graphics.Imaging.ExifOrientationMode.RespectExifOrientation, Windows.Graphics.Imaging.ColorManagementMode.DoNotColorManage);
                 }
             } 
             catch { }
