@@ -422,8 +422,7 @@ namespace BrilaTro.Common
 
         public static async Task<ParameterDefViewModel?> PickParamDefAsync(ObservableCollection<ParameterDefViewModel> data, string heading)
         {
-            var pd = await PickAsync(data, heading, r => r.Name, (r, s) => string.Equals(s, r.Name, StringComparison.InvariantCultureIgnoreCase));
-            return pd;
+            return await PickAsync(data, heading, r => r.Name, (r, s) => string.Equals(s, r.Name, StringComparison.InvariantCultureIgnoreCase));
         }
 
         public static async Task<(ParameterDefViewModel? pdef, bool newOne)> PickDefinitionAsync(ObservableCollection<ParameterDefViewModel> defs, string heading)
