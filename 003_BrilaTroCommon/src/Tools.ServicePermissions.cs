@@ -522,8 +522,8 @@ namespace BrilaTro.Common
 
             foreach (var preservice in preservices)
             {
-                var b = preservice.GetSetting<bool>("Enabled", ValueType.Boolean, true);
-                if (b)
+                var enabled = preservice.GetSetting<bool>("Enabled", ValueType.Boolean, true);
+                if (enabled)
                 {
                     // Calls are awaited one after another in list order, and the response is not
                     // inspected.
@@ -565,8 +565,8 @@ namespace BrilaTro.Common
 
             foreach (var postservice in postservices)
             {
-                var b = postservice.GetSetting<bool>("Enabled", ValueType.Boolean, true);
-                if (b)
+                var enabled = postservice.GetSetting<bool>("Enabled", ValueType.Boolean, true);
+                if (enabled)
                 {
                     // Each enabled after-process service receives the full id list. The calls are
                     // awaited in list order.
