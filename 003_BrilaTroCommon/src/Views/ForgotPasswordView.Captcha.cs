@@ -36,10 +36,10 @@ public sealed partial class ForgotPasswordView : BrilaTro.Common.Views.ForgotPas
     /// </summary>
     private async Task<bool> VM_BeforeSendAsync()
     {
-        var u = VM.SelectedItem;
-        var msg = await recaptcha.GetCaptchaToken();
+        var current = VM.SelectedItem;
+        var captcha = await recaptcha.GetCaptchaToken();
 
-        u.CaptchaToken = msg;
+        current.CaptchaToken = captcha;
         if(!string.IsNullOrEmpty(VM.SelectedItem.CaptchaToken))
         {
             return true;
