@@ -94,13 +94,13 @@ public static partial class Tools {
                 // The caption buttons only repaint their brushes on an activation change, so the
                 // window is toggled and left in the state it was in: active windows end active,
                 // inactive ones end inactive.
-                SendMessage(hWnd, 0x0006 /* WM_ACTIVATE */, 0 /* WA_INACTIVE */, IntPtr.Zero);
-                SendMessage(hWnd, 0x0006 /* WM_ACTIVATE */, 1 /* WA_ACTIVE */, IntPtr.Zero);
+                SendMessage(hWnd, WMACTIVATE, WAINACTIVE, IntPtr.Zero);
+                SendMessage(hWnd, WMACTIVATE, WAACTIVE, IntPtr.Zero);
             } else {
                 // Reverse order for a window that is not active, so the refresh does not leave it
                 // looking active.
-                SendMessage(hWnd, 0x0006 /* WM_ACTIVATE */, 1 /* WA_ACTIVE */, IntPtr.Zero);
-                SendMessage(hWnd, 0x0006 /* WM_ACTIVATE */, 0 /* WA_INACTIVE */, IntPtr.Zero);
+                SendMessage(hWnd, WMACTIVATE, WAACTIVE, IntPtr.Zero);
+                SendMessage(hWnd, WMACTIVATE, WAINACTIVE, IntPtr.Zero);
             }
             // The resource brushes cover the XAML caption; the AppWindow title bars get their
             // button colors set separately from the content's actual theme.
@@ -503,9 +503,9 @@ public static partial class Tools {
         var ico = System.Drawing.Icon.ExtractAssociatedIcon(exePath);
 
         // Small, big and small2 sizes all get the same icon handle; Windows scales it as needed.
-        SendMessage(hwnd, WM_SETICON, /* ICON_SMALL */ 1, ico.Handle);
-        SendMessage(hwnd, WM_SETICON, /* ICON_BIG */ 0, ico.Handle);
-        SendMessage(hwnd, WM_SETICON, /* ICON_SMALL2 */ 2, ico.Handle);
+        SendMessage(hwnd, WM_SETICON, ICON_BIG, ico.Handle);
+        SendMessage(hwnd, WM_SETICON, ICON_SMALL, ico.Handle);
+        SendMessage(hwnd, WM_SETICON, ICON_SMALL2, ico.Handle);
     }
 
     public static Grid? AddToParent(FrameworkElement element, int depth = 0) {
@@ -595,9 +595,8 @@ public static partial class Tools {
             cbSize = (uint)Marshal.SizeOf(typeof(MONITORINFOEX))
         };
 
-        // 0x00000002 is MONITOR_DEFAULTTONEAREST, so a window off every screen still maps to the
-        // nearest monitor.
-        var hMonitor = MonitorFromWindow(hWnd, 0x00000002);
+        // MONITOR_DEFAULTTONEAREST: a window off every screen still maps to the nearest monitor.
+        var hMonitor = MonitorFromWindow(hWnd, MONITOR_DEFAULTTONEAREST);
         bool success = GetMonitorInfo(hMonitor, ref mon);
         // The message is built even on success, so it only means something when success is false.
         var errorMsg = new System.ComponentModel.Win32Exception(Marshal.GetLastWin32Error()).Message;
