@@ -230,7 +230,7 @@ public static partial class Tools
     public static T? GetConverter<T>(string? resourceName = null)
     {
         resourceName ??= typeof(T).Name;
-        return (T?)(object)Application.Current.Resources[resourceName];
+        return (T?)Application.Current.Resources[resourceName];
     }
 
     public static T? GetResourceDictionaryValue<T>(string dict, string resourceName)
