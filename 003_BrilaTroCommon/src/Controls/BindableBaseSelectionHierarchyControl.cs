@@ -250,7 +250,7 @@ namespace BrilaTro.Common.Controls
 			{
 				get
 				{
-					return (object)GetValue(PrimaryButtonCommandParameterProperty);
+					return GetValue(PrimaryButtonCommandParameterProperty);
 				}
 				set
 				{
@@ -384,7 +384,7 @@ namespace BrilaTro.Common.Controls
 		{
 			get
 			{
-				return (object)GetValue(SecondaryButtonCommandParameterProperty);
+				return GetValue(SecondaryButtonCommandParameterProperty);
 			}
 			set
 			{
