@@ -280,7 +280,7 @@ public static class Utilities
             if (attribute == null)
                 return null;
 
-            return (T)((object)attribute);
+            return (T)attribute;
         }
 
 
