@@ -430,7 +430,7 @@ namespace DorsaFen
 
             // Rate is options divided by seconds, e.g. 200 options in 0.5 s gives 400
             // records/second; a zero elapsed time gives Infinity.
-            sb.AppendLine($"Test duration: {timer.Elapsed} at {((double)options.Count / (double)timer.Elapsed.TotalSeconds)} records/second");
+            sb.AppendLine($"Test duration: {timer.Elapsed} at {((double)options.Count / timer.Elapsed.TotalSeconds)} records/second");
             sb.AppendLine($"The completed at {DateTime.UtcNow}");
 
             return sb.ToString();
