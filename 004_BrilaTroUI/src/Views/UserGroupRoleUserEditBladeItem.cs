@@ -72,8 +72,7 @@ namespace BrilaTro.UI.Views
         /// </summary>
         public async Task<bool> TryCreateSelectedUserAsync()
         {
-            var x = await VW.TryCreateSelectedUserAsync();
-            return x;
+            return await VW.TryCreateSelectedUserAsync();
         }
 
         public UserEditViewModel GetNewUser()
