@@ -198,7 +198,7 @@ public partial class UserGroupRoleEditUserViewModel : BaseSelectedViewModel<User
                         List<string> userIds = [SelectedItem.Group.Id];
 
                         // The acting user is UserId when set, otherwise CurrentUserId.
-                        var foo = await Context.MarketPlaceClient.LinkUsersAsync(UserId ?? CurrentUserId, addedRole, userIds);
+                        await Context.MarketPlaceClient.LinkUsersAsync(UserId ?? CurrentUserId, addedRole, userIds);
                     }
 
                     foreach (IGrouping<int?, int> removedRole in removedRoles)
@@ -206,7 +206,7 @@ public partial class UserGroupRoleEditUserViewModel : BaseSelectedViewModel<User
                         // Unlinking sends the ids of the link entries, not the role ids.
                         List<int> userIds = SelectedItem.Items.Where(i => removedRole.Contains(i.GroupRoleId)).Select(i => i.Id).ToList();
 
-                        var foo = await Context.MarketPlaceClient.UnLinkUsersAsync(UserId ?? CurrentUserId, removedRole.Key, userIds);
+                        await Context.MarketPlaceClient.UnLinkUsersAsync(UserId ?? CurrentUserId, removedRole.Key, userIds);
                     }
 
                     // Completion is signalled only after every link and unlink call has returned.
