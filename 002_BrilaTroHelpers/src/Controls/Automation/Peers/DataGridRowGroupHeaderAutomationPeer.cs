@@ -18,8 +18,6 @@ public class DataGridRowGroupHeaderAutomationPeer : FrameworkElementAutomationPe
     /// </summary>
     protected override string GetClassNameCore()
     {
-        var owner = Owner;
-        var name = owner.GetType().Name;
-        return name;
+        return Owner.GetType().Name;
     }
 }
