@@ -213,11 +213,10 @@ public sealed partial class GridRowChangesColumn : BrilaTroGridTemplateColumn
             if(DataGrid.View.CurrentEditItem is not null)
                 DataGrid.View.CommitEdit();
 
-            var o2 = record;
             // The row stays in the source; it is only flagged Deleted and Modified. Existing flags
             // are kept.
-            o2.EditableValueState |= EditableState.Deleted;
-            o2.EditableValueState |= EditableState.Modified;
+            record.EditableValueState |= EditableState.Deleted;
+            record.EditableValueState |= EditableState.Modified;
         }
         catch
         {
