@@ -244,8 +244,7 @@ namespace BrilaTro.UI.ViewModels
 
             DataType = Context.GetDataType(pd.ValueType);
 
-            var results = await SetDataTypeAsync(SelectedItem, Setting, DataType);
-            return results;
+            return await SetDataTypeAsync(SelectedItem, Setting, DataType);
         }
 
         /// <summary>
@@ -289,8 +288,7 @@ namespace BrilaTro.UI.ViewModels
 
         public virtual async Task<ParameterDefSettingViewModel> GetSettingAsync(ParameterDefViewModel pd)
         {
-            var setting = await Context.GetSettingAsync(pd.Id, BrilaTro.Common.Tools.GetSettingType(pd.Category));
-            return setting;
+            return await Context.GetSettingAsync(pd.Id, BrilaTro.Common.Tools.GetSettingType(pd.Category));
         }
         /// <summary>
         /// Returns the existing setting, or creates and stores a new one when none is found. The
