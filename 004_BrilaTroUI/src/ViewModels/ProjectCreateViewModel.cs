@@ -73,8 +73,7 @@ namespace BrilaTro.UI.ViewModels
                 SelectedItem.UserId = SelectedUserGroup.UserId;
 
             //if it's a group, we need to create the repository at the user level
-            var result = await Tools.CreateProject(LinkToGroup ? SelectedUserGroup?.Id : null, SelectedItem, this);
-            return result;
+            return await Tools.CreateProject(LinkToGroup ? SelectedUserGroup?.Id : null, SelectedItem, this);
         }
         private async Task<GroupRoleViewModel> CreateUserGroup(BrilaTro.API.ProjectViewModel project, GroupViewModel group)
         {
@@ -93,8 +92,7 @@ namespace BrilaTro.UI.ViewModels
                 Group = group
             };
             userGroupRoleEditViewModel.SelectedItem = rr;
-            var result = await userGroupRoleEditViewModel.CreateSaveSelectedItemAsync();
-            return result;
+            return await userGroupRoleEditViewModel.CreateSaveSelectedItemAsync();
         }
 
         private async Task LinkUserGroup(GroupRoleViewModel groupRole, string? userId)
