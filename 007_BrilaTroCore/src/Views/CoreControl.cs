@@ -215,22 +215,19 @@ public partial class CoreControl : UserControl, ICoreControl, INotification, IEr
     public virtual async Task<bool> DisplayAlertAsync(string title, string message, string accept, string cancel)
     {
         SendNotification($"{title} - {message}", null, NotificationType.Dialog, NotificationStatus.Active, NotificationArea.User, NotificationEvent.Dialog, NotificationLevel.Verbose);
-        var result = await Tools.DisplayAlertAsync(title, message, accept, cancel);
-        return result;
+        return await Tools.DisplayAlertAsync(title, message, accept, cancel);
     }
 
     public virtual async Task<string> DisplayActionSheetAsync(string title, string cancel, string destruction, params string[] buttons)
     {
         SendNotification($"Action Sheet {title}", null, NotificationType.Dialog, NotificationStatus.Active, NotificationArea.User, NotificationEvent.Dialog, NotificationLevel.Verbose);
-        var result = await Task.FromResult(string.Empty);
-        return result;
+        return await Task.FromResult(string.Empty);
     }
 
     public virtual async Task<(string? Key, string? Value)[]> DisplayInputAsync(string title, string message, string accept, string cancel, params (string Key, string? Value)[] inputValues)
     {
         SendNotification($"{title} - {message}", null, NotificationType.Dialog, NotificationStatus.Active, NotificationArea.User, NotificationEvent.Dialog, NotificationLevel.Verbose);
-        var result = await Tools.DisplayInputAsync(title, message, accept, cancel, null, inputValues);
-        return result;
+        return await Tools.DisplayInputAsync(title, message, accept, cancel, null, inputValues);
     }
     #endregion
 
