@@ -357,9 +357,9 @@ namespace BrilaTro.UI.Views
             var leftOffset1 = leftOffset;
             var scale1 = scale;
             // The label uses the parameter definition's name and falls back to the record name.
-            var text1 = field.Rec.Parameter?.ParamDef?.Name ?? field.Rec.Name;
+            var header = field.Rec.Parameter?.ParamDef?.Name ?? field.Rec.Name;
             FrameworkElement? child = null;
-            var adorner = new Adorner(in canvas, in shape, pageSize1, topOffset1, leftOffset1, scale1, in getZoom,in getPointerPosition,text1,in child, in field, in onDelete, in onBlockInfoChange, in onTapped, in onVerificationTapped,in onFocusReceived, in onPointerPressed, in onManipulationDelta);
+            var adorner = new Adorner(in canvas, in shape, pageSize1, topOffset1, leftOffset1, scale1, in getZoom,in getPointerPosition,header,in child, in field, in onDelete, in onBlockInfoChange, in onTapped, in onVerificationTapped,in onFocusReceived, in onPointerPressed, in onManipulationDelta);
             await Task.FromResult(true);
 
             return adorner;
@@ -423,10 +423,10 @@ namespace BrilaTro.UI.Views
             var topOffset1 = topOffset;
             var leftOffset1 = leftOffset;
             var scale1 = scale;
-            var text1 = field.Rec.Parameter?.ParamDef?.Name ?? field.Rec.Name;
+            var header = field.Rec.Parameter?.ParamDef?.Name ?? field.Rec.Name;
             FrameworkElement? child = null;
 
-            var adornerTable = new AdornerTable(in canvas, in shape, pageSize1, topOffset1, leftOffset1, scale1, in getZoom, in getPointerPosition, text1, in child, in field, in onDelete, in onBlockInfoChange, in onTapped, in onVerificationTapped, in onFocusReceived, in onPointerPressed, in onManipulationDelta);
+            var adornerTable = new AdornerTable(in canvas, in shape, pageSize1, topOffset1, leftOffset1, scale1, in getZoom, in getPointerPosition, header, in child, in field, in onDelete, in onBlockInfoChange, in onTapped, in onVerificationTapped, in onFocusReceived, in onPointerPressed, in onManipulationDelta);
             await Task.FromResult(true);
             return adornerTable;
         }
@@ -471,10 +471,10 @@ namespace BrilaTro.UI.Views
             var leftOffset1 = leftOffset;
             var scale1 = scale;
             // Rows are labelled with the record name only, unlike the other adorners.
-            var text1 = field.Rec.Name;
+            var header = field.Rec.Name;
             FrameworkElement? child = null;
 
-            var adornerRow = new AdornerRow(in canvas, in shape, pageSize1, topOffset1, leftOffset1, scale1, in getZoom, in getPointerPosition, text1, in child, in field, in onDelete, in onBlockInfoChange, in onTapped, in onVerificationTapped, in onFocusReceived, in onPointerPressed, in onManipulationDelta);
+            var adornerRow = new AdornerRow(in canvas, in shape, pageSize1, topOffset1, leftOffset1, scale1, in getZoom, in getPointerPosition, header, in child, in field, in onDelete, in onBlockInfoChange, in onTapped, in onVerificationTapped, in onFocusReceived, in onPointerPressed, in onManipulationDelta);
             await Task.FromResult(true);
             return adornerRow;
         }
@@ -518,10 +518,10 @@ namespace BrilaTro.UI.Views
             var topOffset1 = topOffset;
             var leftOffset1 = leftOffset;
             var scale1 = scale;
-            var text1 = field.Rec.Parameter?.ParamDef?.Name ?? field.Rec.Name;
+            var header = field.Rec.Parameter?.ParamDef?.Name ?? field.Rec.Name;
             FrameworkElement? child = null;
 
-            var adornerColumn = new AdornerColumn(in canvas, in shape, pageSize1, topOffset1, leftOffset1, scale1, in getZoom, in getPointerPosition, text1, in child, in field, in onDelete, in onBlockInfoChange, in onTapped, in onVerificationTapped, in onFocusReceived, in onPointerPressed, in onManipulationDelta);
+            var adornerColumn = new AdornerColumn(in canvas, in shape, pageSize1, topOffset1, leftOffset1, scale1, in getZoom, in getPointerPosition, header, in child, in field, in onDelete, in onBlockInfoChange, in onTapped, in onVerificationTapped, in onFocusReceived, in onPointerPressed, in onManipulationDelta);
             await Task.FromResult(true);
             return adornerColumn;
         }
