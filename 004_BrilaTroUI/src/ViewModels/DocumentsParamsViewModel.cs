@@ -205,24 +205,24 @@ namespace BrilaTro.UI.ViewModels
             var project = NavigationParameter?.Project;
             // The target tab gets deep copies of the project and document, so it does not share
             // these instances with this page.
-            var n1 = BrilaTro.Helpers.Tools.DeepClone(ref project);
-            var n2 = NavigationParameter.ServiceId;
-            var n3 = BrilaTro.Helpers.Tools.DeepClone(ref doc);
+            var projectCopy = BrilaTro.Helpers.Tools.DeepClone(ref project);
+            var serviceId = NavigationParameter.ServiceId;
+            var docCopy = BrilaTro.Helpers.Tools.DeepClone(ref doc);
             // The flow page is used when the preference is false or missing. The plain hierarchy
             // page is used only when UseParameterDefTreeView is true.
             if ((!UserPreferences?.UIPreferences?.UseParameterDefTreeView) ?? true)
                 PushTab<DocumentsHierarchyFlowPage, DocumentsNavigation>(new DocumentsNavigation(UserId??CurrentUserId)
                 {
-                    Project = n1,
-                    ServiceId = n2,
-                    Doc = n3
+                    Project = projectCopy,
+                    ServiceId = serviceId,
+                    Doc = docCopy
                 }, null, NavigationParameter.IsSimpleView);
             else
                 PushTab<DocumentsHierarchyPage, DocumentsNavigation>(new DocumentsNavigation(UserId??CurrentUserId)
                 {
-                    Project = n1,
-                    ServiceId = n2,
-                    Doc = n3
+                    Project = projectCopy,
+                    ServiceId = serviceId,
+                    Doc = docCopy
                 }, null, NavigationParameter.IsSimpleView);
         }
 
