@@ -152,9 +152,9 @@ public class ParamDefSettingsViewModel : BaseDataViewModel<SettingsOption, BaseP
         // language and both texts null.
         var diffEditor = new CodeDiffEditor
         {
-            CodeLanguage = NavigationParameter.PD.ServiceTypeId == 67 ? newSetting.Script.Language.ToString().ToLowerInvariant() : NavigationParameter.PD.ServiceTypeId == 68 ? newSetting.WorkFlow.Language.ToString().ToLowerInvariant() : null,
-            ModifiedText = NavigationParameter.PD.ServiceTypeId == 67 ? newSetting.Script.Code : NavigationParameter.PD.ServiceTypeId == 68 ? newSetting.WorkFlow.Code : null,
-            OriginalText = NavigationParameter.PD.ServiceTypeId == 67 ? oldSetting.Script.Code : NavigationParameter.PD.ServiceTypeId == 68 ? oldSetting.WorkFlow.Code : null,
+            CodeLanguage = NavigationParameter.PD.ServiceTypeId == AssistantPlugins.ServiceTypeConstants.Script ? newSetting.Script.Language.ToString().ToLowerInvariant() : NavigationParameter.PD.ServiceTypeId == AssistantPlugins.ServiceTypeConstants.WorkFlow ? newSetting.WorkFlow.Language.ToString().ToLowerInvariant() : null,
+            ModifiedText = NavigationParameter.PD.ServiceTypeId == AssistantPlugins.ServiceTypeConstants.Script ? newSetting.Script.Code : NavigationParameter.PD.ServiceTypeId == AssistantPlugins.ServiceTypeConstants.WorkFlow ? newSetting.WorkFlow.Code : null,
+            OriginalText = NavigationParameter.PD.ServiceTypeId == AssistantPlugins.ServiceTypeConstants.Script ? oldSetting.Script.Code : NavigationParameter.PD.ServiceTypeId == AssistantPlugins.ServiceTypeConstants.WorkFlow ? oldSetting.WorkFlow.Code : null,
             ReadOnly = true
         };
 
