@@ -21,9 +21,9 @@ namespace BrilaTro.Common.Controls
                 // row is committed.
                 if (this.DataGrid.SelectionController.CurrentCellManager.CurrentCell.IsEditing)
                     this.DataGrid.SelectionController.CurrentCellManager.EndEdit();
-                var afSel4 = this.DataGrid.SelectionController as AFGridSelectionController;
-                if (afSel4 != null)
-                    afSel4.CommitNew();
+                var selectionController = this.DataGrid.SelectionController as AFGridSelectionController;
+                if (selectionController != null)
+                    selectionController.CommitNew();
                 else
                 {
                     this.DataGrid.View.CommitNew();
