@@ -505,7 +505,7 @@ public class ResultPlugin
             // or setting containing a quote produces malformed text, which is tolerated only
             // because a language model reads it. parentId is left unquoted, so a null ParentId
             // renders as an empty value.
-            return (string)$"[{string.Join(",", serviceResultDefs.Select(f => $"{{'id':'{f.Id}', 'parentId':{f.ParentId}, 'name':'{f.Name}', 'description':'{f.Description}', 'info':'{f.Info}', 'type':'{f.ValueType}', 'serviceId':'{service.Id}', 'configuration':'{f.Setting?.Data}'}}"))}]";
+            return $"[{string.Join(",", serviceResultDefs.Select(f => $"{{'id':'{f.Id}', 'parentId':{f.ParentId}, 'name':'{f.Name}', 'description':'{f.Description}', 'info':'{f.Info}', 'type':'{f.ValueType}', 'serviceId':'{service.Id}', 'configuration':'{f.Setting?.Data}'}}"))}]";
         }
         catch
         {
@@ -561,7 +561,7 @@ public class ResultPlugin
                         // in the output.
                         if (response.StatusCode >= 200 && response.StatusCode < 300 && response.Result != null)
                         {
-                            resultJSON = (string)$"{resultJSON}[{{'documentId':'{id}', 'results':[{string.Join(",", response.Result.Select(f =>
+                            resultJSON = $"{resultJSON}[{{'documentId':'{id}', 'results':[{string.Join(",", response.Result.Select(f =>
                                 ((string)($"{{'id':'{f.ParamId}', " +
                                 $"'parentId':{f.ParentParamId}, " +
                                 $"'name':'{f.Label ?? f.Name}', " +
@@ -760,7 +760,7 @@ public class ResultPlugin
                         var tsValSet = TimeSpan.TryParse(configurationDefaultValue, System.Globalization.CultureInfo.InvariantCulture, out var tsValue);
                         if (!tsValSet)
                             return "Value parsing to timespan failed.";
-                        resultDef.DefaultValue = (string)$"{tsValue}";
+                        resultDef.DefaultValue = $"{tsValue}";
                         break;
                     case ValueType.Bool:
                         // A null result means the text was not recognized as a boolean. The stored
@@ -768,7 +768,7 @@ public class ResultPlugin
                         var bValSet = DorsaFen.Utilities.ToBool(configurationDefaultValue);
                         if (bValSet == null)
                             return "Value parsing to boolean failed.";
-                        resultDef.DefaultValue = (string)$"{bValSet}";
+                        resultDef.DefaultValue = $"{bValSet}";
                         break;
                     case ValueType.String:
                     case ValueType.TagString:
