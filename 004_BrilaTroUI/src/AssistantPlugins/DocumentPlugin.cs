@@ -47,8 +47,7 @@ namespace BrilaTro.UI.AssistantPlugins
             [Description("Filter on document external id.")] string? externalId = null)
         {
             // Inbox documents are the ones with UsageType.Input.
-            var r = await GetProjectServiceDocumentsAsync(projectId, projectName, serviceId, serviceName, BrilaTro.API.UsageType.Input, statuses, from, to, pageSize, pageNo, sortField, sortDirection, fileType, fileName, className, classId, id, masterId, comment, result, externalId, false);
-            return r;
+            return await GetProjectServiceDocumentsAsync(projectId, projectName, serviceId, serviceName, BrilaTro.API.UsageType.Input, statuses, from, to, pageSize, pageNo, sortField, sortDirection, fileType, fileName, className, classId, id, masterId, comment, result, externalId, false);
         }
 
         [KernelFunction]
@@ -77,8 +76,7 @@ namespace BrilaTro.UI.AssistantPlugins
             [Description("Filter on document external id.")] string? externalId = null)
         {
             // Outbox results are the ones with UsageType.Output.
-            var r = await GetProjectServiceDocumentsAsync(projectId, projectName, serviceId, serviceName, BrilaTro.API.UsageType.Output, statuses, from, to, pageSize, pageNo, sortField, sortDirection, fileType, fileName, className, classId, id, masterId, comment, result, externalId, false);
-            return r;
+            return await GetProjectServiceDocumentsAsync(projectId, projectName, serviceId, serviceName, BrilaTro.API.UsageType.Output, statuses, from, to, pageSize, pageNo, sortField, sortDirection, fileType, fileName, className, classId, id, masterId, comment, result, externalId, false);
         }
 
         [KernelFunction]
@@ -107,8 +105,7 @@ namespace BrilaTro.UI.AssistantPlugins
             [Description("Filter on document external id.")] string? externalId = null)
         {
             // Training documents are the ones with UsageType.Training.
-            var r = await GetProjectServiceDocumentsAsync(projectId, projectName, serviceId, serviceName, BrilaTro.API.UsageType.Training, statuses, from, to, pageSize, pageNo, sortField, sortDirection, fileType, fileName, className, classId, id, masterId, comment, result, externalId, false);
-            return r;
+            return await GetProjectServiceDocumentsAsync(projectId, projectName, serviceId, serviceName, BrilaTro.API.UsageType.Training, statuses, from, to, pageSize, pageNo, sortField, sortDirection, fileType, fileName, className, classId, id, masterId, comment, result, externalId, false);
         }
 
         [KernelFunction]
@@ -139,8 +136,7 @@ namespace BrilaTro.UI.AssistantPlugins
             // usage is passed as null, so the count spans input, output and training documents
             // together. pageSize, pageNo, the sort options and classId are accepted but are not
             // passed on.
-            var r = await GetProjectServiceDocumentCountsAsync(projectId, projectName, serviceId, serviceName, null, statuses, from, to, fileType, fileName, className, id, masterId, comment, result, externalId);
-            return r;
+            return await GetProjectServiceDocumentCountsAsync(projectId, projectName, serviceId, serviceName, null, statuses, from, to, fileType, fileName, className, id, masterId, comment, result, externalId);
         }
 
         /// <summary>
