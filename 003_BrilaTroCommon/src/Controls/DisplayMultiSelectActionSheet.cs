@@ -205,8 +205,7 @@ public sealed partial class DisplayMultiSelectActionSheet : BaseControl
     /// </summary>
     public async Task<ContentDialogResult> ShowAsync(Grid grid = null)
     {
-        var result = await ParentPopup.ShowAsync(grid);
-        return result;
+        return await ParentPopup.ShowAsync(grid);
     }
 
     /// <summary>
