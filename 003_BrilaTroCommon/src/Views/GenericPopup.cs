@@ -169,8 +169,7 @@ namespace BrilaTro.Common.Views
         public override async Task<ContentDialogResult> ShowAsync(Grid? grd = null, int depth = 0,
             bool awaitClick = true)
         {
-            var result = await base.ShowAsync(grd, depth, awaitClick);
-            return result;
+            return await base.ShowAsync(grd, depth, awaitClick);
         }
 
         public override void Hide(bool? dispose = false)
