@@ -206,8 +206,7 @@ namespace BrilaTro.Core
                 return null;
             // All but the last breadcrumb, then the last of those; with one or no breadcrumbs this
             // gives null.
-            var pt = svc?.Breadcrumbs?.Take(svc.Breadcrumbs.Count - 1)?.LastOrDefault()?.Page;
-            return pt;
+            return svc?.Breadcrumbs?.Take(svc.Breadcrumbs.Count - 1)?.LastOrDefault()?.Page;
         }
 
         public Guid Id { get; private set; }
@@ -397,8 +396,7 @@ namespace BrilaTro.Core
         {
             try
             {
-                var guid = Breadcrumbs?.LastOrDefault();
-                return guid;
+                return Breadcrumbs?.LastOrDefault();
             }
             catch (Exception ex)
             {
@@ -412,8 +410,7 @@ namespace BrilaTro.Core
             {
                 var gtm = GetTopMostPage();
                 // Compares by reference, so only the top entry itself is skipped.
-                var guid = Breadcrumbs.Where(b => b != gtm)?.LastOrDefault();
-                return guid;
+                return Breadcrumbs.Where(b => b != gtm)?.LastOrDefault();
             }
             catch (Exception ex)
             {
