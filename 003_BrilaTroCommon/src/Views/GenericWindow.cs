@@ -72,13 +72,11 @@ public class GenericWindow<TVW,TVM,TNav> : GenericWindow, ITelemetryProvider, IA
 
     private async Task<bool> OnBeforeShowAsync()
     {
-        var result = await Task.FromResult(true);
-        return result;
+        return await Task.FromResult(true);
     }
     private async Task<bool> OnAfterShowAsync()
     {        
-        var result = await Task.FromResult(true);
-        return result;
+        return await Task.FromResult(true);
     }
     public virtual Task<bool> CanRefresh()
     {
