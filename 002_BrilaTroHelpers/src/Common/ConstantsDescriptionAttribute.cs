@@ -27,8 +27,7 @@ public class ConstantsDescriptionAttribute : DescriptionAttribute
       var nameValues = Tools.GetTypeConstantNameValues<int>(ParamType);
       // Integer constants are newline-joined and appended straight after the base text, with no
       // separator.
-      var desc = base.Description + string.Join('\n', nameValues);
-      return desc;
+      return base.Description + string.Join('\n', nameValues);
     }
   }
 }
