@@ -19,8 +19,7 @@ public class EnumDescriptionAttribute<T> : DescriptionAttribute where T : Enum
     {
       // This is rebuilt on every read. The enum's values are listed comma-separated under an
       // options header.
-      var desc = base.Description + "\nAvailable Options:\n" + string.Join(',', Utilities.GetEnumValues<T>());
-      return desc;
+      return base.Description + "\nAvailable Options:\n" + string.Join(',', Utilities.GetEnumValues<T>());
     }
   }
 }
