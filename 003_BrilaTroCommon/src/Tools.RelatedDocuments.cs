@@ -161,9 +161,9 @@ namespace BrilaTro.Common
                     if (string.IsNullOrWhiteSpace(ext))
                         ext = doc.FileType;
                     string filename = $"{doc.Id}_{System.IO.Path.GetFileNameWithoutExtension(doc.Filename)}{ext}";
-                    // For service type 4 the stored file name is dropped and only the Id and the
+                    // For the email-scraping service type the stored file name is dropped and only the Id and the
                     // extension are used.
-                    if (stpd?.ServiceTypeId == 4)
+                    if (stpd?.ServiceTypeId == EmailScraping)
                     {
                         if (string.IsNullOrEmpty(doc.FileType))
                         {

@@ -60,10 +60,10 @@ namespace BrilaTro.Common
 
                             string filename = $"{doc.Id}_{Path.GetFileNameWithoutExtension(doc.Filename)}{ext}";
 
-                            // For service type 4 the original filename is dropped, and the name is
+                            // For the email-scraping service type the original filename is dropped, and the name is
                             // only the id plus FileType, or the content-type extension when
                             // FileType is empty.
-                            if (stpd?.ServiceTypeId == 4)
+                            if (stpd?.ServiceTypeId == EmailScraping)
                             {
                                 if (string.IsNullOrEmpty(doc.FileType))
                                     filename = $"{doc.Id}{ContentTypeToExt(doc.ContentType)}";
