@@ -52,26 +52,26 @@ public sealed partial class DocumentVerificationView : DocumentVerificationViewX
 				break;
 			case "FillColumnRows":
 				dataLoaded = true;
-				var table5 = VM.Fields.Find(field.Rec);
-				var table6 = VM.Fields.Find(table5.Parent.Rec);
+				var filledColumn = VM.Fields.Find(field.Rec);
+				var table6 = VM.Fields.Find(filledColumn.Parent.Rec);
 				var firstRowIndex = await GetFirstRowIndexAsync(table6);
-				var finalcolumn = FillColumnRows(table6, tableparamdef, table5, startingIndex: firstRowIndex);
-				DrawNewCells(finalcolumn, table6, table5);
-				table5 = null;
+				var finalcolumn = FillColumnRows(table6, tableparamdef, filledColumn, startingIndex: firstRowIndex);
+				DrawNewCells(finalcolumn, table6, filledColumn);
+				filledColumn = null;
 				table6 = null;
 				break;
 			case "DeleteRow":
                 dataLoaded = true;
-                var table51 = VM.Fields.Find(field.Parent.Rec);
-                var table61 = VM.Fields.Find(table51.Parent.Rec);
+                var deletedRowColumn = VM.Fields.Find(field.Parent.Rec);
+                var table61 = VM.Fields.Find(deletedRowColumn.Parent.Rec);
                 // Row deletion works on the grandparent of the cell's row, and the indexes are
                 // then fixed for that one row index only.
                 var deletedrow = DeleteTableRow(table61, field.Index, undelete: false);
                 break;
 			case "UndeleteRow":
                 dataLoaded = true;
-                var table52 = VM.Fields.Find(field.Parent.Rec);
-				var table62 = VM.Fields.Find(table52.Parent.Rec);
+                var undeletedRowColumn = VM.Fields.Find(field.Parent.Rec);
+				var table62 = VM.Fields.Find(undeletedRowColumn.Parent.Rec);
 				var undeletedrow = DeleteTableRow(table62, field.Index, undelete: true);
 				break;
 			case "AddRow":
@@ -104,20 +104,20 @@ public sealed partial class DocumentVerificationView : DocumentVerificationViewX
             case "InsertRowAbove":
             {
                 dataLoaded = true;
-                var rowTable2 = VM.Fields.Find(field.Parent.Rec);
-                var parentrow2 = VM.Fields.Find(rowTable2.Parent.Rec);
+                var insertAboveColumn = VM.Fields.Find(field.Parent.Rec);
+                var insertAboveTable = VM.Fields.Find(insertAboveColumn.Parent.Rec);
                 // The insert index is kept at zero or above so a row above the first one lands at
                 // the top.
-                var rows = InsertRow(parentrow2, tableparamdef, VM.NavigationParameter.VerificationDoc.Id, Math.Max(0, field.Index));
-				DrawNewCells(rows, parentrow2, rowTable2);
+                var rows = InsertRow(insertAboveTable, tableparamdef, VM.NavigationParameter.VerificationDoc.Id, Math.Max(0, field.Index));
+				DrawNewCells(rows, insertAboveTable, insertAboveColumn);
                 break;
             }
             case "InsertRowBelow":
                 dataLoaded = true;
-                var parentrow3 = VM.Fields.Find(field.Parent.Rec);
-                var parentrow4 = VM.Fields.Find(parentrow3.Parent.Rec);
-                var insertedrows = InsertRow(parentrow4, tableparamdef, VM.NavigationParameter.VerificationDoc.Id, field.Index, insertAbove: false);
-				DrawNewCells(insertedrows, parentrow4, parentrow3);
+                var insertBelowColumn = VM.Fields.Find(field.Parent.Rec);
+                var insertBelowTable = VM.Fields.Find(insertBelowColumn.Parent.Rec);
+                var insertedrows = InsertRow(insertBelowTable, tableparamdef, VM.NavigationParameter.VerificationDoc.Id, field.Index, insertAbove: false);
+				DrawNewCells(insertedrows, insertBelowTable, insertBelowColumn);
 				break;
 			case "TableChanged":
 				dataLoaded = true;
