@@ -197,10 +197,10 @@ namespace BrilaTro.UI.Views
 
             // Columns whose cells all have empty block info are skipped. The remaining column with
             // the lowest row index wins, and its lowest-index cell is the first row.
-            var topmostTable = table.Where(c => !c.All(r => r.Rec?.IsBlockInfoEmpty ?? false)).OrderBy(c => c.Min(r => r.Index)).FirstOrDefault();
+            var topmostColumn = table.Where(c => !c.All(r => r.Rec?.IsBlockInfoEmpty ?? false)).OrderBy(c => c.Min(r => r.Index)).FirstOrDefault();
 
-            var oldesttable = topmostTable?.OrderBy(c => c.Index)?.FirstOrDefault();
-            return await Task.FromResult(oldesttable);
+            var firstRow = topmostColumn?.OrderBy(c => c.Index)?.FirstOrDefault();
+            return await Task.FromResult(firstRow);
         }
 
         public async Task<int> GetFirstRowIndexAsync(FieldInfoHierarchy table)
