@@ -67,16 +67,16 @@ namespace BrilaTro.UI.ViewModels
                     }
                     break;
                 case "DeleteChecked":
-                    var dfc = GetChecked();
-                    if (dfc == null || dfc.Count == 0)
+                    var checkedToDelete = GetChecked();
+                    if (checkedToDelete == null || checkedToDelete.Count == 0)
                     {
                         SendToast("Delete", "Please check documents to delete.");
                         break;
                     }
-                    if (await DisplayAlertAsync("Delete", $"Are you sure you want to delete {dfc.Count} document(s)?", "Yes", "No"))
+                    if (await DisplayAlertAsync("Delete", $"Are you sure you want to delete {checkedToDelete.Count} document(s)?", "Yes", "No"))
                     {
-                        SendToast("Delete", $"Deleting {dfc.Count} documents...");
-                        await DeleteDocumentsAsync(dfc);
+                        SendToast("Delete", $"Deleting {checkedToDelete.Count} documents...");
+                        await DeleteDocumentsAsync(checkedToDelete);
                     }
                     break;
                 case "UnDelete":
@@ -104,16 +104,16 @@ namespace BrilaTro.UI.ViewModels
                     }
                     break;
                 case "UnDeleteChecked":
-                    var udfc = GetChecked();
-                    if (udfc == null || udfc.Count == 0)
+                    var checkedToRestore = GetChecked();
+                    if (checkedToRestore == null || checkedToRestore.Count == 0)
                     {
                         SendToast("Delete", "Please check documents to delete.");
                         break;
                     }
-                    if (await DisplayAlertAsync("Restore", $"Are you sure you want to attempt to restore child documents for {udfc.Count} document(s)?", "Yes", "No"))
+                    if (await DisplayAlertAsync("Restore", $"Are you sure you want to attempt to restore child documents for {checkedToRestore.Count} document(s)?", "Yes", "No"))
                     {
-                        SendToast("Restore", $"Restoring {udfc.Count} documents...");
-                        await RestoreDocumentsAsync(udfc);
+                        SendToast("Restore", $"Restoring {checkedToRestore.Count} documents...");
+                        await RestoreDocumentsAsync(checkedToRestore);
                         // As with single restore, the list is reloaded so the restored children
                         // appear.
                         await RefreshAsync(true);
@@ -184,10 +184,10 @@ namespace BrilaTro.UI.ViewModels
                         SendToast("Set Status", "Please select documents to set status.");
                         break;
                     }
-                    var pfd1 = await BrilaTro.Common.Tools.PickEnumAsync<DocumentStatus>("Please select a target status", "Cancel");
-                    if (pfd1 is not null)
+                    var targetStatus = await BrilaTro.Common.Tools.PickEnumAsync<DocumentStatus>("Please select a target status", "Cancel");
+                    if (targetStatus is not null)
                     {
-                        if (await DisplayAlertAsync("Set Status", $"Are you sure you want to update {checkStatus.Count} document(s) to {pfd1.Key}?", "Yes", "No"))
+                        if (await DisplayAlertAsync("Set Status", $"Are you sure you want to update {checkStatus.Count} document(s) to {targetStatus.Key}?", "Yes", "No"))
                         {
                             // Documents are updated one at a time, in order, and each shows its
                             // own busy text. The status is set on the item before the save, so the
@@ -196,7 +196,7 @@ namespace BrilaTro.UI.ViewModels
                             // status.
                             await foreach (var d in checkStatus.ToAsyncEnumerable())
                             {
-                                d.Status = pfd1.Key;
+                                d.Status = targetStatus.Key;
                                 SetBusy($"Updating {d.Filename}...");
                                 await UpdateDocumentAsync(d, false);
                             }
@@ -209,7 +209,7 @@ namespace BrilaTro.UI.ViewModels
                     // The locals are cleared after use. This has no effect on behaviour, because
                     // they go out of scope at the break.
                     checkStatus = null;
-                    pfd1 = null;
+                    targetStatus = null;
                     break;
                 case "SetCategory":
                     var checkClass = GetChecked();
@@ -218,37 +218,37 @@ namespace BrilaTro.UI.ViewModels
                         SendToast("Set Category", "Please check documents to set category.");
                         break;
                     }
-                    var pcc = await BrilaTro.Common.Tools.PickClassAsync(Categories, "Please select a category", "Cancel", "No Selection");
+                    var categoryChoice = await BrilaTro.Common.Tools.PickClassAsync(Categories, "Please select a category", "Cancel", "No Selection");
                     // Only the Cancel answer stops here. "No Selection" goes on with a null cls,
                     // and that null Id is passed on to clear the category of each document.
-                    if (pcc.Item1 == "Cancel") break;
-                    if (await DisplayAlertAsync("Set Category", $"Are you sure you want to update {checkClass.Count} document(s) to {pcc.Item2?.Name ?? "No selection"}?", "Yes", "No"))
+                    if (categoryChoice.Item1 == "Cancel") break;
+                    if (await DisplayAlertAsync("Set Category", $"Are you sure you want to update {checkClass.Count} document(s) to {categoryChoice.Item2?.Name ?? "No selection"}?", "Yes", "No"))
                     {
                         // Each document's category is updated in sequence, so a failure stops the
                         // loop with the earlier documents already changed.
                         await foreach (var d in checkClass.ToAsyncEnumerable())
                         {
                             SetBusy($"Updating {d.Filename}...");
-                            await UpdateDocumentClassAsync(d, pcc.Item2?.Id);
+                            await UpdateDocumentClassAsync(d, categoryChoice.Item2?.Id);
                         }
                         SendToast("Update", "Completed");
                     }
                     HideBusy();
                     checkClass = null;
-                    pcc = default;
+                    categoryChoice = default;
                     break;
                 case "SetStatusBulk":
                     // All four pickers must return a value, and cancelling any one of them ends
                     // the command with nothing changed.
-                    var pfd2 = await BrilaTro.Common.Tools.PickEnumAsync<DocumentStatus>("Please select a source status", "Cancel");
-                    if (pfd2 is null) break;
-                    var pfd3 = await BrilaTro.Common.Tools.PickEnumAsync<DocumentStatus>("Please select a target status", "Cancel");
-                    if (pfd3 is null) break;
-                    var pfd4 = await BrilaTro.Common.Tools.PickEnumAsync<UsageType>("Please select a source usage", "Cancel");
-                    if (pfd4 is null) break;
-                    var pfd5 = await BrilaTro.Common.Tools.PickEnumAsync<UsageType>("Please select a target usage", "Cancel");
-                    if (pfd5 is null) break;
-                    if (await DisplayAlertAsync("Set Status", $"Are you sure you want to bulk update document(s) to {pfd3.Key}?", "Yes", "No"))
+                    var bulkSourceStatus = await BrilaTro.Common.Tools.PickEnumAsync<DocumentStatus>("Please select a source status", "Cancel");
+                    if (bulkSourceStatus is null) break;
+                    var bulkTargetStatus = await BrilaTro.Common.Tools.PickEnumAsync<DocumentStatus>("Please select a target status", "Cancel");
+                    if (bulkTargetStatus is null) break;
+                    var bulkSourceUsage = await BrilaTro.Common.Tools.PickEnumAsync<UsageType>("Please select a source usage", "Cancel");
+                    if (bulkSourceUsage is null) break;
+                    var bulkTargetUsage = await BrilaTro.Common.Tools.PickEnumAsync<UsageType>("Please select a target usage", "Cancel");
+                    if (bulkTargetUsage is null) break;
+                    if (await DisplayAlertAsync("Set Status", $"Are you sure you want to bulk update document(s) to {bulkTargetStatus.Key}?", "Yes", "No"))
                     {
                         SetBusy("Please wait...");
                         // The filter works on the server for the whole current project and
@@ -257,19 +257,19 @@ namespace BrilaTro.UI.ViewModels
                         // the pickers ask in.
                         await Context.DocumentClient.BulkUpdateAsync(NavigationParameter.Project.Id,
                                                                      NavigationParameter.ServiceId,
-                                                                     pfd2.Key,
-                                                                     pfd4.Key,
-                                                                     pfd3.Key,
-                                                                     pfd5.Key);
+                                                                     bulkSourceStatus.Key,
+                                                                     bulkSourceUsage.Key,
+                                                                     bulkTargetStatus.Key,
+                                                                     bulkTargetUsage.Key);
                         // This reloads the list, because the server may have changed documents
                         // that are not loaded here.
                         await LoadDocumentsAsync();
                         HideBusy();
                     }
-                    pfd2 = null;
-                    pfd3 = null;
-                    pfd4 = null;
-                    pfd5 = null;
+                    bulkSourceStatus = null;
+                    bulkTargetStatus = null;
+                    bulkSourceUsage = null;
+                    bulkTargetUsage = null;
                     break;
                 case "Move":
                     var movecheck = GetChecked();
@@ -287,19 +287,19 @@ namespace BrilaTro.UI.ViewModels
                     movesrvdlg.VM.LoadServices(NavigationParameter.Project, movesrv);
                     var moveSelDlg = await movesrvdlg.ShowAsync(null, 0);
                     if (moveSelDlg != ContentDialogResult.Primary) break;
-                    var movepdfd1 = await BrilaTro.Common.Tools.PickEnumAsync<DocumentStatus>("Please select a target status", "Cancel");
-                    if (movepdfd1 is null) break;
-                    var movepdfd2 = await BrilaTro.Common.Tools.PickEnumAsync<UsageType>("Please select a target usage", "Cancel");
-                    if (movepdfd2 is null) break;
+                    var moveTargetStatus = await BrilaTro.Common.Tools.PickEnumAsync<DocumentStatus>("Please select a target status", "Cancel");
+                    if (moveTargetStatus is null) break;
+                    var moveTargetUsage = await BrilaTro.Common.Tools.PickEnumAsync<UsageType>("Please select a target usage", "Cancel");
+                    if (moveTargetUsage is null) break;
                     // The confirmation names the target status and usage that will be applied to
                     // the checked documents after the move.
-                    if (await DisplayAlertAsync("Move", $"Are you sure you want to move {movecheck.Count} {movepdfd1.Key}/{movepdfd2.Key} document(s) to {movesrvdlg.VM.SelectedItem.Name}?", "Yes", "No"))
+                    if (await DisplayAlertAsync("Move", $"Are you sure you want to move {movecheck.Count} {moveTargetStatus.Key}/{moveTargetUsage.Key} document(s) to {movesrvdlg.VM.SelectedItem.Name}?", "Yes", "No"))
                     {
                         SendToast("Move", $"Moving documents");
                         var resp = await Context.DocumentClient.MoveAsync(movepnp.project.Id,
                                                                           movesrvdlg.VM.SelectedItem.Id,
-                                                                          movepdfd1.Key,
-                                                                          movepdfd2.Key,
+                                                                          moveTargetStatus.Key,
+                                                                          moveTargetUsage.Key,
                                                                           [.. movecheck.Select(d => d.Id)]);
                         // Only a 2xx response removes the moved documents from Data. The move goes
                         // to another project or service, so they no longer belong in this list. On
@@ -321,8 +321,8 @@ namespace BrilaTro.UI.ViewModels
                     movecheck = null;
                     movepnp = default;
                     movesrvdlg = null;
-                    movepdfd1 = null;
-                    movepdfd2 = null;
+                    moveTargetStatus = null;
+                    moveTargetUsage = null;
                     break;
                 case "MoveBulk":
                     var movePnp = await BrilaTro.Common.Tools.PickProjectAsync(Context.Projects, "Please select a destination project");
@@ -335,15 +335,15 @@ namespace BrilaTro.UI.ViewModels
                     moveSrvDlg.VM.LoadServices(NavigationParameter.Project, moveServices, NavigationParameter.ServiceId, true);
                     var moveSrvSelDlg = await moveSrvDlg.ShowAsync(null, 0);
                     if (moveSrvSelDlg != ContentDialogResult.Primary) break;
-                    var moveSDfd1 = await BrilaTro.Common.Tools.PickEnumAsync<DocumentStatus>("Please select a source status", "Cancel");
-                    if (moveSDfd1 is null) break;
-                    var moveSDfd2 = await BrilaTro.Common.Tools.PickEnumAsync<DocumentStatus>("Please select a target status", "Cancel");
-                    if (moveSDfd2 is null) break;
-                    var moveSDfd3 = await BrilaTro.Common.Tools.PickEnumAsync<UsageType>("Please select a source usage", "Cancel");
-                    if (moveSDfd3 is null) break;
-                    var moveSDfd4 = await BrilaTro.Common.Tools.PickEnumAsync<UsageType>("Please select a target usage", "Cancel");
-                    if (moveSDfd4 is null) break;
-                    if (await DisplayAlertAsync("Bulk Move", $"Are you sure you want to bulk move documents from {moveSDfd1.Key}/{moveSDfd3.Key} to {moveSrvDlg.VM.SelectedItem.Name} {moveSDfd2.Key}/{moveSDfd4.Key}?", "Yes", "No"))
+                    var bulkMoveSourceStatus = await BrilaTro.Common.Tools.PickEnumAsync<DocumentStatus>("Please select a source status", "Cancel");
+                    if (bulkMoveSourceStatus is null) break;
+                    var bulkMoveTargetStatus = await BrilaTro.Common.Tools.PickEnumAsync<DocumentStatus>("Please select a target status", "Cancel");
+                    if (bulkMoveTargetStatus is null) break;
+                    var bulkMoveSourceUsage = await BrilaTro.Common.Tools.PickEnumAsync<UsageType>("Please select a source usage", "Cancel");
+                    if (bulkMoveSourceUsage is null) break;
+                    var bulkMoveTargetUsage = await BrilaTro.Common.Tools.PickEnumAsync<UsageType>("Please select a target usage", "Cancel");
+                    if (bulkMoveTargetUsage is null) break;
+                    if (await DisplayAlertAsync("Bulk Move", $"Are you sure you want to bulk move documents from {bulkMoveSourceStatus.Key}/{bulkMoveSourceUsage.Key} to {moveSrvDlg.VM.SelectedItem.Name} {bulkMoveTargetStatus.Key}/{bulkMoveTargetUsage.Key}?", "Yes", "No"))
                     {
                         SendToast("Move", $"Moving documents");
                         // Arguments are given in the order source project, source service, source
@@ -351,12 +351,12 @@ namespace BrilaTro.UI.ViewModels
                         // target status, target usage.
                         await Context.DocumentClient.BulkMoveAsync(NavigationParameter.Project.Id,
                                                                    NavigationParameter.ServiceId,
-                                                                   moveSDfd1.Key,
-                                                                   moveSDfd3.Key,
+                                                                   bulkMoveSourceStatus.Key,
+                                                                   bulkMoveSourceUsage.Key,
                                                                    movePnp.project.Id,
                                                                    moveSrvDlg.VM.SelectedItem.Id,
-                                                                   moveSDfd2.Key,
-                                                                   moveSDfd4.Key);
+                                                                   bulkMoveTargetStatus.Key,
+                                                                   bulkMoveTargetUsage.Key);
                         SendToast("Move", "Complete");
                         // Documents matching the source filter leave this list on the server, so
                         // the list is reloaded and not edited in place.
@@ -364,10 +364,10 @@ namespace BrilaTro.UI.ViewModels
                     }
                     movePnp = default;
                     moveSrvDlg = null;
-                    moveSDfd1 = null;
-                    moveSDfd2 = null;
-                    moveSDfd3 = null;
-                    moveSDfd4 = null;
+                    bulkMoveSourceStatus = null;
+                    bulkMoveTargetStatus = null;
+                    bulkMoveSourceUsage = null;
+                    bulkMoveTargetUsage = null;
                     break;
                 case "CopyTraining":
                     await CopySelectedDocsToTrainingAsync();
@@ -386,17 +386,17 @@ namespace BrilaTro.UI.ViewModels
                     copysrvdlg.VM.LoadServices(NavigationParameter.Project, copysrv);
                     var copySelDlg = await copysrvdlg.ShowAsync(null, 0);
                     if (copySelDlg != ContentDialogResult.Primary) break;
-                    var copypdfd1 = await BrilaTro.Common.Tools.PickEnumAsync<DocumentStatus>("Please select a target status", "Cancel");
-                    if (copypdfd1 is null) break;
-                    var copypdfd2 = await BrilaTro.Common.Tools.PickEnumAsync<UsageType>("Please select a target usage", "Cancel");
-                    if (copypdfd2 is null) break;
-                    if (await DisplayAlertAsync("Copy", $"Are you sure you want to copy {copycheck.Count} {copypdfd1.Key}/{copypdfd2.Key} document(s) to {copysrvdlg.VM.SelectedItem.Name}?", "Yes", "No"))
+                    var copyTargetStatus = await BrilaTro.Common.Tools.PickEnumAsync<DocumentStatus>("Please select a target status", "Cancel");
+                    if (copyTargetStatus is null) break;
+                    var copyTargetUsage = await BrilaTro.Common.Tools.PickEnumAsync<UsageType>("Please select a target usage", "Cancel");
+                    if (copyTargetUsage is null) break;
+                    if (await DisplayAlertAsync("Copy", $"Are you sure you want to copy {copycheck.Count} {copyTargetStatus.Key}/{copyTargetUsage.Key} document(s) to {copysrvdlg.VM.SelectedItem.Name}?", "Yes", "No"))
                     {
                         SendToast("Copy", $"Copy documents");
                         var resp = await Context.DocumentClient.CopyAsync(copypnp.project.Id,
                                                                           copysrvdlg.VM.SelectedItem.Id,
-                                                                          copypdfd1.Key,
-                                                                          copypdfd2.Key,
+                                                                          copyTargetStatus.Key,
+                                                                          copyTargetUsage.Key,
                                                                           true,
                                                                           [.. copycheck.Select(d => d.Id)]);
                         // Copy leaves the source documents where they are, so Data is not touched
@@ -413,8 +413,8 @@ namespace BrilaTro.UI.ViewModels
                     copycheck = null;
                     copypnp = default;
                     copysrvdlg = null;
-                    copypdfd1 = null;
-                    copypdfd2 = null;
+                    copyTargetStatus = null;
+                    copyTargetUsage = null;
                     break;
                 case "CopyBulk":
                     // Bulk copy needs a current service because its Id is the source of the copy.
@@ -431,15 +431,15 @@ namespace BrilaTro.UI.ViewModels
                     copyBsrvDlg.VM.LoadServices(NavigationParameter.Project, copyBsrv, null, true);
                     var copyBSelDlg = await copyBsrvDlg.ShowAsync(null, 0);
                     if (copyBSelDlg != ContentDialogResult.Primary) break;
-                    var copyBPdfd1 = await BrilaTro.Common.Tools.PickEnumAsync<DocumentStatus>("Please select a source status", "Cancel");
-                    if (copyBPdfd1 is null) break;
-                    var copyBPdfd2 = await BrilaTro.Common.Tools.PickEnumAsync<DocumentStatus>("Please select a target status", "Cancel");
-                    if (copyBPdfd2 is null) break;
-                    var copyBPdfd3 = await BrilaTro.Common.Tools.PickEnumAsync<UsageType>("Please select a source usage", "Cancel");
-                    if (copyBPdfd3 is null) break;
-                    var copyBPdfd4 = await BrilaTro.Common.Tools.PickEnumAsync<UsageType>("Please select a target usage", "Cancel");
-                    if (copyBPdfd4 is null) break;
-                    if (await DisplayAlertAsync("Bulk Copy", $"Are you sure you want to bulk copy documents from {copyBPdfd1.Key}/{copyBPdfd3.Key} to {copyBsrvDlg.VM.SelectedItem.Name} {copyBPdfd2.Key}/{copyBPdfd4.Key}?", "Yes", "No"))
+                    var bulkCopySourceStatus = await BrilaTro.Common.Tools.PickEnumAsync<DocumentStatus>("Please select a source status", "Cancel");
+                    if (bulkCopySourceStatus is null) break;
+                    var bulkCopyTargetStatus = await BrilaTro.Common.Tools.PickEnumAsync<DocumentStatus>("Please select a target status", "Cancel");
+                    if (bulkCopyTargetStatus is null) break;
+                    var bulkCopySourceUsage = await BrilaTro.Common.Tools.PickEnumAsync<UsageType>("Please select a source usage", "Cancel");
+                    if (bulkCopySourceUsage is null) break;
+                    var bulkCopyTargetUsage = await BrilaTro.Common.Tools.PickEnumAsync<UsageType>("Please select a target usage", "Cancel");
+                    if (bulkCopyTargetUsage is null) break;
+                    if (await DisplayAlertAsync("Bulk Copy", $"Are you sure you want to bulk copy documents from {bulkCopySourceStatus.Key}/{bulkCopySourceUsage.Key} to {copyBsrvDlg.VM.SelectedItem.Name} {bulkCopyTargetStatus.Key}/{bulkCopyTargetUsage.Key}?", "Yes", "No"))
                     {
                         SendToast("Copy", $"Copy documents");
                         // Arguments are given in the order source project and service, source
@@ -447,57 +447,57 @@ namespace BrilaTro.UI.ViewModels
                         // and usage. The trailing flag is true, as in the per-item copy.
                         await Context.DocumentClient.BulkCopyAsync(NavigationParameter.Project.Id,
                                                                    Service.Id,
-                                                                   copyBPdfd1.Key,
-                                                                   copyBPdfd3.Key,
+                                                                   bulkCopySourceStatus.Key,
+                                                                   bulkCopySourceUsage.Key,
                                                                    copyBpnp.project.Id,
                                                                    copyBsrvDlg.VM.SelectedItem.Id,
-                                                                   copyBPdfd2.Key,
-                                                                   copyBPdfd4.Key,
+                                                                   bulkCopyTargetStatus.Key,
+                                                                   bulkCopyTargetUsage.Key,
                                                                    true);
                         SendToast("Copy", "Completed");
                         await LoadDocumentsAsync();
                     }
                     copyBsrvDlg = null;
-                    copyBPdfd1 = null;
-                    copyBPdfd2 = null;
-                    copyBPdfd3 = null;
-                    copyBPdfd4 = null;
+                    bulkCopySourceStatus = null;
+                    bulkCopyTargetStatus = null;
+                    bulkCopySourceUsage = null;
+                    bulkCopyTargetUsage = null;
                     break;
                 case "BulkClassChange":
-                    var bPfd1 = await BrilaTro.Common.Tools.PickEnumAsync<DocumentStatus>("Please select a source status", "Cancel");
-                    if (bPfd1 is null) break;
-                    var bPfd2 = await BrilaTro.Common.Tools.PickEnumAsync<UsageType>("Please select a source usage", "Cancel");
-                    if (bPfd2 is null) break;
+                    var classChangeSourceStatus = await BrilaTro.Common.Tools.PickEnumAsync<DocumentStatus>("Please select a source status", "Cancel");
+                    if (classChangeSourceStatus is null) break;
+                    var classChangeSourceUsage = await BrilaTro.Common.Tools.PickEnumAsync<UsageType>("Please select a source usage", "Cancel");
+                    if (classChangeSourceUsage is null) break;
                     // Category classes can always be chosen. Training classes are added only when
                     // the source usage is Training, and the same list is used for both source and
                     // target.
                     List<ClassType?> list = new List<ClassType?> { ClassType.Category };
-                    if (bPfd2.Key == UsageType.Training)
+                    if (classChangeSourceUsage.Key == UsageType.Training)
                     {
                         list.Add(ClassType.Training);
                     }
-                    var bpccSource = await BrilaTro.Common.Tools.PickClassAsync(Categories, $"Please select a source category for {bPfd2.Key}.", "Cancel", "No selection", list.ToArray());
+                    var bpccSource = await BrilaTro.Common.Tools.PickClassAsync(Categories, $"Please select a source category for {classChangeSourceUsage.Key}.", "Cancel", "No selection", list.ToArray());
                     string bPccSourceAction = bpccSource.Item1;
                     var bSourceCls = bpccSource.Item2;
                     // A missing source or target class ends the command. Unlike SetCategory, a
                     // bulk change to "No selection" is not possible.
                     if (bSourceCls is null) break;
-                    var bpccTarget = await BrilaTro.Common.Tools.PickClassAsync(Categories, $"Please select a target category for {bPfd2.Key}.", "Cancel", "No selection", list.ToArray());
+                    var bpccTarget = await BrilaTro.Common.Tools.PickClassAsync(Categories, $"Please select a target category for {classChangeSourceUsage.Key}.", "Cancel", "No selection", list.ToArray());
                     string bPccTargetAction = bpccTarget.Item1;
                     var bTargetCls = bpccTarget.Item2;
                     if (bTargetCls is null) break;
-                    if (await DisplayAlertAsync("Bulk Category Update", $"Are you sure you want to bulk update documents from {bPfd1.Key}/{bPfd2.Key} category {bSourceCls.Name} to {bTargetCls.Name}?", "Yes", "No"))
+                    if (await DisplayAlertAsync("Bulk Category Update", $"Are you sure you want to bulk update documents from {classChangeSourceStatus.Key}/{classChangeSourceUsage.Key} category {bSourceCls.Name} to {bTargetCls.Name}?", "Yes", "No"))
                     {
                         await Context.DocumentClient.BulkClassChangeAsync(NavigationParameter.Project.Id,
                                                                           Service.Id,
-                                                                          bPfd1.Key,
-                                                                          bPfd2.Key,
+                                                                          classChangeSourceStatus.Key,
+                                                                          classChangeSourceUsage.Key,
                                                                           bSourceCls.Id,
                                                                           bTargetCls.Id);
                         await LoadDocumentsAsync();
                     }
-                    bPfd1 = null;
-                    bPfd2 = null;
+                    classChangeSourceStatus = null;
+                    classChangeSourceUsage = null;
                     list = null;
                     bpccSource = default;
                     bSourceCls = null;
