@@ -81,26 +81,26 @@ namespace BrilaTro.UI.ViewModels
             // the tenant group's children; the list can hold the same group more than once.
             var bigGroup = BrilaTro.Tools.GetGroup(NavigationParameter.Groups, NavigationParameter.Group.TenantId);
 
-            var groupids = new List<GroupViewModel>();
+            var possibleGroups = new List<GroupViewModel>();
 
             if (bigGroup != null)
             {
-                groupids.Add(bigGroup);
+                possibleGroups.Add(bigGroup);
             }
 
-            groupids.Add(NavigationParameter.Group);
+            possibleGroups.Add(NavigationParameter.Group);
 
             if (NavigationParameter.Group.Children != null)
             {
-                groupids.AddRange(NavigationParameter.Group.Children);
+                possibleGroups.AddRange(NavigationParameter.Group.Children);
             }
 
             if (bigGroup?.Children != null)
             {
-                groupids.AddRange(bigGroup.Children);
+                possibleGroups.AddRange(bigGroup.Children);
             }
 
-            return groupids;
+            return possibleGroups;
         }
 
         /// <summary>
