@@ -139,7 +139,7 @@ namespace BrilaTro.UI.ViewModels
 
                     // The code option is passed in two argument positions, so both follow that one
                     // checkbox.
-                    var distanceResponse = await Context.VerificationClient.RerunAllAsync(NavigationParameter.VerificationDoc.Id, false, Items[0].Enabled, Items[0].Enabled, Items[1].Enabled, Items[2].Enabled, true);
+                    await Context.VerificationClient.RerunAllAsync(NavigationParameter.VerificationDoc.Id, false, Items[0].Enabled, Items[0].Enabled, Items[1].Enabled, Items[2].Enabled, true);
 
                     var response = await Context.DocumentClient.GetDocumentAsync(NavigationParameter.VerificationDoc.Id);
 
