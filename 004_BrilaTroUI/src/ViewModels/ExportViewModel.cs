@@ -182,7 +182,7 @@ public partial class ExportViewModel : BasePersistenceDataViewModel<DocumentExtr
         if (columns == null) return null;
         // This groups columns by display text. Only labels shared by two or more Ids are renamed,
         // and unique labels are left untouched.
-        var dupes = columns.GroupBy(c => (string)c.Value).Select(g => g).Where(g => g.Count() > 1).ToList();
+        var dupes = columns.GroupBy(c => c.Value).Select(g => g).Where(g => g.Count() > 1).ToList();
         foreach (var g in dupes)
         {
             int child_no = 1;
