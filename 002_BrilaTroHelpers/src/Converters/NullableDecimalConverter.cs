@@ -64,9 +64,8 @@ namespace BrilaTro.Helpers.Converters
             if (value is decimal)
             {
                 decimal doubleValue = (decimal)value;
-                // A decimal comes back as an int with the fraction truncated, for example 2.75
-                // becomes 2.
-                return (int)doubleValue;
+                // A decimal is written back unchanged, for example 2.75 stays 2.75.
+                return doubleValue;
             }
 
             string stringValue = value as string;

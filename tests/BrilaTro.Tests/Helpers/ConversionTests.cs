@@ -28,6 +28,12 @@ public class ConversionTests
     }
 
     [Fact]
+    public void NullableDecimal_WritesBackADecimalWithItsFraction()
+    {
+        Assert.Equal((decimal?)2.75m, new NullableDecimalConverter().ConvertBack(2.75m, typeof(decimal?), null, null));
+    }
+
+    [Fact]
     public void IconText_GivesFontFamilyAndGlyph()
     {
         Assert.Equal((null, "\uE7BA"), "E7BA".GetGlyphFromFontFamilyIcon());
