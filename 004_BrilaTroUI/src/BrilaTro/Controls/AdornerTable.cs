@@ -68,6 +68,7 @@ namespace BrilaTro.Controls
             var zIndex = GetZIndex(field);
 
             zIndex = zIndex + 1;
+            Canvas.SetZIndex(field.CanvasElement, zIndex);
         }
     }
 }
