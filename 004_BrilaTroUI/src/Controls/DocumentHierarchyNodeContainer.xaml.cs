@@ -435,7 +435,7 @@ public sealed partial class DocumentHierarchyNodeContainer : BaseControl
                         // Under a project, the fan-out width is this node's own child count;
                         // otherwise it is the number of siblings in the set. With three siblings,
                         // for example, each gets a third of the spread.
-                        await ProcessServiceAsync(node, ParentContainerType == FlowNodeType.Project ? node.Nodes.Count : nodes.Count, index);
+                        await ProcessServiceAsync(node, ParentContainerType == FlowNodeType.Project ? node.Nodes?.Count ?? 0 : nodes.Count, index);
                         break;
                     }
             }
@@ -500,8 +500,8 @@ public sealed partial class DocumentHierarchyNodeContainer : BaseControl
     /// <returns>A task that represents the asynchronous operation.</returns>
     public async Task CreateServiceContainerAsync(DocumentTreeNode node, int nodeCount, int index, bool isNested = false)
     {
-        // A null child list still creates a container, but an empty list creates nothing.
-        if (node?.Nodes is null || node.Nodes.Count > 0)
+        // A node without children, as a null or an empty list, creates nothing.
+        if (node?.Nodes is not null && node.Nodes.Count > 0)
         {
             var container = new DocumentHierarchyNodeContainer
             {
