@@ -274,11 +274,6 @@ public partial class DocumentsViewModel
 
             if (document == null)
             {
-                if (docexists)
-                {
-                    AddDocument(doc);
-                }
-
                 document = AddDocument(doc);
             }
 
