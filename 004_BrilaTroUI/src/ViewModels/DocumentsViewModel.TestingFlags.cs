@@ -116,11 +116,11 @@ public partial class DocumentsViewModel : BasePersistenceDataViewModel<DocumentV
                     Required = RequiredOption.Optional
                 };
 
-                // Only a null response stops here; the returned Result is then used as the
-                // definition, and its Id becomes the ParamDefId of every document parameter
-                // created below.
+                // A missing response, a non-2xx status or an empty result stops here; otherwise the
+                // returned Result is used as the definition, and its Id becomes the ParamDefId of
+                // every document parameter created below.
                 var paramDefResponse = await Context.ParamDefClient.CreateAsync(isTestingDef);
-                if (paramDefResponse == null)
+                if (paramDefResponse == null || paramDefResponse.StatusCode < 200 || paramDefResponse.StatusCode >= 300 || paramDefResponse.Result == null)
                 {
                     HideBusy();
                     SendToast("Flag for Testing", "Could not create required parameter definition, please try again later.");
@@ -219,7 +219,7 @@ public partial class DocumentsViewModel : BasePersistenceDataViewModel<DocumentV
                 };
 
                 var paramDefResponse = await Context.ParamDefClient.CreateAsync(isTestingDef);
-                if (paramDefResponse == null)
+                if (paramDefResponse == null || paramDefResponse.StatusCode < 200 || paramDefResponse.StatusCode >= 300 || paramDefResponse.Result == null)
                 {
                     HideBusy();
                     SendToast("Unflag for Testing", "Could not create required parameter definition, please try again later.");
