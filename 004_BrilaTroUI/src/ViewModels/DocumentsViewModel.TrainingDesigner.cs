@@ -352,10 +352,10 @@ public partial class DocumentsViewModel : BasePersistenceDataViewModel<BrilaTro.
             var tempDocs = new List<API.DocumentViewModel>(); 
 
             var result1 = await Tools.GetResultDocsAsync(Context, UserId ?? CurrentUserId, NavigationParameter.Project, Service, doc, UsageType.Result) ;
-            tempDocs = result1 != null ? result1.ToList() : null;
+            tempDocs = result1 != null ? result1.ToList() : [];
 
             var result2 = await Tools.GetResultDocsAsync(Context, UserId ?? CurrentUserId, NavigationParameter.Project, Service, doc, UsageType.Label);
-            tempDocs.AddRange(result2);
+            tempDocs.AddRange(result2 ?? []);
 
             result = tempDocs.ToObservableCollection();
         }
