@@ -20,13 +20,13 @@ public partial class DocumentsViewModel : BasePersistenceDataViewModel<BrilaTro.
 {
     private async Task TrainDocumentAsync(API.DocumentViewModel selectedDoc)
     {
-        // If the checks below fail, the method returns without calling HideBusy.
         this.SetBusy($"Open Training for {selectedDoc.Filename}");
 
         // The label docs are looked up for SelectedItem, not for the selectedDoc argument.
         var docsResult = await Tools.GetLabelDocsAsync(Context, UserId ?? CurrentUserId, NavigationParameter.Project, Service, null, SelectedItem);
         if (docsResult.vdoc == null || docsResult.tdoc == null)
         {
+            HideBusy();
             SendToast("Train document", "This document cannot be trained, please run pre-training step");
             return;
         }
