@@ -132,6 +132,12 @@ namespace BrilaTro.Common.ViewModels
             switch (p)
             {
                 case "Save":
+                    // Service types are saved first; a created one takes the Id the server gave it,
+                    // which its new charges need below.
+                    await ConfirmAndSaveEditorChangesAsync("Save Service Type Changes", async (l, r) => r.Id = (await Context.ServiceTypeClient.CreateAsync(r)).Result.Id,
+                                                                                           (l, r) => Context.ServiceTypeClient.UpdateAsync(r),
+                                                                                           (l, r) => Context.ServiceTypeClient.DeleteAsync(r.Id));
+
                     // New charges get their parent's Id before saving so the create request
                     // carries the link to the service type.
                     foreach (var st in Data)
@@ -144,16 +150,11 @@ namespace BrilaTro.Common.ViewModels
                             }
                         }
                     }
-                    // Only charges that IsChanged reports are saved, and they are saved first.
-                    // Service type changes follow under a separate confirmation.
+                    // Only charges that IsChanged reports are saved, under a separate confirmation.
                     await ConfirmAndSaveEditorChangesAsync("Save Changes to Charges", Data.SelectMany(st => st.Charges.Where(IsChanged)).ToList(),
                         (cl, cr) => Context.ServiceTypeClient.CreateChargeAsync(cr),
                         (cl, cr) => Context.ServiceTypeClient.UpdateChargeAsync(cr),
                         (cl, cr) => Context.ServiceTypeClient.DeleteChargeAsync(cr.Id));
-
-                    await ConfirmAndSaveEditorChangesAsync("Save Service Type Changes", (l, r) => Context.ServiceTypeClient.CreateAsync(r),
-                                                                                           (l, r) => Context.ServiceTypeClient.UpdateAsync(r),
-                                                                                           (l, r) => Context.ServiceTypeClient.DeleteAsync(r.Id));
                     break;
 
                 case "AllCharges":

@@ -515,6 +515,28 @@ public class GroupAdminJobsTests
         Assert.Contains("\"Charge\": 5", Assert.Single(portal.Requests, r => r.PathAndQuery.StartsWith("/api/ServiceType/CreateCharge")).Body);
     }
 
+    [Fact]
+    public async Task Job45_SaveOfANewServiceTypeWithANewCharge_CreatesTheChargeUnderTheCreatedType()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/ServiceType/Create", 200, "{\"Id\":9,\"Name\":\"OCR\"}");
+        portal.Map("/api/ServiceType/CreateCharge", 200, "{\"Id\":8,\"ServiceTypeId\":9}");
+        await AppServices.UseAsync(portal);
+        var type = new ServiceTypeViewModel { Name = "OCR" };
+        var charge = new Charge { Charge = 5 };
+        type.Charges.Add(charge);
+        var vm = new ConfirmingServiceTypesViewModel();
+        vm.LoadServices(null, [type]);
+        type.EditableValueState = DorsaFen.EditableState.New;
+        charge.EditableValueState = DorsaFen.EditableState.New;
+
+        await vm.Command.ExecuteAsync("Save");
+
+        var requests = portal.Requests.Select(r => r.PathAndQuery).ToList();
+        Assert.True(requests.IndexOf("/api/ServiceType/Create") < requests.IndexOf("/api/ServiceType/CreateCharge"));
+        Assert.Contains("\"ServiceTypeId\": 9", Assert.Single(portal.Requests, r => r.PathAndQuery.StartsWith("/api/ServiceType/CreateCharge")).Body);
+    }
+
     /// <summary>The group's members page with the user answering "Yes" to its removal confirmation (a WinUI dialog).</summary>
     private sealed class ConfirmingGroupManagementViewModel : UserGroupManagementViewModel
     {
@@ -548,6 +570,28 @@ public class GroupAdminJobsTests
     }
 
     /// <summary>The charges page with the user answering "Yes" to its save confirmation (a WinUI dialog).</summary>
+    /// <summary>The service types page with the user answering "Yes" to both of its save confirmations (WinUI dialogs).</summary>
+    private sealed class ConfirmingServiceTypesViewModel : ServiceTypesViewModel
+    {
+        public override async Task<(int, int, int, int, bool)> ConfirmAndSaveEditorChangesAsync(string caption,
+            Func<IList<ServiceTypeViewModel>, ServiceTypeViewModel, Task> create, Func<IList<ServiceTypeViewModel>, ServiceTypeViewModel, Task> update,
+            Func<IList<ServiceTypeViewModel>, ServiceTypeViewModel, Task> delete, Func<IList<ServiceTypeViewModel>, ServiceTypeViewModel, Task> before = null,
+            Func<IList<ServiceTypeViewModel>, ServiceTypeViewModel, Task> after = null, Func<IList<ServiceTypeViewModel>, ServiceTypeViewModel, Exception, Task> exception = null)
+        {
+            var (a, u, d, e) = await BrilaTro.Common.Tools.SaveEditorChangesAsync(Data.ToList(), create, update, delete, before, after, exception, parentVm: this);
+            return (a, u, d, e, false);
+        }
+
+        public override async Task<(int, int, int, int, bool)> ConfirmAndSaveEditorChangesAsync<TData>(string caption, List<TData> data,
+            Func<IList<TData>, TData, Task> create, Func<IList<TData>, TData, Task> update, Func<IList<TData>, TData, Task> delete,
+            Func<IList<TData>, TData, Task> before = null, Func<IList<TData>, TData, Task> after = null,
+            Func<IList<TData>, TData, Exception, Task> exception = null, Action<TData> onsave = null, Action onSaveCompleted = null)
+        {
+            var (a, u, d, e) = await BrilaTro.Common.Tools.SaveEditorChangesAsync(data, create, update, delete, before, after, exception, parentVm: this);
+            return (a, u, d, e, false);
+        }
+    }
+
     private sealed class ConfirmingChargesViewModel : BrilaTro.Common.ViewModels.ServiceTypeChargeViewModel
     {
         public override async Task<(int, int, int, int, bool)> ConfirmAndSaveEditorChangesAsync(string caption,
