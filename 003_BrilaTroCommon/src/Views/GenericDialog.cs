@@ -58,11 +58,12 @@ namespace BrilaTro.Common.Views
             // dialog.
             vw.Width = this.Width = Tools.MainWindow.Bounds.Width - 100;
             vw.Height = this.Height = Tools.MainWindow.Bounds.Height - 50;
-            // VM is read through the view, so the view must be created first.
-            if (nav != null)
-                VM.NavigationParameter = nav;
+            // VM is read through the view, so the view must be created first; a supplied view model
+            // is set before the parameter so that it is the one that receives it.
             if (vm != null)
                 vw.SetVM(vm);
+            if (nav != null)
+                VM.NavigationParameter = nav;
             this.Content = vw;
 
             Closed += GenericDialog_Closed;
@@ -97,10 +98,10 @@ namespace BrilaTro.Common.Views
             // This overload takes 100 off the height, so a 1600x900 window gives 1500x800.
             vw.Width = this.Width = Tools.MainWindow.Bounds.Width - 100;
             vw.Height = this.Height = Tools.MainWindow.Bounds.Height - 100;
-            if (nav != null)
-                VM.NavigationParameter = nav;
             if (vm != null)
                 vw.SetVM(vm);
+            if (nav != null)
+                VM.NavigationParameter = nav;
             this.Content = vw;
 
             Closed += GenericDialog_Closed;

@@ -40,15 +40,15 @@ public class GenericWindow<TVW,TVM,TNav> : GenericWindow, ITelemetryProvider, IA
         this.vw = new TVW();
         vw.IsNewWindow = true;
 
-        // This runs before SetVM, so nav goes to the model the view holds at this point.
-        if (nav != null)
-        {
-            VM.NavigationParameter = nav;
-        }
-
         if (vm != null)
         {
             vw.SetVM(vm);
+        }
+
+        // This runs after SetVM, so nav goes to the supplied view model, or else to the one the view holds.
+        if (nav != null)
+        {
+            VM.NavigationParameter = nav;
         }
     }
 
