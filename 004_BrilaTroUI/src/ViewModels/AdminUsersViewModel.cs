@@ -240,14 +240,13 @@ public class AdminUsersViewModel:BaseDataViewModel<UserViewModel, AdminUsersNavi
                 if (!bEnable) break;
                 var enableRsp = await Context.AccountClient.Enable2FAAsync(SelectedItem.Id);
                 if (enableRsp.StatusCode != 200 && enableRsp.StatusCode != 201) break;
-                SelectedItem.IsEnabled = true;
+                // The user row holds no 2FA state, so the row is left as it is.
                 break;
             case "Disable2FA":
                 var bDisable = await DisplayAlertAsync("Disable 2FA", $"Are you sure you want to disable 2FA for user {SelectedItem!.DisplayName}?", "Yes", "No");
                 if (!bDisable) break;
                 var disableRsp = await Context.AccountClient.Disable2FAAsync(SelectedItem.Id);
                 if (disableRsp.StatusCode != 200 && disableRsp.StatusCode != 201) break;
-                SelectedItem.IsEnabled = true;
                 break;
             case "SendPasswordReset":
                 await SendPasswordResetRequest(SelectedItem!);

@@ -425,6 +425,33 @@ public class GroupAdminJobsTests
         Assert.Contains("\"Bob Stoner\"", body);
     }
 
+    private sealed class ConfirmingAdminUsersViewModel : AdminUsersViewModel
+    {
+        public override Task<bool> DisplayAlertAsync(string title, string message, string accept, string cancel) => Task.FromResult(true);
+    }
+
+    [Theory]
+    [InlineData("Enable2FA", "\"otpauth://totp/bob\"")]
+    [InlineData("Disable2FA", "file-bytes")]
+    public async Task Job42_TwoFactorChange_LeavesADisabledUserDisabled(string command, string reply)
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/Account/GetUserCount", 200, "1");
+        portal.Map("/api/Account/GetPaged", 200, "[{\"Id\":\"u7\",\"UserName\":\"bob\",\"FullName\":\"Bob Stone\",\"IsEnabled\":false}]");
+        portal.Map("/api/Roles/GetAll", 200, "[]");
+        portal.Map("/api/Account/" + command, 200, reply);
+        await AppServices.UseAsync(portal);
+        var users = new ConfirmingAdminUsersViewModel();
+        await users.LoadAsync(new AdminUsersNavigation());
+        await users.LoadUsers();
+        users.SelectedItem = users.Data.Single();
+
+        await users.Command.ExecuteAsync(command);
+
+        Assert.Contains(portal.Requests, r => r.PathAndQuery == $"/api/Account/{command}?userId=u7");
+        Assert.False(users.SelectedItem.IsEnabled);
+    }
+
     [Fact]
     public async Task Job43_RolePermissions_SaveUpdatesTheRoleWithTheTickedPermissions()
     {
