@@ -90,9 +90,8 @@ public class DocumentAnalysisViewModel
 
 		await LoadTreeNodesAsync(Service);
 
-		// A node counts with 0.1 when its charge is null, so a total is never taken as plain zero
-		// for uncharged nodes.
-		TotalCharge = ParameterTreeNode.GetTotal(TreeNodes, HasCharges, n => n.Charge ?? 0.1m);
+		// A node without a charge of its own adds nothing, even where its children carry charges.
+		TotalCharge = ParameterTreeNode.GetTotal(TreeNodes, HasCharges, n => n.Charge ?? 0m);
 
 		SetSummaryDataSources();
 		CommandChangeCanExecute();

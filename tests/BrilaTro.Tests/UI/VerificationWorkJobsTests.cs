@@ -216,6 +216,42 @@ public class VerificationWorkJobsTests
     }
 
     [Fact]
+    public async Task CostAnalysis_TotalCharge_IsTheSumOfTheCharges_AGroupWithoutOneAddsNothing()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/Classes/GetByProject", 200, "[]");
+        portal.Map("/api/ServiceType/GetCharges", 200, "[]");
+        portal.Map("/api/Services/GetCharges", 200, "[]");
+        var ctx = await AppServices.UseAsync(portal);
+        ctx.ServiceTypes = [new ServiceTypeViewModel { Id = 5, Charge = 2m }];
+        // An address group (not a table, so uncharged) of two fields, each charged at its service type's 2.
+        var address = new ParameterDefViewModel { Id = 2, Name = "Address", Category = ParameterDefinitionCategory.Group, Grouping = GroupingType.None };
+        var street = new ParameterDefViewModel { Id = 3, Name = "Street", Category = ParameterDefinitionCategory.Field, ServiceTypeId = 5 };
+        var parameters = new ObservableCollection<DocumentParameterViewModel>
+        {
+            new() { Id = 20, ParamDefId = 2, ParamDef = address, Children =
+            [
+                new() { Id = 21, ParamDefId = 3, Value = "Main St", ParamDef = street },
+                new() { Id = 22, ParamDefId = 3, Value = "High St", ParamDef = street },
+            ] },
+        };
+        var vm = new DocumentAnalysisViewModel();
+
+        // The studio's cost analysis (DocumentVerificationViewModel.ShowCostAnalysis) as its page loads it.
+        await vm.LoadAsync(new AnalysisNavigation("u1")
+        {
+            Project = new ProjectViewModel { Id = 3120, Services = [new() { Id = 8, Name = "Invoices", ServiceTypeId = 5, Children = [address] }] },
+            ServiceId = 8,
+            Doc = new DocumentViewModel { Id = 31, ProjectId = 3120 },
+            Parameters = parameters,
+            Fields = new FieldInfoHierarchy(parameters, [address, street]),
+        });
+
+        Assert.Equal(2, Assert.Single(vm.TreeNodes).Nodes.Count);
+        Assert.Equal(4m, vm.TotalCharge);
+    }
+
+    [Fact]
     public async Task VerifyButton_PublishesTheSelectedValueToTheVerificationClient()
     {
         using var portal = new LocalPortal();
