@@ -52,7 +52,7 @@ public static class Utilities
             {
                 if (string.IsNullOrEmpty(typename)) break;
                 type = Type.GetType(typename, false, true);
-                if (type != null)
+                if (type != null || typename.IndexOf('.') == -1)
                     break;
 
                 typename = typename.Substring(typename.IndexOf('.') + 1);

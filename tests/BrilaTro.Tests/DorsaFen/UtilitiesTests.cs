@@ -57,6 +57,16 @@ public class UtilitiesTests
     }
 
     [Fact]
+    public void EnumNames_OfATypeNameNoAssemblyHolds_AreNone()
+    {
+        var names = Task.Run(() => Utilities.GetEnumValues("BrilaTro.API.UnknownStatus"));
+
+        Assert.True(names.Wait(TimeSpan.FromSeconds(5)));
+        Assert.Empty(names.Result);
+        Assert.Equal(["Read", "Write", "Delete"], Utilities.GetEnumValues(typeof(Access).AssemblyQualifiedName));
+    }
+
+    [Fact]
     public void ReplaceByDictionary_ReplacesEveryOccurrence()
     {
         var map = new Dictionary<string, string> { { "O", "0" }, { "I", "1" }, { " ", "" } };
