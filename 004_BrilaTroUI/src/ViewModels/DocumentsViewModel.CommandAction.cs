@@ -89,13 +89,13 @@ namespace BrilaTro.UI.ViewModels
                     // The guard above lets this run when only one of SelectedItem and
                     // NavigationParameter.Doc is set, so the filename falls back from one to the
                     // other.
-                    if (await DisplayAlertAsync("Restore", $"Are you sure you want to restore child documents for document {SelectedItem?.Filename ?? NavigationParameter.Doc.Filename}?", "Yes", "No"))
+                    if (await DisplayAlertAsync("Restore", $"Are you sure you want to restore child documents for document {NavigationParameter.Doc?.Filename ?? SelectedItem.Filename}?", "Yes", "No"))
                     {
-                        SetBusy($"Restore {SelectedItem?.Filename ?? NavigationParameter.Doc.Filename}...");
+                        SetBusy($"Restore {NavigationParameter.Doc?.Filename ?? SelectedItem.Filename}...");
                         // The document from NavigationParameter takes priority over the grid
                         // selection. SelectedItem is used only when the conversion of
                         // NavigationParameter.Doc yields null. This order matches the Filename
-                        // fallback in the prompt, where SelectedItem is named first.
+                        // fallback in the prompt and the View and Edit cases.
                         await RestoreDocumentsAsync(new List<DocumentViewModel> { BrilaTro.Common.Tools.GetDocumentViewModel(NavigationParameter.Doc) ?? SelectedItem });
                         // This forces a refresh, because restored child documents are not added to
                         // the list by the restore call.

@@ -182,6 +182,36 @@ public class DocumentJobsTests
         Assert.Equal(43, Assert.Single(root.Nodes).Id);
     }
 
+    /// <summary>Answers yes, as ConfirmingDocumentsViewModel, and keeps each question it was asked.</summary>
+    private sealed class AskedDocumentsViewModel : DocumentsViewModel
+    {
+        public List<string> Asked { get; } = [];
+
+        public override Task<bool> DisplayAlertAsync(string title, string message, string accept, string cancel)
+        {
+            Asked.Add(message);
+            return Task.FromResult(true);
+        }
+    }
+
+    [Fact]
+    public async Task Job29_Restore_OnADocumentsPage_AsksForTheDocumentItRestores()
+    {
+        var (portal, vm) = await DocumentsAsync(() => new AskedDocumentsViewModel());
+        using var _ = portal;
+        // A page opened for one document lists its children; one child row is selected.
+        var row = await FirstRowAsync(portal, vm, "{\"Id\":43,\"MasterId\":42,\"Filename\":\"a-1.pdf\",\"ProjectId\":2505,\"ServiceId\":2507}");
+        vm.NavigationParameter.Doc = new BrilaTro.Common.ViewModels.DocumentViewModel { Id = 42, Filename = "a.pdf" };
+        vm.SelectedItem = row;
+        portal.Map("/api/Document/UnDelete", 200, "{\"Id\":42,\"Filename\":\"a.pdf\"}");
+
+        await vm.Command.ExecuteAsync("UnDelete");
+
+        var restore = Assert.Single(portal.Requests, r => r.PathAndQuery.StartsWith("/api/Document/UnDelete?"));
+        Assert.Contains("id=42&", restore.PathAndQuery);
+        Assert.Contains("document a.pdf?", Assert.Single(((AskedDocumentsViewModel)vm).Asked));
+    }
+
     [Fact]
     public async Task Job30_StudioParameters_PushesTheResultsPage()
     {
