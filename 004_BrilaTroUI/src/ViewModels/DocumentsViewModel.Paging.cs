@@ -108,12 +108,12 @@ namespace BrilaTro.UI.ViewModels
       {
         var start = NavigationParameter.FilterStart;
         var end = NavigationParameter.FilterEnd;
-        // The date range applies only when no other filter is set. Any document, master id or text
-        // filter clears both dates, so the search covers all dates.
+        // The date range applies only when no identifying filter is set. Any document, master id,
+        // file name, external id, result or comment filter clears both dates, as the page load
+        // does, so the search covers all dates. A file type keeps them.
         if (NavigationParameter.Doc == null &&
             !NavigationParameter.FilterMasterId.HasValue &&
             string.IsNullOrWhiteSpace(NavigationParameter.FilterFilename) &&
-            string.IsNullOrWhiteSpace(NavigationParameter.FilterFileType) &&
             string.IsNullOrWhiteSpace(NavigationParameter.FilterExternalId) &&
             string.IsNullOrWhiteSpace(NavigationParameter.FilterResultId) &&
             string.IsNullOrWhiteSpace(NavigationParameter.FilterResult) &&

@@ -104,6 +104,26 @@ public class DocumentJobsTests
     }
 
     [Fact]
+    public async Task Job25_AFileTypeFilter_CountsWithTheDates_AsTheListDoes()
+    {
+        var (portal, vm) = await DocumentsAsync();
+        using var _ = portal;
+        portal.Map("/api/Document/GetExtendedCount", 200, "1");
+        portal.Map("/api/Document/GetExtended", 200, "[]");
+        // The filter control: a date range and a file type.
+        vm.NavigationParameter.FilterStart = new DateTime(2024, 1, 1);
+        vm.NavigationParameter.FilterEnd = new DateTime(2024, 1, 31);
+        vm.NavigationParameter.FilterFileType = "pdf";
+
+        await vm.RefreshCommand.ExecuteAsync(null);
+
+        Assert.Contains("start=2024-01-01", await ListRequestAsync(portal, q => q.Contains("filetype=pdf")));
+        var count = portal.Requests.Last(r => r.PathAndQuery.StartsWith("/api/Document/GetExtendedCount?") && r.PathAndQuery.Contains("filetype=pdf")).PathAndQuery;
+        Assert.Contains("start=2024-01-01", count);
+        Assert.Contains("end=2024-01-31", count);
+    }
+
+    [Fact]
     public async Task Job26_Upload_SendsTheFilesToTheService_AndListsTheNewDocuments()
     {
         var (portal, vm) = await DocumentsAsync(() => new ConfirmingDocumentsViewModel());
