@@ -29,6 +29,9 @@ namespace BrilaTro.UI.ViewModels
         {
             SetBusy("Publishing changes, please wait...");
             bool updated = false;
+            // The statuses the documents held before publishing, put back after the try block
+            // when an update fails, so that the publish can be tried again.
+            DocumentStatus? docStatus = null, verStatus = null;
             try
             {
                 if (_verifiedStatus == null)
@@ -52,17 +55,18 @@ namespace BrilaTro.UI.ViewModels
                         return updated;
                     }
 
-                    // Both documents get the verified status before either update is sent. A
-                    // failed update leaves the local models changed while the server may hold the
-                    // old status.
+                    // Both documents get the verified status before either update is sent.
+                    docStatus = NavigationParameter.Doc.Status;
+                    verStatus = NavigationParameter.VerificationDoc.Status;
                     NavigationParameter.Doc.Status = _verifiedStatus.Value;
                     NavigationParameter.VerificationDoc.Status = _verifiedStatus.Value;
                     var docUpdateResult = await Context.DocumentClient.UpdateAsync(NavigationParameter.Doc);
                     var verUpdateResult = await Context.DocumentClient.UpdateAsync(NavigationParameter.VerificationDoc);
                     // Each update must return a 2xx code. If the first succeeds and the second
-                    // fails, nothing is rolled back and only the failure toast appears.
+                    // fails, both local statuses are put back and only the failure toast appears.
                     if (docUpdateResult.StatusCode >= 200 && docUpdateResult.StatusCode < 300 && verUpdateResult.StatusCode >= 200 && verUpdateResult.StatusCode < 300)
                     {
+                        docStatus = verStatus = null;
                         // With verify-on-publish set, the result comes from the rerun-all call
                         // rather than the updates, and the success toast is skipped. A null flag
                         // counts as false.
@@ -103,6 +107,11 @@ namespace BrilaTro.UI.ViewModels
                 // The full exception, stack trace included, goes into the message shown to the
                 // user.
                 SendException("Publish", $"Publish document failed, please try again later.{Environment.NewLine}Error Info:{Environment.NewLine}{ex}");
+            }
+            if (docStatus != null)
+            {
+                NavigationParameter.Doc.Status = docStatus.Value;
+                NavigationParameter.VerificationDoc.Status = verStatus!.Value;
             }
             // Busy is cleared here after the try block, so the early returns above must call
             // HideBusy themselves.

@@ -162,6 +162,31 @@ public class VerificationWorkJobsTests
     }
 
     [Fact]
+    public async Task StudioPublish_AFailedDocumentUpdate_KeepsTheStatusesAndCanBePublishedAgain()
+    {
+        using var portal = new LocalPortal();
+        // The server turns the document's update away.
+        portal.Map("/api/Document/Update", 500, "");
+        var vm = await PublishingStudioAsync(portal, 3111,
+            "[{\"Id\":10,\"DocumentId\":32,\"ParamDefId\":1,\"Value\":\"12.50\",\"ParamDef\":{\"Id\":1,\"Name\":\"Amount\"}}]");
+        var docStatus = vm.NavigationParameter.Doc.Status;
+        var verStatus = vm.NavigationParameter.VerificationDoc.Status;
+
+        await vm.Command.ExecuteAsync("Publish");   // nothing edited: the document itself is published
+
+        Assert.Equal(docStatus, vm.NavigationParameter.Doc.Status);
+        Assert.Equal(verStatus, vm.NavigationParameter.VerificationDoc.Status);
+
+        // Published again once the server takes updates: both documents are sent.
+        portal.Map("/api/Document/Update", 200, "{\"Id\":31}");
+        await vm.Command.ExecuteAsync("Publish");
+
+        Assert.Equal(3, portal.Requests.Count(r => r.PathAndQuery.StartsWith("/api/Document/Update")));
+        Assert.NotEqual(verStatus, vm.NavigationParameter.VerificationDoc.Status);
+        Assert.False(vm.IsBusy);
+    }
+
+    [Fact]
     public async Task StudioPublish_ANewlyDrawnField_SavesItsTrainingFirst()
     {
         using var portal = new LocalPortal();
