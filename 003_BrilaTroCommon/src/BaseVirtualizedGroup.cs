@@ -89,13 +89,13 @@ public class BaseVirtualizedGroup<TGroup, TItem>: BindableBase, ISupportIncremen
       // accrue the actual number of items loaded so that
       // HasMoreItems will be calculated correctly
       _baseIndex += result.Count;
-
-      foreach (TItem item in result)
-      {
-        VirtualizedItems.Add(item);
-      }
-
     });
+
+    // Added after the await, back on the caller's context, so the bound list control hears the change on its own thread.
+    foreach (TItem item in result)
+    {
+      VirtualizedItems.Add(item);
+    }
 
     return new LoadMoreItemsResult { Count = (uint)result.Count };
   }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 using BrilaTro.API;
 using BrilaTro.Common.ViewModels;
@@ -12,6 +13,7 @@ using BrilaTro.UI.Views;
 using Xunit;
 using AccountBalanceItem = BrilaTro.Common.ViewModels.AccountBalanceItem;
 using Charge = BrilaTro.API.ServiceTypeChargeViewModel;
+using TransactionsAuditViewModel = BrilaTro.API.TransactionsAuditViewModel;
 
 namespace BrilaTro.Tests.UI;
 
@@ -275,6 +277,30 @@ public class GroupAdminJobsTests
         var group = Assert.Single(vm.Data);
         Assert.Null(group.OpeningBalance);
         Assert.Equal(8m, group.ClosingBalance);
+    }
+
+    /// <summary>
+    /// Expanding a debit group in Transaction Details (TransactionDetailsView's DetailsViewExpanding) loads its rows into
+    /// VirtualizedItems, which the nested grid shows: they are added on the view's thread, not on a worker thread.
+    /// </summary>
+    [Fact]
+    public async Task Job47_ExpandingADebitGroup_AddsItsRowsOnTheViewsThread()
+    {
+        var group = new TransactionsAuditGroup(new TransactionsAuditViewModel { Id = 1 },
+            [new TransactionsAuditGroup(new TransactionsAuditViewModel { Id = 2 }, []), new TransactionsAuditGroup(new TransactionsAuditViewModel { Id = 3 }, [])]);
+        var view = new ViewThreadContext();
+        var addedOn = new List<SynchronizationContext>();
+        ((System.Collections.ObjectModel.ObservableCollection<TransactionsAuditGroup>)group.VirtualizedItems).CollectionChanged += (_, _) => addedOn.Add(SynchronizationContext.Current);
+
+        var outer = SynchronizationContext.Current;
+        SynchronizationContext.SetSynchronizationContext(view);
+        Task load;
+        try { load = group.LoadAllItemsAsync(); }
+        finally { SynchronizationContext.SetSynchronizationContext(outer); }
+        await load;
+
+        Assert.Equal(2, group.VirtualizedItems.Count);
+        Assert.All(addedOn, c => Assert.Same(view, c));
     }
 
     [Fact]
@@ -565,6 +591,17 @@ public class GroupAdminJobsTests
     }
 
     /// <summary>The group's members page with the user answering "Yes" to its removal confirmation (a WinUI dialog).</summary>
+    /// <summary>The view's thread: whatever it runs sees it as the current context.</summary>
+    private sealed class ViewThreadContext : SynchronizationContext
+    {
+        public override void Post(SendOrPostCallback d, object state) => base.Post(_ =>
+        {
+            SetSynchronizationContext(this);
+            try { d(state); }
+            finally { SetSynchronizationContext(null); }
+        }, null);
+    }
+
     private sealed class ConfirmingGroupManagementViewModel : UserGroupManagementViewModel
     {
         public override Task<bool> DisplayAlertAsync(string title, string message, string accept, string cancel) => Task.FromResult(true);
