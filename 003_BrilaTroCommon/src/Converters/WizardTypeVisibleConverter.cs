@@ -218,10 +218,10 @@ namespace BrilaTro.Common.Converters
 					Tools.IsServiceOption(_Context, w.STPD, _Service, ServiceOptions.UtilityService);
 
 				_Result |= wt == WizardType.CommonDataset &&
-					Tools.IsServiceOption(_Context, w.STPD, _Service, ServiceOptions.DataSourceService);
+					Tools.IsServiceOption(_Context, w.STPD, _Service, ServiceOptions.DataSetService);
 
 				_Result |= wt == WizardType.CommonDatasource &&
-					Tools.IsServiceOption(_Context, w.STPD, _Service, ServiceOptions.DataSetService);
+					Tools.IsServiceOption(_Context, w.STPD, _Service, ServiceOptions.DataSourceService);
 
                 _Result |= wt == WizardType.Docs;
 			}

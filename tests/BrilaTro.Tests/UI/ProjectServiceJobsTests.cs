@@ -10,6 +10,7 @@ using BrilaTro.UI.ViewModels;
 using DorsaFen;
 using Xunit;
 using ProjectViewModel = BrilaTro.API.ProjectViewModel;
+using ServiceOptions = BrilaTro.API.ServiceOptions;
 
 namespace BrilaTro.Tests.UI;
 
@@ -342,6 +343,26 @@ public class ProjectServiceJobsTests
         Assert.Contains("\"Invoices 2024\"", Assert.Single(portal.Requests, r => r.PathAndQuery.StartsWith("/api/ParamDef/Update")).Body);
         Assert.Single(portal.Requests, r => r.PathAndQuery.StartsWith("/api/Wizard/Save"));
         Assert.True(vm.SelectedWizard.IsComplete);
+    }
+
+    /// <summary>
+    /// The wizard's DataSet|LLMPrompt panel (ServiceWizardView, WizardTypeVisibilityConverter) shows a data set step for a
+    /// data set service and a data source step for a data source service, each by its own service option.
+    /// </summary>
+    [Theory]
+    [InlineData(WizardType.CommonDataset, ServiceOptions.DataSetService, true)]
+    [InlineData(WizardType.CommonDataset, ServiceOptions.DataSourceService, false)]
+    [InlineData(WizardType.CommonDatasource, ServiceOptions.DataSourceService, true)]
+    [InlineData(WizardType.CommonDatasource, ServiceOptions.DataSetService, false)]
+    public async Task Wizard_DataSetPanel_ShowsTheStepForAServiceOfItsOwnKind(WizardType step, ServiceOptions options, bool shown)
+    {
+        using var portal = new LocalPortal();
+        var ctx = await SignInAsync(portal);
+        ctx.ServiceTypes = [new ServiceTypeViewModel { Id = 9, Options = options }];
+        ctx.Projects = [new ProjectViewModel { Id = 5, Name = "Payroll" }];
+        var wizard = new Wizard { Type = step, STPD = new ParameterDefViewModel { Id = 7, ProjectId = 5, ServiceTypeId = 9 } };
+
+        Assert.Equal(shown, new BrilaTro.Common.Converters.WizardTypeVisibleConverter().Convert(wizard, typeof(bool), "DataSet|LLMPrompt", ""));
     }
 
     private static ProjectViewModel ProjectWithService() =>
