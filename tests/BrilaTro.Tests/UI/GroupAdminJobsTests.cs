@@ -590,7 +590,6 @@ public class GroupAdminJobsTests
         Assert.Contains("\"ServiceTypeId\": 9", Assert.Single(portal.Requests, r => r.PathAndQuery.StartsWith("/api/ServiceType/CreateCharge")).Body);
     }
 
-    /// <summary>The group's members page with the user answering "Yes" to its removal confirmation (a WinUI dialog).</summary>
     /// <summary>The view's thread: whatever it runs sees it as the current context.</summary>
     private sealed class ViewThreadContext : SynchronizationContext
     {
@@ -602,6 +601,7 @@ public class GroupAdminJobsTests
         }, null);
     }
 
+    /// <summary>The group's members page with the user answering "Yes" to its removal confirmation (a WinUI dialog).</summary>
     private sealed class ConfirmingGroupManagementViewModel : UserGroupManagementViewModel
     {
         public override Task<bool> DisplayAlertAsync(string title, string message, string accept, string cancel) => Task.FromResult(true);
@@ -633,7 +633,6 @@ public class GroupAdminJobsTests
         }
     }
 
-    /// <summary>The charges page with the user answering "Yes" to its save confirmation (a WinUI dialog).</summary>
     /// <summary>The service types page with the user answering "Yes" to both of its save confirmations (WinUI dialogs).</summary>
     private sealed class ConfirmingServiceTypesViewModel : ServiceTypesViewModel
     {
@@ -656,6 +655,7 @@ public class GroupAdminJobsTests
         }
     }
 
+    /// <summary>The charges page with the user answering "Yes" to its save confirmation (a WinUI dialog).</summary>
     private sealed class ConfirmingChargesViewModel : BrilaTro.Common.ViewModels.ServiceTypeChargeViewModel
     {
         public override async Task<(int, int, int, int, bool)> ConfirmAndSaveEditorChangesAsync(string caption,
