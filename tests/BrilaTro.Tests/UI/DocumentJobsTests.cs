@@ -26,10 +26,16 @@ public class DocumentJobsTests
 
     private static ProjectViewModel Project() => Newtonsoft.Json.JsonConvert.DeserializeObject<ProjectViewModel>(ProjectJson);
 
-    /// <summary>The confirmation dialogs are WinUI; the user answers yes.</summary>
+    /// <summary>The confirmation dialogs are WinUI; the user answers yes, and each question asked is kept.</summary>
     private sealed class ConfirmingDocumentsViewModel : DocumentsViewModel
     {
-        public override Task<bool> DisplayAlertAsync(string title, string message, string accept, string cancel) => Task.FromResult(true);
+        public List<string> Asked { get; } = [];
+
+        public override Task<bool> DisplayAlertAsync(string title, string message, string accept, string cancel)
+        {
+            Asked.Add(message);
+            return Task.FromResult(true);
+        }
     }
 
     private static async Task<(LocalPortal Portal, DocumentsViewModel VM)> DocumentsAsync(Func<DocumentsViewModel> create = null)
@@ -202,22 +208,10 @@ public class DocumentJobsTests
         Assert.Equal(43, Assert.Single(root.Nodes).Id);
     }
 
-    /// <summary>Answers yes, as ConfirmingDocumentsViewModel, and keeps each question it was asked.</summary>
-    private sealed class AskedDocumentsViewModel : DocumentsViewModel
-    {
-        public List<string> Asked { get; } = [];
-
-        public override Task<bool> DisplayAlertAsync(string title, string message, string accept, string cancel)
-        {
-            Asked.Add(message);
-            return Task.FromResult(true);
-        }
-    }
-
     [Fact]
     public async Task Job29_Restore_OnADocumentsPage_AsksForTheDocumentItRestores()
     {
-        var (portal, vm) = await DocumentsAsync(() => new AskedDocumentsViewModel());
+        var (portal, vm) = await DocumentsAsync(() => new ConfirmingDocumentsViewModel());
         using var _ = portal;
         // A page opened for one document lists its children; one child row is selected.
         var row = await FirstRowAsync(portal, vm, "{\"Id\":43,\"MasterId\":42,\"Filename\":\"a-1.pdf\",\"ProjectId\":2505,\"ServiceId\":2507}");
@@ -229,7 +223,7 @@ public class DocumentJobsTests
 
         var restore = Assert.Single(portal.Requests, r => r.PathAndQuery.StartsWith("/api/Document/UnDelete?"));
         Assert.Contains("id=42&", restore.PathAndQuery);
-        Assert.Contains("document a.pdf?", Assert.Single(((AskedDocumentsViewModel)vm).Asked));
+        Assert.Contains("document a.pdf?", Assert.Single(((ConfirmingDocumentsViewModel)vm).Asked));
     }
 
     [Fact]
