@@ -233,7 +233,7 @@ public sealed partial class DataTypeDataSetControl : DataTypeDataSetControlX
 
         if (record == null)
             return;
-        // The snapshot is taken before the Added flag is set below, so the copy keeps the record's
+        // The snapshot is taken before the edit flag is set below, so the copy keeps the record's
         // state from before the edit.
         _originalValue = VM.CopyRecord(record);
 
@@ -241,11 +241,14 @@ public sealed partial class DataTypeDataSetControl : DataTypeDataSetControlX
         // record below then do not show in the snapshot.
         _originalValue.EditableValueState = new ExpandoValueNotifier(record.EditableValueState.Value);
 
-        // The flag is OR-ed in, so other state bits on the record are kept.
-        if (!record.EditableValueState.Value.HasFlag(EditableState.Added))
+        // A record the server already holds (its data set record has a KeyId) is flagged Edit, so
+        // the save updates it; any other row is flagged Added. The flag is OR-ed in, so other
+        // state bits on the record are kept.
+        EditableState editFlag = VM.DataSet?.FindRecord((string)record.InternalKeyValue)?.KeyId > 0 ? EditableState.Edit : EditableState.Added;
+        if (!record.EditableValueState.Value.HasFlag(editFlag))
         {
             var recordState = record.EditableValueState;
-            recordState.Value |= EditableState.Added;
+            recordState.Value |= editFlag;
         }
     }
 
