@@ -202,7 +202,9 @@ namespace BrilaTro.UI.Views
             deletedCells.Add(table);
             try
             {
-                foreach (var column in table)
+                // The loop walks a copy because unsaved columns are removed from the table while
+                // iterating.
+                foreach (var column in table.ToList())
                 {
                     deletedCells.AddRange(DeleteTableColumn(column, undelete));
                 }
