@@ -177,9 +177,9 @@ namespace BrilaTro.Common.Views
             base.Hide(dispose);
         }
 
-        public override void Dispose()
+        public override async void Dispose()
         {
-            DisposeAsync();
+            await DisposeAsync().ConfigureAwait(false);
         }
 
         public override async ValueTask DisposeAsync()
