@@ -398,7 +398,7 @@ public sealed partial class DocumentHierarchyNodeContainer : BaseControl
                     // A root service (no parent) that does not sit directly under a project is not
                     // laid out here. The whole set is handed to the root container, and this
                     // container stays empty.
-                    if (service.ParentId == null && ParentContainerType != FlowNodeType.Project)
+                    if (service is not null && service.ParentId == null && ParentContainerType != FlowNodeType.Project)
                     {
                         // check if we are in a root container that belongs to another root
                         await ProcessInRootContainer(nodes);
@@ -694,9 +694,9 @@ public sealed partial class DocumentHierarchyNodeContainer : BaseControl
         {
             var defService = await GetServiceInternalAsync(node.ServiceId);
 
-            var sparent = await GetServiceInternalAsync(defService.ParentId);
+            var sparent = await GetServiceInternalAsync(defService?.ParentId);
 
-            var stype = Tools.GetServiceType(defService.ServiceTypeId);
+            var stype = Tools.GetServiceType(defService?.ServiceTypeId);
 
             var nWidth = 0d;
 
