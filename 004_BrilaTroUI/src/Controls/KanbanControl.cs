@@ -510,10 +510,15 @@ namespace BrilaTro.UI.Controls
 
         /// <summary>
         /// On a Replace, the new cards are added before the old ones are removed, so both are
-        /// briefly present. On a Reset, neither list is set and the cards are left unchanged.
+        /// briefly present. A Reset, which sets neither list, rebuilds the board from ItemsSource.
         /// </summary>
         private void ItemsSource_CollectionChanged(object sender, System.Collections.Specialized.NotifyCollectionChangedEventArgs e)
         {
+            if (e.Action == System.Collections.Specialized.NotifyCollectionChangedAction.Reset)
+            {
+                GenerateKanban();
+            }
+
             if (e.NewItems is not null)
             {
                 var items = e.NewItems.Cast<T>().Select(d => d).ToObservableCollection();
