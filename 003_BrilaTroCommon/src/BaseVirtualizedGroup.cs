@@ -70,7 +70,7 @@ public class BaseVirtualizedGroup<TGroup, TItem>: BindableBase, ISupportIncremen
     IList<TItem> result = null;
     await Task.Run(() =>
     {
-      result = _items.Skip(baseIndex).Take(_items?.Count ?? 0).ToList();
+      result = _items.Skip(baseIndex).Take((int)count).ToList();
       // accrue the actual number of items loaded so that
       // HasMoreItems will be calculated correctly
       _baseIndex += result.Count;
@@ -84,8 +84,8 @@ public class BaseVirtualizedGroup<TGroup, TItem>: BindableBase, ISupportIncremen
     IList<TItem> result = null;
     await Task.Run(() =>
     {
-      // Takes everything from baseIndex to the end, so 120 items from index 50 gives 70.
-      result = _items.Skip(baseIndex).Take(_items?.Count ?? 0).ToList();
+      // Takes up to count items from baseIndex, so 50 asked from index 100 of 120 gives 20.
+      result = _items.Skip(baseIndex).Take((int)count).ToList();
       // accrue the actual number of items loaded so that
       // HasMoreItems will be calculated correctly
       _baseIndex += result.Count;

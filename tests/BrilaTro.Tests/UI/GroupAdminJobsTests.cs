@@ -303,6 +303,19 @@ public class GroupAdminJobsTests
         Assert.All(addedOn, c => Assert.Same(view, c));
     }
 
+    /// <summary>A debit group's nested grid asking for the next rows gets as many as it asks for, not all of them.</summary>
+    [Fact]
+    public async Task Job47_ADebitGroupAskedForMoreRows_AddsTheCountAskedFor()
+    {
+        var group = new TransactionsAuditGroup(new TransactionsAuditViewModel { Id = 1 },
+            [new TransactionsAuditGroup(new TransactionsAuditViewModel { Id = 2 }, []), new TransactionsAuditGroup(new TransactionsAuditViewModel { Id = 3 }, [])]);
+
+        await group.LoadMoreItemsAsync(1).AsTask();
+
+        Assert.Equal(2, Assert.Single(group.VirtualizedItems).Group.Id);
+        Assert.True(group.HasMoreItems);
+    }
+
     [Fact]
     public async Task Job40_AddingARoleToAMember_LinksTheMembersUserId()
     {
