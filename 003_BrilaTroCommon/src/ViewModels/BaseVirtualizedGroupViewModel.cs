@@ -566,7 +566,7 @@ public class BaseVirtualizedGroupViewModel<TItem, TGroup, TBaseGroup, TNav> : Ba
 	}
 
 	public override async ValueTask DisposeAsync(bool forceGC = true) {
-		await ResetAsync();
+		await ResetAsync(true);
 		await base.DisposeAsync(forceGC).ConfigureAwait(continueOnCapturedContext: false);
 	}
 }

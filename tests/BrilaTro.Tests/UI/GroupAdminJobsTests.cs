@@ -316,6 +316,22 @@ public class GroupAdminJobsTests
         Assert.True(group.HasMoreItems);
     }
 
+    /// <summary>Closing Transaction Details disposes its view model without refreshing it (its view reloads on a refresh).</summary>
+    [Fact]
+    public async Task Job47_TransactionDetailsDisposed_IsNotRefreshed()
+    {
+        using var portal = new LocalPortal();
+        await AppServices.UseAsync(portal);
+        var vm = new TransactionDetailsViewModel();
+        vm.Initialize();
+        var refreshes = 0;
+        vm.OnRefreshAsync += (_, _) => { refreshes++; return Task.CompletedTask; };
+
+        await vm.DisposeAsync();
+
+        Assert.Equal(0, refreshes);
+    }
+
     [Fact]
     public async Task Job40_AddingARoleToAMember_LinksTheMembersUserId()
     {
