@@ -114,7 +114,7 @@ namespace BrilaTro.Common.Converters
 				_Result |= (wt == WizardType.DefinitionConfig &&
 					_Service != null &&
 					_Service.Options.HasFlag(ServiceOptions.Definition) &&
-					Tools.CanDoService(_Context, _Project, w.STPD, _Service, "Verification"));
+					Tools.CanDoService(_Context, _Project, w.STPD, _Service, "Definition"));
 			}
 
 			// Requires a resolved service with the CubeVerification option, on the

@@ -365,6 +365,29 @@ public class ProjectServiceJobsTests
         Assert.Equal(shown, new BrilaTro.Common.Converters.WizardTypeVisibleConverter().Convert(wizard, typeof(bool), "DataSet|LLMPrompt", ""));
     }
 
+    /// <summary>
+    /// The wizard's Upload and Refresh buttons (ServiceWizardView's 'LayoutAnalysis|TrainingDocs|Definition') show on the
+    /// definition step of a service with the Definition option for its project's owner, by the definition permission.
+    /// </summary>
+    [Fact]
+    public async Task Wizard_DocsButtons_ShowForTheOwnerOnTheDefinitionStep()
+    {
+        using var portal = new LocalPortal();
+        var ctx = await SignInAsync(portal);
+        ctx.ServiceTypes = [new ServiceTypeViewModel { Id = 9, Options = ServiceOptions.Definition }];
+        ctx.Projects = [new ProjectViewModel { Id = 5, Name = "Payroll", UserId = "u1" }];
+        var wizard = new Wizard { Type = WizardType.DefinitionConfig, STPD = new ParameterDefViewModel { Id = 7, ProjectId = 5, ServiceTypeId = 9 } };
+        BrilaTro.Common.Tools.CurrentViewUserId = "u1";   // as the wizard's view sets it (BaseContentView)
+        try
+        {
+            Assert.True((bool)new BrilaTro.Common.Converters.WizardTypeVisibleConverter().Convert(wizard, typeof(bool), "LayoutAnalysis|TrainingDocs|Definition", ""));
+        }
+        finally
+        {
+            BrilaTro.Common.Tools.CurrentViewUserId = null;
+        }
+    }
+
     private static ProjectViewModel ProjectWithService() =>
         new() { Id = 5, Name = "Payroll", UserId = "u1", Services = [new ParameterDefViewModel { Id = 7, ProjectId = 5, Name = "Invoices" }] };
 
