@@ -18,15 +18,17 @@ internal class SFDataGridParamDefStyleSelector : StyleSelector
 {
     protected override Style SelectStyleCore(object item, DependencyObject container)
     {
-        // A row is given its own view model's Id; a cell uses the Id of the first root item in the
-        // grid's source.
+        // A row and a cell both use the Id of the first root item in the grid's source, the row
+        // reaching the grid through its first column.
         var context = Tools.ServiceProvider?.GetService<IContext>();
         int? rootId = null;
             
         // If neither applies, rootId stays null, and items whose ParentId is null then count as
         // direct children, since two null int? values compare equal.
-        if (container is TreeGridRowControl row && row.DataContext is ParameterDefViewModel pd)
-            rootId = pd.Id;
+        if (container is TreeGridRowControl row && row.DataContext is ParameterDefViewModel &&
+                 row.DataRow?.VisibleColumns.FirstOrDefault()?.GetPropertyValue("TreeGrid") is SfTreeGrid rowGrid &&
+                 rowGrid.ItemsSource is IList<ParameterDefViewModel> rowRoots)
+            rootId = rowRoots.FirstOrDefault()?.Id;
         else if (container is TreeGridCell cell && 
                  cell.ColumnBase is TreeDataColumn column &&
                  column.GetPropertyValue("TreeGrid") is SfTreeGrid grid &&
