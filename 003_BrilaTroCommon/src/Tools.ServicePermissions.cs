@@ -179,8 +179,8 @@ namespace BrilaTro.Common
                                st.Availability == Availability.SharedUtility && stpd.Availability == Availability.SharedUtility;
                     case "ManageRating":
                     case "MarketplaceRemove":
-                        return (isProjectOwner || isSystemAdmin || isProjectAdmin || otherCanDo &&
-                               st.Availability == Availability.SharedUtility && stpd.Availability == Availability.SharedUtility);
+                        return (isProjectOwner || isSystemAdmin || isProjectAdmin || otherCanDo) &&
+                               st.Availability == Availability.SharedUtility && stpd.Availability == Availability.SharedUtility;
                     case "RateService":
                     case "ViewRatings":
                         if (IsServiceOption(ctx, stpd, st, ServiceOptions.Utility)) return false;

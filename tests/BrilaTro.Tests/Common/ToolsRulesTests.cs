@@ -84,6 +84,28 @@ public class ToolsRulesTests
         }
     }
 
+    /// <summary>Job 21: the ratings and the removal from the marketplace are offered, even to the owner, only for a shared service.</summary>
+    [Fact]
+    public void MarketplaceActions_NeedASharedService_EvenForTheOwner()
+    {
+        var ctx = NewContext();
+        ctx.Config.CurrentUser = new UserViewModel { Id = "owner", Roles = [Roles.User] };
+        ctx.ServiceTypes = [new ServiceTypeViewModel { Id = 2, Availability = Availability.SharedUtility }];
+        ctx.Projects = [new ProjectViewModel { Id = 5, UserId = "owner" }];
+        var service = new ParameterDefViewModel { Id = 7, ProjectId = 5, ServiceTypeId = 2 };
+        CommonTools.CurrentViewUserId = "owner";
+        try
+        {
+            Assert.False(CommonTools.CanDoService(ctx, null, service, null, "MarketplaceRemove"));
+            service.Availability = Availability.SharedUtility;
+            Assert.True(CommonTools.CanDoService(ctx, null, service, null, "MarketplaceRemove"));
+        }
+        finally
+        {
+            CommonTools.CurrentViewUserId = null;
+        }
+    }
+
     /// <summary>
     /// Jobs 14 and 16: the projects page's and project page's commands are offered by CanDoProject, from ownership,
     /// the administrator role, a group observer's link to the project and the project's state.
