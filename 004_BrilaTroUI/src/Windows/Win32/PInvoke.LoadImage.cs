@@ -7,11 +7,12 @@ internal static partial class PInvoke
 {
     /// <summary>
     /// Loads a named image from the module in hInst, or with a zero module when hInst is null. The
-    /// returned wrapper owns the new handle.
+    /// returned wrapper releases the new handle as type requires (DeleteObject, DestroyCursor or
+    /// DestroyIcon), unless fuLoad holds LR_SHARED: a shared image is the system's to keep.
     /// </summary>
     [SupportedOSPlatform("windows5.0")]
     [OverloadResolutionPriority(1)]
-    internal static unsafe global::Microsoft.Win32.SafeHandles.SafeFileHandle LoadImage(global::System.Runtime.InteropServices.SafeHandle hInst, string name, global::Windows.Win32.UI.WindowsAndMessaging.GDI_IMAGE_TYPE type, int cx, int cy, global::Windows.Win32.UI.WindowsAndMessaging.IMAGE_FLAGS fuLoad)
+    internal static unsafe global::System.Runtime.InteropServices.SafeHandle LoadImage(global::System.Runtime.InteropServices.SafeHandle hInst, string name, global::Windows.Win32.UI.WindowsAndMessaging.GDI_IMAGE_TYPE type, int cx, int cy, global::Windows.Win32.UI.WindowsAndMessaging.IMAGE_FLAGS fuLoad)
     {
         // Set only when the count was really raised, so the finally block releases exactly what
         // was taken.
@@ -29,7 +30,13 @@ internal static partial class PInvoke
                 }
                 global::Windows.Win32.Foundation.HINSTANCE hInstLocal = hInst is null ? (global::Windows.Win32.Foundation.HINSTANCE)global::System.IntPtr.Zero : (global::Windows.Win32.Foundation.HINSTANCE)hInst.DangerousGetHandle();
                 global::Windows.Win32.Foundation.HANDLE __result = LoadImage(hInstLocal, pname, type, cx, cy, fuLoad);
-                return new global::Microsoft.Win32.SafeHandles.SafeFileHandle(__result, true);
+                bool ownsHandle = (fuLoad & global::Windows.Win32.UI.WindowsAndMessaging.IMAGE_FLAGS.LR_SHARED) == 0;
+                return type switch
+                {
+                    global::Windows.Win32.UI.WindowsAndMessaging.GDI_IMAGE_TYPE.IMAGE_ICON => new global::Windows.Win32.DestroyIconSafeHandle(__result, ownsHandle),
+                    global::Windows.Win32.UI.WindowsAndMessaging.GDI_IMAGE_TYPE.IMAGE_CURSOR => new global::Windows.Win32.DestroyCursorSafeHandle(__result, ownsHandle),
+                    _ => new global::Windows.Win32.DeleteObjectSafeHandle(__result, ownsHandle),
+                };
             }
         }
         finally

@@ -48,6 +48,28 @@ namespace Windows.Win32
     }
 
     /// <summary>
+    /// Represents a Win32 handle that can be closed with <see cref="PInvoke.DeleteObject"/>.
+    /// </summary>
+    [global::System.CodeDom.Compiler.GeneratedCode("Microsoft.Windows.CsWin32", "0.3.183+73e6125f79.RR")]
+    internal partial class DeleteObjectSafeHandle : global::System.Runtime.InteropServices.SafeHandle
+    {
+        private static readonly nint INVALID_HANDLE_VALUE = new nint(-1L);
+
+        internal DeleteObjectSafeHandle() : base(INVALID_HANDLE_VALUE, true)
+        {
+        }
+
+        internal DeleteObjectSafeHandle(nint preexistingHandle, bool ownsHandle = true) : base(INVALID_HANDLE_VALUE, ownsHandle)
+        {
+            this.SetHandle(preexistingHandle);
+        }
+
+        public override bool IsInvalid => this.handle == -1L || this.handle == 0L;
+
+        protected override bool ReleaseHandle() => global::Windows.Win32.PInvoke.DeleteObject((global::Windows.Win32.Graphics.Gdi.HGDIOBJ)this.handle);
+    }
+
+    /// <summary>
     /// Represents a Win32 handle that can be closed with <see cref="PInvoke.DestroyMenu"/>.
     /// </summary>
     [global::System.CodeDom.Compiler.GeneratedCode("Microsoft.Windows.CsWin32", "0.3.183+73e6125f79.RR")]

@@ -176,6 +176,49 @@ namespace Windows.Win32.Graphics.Gdi
     }
 
     /// <summary>
+    /// A GDI object handle. It does not own the object.
+    /// </summary>
+    [global::System.Diagnostics.DebuggerDisplay("{Value}")]
+    [global::System.CodeDom.Compiler.GeneratedCode("Microsoft.Windows.CsWin32", "0.3.183+73e6125f79.RR")]
+    internal readonly partial struct HGDIOBJ : global::System.IEquatable<HGDIOBJ>
+    {
+        internal readonly unsafe void* Value;
+
+        internal unsafe HGDIOBJ(void* value)
+        {
+            Value = value;
+        }
+
+        internal unsafe HGDIOBJ(nint value) : this((void*)value)
+        {
+        }
+
+        internal static HGDIOBJ Null => default;
+
+        internal unsafe bool IsNull => Value == null;
+
+        public static unsafe implicit operator void*(HGDIOBJ value) => value.Value;
+
+        public static unsafe explicit operator HGDIOBJ(void* value) => new HGDIOBJ(value);
+
+        public static unsafe bool operator ==(HGDIOBJ left, HGDIOBJ right) => left.Value == right.Value;
+
+        public static bool operator !=(HGDIOBJ left, HGDIOBJ right) => !(left == right);
+
+        public unsafe bool Equals(HGDIOBJ other) => Value == other.Value;
+
+        public override bool Equals(object obj) => obj is HGDIOBJ other && Equals(other);
+
+        public override unsafe int GetHashCode() => (int)Value;
+
+        public override unsafe string ToString() => $"0x{(nuint)Value:x}";
+
+        public static unsafe implicit operator nint(HGDIOBJ value) => (nint)value.Value;
+
+        public static unsafe explicit operator HGDIOBJ(nint value) => new HGDIOBJ(value.ToPointer());
+    }
+
+    /// <summary>
     /// A GDI monitor handle. It does not own the object.
     /// </summary>
     [global::System.Diagnostics.DebuggerDisplay("{Value}")]
