@@ -508,9 +508,9 @@ public partial class BrilaTroDataGrid : SfDataGrid
         if (DataContext == null)
             return;
         var viewName = DataContext.GetType().FullName ?? "";
-        // The ?? binds after +, so the grid's Name is used unless it is null. An unnamed grid uses
-        // the view type name plus ".BrilaTroDataGrid".
-        var gridName = Name ?? viewName + "." + GetType().Name;
+        // The grid's Name is used unless it is empty. An unnamed grid uses the view type name plus
+        // ".BrilaTroDataGrid".
+        var gridName = string.IsNullOrEmpty(Name) ? viewName + "." + GetType().Name : Name;
         ColumnFilters = BrilaTro.Core.Tools.UserPreferences.UIPreferences?.GridColumnFilters?.FindGridFilter(viewName, gridName)?.Filters;
         // Columns are keyed by HeaderText, or by MappingName when HeaderText is null. Two columns
         // with the same key make ToDictionary throw. Columns named in ExcludeChooseColumns never
@@ -551,7 +551,7 @@ public partial class BrilaTroDataGrid : SfDataGrid
 
         // Needs a non-null DataContext, since the view name comes from its type.
         var viewName = DataContext!.GetType().FullName ?? "";
-        var gridName = Name ?? $"{viewName}.{GetType().Name}";
+        var gridName = string.IsNullOrEmpty(Name) ? $"{viewName}.{GetType().Name}" : Name;
 
         // Get existing filters from UserPreferences
         var existingFilters = BrilaTro.Core.Tools.UserPreferences.UIPreferences?.GridColumnFilters?.FindGridFilter(viewName, gridName)?.Filters;
@@ -581,7 +581,7 @@ public partial class BrilaTroDataGrid : SfDataGrid
             return;
 
         var viewName = DataContext!.GetType().FullName ?? "";
-        var gridName = Name ?? $"{viewName}.{GetType().Name}";
+        var gridName = string.IsNullOrEmpty(Name) ? $"{viewName}.{GetType().Name}" : Name;
 
         // Get existing filters from UserPreferences
         var existingFilters = BrilaTro.Core.Tools.UserPreferences.UIPreferences?.GridColumnFilters?.FindGridFilter(viewName, gridName)?.Filters;

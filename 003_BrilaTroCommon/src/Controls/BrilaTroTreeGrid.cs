@@ -84,7 +84,7 @@ public partial class BrilaTroTreeGrid : SfTreeGrid
 
     private string ViewName => DataContext?.GetType().FullName ?? "";
 
-    private string GridName => Name ?? $"{ViewName}.{GetType().Name}";
+    private string GridName => string.IsNullOrEmpty(Name) ? $"{ViewName}.{GetType().Name}" : Name;
 
     private Dictionary<string, bool> CurrentColumnVisibility() => Columns?
         .Where(c => !string.IsNullOrEmpty(c.HeaderText ?? c.MappingName))
