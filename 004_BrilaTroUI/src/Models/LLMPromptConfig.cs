@@ -81,10 +81,13 @@ namespace BrilaTro.UI.Models
                 // Kept out of the default case, because setting EditableValueState there could
                 // re-enter this method.
                 case nameof(EditableValueState):
-                    // Once the state returns to 0, the saved Index is dropped, so un-pinning
-                    // leaves Index as it is. ParentIndex is still restored.
+                    // Once the state returns to 0, the saved Index and ParentIndex are dropped,
+                    // so un-pinning leaves both as they are.
                     if (EditableValueState == 0)
+                    {
                         _tempindex = null;
+                        _tempparentIndex = null;
+                    }
                     break;
 
                 // Pinning moves the prompt to the top: Index 5, ParentIndex 2 become 0 and -1, and

@@ -25,6 +25,18 @@ public class LLMPromptConfigTests
     }
 
     [Fact]
+    public void PinnedAndSaved_UnpinningLeavesIndexAndParentIndexAsSaved()
+    {
+        var config = new LLMPromptConfig { Index = 5, ParentIndex = 2 };
+        config.IsSticky = true;
+        config.EditableValueState = EditableState.None;   // the editor's save
+
+        config.IsSticky = false;
+        Assert.Equal(0, config.Index);
+        Assert.Equal(-1, config.ParentIndex);
+    }
+
+    [Fact]
     public void Undo_PutsBackTheSettingsTheBladeOpenedWith()
     {
         var config = new LLMPromptConfig { Index = 1, ModelName = "gpt-4" };   // as the editor loads a prompt's record
