@@ -166,8 +166,12 @@ public partial class DocumentVerificationViewModel : BasePersistenceDataViewMode
 					break;
 				case "CopyLink":
 				{
-					// Without work details, the link falls back to the verification document's id,
-					// so VerificationDoc must then be non-null.
+					// Without work details, the link falls back to the verification document's id;
+					// with neither there is no link to copy.
+					if (base.NavigationParameter.WorkDetails == null && base.NavigationParameter.VerificationDoc == null) {
+						this.SendToast(p, "Please select a document result to copy its link...");
+						break;
+					}
 					string message = ((base.NavigationParameter.WorkDetails == null) ? $"brilatro://verifydoc/{base.NavigationParameter.VerificationDoc.Id}" : $"brilatro://verify/{base.NavigationParameter.WorkDetails.Content.Id}");
 					Tools.CopyTextToClipboard(message);
 					this.SendToast("Link", "Verification link for document copied to clipboard " + message);

@@ -82,6 +82,16 @@ public class VerificationWorkJobsTests
         Assert.False(vm.IsBusy);
     }
 
+    [Fact]
+    public async Task StudioCopyLink_WithNeitherWorkDetailsNorAVerificationDocument_ThrowsNothing()
+    {
+        using var portal = new LocalPortal();
+        await AppServices.UseAsync(portal);
+        var vm = new DocumentVerificationViewModel { NavigationParameter = new VerificationNavigation("u1") };
+
+        await vm.CommandActionAsync("CopyLink");   // the studio's Copy link button; it asks for a document instead
+    }
+
     /// <summary>The studio with the user answering "Yes" to its confirmations.</summary>
     private sealed class ConfirmingDocumentVerificationViewModel : DocumentVerificationViewModel
     {
