@@ -862,9 +862,13 @@ namespace BrilaTro.UI.ViewModels
             // The extension is compared case-sensitively, so ".JSON" is parsed as separated text.
             if (!string.Equals(Path.GetExtension(file!.FileName), ".json"))
             {
-                // A cancelled picker leaves sep null, and IndexOf on a null separator would then
-                // fail.
+                // A cancelled picker leaves sep null, which ends the import.
                 string? sep = await this.DisplayActionSheetAsync("Select Separator", "Cancel", null, [";", ",", "|", "TAB"]);
+                if (string.IsNullOrEmpty(sep))
+                {
+                    SendToast("Import", "You cancelled the import");
+                    return;
+                }
                 if (string.Equals(sep, "TAB"))
                     sep = "\t";
 
