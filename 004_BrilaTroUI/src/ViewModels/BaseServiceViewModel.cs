@@ -287,10 +287,15 @@ namespace BrilaTro.UI.ViewModels
             string settingContainerName, bool before, bool after)
         {
 
-            // This expects the named container child to exist; setting is dereferenced below
-            // without a null check.
+            // Without the named container child there is nowhere to keep the flags, so nothing is
+            // created and null is returned.
             var setting = pd.GetChildOneLevel(settingContainerName,
                 vt: ValueType.None);
+            if (setting == null)
+            {
+                SendToast("Process Execution", $"{pd.Name} has no {settingContainerName} container for the process execution settings.");
+                return null;
+            }
             // Only the first existing before/after setting is updated; any further ones are left
             // as they are.
             var ebefore = setting.GetBeforeProcessSettings()?.FirstOrDefault();

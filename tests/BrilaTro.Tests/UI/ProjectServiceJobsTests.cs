@@ -438,6 +438,23 @@ public class ProjectServiceJobsTests
     }
 
     [Fact]
+    public async Task Service_InitExecuteBeforeAfter_OnAServiceWithoutItsSettingContainer_CreatesNothingAndReloads()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/Project/GetHierachies", 200, "[]");
+        portal.Map("/api/Document/GetPreviews", 200, "[]");
+        await SignInAsync(portal);
+        var project = new ProjectViewModel { Id = 55, Name = "Payroll", UserId = "u1", Services = [new ParameterDefViewModel { Id = 57, ProjectId = 55, Name = "Invoices" }] };
+        var vm = new ConfirmingServiceViewModel();
+        await vm.LoadAsync(new ProjectServiceNavigation("u1") { Project = project, ServiceId = 57 });
+
+        await vm.Command.ExecuteAsync("InitExecuteBeforeAfter");
+
+        Assert.DoesNotContain(portal.Requests, r => r.PathAndQuery.StartsWith("/api/ParamDef/Create"));
+        Assert.Equal(2, portal.Requests.Count(r => r.PathAndQuery.StartsWith("/api/Project/GetHierachies?")));   // the load, then the reload
+    }
+
+    [Fact]
     public async Task Fields_LoadAsksForTheServiceHierarchy_AndShowsTheServiceAsRoot()
     {
         using var portal = new LocalPortal();
