@@ -137,11 +137,11 @@ namespace BrilaTro.UI.ViewModels
 
             SetBusy("Saving Changes...");
 
-            TriggerOnBeforeSave(Data.FirstOrDefault());
+            TriggerOnBeforeSave(Data?.FirstOrDefault());
 
             // Only definitions whose editable state marks them as changed are collected, walking
             // the whole tree, so untouched rows are never sent to the server.
-            List<ParameterDefViewModel> changedDefisitons = BrilaTro.Common.Tools.GetChangedParamDefsRecursive(Data.ToList());
+            List<ParameterDefViewModel> changedDefisitons = BrilaTro.Common.Tools.GetChangedParamDefsRecursive(Data?.ToList());
             var (
                 savedCount,
                 deletedCount,

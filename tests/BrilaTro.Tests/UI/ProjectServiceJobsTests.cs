@@ -552,6 +552,25 @@ public class ProjectServiceJobsTests
     }
 
     [Fact]
+    public async Task Fields_TreeSave_WithNoRowsHandedOver_SavesTheEditedService()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/ParamDef/Update", 200, "{\"Id\":47,\"ProjectId\":45,\"Name\":\"Invoices 2\"}");
+        await SignInAsync(portal);
+        var project = new ProjectViewModel { Id = 45, Name = "Payroll", UserId = "u1", Services = [new ParameterDefViewModel { Id = 47, ProjectId = 45, Name = "Invoices" }] };
+        var vm = new ConfirmingParamDefsViewModel();
+        // As ParamDefsTreeView navigates it: no rows handed over, so Data stays null.
+        await vm.LoadAsync(new BaseParamDefNavigation("u1") { Project = project, ServiceId = 47 });
+        vm.Service.Name = "Invoices 2";
+        vm.Service.EditableValueState |= EditableState.IsChanged;
+        vm.SettingValueChanged(vm.Service);
+
+        await vm.Command.ExecuteAsync("Save");
+
+        Assert.Contains("\"Invoices 2\"", Assert.Single(portal.Requests, r => r.PathAndQuery.StartsWith("/api/ParamDef/Update")).Body);
+    }
+
+    [Fact]
     public async Task DataSet_NamedById_LoadsItsDefinitionThenItsRecords()
     {
         using var portal = new LocalPortal();
