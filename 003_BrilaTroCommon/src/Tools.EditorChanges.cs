@@ -9,11 +9,11 @@ namespace BrilaTro.Common;
 /// </summary>
 public static partial class Tools
 {
-    private const EditableState ChangeFlags = EditableState.New | EditableState.Modified | EditableState.Changed | EditableState.Deleted | EditableState.BindableValueChanged;
+    private const EditableState ChangeFlags = EditableState.New | EditableState.Modified | EditableState.Changed | EditableState.Deleted | EditableState.BindableValueChanged | EditableState.Added;
 
     /// <summary>
-    /// A record counts as changed when it was added (New, or Changed as a grid marks added rows), edited (Modified,
-    /// or BindableValueChanged from its editor) or deleted.
+    /// A record counts as changed when it was added (New, or Added or Changed as a grid marks added rows), edited
+    /// (Modified, or BindableValueChanged from its editor) or deleted.
     /// </summary>
     public static bool IsChanged(BindableBase r) => r != null && (r.EditableValueState & ChangeFlags) != EditableState.None;
 
@@ -72,7 +72,7 @@ public static partial class Tools
 
     /// <summary>
     /// Saves each record of changeddata with the action its state calls for: a deleted record goes to deleteAction
-    /// (one that was added and never saved is only dropped), an added one (New or Changed) to createAction, any
+    /// (one that was added and never saved is only dropped), an added one (New, Added or Changed) to createAction, any
     /// other change to updateAction. beforeAction and afterAction run around each action, onsave after each saved
     /// record, whose change flags are then cleared. A failing record keeps its flags and is counted as an error; it
     /// goes to exceptionAction, or to the view model's errors when there is none. onSaveCompleted runs at the end.
@@ -94,7 +94,7 @@ public static partial class Tools
         foreach (var r in records)
         {
             var state = r.EditableValueState;
-            bool isAdded = (state & (EditableState.New | EditableState.Changed)) != EditableState.None;
+            bool isAdded = (state & (EditableState.New | EditableState.Added | EditableState.Changed)) != EditableState.None;
             try
             {
                 if (state.HasFlag(EditableState.Deleted) && isAdded)

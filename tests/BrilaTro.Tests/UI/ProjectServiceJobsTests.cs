@@ -609,4 +609,41 @@ public class ProjectServiceJobsTests
         Assert.Contains(portal.Requests, r => r.PathAndQuery.StartsWith("/api/DataSet/DeleteRecordByKeyValue?") && r.PathAndQuery.Contains("keyValue=NA"));
         Assert.Equal("ZA", Assert.Single(vm.DataSet.Data).KeyValue);
     }
+
+    /// <summary>The data set editor with the user's "Yes" to its layout confirmation (WinUI), which also stands for the records'.</summary>
+    private sealed class ConfirmingDataSetViewModel : DataSetDataTypeViewModel
+    {
+        public override Task<bool> DisplayAlertAsync(string title, string message, string accept, string cancel) => Task.FromResult(true);
+    }
+
+    [Fact]
+    public async Task DataSet_Save_CreatesTheRowTypedIntoTheGridsPlaceholder()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/DataSet/Save", 200, "1");
+        portal.Map("/api/DataSet/GetById", 200, "{\"DocId\":4,\"KeyDefId\":1,\"Definitions\":[{\"Id\":1,\"Name\":\"Code\"}],\"Data\":[]}");
+        portal.Map("/api/DataSet/CreateRecord", 200, "{\"KeyId\":3}");
+        var ctx = await SignInAsync(portal);
+        portal.Map("/api/UserPreferences/Get", 200, "\"{\\\"UIPreferences\\\":{\\\"UseSimpleView\\\":false}}\"");   // the full view's grid
+        BrilaTro.Core.Tools.ClearUserPreferences();
+        try
+        {
+            await BrilaTro.Core.Tools.LoadUserPreferencesAsync("u1", ctx);
+            var vm = new ConfirmingDataSetViewModel { SelectedItem = new ParameterDefViewModel { Id = 11, Name = "Countries" } };
+            // A renamed column (saved after its confirmation) over an empty set, shown with the grid's placeholder row.
+            vm.DataSet = new CustomDataSet { DocId = 4, KeyDefId = 1, Definitions = [new ParameterDefViewModel { Id = 1, Name = "Code", EditableValueState = EditableState.Modified }], Data = [] };
+            vm.CreateAndUpdateDataSetTable();
+
+            dynamic row = Assert.Single(vm.DataTable);
+            row.EditableValueState.Value |= EditableState.Added;   // as the grid flags the row when its cell edit begins
+            row.Code = "NA";
+            await vm.SaveAsync();
+
+            Assert.Contains("\"NA\"", Assert.Single(portal.Requests, r => r.PathAndQuery.StartsWith("/api/DataSet/CreateRecord")).Body);
+        }
+        finally
+        {
+            BrilaTro.Core.Tools.ClearUserPreferences();
+        }
+    }
 }
