@@ -212,12 +212,11 @@ namespace BrilaTro.UI.ViewModels
 
             SetProgress(70, "Loading custom label definitions...");
 
+            var loadCustomTraining = false;
             if (NavigationParameter.IsStudio
                 || NavigationParameter.VerificationDoc.Usage == UsageType.Custom)
             {
-                // LoadCustomTrainingAsync is not awaited, so loading continues while custom
-                // definitions load.
-                LoadCustomTrainingAsync();
+                loadCustomTraining = true;
             }
             else
             {
@@ -227,7 +226,7 @@ namespace BrilaTro.UI.ViewModels
                 // having no definitions at all.
                 if (definitions == null || definitions.Count == 0 || definitions.Any(d => d.Category == ParameterDefinitionCategory.Hidden))
                 {
-                    LoadCustomTrainingAsync();
+                    loadCustomTraining = true;
                 }
                 else
                 {
@@ -252,6 +251,14 @@ namespace BrilaTro.UI.ViewModels
             Parameters = Common.Tools.OrderDocumentParameterChildrenByVerificationStatus(parameters);
 
             await RenderOverlayAsync(true);
+
+            // LoadCustomTrainingAsync adds the custom definitions to FieldDefinitions, so it starts
+            // once the overlay has built them. It is not awaited: the overlay is shown while the
+            // custom definitions load.
+            if (loadCustomTraining)
+            {
+                LoadCustomTrainingAsync();
+            }
         }
 
         public async Task UpdateParametersAsync(CustomTrainingEventInfo customTrainingResults)

@@ -212,7 +212,8 @@ public class VerificationWorkJobsTests
         {
             var vm = await PublishingStudioAsync(portal, 3110,
                 "[{\"Id\":10,\"DocumentId\":32,\"ParamDefId\":1,\"Value\":\"12.50\",\"ParamDef\":{\"Id\":1,\"Name\":\"Amount\"}}]");
-            await Wait.UntilAsync(() => vm.CustomTrainingDefinitions?.Count > 0 && vm.UserPreferences != null);
+            // The studio's load ends with its custom labels added to its field definitions.
+            await Wait.UntilAsync(() => vm.FieldDefinitions?.Any(d => d.Id == 2) == true && vm.UserPreferences != null);
             // The user draws a box on the page and picks the "Logo" label (DocumentVerificationView FieldFlyoutCreateExistingLabel).
             var logo = vm.UseableCustomTrainingDefinitions.Single(d => d.Id == 2);
             var field = vm.FindCreateNewField(new BrilaTro.Common.BasicPoly(new Rect(20, 10, 60, 40)), logo.Id, "ACME", null, pageIndex: 0, parentPdId: logo.ParentId);
