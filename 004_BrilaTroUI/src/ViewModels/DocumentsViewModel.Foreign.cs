@@ -123,8 +123,8 @@ public partial class DocumentsViewModel
         }
 
         /// <summary>
-        /// Uploads with a usage and status already chosen. For Training, only the BuiltLayout,
-        /// BuiltFamily and BuiltRaw statuses lead to a save here. For Processing, the status is
+        /// Uploads with a usage and status already chosen. For Training, only the BuiltTraining,
+        /// BuiltLayout, BuiltFamily and BuiltRaw statuses lead to a save here. For Processing, the status is
         /// asked for again unless the service class is "Document Capture" and the status is
         /// BuiltProcessing. Postprocessing and Preprocessing save with the given status.
         /// </summary>
@@ -135,7 +135,7 @@ public partial class DocumentsViewModel
             // Clears any previous status so the messages from this upload are the only ones shown.
             this.SetStatus(null, null, true);
 
-            if (usage == UsageType.Training && (status == DocumentStatus.BuiltLayout || status == DocumentStatus.BuiltFamily ||
+            if (usage == UsageType.Training && (status == DocumentStatus.BuiltTraining || status == DocumentStatus.BuiltLayout || status == DocumentStatus.BuiltFamily ||
                     status == DocumentStatus.BuiltRaw))
             {
                 SetBusy("Uploading files.. Please wait");

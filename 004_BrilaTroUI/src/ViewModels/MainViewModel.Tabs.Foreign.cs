@@ -526,7 +526,7 @@ public partial class MainViewModel : BaseViewModel<BaseNavigationParameter>
 								  SendToast("New version", "New version will install when the application is closed", TimeSpan.FromSeconds(30));
 							  }
 							  return Task.CompletedTask;
-						  });
+						  }, TaskScheduler.FromCurrentSynchronizationContext());
 
 				}
 				else
