@@ -132,9 +132,10 @@ namespace BrilaTro.UI.AssistantPlugins
                         type, action, status, docId, shredId, comment, pageNo, pageSize,
                         sortField, sortDirection);
                     // Results are only accepted from a 2xx response that has a non-null body. Any
-                    // other response leaves workItems null.
+                    // other response leaves workItems null. The client takes no method or service
+                    // filter, so those are applied to its result.
                     if (response.StatusCode >= 200 && response.StatusCode < 300 && response.Result != null)
-                        workItems = response.Result;
+                        workItems = response.Result.Where(w => (method == null || w.Method == method) && (service == null || (w.ServiceId ?? w.Service?.Id) == service.Id)).ToList();
                     // An empty list produces a readable message for the assistant rather than an
                     // empty array.
                     if (workItems?.Count == 0)
@@ -224,9 +225,10 @@ namespace BrilaTro.UI.AssistantPlugins
                         to ?? DateTime.UtcNow.EndOfTheDay(),
                         type, action, status, docId, shredId, comment, pageNo, pageSize,
                         sortField, sortDirection);
-                    // Only a 2xx status with a result fills workItems.
+                    // Only a 2xx status with a result fills workItems. The client takes no method or
+                    // service filter, so those are applied to its result.
                     if (response.StatusCode >= 200 && response.StatusCode < 300 && response.Result != null)
-                        workItems = response.Result;
+                        workItems = response.Result.Where(w => (method == null || w.Method == method) && (service == null || (w.ServiceId ?? w.Service?.Id) == service.Id)).ToList();
                     if (workItems?.Count == 0)
                         return
                             "Could not find / retrieve the requested work items. Please ensure the provided parameters are correct.";
@@ -249,7 +251,7 @@ namespace BrilaTro.UI.AssistantPlugins
 
         /// <summary>
         /// The summary counts come from the client's summary call. Only the user and the date
-        /// window are sent to it; the resolved project and service are not passed.
+        /// window are sent to it; the resolved project and service filter its result.
         /// </summary>
         public static async Task<string> GetProjectServiceWorkItemSummaryAsync(
             int? projectId = null, string? projectName = null,
@@ -281,7 +283,7 @@ namespace BrilaTro.UI.AssistantPlugins
                     {
                         // The result is held in an object-typed local so it can be passed by ref
                         // to SerializeObject.
-                        object summary = response.Result;
+                        object summary = response.Result?.Where(s => (project == null || s.ProjectId == project.Id) && (service == null || s.ServiceId == service.Id)).ToList();
                         return $"The work item summary for the provided filtering criteria: {Helpers.Tools.SerializeObject(ref summary)}";
                     }
                 }

@@ -89,10 +89,12 @@ public partial class WorkItemsViewModel : BaseDataViewModel<WorkItemsKanbanViewM
                 try
                 {
                     // Choosing an alternate user without picking one cancels the escalation and
-                    // returns false without calling the server; the early return also skips
-                    // disposing the dialog and hiding the busy indicator.
+                    // returns false without calling the server, once the dialog is disposed and
+                    // the busy indicator hidden.
                     if (workFlowItemDialog.VM.EscalationMethod == WorkItemMethod.AlternateUser && workFlowItemDialog.VM.TargetUser is null)
                     {
+                        workFlowItemDialog.Dispose();
+                        HideBusy();
                         return success;
                     }
                     else if (workFlowItemDialog.VM.EscalationMethod == WorkItemMethod.AlternateUser && workFlowItemDialog.VM.TargetUser is not null)

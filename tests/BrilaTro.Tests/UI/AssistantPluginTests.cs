@@ -84,6 +84,25 @@ public class AssistantPluginTests
     }
 
     [Fact]
+    public async Task WorkItems_AndTheirSummary_KeepToTheServiceAndMethodAsked()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/WorkItem/Get", 200, "[{\"Id\":1,\"ServiceId\":7,\"Method\":8},{\"Id\":2,\"ServiceId\":7,\"Method\":7},{\"Id\":3,\"ServiceId\":9,\"Method\":8}]");
+        portal.Map("/api/WorkItem/GetSummary", 200, "[{\"ProjectId\":5,\"ServiceId\":7,\"UserName\":\"ann\"},{\"ProjectId\":6,\"ServiceId\":9,\"UserName\":\"bob\"}]");
+        var ctx = await UseContextAsync(portal);
+        ctx.Projects = [Claims()];
+
+        var items = await WorkItemPlugin.GetWorkItems(projectName: "Claims", serviceName: "Invoice Totals", method: WorkItemMethod.Transfer);
+        var summary = await WorkItemPlugin.GetWorkItemsSummary(projectName: "Claims", serviceName: "Invoice Totals");
+
+        Assert.StartsWith("[{'id':1,", items);
+        Assert.DoesNotContain("'id':2", items);
+        Assert.DoesNotContain("'id':3", items);
+        Assert.Contains("ann", summary);
+        Assert.DoesNotContain("bob", summary);
+    }
+
+    [Fact]
     public async Task ChangeServiceSetting_SendsAFloatWithAPoint_OnACommaDecimalMachine()
     {
         using var portal = new LocalPortal();
