@@ -25,7 +25,7 @@ namespace BrilaTro.UI.ViewModels
         /// </summary>
         public async Task ResetAllAsync(bool dispose = false)
         {
-            ResetFieldsAsync(dispose);
+            await ResetFieldsAsync(dispose);
             if (Data != null)
             {
                 // Image, preview and data references are dropped and the UX handler is unhooked
@@ -163,7 +163,7 @@ namespace BrilaTro.UI.ViewModels
             try
             {
                 await base.LoadAsync(n);
-                ResetFieldsAsync(false);
+                await ResetFieldsAsync(false);
                 if (n.Doc != null)
                 {
                     this.SetProgress(5, $"Fetching verification document {n.Doc.Id}");

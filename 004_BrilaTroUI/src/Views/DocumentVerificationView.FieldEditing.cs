@@ -53,7 +53,7 @@ public sealed partial class DocumentVerificationView
 
 		if (_verificationContols is not null)
 		{
-			await _verificationContols.SetFieldValueAsync(rec.Parameter?.Id, rec.Parameter?.ParamDefId ?? rec.Parameter.ParamDef.Id,
+			await _verificationContols.SetFieldValueAsync(rec.Parameter?.Id, rec.Parameter?.ParamDefId ?? rec.Parameter?.ParamDef.Id,
 				field?.Index, field?.Rec?.PageIndex, rec.Layout, rec.Value, rec.ContainsVerificationStatus([VerificationStatus.OK]), rec.Confidence,
 				rec.ConfidenceDisplay);
 		}

@@ -297,13 +297,13 @@ namespace BrilaTro.UI.Views
                 if (parent.Rec?.Layout == Layout.TableBody)
                 {
                     if (FindControl<VerificationControl>(field.Rec?.Parameter?.Id
-                                                        , field.Rec?.Parameter?.ParamDefId ?? field.Rec?.Parameter.ParamDef.Id
+                                                        , field.Rec?.Parameter?.ParamDefId ?? field.Rec?.Parameter?.ParamDef.Id
                                                         , field.Index
                                                         , field.Rec?.PageIndex
                                                         , field.Rec?.Layout) != null)
                     {
                         return SetFieldValueAsync(field.Rec?.Parameter?.Id
-                                                , field.Rec?.Parameter?.ParamDefId ?? field.Rec?.Parameter.ParamDef.Id
+                                                , field.Rec?.Parameter?.ParamDefId ?? field.Rec?.Parameter?.ParamDef.Id
                                                 , field.Index
                                                 , field.Rec?.PageIndex
                                                 , field.Rec?.Layout
