@@ -109,6 +109,11 @@ namespace BrilaTro.UI.ViewModels
         }
         public async Task ShowSelectedParamDefSettingsPopupAsync()
         {
+            if (SelectedItem == null)
+            {
+                SendToast("Parameter Definition Settings", "Please select an item and try again.");
+                return;
+            }
             ParameterDefViewModel pd = SelectedItem.CloneAs<ParameterDefViewModel>();
             SetBusy("Loading Parameter Definition...");
             await Tools.ShowParamDefSettingsPopupAsync(UserId ?? CurrentUserId, pd, NavigationParameter, Data, this, Context);

@@ -670,6 +670,7 @@ namespace BrilaTro.UI.ViewModels
                         {
                             await Context!.ServicesClient.CreateDefinitionResultsAsync(this.CurrentUserId, this.NavigationParameter!.Project!.Id, this.NavigationParameter!.ServiceId);
                             this.SendToast("Service", "Rebuilt completed");
+                            ForceRefresh = true;
                             break;
                         }
 
@@ -705,6 +706,7 @@ namespace BrilaTro.UI.ViewModels
                     await Context!.ServicesClient.InitializeAsync((UserId ?? CurrentUser.Id)!, this.NavigationParameter!.Project!.Id, this.SelectedItem!.Id);
 
                     this.SendToast("Service", "Initialized");
+                    ForceRefresh = true;
                     break;
                 case "CheckUnclassified":
                     {
@@ -774,7 +776,8 @@ namespace BrilaTro.UI.ViewModels
             }
 
             // reload paramdefs
-            await LoadProjectsParamDefsAsync(this.NavigationParameter!.ServiceId);
+            await LoadAsync();
+            ForceRefresh = false;
         }
 
         private async Task DeleteSelectedDefinitionsAsync()
@@ -986,7 +989,7 @@ namespace BrilaTro.UI.ViewModels
                 if (ds == null)
                 {
                     // Creation happens only with a name, which means only when importing by name.
-                    // With a selected definition and no dataset, ds stays null.
+                    // A selected definition with no dataset ends the import.
                     if (!string.IsNullOrWhiteSpace(name))
                     {
                         var response = await this.Context!.DataSetClient.CreateAsync(this.NavigationParameter!.Project!.Id, this.NavigationParameter.ServiceId, name);
@@ -1005,6 +1008,11 @@ namespace BrilaTro.UI.ViewModels
                         var result = await this.Context!.DataSetClient.GetAsync(ds.DocId, ds.KeyDefId, false);
                         ds = result.Result;
                         existing = true;
+                    }
+                    else
+                    {
+                        SendToast("Import", $"{pd!.Name} has no dataset to import into.");
+                        return;
                     }
                 }
 

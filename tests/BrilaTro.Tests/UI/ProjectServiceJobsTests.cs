@@ -571,6 +571,48 @@ public class ProjectServiceJobsTests
     }
 
     [Fact]
+    public async Task Fields_Settings_WithNoDefinitionSelected_OpensNothing()
+    {
+        using var portal = new LocalPortal();
+        await SignInAsync(portal);
+        var project = new ProjectViewModel { Id = 75, Name = "Payroll", UserId = "u1", Services = [new ParameterDefViewModel { Id = 77, ProjectId = 75, Name = "Invoices" }] };
+        var vm = new ParamDefsViewModel();
+        await vm.LoadAsync(new BaseParamDefNavigation("u1") { Project = project, ServiceId = 77 });
+
+        await vm.ShowSelectedParamDefSettingsPopupAsync();
+
+        Assert.False(vm.IsBusy);
+    }
+
+    /// <summary>The fields page with the user's "Yes" to its confirmations (WinUI dialogs).</summary>
+    private sealed class ConfirmingServiceParamDefsViewModel : ServiceParamDefsViewModel
+    {
+        public override Task<bool> DisplayAlertAsync(string title, string message, string accept, string cancel) => Task.FromResult(true);
+    }
+
+    [Fact]
+    public async Task Fields_RebuildInTheWizard_KeepsTheWizardsView_AndShowsTheRebuiltFields()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/ParamDef/GetHierachy", 200,
+            "{\"Id\":67,\"ProjectId\":65,\"Name\":\"Invoices\",\"Children\":[{\"Id\":670,\"ParentId\":67,\"Name\":\"Total\",\"Category\":21}]}");
+        portal.Map("/api/Services/CreateDefinitionResults", 200, "[]");
+        await SignInAsync(portal);
+        var project = new ProjectViewModel { Id = 65, Name = "Payroll", UserId = "u1", Services = [new ParameterDefViewModel { Id = 67, ProjectId = 65, Name = "Invoices" }] };
+        var vm = new ConfirmingServiceParamDefsViewModel { DefsVM = new ParamDefsViewModel() };
+        await vm.LoadAsync(new BaseParamDefNavigation("u1") { Project = project, ServiceId = 67, CanManage = false, IsWizard = true, IsSimpleView = true });
+        portal.Map("/api/ParamDef/GetHierachy", 200, "{\"Id\":67,\"ProjectId\":65,\"Name\":\"Invoices\",\"Children\":[{\"Id\":670,\"ParentId\":67,\"Name\":\"Total\"," +
+            "\"Category\":21},{\"Id\":671,\"ParentId\":67,\"Name\":\"Tax\",\"Category\":21}]}");
+
+        await vm.Command.ExecuteAsync("Rebuild");
+
+        Assert.False(vm.NavigationParameter.CanManage);
+        Assert.True(vm.NavigationParameter.IsWizard);
+        Assert.True(vm.NavigationParameter.IsSimpleView);
+        Assert.Equal(["Total", "Tax"], Assert.Single(vm.Data).Children.Select(c => c.Name));
+    }
+
+    [Fact]
     public async Task DataSet_NamedById_LoadsItsDefinitionThenItsRecords()
     {
         using var portal = new LocalPortal();
