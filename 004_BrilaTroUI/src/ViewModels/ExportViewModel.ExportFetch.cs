@@ -54,13 +54,14 @@ namespace BrilaTro.UI.ViewModels
                 // Otherwise one unpaged request is made.
                 if (NavigationParameter.PageSize > chunkSize || NavigationParameter.PageSize == null)
                 {
-                    // Chunk indexes start at the current PageIndex and are passed to GetDocsAsync
-                    // as its page index.
-                    for (int i = NavigationParameter.PageIndex; i < num + NavigationParameter.PageIndex; i++)
+                    // Chunk indexes start at the chunk holding the page's first row (0 with no page
+                    // size) and are passed to GetDocsAsync as its page index, with chunkSize rows a page.
+                    int firstChunk = NavigationParameter.PageIndex * NavigationParameter.PageSize / chunkSize ?? 0;
+                    for (int i = firstChunk; i < num + firstChunk; i++)
                     {
                         // Percent of chunks done before this one, e.g. the third of 5 chunks
                         // reports 40.
-                        SetProgress((float)(i - NavigationParameter.PageIndex) / (float)num * 100, BusyText, null, true, null);
+                        SetProgress((float)(i - firstChunk) / (float)num * 100, BusyText, null, true, null);
 
                         var docs = await GetDocsAsync(startDate, endDate, chunkSize, i, sortField, sortDirection);
 

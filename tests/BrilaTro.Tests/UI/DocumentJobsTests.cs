@@ -304,6 +304,33 @@ public class DocumentJobsTests
     }
 
     /// <summary>
+    /// The second page of 1000 documents, fetched in the export's chunks of 500: the chunks that hold rows 1000 to 1999.
+    /// </summary>
+    [Fact]
+    public async Task Job34_Export_ASecondPageLargerThanAChunk_FetchesTheChunksOfThatPage()
+    {
+        var (portal, vm) = await DocumentsAsync();
+        using var _ = portal;
+        portal.Map("/api/Document/GetExtendedCount", 200, "3000");
+        portal.Map("/api/Document/GetExtended", 200, "[{\"Id\":42,\"Filename\":\"a.pdf\",\"ProjectId\":2505,\"ServiceId\":2507}]");
+        portal.Map("/api/Parameters/MultiExtract", 200, "[]");
+        var tab = Assert.Single(await Wait.PushedTabsAsync(() => vm.Command.ExecuteAsync("Export")));
+        var export = new ExportViewModel();
+        export.Initialize();
+        var nav = (ExportNavigation)tab.Parameter;
+        nav.PageSize = 1000;
+        nav.PageIndex = 1;
+        export.NavigationParameter = nav;
+
+        await export.Command.ExecuteAsync("Refresh").WaitAsync(TimeSpan.FromSeconds(30));
+
+        var pages = portal.Requests.Where(r => r.PathAndQuery.StartsWith("/api/Document/GetExtended?"))
+            .Select(r => System.Web.HttpUtility.ParseQueryString(new Uri("http://x" + r.PathAndQuery).Query))
+            .Select(q => (q["pageNo"], q["pageSize"])).ToList();
+        Assert.Equal([("2", "500"), ("3", "500")], pages);
+    }
+
+    /// <summary>
     /// The CSV export of a service with a table (ExportViewModel's CSV choice, up to the save picker): one line per
     /// row of the table, and a value that holds the separator stays one field.
     /// </summary>
