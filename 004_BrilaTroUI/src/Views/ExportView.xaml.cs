@@ -361,12 +361,12 @@ public sealed partial class ExportView : ExportViewX
             childGrid.QueryDetailsViewExpanderState += Grid_QueryDetailsViewExpanderState;
 
             // Detail grids get Doc Id and their own keys, without the document metadata columns.
-            GenerateColumns(childGrid, child.Value as ObservableCollection<object>, false);
+            GenerateColumns(childGrid, child.Value as IEnumerable<object>, false);
             viewDefinition.DataGrid = childGrid;
             parentGrid.DetailsViewDefinition.Add(viewDefinition);
 
             // Recursion stops when the merged child records hold no further collection values.
-            GenerateDetailGridRecursive(depth + 1, childGrid, child.Value as ObservableCollection<object>);
+            GenerateDetailGridRecursive(depth + 1, childGrid, child.Value as IEnumerable<object>);
         }
     }
 
