@@ -488,9 +488,9 @@ namespace BrilaTro.UI.Controls
                     control.SetBinding(ToggleSwitch.IsOnProperty, new Binding
                     {
                         Converter = Tools.GetConverter<BooleanToStringConverter>(),
-                        Path = new PropertyPath(nameof(Value.Value)),
+                        Path = new PropertyPath($"{nameof(Value)}.{nameof(Value.Value)}"),
                         Mode = BindingMode.TwoWay,
-                        Source = Value,
+                        Source = this,
                     });
 
                     control.SetBinding(IsEnabledProperty, new Binding
@@ -523,9 +523,9 @@ namespace BrilaTro.UI.Controls
                         // change, which goes through the edit tracking in Value_PropertyChanged.
                         selCtrl.SetBinding(CategoriesSelectionControl.IdStringProperty, new Binding
                         {
-                            Path = new PropertyPath(nameof(Value.Value)),
+                            Path = new PropertyPath($"{nameof(Value)}.{nameof(Value.Value)}"),
                             Mode = BindingMode.TwoWay,
-                            Source = Value,
+                            Source = this,
                             UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged,
                         });
                         control = selCtrl;
@@ -555,10 +555,10 @@ namespace BrilaTro.UI.Controls
 
                             rtb.SetBinding(TextBox.TextProperty, new Binding
                             {
-                                Path = new PropertyPath(nameof(Value.Value)),
+                                Path = new PropertyPath($"{nameof(Value)}.{nameof(Value.Value)}"),
                                 Mode = BindingMode.TwoWay,
                                 UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged,
-                                Source = Value,
+                                Source = this,
                             });
 
                             rtb.SetBinding(IsEnabledProperty, new Binding
@@ -627,10 +627,10 @@ namespace BrilaTro.UI.Controls
 
                         rtb.SetBinding(TextBox.TextProperty, new Binding
                         {
-                            Path = new PropertyPath(nameof(Value.Value)),
+                            Path = new PropertyPath($"{nameof(Value)}.{nameof(Value.Value)}"),
                             Mode = BindingMode.TwoWay,
                             UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged,
-                            Source = Value,
+                            Source = this,
                         });
 
                         rtb.SetBinding(IsEnabledProperty, new Binding
@@ -655,10 +655,10 @@ namespace BrilaTro.UI.Controls
 
                     num.SetBinding(NumericUpDown.ValueProperty, new Binding
                     {
-                        Path = new PropertyPath(nameof(Value.Value)),
+                        Path = new PropertyPath($"{nameof(Value)}.{nameof(Value.Value)}"),
                         Mode = BindingMode.TwoWay,
                         UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged,
-                        Source = Value,
+                        Source = this,
                     });
 
                     num.SetBinding(IsEnabledProperty, new Binding
@@ -682,10 +682,10 @@ namespace BrilaTro.UI.Controls
 
                     tb.SetBinding(TextBox.TextProperty, new Binding
                     {
-                        Path = new PropertyPath(nameof(Value.Value)),
+                        Path = new PropertyPath($"{nameof(Value)}.{nameof(Value.Value)}"),
                         Mode = BindingMode.TwoWay,
                         UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged,
-                        Source = Value,
+                        Source = this,
                     });
 
                     tb.SetBinding(IsEnabledProperty, new Binding
@@ -785,10 +785,10 @@ namespace BrilaTro.UI.Controls
 
             vscode.SetBinding(CodeEditor.TextProperty, new Binding
             {
-                Path = new PropertyPath(nameof(Value.Value)),
+                Path = new PropertyPath($"{nameof(Value)}.{nameof(Value.Value)}"),
                 Mode = BindingMode.TwoWay,
                 UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged,
-                Source = Value,
+                Source = this,
             });
 
             // Equal minimum and maximum bindings give the code editor a fixed MaxCellHeight by
