@@ -384,15 +384,14 @@ public partial class UserGroupManagementViewModel
                         // true means transfer, false means remove without transfer, null stops the
                         // whole removal.
                         bool? useNewUser = false;
-                        // With no candidates the dialog has no Cancel choice, so the answer is
-                        // only true or false. A "Yes" sets useNewUser to true, which leads to the
-                        // transfer picker with an empty list.
+                        // With no candidates there is no one to transfer to: "Yes" removes the
+                        // member without a transfer, "No" stops the whole removal.
                         if (groups.Count == 0)
                         {
                             var yes = await DisplayAlertAsync("Member has workitems", $"{roleUsers.FirstOrDefault(u => u.UserId == user.Key)} has work items assigned to them in project {role.Project}. " +
                                 $"There are no remaining members to transfer these work items to." + 
                                 $"Do you want to continue? (These work items will be lost).", "Yes", "No");
-                            useNewUser = yes;
+                            useNewUser = yes ? false : null;
                         }
                         else
                         {
@@ -422,9 +421,9 @@ public partial class UserGroupManagementViewModel
                         }
                         else if (useNewUser == null)
                         {
-                            // Roles already processed stay unlinked; returning here also skips
-                            // HideBusy.
+                            // Roles already processed stay unlinked.
                             SendWarning( "Cancel Member Removal", "User cancelled any further member removal.");
+                            HideBusy();
                             return removed;
                         }
                     }
