@@ -412,7 +412,8 @@ namespace BrilaTro.UI.ViewModels
                             
                             break;
                         case InviteType.Email:
-                            await InviteUserAsync(user.FullName, user.InviteMessage, groupRoles);
+                            if (!await InviteUserAsync(user.FullName, user.InviteMessage, groupRoles))
+                                errorUsers.Add($"{user.FullName}<{user.Id}> - Invite not sent");
 
                             break;
                     }
@@ -446,14 +447,15 @@ namespace BrilaTro.UI.ViewModels
 
         public async Task InviteUserAsync()
         {
-            // This sends the typed address to the currently selected role only.
-            await InviteUserAsync(InviteEmail, InviteMessage, new List<GroupRoleViewModel>(1) { SelectedItem });
+            // This sends the typed address to the role this view was opened for only.
+            await InviteUserAsync(InviteEmail, InviteMessage, new List<GroupRoleViewModel>(1) { NavigationParameter.GroupRole });
         }
 
         /// <summary>
         /// Invite a user to this group and add them to the role creating a GroupRoleUser.
+        /// Returns false when any role's invite was not sent.
         /// </summary>
-        public async Task InviteUserAsync(string inviteEmail, string inviteMessage, IList<GroupRoleViewModel> groupRoles)
+        public async Task<bool> InviteUserAsync(string inviteEmail, string inviteMessage, IList<GroupRoleViewModel> groupRoles)
         {
             SetBusy("Sending invitation to " + inviteEmail);
 
@@ -509,6 +511,7 @@ namespace BrilaTro.UI.ViewModels
             }
 
             HideBusy();
+            return !errorOccurred;
         }
 
         public async Task LinkUsersAsync()

@@ -20,7 +20,7 @@ namespace BrilaTro.Tests.UI;
 /// <summary>
 /// Jobs 39-47 (groups, administration, billing): each view model's command as its button sends it, down to the
 /// request on the local portal, or to the tab it opens. The saves behind a confirmation dialog (roles, master data,
-/// service types, bundles) and the invite (it asks first) open a WinUI dialog and are left out. See AppServices.
+/// service types, bundles) and the invite (it asks first) open a WinUI dialog, which a subclass answers. See AppServices.
 /// </summary>
 [Collection("Common tools state")]
 public class GroupAdminJobsTests
@@ -87,6 +87,43 @@ public class GroupAdminJobsTests
         await vm.Command.ExecuteAsync("ResendInvite");
 
         Assert.Contains("gruId=31", Assert.Single(portal.Requests, r => r.PathAndQuery.StartsWith("/api/MarketPlace/ResendInvite")).PathAndQuery);
+    }
+
+    [Fact]
+    public async Task Job40_InviteOfANewUserThePortalRefuses_IsReportedAsFailed()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/MarketPlace/Invite", 200, "false");
+        await AppServices.UseAsync(portal);
+        var vm = new ConfirmingGroupManagementViewModel();
+        vm.NavigationParameter = new UserGroupsNavigation { Group = new GroupViewModel { Id = 3, Name = "Finance" }, GroupRole = new GroupRoleViewModel { Id = 11, Name = "Clerks", Users = [] } };
+        var completed = false;
+        vm.Completed = _ => completed = true;
+        vm.InviteEmail = "bob@example.com";
+        await vm.Command.ExecuteAsync("AddInviteUser");
+
+        await vm.Command.ExecuteAsync("InviteUsers");
+
+        Assert.Single(portal.Requests, r => r.PathAndQuery.StartsWith("/api/MarketPlace/Invite"));
+        Assert.False(completed);
+        Assert.Contains("failed", Assert.Single(vm.Alerts));
+    }
+
+    [Fact]
+    public async Task Job40_InviteOfTheTypedAddress_SendsItToTheViewsRole()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/MarketPlace/Invite", 200, "true");
+        await AppServices.UseAsync(portal);
+        var role = new GroupRoleViewModel { Id = 11, Name = "Clerks", Users = [] };
+        var vm = new UserGroupManagementViewModel();
+        vm.NavigationParameter = new UserGroupsNavigation { Group = new GroupViewModel { Id = 3, Name = "Finance" }, GroupRole = role };
+        vm.InviteEmail = "bob@example.com";
+
+        await vm.InviteUserAsync();
+
+        Assert.Contains("\"RoleId\": 11", Assert.Single(portal.Requests, r => r.PathAndQuery.StartsWith("/api/MarketPlace/Invite")).Body);
+        Assert.Equal("bob@example.com", Assert.Single(role.Users).DisplayName);
     }
 
     [Fact]
@@ -630,10 +667,19 @@ public class GroupAdminJobsTests
         }, null);
     }
 
-    /// <summary>The group's members page with the user answering "Yes" to its removal confirmation (a WinUI dialog).</summary>
+    /// <summary>The group's members page with the user answering "Yes" to its removal and invite confirmations, and
+    /// the messages of its notices kept (WinUI dialogs).</summary>
     private sealed class ConfirmingGroupManagementViewModel : UserGroupManagementViewModel
     {
+        public List<string> Alerts { get; } = [];
+
         public override Task<bool> DisplayAlertAsync(string title, string message, string accept, string cancel) => Task.FromResult(true);
+
+        public override Task DisplayAlertAsync(string title, string message, string cancel)
+        {
+            Alerts.Add(message);
+            return Task.CompletedTask;
+        }
     }
 
     /// <summary>The data-types page with the user answering "Yes" to its save confirmation (a WinUI dialog).</summary>
