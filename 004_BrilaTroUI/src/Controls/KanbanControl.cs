@@ -305,9 +305,9 @@ namespace BrilaTro.UI.Controls
         }
 
         /// <summary>
-        /// New columns take indexes after the current Columns count. For example, with 3 columns,
-        /// two new ones get indexes 3 and 4. The columns are added to Children only; the Columns
-        /// list itself is not changed here.
+        /// New columns take indexes after the columns already on the board (Children). For example,
+        /// with 3 columns, two new ones get indexes 3 and 4. The columns are added to Children only;
+        /// the Columns list itself is not changed here.
         /// </summary>
         private void ColumnsAdded(IList<KanbanColumn>? columns)
         {
@@ -316,7 +316,7 @@ namespace BrilaTro.UI.Controls
                 return;
             }
 
-            var index = Columns?.Count ?? 0;
+            var index = Children.Count;
             foreach (var column in columns)
             {
                 // A column that is already a child is skipped, so adding the same column twice

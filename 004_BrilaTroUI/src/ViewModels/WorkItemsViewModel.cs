@@ -227,10 +227,10 @@ namespace BrilaTro.UI.ViewModels
 
         public void RunWorkQueueCheckLoop(ThreadPoolTimer timer)
         {
-            // This runs on a thread-pool thread and the task is not awaited. UpdateWorkQueueAsync
-            // catches and logs its own exceptions, and it marshals collection changes to the UI
-            // thread.
-            UpdateWorkQueueAsync();
+            // This runs on a thread-pool thread, so the update is queued to the UI thread, where it
+            // sets the bound Data and ResetFilters; the task is not awaited. UpdateWorkQueueAsync
+            // catches and logs its own exceptions.
+            BrilaTro.Helpers.Tools.RunInUIThread(DispatcherQueue, () => UpdateWorkQueueAsync());
         }
 
         public async override Task RefreshAsync(bool checkUnsaved = true)
@@ -413,7 +413,8 @@ namespace BrilaTro.UI.ViewModels
 
         /// <summary>
         /// This merges a refreshed batch into the existing Data in place, rather than replacing it.
-        /// Cards already on the board keep their instances, so the view keeps its state.
+        /// Cards already on the board whose status and title are unchanged keep their instances, so
+        /// the view keeps its state.
         /// </summary>
         public async Task UpdateDataAsync(ObservableCollection<WorkItemViewModel> data)
         {
@@ -455,13 +456,14 @@ namespace BrilaTro.UI.ViewModels
                 newData.Add(wi);
             }
 
-            // The collection changes run on the UI thread because this method is also reached from
-            // the thread-pool timer.
+            // The collection changes are queued to the UI thread, so this method can also be reached
+            // off it.
             await BrilaTro.Helpers.Tools.RunInUIThreadAsync(DispatcherQueue, () =>
             {
-                // Cards whose id no longer appears in the refreshed batch are removed. This
-                // includes the offline placeholder, unless a real item has the same id.
-                var removeData = Data.Where(b => !newData.Any(d => d.Id == b.Id)).ToList();
+                // Cards whose id no longer appears in the refreshed batch are removed, and so are
+                // cards whose status (column) or title changed, which the loop below adds back as
+                // the refreshed instance. This includes the offline placeholder.
+                var removeData = Data.Where(b => !newData.Any(d => d.Id == b.Id && Equals(d.Category, b.Category) && d.Title == b.Title)).ToList();
                 // The loop walks backwards so removing an entry does not shift the indices still
                 // to be visited.
                 for (int i = Data.Count - 1; i >= 0; i-- )
@@ -483,8 +485,8 @@ namespace BrilaTro.UI.ViewModels
 
                 foreach (var wi in newData)
                 {
-                    // Only ids not already on the board are added. For an existing id, the old
-                    // instance stays and the refreshed instance is not inserted.
+                    // Only ids not already on the board are added. For an id still on the board,
+                    // the old instance stays and the refreshed instance is not inserted.
                     if (Data.FirstOrDefault(d => d.Id == wi.Id) == null)
                     {
                         Data.Add(wi);
@@ -527,8 +529,8 @@ namespace BrilaTro.UI.ViewModels
             {
                 return;
             }
-            // The counters are bound properties, and this method can run from the timer thread, so
-            // they are set through the UI dispatcher.
+            // The counters are bound properties, and this method can be reached off the UI thread,
+            // so they are set through the UI dispatcher.
             await BrilaTro.Helpers.Tools.RunInUIThreadAsync(DispatcherQueue, () =>
             {
                 ShredCount = summary.Where(s => s.Type == WorkItemType.VerifyShred && (s.Status == WorkItemStatus.ReadyForWork || s.Status == WorkItemStatus.TransferInProcess || s.Status == WorkItemStatus.AwaitingResponse)).Sum(s => s.Count);
