@@ -135,7 +135,7 @@ namespace BrilaTro.UI.AssistantPlugins
                     // other response leaves workItems null. The client takes no method or service
                     // filter, so those are applied to its result.
                     if (response.StatusCode >= 200 && response.StatusCode < 300 && response.Result != null)
-                        workItems = response.Result.Where(w => (method == null || w.Method == method) && (service == null || (w.ServiceId ?? w.Service?.Id) == service.Id)).ToList();
+                        workItems = KeepToMethodAndService(response.Result, method, service);
                     // An empty list produces a readable message for the assistant rather than an
                     // empty array.
                     if (workItems?.Count == 0)
@@ -228,7 +228,7 @@ namespace BrilaTro.UI.AssistantPlugins
                     // Only a 2xx status with a result fills workItems. The client takes no method or
                     // service filter, so those are applied to its result.
                     if (response.StatusCode >= 200 && response.StatusCode < 300 && response.Result != null)
-                        workItems = response.Result.Where(w => (method == null || w.Method == method) && (service == null || (w.ServiceId ?? w.Service?.Id) == service.Id)).ToList();
+                        workItems = KeepToMethodAndService(response.Result, method, service);
                     if (workItems?.Count == 0)
                         return
                             "Could not find / retrieve the requested work items. Please ensure the provided parameters are correct.";
@@ -297,6 +297,12 @@ namespace BrilaTro.UI.AssistantPlugins
 
             return "An exception occurred while retrieving work item summary.";
         }
+
+        /// <summary>
+        /// The work items of the given method and service, each filter applied only when given.
+        /// </summary>
+        private static List<WorkItemViewModel> KeepToMethodAndService(ICollection<WorkItemViewModel> workItems, WorkItemMethod? method, ParameterDefViewModel? service) =>
+            workItems.Where(w => (method == null || w.Method == method) && (service == null || (w.ServiceId ?? w.Service?.Id) == service.Id)).ToList();
 
         /// <summary>
         /// This builds the list text that is returned to the assistant. It includes names alongside
