@@ -257,18 +257,28 @@ public class DocumentJobsTests
         Assert.Equal(2507, ((DocumentsAuditTrailNavigation)tab.Parameter).ServiceId);
     }
 
-    [Fact]
-    public async Task Job34_Export_CountsWithThePagesUsage_AndFetchesItsDocuments()
+    /// <summary>
+    /// The export page the documents view's Export button opens, before it is handed its navigation, on a portal that
+    /// counts <paramref name="count"/> documents and answers each fetch with one.
+    /// </summary>
+    private static async Task<(LocalPortal Portal, ExportViewModel Export, ExportNavigation Nav)> ExportAsync(string count)
     {
         var (portal, vm) = await DocumentsAsync();
-        using var _ = portal;
-        portal.Map("/api/Document/GetExtendedCount", 200, "1");
+        portal.Map("/api/Document/GetExtendedCount", 200, count);
         portal.Map("/api/Document/GetExtended", 200, "[{\"Id\":42,\"Filename\":\"a.pdf\",\"ProjectId\":2505,\"ServiceId\":2507}]");
         portal.Map("/api/Parameters/MultiExtract", 200, "[]");
         var tab = Assert.Single(await Wait.PushedTabsAsync(() => vm.Command.ExecuteAsync("Export")));
         var export = new ExportViewModel();
         export.Initialize();
-        export.NavigationParameter = (ExportNavigation)tab.Parameter;
+        return (portal, export, (ExportNavigation)tab.Parameter);
+    }
+
+    [Fact]
+    public async Task Job34_Export_CountsWithThePagesUsage_AndFetchesItsDocuments()
+    {
+        var (portal, export, nav) = await ExportAsync("1");
+        using var _ = portal;
+        export.NavigationParameter = nav;
 
         await export.Command.ExecuteAsync("Refresh").WaitAsync(TimeSpan.FromSeconds(30));
 
@@ -280,16 +290,9 @@ public class DocumentJobsTests
     [Fact]
     public async Task Job34_Export_AFileNameFilter_CountsWithoutTheDates_AsTheFetchDoes()
     {
-        var (portal, vm) = await DocumentsAsync();
+        var (portal, export, nav) = await ExportAsync("1");
         using var _ = portal;
-        portal.Map("/api/Document/GetExtendedCount", 200, "1");
-        portal.Map("/api/Document/GetExtended", 200, "[{\"Id\":42,\"Filename\":\"a.pdf\",\"ProjectId\":2505,\"ServiceId\":2507}]");
-        portal.Map("/api/Parameters/MultiExtract", 200, "[]");
-        var tab = Assert.Single(await Wait.PushedTabsAsync(() => vm.Command.ExecuteAsync("Export")));
-        var export = new ExportViewModel();
-        export.Initialize();
         // The export page's filter control: a date range and a file name.
-        var nav = (ExportNavigation)tab.Parameter;
         nav.FilterStart = new DateTime(2024, 1, 1);
         nav.FilterEnd = new DateTime(2024, 1, 31);
         nav.FilterFilename = "a.pdf";
@@ -309,15 +312,8 @@ public class DocumentJobsTests
     [Fact]
     public async Task Job34_Export_ASecondPageLargerThanAChunk_FetchesTheChunksOfThatPage()
     {
-        var (portal, vm) = await DocumentsAsync();
+        var (portal, export, nav) = await ExportAsync("3000");
         using var _ = portal;
-        portal.Map("/api/Document/GetExtendedCount", 200, "3000");
-        portal.Map("/api/Document/GetExtended", 200, "[{\"Id\":42,\"Filename\":\"a.pdf\",\"ProjectId\":2505,\"ServiceId\":2507}]");
-        portal.Map("/api/Parameters/MultiExtract", 200, "[]");
-        var tab = Assert.Single(await Wait.PushedTabsAsync(() => vm.Command.ExecuteAsync("Export")));
-        var export = new ExportViewModel();
-        export.Initialize();
-        var nav = (ExportNavigation)tab.Parameter;
         nav.PageSize = 1000;
         nav.PageIndex = 1;
         export.NavigationParameter = nav;
