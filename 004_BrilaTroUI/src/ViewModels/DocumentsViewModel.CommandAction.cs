@@ -464,6 +464,12 @@ namespace BrilaTro.UI.ViewModels
                     bulkCopyTargetUsage = null;
                     break;
                 case "BulkClassChange":
+                    // The change acts on the current service's documents.
+                    if (Service is null)
+                    {
+                        SendToast("Bulk Category Update", "Please select a service.");
+                        break;
+                    }
                     var classChangeSourceStatus = await BrilaTro.Common.Tools.PickEnumAsync<DocumentStatus>("Please select a source status", "Cancel");
                     if (classChangeSourceStatus is null) break;
                     var classChangeSourceUsage = await BrilaTro.Common.Tools.PickEnumAsync<UsageType>("Please select a source usage", "Cancel");
@@ -512,7 +518,7 @@ namespace BrilaTro.UI.ViewModels
                         SendToast(p, "Please select a document");
                         break;
                     }
-                    SetBusy($"Open {Service.Name} document {paramsDoc.Filename} values");
+                    SetBusy($"Open {Service?.Name} document {paramsDoc.Filename} values");
                     var userId = UserId ?? CurrentUserId;
                     var paramsProject = NavigationParameter.Project;
                     // Project and Doc are deep cloned for the same reason. The parameters tab
@@ -561,9 +567,9 @@ namespace BrilaTro.UI.ViewModels
                     }
                     if (!parentId.HasValue)
                         break;
-                    SetBusy($"Find {Service.Name} document {parentId}");
+                    SetBusy($"Find {Service?.Name} document {parentId}");
                     var pr = await Context.DocumentClient.GetDocumentAsync(parentId);
-                    SetBusy($"Open {Service.Name} document {pr.Result?.Filename}");
+                    SetBusy($"Open {Service?.Name} document {pr.Result?.Filename}");
                     var parentProject = NavigationParameter.Project;
                     var parentCategories = NavigationParameter.ParameterCategories;
                     // The parent opens as a new DocumentsPage tab. It keeps this project, service

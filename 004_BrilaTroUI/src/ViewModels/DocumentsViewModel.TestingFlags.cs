@@ -21,56 +21,61 @@ public partial class DocumentsViewModel : BasePersistenceDataViewModel<DocumentV
         SetBusy("Exporting verification results... Please Wait...");
         SendToast("Export", "Please wait while exporting data.");
 
-        var excelresp = await Context.ParametersClient.ExportToExcelAsync(
-            NavigationParameter.Project.Id,
-            NavigationParameter.ServiceId,
-            NavigationParameter.FilterStart,
-            NavigationParameter.FilterEnd,
-            false,
-            NavigationParameter.PageIndex,
-            NavigationParameter.PageSize,
-            NavigationParameter.FilterUsage,
-            NavigationParameter.FilterStatuses);
-
-        // Both a 200 status and a stream are required before the user is asked for a destination
-        // file.
-        if (excelresp.StatusCode == 200 && excelresp.Stream != null)
+        try
         {
-            SendToast("Export", "Downloading, please select a destination file...");
+            using var excelresp = await Context.ParametersClient.ExportToExcelAsync(
+                NavigationParameter.Project.Id,
+                NavigationParameter.ServiceId,
+                NavigationParameter.FilterStart,
+                NavigationParameter.FilterEnd,
+                false,
+                NavigationParameter.PageIndex,
+                NavigationParameter.PageSize,
+                NavigationParameter.FilterUsage,
+                NavigationParameter.FilterStatuses);
 
-            var file = await BrilaTro.Helpers.Tools.GetExcelExportDocumentAsync("Export");
-            if (file != null)
+            // Both a 200 status and a stream are required before the user is asked for a destination
+            // file.
+            if (excelresp.StatusCode == 200 && excelresp.Stream != null)
             {
-                // The prompt to open the file runs while the write stream is still open; the
-                // stream is disposed only after the user answers.
-                using (var filestream = await file.OpenStreamForWriteAsync())
-                {
-                    filestream.SetLength(0);
-                    SendToast("Export", "Saving data...");
-                    await excelresp.Stream.CopyToAsync(filestream);
-                    SendToast("Export", "Done");
+                SendToast("Export", "Downloading, please select a destination file...");
 
-                    if (await DisplayAlertAsync(
-                        "Open",
-                        "Do you want to open the exported document in Excel?",
-                        "Yes",
-                        "No"))
+                var file = await BrilaTro.Helpers.Tools.GetExcelExportDocumentAsync("Export");
+                if (file != null)
+                {
+                    // The prompt to open the file runs while the write stream is still open; the
+                    // stream is disposed only after the user answers.
+                    using (var filestream = await file.OpenStreamForWriteAsync())
                     {
-                        await BrilaTro.Helpers.Tools.OsOpenFileAsync(file);
+                        filestream.SetLength(0);
+                        SendToast("Export", "Saving data...");
+                        await excelresp.Stream.CopyToAsync(filestream);
+                        SendToast("Export", "Done");
+
+                        if (await DisplayAlertAsync(
+                            "Open",
+                            "Do you want to open the exported document in Excel?",
+                            "Yes",
+                            "No"))
+                        {
+                            await BrilaTro.Helpers.Tools.OsOpenFileAsync(file);
+                        }
                     }
+                }
+                else
+                {
+                    SendToast("Export", "Cancelled");
                 }
             }
             else
             {
-                SendToast("Export", "Cancelled");
+                SendToast("Export failed", "Please select a document to delete.");
             }
         }
-        else
+        finally
         {
-            SendToast("Export failed", "Please select a document to delete.");
+            HideBusy();
         }
-
-        HideBusy();
     }
 
 

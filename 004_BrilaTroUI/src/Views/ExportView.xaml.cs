@@ -495,6 +495,7 @@ public sealed partial class ExportView : ExportViewX
                                             ((IDictionary<string, object>)eo3).TryAdd(s.Key, s.Value);
                                         }
                                         ((IDictionary<string, object>)eo3).TryAdd("Background", eov.Value);
+                                        ((IDictionary<string, object>)eo2).TryAdd(eov.Key, eo3);
                                         break;
                                 }
 

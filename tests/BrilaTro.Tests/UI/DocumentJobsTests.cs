@@ -244,6 +244,19 @@ public class DocumentJobsTests
     }
 
     [Fact]
+    public async Task Job30_ExcelExportRefused_HidesTheBusyState()
+    {
+        var (portal, vm) = await DocumentsAsync();
+        using var _ = portal;
+        portal.Map("/api/Parameters/ExportToExcel", 500, "");
+
+        await vm.Command.ExecuteAsync("ExportResults");
+
+        Assert.Contains(portal.Requests, r => r.PathAndQuery.StartsWith("/api/Parameters/ExportToExcel?"));
+        Assert.False(vm.IsBusy);
+    }
+
+    [Fact]
     public async Task Job33_ServiceAuditTrail_PushesTheServiceAuditTrailPage()
     {
         using var portal = new LocalPortal();
