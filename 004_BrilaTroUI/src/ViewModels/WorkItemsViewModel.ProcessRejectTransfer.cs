@@ -57,10 +57,12 @@ public partial class WorkItemsViewModel : BaseDataViewModel<WorkItemsKanbanViewM
             {
                 try
                 {
-                    // A transfer with no target user ends here with false; the dialog is not
-                    // disposed and the busy state is not cleared on this path.
+                    // A transfer with no target user ends here with false, once the dialog is
+                    // disposed and the busy state cleared.
                     if ( dialog.VM.Method == WorkItemMethod.Transfer && dialog.VM.TargetUser is null )
                     {
+                        dialog.Dispose();
+                        HideBusy();
                         return false;
                     }
 
@@ -193,9 +195,11 @@ public partial class WorkItemsViewModel : BaseDataViewModel<WorkItemsKanbanViewM
 
             var transferResult = await dialog.ShowAsync();
             // The target user is checked before the result, so a cancelled dialog with no target
-            // also returns here without disposing the dialog or clearing the busy state.
+            // also returns here, once the dialog is disposed and the busy state cleared.
             if ( dialog.VM.TargetUser is null )
             {
+                dialog.Dispose();
+                HideBusy();
                 return false;
             }
 

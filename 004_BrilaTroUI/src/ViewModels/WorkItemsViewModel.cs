@@ -270,7 +270,20 @@ namespace BrilaTro.UI.ViewModels
         {
 
             this.SetBusy("Loading work item");
-            var w = (await Context.WorkItemClient.GetByIdAsync(id)).Result;
+            WorkItemViewModel w;
+            try
+            {
+                w = (await Context.WorkItemClient.GetByIdAsync(id)).Result;
+            }
+            catch (Exception ex)
+            {
+                // A work item that is missing or fails to load is reported, and no queue is loaded
+                // for it.
+                AddError(ex);
+                SendException("Load Work Item", $"Work item {id} could not be loaded.");
+                this.HideBusy();
+                return;
+            }
             
             // The filters are narrowed to this item's project, document and shred, so the queue
             // opens focused on it.

@@ -419,6 +419,18 @@ public class VerificationWorkJobsTests
     }
 
     [Fact]
+    public async Task WorkItemLink_ToAMissingWorkItem_EndsWithBusyHidden()
+    {
+        using var portal = new LocalPortal();
+        await AppServices.UseAsync(portal);   // /api/WorkItem/GetById is not served: the item is missing (404)
+        var vm = new WorkItemsViewModel();
+
+        await vm.LoadAsync(new WorkItemsNavigation("u1") { LaunchUri = new LaunchUri("brilatro://workitem/12") });
+
+        Assert.False(vm.IsBusy);
+    }
+
+    [Fact]
     public async Task DataSetVerify_SavedWithTheRowsUnchanged_IsASave()
     {
         using var portal = new LocalPortal();
