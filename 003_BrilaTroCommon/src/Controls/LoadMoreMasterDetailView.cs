@@ -246,18 +246,23 @@ public class LoadMoreMasterDetailView : ListDetailsView, IAsyncDisposable
             // plain ICommand clears it as soon as Execute returns.
             _loadingMore = true;
 
-            // Execute command if available
-            if (LoadMoreItemsCommand is IAsyncRelayCommand asyncRelayCommand)
+            try
             {
-                await asyncRelayCommand.ExecuteAsync(null);
+                // Execute command if available
+                if (LoadMoreItemsCommand is IAsyncRelayCommand asyncRelayCommand)
+                {
+                    await asyncRelayCommand.ExecuteAsync(null);
+                }
+                else
+                {
+                    LoadMoreItemsCommand?.Execute(null);
+                }
             }
-            else
+            finally
             {
-                LoadMoreItemsCommand?.Execute(null);
+                // Reset flag when done, also when the load throws
+                _loadingMore = false;
             }
-
-            // Reset flag when done
-            _loadingMore = false;
         }
     }
 

@@ -91,8 +91,8 @@ public sealed partial class StringObservableListControl : BaseControl
         ObservableCollection<EditableStringType> d = [];
         foreach (var item in source)
         {
-            // IdValue keeps the text as loaded and Value is the editable copy. The delete and
-            // restore handlers look Source up by IdValue.
+            // IdValue keeps the text as loaded and Value is the editable copy. An edit puts Value
+            // into Source, so the delete and restore handlers look Source up by Value.
             EditableStringType editval = new() { IdValue = item, Value = item };
             editval.PropertyChangeTriggerEditorChange = true;
             editval.OnEditorValuesChanged += (s, changes) =>
@@ -132,12 +132,12 @@ public sealed partial class StringObservableListControl : BaseControl
                 switch (e.PropertyName)
                 {
                     case nameof(editval.EditableValueState):
-                        // A deleted row removes its original text (IdValue) from Source, not its
-                        // edited Value. The -1 check makes a second delete of the same text do
+                        // A deleted row removes its edited Value from Source, the text the edit
+                        // put there. The -1 check makes a second delete of the same text do
                         // nothing.
                         if (editval.EditableValueState == EditableState.IsDeleted)
                         {
-                            int index = Source.IndexOf(editval.IdValue);
+                            int index = Source.IndexOf(editval.Value);
                             if (index != -1)
                             {
                                 Source.RemoveAt(index);
@@ -145,10 +145,10 @@ public sealed partial class StringObservableListControl : BaseControl
                         }
                         else if (editval.EditableValueState == EditableState.None)
                         {
-                            int index = Source.IndexOf(editval.IdValue);
+                            int index = Source.IndexOf(editval.Value);
                             if (index == -1)
                             {
-                                Source.Add(editval.IdValue);
+                                Source.Add(editval.Value);
                             }
                         }
                         break;
@@ -215,7 +215,7 @@ public sealed partial class StringObservableListControl : BaseControl
             }
             if (record.EditableValueState.HasFlag(EditableState.IsDeleted))
             {
-                Source.Remove(record.IdValue);
+                Source.Remove(record.Value);
             }
             else if (record.EditableValueState.HasFlag(EditableState.HasChanges) || record.EditableValueState.HasFlag(EditableState.IsNew))
             {

@@ -322,8 +322,8 @@ public class GenericPage<TVW, TVM, TNav> : Page, IGenericPage<TVW, TVM, TNav>
             // The override is useful when the content must be placed within this view.
             // If we DONT have access to the view (VW is null)
             // because the content is placed elsewhere,
-            // we instead just navigate ourselves to the view with the override
-            if (navigationParameter?.OverrideVM is TVM vm) // Navigation overrides: user-specified alternate VM
+            // navigation goes on below with the override left in the parameter
+            if (navigationParameter?.OverrideVM is TVM vm && VW is TVW vw) // Navigation overrides: user-specified alternate VM
             {
                 if (IsDebugEnabled)
                 {
@@ -333,7 +333,7 @@ public class GenericPage<TVW, TVM, TNav> : Page, IGenericPage<TVW, TVM, TNav>
                 // Swapping in the override view model ends navigation here. CanNavigate,
                 // telemetry, icon, DoNavigateToAsync, title handling and AfterNavigateTo are all
                 // skipped.
-                VW.VM = vm;
+                vw.VM = vm;
                 return;
             }
 
