@@ -77,7 +77,7 @@ namespace BrilaTro.UI.ViewModels
                 {
                     if (trn != null)
                     {
-                        await trn.DisposeAsync().ConfigureAwait(false);
+                        await trn.DisposeAsync().ConfigureAwait(true);
                     }
                 }
             }
@@ -90,7 +90,7 @@ namespace BrilaTro.UI.ViewModels
             FieldDefinitions = null;
             if (SelectedField != null)
             {
-                await SelectedField.DisposeAsync().ConfigureAwait(false);
+                await SelectedField.DisposeAsync().ConfigureAwait(true);
             }
             SelectedField = null;
             this.ClearUnsavedChanges();

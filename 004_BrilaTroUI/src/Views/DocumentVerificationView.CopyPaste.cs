@@ -163,6 +163,7 @@ namespace BrilaTro.UI.Views
             }
 
             // Fetch the data
+            doc ??= VM.NavigationParameter.VerificationDoc;
             var docData = await Context.DocumentClient
                 .GetDataAsync(doc.Id, new List<DocumentDataType?> { DocumentDataType.TRAIN });
 
