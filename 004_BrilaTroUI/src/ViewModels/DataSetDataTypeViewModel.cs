@@ -1159,25 +1159,45 @@ namespace BrilaTro.UI.ViewModels
                 var datasetData = DataSet.Data.ToList();
                 DataSet.Data.Clear();
                 this.SetBusy($"Saving Dataset changes, please wait...");
-                var result = await Context.DataSetClient.SaveAsync(true, DataSet);
+                // The client throws for any status but 200; a refused request takes the failure
+                // path below, as does the reload's.
+                PortalResponse<int> result;
+                try
+                {
+                    result = await Context.DataSetClient.SaveAsync(true, DataSet);
+                }
+                catch (SwaggerException e)
+                {
+                    result = new PortalResponse<int>(e.StatusCode, e.Headers, 0);
+                }
                 // Data must be restored before the status check below. Both early returns that
                 // follow still leave the user's rows in place.
                 DataSet.Data = datasetData.ToObservableCollection();
                 if ((result.StatusCode < 200 || result.StatusCode >= 300))
                 {
                     SendToast("Save Dataset Failed", $"Dataset changes not saved, please try again later.");
-                    // This return skips ClearUnsavedChanges and HideBusy, so the unsaved flag
-                    // stays set after a failed layout save.
+                    // This return skips ClearUnsavedChanges, so the unsaved flag stays set after a
+                    // failed layout save.
+                    this.HideBusy();
                     return false;
                 }
                  
                 SendToast("Save Dataset", $"Dataset changes saved successfully.");
 
                 // Reload the dataset definitions
-                var refreshed = await Context.DataSetClient.GetByIdAsync(PD.Id, includeData: false);
+                PortalResponse<CustomDataSet> refreshed;
+                try
+                {
+                    refreshed = await Context.DataSetClient.GetByIdAsync(PD.Id, includeData: false);
+                }
+                catch (SwaggerException e)
+                {
+                    refreshed = new PortalResponse<CustomDataSet>(e.StatusCode, e.Headers, null);
+                }
                 if (refreshed.StatusCode < 200 || refreshed.StatusCode >= 300)
                 {
                     SendToast("Save Dataset Failed", $"Dataset records not saved, please try again later.");
+                    this.HideBusy();
                     return false;
                 }
                 // Only the definitions are taken from the reloaded set. Local records keep their

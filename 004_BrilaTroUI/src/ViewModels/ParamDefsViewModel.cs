@@ -204,9 +204,10 @@ namespace BrilaTro.UI.ViewModels
             if (!bResult)
                 SendToast("Save Changes", "No changes to save.");
 
-            // Unsaved changes are cleared on every path, including cancel and failure, so Save
-            // becomes disabled until the next edit.
-            ClearUnsavedChanges();
+            // Unsaved changes are cleared unless the user cancelled, a definition failed, or a
+            // pending Service edit was not saved, so Save stays enabled while changes remain.
+            if (!userCancelled && failedCount == 0 && (bResult || !Service.EditableValueState.HasFlag(EditableState.IsChanged)))
+                ClearUnsavedChanges();
 
             HideBusy();
             return bResult;

@@ -138,10 +138,10 @@ public partial class ProjectsViewModel : BaseDataViewModel<CommonProjectViewMode
             // Filtering and sorting work on a deep clone of Context.Projects, so the projects held
             // by the context are never changed here.
             IEnumerable<BrilaTro.API.ProjectViewModel>? projects = Context?.Projects.DeepClone();
-            // An empty project list returns early without touching Data, so the projects shown
-            // before stay on screen.
+            // An empty project list empties Data and returns early.
             if (projects != null && projects.Count() == 0)
             {
+                Data.Clear();
                 this.HideBusy();
                 return;
             }

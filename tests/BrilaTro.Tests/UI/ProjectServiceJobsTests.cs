@@ -57,6 +57,32 @@ public class ProjectServiceJobsTests
     }
 
     [Fact]
+    public async Task Projects_TheLastProjectGone_EmptiesTheList()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/Group/GetByUser", 200, "[]");
+        portal.Map("/api/MarketPlace/GetByUser", 200, "[]");
+        portal.Map("/api/Project/GetByUser", 200, "[{\"Id\":5,\"Name\":\"Payroll\",\"Services\":[]}]");
+        var ctx = await SignInAsync(portal);
+        BrilaTro.Core.Tools.ClearUserPreferences();
+        try
+        {
+            var vm = new ProjectsViewModel();
+            await vm.LoadAsync(new BaseNavigationParameter { UserId = "u1" });
+            await Wait.UntilAsync(() => vm.Data.Count == 1);
+
+            ctx.Projects.Remove(ctx.Projects.Single());   // as the assistant's project deletion drops it
+            await Wait.UntilAsync(() => vm.Data.Count == 0);
+
+            Assert.Empty(vm.Data);
+        }
+        finally
+        {
+            BrilaTro.Core.Tools.ClearUserPreferences();
+        }
+    }
+
+    [Fact]
     public async Task ProjectCreate_Create_SendsTheNewProject()
     {
         using var portal = new LocalPortal();
@@ -571,6 +597,27 @@ public class ProjectServiceJobsTests
     }
 
     [Fact]
+    public async Task Fields_Save_AFieldThePortalRefuses_StaysUnsaved()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/ParamDef/Update", 500, "{\"title\":\"boom\"}");
+        await SignInAsync(portal);
+        var field = new ParameterDefViewModel { Id = 870, ParentId = 87, ProjectId = 85, Name = "Total" };
+        var service = new ParameterDefViewModel { Id = 87, ProjectId = 85, Name = "Invoices", Children = [field] };
+        var project = new ProjectViewModel { Id = 85, Name = "Payroll", UserId = "u1", Services = [service] };
+        var vm = new ConfirmingParamDefsViewModel();
+        await vm.LoadAsync(new BaseParamDefNavigation("u1") { Project = project, ServiceId = 87 }, [service]);
+        field.Description = "Invoice total";
+        field.EditableValueState |= EditableState.BindableValueChanged;
+        vm.SettingValueChanged(field);
+
+        await vm.Command.ExecuteAsync("Save");
+
+        Assert.Single(portal.Requests, r => r.PathAndQuery.StartsWith("/api/ParamDef/Update"));
+        Assert.True(vm.UnsavedChanges);
+    }
+
+    [Fact]
     public async Task Fields_Settings_WithNoDefinitionSelected_OpensNothing()
     {
         using var portal = new LocalPortal();
@@ -656,6 +703,22 @@ public class ProjectServiceJobsTests
     private sealed class ConfirmingDataSetViewModel : DataSetDataTypeViewModel
     {
         public override Task<bool> DisplayAlertAsync(string title, string message, string accept, string cancel) => Task.FromResult(true);
+    }
+
+    [Fact]
+    public async Task DataSet_Save_ALayoutThePortalRefuses_KeepsTheRowsAndEndsBusy()
+    {
+        using var portal = new LocalPortal();
+        portal.Map("/api/DataSet/Save", 500, "{\"title\":\"boom\"}");
+        await SignInAsync(portal);
+        var vm = new ConfirmingDataSetViewModel { SelectedItem = new ParameterDefViewModel { Id = 11, Name = "Countries" } };
+        vm.DataSet = new CustomDataSet { DocId = 4, KeyDefId = 1, Definitions = [new ParameterDefViewModel { Id = 1, Name = "Code", EditableValueState = EditableState.Modified }], Data = [] };
+        vm.DataSet.AddRecord("ZA");
+
+        Assert.False(await vm.SaveAsync());
+
+        Assert.False(vm.IsBusy);
+        Assert.Equal("ZA", Assert.Single(vm.DataSet.Data).KeyValue);
     }
 
     [Fact]
