@@ -1272,6 +1272,7 @@ public static class Utilities
                 if (pos < 0) break;
 
                 str = str?.Replace(strfind, strreplace); //inefficient - calls a copy for each replace
+                if (strreplace?.Contains(strfind) == true) break; //a replacement holding strfind is not expanded again
 
                 pos++;
             }

@@ -74,6 +74,12 @@ public class UtilitiesTests
         Assert.Equal("1001", Utilities.ReplaceByDictionary("I O O I", map));
     }
 
+    [Fact]
+    public void StrReplaceAll_ReplacementHoldingTheSearchText_IsNotExpandedAgain()
+    {
+        Assert.Equal("xy, xy", Utilities.StrReplaceAll("x, x", "x", "xy"));
+    }
+
     [Theory]
     [InlineData("kitten", "sitting", 3f)]
     [InlineData("", "abc", 3f)]
